@@ -1,117 +1,125 @@
+/*
+ * Builds and opens the FWA calibration dialog for a new, updated or confirmed calibration. The
+ * constructor only stores its arguments and sets the window size, title and buttons. ShowDialog
+ * then builds a CalibFWACreationModel from those fields and loads it asynchronously. On success a
+ * CalibFWACreationVM wraps the model and the base class creates the view. On failure it shows an
+ * error chosen by the command and by the model's isConTargetFile and isConScan flags, then cancels
+ * the opening. StartOpening guards both ShowDialog overloads, so a call made while a dialog is
+ * already opening or open returns at once.
+ */
 using System;
-
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.Util;
+using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using TalviTec.PPSP.Services.CEPCalibStructures;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Services;
-using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Portability.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// Dialog for starting or updating a sensor-based calibration; the command picks the title and
-    /// the error text on failure.
+    /// FWA calibration creation dialog factory
     /// </summary>
     public class CalibFWACreationFactory : DialogFactory<CalibFWACreationModel, CalibFWACreationVM, CalibFWACreationView>
     {
-        private bool _isTarget;
-        private CEPCalibSeqStructures.CEP_CALIB_CALIBMODE _command = CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT;
-        private ViewModels.CALIB_TYPE _type = ViewModels.CALIB_TYPE.FWA;
-        private string _lutName = string.Empty;
-        private string _printer = string.Empty;
-        bool _registColorDevice;
-
         /// <summary>
-        /// Default device id; the constructor always overwrites it.
+        /// Constructor
         /// </summary>
-        uint _iotId = 1;
-        public CalibFWACreationFactory(bool isTarget, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE command, uint iotId, string printer, ViewModels.CALIB_TYPE type, string lutName = "", bool registColorDevice = false)
+        /// <param name="isTarget">TRUE if FWA creation was setting of target</param>
+        public CalibFWACreationFactory(bool isTarget, CEP_CALIB_CALIBMODE command, UInt32 iotId, string printer, 
+            CALIB_TYPE type, string lutName = "", bool registColorDevice = false)
         {
+            // The arguments are only stored here; nothing is loaded until ShowDialog builds the
+            // model from these fields.
             this._isTarget = isTarget;
             this._command = command;
             this._iotId = iotId;
             this._printer = printer;
             this._lutName = lutName;
-            this.Width = 650;
 
-            // Unrecognised commands fall back to the new-calibration title.
+            Width = 650;
+            Height = 570;
             switch (this._command)
             {
-                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
-                    this.Title = ApplicationStrings.calibFWACreation_newCalib_title;
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_NEW:
+                    Title = ApplicationStrings.calibFWACreation_newCalib_title;
                     break;
-                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
-                    this.Title = ApplicationStrings.calibCreation_updateCalib_title;
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_UPDATE:
+                    Title = ApplicationStrings.calibCreation_updateCalib_title;
                     break;
-                case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
-                    this.Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
+                case CEP_CALIB_CALIBMODE.CEP_CALIB_CONFIRM:
+                    Title = ApplicationStrings.calibCreation_confirmPrintCalib_title;
                     break;
+                // Any command other than NEW, UPDATE or CONFIRM falls back to the new-calibration
+                // title, so the dialog always gets a title.
                 default:
-                    this.Title = ApplicationStrings.calibFWACreation_newCalib_title;
+                    Title = ApplicationStrings.calibFWACreation_newCalib_title;
                     break;
             }
-            this._type = type;
-            this.Buttons = 8;
-            _registColorDevice = registColorDevice;
 
+            this._type = type;
+
+            // The window carries no standard dialog buttons, and the close button is also removed
+            // once the view has been created in ShowDialog.
+            Buttons = ChildWindowButton.None;
+            this._registColorDevice = registColorDevice;
         }
+
+        /// <summary>
+        /// Show dialog
+        /// </summary>
+        /// <param name="callerback"></param>
         public override void ShowDialog(Action<string, object> callerback)
         {
+            //if alread opend. no  more open
             if (base.StartOpening())
-            {
                 return;
-            }
 
+            // The model receives this factory as well as the stored arguments. The load is
+            // asynchronous, so the rest of this method runs in its callback.
             var model = new CalibFWACreationModel(this._isTarget, this, this._iotId, this._command, this._printer, this._type, this._lutName);
-
-            model.Load((result) =>
+            model.Load(result =>
             {
+                // The view is only created after a successful load, so a model that failed to load
+                // is never shown.
                 if (result)
                 {
-                    CalibFWACreationVM viewModel = new CalibFWACreationVM(model);
-                    this.CreateDialogView(viewModel, callerback, false);
-                    // The close button is hidden so the dialog is left through its own buttons.
-                    this.DialogView.HasCloseButton = false;
-
-                    return;
+                    var viewData = new CalibFWACreationVM(model);
+                    base.CreateDialogView(viewData, callerback, false);
+                    //Not use close button
+                    base.DialogView.HasCloseButton = false;
                 }
                 else
                 {
+                    // On failure the message depends on the command and, for UPDATE and CONFIRM,
+                    // on which input the model reports as missing.
                     Logger.Error("CalibFWACreationModel load failed.");
-
-                    // Only the creation failure path gets a callback; other errors are shown with
-                    // no handler.
-                    AsyncMessageViewBase.NotifyEventHandler callback = null;
-
                     switch (this._command)
                     {
-                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT:
-                            if (callback == null)
+                        case CEP_CALIB_CALIBMODE.CEP_CALIB_NEW:
+                            // For NEW the caller is notified only when the factory was created for
+                            // colour-device registration, by calling callerback(null, null) from
+                            // the message's callback. Otherwise the caller receives nothing.
+                            AsyncMessage.ShowErrorMessage((s, e) =>
                             {
-                                callback = delegate(object s, AsyncMessageNotifyEventArgs e)
+                                if (this._registColorDevice)
                                 {
-                                    // When a colour device is being registered, dismissing the
-                                    // error calls callerback with nulls so the caller can carry
-                                    // on.
-                                    if (_registColorDevice)
-                                    {
-                                        callerback(null,null);
-                                    }
-                                };
-                            }
-                            AsyncMessage.ShowErrorMessage(callback, "calib_creation_error");
+                                    callerback(null, null);
+                                }
+                            }, "calib_creation_error");                  
                             break;
-
-                        
-                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_SOLMOD_RENEW:
-                            // Update and confirm-print report the first missing input: target file
-                            // before scan adjustment file, otherwise the generic creation error.
+                        case CEP_CALIB_CALIBMODE.CEP_CALIB_UPDATE:
+                            // The target file is checked before the scan adjustment file, so when
+                            // both are missing only the target file is named. For example,
+                            // isConTargetFile false and isConScan false give the message with
+                            // targetFile and the update button label.
                             if (!model.isConTargetFile)
                             {
                                 AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.calibMgr_update_button);
@@ -125,7 +133,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                                 AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
                             }
                             break;
-                        case CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_PRN_COLOR_DENSITY_ACQ:
+                        case CEP_CALIB_CALIBMODE.CEP_CALIB_CONFIRM:
+                            // Uses the same order as UPDATE, but the message names the
+                            // confirm-print title as the action that cannot run.
                             if (!model.isConTargetFile)
                             {
                                 AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.confirmPrint_title);
@@ -143,18 +153,60 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                             AsyncMessage.ShowErrorMessage(null, "calib_creation_error");
                             break;
                     }
-                    // Opening is cancelled after the error is shown, for every command.
-                    this.CancelOpening();
+                    // Releases the opening state taken by StartOpening so a later ShowDialog call
+                    // can try again. Only the failure path releases it here.
+                    base.CancelOpening();
                 }
             });
         }
 
+        /// <summary>
+        /// Show dialog
+        /// </summary>
         public override void ShowDialog()
         {
+            //if alread opend. no  more open
             if (base.StartOpening())
-            {
                 return;
-            }
         }
+
+        #region private property
+
+        /// <summary>
+        /// TRUE if FWA creation was setting of target
+        /// </summary>
+        bool _isTarget = false;
+
+        /// <summary>
+        /// TRUE if called while registering a color device
+        /// </summary>
+        bool _registColorDevice = false;
+
+        /// <summary>
+        /// iot ID
+        /// </summary>
+        private UInt32 _iotId = 1;
+
+        /// <summary>
+        /// command
+        /// </summary>
+        private CEP_CALIB_CALIBMODE _command = CEP_CALIB_CALIBMODE.CEP_CALIB_NEW;
+        
+        /// <summary>
+        /// calibration type
+        /// </summary>
+        private CALIB_TYPE _type = CALIB_TYPE.FWA;
+
+        /// <summary>
+        /// LUT name
+        /// </summary>
+        private string _lutName = String.Empty;
+
+        /// <summary>
+        /// printer
+        /// </summary>
+        private string _printer = String.Empty;
+
+        #endregion
     }
 }

@@ -1,22 +1,28 @@
-/*
- * ShowDialog shows a fixed text in a standard WPF message box; the constructor does nothing.
- */
 using System.Windows;
-using TalviTec.PPSP.ResourceManager.Cms;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
 
-namespace TalviTec.PPSP.ResourceManager.Cms
-{
+namespace TalviTec.PPSP.ResourceManager.Cms {
+    /// <summary>
+    /// Provides a ClearCoatTypeSpotColorDialogFactory
+    /// </summary>
     public class ClearCoatTypeSpotColorDialogFactory
     {
+        /// <summary>
+        /// ClearCoatTypeSpotColorDialogFactory
+        /// </summary>
         public ClearCoatTypeSpotColorDialogFactory()
-        {
+        { }
 
-        }
+        /// <summary>
+        /// ShowDialog
+        /// </summary>
         public void ShowDialog()
         {
+            // Only shows a fixed message box; no spot-colour dialog is built and no model or view
+            // model is created.
             MessageBox.Show("ClearCoatTypeSpotColorDialog!!!");
         }
-    }
+	}
 }

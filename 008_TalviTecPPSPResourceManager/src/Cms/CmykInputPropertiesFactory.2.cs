@@ -1,74 +1,67 @@
-using System;
-using Microsoft.Win32;
-using TalviTec.PPSP.Framework;
+/*
+ * Opens the CMYK input profile properties dialog for one profile entry with OK and Cancel buttons.
+ * On a touch pointing device the size is chosen from the profile type: an entry whose Type equals
+ * the ICC enum name gets 680 by 337, and any other type gets 680 by 612. Elsewhere the base
+ * factory's size is kept. ShowDialog loads a model for the entry asynchronously and creates the
+ * view model and the sub view on success; a failed load is logged and the opening is cancelled.
+ */
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.Framework.Models;
+using System;
 using System.Linq;
 using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
-    /// <summary>
-    /// Cmyk input properties factory.
-    /// </summary>
     public class CmykInputPropertiesFactory : DialogFactory<CmykInputPropertiesModel, CmykInputPropertiesVM, CmykInputPropertiesView>
     {
         private ProFileItemModel _selectedItem;
 
-        /// <summary>
-        /// Cmyk input properties factory.
-        /// </summary>
         public CmykInputPropertiesFactory(ProFileItemModel selectedItem)
         {
             _selectedItem = selectedItem;
-            this.Title = ApplicationStrings.cmykInputProperties_title;
-            // Touch sizes differ by profile type: ICC profiles show fewer fields and so get the
-            // shorter window. Other pointing devices keep the base size.
+            Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.cmykInputProperties_title;
+            // On touch, selectedItem must not be null, because its Type is read here.
             if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
             {
-                // _selectedItem must not be null here when a touch device is used, or reading Type
-                // throws.
                 if (CmykProfileType.ICC.ToString().Equals(_selectedItem.Type))
                 {
-                    this.Width = 680d;
-                    this.Height = 337d;
+                    Width = 680;
+                    Height = 337;
                 }
                 else
                 {
-                    this.Width = 680d;
-                    this.Height = 612d;
+                    Width = 680;
+                    Height = 612;
                 }
             }
-            this.Buttons = (int)DialogViewButtons.OK | (int)DialogViewButtons.Cancel;
+            Buttons = ButtonType.OK | ButtonType.Cancel;
         }
 
-        /// <summary>
-        /// Show dialog
-        /// </summary>
-        public override void ShowDialog(Action<string, Object> callerback)
+        public override void ShowDialog(Action<string, object> callerback)
         {
-            if (StartOpening())
+            if (this.StartOpening())
             {
                 return;
             }
             var model = new CmykInputPropertiesModel(this);
-            // Set before Load so loading reads the profile being edited.
-            model.SelectedItem = _selectedItem;
-            model.Load((result) =>
+            model.SelectedItem = this._selectedItem;
+            model.Load(result =>
             {
                 if (result)
                 {
-                    var pm = new CmykInputPropertiesVM(model);
-                    this.CreateDialogView(pm, "CmykInputPropertiesSubView", callerback, false);
+                    var viewModel = new CmykInputPropertiesVM(model);
+
+                    this.CreateDialogView(viewModel, "CmykInputPropertiesSubView", callerback, false);
                 }
                 else
                 {
+                    // The result is always false here; it is only written into the log text.
                     Logger.Error("Get Cmyk input properties failed by Other from {0}", result);
-                    // Releases the opening flag so the dialog can be tried again.
                     this.CancelOpening();
                 }
             });

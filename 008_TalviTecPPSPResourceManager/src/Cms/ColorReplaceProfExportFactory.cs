@@ -1,81 +1,69 @@
-/*
- * Opens the colour-replacement file export dialog for a list of profile items and one device id.
- * The constructor stores both and sets an 800 by 700 window. ShowDialog passes this factory, the
- * items and the id into a new ColorReplaceProfExportModel. When its Load succeeds, a
- * ColorReplaceProfExportVM is created and handed with the callback to CreateDialogView; otherwise
- * the serviceCall_error message is shown and CancelOpening is called.
- */
 using System;
 using System.Collections.Generic;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Windows;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.NCSAccess.Tokuden;
-using TalviTec.PPSP.ResourceManager.Cms.utility;
-using TalviTec.PPSP.NCSAccess;
-using TalviTec.PPSP.ResourceManager.Cms.Extension;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Misc;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// Color Tune 色置換ファイルのエクスポート(v5対応)ダイアログの呼び出し用Factory 
+    /// Opens the color-replacement profile export dialog at 800 by 700, loading its model before
+    /// any view is created.
     /// </summary>
     public class ColorReplaceProfExportFactory : DialogFactory<ColorReplaceProfExportModel, ColorReplaceProfExportVM, ColorReplaceProfExportView>
     {
-        List<ProFileItemModel> _items = new List<ProFileItemModel>();
+        private List<ProFileItemModel> _items = new List<ProFileItemModel>();
         /// <summary>
-        /// This initializer reads the first entry of Printer.DeviceInfo.Items whenever an instance
-        /// is built. The constructor body runs afterwards and always overwrites the value with
-        /// iotId.
+        /// Falls back to the first device's id until the constructor overwrites it with the
+        /// caller's id.
         /// </summary>
-        uint _iotId = Printer.DeviceInfo.Items[0].Id;
+        private uint _iotId = DeviceInfo.Items[0].Id;
         /// <summary>
-        /// コンストラクタ
+        /// 资源-颜色替换Prof导出画面Factory
         /// </summary>
-        public ColorReplaceProfExportFactory(List<ProFileItemModel> items,uint iotId)
+        public ColorReplaceProfExportFactory(List<ProFileItemModel> items, uint iotId)
         {
             this.Width = 800;
             this.Height = 700;
-            this.Title = ApplicationStrings.colorReplaceProf_export_tilte;            
-            // The list is stored by reference and not copied, so the caller and the model created
-            // in ShowDialog share one instance.
+            this.Title = ApplicationStrings.colorReplaceProf_export_tilte;
             _items = items;
             _iotId = iotId;
         }
 
-        /// <summary>
-        /// ダイアログ表示
-        /// </summary>
-        public override void ShowDialog(System.Action<string, object> callback)
+        public override void ShowDialog(Action<string, object> callback)
         {
-            if (this.StartOpening())
+            // A true result means an opening is already under way, so a second call does nothing.
+            if (StartOpening())
             {
                 return;
             }
-            ColorReplaceProfExportModel model = new ColorReplaceProfExportModel(this, _items, _iotId);
-            model.Load(delegate(bool result)
+
+            var model = new ColorReplaceProfExportModel(this, _items, _iotId);
+            model.Load((result) =>
             {
                 if (result)
                 {
-                    ColorReplaceProfExportVM vm = new ColorReplaceProfExportVM(model);
-                    CreateDialogView(vm, callback);
+                    //Show view
+                    ColorReplaceProfExportVM viewModel = new ColorReplaceProfExportVM(model);
+                    this.CreateDialogView(viewModel, callback, false);
                 }
                 else
                 {
-                    // エラー発生
                     AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    // Releases the opening state so a later ShowDialog can try again after a
+                    // failed load.
                     this.CancelOpening();
                 }
             });
-
         }
 
         /// <summary>
@@ -89,5 +77,4 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
         }
     }
-
 }

@@ -1,27 +1,99 @@
-/*
- * Builds and opens the colour replacement definition dialog in add or edit mode. The constructor
- * sets the title for the mode and a fixed 860 by 360 size. ShowDialog passes the mode and the
- * source entry to a new model, loads it asynchronously, and on success creates the view model and
- * the view, handing over the caller's callback. That callback is the one ColorReplacePropVM's New
- * and Edit receive as (result, dict). On a failed load the user sees a service call error and the
- * opening is cancelled.
- */
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
-using System;
-using System.Windows;
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Foundation.Resources.Messages;
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.Framework.Views;
+    using TalviTec.PPSP.ResourceManager.Cms.Models;
+    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+    using TalviTec.PPSP.ResourceManager.Cms.Views;
+    using System;
+    using System.Windows;
+
+    /// <summary>
+    /// ColorReplacePropDefinitionFactoryクラス
+    /// ダイアログ定義Property編集の初期化呼び出し
+    /// </summary>
     public class ColorReplacePropDefinitionFactory : DialogFactory<ColorReplacePropDefinitionModel, ColorReplacePropDefinitionVM, ColorReplacePropDefinitionView>
     {
+        /// <summary>
+        /// Passed to the model so it can tell an edit of an existing item from a new definition.
+        /// </summary>
+        private bool _isEdit;
+
+        private ColorReplacementListItemModel _selectedItem;
+
+        /// <summary>
+        /// LocalデータUIかどうか
+        /// </summary>
+        private bool _isLocalDataMode;
+
+        /// <summary>
+        /// ColorReplacePropDefinitionFactory being constructed.
+        /// </summary>
+        public ColorReplacePropDefinitionFactory(bool IsEdit, ItemModel selectedItem, bool isLocalDataMode)
+        {
+            this._isEdit = IsEdit;
+
+            if (selectedItem != null)
+            {
+                // If the item is not a ColorReplacementListItemModel, the result is null, and the
+                // dialog behaves as if nothing had been selected.
+                this._selectedItem = selectedItem as ColorReplacementListItemModel;
+            }
+
+            if (!IsEdit)
+            {
+                // The title also depends on IsEdit: a new definition and an edit show different
+                // titles.
+                this.Title = String.Format(ApplicationStrings.colorReplacePropDefinition_title);
+            }
+            else
+            {
+                this.Title = String.Format(ApplicationStrings.colorReplacePropDefinitionEdit_title);
+            }
+
+            this._isLocalDataMode = isLocalDataMode;
+        }
+
+        /// <summary>
+        /// Show dialog.
+        /// </summary>
+        /// <param name="callerback">callback</param>
+        public override void ShowDialog(Action<string, object> callerback)
+        {
+            // 呼び出し中なら何もしない.
+            if (this.StartOpening())
+            {
+                return;
+            }
+
+            // ダイアログのモデルを生成.
+            ColorReplacePropDefinitionModel propDefinitionModel = new ColorReplacePropDefinitionModel(this, this._isLocalDataMode);
+            propDefinitionModel.IsEdit = this._isEdit;
+            propDefinitionModel.SelectedItem = this._selectedItem;
+            // The view is created only after a successful load; on failure the opening state is
+            // reset with CancelOpening, so the dialog can be requested again.
+            propDefinitionModel.Load((bool result) =>
+            {
+                if (result == true)
+                {
+                    ColorReplacePropDefinitionVM propDefinitionVm = new ColorReplacePropDefinitionVM(propDefinitionModel);
+                    this.CreateDialogView(propDefinitionVm, "ColorReplacePropDefinitionView", callerback, false);
+                }
+                else
+                {
+                    // サーバ接続失敗.
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+
+                    // 呼び出し処理を終了する.
+                    this.CancelOpening();
+                }
+            });
+        }
         private const int WIDTH = 860;
         private const int HEIGHT = 360;
-        private bool _isEdit;
-        private ColorReplacementListItemModel _selectedItem;
         /// <summary>
         /// selectedItem must be a ColorReplacementListItemModel or null; any other ItemModel throws
         /// on the cast. Null leaves no source entry, as in add mode.
@@ -43,33 +115,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms
             }
             Width = WIDTH;
             Height = HEIGHT;
-        }
-
-        public override void ShowDialog(Action<string, object> callerback)
-        {
-            // When StartOpening reports true, nothing is built or shown.
-            if (this.StartOpening())
-            {
-                return;
-            }
-            var model = new ColorReplacePropDefinitionModel(this);
-            model.IsEdit = _isEdit;
-            model.SelectedItem = this._selectedItem;
-            // The mode and the source entry are set on the model before Load, so they are in place
-            // by the time the view model is built.
-            model.Load(result =>
-            {
-                if (result)
-                {
-                    var viewModel = new ColorReplacePropDefinitionVM(model);
-                    this.CreateDialogView(viewModel, "ColorReplacePropDefinitionView", callerback);
-                }
-                else
-                {
-                    AsyncMessage.ShowErrorMessage(null,MessageIndex.serviceCall_error);
-                    this.CancelOpening();
-                }
-            });
         }
 
         /// <summary>

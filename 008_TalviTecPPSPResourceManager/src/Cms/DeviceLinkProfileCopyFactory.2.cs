@@ -1,84 +1,65 @@
+/*
+ * Opens the dialog that saves a device link profile under another name. The constructor fixes the
+ * size and title and stores the starting name, comment, selected item and parent model. ShowDialog
+ * hands these to a new copy model, waits for its Load, and only then builds the view model and the
+ * view.
+ */
 using System;
-
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Common.Types;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
-    /// <summary>
-    /// show device link profile copy dialog IA03-C of CMS
-    /// </summary>
     public class DeviceLinkProfileCopyFactory : DialogFactory<DeviceLinkProfileCopyModel, DeviceLinkProfileCopyVM, DeviceLinkProfileCopyView>
     {
+        const int DIALOG_HEIGHT = 270;
+        const int DIALOG_WIDTH = 400;
 
-        #region Constructer and Member
+        DeviceLinkProfileItemModel _selectedItem;
         /// <summary>
-        /// Handed to the copy model so the copy dialog can work against the list it was opened
-        /// from.
+        /// Passed through unchanged to the model as ParentModel.
         /// </summary>
-        public DeviceLinkProfileAdjustModel parentmodel { get; set; } 
-
-        private const int DIALOG_HEIGHT = 270;
-        private const int DIALOG_WIDTH = 400;
+        public DeviceLinkProfileAdjustModel parentmodel { get; set; }
         private string _profileName = string.Empty;
         private string _comment = string.Empty;
-        private DeviceLinkProfileItemModel _selectedItem;
 
-        /// <summary>
-        /// Profile name and comment prefill the copy model; the selected item is the profile being
-        /// copied.
-        /// </summary>
         public DeviceLinkProfileCopyFactory(string profileName, string comment, DeviceLinkProfileItemModel selectedItem, DeviceLinkProfileAdjustModel _parentmodel)
         {
             _selectedItem = selectedItem;
-            this.Height = DIALOG_HEIGHT;
-            this.Width = DIALOG_WIDTH;
-
+            Height = DIALOG_HEIGHT;
+            Width = DIALOG_WIDTH;
             Title = ApplicationStrings.UserTrcProp_SaveAtOtherName_Button;
             _profileName = profileName;
             _comment = comment;
-            parentmodel = _parentmodel;
-        }
-
-        #endregion
-
-        public override void ShowDialog()
-        {
-            if (StartOpening())
-            {
-                return;
-            }
-            throw new NotImplementedException();
+            this.parentmodel = _parentmodel;
         }
 
         public override void ShowDialog(Action<string, object> callerback)
         {
+            // A true result from StartOpening ends the call before any model is created.
             if (StartOpening())
             {
                 return;
             }
-
-            DeviceLinkProfileCopyModel model = new DeviceLinkProfileCopyModel(_profileName, _comment);
+            var model = new DeviceLinkProfileCopyModel( _profileName,  _comment);
             model.SelectedItem = _selectedItem;
-            model.ParentModel = parentmodel;
-            model.Load((bool result) =>
+            model.ParentModel = this.parentmodel;
+            // On success the view model wraps this same model. On failure an error message is
+            // shown and CancelOpening is called instead of creating the view.
+            model.Load(result =>
             {
-                if (result)
+                if (result == true)
                 {
-                    DeviceLinkProfileCopyVM viewModel = new DeviceLinkProfileCopyVM(model);
-                    CreateDialogView(viewModel, callerback, false);
+                    var vm = new DeviceLinkProfileCopyVM(model);
+                    CreateDialogView(vm, callerback);
                 }
                 else
                 {
-                    // Unlike the other dialogs here, a load failure is shown to the operator as a
-                    // service call error before opening is cancelled.
                     AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
                     CancelOpening();
                 }

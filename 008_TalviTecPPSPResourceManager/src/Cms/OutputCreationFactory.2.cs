@@ -1,120 +1,85 @@
-using System;
-using System.Linq;
+/*
+ * Opens the output profile creation dialog. The constructor picks title and width from the
+ * pointing device type, Spot getting the NoSpot title string and a width of 700, anything else
+ * 660, and sets OK and Cancel buttons. ShowDialog loads a model that holds this factory and, only
+ * after a successful load, builds the view model and view, then greys out OK. SetOKButtonStatus is
+ * how the OK state changes after that.
+ */
 using System.Windows;
-
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using System;
+using System.Windows.Controls.Primitives;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// show Output profile adjustment dialog IA03-A of CMS
+    /// New Output Profile Factory
     /// </summary>
     public class OutputCreationFactory : DialogFactory<OutputCreationModel, OutputCreationVM, OutputCreationView>
     {
         /// <summary>
-        /// Width used for other devices; a continuous sheet (no spot) device takes 700 instead.
+        /// Width used for every pointing device other than Spot.
         /// </summary>
         private int WIDTH;
 
-        /// <summary>
-        /// Where from select.
-        /// </summary>
-        private WHERE_FROM_ENUM _whereFrom;
-
-        public WHERE_FROM_ENUM WhereFrom
-        {
-            get { return _whereFrom; }
-            set { _whereFrom = value; }
-        }
-
-        /// <summary>
-        /// Constructer.
-        /// </summary>
+        #region Constructors
         public OutputCreationFactory()
         {
-            WIDTH = 660;
-            _whereFrom = WHERE_FROM_ENUM.CMSTAB_OUTPUT;
+            this.WIDTH = 660;
+            this.Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.Spot ?  ApplicationStrings.outputProfile_creation_NoSpot_title:ApplicationStrings.outputProfile_creation_title;
 
-            // A continuous sheet (no spot) device gets a different title, chosen by the same
-            // check as the width below.
-            Title = Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet
-                ? ApplicationStrings.outputProfile_creation_NoSpot_title
-                : ApplicationStrings.outputProfile_creation_title;
-
-            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Spot)
             {
-                Width = 700;
+                this.Width = 700;
             }
             else
             {
-                Width = WIDTH;
+                this.Width = WIDTH;
             }
-            this.Buttons = 9;
+            this.Buttons = ButtonType.OK | ButtonType.Cancel;
         }
+        #endregion
 
-
-        /// <summary>Shows the dialog.</summary>
-        /// <param name="callerback">callerback</param>
+        #region Methods
         public override void ShowDialog(Action<string, object> callerback)
         {
-            if (StartOpening())
-            {
-                return;
-            }
-            OutputCreationModel model = new OutputCreationModel(this);
-            
-            model.WhereFrom = WhereFrom;
+            // When StartOpening returns true nothing is loaded or shown.
+            if (base.StartOpening()) return;
 
-            model.Load((bool result) =>
+            // The model gets this factory so it can later call SetOKButtonStatus.
+            var model = new OutputCreationModel(this);
+            model.Load(result =>
             {
                 if (result)
                 {
-                    OutputCreationVM viewModel = new OutputCreationVM(model);
-                    CreateDialogView(viewModel, callerback, false);
-                    // The OK button starts disabled after the view is created; it must follow
-                    // CreateDialogView because the call does nothing while no view exists.
-                    SetOKButtonStatus(false);
+                    var vm = new OutputCreationVM(model);
+                    base.CreateDialogView(vm, callerback);
+                    // OKボタンを灰色表示する
+                    this.SetOKButtonStatus(false);
                 }
                 else
                 {
-                    // Result is always false here, so the logged value adds nothing beyond the
-                    // failure itself.
+                    // result is always false on this path, so the log records False.
                     Logger.Error("OutputCreationModel load failed by Other from {0}", result);
-                    CancelOpening();
+                    base.CancelOpening();
                 }
-            });
+            }); 
         }
 
-        /// <summary>Shows the dialog.</summary>
-        /// <exception cref="System.NotImplementedException">CreateCallback</exception>
-        public override void ShowDialog()
-        {
-            if (StartOpening())
-            {
-                return;
-            }
-            throw new NotImplementedException();
-        }
-
-        /// <summary>
-        /// Button index 1 is treated as the OK button of this dialog.
-        /// </summary>
         public void SetOKButtonStatus(bool isEnable)
         {
+            // Does nothing while _dialogView is null.
             if (_dialogView != null)
             {
-                _dialogView.EnableButton(1, isEnable);
+                _dialogView.EnableButton((int)ButtonType.OK, isEnable);
             }
-
         }
+        #endregion
     }
 }

@@ -1,85 +1,120 @@
-/*
- * Opens the output profile creation dialog. The constructor picks title and width from the
- * pointing device type, Spot getting the NoSpot title string and a width of 700, anything else
- * 660, and sets OK and Cancel buttons. ShowDialog loads a model that holds this factory and, only
- * after a successful load, builds the view model and view, then greys out OK. SetOKButtonStatus is
- * how the OK state changes after that.
- */
+using System;
+using System.Linq;
 using System.Windows;
+
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
-using System;
-using System.Windows.Controls.Primitives;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// New Output Profile Factory
+    /// show Output profile adjustment dialog IA03-A of CMS
     /// </summary>
     public class OutputCreationFactory : DialogFactory<OutputCreationModel, OutputCreationVM, OutputCreationView>
     {
         /// <summary>
-        /// Width used for every pointing device other than Spot.
+        /// Width used for other devices; a continuous sheet (no spot) device takes 700 instead.
         /// </summary>
         private int WIDTH;
 
-        #region Constructors
+        /// <summary>
+        /// Where from select.
+        /// </summary>
+        private WHERE_FROM_ENUM _whereFrom;
+
+        public WHERE_FROM_ENUM WhereFrom
+        {
+            get { return _whereFrom; }
+            set { _whereFrom = value; }
+        }
+
+        /// <summary>
+        /// Constructer.
+        /// </summary>
         public OutputCreationFactory()
         {
-            this.WIDTH = 660;
-            this.Title = SystemConfiguration.Current.PointingDevice == PointingDeviceType.Spot ?  ApplicationStrings.outputProfile_creation_NoSpot_title:ApplicationStrings.outputProfile_creation_title;
+            WIDTH = 660;
+            _whereFrom = WHERE_FROM_ENUM.CMSTAB_OUTPUT;
 
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Spot)
+            // A continuous sheet (no spot) device gets a different title, chosen by the same
+            // check as the width below.
+            Title = Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet
+                ? ApplicationStrings.outputProfile_creation_NoSpot_title
+                : ApplicationStrings.outputProfile_creation_title;
+
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
             {
-                this.Width = 700;
+                Width = 700;
             }
             else
             {
-                this.Width = WIDTH;
+                Width = WIDTH;
             }
-            this.Buttons = ButtonType.OK | ButtonType.Cancel;
+            this.Buttons = 9;
         }
-        #endregion
 
-        #region Methods
+
+        /// <summary>Shows the dialog.</summary>
+        /// <param name="callerback">callerback</param>
         public override void ShowDialog(Action<string, object> callerback)
         {
-            // When StartOpening returns true nothing is loaded or shown.
-            if (base.StartOpening()) return;
+            if (StartOpening())
+            {
+                return;
+            }
+            OutputCreationModel model = new OutputCreationModel(this);
+            
+            model.WhereFrom = WhereFrom;
 
-            // The model gets this factory so it can later call SetOKButtonStatus.
-            var model = new OutputCreationModel(this);
-            model.Load(result =>
+            model.Load((bool result) =>
             {
                 if (result)
                 {
-                    var vm = new OutputCreationVM(model);
-                    base.CreateDialogView(vm, callerback);
-                    // OKボタンを灰色表示する
-                    this.SetOKButtonStatus(false);
+                    OutputCreationVM viewModel = new OutputCreationVM(model);
+                    CreateDialogView(viewModel, callerback, false);
+                    // The OK button starts disabled after the view is created; it must follow
+                    // CreateDialogView because the call does nothing while no view exists.
+                    SetOKButtonStatus(false);
                 }
                 else
                 {
-                    // result is always false on this path, so the log records False.
+                    // Result is always false here, so the logged value adds nothing beyond the
+                    // failure itself.
                     Logger.Error("OutputCreationModel load failed by Other from {0}", result);
-                    base.CancelOpening();
+                    CancelOpening();
                 }
-            }); 
+            });
         }
 
+        /// <summary>Shows the dialog.</summary>
+        /// <exception cref="System.NotImplementedException">CreateCallback</exception>
+        public override void ShowDialog()
+        {
+            if (StartOpening())
+            {
+                return;
+            }
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Button index 1 is treated as the OK button of this dialog.
+        /// </summary>
         public void SetOKButtonStatus(bool isEnable)
         {
-            // Does nothing while _dialogView is null.
             if (_dialogView != null)
             {
-                _dialogView.EnableButton((int)ButtonType.OK, isEnable);
+                _dialogView.EnableButton(1, isEnable);
             }
+
         }
-        #endregion
     }
 }

@@ -1,66 +1,102 @@
-/*
- * Opens the print-chart dialog for one device: the constructor sets the title, size and buttons,
- * and ShowDialog builds the view model and view only after OutputPrintChartModel loads
- * successfully.
- */
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
 using System.Linq;
 
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
+    /// <summary>
+    /// show Output print chart dialog IA03-P of CMS
+    /// </summary>
     public class OutputPrintChartFactory : DialogFactory<OutputPrintChartModel, OutputPrintChartVM, OutputPrintChartView>
     {
         /// <summary>
-        /// The initializer takes the first device's Id, but the constructor always overwrites it
-        /// with the id it is given.
+        /// Default device, replaced by the constructor argument before any use.
         /// </summary>
-        uint _iotId =DeviceInfo.Items[0].Id;
+        private uint _iotId = DeviceInfo.Items[0].Id;
+        private WHERE_FROM_ENUM _whereFrom = WHERE_FROM_ENUM.CMSTAB_OUTPUT;
+
+        public WHERE_FROM_ENUM WhereFrom
+        {
+            get { return _whereFrom; }
+            set { _whereFrom = value; }
+        }
+
+        #region Constructer
+        /// <summary>
+        /// Initializes a new instance of the <see cref="OutputPrintChartFactory" /> class.
+        /// </summary>
         public OutputPrintChartFactory(uint iotId)
         {
             _iotId = iotId;
-            this.Title = ApplicationStrings.printChart_title;
+            Title = ApplicationStrings.printChart_title;
+
             Width = 400;
-            // Height follows the device named by iotId.
-            if (DeviceInfo.Items.Any(d => d.Id == iotId && d.IsContinuousSheet)) {
-                Height = 260;
-            } else {
-                Height = 470;
+            // Only continuous-sheet devices get a fixed height of 260; otherwise the default
+            // height is kept. The device is the one matching the iotId passed in.
+            if (DeviceInfo.Items.Any(d => d.Id == iotId && d.IsContinuousSheet))
+            {
+                this.Height = 260;
             }
-            Buttons = 9;
+            this.Buttons = 9;
         }
 
-        /// <summary>
-        /// Show dialog.
-        /// </summary>
-        /// <param name="callerback"></param>
+        #endregion
+
+        #region ShowDialog()
+        /// <summary>Shows the dialog.</summary>
+        /// <param name="callerback">callerback</param>
         public override void ShowDialog(Action<string, object> callerback)
         {
-            // A true StartOpening result stops here; otherwise the call ends in CreateDialogView
-            // or, on a failed load, CancelOpening.
-            if (base.StartOpening()) return;
-            
-                OutputPrintChartModel model = new OutputPrintChartModel(this,_iotId);
-                model.Load(result =>
-                {
-                    if (result)
-                    {
-                        OutputPrintChartVM vm = new OutputPrintChartVM(model);
-                        CreateDialogView(vm, callerback, false,null);
+            // True means opening is already in progress or not allowed, so a second call does
+            // nothing.
+            if (StartOpening())
+            {
+                return;
+            }
+            OutputPrintChartModel model = new OutputPrintChartModel(this, _iotId);
 
-                    }
-                    else
-                    {
-                        Logger.Error("Get Output print chart failed by Other from {0}", result);
-                        CancelOpening();
-                    }
-                });
+            model.WhereFrom = WhereFrom;
+
+            // The view is built only after the model loads; on failure the opening state is
+            // cleared so the dialog can be requested again.
+            model.Load((bool result) =>
+            {
+                if (result)
+                {
+                    OutputPrintChartVM viewModel = new OutputPrintChartVM(model);
+                    CreateDialogView(viewModel, callerback, false);
+                }
+                else
+                {
+                    Logger.Error("Get Output print chart failed by Other from {0}", result);
+                    CancelOpening();
+                }
+            });
         }
+
+        /// <summary>Shows the dialog.</summary>
+        /// <exception cref="System.NotImplementedException">CreateCallback</exception>
+        public override void ShowDialog()
+        {
+            if (StartOpening())
+            {
+                return;
+            }
+            // Only the callback overload is supported; this one throws once opening has started.
+            throw new NotImplementedException();
+        }
+
+        #endregion
+
     }
 }

@@ -1,23 +1,34 @@
-using System.Windows;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Views;
+/*
+ * A factory with an empty constructor and a ShowDialog method that opens a standard WPF message
+ * box with fixed text. It takes no input and returns nothing.
+ */
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
 using System.Diagnostics.Contracts;
+using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// Only a placeholder; showing the dialog opens a plain message box.
+    /// PerfectBinderDialogFactory.
     /// </summary>
     public class PerfectBinderDialogFactory
     {
+
+        #region Constructor
+
+        /// <summary>
+        /// 初始化PerfectBinderDialogFactory。
+        /// </summary>
         public PerfectBinderDialogFactory()
         {
+
         }
 
+        #endregion
+
+        /// <summary>
+        /// 弹出Dialog
+        /// </summary>
         public void ShowDialog()
         {
             MessageBox.Show("PerfectBinderDialog!!!");

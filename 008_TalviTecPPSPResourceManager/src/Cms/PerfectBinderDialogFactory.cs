@@ -1,34 +1,23 @@
-/*
- * A factory with an empty constructor and a ShowDialog method that opens a standard WPF message
- * box with fixed text. It takes no input and returns nothing.
- */
-using TalviTec.PPSP.PrintService;
-using System.Diagnostics.Contracts;
 using System.Windows;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using System.Diagnostics.Contracts;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// PerfectBinderDialogFactory.
+    /// Only a placeholder; showing the dialog opens a plain message box.
     /// </summary>
     public class PerfectBinderDialogFactory
     {
-
-        #region Constructor
-
-        /// <summary>
-        /// 初始化PerfectBinderDialogFactory。
-        /// </summary>
         public PerfectBinderDialogFactory()
         {
-
         }
 
-        #endregion
-
-        /// <summary>
-        /// 弹出Dialog
-        /// </summary>
         public void ShowDialog()
         {
             MessageBox.Show("PerfectBinderDialog!!!");

@@ -1,6 +1,8 @@
+/*
+ * Ties a progress model to its dialog view model so that closing the progress window can stop the
+ * work; the model given to the constructor is kept and checked when the close event arrives.
+ */
 using System;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.Framework.ViewModels;
 using System.Windows;
 using System.Windows.Threading;
 using TalviTec.PPSP.Framework.Models;
@@ -8,53 +10,47 @@ using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
 
+
+/// <summary>
+/// Represents TalviTec.PPSP.ResourceManager
+/// </summary>
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
     /// <summary>
-    /// Passes the progress values straight through to the model, with no caching in this view
-    /// model.
+    /// Represents TalviTec.PPSP.ResourceManager.Cms.RIVProgressVM
     /// </summary>
-    public class RIVProgressVM : PropsDialogViewModel<RIVProgressModel>
-	{
-		private RIVProgressModel _model;
-		public RIVProgressVM(RIVProgressModel model)
-			: base(model)
-		{
-			_model = model;
-		}
+    public class RIVProgressVM : TalviTec.PPSP.Framework.ViewModels.PropsDialogViewModel<Models.RIVProgressModel>
+    {
 
-		/// <summary>
-		/// Closing the progress view cancels the work only when the model is not set to close
-		/// itself.
-		/// </summary>
-		public void ProgressClose(object sender, EventArgs e)
-		{
-			if (!_model.AutoClose)
-			{
-				_model.Cancel();
-			}
-		}
+        /// <summary>
+        /// Kept so ProgressClose can read AutoClose and call Cancel on the same model that was
+        /// given to the base constructor.
+        /// </summary>
+        private Models.RIVProgressModel _model;
 
+        /// <summary>
+        /// the constructor
+        /// </summary>
+        /// <param name="model">RIVProgressModel</param>
+        public RIVProgressVM(Models.RIVProgressModel model)
+            : base(model)
+        {
+            this._model = model;
+        }
 
-		public int CurrentTime
-		{
-			get { return _model.CurrentTime; }
-			set { _model.CurrentTime = value; }
-		}
-		public int MaxTime
-		{
-			get { return _model.MaxTime; }
-			set { _model.MaxTime = value; }
-		}
-		public bool IsTimeIndeterminate
-		{
-			get { return _model.IsTimeIndeterminate; }
-			set { _model.IsTimeIndeterminate = value; }
-		}
-		public string PercentValue
-		{
-			get { return _model.PercentValue; }
-			set { _model.PercentValue = value; }
-		}
-	}
+        /// <summary>
+        /// cancels the progress when it was not closed automatically
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">EventArgs</param>
+        public void ProgressClose(object sender, EventArgs e)
+        {
+            // When AutoClose is false the close did not come about automatically, so the running
+            // work is cancelled; when it is true the handler does nothing.
+            if (!_model.AutoClose)
+            {
+                this._model.Cancel();
+            }
+        }
+    }
 }

@@ -1,30 +1,28 @@
-/*
- * Opens the RGB input profile dialog at 800 by 600 with a leave-only button set, or with Apply and
- * Close when it is opened from job properties. The model loads asynchronously, and only on success
- * are the view model and dialog view built. Once the view has loaded, the ICC file whose name
- * matches the requested one is selected. A failed load shows a service error and cancels the
- * opening.
- */
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources;
+using System;
+using TalviTec.PPSP.Common;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Utilities;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.ResourceManager.JobSettings.ViewModels;
-using TalviTec.PPSP.ResourceManager.JobSettings.Views;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using System.Windows;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Foundation.Resources;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Services;
-using System;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
+    /// <summary>
+    /// Dialog factory for choosing an RGB input profile, optionally preselecting one by name.
+    /// </summary>
     public class RgbInputProfileFactory : DialogFactory<RgbInputProfileModel, RgbInputProfileVM, RgbInputProfileView>
     {
-        private bool _isFromJobProps;
-
+        private bool _isLocalDataMode = false;
+        private bool _isFromJobProps = false;
+        private string _strRecSetName = "SYSTEM_DEFAULT";
         public bool IsFromJobProps
         {
             get { return _isFromJobProps; }
@@ -33,16 +31,31 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
         public RgbInputProfileFactory()
         {
-            this.Width = 800;
-            this.Height = 600;
-            this.Title = Foundation.Resources.Messages.ApplicationStrings.rgbInputProfile_mgr_title;
-            this.Buttons = (int)AvailableFunction.LeaveOnly;
+            Width = 800;
+            Height = 600;
+
+            Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.rgbInputProfile_mgr_title;
+
+            Buttons = (int)DialogViewButtons.OK;
         }
 
+        public RgbInputProfileFactory(bool isLocalDataMode)
+        {
+            Width = 800;
+            Height = 600;
+
+            Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.rgbInputProfile_mgr_title;
+
+            Buttons = (int)DialogViewButtons.OK;
+
+            _isLocalDataMode = isLocalDataMode;
+
+        }
+
+
         /// <summary>
-        /// Shows the dialog without a preselected profile.
+        /// Opens without preselecting any profile.
         /// </summary>
-        /// <param name="callerback"></param>
         public override void ShowDialog(Action<string, object> callerback)
         {
             ShowDialog(callerback, null);
@@ -50,56 +63,107 @@ namespace TalviTec.PPSP.ResourceManager.Cms
 
         public void ShowDialog(Action<string, object> callerback, string selectName)
         {
-            // When StartOpening returns true, nothing is opened and the callback is never called.
+            // Returns when StartOpening reports true, so a second call cannot open another dialog.
             if (StartOpening())
             {
                 return;
             }
-            var model = new RgbInputProfileModel(this);
 
-            
-                // The button set is changed on the factory itself and never reset, so later calls
-                // on the same instance keep Apply and Close.
-                if (IsFromJobProps)
-                {
-                    SetInputProfileDialog();
-                    model.IsFromJobProps = this.IsFromJobProps;
-                }
-            
+            RgbInputProfileModel model = null;
+
+            // The local data mode flag is passed on only for job-properties use; otherwise it is
+            // ignored.
+            if(IsFromJobProps)
+            {
+                model = new RgbInputProfileModel(this, _isLocalDataMode);
+            }
+            else
+            {
+                model = new RgbInputProfileModel(this);
+            }
+
+            // Job-properties use swaps the buttons to YES and CANCEL and passes the record set
+            // name, which defaults to SYSTEM_DEFAULT until SetJobPropRecSetName is called.
+            if (IsFromJobProps)
+            {
+                SetInputProfileDialog();
+                model.IsFromJobProps = IsFromJobProps;
+                model.JobPropResourceSet = this._strRecSetName;
+            }
 
             model.Load((result) =>
             {
                 if (result)
                 {
-                    var vm = new RgbInputProfileVM(model);
-                    this.CreateDialogView(vm, callerback, false);
-                    // The selection is applied when the view raises Loaded; if several files share
-                    // the name, the last match stays selected.
-                    _dialogView.Loaded += (s, e) =>
+                    RgbInputProfileVM vm = new RgbInputProfileVM(model);
+                    CreateDialogView(vm, callerback);
+
+                    // The busy indicator is shown at once instead of after a delay; if the view
+                    // has no element with this name, the step is skipped.
+                    BusyIndicator busyIndicator =  DialogView.FindName("BusyIndicator") as BusyIndicator;
+                    if (busyIndicator != null)
                     {
+                        busyIndicator.DisplayAfter = TimeSpan.FromSeconds(0);
+                    }
+
+                    DialogView.Loaded += (s, e) =>
+                    {
+                        // A null name leaves the view model's default selection untouched; the
+                        // match runs only after the view has loaded, so the list is populated and
+                        // bound.
                         if (selectName != null)
                         {
-                            foreach (var item in vm.IccFiles)
+                            foreach (ProFileItemModel modelItem in vm.IccFiles)
                             {
-                                if (item.Name == selectName)
+                                // No break, so when several items share the name the last match
+                                // wins.
+                                if (modelItem.Name == selectName)
                                 {
-                                    vm.SelectedItemICC = item;
+                                    vm.SelectedItemICC = modelItem;
                                 }
                             }
+                            
                         }
                     };
-                    
                 }
                 else
                 {
-                    // On failure CancelOpening is called, pairing the StartOpening call made
-                    // above.
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    this.CancelOpening();
+                    if (model.CmsResultDetail != (int)ResourceResult.OK)
+                    {
+                        // RscModifyNG shows no message, a missing record set shows a warning
+                        // naming it, and any other result shows a generic service error.
+                        switch ((ResourceResult)model.CmsResultDetail)
+                        {
+                            case ResourceResult.RscModifyNG:
+                                break;
+                            case ResourceResult.RscSetNotExist:
+                                AsyncMessage.ShowWarningMessage(null, 1, "jobRes_ResourceList_Recset_NotExist_Error", model.JobPropResourceSet);
+                                break;
+                            default:
+                                AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                                break;
+                        }
+                    }
+                    // Errors are already caught and shown by the AsyncMessage.
+                    // Restore modal flag.
+                    CancelOpening();
+
                 }
             });
-
         }
+
+
+        private void SetInputProfileDialog()
+        {
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+        }
+
+        public void SetJobPropRecSetName(string strRecSetName)
+        {
+            _strRecSetName = strRecSetName;
+        }
+
+
         public override void ShowDialog()
         {
             if (StartOpening())
@@ -107,13 +171,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms
                 return;
             }
         }
-        
-
-
-        private void SetInputProfileDialog()
-        {
-            this.Buttons = (int)(AvailableFunction.Apply | AvailableFunction.Close);
-        }
-
     }
 }

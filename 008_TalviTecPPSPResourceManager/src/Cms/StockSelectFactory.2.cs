@@ -1,64 +1,50 @@
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+/*
+ * Opens the stock selection dialog with OK and Cancel once its model has loaded. It returns early
+ * when StartOpening reports true. On load failure it logs the error, shows a generic service error
+ * and calls CancelOpening, so that every started open ends either in a dialog or in that call.
+ */
 using System;
 using System.Linq;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
 using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms
 {
-    /// <summary>
-    /// StockSelectFactory
-    /// </summary>
     public class StockSelectFactory : DialogFactory<StockSelectModel, StockSelectVM, StockSelectView>
     {
-        /// <summary>
-        /// constructor
-        /// </summary>
         public StockSelectFactory()
-            : base()
         {
             this.Width = 800;
             this.Height = 500;
             this.Title = ApplicationStrings.printerResource_lbl;
-
-            // display contents
-            this.Buttons = 9;
+            this.Buttons = DialogButtonGenerators.OKCancel;
         }
 
-        /// <summary>
-        /// Show Dialog (empty argument)
-        /// </summary>
-        /// <param name="callerback">Callserback</param>
         public override void ShowDialog(System.Action<string, object> callerback)
         {
-            // A true StartOpening makes this call return at once, so a dialog already opening is
-            // not opened twice.
             if (base.StartOpening())
-            {
                 return;
-            }
 
-            var model = new StockSelectModel(this);
-            // The view is built only after the model has loaded, so the view model never sees
-            // unloaded data.
-            model.Load(result =>
+            StockSelectModel model = new StockSelectModel(this);
+            // The view model and view are created only inside the load callback, after the model's
+            // data is available.
+            model.Load(result=>
             {
                 if (result)
                 {
-                    var vm = new StockSelectVM(model);
-                    this.CreateDialogView(vm, callerback);
+                    StockSelectVM viewModel = new StockSelectVM(model);
+                    CreateDialogView(viewModel, callerback);
                 }
                 else
                 {
                     Logger.Error("StockSelectModel load failed by Other from {0}", result);
                     AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    // After a failed load the opening state is cleared so a later ShowDialog can
-                    // try again.
                     base.CancelOpening();
                 }
             });

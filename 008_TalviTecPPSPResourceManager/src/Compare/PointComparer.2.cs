@@ -1,24 +1,28 @@
+/*
+ * Orders control points by InValue alone, ascending, for use wherever an IComparer of
+ * ControlPointItem is taken.
+ */
+using TalviTec.PPSP.Framework.Models;
+using System;
+using System.Collections.Generic;
+
 namespace TalviTec.PPSP.ResourceManager.Compare
 {
-    using System;
-    using System.Collections.Generic;
-    using TalviTec.PPSP.Framework.Models;
-
     /// <summary>
-    /// x座標グラフを比較するインターフェースを実装します。
+    /// Defines the <see cref="PointComparer" />
     /// </summary>
     public class PointComparer : IComparer<ControlPointItem>
     {
         /// <summary>
-        /// 2つのオブジェクトを比較します。
+        /// The Compare
         /// </summary>
-        /// <param name="x">比較対象の第1の ControlPointItem</param>
-        /// <param name="y">比較対象の第 2 の ControlPointItem</param>
-        /// <returns>1:x>yの場合,0：x=y ，-1：x＜ｙの場合</returns>
+        /// <param name="x">The x<see cref="ControlPointItem"/></param>
+        /// <param name="y">The y<see cref="ControlPointItem"/></param>
+        /// <returns>The <see cref="int"/></returns>
         public int Compare(ControlPointItem x, ControlPointItem y)
         {
-            // Orders points by InValue alone; points with equal InValue compare as equal, whatever
-            // their other values.
+            // Points with equal InValue compare as 0, so their relative order is left to the
+            // sorting routine.
             return x.InValue.CompareTo(y.InValue);
         }
     }

@@ -1,28 +1,24 @@
-/*
- * Orders control points by InValue alone, ascending, for use wherever an IComparer of
- * ControlPointItem is taken.
- */
-using TalviTec.PPSP.Framework.Models;
-using System;
-using System.Collections.Generic;
-
 namespace TalviTec.PPSP.ResourceManager.Compare
 {
+    using System;
+    using System.Collections.Generic;
+    using TalviTec.PPSP.Framework.Models;
+
     /// <summary>
-    /// Defines the <see cref="PointComparer" />
+    /// x座標グラフを比較するインターフェースを実装します。
     /// </summary>
     public class PointComparer : IComparer<ControlPointItem>
     {
         /// <summary>
-        /// The Compare
+        /// 2つのオブジェクトを比較します。
         /// </summary>
-        /// <param name="x">The x<see cref="ControlPointItem"/></param>
-        /// <param name="y">The y<see cref="ControlPointItem"/></param>
-        /// <returns>The <see cref="int"/></returns>
+        /// <param name="x">比較対象の第1の ControlPointItem</param>
+        /// <param name="y">比較対象の第 2 の ControlPointItem</param>
+        /// <returns>1:x>yの場合,0：x=y ，-1：x＜ｙの場合</returns>
         public int Compare(ControlPointItem x, ControlPointItem y)
         {
-            // Points with equal InValue compare as 0, so their relative order is left to the
-            // sorting routine.
+            // Orders points by InValue alone; points with equal InValue compare as equal, whatever
+            // their other values.
             return x.InValue.CompareTo(y.InValue);
         }
     }

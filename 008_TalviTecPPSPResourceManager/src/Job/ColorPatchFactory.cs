@@ -1,33 +1,33 @@
-/*
- * Opens the colour patch settings dialog through the base dialog factory. The factory holds a
- * resource set name, SYSTEM_DEFAULT unless SetJobPropRecSetName replaces it before showing. The
- * two-argument ShowDialog loads the model for that set asynchronously before creating the dialog.
- * Only a successful load builds the view model and attaches the close handler; a failed load calls
- * CancelOpening instead.
- */
-using System;
-using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Portability.Controls;
+using System.Windows;
+using System;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
+    /// <summary>
+    /// カラーパッチ設定ダイアログ
+    /// </summary>
     public class ColorPatchFactory : DialogFactory<ColorPatchModel, ColorPatchVM, ColorPatchFactoryView>
     {
-
+        private bool _IsLocalDataMode;
+        /// <summary>
+        /// Record set name used when none is set through SetJobPropRecSetName.
+        /// </summary>
         private string _strRecSetName = "SYSTEM_DEFAULT";
 
         public ColorPatchFactory()
         {
-            Title = ApplicationStrings.ColorPatch_Setting_title;
-            Buttons = DialogViewButtons.Cancel;
+            Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.ColorPatch_Setting_title;
+            Buttons = (int)DialogViewButtons.OKCancel;
             Width = 900;
             Height = 600;
         }
@@ -35,101 +35,112 @@ namespace TalviTec.PPSP.ResourceManager.Job
         public ColorPatchFactory(bool isProp)
         {
             _strRecSetName = "SYSTEM_DEFAULT";
-
-            Title = ApplicationStrings.ColorPatch_Setting_title;
-            // A property-mode caller gets only Cancel, and other callers get Execute and Cancel;
-            // the parameterless constructor gives the property-mode buttons.
-            Buttons = (isProp) ? DialogViewButtons.Cancel : DialogViewButtons.Execute | DialogViewButtons.Cancel;
+            Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.ColorPatch_Setting_title;
+            Buttons = (int)(isProp ? DialogViewButtons.OKCancel | DialogViewButtons.Help : DialogViewButtons.OKCancel);
             Width = 900;
             Height = 600;
         }
 
         /// <summary>
-        /// Must be called before ShowDialog(action, selectName) to take effect, since that call
-        /// copies the name into the model at its start.
+        /// DB使用の場合のRecSetNameを登録する
         /// </summary>
+        /// <param name="strRecSetName"></param>
         public void SetJobPropRecSetName(string strRecSetName)
         {
             _strRecSetName = strRecSetName;
         }
 
-        public override void ShowDialog()
+        /// <summary>
+        /// ローカルDB使用の場合はモードを可とする
+        /// </summary>
+        /// <param name="bMode"></param>
+        public void SetJobPropIsLocalDataMode(bool bMode)
         {
-            if (StartOpening())
-                return;
-
-            // Init models / viewmodels / views
-            ColorPatchModel model = new ColorPatchModel();
-            ColorPatchVM vm = new ColorPatchVM(model, null);
-
-            // Loaded - dialog
-            CreateDialogView(vm, null);
+            _IsLocalDataMode = bMode;
         }
 
+        public override void ShowDialog()
+        {
+            // StartOpening returning true means a dialog is already opening or open, so a second
+            // one is not created.
+            if (StartOpening())
+            {
+                return;
+            }
 
-        public override void ShowDialog(Action<string, object> action)
+            var model = new ColorPatchModel();
+            var vm = new ColorPatchVM(model, null);
+            CreateDialogView(vm);
+        }
+
+        public override void ShowDialog(System.Action<string, object> action)
         {
             ShowDialog(action, null);
         }
 
-        public void ShowDialog(Action<string, object> action, string selectName)
+        public void ShowDialog(System.Action<string, object> action, string selectName)
         {
             if (StartOpening())
+            {
                 return;
+            }
 
-            ColorPatchModel model = new ColorPatchModel(this);
+            // Local data is used only when the application is standalone and local mode was
+            // requested.
+            bool localEx = ServiceLocator.Standalone && _IsLocalDataMode;
+            var model = new ColorPatchModel(this, localEx);
+
+            model.IsJobProp = true;     // Job属性
             model.SetModel(model.JobRecType);
-
-            // Initialize
             model.JobRecSetName = _strRecSetName;
 
-            // The dialog is created only inside the callback, so nothing appears until Load
-            // reports; on false the opening is cancelled and no dialog is built.
-            model.Load((result) =>
+            ((DialogModel)model).Load((result) =>
             {
                 if (result)
                 {
-                    // Init view model
-                    ColorPatchVM vm = new ColorPatchVM(model, selectName);
-
-                    // Loaded - dialog
-                    CreateDialogView(vm, action);
-
-                    DialogView.Closed += new EventHandler(addDialog_Closed);
+                    var vm = new ColorPatchVM(model, selectName);
+                    var fView = new ColorPatchFactoryView(vm);
+                    CreateDialogView(vm, fView, action);
+                    DialogView.Closed += new System.EventHandler(addDialog_Closed);
                 }
                 else
                 {
                     CancelOpening();
+                    if (model.IsLocalDataMode) // ローカル時はエラーとする
+                    {
+                        AsyncMessage.ShowWarningMessage(null, 1, "printerDriverApplication_file_notFound_msg");
+
+                    }
+                    else
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    }
                 }
-            });
-        }
-
-        private void addDialog_Closed(object sender, EventArgs e)
-        {
-            try
-            {
-                var eventArgs = new ServerEventArgs();
-                eventArgs.ArgsAdd("result", DialogView.DialogResult == true);
-                eventArgs.ArgsAdd("modified", true);
-                // Removes the JobRecSetRefresh subscription of FactoryClosed; any error here is
-                // logged at debug level and swallowed.
-                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed); 
-
             }
-            catch (Exception ex)
-            {
-                Logger.Debug(ex.StackTrace);
-            }
-
-
+            );
         }
 
         /// <summary>
-        /// Factory closed
+        /// Exceptions are only logged, so closing the dialog never throws to the caller.
         /// </summary>
-        /// <param name="e"></param>
+        private void addDialog_Closed(object sender, System.EventArgs e)
+        {
+            try
+            {
+                var args = new ServerEventArgs(true);
+                args.ArgsAdd("result", DialogView.DialogResult == true);
+                args.ArgsAdd("modified", true);
+                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
+            }
+            catch (System.Exception ex)
+            {
+                Logger.Debug(ex.StackTrace);
+            }
+        }
+
         private void FactoryClosed(ServerEventArgs e)
         {
         }
     }
+
 }

@@ -1,33 +1,195 @@
-/*
- * Opens the touch imposition layout editor as a 1024 by 768 dialog in new, edit or read-only mode.
- * ShowNewDialog and ShowEditDialog set the manager model's operation flag and the title.
- * ShowDialog then builds an editor model, loads it, creates the view model and view, and hooks the
- * close event. When the dialog closes, the manager's resource list is refreshed.
- */
 using System;
-using System.Windows;
-using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Portability.Controls;
-using Telerik.Windows.Controls;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
-using Res = TalviTec.PPSP.Foundation.Resources.Messages;
-
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Services;
+using System.Windows;
+using static TalviTec.PPSP.Foundation.SystemState;
+using TalviTec.PPSP.PrintService;
+using Telerik.Windows.Controls;
 namespace TalviTec.PPSP.ResourceManager.Job
 {
-    public class ImpositionEditorTouchFactory : DialogFactory<ImpositionPropsModel, ImpositionEditorViewModel, ImpositionEditorTouchView>
+    /// <summary>
+    /// Create the ImpositionEditor dialog factory
+    /// </summary>
+    public class ImpositionEditorTouchFactory : DialogFactory<ImpositionEditorModel, ImpositionEditorViewModel, ImpositionEditorTouchView>
     {
-        private readonly ImpositionManagerModel _mgrModel;        
+        /// <summary>
+        /// The dialog is opened at a fixed 1024 by 768 size.
+        /// </summary>
+        private const int DIALOG_HEIGHT = 768;
+        private const int DIALOG_WIDTH = 1024;
+
+        /// <summary>
+        /// The constructor always overwrites this with its recSet argument, so the initializer
+        /// value never reaches the model.
+        /// </summary>
+        private string _strRecSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+        private readonly ImpositionManagerModel _mgrModel;
         private readonly string _listName = string.Empty;
         private readonly string _comment = string.Empty;
 
-        private const int DIALOG_HEIGHT = 768;
-        private const int DIALOG_WIDTH = 1024;      
+        public DelegateCommand<ImpositionEditorViewModel> FirstExtraCommand;
+        public String FirstExtraTitle = "";
+
+        public bool IsReadOnlyEditName = false;
+        public bool IsReadOnlyEditComment = false;
+
+        /// <summary>
+        /// Callers are expected to set FirstExtraCommand, FirstExtraTitle and the read-only flags
+        /// before opening the dialog, because ShowDialog copies them into the view model when
+        /// loading finishes.
+        /// </summary>
+        public ImpositionEditorTouchFactory(ImpositionManagerModel mgrModel, string recSet="SYSTEM_DEFAULT", string listName="", string comment="")
+        {
+            _mgrModel = mgrModel;
+            _strRecSetName = recSet;
+            _listName = listName;
+            _comment = comment;
+            Height = DIALOG_HEIGHT;
+            Width = DIALOG_WIDTH;
+            Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+        }
+
+        /// <summary>
+        /// Display imposition editor dialog
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // Skip the rest when StartOpening reports true, so a second request does not load the
+            // model or attach handlers again.
+            if (base.StartOpening())
+            {
+                return;
+            }
+
+            var model = new ImpositionEditorModel(_mgrModel, this._listName, this._comment);
+            model.ResourceSet = _strRecSetName;
+
+            // These handlers are attached before Load so they are already in place when the dialog
+            // view is created in the load callback.
+            this.CloseHandler += (s, e) =>
+            {
+                model.ExitImposer();
+            };
+
+            this.OpenHandler += (s, e) =>
+            {
+                model.CreateSettingList();
+            };
+
+            // The view is built only inside this callback, after loading reports success; on
+            // failure the opening is cancelled and no view exists.
+            model.Load(delegate(bool res)
+            {
+                if (!res)
+                {
+                    // Each listed ResourceResult picks its own warning text; any other code falls
+                    // back to the general edit error. Every branch passes the list name, and one
+                    // also passes the resource set.
+                    switch (model.ResourceResult)
+                    {
+                        case -29:
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_RscUsing_Edit_Error", new object[] { _listName });
+                            break;
+                        case -15:
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Recset_NotExist_Edit_Error", new object[] { model.ResourceSet, _listName });
+                            break;
+                        case -17:
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Edit_Error", new object[] { _listName });
+                            break;
+                        case -19:
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Modify_NG_Edit_Error", new object[] { _listName });
+                            break;
+                        default:
+                            AsyncMessage.ShowWarningMessage((s, e) => { }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Edit_Error", new object[] { _listName });
+                            break;
+                    }
+                    // Cancel after showing the warning so the opening started above does not stay
+                    // pending.
+                    this.CancelOpening();
+                    return;
+                }
+
+                var viewModel = new ImpositionEditorViewModel(model, true);
+                viewModel.IsReadOnlyEditName = this.IsReadOnlyEditName;
+                viewModel.IsReadOnlyEditComment = this.IsReadOnlyEditComment;
+                if (this.FirstExtraCommand != null)
+                {
+                    // The wrapper reads the view model from the dialog's DataContext when the
+                    // button is pressed, not when the wrapper is created.
+                    viewModel.setFirstExtraButton(this.FirstExtraTitle, new DelegateCommand(() =>
+                    {
+                        FirstExtraCommand.Execute((ImpositionEditorViewModel)this.DialogView.DataContext);
+                    }));
+                }
+
+                // Only EDIT mode passes the "ImpositionEditorView" name; other modes create the
+                // view without a name.
+                if (_mgrModel.JobRecOperate == (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT)
+                {
+                    this.CreateDialogView(viewModel, "ImpositionEditorView", null);
+                }
+                else
+                {
+                    this.CreateDialogView(viewModel);
+                }
+                // Attached after the view exists so the list refresh runs when this dialog closes.
+                this.DialogView.Closed += addDialog_Closed;
+            });
+        }
+
+        private void addDialog_Closed(object sender, EventArgs e)
+        {
+            try
+            {
+                var serverEventArgs = new ServerEventArgs(true);
+                serverEventArgs.ArgsAdd("result", this.DialogView.DialogResult ?? false);
+                serverEventArgs.ArgsAdd("modified", true);
+                // The list is refreshed with a null argument whatever the dialog result was.
+                _mgrModel.JobResourceListRefresh(null);  
+            }
+            catch (Exception ex)
+            {
+                // Any exception from the refresh is only logged, so closing the dialog never fails
+                // because of it.
+                Logger.Debug(ex.StackTrace);
+            }
+        }
+
+
+        public void ShowNewDialog()
+        {
+            // Set the mode before ShowDialog, which reads JobRecOperate to choose how the view is
+            // created.
+            _mgrModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.NEW;//new
+            Title = ApplicationStrings.Imposition_Resource_New_title;
+            ShowDialog();
+        }
+
+        public void ShowEditDialog()
+        {
+            _mgrModel.JobRecOperate = (int)SettingCommonModel.JOB_RESOURCESET_OPERATE.EDIT;
+            // Without the edit authority the same dialog opens with the reference title.
+            if (SystemState.LogonState.HasAuthority("ImpositionManagerView_Edit"))
+            {
+                Title = ApplicationStrings.Imposition_Resource_Edit_title;
+            }
+            else
+            {
+                Title = ApplicationStrings.Imposition_Resource_Reference_title;
+            }
+            ShowDialog();
+        }
 
         /// <summary>
         /// List name and comment default to empty and are passed unchanged to each editor model.
@@ -43,114 +205,5 @@ namespace TalviTec.PPSP.ResourceManager.Job
             this.Buttons = 13;
 
         }
-
-        /// <summary>
-        /// ダイアログ 表示
-        /// </summary>
-        public override void ShowDialog()
-        {
-            if (this.StartOpening() == true)
-                return;   // 多重に開こうとしているので返る
-
-            // ImpositionEditorModelを生成
-            var model = new ImpositionEditorModel(_mgrModel, _listName, _comment);
-
-            //エディターを閉じるときの処理を登録
-            CloseHandler += (s, e) =>
-            {
-                // Closing the editor calls ExitImposer on the model created for this showing, and
-                // opening it builds that model's setting list.
-                model.ExitImposer();
-            };
-
-            //エディターを開くときの処理を登録                    
-            OpenHandler += (s, e) =>
-            {
-                model.CreateSettingList();
-            };                  
-           
-            // Modelのロード
-            model.Load(res =>
-            {
-                // If loading fails, only an error message is shown; no view model or dialog is
-                // created.
-                if (res == false)
-                {
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error"); 
-                }
-                else
-                {
-                   
-
-                    var vm = new ImpositionEditorViewModel(model, true);
-
-                    // View生成→画面表示
-                    if (_mgrModel.JobRecOperate == 2)
-                    {
-                        this.CreateDialogView(vm, "ImpositionEditorView");
-                    }
-                    else
-                    {
-                        this.CreateDialogView(vm);
-                    }
-
-                    // ChildWindow Close時の処理を登録
-                    DialogView.Closed += addDialog_Closed;                    
-                }
-            });
-        }    
-
-        /// <summary>
-        /// ダイアログ 新規表示
-        /// </summary>
-        public void ShowNewDialog()
-        {
-            // The operation flag must be set before ShowDialog, which reads it after the model
-            // loads.
-            _mgrModel.JobRecOperate = 1;
-
-            this.Title = Res.ApplicationStrings.Imposition_Resource_New_title;
-            
-            this.ShowDialog();
-        }
-
-
-        /// <summary>
-        /// ダイアログ 編集表示 
-        /// </summary>
-        public void ShowEditDialog()
-        {
-            _mgrModel.JobRecOperate = 2;
-            // Users without the edit authority still open the editor, but under the reference
-            // title.
-            if (!SystemState.LogonState.HasAuthority("ImpositionManagerView_Edit"))
-            {
-                this.Title = Res.ApplicationStrings.Imposition_Resource_Reference_title;
-            }
-            else
-            {
-                this.Title = Res.ApplicationStrings.Imposition_Resource_Edit_title;
-            }
-            this.ShowDialog();
-        }
-
-        private void addDialog_Closed(object sender, EventArgs e)
-        {
-            try
-            {
-                // The list is refreshed whether or not the dialog closed with a true result.
-                ServerEventArgs args = new ServerEventArgs(true);
-                args.ArgsAdd("result", DialogView.DialogResult == true);
-                args.ArgsAdd("modified", true);
-                //Imposition専用のリスト更新を実行するのようにする
-                _mgrModel.JobResourceListRefresh();
-            }
-            catch (Exception ex)
-            {
-				// Any exception is logged at debug level and swallowed, so closing the dialog
-				// never raises it.
-				Logger.Debug(ex.StackTrace);
-            }
-        }       
     }
 }

@@ -1,202 +1,44 @@
+/*
+ * Opens the imposition manager dialog. The constructor sets title, buttons and size. Each
+ * ShowDialog overload guards against a second opening with StartOpening, creates an
+ * ImpositionManagerModel and loads it asynchronously. Only on success does it wrap the model in an
+ * ImpositionManagerVM and create the view. The callback overload also sets up the model with its
+ * job resource type and the set name chosen through SetJobPropRecSetName, so that method must be
+ * called before ShowDialog. It then attaches a close handler that unsubscribes FactoryClosed from
+ * the JobRecSetRefresh event.
+ */
+using System;
 using System.Windows;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Services;
-using System;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
+// JobResourceのダイアログファクトリ
 namespace TalviTec.PPSP.ResourceManager.Job
 {
     /// <summary>
-    /// Generates the dialog box for select imposition setings. 
+    /// 面付け管理のダイアログファクトリ
     /// </summary>
     public class ImpositionFactory : DialogFactory<ImpositionManagerModel, ImpositionManagerVM, ImpositionManagerFactoryView>
     {
         /// <summary>
-        /// Resource set reported in the not-exist warning and handed to the model as
-        /// JobPropResourceSet, unless SetJobPropRecSetName replaces it.
+        /// 引数無しのコンストラクタ
         /// </summary>
-        private string _strRecSetName = "SYSTEM_DEFAULT";   				// Default value
-        private bool _IsLocalDataMode;
-        public bool IsSpecialPageSettings
+        public ImpositionFactory():this(false)
         {
-            get;
-            set;
         }
-        ImpositionManagerModel _mgrModel = null;
-
         /// <summary>
-        /// Initializes a new instance of the <see cref="ImpositionFactory"/> class.
+        /// Set name given to the model by ShowDialog(action, selectName). It keeps this default
+        /// unless SetJobPropRecSetName is called first.
         /// </summary>
-        public ImpositionFactory() : this(false, false) { }
-
-        /// <summary>
-        /// Initializes a new instance of the <see cref="ImpositionFactory"/> class.
-        /// </summary>
-        public ImpositionFactory(bool isProp, bool isSpecialPageSettings)
-        {
-            Title = ApplicationStrings.impositionManager_title;
-            IsSpecialPageSettings = isSpecialPageSettings;
-            // Property mode gets OK/Cancel so the choice can be accepted or dropped; otherwise the
-            // dialog has only Close.
-            if (isProp)
-            {
-                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
-            }
-            else
-            {
-                Buttons = (int)DialogViewButtons.Close;
-            }
-            Width = 900.0;
-            Height = 600.0;
-        }
-
-        /// <summary>
-        /// Sets the setted param of JobProp can been easy confirmed, when it is JobProp mode.
-        /// </summary>
-        /// <param name="strRecSetName"></param>
-        public void SetJobPropRecSetName(string strRecSetName)
-        {
-            _strRecSetName = strRecSetName;
-        }
-
-        /// <summary>
-        /// If it is wrong for the situation to read the data of JobProp which has been referred to at first, it will be changed to the Local mode. 
-        /// </summary>
-        /// <param name="bMode"></param>
-        public void SetJobPropIsLocalDataMode(bool bMode)
-        {
-            _IsLocalDataMode = bMode;
-        }
-
-        /// <summary>
-        /// Shows the dialog.
-        /// </summary>
-        public override void ShowDialog()
-        {
-            // StartOpening returning true means this call must stop and open nothing.
-            if (StartOpening())
-            {
-                return;
-            }
-            _mgrModel = new ImpositionManagerModel();
-            // The view is created only after a successful load; on failure CancelOpening releases
-            // the opening state.
-            _mgrModel.Load((result) =>
-            {
-                if (result)
-                {
-                    ImpositionManagerVM vm = new ImpositionManagerVM(_mgrModel, null);
-                    CreateDialogView(vm);
-                }
-                else
-                {
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    CancelOpening();
-                }
-            });
-        }
-
-        /// <summary>
-        /// Shows the dialog. When the dialog is closed, action is called.
-        /// </summary>
-        public override void ShowDialog(System.Action<string, object> action)
-        {
-            ShowDialog(action, null);
-        }
-
-        // When the dialog is closed, action is called.
-        public void ShowDialog(System.Action<string, object> action, string selectName = null, bool showNew = true, uint jobId = 0)
-        {
-            if (StartOpening())
-            {
-                return;
-            }
-            // Local data is used only when running standalone and local mode has been requested.
-            bool isLocal = ServiceLocator.Standalone && _IsLocalDataMode ? true : false;
-            ImpositionManagerModel model = new ImpositionManagerModel(this, isLocal);
-            _mgrModel = model;
-            model.IsSpecialPageSettings = IsSpecialPageSettings;
-            model.IsJobProp = true;
-            model.JobPropId = jobId;
-            model.JobPropResourceSet = _strRecSetName;
-            model.SetModel(model.JobRecType);
-            model.JobRecSetName = _strRecSetName;
-            model.Load((result) =>
-            {
-                if (result)
-                {
-                    var vm = new ImpositionManagerVM(model, selectName);
-                    vm.IsNewVisibleMode = showNew ?
-                        Visibility.Visible : Visibility.Collapsed;
-                    var dlg = new ImpositionManagerFactoryView(vm);
-                    CreateDialogView(vm, dlg, action, false);
-                    DialogView.Closed += addDialog_Closed;
-                }
-                else
-                {
-                    CancelOpening();
-
-                    int type = model.nResultDetail;
-
-                    // There is not data
-                    if (type == (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSCSET_NOT_EXIST)
-                    {
-                        AsyncMessage.ShowWarningMessage(
-                            null,
-                            1,
-                            "jobRes_ResourceList_Recset_NotExist_Error",
-                            _strRecSetName
-                        );
-                        return;
-                    }
-                    else
-                    {
-                        if (model.IsLocalDataMode)
-                        {
-                            AsyncMessage.ShowWarningMessage(
-                                null,
-                                1,
-                                "printerDriverApplication_file_notFound_msg"
-                            );
-                        }
-                        else
-                        {
-                            AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                        }
-                        return;
-                    }
-                }
-            });
-        }
-
-        void addDialog_Closed(object sender, System.EventArgs e)
-        {
-            try
-            {
-
-                // The args are built but never passed on from here.
-                ServerEventArgs args = new ServerEventArgs(true);
-                args.ArgsAdd("result", DialogView.DialogResult == true ? true : false);
-                //argsの後方は機能していない
-                args.ArgsAdd("modified", true);
-                if (_mgrModel != null)
-                {
-                    _mgrModel.RemoveEventHandler();
-                }
-            }
-            catch (System.Exception ex)
-            {
-                Logger.Debug(ex.StackTrace);
-            }
-        }
-
+        private string _strRecSetName = "SYSTEM_DEFAULT";
 
         /// <summary>
         /// プロパティ用のコンストラクタ
@@ -224,6 +66,55 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
 
         /// <summary>
+        /// プロパティ用のセットするRECSET名を表示用に指定
+        /// </summary>
+        public void SetJobPropRecSetName(String strRecSetName)
+        {
+            _strRecSetName = strRecSetName;
+        }
+        /// <summary>
+        /// ダイアログ呼び出し
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // When StartOpening returns true, nothing else happens.
+            if (StartOpening())
+            {
+                return;
+            }
+            var model = new ImpositionManagerModel();
+
+            model.Load((result) =>
+            {
+                if (result)
+                {
+                    // This overload passes no name to select.
+                    var vm = new ImpositionManagerVM(model, null);
+
+                    CreateDialogView(vm);
+                }
+                else
+                {
+                    // On load failure the error message is shown and CancelOpening is called, so
+                    // no view is created.
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    CancelOpening();
+                }
+            });
+        }
+
+        /// <summary>
+        /// ダイアログ呼び出し
+        /// </summary>
+        /// <param name="action">コールバック</param>
+        public override void ShowDialog(Action<String, Object> action)
+        {
+             // Passes null as the name to select.
+             ShowDialog(action, null);
+        }
+
+
+        /// <summary>
         /// ダイアログ呼び出し
         /// </summary>
         /// <param name="action">コールバック</param>
@@ -236,7 +127,6 @@ namespace TalviTec.PPSP.ResourceManager.Job
             // This model gets the factory itself, while the parameterless overload builds its
             // model with no arguments.
             var model = new ImpositionManagerModel(this);
-            _mgrModel = model;
 
             //JOB制御、リソース管理共通
             model.SetModel(model.JobRecType);
@@ -260,6 +150,24 @@ namespace TalviTec.PPSP.ResourceManager.Job
                     CancelOpening();
                 }
             });
+        }
+
+        /// <summary>
+        /// ダイアログ位置情報等のクリア
+        /// </summary>
+        private void addDialog_Closed(object sender, EventArgs e)
+        {
+            try
+            {
+                ServerEventArgs args = new ServerEventArgs(true);
+                args.ArgsAdd("result", this.DialogView.DialogResult == true ? true : false);
+                args.ArgsAdd("modified", true);
+
+                // Removes FactoryClosed from the JobRecSetRefresh event when the dialog closes.
+                // Any exception in this handler is only logged with its stack trace.
+                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
+            }
+            catch (Exception ex) { Logger.Debug(ex.StackTrace); }
         }
 
         /// <summary>

@@ -1,156 +1,168 @@
-/*
- * Opens the note settings dialog. A NoteModel is built, given the record-set name held by the
- * factory, and loaded asynchronously. Only after a successful load is it wrapped in a NoteVM and
- * shown through the base CreateDialogView. StartOpening guards the asynchronous load, and a failed
- * load calls CancelOpening. The record-set name defaults to SYSTEM_DEFAULT and is read only when a
- * dialog is built, so SetJobPropRecSetName must come before ShowDialog.
- */
 using System;
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using System.Windows.Controls;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Portability.Controls;
-using System.Windows;
-using Telerik.Windows.Controls.Navigation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
     /// <summary>
-    /// NOTE
+    /// Job attribute setting NoteFactory class.
     /// </summary>
     public class NoteFactory : DialogFactory<NoteModel, NoteVM, NoteFactoryView>
     {
-        /// <summary>
-        /// Record-set name copied into the model on each guarded ShowDialog. It stays
-        /// SYSTEM_DEFAULT until SetJobPropRecSetName replaces it.
-        /// </summary>
-        private string _strRecSetName = "SYSTEM_DEFAULT";
+        bool _IsLocalDataMode = false;
+        string _strRecSetName = "SYSTEM_DEFAULT";
 
         /// <summary>
-        /// NOTE
+        /// Initializes a new instance of the <see cref="NoteFactory"/> class.
         /// </summary>
-        public NoteFactory() : base()
-        {
+        public NoteFactory()
+            : base()
+		{
             this.Title = ApplicationStrings.Note_Setting_title;
-            this.Buttons = DialogViewButtons.Close;
-            this.Width = 900;
-            this.Height = 600;
-        }
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
 
-        /// <summary>
-        /// NOTE
-        /// </summary>
+            this.Width = 900d;
+            this.Height = 600d;
+		}
+
+        /// <summary>Constructor with JobProp flag.</summary>
+        /// <param name="isProp">show button flag.</param>
         public NoteFactory(bool isProp)
             : base()
         {
             _strRecSetName = "SYSTEM_DEFAULT";
             this.Title = ApplicationStrings.Note_Setting_title;
-            // With isProp the dialog offers Ok and Cancel, so DialogResult can carry a choice.
-            // Otherwise it offers only Close, like the parameterless constructor.
-            this.Buttons = isProp ? DialogViewButtons.Ok | DialogViewButtons.Cancel : DialogViewButtons.Close;
-            this.Width = 900;
-            this.Height = 600;
+            // With isProp the dialog offers OK and Cancel, so OK can hand the choice back.
+            this.Buttons = (int)(isProp ? DialogViewButtons.OK | DialogViewButtons.Cancel : DialogViewButtons.Close);
+
+            this.Width = 900d;
+            this.Height = 600d;
         }
 
         /// <summary>
-        /// Affects only dialogs built after this call, because the name is copied into the model
-        /// inside ShowDialog.
+        /// set record name.
         /// </summary>
+        /// <param name="strRecSetName">record set name.</param>
         public void SetJobPropRecSetName(string strRecSetName)
         {
             _strRecSetName = strRecSetName;
         }
 
         /// <summary>
-        /// NOTE
+        /// set local data mode.
         /// </summary>
-        public override void ShowDialog()
+        /// <param name="bMode">local data mode.</param>
+        public void SetJobPropIsLocalDataMode(bool bMode)
         {
-            // This overload shows a dialog over a new, unloaded model, with no callback and
-            // without the StartOpening guard.
-            NoteModel model = new NoteModel();
-            NoteVM vm = new NoteVM(model);
-
-            this.CreateDialogView(vm, null, false,null);
+            _IsLocalDataMode = bMode;
         }
 
-        
-
         /// <summary>
-        /// NOTE
+        /// ShowDialog
         /// </summary>
+        public override void ShowDialog()
+		{
+	        NoteModel model = new NoteModel();
+			NoteVM viewmodel = new NoteVM(model, null);
+            base.CreateDialogView(viewmodel);
+		}
+        
+        /// <summary>
+        /// ShowDialog
+        /// </summary>
+        /// <param name="action">Asynchronous task</param>
         public override void ShowDialog(Action<string, object> action)
-        {
+		{
             ShowDialog(action, null);
         }
 
         /// <summary>
-        /// NOTE
+        /// ShowDialog
         /// </summary>
+        /// <param name="action">Asynchronous task</param>
+        /// <param name="selectName">selected content.</param>
         public void ShowDialog(Action<string, object> action, string selectName = null)
-        {
-            // A true result means an opening is already under way, so nothing is built.
+		{
+            // A true result means an opening is already in progress, so a second call does nothing
+            // until that opening finishes or is cancelled.
             if (StartOpening())
             {
                 return;
             }
 
-            NoteModel model = new NoteModel(this);
+            // Local files are used only when running standalone and local data mode was set;
+            // otherwise data comes from the server.
+            bool localData = ServiceLocator.Standalone && _IsLocalDataMode;
+
+            NoteModel model = new NoteModel(this, localData);
+            model.IsJobProp = true;
             model.SetModel(model.JobRecType);
             model.JobRecSetName = _strRecSetName;
-            // The view is created inside the load callback, so the dialog appears only after the
-            // model reports success. A failed load calls CancelOpening.
-            model.Load((result) =>
-            {
-                if (result)
-                {
-                    NoteVM vm = new NoteVM(model, selectName);
+            model.JobPropResourceSet = _strRecSetName;
+			// The dialog is created only inside the load callback, after the model has its data.
+			model.Load(delegate(bool result)
+			{
+				if (result)
+				{
+                    NoteVM VM = new NoteVM(model, selectName);
+					NoteFactoryView view = new NoteFactoryView(VM);
+					CreateDialogView(VM, view, action);
 
-                    this.CreateDialogView(vm, action,false, null);
-                    // Subscribing right after CreateDialogView attaches the handler to the view
-                    // just built for this call.
-                    this.DialogView.Closed += new EventHandler(addDialog_Closed);                  
-
-                }
+                    // The handler is attached after CreateDialogView, because DialogView is only
+                    // available once the view exists.
+                    this.DialogView.Closed += new EventHandler(this.addDialog_Closed);	
+				}
                 else
                 {
-                    this.CancelOpening();
+                    // On a failed load the opening state is released before the message, so a
+                    // later call can try again.
+                    CancelOpening();
+                    if (model.IsLocalDataMode)
+                    {
+                        AsyncMessage.ShowWarningMessage(null, 1, "printerDriverApplication_file_notFound_msg");
+                    }
+                    else
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    }
                 }
-            });
-
-        }
-
+			});
+		}
+        
         /// <summary>
-        /// NOTE
+        /// Called when the note dialog closes; any exception is logged at debug level and not
+        /// rethrown.
         /// </summary>
         private void addDialog_Closed(object sender, EventArgs e)
         {
             try
             {
-                var args = new ServerEventArgs(true);
-                // A null DialogResult is treated as false rather than cast.
-                args.ArgsAdd("result", this.DialogView.DialogResult != null && (bool)this.DialogView.DialogResult);
+                ServerEventArgs args = new ServerEventArgs(true);
+
+                bool? result = this.DialogView.DialogResult;
+                // A DialogResult of null counts as false, so only an explicit OK gives a true
+                // result.
+                args.ArgsAdd("result", result.HasValue && result.Value == true);
                 args.ArgsAdd("modified", true);
+
                 ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
             }
-            catch (Exception p)
+            catch (Exception ex)
             {
-                // Any exception in the close handler is logged at debug level and swallowed.
-                Logger.Debug(p.StackTrace);
+			    Logger.Debug(ex.StackTrace);
             }
+        }
 
-        }
-        private void FactoryClosed(ServerEventArgs e)
+       private void FactoryClosed(ServerEventArgs e)
         {
-            
         }
-    }
+	}
 }

@@ -1,44 +1,52 @@
-/*
- * Builds and shows the paper selection dialog with a fixed size, a title and the default buttons.
- */
-using System.Windows;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Dialogs;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-
-
 namespace TalviTec.PPSP.ResourceManager.Job
 {
+    using System;
+
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Views;
+    using TalviTec.PPSP.Foundation.Resources.Messages;
+    using TalviTec.PPSP.ResourceManager.Job.Models;
+    using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+    using TalviTec.PPSP.ResourceManager.Job.Views;
+    using System.Windows;
+
+    /// <summary>
+    /// 用紙選択ｼｰﾄを表すクラスです。
+    /// </summary>
     public class PaperSelectFactory : DialogFactory<PaperSelectModel, PaperSelectVM, PaperSelectView>
     {
         /// <summary>
-        /// Size, title and buttons are set here so that they are in place before ShowDialog builds
-        /// the view.
+        /// PaperSelectFactoryクラスの新しいインスタンスを生成します。
         /// </summary>
         public PaperSelectFactory()
         {
             this.Width = 800;
             this.Height = 600;
             this.Title = ApplicationStrings.Imposition_SelectPaper_title;
-            this.Buttons = ButtonType.Default;
+            this.Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
         }
 
         /// <summary>
-        /// Creates the paper selection view.
+        /// 用紙ｻｲｽﾞ選択ｼｰﾄを表示します。
         /// </summary>
-        /// <remarks>The view is layered into a window and displayed using the DialogService.</remarks>
-        public override void ShowDialog(System.Action<string, object> callerback)
+        /// <param name="callerback"></param>
+        public override void ShowDialog(Action<string, object> callerback)
         {
-            // The model gets this factory, and every call builds a fresh model and view model, so
-            // no selection is carried over from an earlier dialog.
-            PaperSelectModel model = new PaperSelectModel(this);
-            PaperSelectVM viewModel = new PaperSelectVM(model);
+            // The model receives this factory, which gives it access to the factory instance.
+            var model = new PaperSelectModel(this);
+            var viewModel = new PaperSelectVM(model);
+            // The callback passed in is handed to the dialog view, which is how the chosen paper
+            // is returned.
+            this.CreateDialogView(viewModel, callerback);
+        }
 
-            // The callback is handed on unchanged with the new view model.
-            CreateDialogView(viewModel, callerback, false);
-       }
+        /// <summary>
+        /// 用紙ｻｲｽﾞ選択ｼｰﾄを表示しません。
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // This dialog can only be opened through the overload that takes a callback.
+            throw new NotSupportedException();
+        }
     }
 }

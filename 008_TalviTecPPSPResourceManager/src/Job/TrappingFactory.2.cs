@@ -1,172 +1,113 @@
+/*
+ * Opens the trapping settings dialog. The full path creates a TrappingModel tied to this factory,
+ * points it at a resource set and loads it. Only after a successful load does it build the view
+ * model and dialog; a failed load cancels the opening. The set name is SYSTEM_DEFAULT unless
+ * SetJobPropRecSetName is called first. When the dialog closes, the FactoryClosed handler is
+ * removed from JobRecSetRefresh.
+ */
 using System;
-
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.Services;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
-  public class TrappingFactory : Framework.DialogFactory<TrappingModel, TrappingVM, TrappingFactoryView>
-  {
-    private string _strRecSetName;
-    private bool _IsLocalDataMode;
-
     /// <summary>
-    /// Constructor
+    /// トラッピング設定画面
     /// </summary>
-    public TrappingFactory()
-      : this(false)
+    public class TrappingFactory : DialogFactory<TrappingModel, TrappingVM, TrappingFactoryView>
     {
-    }
-    public TrappingFactory(bool isProp)
-    {
-      _strRecSetName = "SYSTEM_DEFAULT";
+        private string _strRecSetName = "SYSTEM_DEFAULT";
+        public TrappingFactory()
+            : this(false)
+        {
+        }
 
-      Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.trappingSetting_title;
-      // Used as a property page it shows only OK and Cancel; on its own it also shows Reset
-      // (back to the defaults).
-      Buttons = (int)(isProp ? Framework.Views.DialogViewButtons.OK
-                         | Framework.Views.DialogViewButtons.Cancel
-                       : Framework.Views.DialogViewButtons.OK
-                         | Framework.Views.DialogViewButtons.Cancel
-                         | Framework.Views.DialogViewButtons.Reset);
-      Width = 900;
-      Height = 600;
-    }
+        public TrappingFactory(Boolean isProp)
+        {
+            Title = ApplicationStrings.trappingSetting_title;
+            // A property-mode dialog shows only OK; otherwise it shows Reset and OK.
+            Buttons = (isProp ? DialogButtons.OK : (DialogButtons.Reset | DialogButtons.OK));
+            Width = 900;
+            Height = 600;
+        }
 
-    /// <summary>
-    /// リポート情報設定ダイアログのリソースセット名称
-    /// </summary>
-    /// <param name="strRecSetName">リソースセット名称</param>
-    public void SetJobPropRecSetName(String strRecSetName)
-    {
-      _strRecSetName = strRecSetName;
-    }
+        public override void ShowDialog()
+        {
+            // When StartOpening returns true, nothing is opened. This overload neither loads the
+            // model nor preselects an item.
+            if (StartOpening()) return;
 
-    /// <summary>
-    /// リポート情報設定ダイアログのステータス
-    /// </summary>
-    /// <param name="bMode">ステータス</param>
-    public void SetJobPropIsLocalDataMode(bool bMode)
-    {
-      _IsLocalDataMode = bMode;
-    }
+            TrappingModel model = new TrappingModel();
+            TrappingVM vm = new TrappingVM(model);
+            this.CreateDialogView(vm);
+        }
 
+        public override void ShowDialog(Action<string, object> action)
+        {
+            ShowDialog(action, null);
+        }
 
-    public override void ShowDialog()
-    {
-      // Returns without doing anything if the dialog is already being opened.
-      if (StartOpening())
-      {
-        return;
-      }
-      TrappingModel trapModel = new TrappingModel();
-      TrappingVM vm = new TrappingVM(trapModel);
+        public void ShowDialog(Action<string, object> action, string selectName)
+        {
+            if (StartOpening()) return;
 
-      // View
-      CreateDialogView(vm);
+            TrappingModel model = new TrappingModel(this);
+            model.SetModel(model.JobRecType);
+            // Uses the name stored by SetJobPropRecSetName, so that call must come before this one
+            // to take effect.
+            model.JobRecSetName = this._strRecSetName;
 
-    }
-
-    public override void ShowDialog(Action<string, object> action)
-    {
-      this.ShowDialog(action, null);
-    }
-
-    public void ShowDialog(Action<string, object> action, string selectName)
-    {
-      if (StartOpening())
-      {
-        return;
-      }
-      // Local data is used only when the application is standalone and local mode has been
-      // requested.
-      bool bMode = (ServiceLocator.Standalone == true) && _IsLocalDataMode;
-
-      TrappingModel trapModel = new TrappingModel(this, bMode);
-      trapModel.IsJobProp = true;
-      trapModel.SetModel(trapModel.JobRecType);
-      trapModel.JobRecSetName = _strRecSetName;
-      trapModel.JobPropResourceSet = _strRecSetName;
-
-      trapModel.Load(
-          (result) =>
-          {
-            if (result == true)
+            model.Load(result =>
             {
-              TrappingVM vm = new TrappingVM(trapModel, selectName);
+                if (result)
+                {
+                    TrappingVM vm = new TrappingVM(model, selectName);
+                    this.CreateDialogView(vm, action);
+                    // The Closed handler is attached only after a successful load.
+                    this.DialogView.Closed += new EventHandler(addDialog_Closed);
+                }
+                else
+                {
+                    CancelOpening();
+                }
+            });
+        }
 
-              // View
-              TrappingFactoryView factoryView = new TrappingFactoryView(vm);
-              CreateDialogView(vm, factoryView, action);
-              DialogView.Closed += new EventHandler(addDialog_Closed);
-            }
-            else
+        public void SetJobPropRecSetName(string strRecSetName)
+        {
+            this._strRecSetName = strRecSetName;
+        }
+
+        void addDialog_Closed(object sender, EventArgs e)
+        {
+            // Any exception while handling the close is only written to the debug log as a stack
+            // trace.
+            try
             {
-              // When loading fails the opening state is cleared, so the dialog can be opened
-              // again.
-              CancelOpening();
-              if (trapModel.IsLocalDataMode)
-              {
-                AsyncMessage.ShowWarningMessage(
-                    null,
-                    (int)ASyncMessageButtons.OK,
-                    "printerDriverApplication_file_notFound_msg"
-                );
-              }
-              else
-              {
-                AsyncMessage.ShowErrorMessage(
-                    null,
-                    "serviceCall_error"
-                );
-              }
+                ServerEventArgs eventArgs = new ServerEventArgs(true);
+                eventArgs.ArgsAdd("result", DialogView.DialogResult == true);
+                eventArgs.ArgsAdd("modified", true);
+                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
             }
-          });
-    }
+            catch (Exception ex)
+            {
+                Logger.Debug(ex.StackTrace);
+            }
+        }
 
-    /// <summary>
-    /// インクスタイルウィンドウを閉じた時の処理
-    /// </summary>
-    /// <param name="sender">閉じたイベントの送信元</param>
-    /// <param name="e">イベントで得られた情報</param>
-    private void addDialog_Closed(object sender, EventArgs e)
-    {
-      //戻り値（結果、変更有無）を詰める為のダイアログ
-      try
-      {
-        /// NOTICE : このインスタンス内で発行されるイベントはここで削除しているので
-        /// NOTICE : 各ModelのクロージングしたInstanceへイベントを送る事は構造上出来なくなっている為
-        /// NOTICE : このTrappingFactoryの第3Widowで編集されたリソースリストは
-        /// NOTICE : Main Widowのプロパティページを開き時に読み込み直すようになっている
-        ServerEventArgs result = new ServerEventArgs(true);
-        result.ArgsAdd("result", this.DialogView.DialogResult == true);
-        result.ArgsAdd("modified", true);
-        // Removes the refresh handler registered for this factory, so closed models no longer
-        // receive events; edits are picked up when the property page is reopened.
-        ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
-      }
-      catch (Exception ex)
-      {
-        TalviTec.PPSP.Foundation.Logger.Debug(ex.StackTrace);
-      }
-    }
+        /// <summary>
+        /// ダイアログを閉じた後の処理。
+        /// </summary>
+        void FactoryClosed(ServerEventArgs e)
+        {
+        }
 
-
-    /// <summary>
-    /// OPTION template list event receiver
-    /// </summary>
-    /// <param name="e">イベント情報</param>
-    private void FactoryClosed(ServerEventArgs e)
-    {
     }
-  }
 }

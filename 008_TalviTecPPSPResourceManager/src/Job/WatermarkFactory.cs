@@ -1,118 +1,185 @@
-/*
- * Opens the watermark settings dialog as a 900 by 600 window. The list-backed ShowDialog creates a
- * WatermarkModel tied to this factory and points it at the stored record-set name. It then loads
- * the model asynchronously, and only on success builds the view model and dialog and hooks the
- * dialog's Closed event. A failed load calls CancelOpening instead. The parameterless ShowDialog
- * skips loading entirely and shows an empty model.
- */
 using System;
-using TalviTec.PPSP.Framework;
+using System.Collections.Generic;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Portability.Controls;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job
 {
-	public class WatermarkFactory : DialogFactory<WatermarkModel, WatermarkVM, WatermarkFactoryView> {
-		/// <summary>
-		/// Record-set name copied into the model before loading; it stays "SYSTEM_DEFAULT" unless
-		/// SetJobPropRecSetName is called before ShowDialog.
-		/// </summary>
-		string _strRecSetName = "SYSTEM_DEFAULT";
+    /// <summary>
+    /// Class that manages dialog of function for watermark settiong.
+    /// </summary>
+    public class WatermarkFactory : DialogFactory<WatermarkModel, WatermarkVM, WatermarkFactoryView>
+    {
+        private bool _IsLocalDataMode = false;
 
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		public WatermarkFactory() 
-		: base()
-		{
-			Title = ApplicationStrings.watermarkSetting_title;
-			Buttons = DialogButton.Ok | DialogButton.Cancel;
-			Width = 900;
-			Height = 600;
-		}
+        /// <summary>
+        /// Used as the resource-set name until SetJobPropRecSetName replaces it.
+        /// </summary>
+        private string _strRecSetName = "SYSTEM_DEFAULT";
 
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		public WatermarkFactory(bool isProp) 
-		:base()
-		{
-			_strRecSetName = "SYSTEM_DEFAULT";
-			Title = ApplicationStrings.watermarkSetting_title;
-			// In property mode the dialog offers Reset and Apply instead of Ok and Cancel.
-			Buttons = isProp ? DialogButton.Reset | DialogButton.Apply : DialogButton.Ok | DialogButton.Cancel;
-			Width = 900;
-			Height = 600;
-		}
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public WatermarkFactory()
+        {
+            Title = ApplicationStrings.watermarkSetting_title;
+            Buttons = (int)DialogViewButtons.OKCancelApply;
+            Width = 900;
+            Height = 600;
+        }
 
-		public void SetJobPropRecSetName(string strRecSetName)
-		{
-			_strRecSetName = strRecSetName;
-		}
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public WatermarkFactory(bool isProp)
+        {
+            _strRecSetName = "SYSTEM_DEFAULT";
+            Title = ApplicationStrings.watermarkSetting_title;
 
-		public override void ShowDialog() {
-			WatermarkModel model = new WatermarkModel();
-			var vm = new WatermarkVM(model);
-			CreateDialogView(vm);
-		}
+            // When called from properties, the Apply button is left out and only OK and Cancel are
+            // offered.
+            if (isProp)
+            {
+                Buttons = (int)(DialogViewButtons.OK | DialogViewButtons.Cancel);
+            }
+            else
+            {
+                Buttons = (int)DialogViewButtons.OKCancelApply;
+            }
+            Width = 900;
+            Height = 600;
+        }
 
-		public override void ShowDialog(Action<string, object> action) {
-			// When StartOpening returns true, nothing is opened and the action is never called.
-			if (StartOpening()) return;
-			ShowDialog(action, null);
-		}
 
-		public void ShowDialog(Action<string, object> action, string selectName) {
+        public void SetJobPropRecSetName(string strRecSetName)
+        {
+            _strRecSetName = strRecSetName;
+        }
 
-			if (StartOpening()) return;
+        public void SetJobPropIsLocalDataMode(bool bMode)
+        {
+            _IsLocalDataMode = bMode;
+        }
 
-			WatermarkModel model = new WatermarkModel(this);
-			model.SetModel(model.JobRecType);
-			model.JobRecSetName = _strRecSetName;
-			model.Load(delegate(bool result) {
-				if (result == true)
-				{
-					// ビューモデルを作成する
-					var vm = new WatermarkVM(model, selectName);
-					// 所定の位置にダイアログを表示する
-					CreateDialogView(vm, action);
+        /// <summary>
+        /// Show Dialog(Side Menu Call)
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // Top Create Model
+            var model = new WatermarkModel();
 
-					// Subscribed only after a successful load, so the close handler runs only for
-					// dialogs that were actually created.
-					DialogView.Closed += addDialog_Closed;
-				}
-				else {
-					CancelOpening();
-				}
-			});
-		}
+            //view model
+            var vm = new WatermarkVM(model, null);
 
-		void addDialog_Closed(object sender, EventArgs e)
-		{
-			try
-			{
-				ServerEventArgs args = new ServerEventArgs(true);
-				args.ArgsAdd("result", DialogView.DialogResult == true);
-				args.ArgsAdd("modified", true);
+            //create view
+            CreateDialogView(vm);
+        }
 
-				// Detaches FactoryClosed from the JobRecSetRefresh event when the dialog closes;
-				// any exception in this handler is only logged at debug level.
-				ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
-			}
-			catch(Exception Ex)
-			{
-				Logger.Debug(Ex.StackTrace);
-			}
-		}
+        /// <summary>
+        /// Show Dialog(for using file import call)
+        /// </summary>
+        public override void ShowDialog(System.Action<string, object> action)
+        {
+            // Open Check of Dialog
+            if (StartOpening())
+            {
+                return;
+            }
 
-		void FactoryClosed(ServerEventArgs e)
-		{
-		}
+            // StartOpening has already run here and runs again in the overload, so its result on
+            // that second call decides whether the dialog opens.
+            ShowDialog(action, null);
+        }
 
-	}
+        /// <summary>
+        /// Show Dialog(for using file import, automatic selection (file name) call)
+        /// </summary>
+        public void ShowDialog(System.Action<string, object> action, String selectName)
+        {
+            // Open Check of Dialog
+            if (StartOpening())
+            {
+                return;
+            }
+
+            // Crate model
+            var isLocalDataMode = ServiceLocator.Standalone && _IsLocalDataMode;
+            var model = new WatermarkModel(this, isLocalDataMode);
+            // property applicationi description only
+            model.IsJobProp = true;
+            model.SetModel(model.JobRecType);
+            model.JobRecSetName = _strRecSetName;
+            model.JobPropResourceSet = _strRecSetName;
+
+            // Load ResourceList
+            model.Load((result) =>
+            {
+                // if success
+                if (result)
+                {
+                    // create view model
+                    var vm = new WatermarkVM(model, selectName);
+
+                    // create view
+                    var addDialog = new WatermarkFactoryView(vm);
+
+                    // create Dialog
+                    CreateDialogView(vm, addDialog, action, false, null);
+
+                    // register event
+                    DialogView.Closed += new EventHandler(addDialog_Closed);
+                }
+                else
+                {
+                    // Dialog is not opened
+                    CancelOpening();
+
+                    // Check local mode or not
+                    if (model.IsLocalDataMode)
+                    {
+                        // Check service return error code
+                        AsyncMessage.ShowWarningMessage(null, 1, "printerDriverApplication_file_notFound_msg");
+                    }
+                    else
+                    {
+                        // Service error
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    }
+                }
+            });
+        }
+
+        private void addDialog_Closed(object sender, EventArgs e)
+        {
+            try
+            {
+                // Parameter setting
+                var setVal = new ServerEventArgs(true);
+                // A null DialogResult counts as false; only an explicit true gives a true result.
+                setVal.ArgsAdd<bool>("result", DialogView.DialogResult.GetValueOrDefault() && DialogView.DialogResult.HasValue);
+                setVal.ArgsAdd<bool>("modified", true);
+
+                // Remove handler
+                ServiceLocator.Event.RemoveEventHandler("JobRecSetRefresh", FactoryClosed);
+            }
+            catch (Exception ex)
+            {
+                // Failures while closing are only logged, so closing the dialog never throws.
+                Logger.Debug(ex.StackTrace);
+            }
+        }
+        private void FactoryClosed(ServerEventArgs e)
+        {
+        }
+    }
 }

@@ -1,652 +1,495 @@
-/*
- * Backs a dialog that gathers FWA calibration settings for one printer device, runs the
- * calculation through the resource services and hands the result on to a results dialog and a save
- * dialog. The constructor fills defaults, the device's trays and the control enable flags. Load
- * then fetches the target-file list and the stored init data, fills the combo lists and values,
- * and checks that the chosen target and scan-adjust files still exist, reporting through its
- * completed callback. CalcUICalibLutPreCheck and StartLUTFile each merge the original and modified
- * property dictionaries and add the feedback number and statistics mode before calling the
- * services. A repeat request from the results dialog stores a new feedback number, and later calls
- * then switch normal modes to retake modes.
- */
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Services.CommonInfoEnum;
-using TalviTec.PPSP.Services.UPRTStructuresEnum;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.PrintService;
-using TalviTec.ResourceManager.PPSP.Cms;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using System.Windows;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Localizability;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.Framework.Queue.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.Services;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.ResourceManager.PPSP.Cms;
+using System.Runtime.InteropServices;
 
-namespace TalviTec.PPSP.ResourceManager.Cms.Models
-{
+namespace TalviTec.PPSP.ResourceManager.Cms.Models {
     /// <summary>
-    /// FWACreationModel
+    /// FWA calibration creation model
     /// </summary>
-    public class CalibFWACreationModel : PropsDialogModel
-    {
+    public class CalibFWACreationModel : PropsDialogModel {
 
+        public bool isConTargetFile = false;
+        public bool isConScan = false;
         private const string OK = "OK";
         private const string RETURN = "Return";
-        /// <summary>
-        /// String codes held in SelectedScanValue. NONE means no scan-adjust file is used, and
-        /// every outgoing dictionary then gets an empty ScanAdjustFile. SELECTED means a
-        /// scan-adjust file name is chosen.
-        /// </summary>
         private const string NONE = "1";
         private const string SELECTED = "2";
-        /// <summary>
-        /// Initial ScreenType, kept until Load or GetCalibLutInfo replaces it with the stored
-        /// screen id.
-        /// </summary>
         private const string VALUE200DOT = "5";
-        /// <summary>
-        /// Compared with the Target_Mismatch entry of a failed CalibStartCalc reply to choose the
-        /// target-mismatch error message over the generic calculation error.
-        /// </summary>
-        private const int TARGET_MISMATCH = 0x1781;
-        private const int READ_TARGETFILE = 0x1FA8;
-        /// <summary>
-        ///  Target files exist or not
-        /// </summary>
-        public bool isConTargetFile;
-        /// <summary>
-        /// Scan files exist or not
-        /// </summary>
-        public bool isConScan;
 
-        /// <summary>
-        ///  CalibProgressFactory progressFactory 
-        /// </summary>
-        public CalibProgressFactory progressFactory;
-        /// <summary>
-        /// Feedback run number. It is zero until the results dialog asks for a repeat run, and
-        /// StartLUTFile then stores the returned number here. Every outgoing request dictionary
-        /// carries it, and a nonzero value turns the normal FWA and SFWA modes into their retake
-        /// forms.
-        /// </summary>
-        private uint _fbNum;
-        /// <summary>
-        /// Set from the button pressed in the results dialog, true for PREVSAVE and false for SAVE,
-        /// and passed straight to the save dialog.
-        /// </summary>
-        private bool _isPrevSave;
-        private CalibFWACreationFactory _factory;
-        /// <summary>
-        /// Comment text read by GetCalibLutInfo when an existing LUT is loaded. It is passed
-        /// unchanged to the save dialog and is otherwise empty.
-        /// </summary>
+        private uint _fbNum = 0;
         private string _comment = string.Empty;
 
-        /// <summary>
-        /// Printer name
-        /// </summary>
         private string _printer = string.Empty;
-        /// <summary>
-        /// Selects which measuring devices Load offers. FWA adds one fixed device; ADJ and any
-        /// other type leave the list empty, so MesDevice stays empty.
-        /// </summary>
+        public CalibProgressFactory progressFactory;
+
+
+        private const int ERROR_MEASUREDATA_WHITEDIFF = 5031; // 異動値差が大きい
+        private const int ERROR_TIFF_REGIMARK = 5203;         // UIレジマーク範囲外
+        private const int DIFF_PAPER_WHITE = 5501;            // 紙白点差異チェック異常
+        private const int ERROR_3D_TARGET_FILE = 5502;        // Fiery 3DLUT targetファイル不正エラー
+        private const int ERROR_3D_MEASURE_FILE_READ = 5503;  // Fiery 3DLUT 測定データファイル(.txt)読込みエラー
+        private const int ERROR_3D_MEASURE_IOT = 5504;        // Fiery 3DLUT IOT取得エラー
+        private const int ERROR_OUTOFRANGE_HUE = 5992;        // 測定値がほぼ同色（色相値絶対値差が20以内と画像処理装置を疑う。）
+        private const int ERROR_OUTOFRANGE_LAB = 5995;        // 測定値がなす角を測定できない。
+        private const int TARGET_MISMATCH = 6017;
+        private const int READ_TARGETFILE = 8104;
         private CALIB_TYPE _type = CALIB_TYPE.FWA;
-        /// <summary>
-        /// Defaults that stay in place unless the init data carries FWAminSize100X or
-        /// FWAminSize100Y. In that case Load overwrites them with the converted values.
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetActiveWindow();
+
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetActiveWindow(IntPtr window);
+       /// <summary>
+        /// Init
         /// </summary>
-        private uint _width = 119055;
-        private uint _height = 158400;
-
-        /// <summary>
-        /// Measuring device id taken from the stored init data. SetCalibUIParams saves this value
-        /// as MesDeviceId, not the combo selection held in MesDevice.
-        /// </summary>
-        private uint _orgMesDevice;
-
-        /// <summary>
-        /// Print-count limits and defaults for the 1D algorithms, filled by Load. Load derives
-        /// CopyCount and InputValue from either this group or the 3D group below, depending on
-        /// whether Algorithm is the 3D full-FWA value.
-        /// </summary>
-        private uint _lut1DFwaPrintMax;
-
-        private uint _lut1DFwaPrintMin;
-
-        private uint _lut1DFwaPrintDef;
-
-        private uint _lut1DFwaPrintUser;
-
-        private uint _lut1DFwaFwaScanDef;
-
-        /// <summary>
-        /// The same five values for the 3D full-FWA algorithm, read by Load and used only when that
-        /// algorithm is selected.
-        /// </summary>
-        private uint _lut3DFwaPrintMax;
-
-        private uint _lut3DFwaPrintMin;
-
-        private uint _lut3DFwaPrintDef;
-
-        private uint _lut3DFwaPrintUser;
-
-        private uint _lut3DFwaFwaScanDef;
-
-        /// <summary>
-        /// Measure device selection item list
-        /// </summary>
-        private ObservableCollection<CalibComboboxItemModel> _mesDeviceItems = new ObservableCollection<CalibComboboxItemModel>();
-
-        /// <summary>
-        /// Algorithm selection item list
-        /// </summary>
-        private ObservableCollection<CalibComboboxItemModel> _algorithmItems = new ObservableCollection<CalibComboboxItemModel>();
-
-        /// <summary>
-        /// The FeederTray list
-        /// </summary>
-        private FeederTrayListModel _feederTray = new FeederTrayListModel(1);
-
-        /// <summary>
-        /// Feeder tray items except dummy.
-        /// </summary>
-        private ObservableCollection<FeederTrayItemModel> _trayCollection = new ObservableCollection<FeederTrayItemModel>();
-
-        /// <summary>
-        /// Enable flags for the dialog's controls. All start true and are switched by the Starter
-        /// setter and by a repeat request from the results dialog.
-        /// </summary>
-        private bool _deviceEnabled = true;
-        private bool _screenEnabled = true;
-        private bool _preferredEnabled = true;
-        private bool _targetEnabled = true;
-        private bool _trayEnabled = true;
-        /// <summary>
-        /// Starts at NONE. Load sets it according to whether a stored scan-adjust name exists and
-        /// whether it is still listed.
-        /// </summary>
-        private string _selectedScanValue = NONE;
-        private bool _isScanEnabled = true;
-
-        /// <summary>
-        /// Field default only. The constructor always assigns Starter from the start type, and that
-        /// assignment also sets the enable flags.
-        /// </summary>
-        private CEP_CALIB_CALIBMODE _starter = CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_FWA;
-        /// <summary>
-        /// Initializes a new instance of the CalibFWACreationModel class.
-        /// </summary>
-        public CalibFWACreationModel(bool isTarget, CalibFWACreationFactory factory, uint iotId, CEP_CALIB_CALIBMODE startType, string printer, CALIB_TYPE calibType, string lutName = "")
-        {
-            // All initialisation is delegated to InitParams. No calibration service request is
-            // made until Load is called.
-            this.InitParams(isTarget, factory, iotId, startType, printer, calibType, lutName);
+        public CalibFWACreationModel(bool isTarget, CalibFWACreationFactory factory, uint iotId, CEP_CALIB_CALIBMODE startType, string printer, CALIB_TYPE calibType, string lutName = "") {
+            InitParams(isTarget, factory, iotId, startType, printer, calibType, lutName);
         }
+
+        #region ============ Framework Properties ===========
+
+        private uint _width = 119055;
         /// <summary>
-        /// Gets or sets the  width
+        /// Width
         /// </summary>
-        public uint Width
-        {
-            get
-            {
+        public uint Width {
+            get {
                 return _width;
             }
-            set
-            {
+            set {
                 _width = value;
                 this.OnPropertyChanged("Width");
-
             }
         }
 
-
-
+        private uint _height = 158400;
         /// <summary>
-        /// Gets or sets the Height
+        /// Height
         /// </summary>
-        public uint Height
-        {
-            get
-            {
+        public uint Height {
+            get {
                 return _height;
             }
-            set
-            {
+            set {
                 _height = value;
                 this.OnPropertyChanged("Height");
-
             }
         }
+
+        private bool _isPrevSave;
         /// <summary>
-        /// Plain flag with no change notification. StartLUTFile sets it from the results dialog
-        /// button, and the save dialog receives the same value through the backing field.
+        /// is PreSave or Save
         /// </summary>
-        public bool IsPrevSave
-        {
-            get
-            {
+        public bool IsPrevSave {
+            get {
                 return _isPrevSave;
             }
-            set
-            {
+            set {
                 _isPrevSave = value;
             }
         }
-        public CalibFWACreationFactory Factory
-        {
-            get
-            {
+
+        private CalibFWACreationFactory _factory;
+        /// <summary>
+        /// factory
+        /// </summary>
+        public CalibFWACreationFactory Factory {
+            get {
                 return _factory;
             }
-            set
-            {
+            set {
                 _factory = value;
             }
         }
+
         /// <summary>
-        /// Gets or sets the calib mode id
+        /// CalibModeId
         /// </summary>
-        public uint CalibModeId
-        {
-            // Calibration mode as a number. It starts as the start type, and the pre-check and
-            // calculation change it from a normal mode to the matching retake mode once _fbNum is
-            // nonzero; Starter keeps the original start value.
-            get { return this.Get<uint>(); }
-            set { this.Set(value); }
+        public uint CalibModeId {
+            get {
+                return Get<uint>("CalibModeId");
+            }
+            set {
+                Set<uint>("CalibModeId", value);
+            }
         }
 
         /// <summary>
-        /// Gets or sets the LutName.
+        /// LutName
         /// </summary>
-        public string LutName
-        {
-            // Name of an existing LUT. Load sends it to GetUICalibLutInfo when the mode is not the
-            // normal FWA mode, and StartLUTFile passes it to the save dialog.
-            get { return this.Get<string>(); }
-            set { this.Set(value); }
-
+        public string LutName {
+            get {
+                return Get<string>("LutName");
+            }
+            set {
+                Set<string>("LutName", value);
+            }
+        }
+        /// <summary>
+        /// IsTarget
+        /// </summary>
+        public bool IsTarget {
+            get {
+                return Get<bool>("IsTarget");
+            }
+            set {
+                Set<bool>("IsTarget", value);
+            }
+        }
+        /// <summary>
+        /// IotId
+        /// </summary>
+        public uint IotId {
+            get {
+                return Get<uint>("IotId");
+            }
+            set {
+                Set<uint>("IotId", value);
+            }
         }
 
         /// <summary>
-        /// Gets or sets the IsTarget. if calibration target file is being created,"true" is set.
+        /// OutputTray
         /// </summary>
-        public bool IsTarget
-        {
-            // When true, Load skips filling the device, algorithm, file, tray and count values
-            // from the init data, so the constructor defaults remain.
-            get { return this.Get<bool>(); }
-            set { this.Set(value); }
-
-        }
-
-
-        /// <summary>
-        /// Gets or sets the IotId
-        /// </summary>
-        public uint IotId
-        {
-            // Device id used in every service request and for looking up the engine type and the
-            // feeder trays in DeviceInfo.
-            get { return this.Get<uint>(); }
-
-            set { this.Set(value); }
-        }
-
-
-        /// <summary>
-        /// Gets or sets the SelectedOutputTrayValue
-        /// </summary>
-        public uint SelectedOutputTrayValue
-        {
-            // Output stacking type. It defaults to the main stacker and is overwritten by Load
-            // from OutputTypeId.
-            get { return this.Get<uint>(); }
-
-            set { this.Set(value); }
-        }
-
-
-        /// <summary>
-        /// Gets or sets the Count value which manages the UI of CountUI
-        /// </summary>
-        public int CopyCount
-        {
-            // Print count. It defaults to 11, Load replaces it from the user or default LUT print
-            // value, and SetCalibUIParams saves it as both the Def and the User value.
-            get { return this.Get<int>(); }
-            set { this.Set(value); }
+        public uint SelectedOutputTrayValue {
+            get {
+                return Get<uint>("SelectedOutputTrayValue");
+            }
+            set {
+                Set<uint>("SelectedOutputTrayValue", value);
+            }
         }
 
         /// <summary>
-        /// Gets or sets the InputValue value which manages the UI of InputValueUI
+        /// copyCount
         /// </summary>
-        public int InputValue
-        {
-            // Defaults to 3. Load replaces it with the FWA scan default of whichever LUT group
-            // matches the selected algorithm.
-            get { return this.Get<int>(); }
-            set { this.Set(value); }
+        public int CopyCount {
+            get {
+                return Get<int>("CopyCount");
+            }
+            set {
+                Set<int>("CopyCount", value);
+            }
         }
 
         /// <summary>
-        /// Gets or sets the location value for being saved 
+        /// inputValue
         /// </summary>
-        public string CalibFilePath
-        {
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
-
+        public int InputValue {
+            get {
+                return Get<int>("InputValue");
+            }
+            set {
+                Set<int>("InputValue", value);
+            }
         }
 
         /// <summary>
-        /// Gets or sets the value of the measure device
+        /// CalibFilePath
         /// </summary>
-        public string MesDevice
-        {
-            // Combo selection holding a measuring tool value as a decimal string. StartLUTFile
-            // parses it with uint.Parse, so it must be numeric when a result is to be saved.
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
-
+        public string CalibFilePath {
+            get {
+                return Get<string>("CalibFilePath");
+            }
+            set {
+                Set<string>("CalibFilePath", value);
+            }
         }
+
         /// <summary>
-        /// Gets or sets the original MesDevice
+        /// MesDevice
         /// </summary>
-        public uint OrgMesDevice
-        {
-            get
-            {
+        public string MesDevice {
+            get {
+                return Get<string>("MesDevice");
+            }
+            set {
+                Set<string>("MesDevice", value);
+            }
+        }
+
+        private uint _orgMesDevice = 0;
+        /// <summary>
+        /// OrgMesDevice
+        /// </summary>
+        public uint OrgMesDevice {
+            get {
                 return _orgMesDevice;
             }
-            set
-            {
+            set {
                 _orgMesDevice = value;
                 this.OnPropertyChanged("OrgMesDevice");
             }
         }
 
         /// <summary>
-        /// Gets or sets the value of the selected item
+        /// FWAMeasureID
         /// </summary>
-        public string FWAMeasureID
-        {
-            // Set in InitParams only for cluster engines, to the same measuring tool that Load
-            // offers for the FWA type.
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
+        public string FWAMeasureID {
+            get {
+                return Get<string>("FWAMeasureID");
+            }
+            set {
+                Set<string>("FWAMeasureID", value);
+            }
         }
 
-
+        private ObservableCollection<CalibComboboxItemModel> _mesDeviceItems = new ObservableCollection<CalibComboboxItemModel>();
         /// <summary>
-        /// Gets or sets the list of  MesDevicewithData
+        /// MesDeviceItems
         /// </summary>
-        public ObservableCollection<CalibComboboxItemModel> MesDeviceItems
-        {
-            get
-            {
+        public ObservableCollection<CalibComboboxItemModel> MesDeviceItems {
+            get {
                 return _mesDeviceItems;
             }
-            set
-            {
+            set {
                 _mesDeviceItems = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets the type of the Screen
+        /// ScreenType
         /// </summary>
-        public string ScreenType
-        {
-            // Screen id as a decimal string. StartLUTFile and SetCalibUIParams both parse it with
-            // uint.Parse.
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
-
+        public string ScreenType {
+            get {
+                return Get<string>("ScreenType");
+            }
+            set {
+                Set<string>("ScreenType", value);
+            }
         }
 
         /// <summary>
-        /// Gets or sets the type of Algorithm
+        /// Algorithm
         /// </summary>
-        public string Algorithm
-        {
-            // Selected correction method as a decimal string of a CEP_CALIB_CALIBALGO value.
-            // Comparing it with the 3D full-FWA value decides which LUT group Load reads and
-            // SetCalibUIParams writes.
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
-
+        public string Algorithm {
+            get {
+                return Get<string>("Algorithm");
+            }
+            set {
+                Set<string>("Algorithm", value);
+            }
         }
 
+        private ObservableCollection<CalibComboboxItemModel> _algorithmItems = new ObservableCollection<CalibComboboxItemModel>();
         /// <summary>
-        /// Gets or set value for the list of the correction method 
+        /// AlgorithmItems
         /// </summary>
-        public ObservableCollection<CalibComboboxItemModel> AlgorithmItems
-        {
-            get { return _algorithmItems; }
-            set
-            {
+        public ObservableCollection<CalibComboboxItemModel> AlgorithmItems {
+            get {
+                return _algorithmItems;
+            }
+            set {
                 _algorithmItems = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets the filename of the target
+        /// TargetFile
         /// </summary>
-        public string TargetFile
-        {
-            // Target file name. In Load an empty stored name is replaced by a paper-kind string,
-            // and in the normal FWA mode a name missing from the target list is cleared.
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
-
+        public string TargetFile {
+            get {
+                return Get<string>("TargetFile");
+            }
+            set {
+                Set<string>("TargetFile", value);
+                DisplayTargetFileName = value;
+            }
         }
 
+        private string _orgTargetFileName = string.Empty;
         /// <summary>
-        /// Gets or sets the TrayId (the value of selected value).
+        /// OrgTargetFileName
         /// </summary>
-        public uint SelectedTrayNum
-        {
-            // Stored under the key TrayId rather than the property's own name, the same key that
-            // the init data and SetCalibUIParams use for the tray.
-            get { return this.Get<uint>("TrayId"); }
-
-            set { this.Set<uint>("TrayId", value); }
+        public string OrgTargetFileName {
+            get {
+                return _orgTargetFileName;
+            }
+            set {
+                _orgTargetFileName = value;
+            }
         }
 
-
+        private string _displayTargetFileName = string.Empty;
         /// <summary>
-        /// Gets or sets the list of Feeder tray.
+        /// DisplayTargetFileName
         /// </summary>
-        public FeederTrayListModel FeederTray
-        {
-            // InitParams replaces this with the matching device's tray list and builds
-            // TrayCollection from it once, so a later replacement does not change TrayCollection.
-            get { return _feederTray; }
-            set
-            {
+        public string DisplayTargetFileName {
+            get {
+                return _displayTargetFileName;
+            }
+            set {
+                _displayTargetFileName = value;
+            }
+        }
+
+        // Input Paper Properties
+        /// <summary>
+        /// Selected Tray Number
+        /// </summary>
+        public uint SelectedTrayNum {
+            get {
+                return Get<uint>("TrayId");
+            }
+            set {
+                Set<uint>("TrayId", value);
+            }
+        }
+
+        private FeederTrayListModel _feederTray = new FeederTrayListModel(1);
+        /// <summary>
+        /// Feeder tray
+        /// </summary>
+        public FeederTrayListModel FeederTray {
+            get {
+                return _feederTray;
+            }
+            set {
                 _feederTray = value;
             }
         }
 
+        private ObservableCollection<FeederTrayItemModel> _trayCollection = new ObservableCollection<FeederTrayItemModel>();
         /// <summary>
-        /// Gets or sets the list of Feeder tray which is shown on combo box.
+        /// tray Collection
         /// </summary>
-        public ObservableCollection<FeederTrayItemModel> TrayCollection
-        {
-            // Filled once by InitParams with every tray whose source type is neither
-            // COMM_TRAY_CASSETTE_1000 nor COMM_TRAY_LCF_500.
-            get { return _trayCollection; }
-            set { _trayCollection = value; }
+        public ObservableCollection<FeederTrayItemModel> TrayCollection {
+            get {
+                return _trayCollection;
+            }
+            set {
+                _trayCollection = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets the DeviceEnabled which manages the status of Device
-        /// </summary>
-        public bool DeviceEnabled
-        {
-            get
-            {
+        private bool _deviceEnabled = true;
+        public bool DeviceEnabled {
+            get {
                 return _deviceEnabled;
             }
-            set
-            {
+            set {
                 _deviceEnabled = value;
                 this.OnPropertyChanged("DeviceEnabled");
-
             }
         }
 
-        /// <summary>
-        /// Gets or sets the ScreenEnabled which manages the status of Screen
-        /// </summary>
-        public bool ScreenEnabled
-        {
-            get
-            {
+        private bool _screenEnabled = true;
+        public bool ScreenEnabled {
+            get {
                 return _screenEnabled;
             }
-            set
-            {
+            set {
                 _screenEnabled = value;
                 this.OnPropertyChanged("ScreenEnabled");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the PreferredEnabled which manages the status of Preferred
-        /// </summary>
-        public bool PreferredEnabled
-        {
-            get
-            {
+        private bool _preferredEnabled = true;
+        public bool PreferredEnabled {
+            get {
                 return _preferredEnabled;
             }
-            set
-            {
+            set {
                 _preferredEnabled = value;
                 this.OnPropertyChanged("PreferredEnabled");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the TargetEnable which manages the status of Target
-        /// </summary>
-        public bool TargetEnabled
-        {
-            get
-            {
+        private bool _targetEnabled = true;
+        public bool TargetEnabled {
+            get {
                 return _targetEnabled;
             }
-            set
-            {
+            set {
                 _targetEnabled = value;
                 this.OnPropertyChanged("TargetEnabled");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the TrayEnabled which manages the status of Tray
-        /// </summary>
-        public bool TrayEnabled
-        {
-            get
-            {
+        private bool _trayEnabled = true;
+        public bool TrayEnabled {
+            get {
                 return _trayEnabled;
             }
-            set
-            {
+            set {
                 _trayEnabled = value;
                 this.OnPropertyChanged("TrayEnabled");
             }
         }
-
-        /// <summary>
-        /// Gets or sets the TrayMSIProps
-        /// </summary>
-        public PropDict TrayMSIProps
-        {
-            get { return this.Get<PropDict>(); }
-
-            set { this.Set(value); }
+        public PropDict TrayMSIProps {
+            get {
+                return Get<PropDict>("TrayMSIProps");
+            }
+            set {
+                Set<PropDict>("TrayMSIProps", value);
+            }
         }
 
-
-        /// <summary>
-        /// Gets or sets the ScanAdjustFile 
-        /// </summary>
-        public string ScanAdjustFile
-        {
-            get { return this.Get<string>(); }
-
-            set { this.Set(value); }
+        public string ScanAdjustFile {
+            get {
+                return Get<string>("ScanAdjustFile");
+            }
+            set {
+                Set<string>("ScanAdjustFile", value);
+            }
         }
 
-        /// <summary>
-        /// Gets or set the value of selected scanning selection item
-        /// </summary>
-        public string SelectedScanValue
-        {
-            get
-            {
+        private string _selectedScanValue = NONE;
+        public string SelectedScanValue {
+            get {
                 return _selectedScanValue;
             }
-            set
-            {
+            set {
                 _selectedScanValue = value;
                 this.OnPropertyChanged("SelectedScanValue");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the value of the evnabled of the screen correction file
-        /// </summary>
-        public bool IsScanEnabled
-        {
-            get
-            {
+        private bool _isScanEnabled = true;
+        public bool IsScanEnabled {
+            get {
                 return _isScanEnabled;
             }
-            set
-            {
+            set {
                 _isScanEnabled = value;
                 this.OnPropertyChanged("IsScanEnabled");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the starter type 
-        /// </summary>
-        public CEP_CALIB_CALIBMODE Starter
-        {
-            get
-            {
+        private CEP_CALIB_CALIBMODE _starter = CEP_CALIB_CALIBMODE.LUTFILE;
+        public CEP_CALIB_CALIBMODE Starter {
+            get {
                 return _starter;
             }
-            set
-            {
+            set {
                 _starter = value;
                 this.OnPropertyChanged("Starter");
-                // The switch reads the new value back through the getter. A mode that is not
-                // listed leaves every enable flag as it was.
-                switch (Starter)
-                {
-                    // Normal FWA: every control is editable, including the scan-adjust choice.
-                    case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_FWA:
+
+                // IOTYESLUTFILE and IOTYESPM lock everything but the tray. Any other mode leaves
+                // the enabled flags as they were.
+                switch (Starter) {
+                    case CEP_CALIB_CALIBMODE.LUTFILE:
                         DeviceEnabled = true;
                         ScreenEnabled = true;
                         PreferredEnabled = true;
@@ -654,9 +497,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         TrayEnabled = true;
                         IsScanEnabled = true;
                         break;
-                    // Normal SFWA: only the tray stays editable; device, screen, preferred, target
-                    // and scan-adjust controls are locked.
-                    case CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_SFWA:
+
+                    case CEP_CALIB_CALIBMODE.IOTYESLUTFILE:
                         DeviceEnabled = false;
                         ScreenEnabled = false;
                         PreferredEnabled = false;
@@ -664,1102 +506,802 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         TrayEnabled = true;
                         IsScanEnabled = false;
                         break;
-                    // Mode value 8 gets the same locked layout as normal SFWA.
-                    case (CEP_CALIB_CALIBMODE)8:
+
+                    case CEP_CALIB_CALIBMODE.IOTYESPM:
                         DeviceEnabled = false;
                         ScreenEnabled = false;
                         PreferredEnabled = false;
                         TargetEnabled = false;
                         TrayEnabled = true;
                         IsScanEnabled = false;
-                        break;
-                    default:
                         break;
                 }
             }
         }
 
-
-
-
-        /// <summary>
-        /// Gets or sets the max value of 1D-FWA print LUT.
-        /// </summary>
-        public uint Lut1DFwaPrintMax
-        {
-            get
-            {
+        private uint _lut1DFwaPrintMax;
+        public uint Lut1DFwaPrintMax {
+            get {
                 return _lut1DFwaPrintMax;
             }
-            set
-            {
+            set {
                 _lut1DFwaPrintMax = value;
                 this.OnPropertyChanged("Lut1DFwaPrintMax");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the minment value of 1D-FWA print LUT.
-        /// </summary>
-        public uint Lut1DFwaPrintMin
-        {
-            get
-            {
+        private uint _lut1DFwaPrintMin;
+        public uint Lut1DFwaPrintMin {
+            get {
                 return _lut1DFwaPrintMin;
             }
-            set
-            {
+            set {
                 _lut1DFwaPrintMin = value;
                 this.OnPropertyChanged("Lut1DFwaPrintMin");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the default value of 1D-FWA print LUT.
-        /// </summary>
-        public uint Lut1DFwaPrintDef
-        {
-            get
-            {
+        private uint _lut1DFwaPrintDef;
+        public uint Lut1DFwaPrintDef {
+            get {
                 return _lut1DFwaPrintDef;
             }
-            set
-            {
+            set {
                 _lut1DFwaPrintDef = value;
                 this.OnPropertyChanged("Lut1DFwaPrintDef");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the value which user input of 1D-FWA print LUT.
-        /// </summary>
-        public uint Lut1DFwaPrintUser
-        {
-            get
-            {
+        private uint _lut1DFwaPrintUser;
+        public uint Lut1DFwaPrintUser {
+            get {
                 return _lut1DFwaPrintUser;
             }
-            set
-            {
+            set {
                 _lut1DFwaPrintUser = value;
                 this.OnPropertyChanged("Lut1DFwaPrintUser");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the value of 1D-FWA Fwa-scan LUT.
-        /// </summary>
-        public uint Lut1DFwaFwaScanDef
-        {
-            get
-            {
+        private uint _lut1DFwaFwaScanDef;
+        public uint Lut1DFwaFwaScanDef {
+            get {
                 return _lut1DFwaFwaScanDef;
             }
-            set
-            {
+            set {
                 _lut1DFwaFwaScanDef = value;
                 this.OnPropertyChanged("Lut1DFwaFwaScanDef");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the max value of 3D-FWA print LUT.
-        /// </summary>
-        public uint Lut3DFwaPrintMax
-        {
-            get
-            {
+        private uint _lut3DFwaPrintMax;
+        public uint Lut3DFwaPrintMax {
+            get {
                 return _lut3DFwaPrintMax;
             }
-            set
-            {
+            set {
                 _lut3DFwaPrintMax = value;
                 this.OnPropertyChanged("Lut3DFwaPrintMax");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the minment value of 3D-FWA print LUT.
-        /// </summary>
-        public uint Lut3DFwaPrintMin
-        {
-            get
-            {
+        private uint _lut3DFwaPrintMin;
+        public uint Lut3DFwaPrintMin {
+            get {
                 return _lut3DFwaPrintMin;
             }
-            set
-            {
+            set {
                 _lut3DFwaPrintMin = value;
                 this.OnPropertyChanged("Lut3DFwaPrintMin");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the default value of 3D-FWA print LUT.
-        /// </summary>
-        public uint Lut3DFwaPrintDef
-        {
-            get
-            {
+        private uint _lut3DFwaPrintDef;
+        public uint Lut3DFwaPrintDef {
+            get {
                 return _lut3DFwaPrintDef;
             }
-            set
-            {
+            set {
                 _lut3DFwaPrintDef = value;
                 this.OnPropertyChanged("Lut3DFwaPrintDef");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the value which user input of 3D-FWA print LUT.
-        /// </summary>
-        public uint Lut3DFwaPrintUser
-        {
-            get
-            {
+        private uint _lut3DFwaPrintUser;
+        public uint Lut3DFwaPrintUser {
+            get {
                 return _lut3DFwaPrintUser;
             }
-            set
-            {
+            set {
                 _lut3DFwaPrintUser = value;
                 this.OnPropertyChanged("Lut3DFwaPrintUser");
             }
         }
 
-        /// <summary>
-        /// Gets or sets the value of 3D-FWA Fwa-scan LUT.
-        /// </summary>
-        public uint Lut3DFwaFwaScanDef
-        {
-            get
-            {
+        private uint _lut3DFwaFwaScanDef;
+        public uint Lut3DFwaFwaScanDef {
+            get {
                 return _lut3DFwaFwaScanDef;
             }
-            set
-            {
+            set {
                 _lut3DFwaFwaScanDef = value;
                 this.OnPropertyChanged("Lut3DFwaFwaScanDef");
             }
         }
-
-
+        #endregion
 
         /// <summary>
-        /// Get the modified dictionary
+        /// GetModifiedProps
         /// </summary>
-        /// <returns>modified dict</returns>
-        public PropDict GetModifiedDict()
-        {
-            // Copies each original entry whose key has not been modified, so user edits win and
-            // untouched settings keep their stored values. For example, original {A:1, B:2} with
-            // modified {B:5} gives {A:1, B:5}.
-            if (_originalDict.item != null)
-            {
-                foreach (var items in _originalDict.item)
-                {
-                    if (!this._modifiedDict.Contains(items.key))
-                    {
-                        this._modifiedDict.Add(items.key, items.val);
+        public PropDict GetModifiedDict() {
+            // Values from the original settings are copied in only for keys the user has not
+            // changed, so edits take priority. The fields after this loop are always overwritten,
+            // whatever either dictionary held.
+            if (_originalDict.item != null) {
+                foreach (PropKeyValue o in _originalDict.item) {
+                    if (!_modifiedDict.Contains(o.key)) {
+                        _modifiedDict.Add(o.key, o.val);
                     }
                 }
             }
-            // The feedback number is written under the key FeedbackNum here, whereas the pre-check
-            // and calculation requests write it under fbNum.
-            if (!this._modifiedDict.Contains("FeedbackNum"))
-            {
-                this._modifiedDict.Add<uint>("FeedbackNum", this._fbNum);
+            if (!_modifiedDict.Contains("FeedbackNum")){
+                _modifiedDict.Add("FeedbackNum", _fbNum);
+            } else {
+                _modifiedDict.Set("FeedbackNum", _fbNum);
             }
-            else
-            {
-                this._modifiedDict.Set<uint>("FeedbackNum", this._fbNum);
+            // With no scan-adjust file chosen, the request is sent an empty name even if a file
+            // name is still loaded in the property.
+            if (NONE.Equals(SelectedScanValue)) {
+                _modifiedDict.Set("ScanAdjustFile", string.Empty);
             }
-            // With no scan-adjust choice the file name is blanked, so the returned dictionary
-            // carries no name even if ScanAdjustFile still holds one.
-            if (NONE.Equals(SelectedScanValue))
-            {
-                _modifiedDict.Set<string>("ScanAdjustFile", string.Empty);
+            // The request needs the stored target file name, not the localized display name that
+            // TargetFile may hold after Load.
+            _modifiedDict.Set("TargetFile", OrgTargetFileName);
+            _modifiedDict.Set("StatMode", (uint)AppSettings.Current.CurrentStatMode);
+            _modifiedDict.Set("fbNum", _fbNum);
+            // The mode changes only while a feedback number is set and only from LUTFILE or
+            // IOTYESLUTFILE. Once it has moved to a feedback mode neither test matches again, so
+            // calling this method more than once is harmless.
+            if (_fbNum > 0 && CalibModeId == (Int32)CEP_CALIB_CALIBMODE.LUTFILE) {
+                CalibModeId = (Int32)CEP_CALIB_CALIBMODE.FBLUTFILE;
+            }else if (_fbNum > 0 && CalibModeId == (Int32)CEP_CALIB_CALIBMODE.IOTYESLUTFILE) {
+                CalibModeId = (Int32)CEP_CALIB_CALIBMODE.FBIOTYESLUTFILE;
             }
-            // Returns the shared modified dictionary itself, so the merged entries and the
-            // feedback number stay in it for later requests.
-            return this._modifiedDict;
+            return _modifiedDict;
         }
+
         /// <summary>
-        /// Load 
+        /// Load
         /// </summary>
-        /// <param name="completed">completed flag</param>
-        public override void Load(Action<bool> completed)
-        {
-            //Get init data
-            PropDict calibInitInfo = new PropDict();
-            // The init data request carries the target flag and the device id, and the target-list
-            // request carries only the device id. reqScanInfo is filled later, only on the paths
-            // that verify a scan-adjust file.
-            calibInitInfo.Add<bool>("IsTarget", IsTarget);
-            calibInitInfo.Add<uint>("IotId", IotId);
-            PropDict tagetSearchInfo = new PropDict();
-            tagetSearchInfo.Add<uint>("IotId", IotId);
+        /// <param name="completed"></param>
+        public override void Load(Action<bool> completed) {
+            PropDict reqInfo = new PropDict();
+            reqInfo.Add("IsTarget", IsTarget);
+            reqInfo.Add("IotId", IotId);
+
+            PropDict reqTargetFileInfo = new PropDict();
+            reqTargetFileInfo.Add("IotId", IotId);
+
             PropDict reqScanInfo = new PropDict();
-            // Requests are chained. The target list comes first, and its entries are used later to
-            // verify the target file in both mode branches; the init data follows. A failed result
-            // at either step logs an error and ends with completed(false).
-            ServiceLocator.Cms.GetCalTargetList(tagetSearchInfo, (resultTarget, arry) =>
-            {
-                if (ResourceResult.CMS_RESULT_SUCCESS == resultTarget)
-                {
-                    ServiceLocator.Cms.GetCalibInitData(calibInitInfo, (result, dict) =>
-                    {
-                        if (CmsResResult.CMS_RET_SUCCESS == result)
-                        {
-                            if (null != dict.item)
-                            {
-                                // if calibration target file is not being created:
-                                if (!IsTarget)
-                                {
-                                    //set measure device items
+            // Load runs in steps: first the target list, then the initial settings, then,
+            // depending on the mode, either the saved table info or the scan-adjust list.
+            // completed is called exactly once on every path through these steps.
+            ServiceLocator.Cms.GetCalTargetList(reqTargetFileInfo, (resultTarget, arry) => {
+                if (ResourceResult.OK == resultTarget) {
+                    ServiceLocator.Cms.GetCalibInitData(reqInfo, (result, dict) => {
+                        if (CmsResResult.OK == result) {
+                            if(dict.item != null) {
+                                // Default values come from the initial settings only when this is
+                                // not the target screen. The existence checks below run in every
+                                // case.
+                                if (IsTarget == false) {
                                     MesDeviceItems.Clear();
-                                    // Only the FWA type offers a measuring device. If the list
-                                    // ends up non-empty, its first entry becomes the selection.
-                                    switch (_type)
-                                    {
+                                    switch (_type) {
                                         case CALIB_TYPE.FWA:
-                                            PropDict item4 = new PropDict();
-                                            item4 = new PropDict();
-                                            item4.Add<string>("Value", ((uint)CEP_MEASURETOOL.CEP_MEASURETOOL_DE_KEYENCE_SPECTOROM_VS1003).ToString());
-                                            item4.Add<string>("Name", EnumUtility.GetString(CEP_MEASURETOOL.CEP_MEASURETOOL_DE_KEYENCE_SPECTOROM_VS1003));
-                                            this.MesDeviceItems.Add(new CalibComboboxItemModel(item4));
-                                            break;
-                                        case CALIB_TYPE.ADJ:
-                                            // do nothing
+                                            PropDict FWAdict = new PropDict();
+                                            FWAdict = new PropDict();
+                                            FWAdict.Add("Value", ((uint)CEP_MEASURETOOL.FWASENSOR).ToString());
+                                            FWAdict.Add("Name", EnumUtility.GetString(CEP_MEASURETOOL.FWASENSOR));
+                                            MesDeviceItems.Add(new CalibComboboxItemModel(FWAdict));
                                             break;
                                         default:
                                             break;
                                     }
 
-                                    if (MesDeviceItems.Count > 0)
-                                    {
+                                    if (MesDeviceItems.Count > 0) {
                                         MesDevice = MesDeviceItems[0].Value;
                                     }
-                                   
-                                    // The stored algorithm id is selected only if it appears among
-                                    // the offered algorithms; otherwise the first offered entry is
-                                    // taken. For example, stored 4 with offered [2, 4] selects 4,
-                                    // while stored 4 with offered [2, 3] selects 2.
-                                    OrgMesDevice = dict.Get<uint>("MesDeviceId");
+                                    OrgMesDevice = (uint)CEP_MEASURETOOL.FWASENSOR;
+
+
                                     AlgorithmItems.Clear();
-                                    uint algorithm = dict.Get<uint>("CalibAlgoId");
-                                    bool isExist = false;
-                                    var arrayAlgorithm = dict.Get<PropArray>("Algorithm");
-                                    if (null != arrayAlgorithm && arrayAlgorithm.Length > 0)
-                                    {
-                                        //change PropArray into object array
-                                        var ary = ((object[])arrayAlgorithm.item).Select(x => ((uint)x).ToString());
-                                        PropDict itemAlgorithm = new PropDict();
-                                        foreach (var strItem in ary)
-                                        {
-                                            itemAlgorithm = new PropDict();
-                                            itemAlgorithm.Add<string>("Value", strItem);
-                                            itemAlgorithm.Add<string>("Name", EnumUtility.GetString((CEP_CALIB_CALIBALGO)uint.Parse(strItem)));
-                                            AlgorithmItems.Add(new CalibComboboxItemModel(itemAlgorithm));
-                                            if (algorithm == uint.Parse(strItem))
-                                            {
-                                                Algorithm = algorithm.ToString();
-                                                isExist = true;
+                                    uint calibAlgoValue = dict.Get<uint>("CalibAlgoId");
+                                    bool hasCalibAlgoValue = false;
+                                    PropArray testArray = dict.Get<PropArray>("Algorithm");
+                                    if(testArray != null && testArray.Length > 0) {
+                                        var testItems = testArray.item.Select(x => ((UInt32)x).ToString());
+                                        var testItemMode = new PropDict();
+                                        foreach (string testInfo in testItems) {
+                                            testItemMode = new PropDict();
+                                            testItemMode.Add("Value", testInfo);
+                                            testItemMode.Add("Name", EnumUtility.GetString((CEP_CALIB_CALIBALGO)UInt32.Parse(testInfo)));
+                                            AlgorithmItems.Add(new CalibComboboxItemModel(testItemMode));
+                                            if (calibAlgoValue == UInt32.Parse(testInfo)) {
+                                                Algorithm = calibAlgoValue.ToString();
+                                                hasCalibAlgoValue = true;
                                             }
                                         }
                                     }
-                                    if (!isExist && AlgorithmItems.Count > 0)
-                                    {
-                                        // When the stored algorithm is not offered, the first
-                                        // offered one is taken; with none offered, Algorithm keeps
-                                        // its current value.
+                                    // Falls back to the first algorithm when the saved one is not
+                                    // offered. If the service returns no algorithms at all,
+                                    // Algorithm keeps its current value.
+                                    if (!hasCalibAlgoValue && AlgorithmItems.Count > 0) {
                                         Algorithm = AlgorithmItems[0].Value;
                                     }
 
                                     ScreenType = dict.Get<uint>("ScreenId").ToString();
+
                                     SelectedTrayNum = dict.Get<uint>("TrayId");
+
                                     TargetFile = dict.Get<string>("TargetName");
-                                    // An empty stored target name is replaced by a paper-kind
-                                    // string chosen by engine type: coated paper for cluster
-                                    // engines, uncoated paper for all others.
+                                    OrgTargetFileName = dict.Get<string>("TargetName");
+                                    // With no saved target, the default paper kind depends on
+                                    // whether the engine is internal: coated paper for internal,
+                                    // uncoated otherwise.
                                     if (string.Empty.Equals(TargetFile)) {
-                                        if (DeviceInfo.FindDeviceById(IotId).EngineType == UPD_ENGINE.UPD_ENGINE_CLUSTER)
-                                        {
+                                        if(DeviceInfo.FindDeviceById(IotId).EngineType == UPD_ENGINE.INTERNAL) {
                                             TargetFile = ComboStrings.PaperKind_Kind_CoatedPaper;
-                                        }
-                                        else
-                                        {
+                                            OrgTargetFileName = ComboStrings.PaperKind_Kind_CoatedPaper;
+                                        } else {
                                             TargetFile = ComboStrings.PaperKind_Kind_UnCoatedPaper;
+                                            OrgTargetFileName = ComboStrings.PaperKind_Kind_UnCoatedPaper;
                                         }
                                     }
+
                                     ScanAdjustFile = dict.Get<string>("ScanAdjustName");
-                                    // The scan choice follows whether a scan-adjust name was
-                                    // stored. The existence check further down may still reset it
-                                    // to NONE.
-                                    if (string.Empty.Equals(ScanAdjustFile))
-                                    {
+                                    if (string.Empty.Equals(ScanAdjustFile)) {
                                         SelectedScanValue = NONE;
-                                    }
-                                    else
-                                    {
+                                    } else {
                                         SelectedScanValue = SELECTED;
                                     }
+
                                     SelectedOutputTrayValue = dict.Get<uint>("OutputTypeId");
+
                                     Lut3DFwaPrintMax = dict.Get<uint>("Lut3DFwaPrintMax");
                                     Lut3DFwaPrintMin = dict.Get<uint>("Lut3DFwaPrintMin");
                                     Lut3DFwaPrintDef = dict.Get<uint>("Lut3DFwaPrintDef");
                                     Lut3DFwaPrintUser = dict.Get<uint>("Lut3DFwaPrintUser");
                                     Lut3DFwaFwaScanDef = dict.Get<uint>("Lut3DFwaFwaScanDef");
 
-                                   
                                     Lut1DFwaPrintMax = dict.Get<uint>("Lut1DFwaPrintMax");
                                     Lut1DFwaPrintMin = dict.Get<uint>("Lut1DFwaPrintMin");
                                     Lut1DFwaPrintDef = dict.Get<uint>("Lut1DFwaPrintDef");
                                     Lut1DFwaPrintUser = dict.Get<uint>("Lut1DFwaPrintUser");
                                     Lut1DFwaFwaScanDef = dict.Get<uint>("Lut1DFwaFwaScanDef");
-                                    // CopyCount takes the user print value when it is nonzero,
-                                    // else the default. The 3D group is used for the 3D full-FWA
-                                    // algorithm and the 1D group for any other. For example,
-                                    // Lut1DFwaPrintUser 0 with Lut1DFwaPrintDef 20 gives 20, and
-                                    // User 15 gives 15. InputValue always takes the scan default
-                                    // of the same group.
-                                    if (Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.CEP_CALIB_CALIBALGO_3DICC_FULL_FWA).ToString()))
-                                    {
-                                        if (Lut3DFwaPrintUser == 0)
-                                        {
+
+                                    // For each algorithm, a user copy count of 0 means it was
+                                    // never set, so the default count is used instead. The scan
+                                    // input always takes the default value.
+                                    if (Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.THDFWA).ToString())) {
+                                        if (Lut3DFwaPrintUser == 0) {
                                             CopyCount = (int)Lut3DFwaPrintDef;
-                                        }
-                                        else
-                                        {
+                                        } else {
                                             CopyCount = (int)Lut3DFwaPrintUser;
                                         }
                                         InputValue = (int)Lut3DFwaFwaScanDef;
-                                    }
-                                    else
-                                    {
-                                        if (Lut1DFwaPrintUser == 0)
-                                        {
+                                    } else {
+                                        if (Lut1DFwaPrintUser == 0) {
                                             CopyCount = (int)Lut1DFwaPrintDef;
-                                        }
-                                        else
-                                        {
+                                        } else {
                                             CopyCount = (int)Lut1DFwaPrintUser;
                                         }
                                         InputValue = (int)Lut1DFwaFwaScanDef;
                                     }
                                 }
-                                // new mode.
-                                if ((uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_FWA == CalibModeId)
-                                {
-                                    // In the normal FWA mode, whatever IsTarget is, an empty
-                                    // target name counts as present. Any other name must equal a
-                                    // FileName in the target list fetched first.
-                                    if (string.Empty.Equals(TargetFile))
-                                    {
+
+                                // In LUTFILE mode a missing target or scan file is not an error.
+                                // The field is cleared and the user picks again, so completed gets
+                                // true.
+                                if(CalibModeId == (Int32)CEP_CALIB_CALIBMODE.LUTFILE) {
+                                    if (string.Empty.Equals(TargetFile)) {
                                         isConTargetFile = true;
-                                    }
-                                    else
-                                    {
-                                        if (null != arry.item)
-                                        {
-                                            foreach (PropDict targetProp in ((object[])(arry.item)))
-                                            {
-                                                if (TargetFile == targetProp.Get<string>("FileName"))
-                                                {
-                                                    isConTargetFile = true;
-                                                    break;
-                                                }
+                                    } else if(arry.item != null) {
+                                        foreach (PropDict dictInfo in arry.item) {
+                                            // The list is matched on the stored file name.
+                                            // TargetFile is then replaced with the name shown for
+                                            // the current locale.
+                                            if (OrgTargetFileName == dictInfo.Get<string>("FileName")) {
+                                                isConTargetFile = true;
+                                                TemplateItemModel model = new TemplateItemModel();
+                                                TargetFile = model.GetCurrentLocaleName(dictInfo, OrgTargetFileName);
+                                                break;
                                             }
                                         }
                                     }
-                                   
-                                    // In this mode a missing target is not fatal. The name is
-                                    // cleared, the target control is enabled and loading still
-                                    // completes with true, so another file can be chosen.
-                                    if (!isConTargetFile)
-                                    {
+                                    if (!isConTargetFile) {
                                         TargetEnabled = true;
                                         TargetFile = string.Empty;
+                                        OrgTargetFileName = string.Empty;
                                         Logger.Error("TargetFile is not exist.");
                                         completed(true);
-                                    }
-                                    else
-                                    {
-                                        // Without a scan-adjust name there is nothing to verify,
-                                        // so loading completes at once with the choice set to
-                                        // NONE.
-                                        if (string.Empty.Equals(ScanAdjustFile))
-                                        {
-                                            this.isConScan = true;
-                                            SelectedScanValue = NONE;
-                                            completed(true);
-                                        }
-                                        else
-                                        {
-                                            // Scan-adjust files are listed for the target name
-                                            // stored in the init data, not for TargetFile, which
-                                            // Load may have replaced.
-                                            reqScanInfo.Add<uint>("IotId", IotId);
-                                            reqScanInfo.Add<string>("TargetFileName", dict.Get<string>("TargetName"));
-                                            reqScanInfo.Add<uint>("StarterType", 0x1);
-                                            ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) =>
-                                            {
-                                                if (ResourceResult.CMS_RESULT_SUCCESS == resultScan)
-                                                {
-                                                    Logger.Info("Get calib init data success.");
-                                                    if (null != arryScan.item)
-                                                    {
-                                                        foreach (PropDict scanProp in ((object[])(arryScan.item)))
-                                                        {
-                                                            if (ScanAdjustFile == scanProp.Get<string>("FileName"))
-                                                            {
-                                                                this.isConScan = true;
-                                                                SelectedScanValue = SELECTED;
-                                                                break;
-                                                            }
+                                    } else if (string.Empty.Equals(ScanAdjustFile)) {
+                                        isConScan = true;
+                                        SelectedScanValue = NONE;
+                                        completed(true);
+                                    } else {
+                                        reqScanInfo.Add("IotId", IotId);
+                                        // This uses the target name as the service sent it, not
+                                        // the localized TargetFile.
+                                        reqScanInfo.Add("TargetFileName", dict.Get<string>("TargetName"));
+                                        reqScanInfo.Add("StarterType", (uint)CEP_CALIB_CALIBMODE.IOTNOLUTFILE);
+                                        ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) => {
+                                            if (ResourceResult.OK == resultScan) {
+                                                Logger.Info("Get calib init data success.");
+                                                if (arryScan.item != null) {
+                                                    foreach (PropDict dictScanInfo in arryScan.item) {
+                                                        if (ScanAdjustFile == dictScanInfo.Get<string>("FileName")) {
+                                                            isConScan = true;
+                                                            SelectedScanValue = SELECTED;
+                                                            break;
                                                         }
                                                     }
-                                                    // A stored scan-adjust file that is no longer listed
-                                                    // is dropped. The choice goes back to NONE and the
-                                                    // control is enabled, and loading still completes
-                                                    // with true.
-                                                    if (!isConScan)
-                                                    {
-                                                        IsScanEnabled = true;
-                                                        ScanAdjustFile = string.Empty;
-                                                        SelectedScanValue = NONE;
-                                                    }
-                                                    completed(true);
                                                 }
-                                                else
-                                                {
-                                                    Logger.Error("Get UI Calib Lut Info failed.");
-                                                    completed(false);
+                                                if (!isConScan) {
+                                                    IsScanEnabled = true;
+                                                    ScanAdjustFile = string.Empty;
+                                                    SelectedScanValue = NONE;
                                                 }
-                                            });
-                                        }
-
+                                                completed(true);
+                                            } else {
+                                                Logger.Error("Get UI Calib Lut Info failed.");
+                                                completed(false);
+                                            }
+                                        });
                                     }
-                                }
-                                else
-                                {
-
-                                    //Get ui data of calib lut
-                                    PropDict rqInfo = new PropDict();
-                                    // In any other mode the existing LUT named by LutName is read
-                                    // through GetCalibLutInfo. The target list goes along so that
-                                    // the existence check can set isConTargetFile.
-                                    rqInfo.Add<uint>("IotId", IotId);
-                                    rqInfo.Add<string>("lutName", LutName);
-                                    rqInfo.Add<PropArray>("arryTargetFile", arry);
-                                    GetCalibLutInfo(rqInfo, (getInfoRet => {
-                                        // When reading the LUT information fails, both existence
-                                        // flags are set true and loading ends with false.
-                                        if (!getInfoRet)
-                                        {
+                                } else {
+                                    PropDict reqGetLutInfo = new PropDict();
+                                    reqGetLutInfo.Add("IotId", IotId);
+                                    reqGetLutInfo.Add("lutName", LutName);
+                                    reqGetLutInfo.Add("arryTargetFile", arry);
+                                    GetCalibLutInfo(reqGetLutInfo, (getInfoRet) => {
+                                        if (!getInfoRet) {
+                                            // Both flags are set on failure, so later checks of
+                                            // these fields do not report a missing file as well.
                                             isConTargetFile = true;
                                             isConScan = true;
                                             Logger.Error("Get UI Calib Lut Info failed.");
                                             completed(false);
-                                        }
-                                        else
-                                        {
-                                            // Unlike the normal FWA mode, a target or scan-adjust
-                                            // file that is not listed here ends loading with false
-                                            // instead of being cleared.
-                                            if (!isConTargetFile)
-                                            {
+                                        } else {
+                                            if (!isConTargetFile) {
                                                 Logger.Error("TargetFile is not exist.");
                                                 completed(false);
-                                            }
-                                            else if (string.Empty.Equals(ScanAdjustFile))
-                                            {
+                                            }else if (string.Empty.Equals(ScanAdjustFile)) {
                                                 isConScan = true;
                                                 SelectedScanValue = NONE;
                                                 completed(true);
-
-                                            }
-                                            else
-                                            {
-                                                // Here the scan-adjust list is requested for
-                                                // TargetFile as it was set by GetCalibLutInfo.
-                                                reqScanInfo.Add<uint>("IotId", IotId);
-                                                reqScanInfo.Add<string>("TargetFileName", TargetFile);
-                                                reqScanInfo.Add<uint>("StarterType", 0x1);
-                                                ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) =>
-                                                {
-                                                    if (ResourceResult.CMS_RESULT_SUCCESS == resultScan)
-                                                    {
+                                            } else {
+                                                reqScanInfo.Add("IotId", IotId);
+                                                reqScanInfo.Add("TargetFileName", OrgTargetFileName);
+                                                reqScanInfo.Add("StarterType", (uint)CEP_CALIB_CALIBMODE.IOTNOLUTFILE);
+                                                ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) => {
+                                                    if (ResourceResult.OK == resultScan) {
                                                         Logger.Info("Get calib init data success.");
-                                                        if (null != arryScan.item)
-                                                        {
-                                                            foreach (PropDict scanProp in ((object[])(arryScan.item)))
-                                                            {
-                                                                if (ScanAdjustFile.Equals(scanProp.Get<string>("FileName")))
-                                                                {
-                                                                    this.isConScan = true;
+                                                        if(arryScan.item != null) {
+                                                            foreach (PropDict dictScanInfo in arryScan.item) {
+                                                                if (ScanAdjustFile.Equals(dictScanInfo.Get<string>("FileName"))) {
+                                                                    isConScan = true;
                                                                     SelectedScanValue = SELECTED;
                                                                     break;
                                                                 }
                                                             }
                                                         }
-                                                        // Reaching this point with isConScan still false
-                                                        // means the name from the LUT information did not
-                                                        // match any listed FileName.
-                                                        if (!isConScan)
-                                                        {
+                                                        if (!isConScan) {
                                                             Logger.Error("ScanFile is not exist.");
                                                             completed(false);
-                                                        }
-                                                        else
-                                                        {
+                                                        } else {
                                                             completed(true);
                                                         }
-                                                    }
-                                                    else
-                                                    {
-                                                        this.isConTargetFile = true;
-                                                        this.isConScan = true;
-
+                                                    } else {
+                                                        isConTargetFile = true;
+                                                        isConScan = true;
                                                         Logger.Error("Get calib ScanAdjustList Info failed.");
                                                         completed(false);
                                                     }
                                                 });
                                             }
                                         }
-                                    })); 
+                                    });
                                 }
-                                // This runs once the branch above has issued its requests, not
-                                // inside their callbacks. Each minimum size is multiplied by 1440
-                                // and then divided by 254, so only the final quotient is
-                                // truncated: 2540 gives 14400 and 100 gives 566. The backing
-                                // fields are written directly, so Width and Height raise no change
-                                // notification.
-                                if (dict.Contains("FWAminSize100X"))
-                                {
-                                    this._width = dict.Get<uint>("FWAminSize100X") * 1440 / 254;
+                                // calib
+                                if (dict.Contains("FWAminSize100X")) {
+                                    // FWAminSize100X is treated as hundredths of a millimetre and
+                                    // turned into twips (1440 per inch, 2540 hundredths of a
+                                    // millimetre per inch, so 1440/254 over tenths). The multiply
+                                    // runs first so integer division drops only the final
+                                    // fraction; for example 21000 gives 21000 * 1440 / 254 =
+                                    // 119055, the default width. A raw value above about 2.98
+                                    // million overflows uint before the divide.
+                                    _width = dict.Get<uint>("FWAminSize100X") * 1440 / 254;
                                 }
-                                if (dict.Contains("FWAminSize100Y"))
-                                {
-                                    this._height = dict.Get<uint>("FWAminSize100Y") * 1440 / 254;
 
+                                if (dict.Contains("FWAminSize100Y")) {
+                                    // Same conversion as the width: 27940 * 1440 / 254 = 158400,
+                                    // the default height. The backing field is set directly, so no
+                                    // Height change notification is raised here.
+                                    _height = dict.Get<uint>("FWAminSize100Y") * 1440 / 254;
                                 }
-                            }
-                            else
-                            {
+                            } else {
                                 Logger.Error("Get calib init data failed.");
                                 completed(false);
                             }
-                        }
-                        else
-                        {
+                        } else {
                             Logger.Error("Get calib init data failed.");
                             completed(false);
                         }
                     });
-                }
-                else
-                {
-                    // A failed target-list request ends loading before any init data is read.
+                } else {
                     Logger.Error("Get UI Calib Lut Info failed.");
                     completed(false);
                 }
             });
-
         }
 
         /// <summary>
         /// Apply
         /// </summary>
-        /// <param name="completed"> completed flag</param>
-        public override void Apply(Action<bool> completed)
-        {
-            // Nothing is written on apply. The result is produced by StartLUTFile and the save
-            // dialog instead.
+        /// <param name="completed">CallBack</param>
+        public override void Apply(Action<bool> completed) {
             completed(true);
         }
 
-        /// <summary>
-        /// Calc lut pre check
-        /// </summary>
-        /// <param name="callback">callback flag</param>
-        public void CalcUICalibLutPreCheck(Action<bool> callback)
-        {
-            // Same merge as GetModifiedDict: original entries whose keys are not yet modified are
-            // copied into the shared modified dictionary.
-            if (null != this._originalDict.item)
-            {
-                foreach (var items in this._originalDict.item)
-                {
-                    if (!this._modifiedDict.Contains(items.key))
-                    {
-                        this._modifiedDict.Add(items.key, items.val);
-                    }
-                }
-            }
-            // The feedback number goes under fbNum, added on the first call and overwritten on
-            // later ones.
-            if (this._modifiedDict.Contains("fbNum"))
-            {
-                this._modifiedDict.Set<uint>("fbNum", this._fbNum);
-            }
-            else
-            {
-                this._modifiedDict.Add<uint>("fbNum", this._fbNum);
-            }
-            // After a repeat request the mode moves from normal FWA or SFWA to its retake form.
-            // Other modes, including a retake mode already set, stay unchanged, so repeating this
-            // step in StartLUTFile changes nothing further.
-            if (_fbNum > 0)
-            {
-                if ((uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_FWA == CalibModeId)
-                {
-                    CalibModeId = (uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_RETAKE_FWA;
-                }
-                else if ((uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_SFWA == CalibModeId)
-                {
-                    CalibModeId = (uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_RETAKE_SFWA;
-                }
-            }
+        public void CalcUICalibLutPreCheck(Action<bool> callback) {
+            _modifiedDict = GetModifiedDict();
 
-            // The current statistics mode from the application settings is sent with the request
-            // and replaces any earlier value.
-            _modifiedDict.Set<uint>("StatMode", (uint)AppSettings.Current.CurrentStatMode);
-            if (NONE.Equals(SelectedScanValue))
-            {
-                _modifiedDict.Set<string>("ScanAdjustFile", string.Empty);
-            }
-            // A successful result with a non-empty WarnList shows a warning and leaves the
-            // decision to the user. Each known error code maps to its own error message and
-            // callback(false).
-            ResourceProxy.CalcUICalibLutPreCheck(this._modifiedDict, (preChecktResult, dict) =>
-            {
-                if (ResourceResult.CMS_RESULT_SUCCESS == preChecktResult)
-                {
-                    if (dict.Contains("WarnList") && dict.Get<PropArray>("WarnList").Length > 0)
-                    {
-                        //Warning message of repeating to get the target log
-                        PropArray itemPropArray = dict.Get<PropArray>("WarnList");
-                        // WarnList items are boxed uint values of CalibCalcMismatchType. Their
-                        // display names are joined with a comma after every name but the one in
-                        // the last position; for example, [1, 4, 2] gives three names with commas
-                        // after the first two.
-                        var ary = ((object[])itemPropArray.item).Select(x => (uint)x);
-                        StringBuilder builder = new StringBuilder();
-                        int index = 0;
-                        //change PropArray into object array
-                        foreach (uint i in ary)
-                        {
-                            builder.Append(EnumUtility.GetString((CalibCalcMismatchType)i));
-                            if (++index < itemPropArray.Length)
-                            {
-                                builder.Append(ApplicationStrings.punctuation_Comma);
+            // Call service
+            ResourceProxy.CalcUICalibLutPreCheck(_modifiedDict, (preChecktResult, dict) => {
+                switch (preChecktResult) {
+                    case ResourceResult.OK:{
+                            if (dict.Contains("WarnList") && dict.Get<PropArray>("WarnList").Length > 0) {
+                                PropArray warnList = dict.Get<PropArray>("WarnList");
+                                var targetFileMismatchArray = warnList.item.Select(x => ((UInt32)x));
+                                StringBuilder sb = new StringBuilder();
+                                int index = 0;
+                                foreach (var result in targetFileMismatchArray) {
+                                    sb.Append(EnumUtility.GetString((CalibCalcMismatchType)result));
+                                    // The comma is skipped only after the entry in the last
+                                    // position.
+                                    if (++index < warnList.Length) {
+                                        sb.Append(ApplicationStrings.punctuation_Comma);
+                                    }                           
+                                }
+                                // Warnings are not fatal. The user can accept them with Yes and
+                                // continue, and any other answer reports false so the settings can
+                                // be changed first.
+                                AsyncMessage.ShowWarningMessage((send, e) => {
+                                    AsyncMessageResult result = e.result;
+                                    if (result == AsyncMessageResult.Yes) {
+                                        callback(true);
+                                    } else {
+                                        Logger.Warn("Calculation LUT settings again.");
+                                        callback(false);
+                                    }
+                                }, 12, "calibCreation_TargetFile_Matching_warning", sb.ToString());
+                            } else {
+                                callback(true);
                             }
-                        }                        
-                        // Yes continues with callback(true). Any other answer logs a warning and
-                        // returns false, so the settings can be changed before calculating again.
-                        AsyncMessage.ShowWarningMessage(new AsyncMessageViewBase.NotifyEventHandler
-                        ((send, e) => {
-                            var result = e.result;
-                            //the button yes
-                            if (result == AsyncMessageResult.YES)
-                            {
-                                //callback.Invoke(true) means change the flag of calc success to true;
-                                callback.Invoke(true);
-                            }
-                            else
-                            {
-                                //negative logic;
-                                Logger.Warn("Calculation LUT settings again.");
-                                callback.Invoke(false);
-                            }
-                        }),
-                        12, "calibCreation_TargetFile_Matching_warning", builder.ToString());
-                    }
-                    else
-                    {
-                        // No warnings were returned, so the pre-check passes directly.
-                        callback.Invoke(true);
-                    }
-                }
-                else if (ResourceResult.CMS_RESULT_NOT_EXIST_FILE == preChecktResult)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_fileNotExist_error");
-                    callback.Invoke(false);
-                }
-                else if (ResourceResult.CMS_RESULT_GET_INFO_FAILED == preChecktResult)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
-                    callback.Invoke(false);
-                }
-                else if (ResourceResult.CMS_RESULT_DENSITY_NOT_CLEAR == preChecktResult)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
-                    callback.Invoke(false);
-                }
-                else if (ResourceResult.CMS_RESULT_NOT_EXIST_FILE_SCAN == preChecktResult)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_scanFileNotExist");
-                    callback.Invoke(false);
-                }
-                else
-                {
-                    // Any result code not handled above gets the generic pre-check error.
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_precheck_error");
-                    callback.Invoke(false);
+                            break;
+                        }
+                    case ResourceResult.CalibResReadTagetFile: {
+                            Logger.Error($"Calculation LUT precheck failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_readTargetFileFailed_error");
+                            callback(false);
+                            break;
+                        }
+                    case ResourceResult.CalibCalcIotInfoInvalid:{
+                            Logger.Error($"Calculation LUT precheck failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
+                            callback(false);
+                            break;
+                        }
+                    case ResourceResult.CalibCalcMesdeviceInvalid:{
+                            Logger.Error($"Calculation LUT precheck failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
+                            callback(false);
+                            break;
+                        }
+                    case ResourceResult.CalibResReadScanAdjustFile:{
+                            Logger.Error($"Calculation LUT precheck failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_scanAdjustFileFailed_error");
+                            callback(false);
+                            break;
+                        }
+                    case ResourceResult.CalibCalcTargetMismatch:{
+                            Logger.Error($"Calculation LUT CalibCalcTargetMismatch failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_targetMismatch_error");
+                            callback(false);
+                            break;
+                        }
+                    case ResourceResult.CalibMesAlgoMidmatchScanadj:{
+                            Logger.Error($"Calculation LUT CalibMesAlgoMidmatchScanadj failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_mesAlgoMismatchScanadj_error");
+                            callback(false);
+                            break;
+                        }
+                    case ResourceResult.CalibResReadScannerFile:{
+                            Logger.Error($"Calculation LUT CalibResReadScannerFile failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_readScannerfileFailed_error");
+                            callback(false);
+                            break;
+                        }
+                    default: {
+                            Logger.Error($"Calculation LUT precheck failed.");
+                            AsyncMessage.ShowErrorMessage(null, "calib_precheck_error");
+                            callback(false);
+                            break;
+                        }
                 }
             });
         }
-        
-         /// <summary>
-        /// Start to start lut file
+
+        /// <summary>
+        /// Start calib LUT
         /// </summary>
-        /// <param name="path">the path of the lut file</param>
-        /// <param name="callback">callback flag</param>
-        public void StartLUTFile(string path, Action<bool, string> callback)
-        {
-            //display  on Progress Bar
-            if (progressFactory != null)
-            {
-                // If a progress window is attached through progressFactory, it shows the
-                // calculation label and its buttons are disabled until the reply closes the
-                // window.
+        public void StartLUTFile(string path, Action<bool, string> callback) {
+            if (progressFactory != null) {
                 progressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_calculation_txt);
                 progressFactory.SetButtonEnable(false);
             }
-            // The merge and the feedback and mode updates repeat those of CalcUICalibLutPreCheck,
-            // so this request is complete whether or not the pre-check ran first.
-            if (null != _originalDict.item)
-            {
-                foreach (var items in _originalDict.item)
-                {
-                    if (!_modifiedDict.Contains(items.key))
-                    {
-                        _modifiedDict.Add(items.key, items.val);
-                    }
-                }
-            }
-            if (_modifiedDict.Contains("fbNum"))
-            {
-                _modifiedDict.Set<uint>("fbNum", this._fbNum);
-            }
-            else
-            {
-                _modifiedDict.Add<uint>("fbNum", this._fbNum);
-            }
-            if (_fbNum > 0)
-            {
-                if ((uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_FWA == CalibModeId)
-                {
-                    CalibModeId = (uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_RETAKE_FWA;
-                }
-                else if ((uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_NORMAL_SFWA == CalibModeId)
-                {
-                    CalibModeId = (uint)CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_RETAKE_SFWA;
-                }
-            }
-            // The colorimetry file path given by the caller is set only in this request.
-            _modifiedDict.Set<string>("ColorimetryFilePath", path);
-            _modifiedDict.Set<uint>("StatMode", (uint)AppSettings.Current.CurrentStatMode);
-            if (NONE.Equals(SelectedScanValue))
-            {
-                _modifiedDict.Set<string>("ScanAdjustFile", string.Empty);
-            }
-            ResourceProxy.CalibStartCalc(this._modifiedDict, (startResult, dict) =>
-            {
-                if (null != progressFactory)
-                {
-                    // The progress window is closed as soon as any reply arrives, success or
-                    // failure, before the results dialog or an error message appears.
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close(); 
-                }
-                //the start calib is COMPLETED    
-                if (startResult == ResourceResult.CMS_RESULT_SUCCESS)
-                {
-                    // The results dialog receives the calculation output together with the current
-                    // feedback number and the possibly changed retake mode.
-                    CalibViewResultsFactory viewResult = new CalibViewResultsFactory(IotId, dict, _fbNum, CalibModeId);
-                    viewResult.ShowDialog((resultRet, RepeatFbNum) =>
-                    {
-                        // Cancel ends with callback(true, null): finished, with no saved file
-                        // name.
-                        if (!BUTTON_TYPE.CANCEL.ToString().Equals(resultRet))
-                        {
-                            if (BUTTON_TYPE.PREVSAVE.ToString().Equals(resultRet))
-                            {
-                                IsPrevSave = true;
-                            }
-                            else if (BUTTON_TYPE.SAVE.ToString().Equals(resultRet))
-                            {
-                                IsPrevSave = false;
-                            }
-                            // repeat process
-                            if (null != RepeatFbNum)
-                            {
-                                // A non-null RepeatFbNum starts another feedback run. The number
-                                // is kept for the next requests, every control but the tray is
-                                // locked, and the callback gets false with no file name.
-                                this._fbNum = (uint)RepeatFbNum;
-                                DeviceEnabled = false;
-                                ScreenEnabled = false;
-                                PreferredEnabled = false;
-                                TargetEnabled = false;
-                                TrayEnabled = true;
-                                IsScanEnabled = false;
-                                callback(false, null);
-                            }
-                            else
-                            {
-                                // Display names are built from the selected values. ScreenType,
-                                // Algorithm and MesDevice must hold decimal numbers, because
-                                // uint.Parse throws FormatException otherwise.
-                                string screenType = EnumUtility.GetString((COMM_SCREEN_TYPE)uint.Parse(ScreenType));
-                                string calibAlgo = EnumUtility.GetString((CEP_CALIB_CALIBALGO)uint.Parse(Algorithm));
-                                string trayNumber = EnumUtility.GetString((COMM_TRAY)SelectedTrayNum);
-                                string mesDevice = string.IsNullOrEmpty(MesDevice) ? string.Empty : EnumUtility.GetString((CEP_MEASURETOOL)uint.Parse(MesDevice));
-                                // The save dialog receives both the display strings and the raw
-                                // ids, plus the settings dictionary built by SetCalibUIParams and
-                                // the comment read for an existing LUT.
-                                CalibSaveAssignFactory assignSave = new CalibSaveAssignFactory(IotId, _printer, screenType, calibAlgo, TargetFile, trayNumber, SelectedTrayNum, CalibModeId, this._fbNum, _isPrevSave, mesDevice, ScanAdjustFile, MesDevice, this.SetCalibUIParams(), LutName, _comment);
-                                assignSave.ShowDialog((saveRet, fileName) =>
-                                {
-                                    if (null != fileName)
-                                    {                                      
-                                        // A returned file name means the result was saved, and it
-                                        // is passed on with true.
-                                        callback(true, (string)fileName);
-                                    }
-                                    else
-                                    {
-                                        if (BUTTON_TYPE.RETURN.ToString().Equals(saveRet))
-                                        {
-                                            // Return from the save dialog reruns the whole
-                                            // calculation with the same path, which reopens the
-                                            // results dialog. That run's outcome is forwarded to
-                                            // the original callback.
-                                            this.StartLUTFile(path, (ret, name) =>
-                                            {
-                                                callback(ret, name);
-                                            });
-                                        }
-                                        else
-                                        {
-                                            // Any other close without a file name ends as finished
-                                            // with no file.
-                                            callback(true, null);
-                                        }
+
+            _modifiedDict = GetModifiedDict();
+            _modifiedDict.Set("ColorimetryFilePath", path);
+
+            // Call service
+            ResourceProxy.CalibStartCalc(_modifiedDict, (startResult, dict) => {
+                switch (startResult) {
+                    case ResourceResult.OK:
+                        // Setting IsAutoWindowClose before closing marks this close as one the
+                        // program asked for, separate from the user closing the window.
+                        if (progressFactory != null) {
+                            progressFactory.IsAutoWindowClose = true;
+                            ((Window)progressFactory.DialogView).Close();
+                        }
+                        CalibViewResultsFactory calibViewResultsFactory = new CalibViewResultsFactory(IotId, dict, _fbNum, CalibModeId);
+                        // The results dialog gets the current feedback number and mode, so a
+                        // repeat run is shown together with its history.
+                        calibViewResultsFactory.ShowDialog((resultRet, RepeatFbNum) => {
+                            if (!BUTTON_TYPE.CANCEL.ToString().Equals(resultRet)) {
+                                if (BUTTON_TYPE.PREVSAVE.ToString().Equals(resultRet)) {
+                                    IsPrevSave = true;
+                                } else if (BUTTON_TYPE.SAVE.ToString().Equals(resultRet)) {
+                                    IsPrevSave = false;
+                                }
+
+                                if (RepeatFbNum != null) {
+                                    // A repeat request from the results dialog stores the new
+                                    // feedback number and locks the device, screen, preferred and
+                                    // target inputs. It reports failure with no file name so the
+                                    // caller measures again instead of saving. The next
+                                    // GetModifiedDict writes this number out and may switch the
+                                    // mode to its feedback variant.
+                                    _fbNum = (uint)RepeatFbNum;
+                                    this.DeviceEnabled = false;
+                                    this.ScreenEnabled = false;
+                                    this.PreferredEnabled = false;
+                                    this.TargetEnabled = false;
+                                    this.TrayEnabled = true;
+                                    callback(false, null);
+                                    return;
+                                }
+
+                                string screen = EnumUtility.GetString((COMM_SCREEN_TYPE)UInt32.Parse(ScreenType));
+                                string algorithm = EnumUtility.GetString((CEP_CALIB_CALIBALGO)UInt32.Parse(Algorithm));
+                                string paper = EnumUtility.GetString((COMM_TRAY)SelectedTrayNum);
+                                string sensor = EnumUtility.GetString((CEP_MEASURETOOL)UInt32.Parse(MesDevice));
+
+                                CalibSaveAssignFactory calibSaveAssignFactory = new CalibSaveAssignFactory(
+                                    IotId, _printer, screen, algorithm, DisplayTargetFileName, paper, SelectedTrayNum, CalibModeId, _fbNum, _isPrevSave, sensor, ScanAdjustFile, MesDevice, SetCalibUIParams(), LutName, _comment);
+                                // Remember the window that is active now so focus can go back to
+                                // it after the save dialog closes.
+                                IntPtr activeDialog = GetActiveWindow();
+                                calibSaveAssignFactory.ShowDialog((saveRet, filename) => {
+                                    SetActiveWindow(activeDialog);
+                                    // A returned file name means the table was saved. Any other
+                                    // result that is not Return, including a cancel, still reports
+                                    // success with no name.
+                                    if (filename != null) {
+                                        callback(true, (string)filename);
+                                    } else if (BUTTON_TYPE.RETURN.ToString().Equals(saveRet)) {
+                                        // Choosing Return from the save dialog reruns the whole
+                                        // calculation with the same measurement path and forwards
+                                        // its outcome to the original caller. Every further Return
+                                        // adds another nested run, and GetModifiedDict runs again
+                                        // each time, so any changed feedback number is carried
+                                        // into the rerun.
+                                        this.StartLUTFile(path, (ret, name) => {
+                                            callback(ret, name);
+                                        });
+                                    } else {
+                                        callback(true, null);
                                     }
                                 });
+                            } else {
+                                callback(true, null);
                             }
+                        });
+                        break;
+                    default:
+                        Logger.Error($"Calib start calc failed.");
+                        string certainDetailError = "calibCreation_calcUICalibLut_error";
+                        // Each test checks that dict is present first. The
+                        // calcResult codes are tested in order and the first match wins; an
+                        // unknown code keeps the general calculation message.
+                        if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH) {
+                            certainDetailError = "calibCreation_Target_Mismatch_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == DIFF_PAPER_WHITE) {// 明度差 > 1  L*値の変化が平均で1以上異なったとき
+                            certainDetailError = "calibCreation_diffPaperWhite_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_MEASUREDATA_WHITEDIFF) {// 明度差が大きい L*値が所定値以上離れている場合
+                            certainDetailError = "calibCreation_measureDataWhiteDiff_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_TIFF_REGIMARK) {// UIレジマーク範囲外 UIから出力されたTIFF画像内にて初期のレジマーク値が正しく読み取れない場合
+                            certainDetailError = "calibCreation_tiffRegiMark_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_OUTOFRANGE_LAB) {// 測定値がなす角を測定できない。 7階調目をloop　ならなかった場合 パッチ１：中間調（緑）② L*a*b* 値は入力不適合な値としてエラー返却
+                            certainDetailError = "calibCreation_outOfRangeLab_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_OUTOFRANGE_HUE) {// 測定値がほぼ同色（色相値絶対値差が20以内と画像処理装置を疑う。）中間色Ｒ色相角比較(回転角 の+20以上と-20以下の値 ) パッチ１：中間調（緑）② L*a*b* 値は入力不適合な値としてエラー返却
+                            certainDetailError = "calibCreation_outOfRangeHue_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_3D_TARGET_FILE) {// 1.Fiery 3DLUT targetファイル不正エラー
+                            certainDetailError = "calibCreation_3dTargetFile_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_3D_MEASURE_FILE_READ) {// 2.Fiery 3DLUT 測定データファイル(.txt)読込みエラー
+                            certainDetailError = "calibCreation_3dMeasureFileRead_error";
+                        } else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_3D_MEASURE_IOT) {// 3.Fiery 3DLUT IOT取得エラー
+                            certainDetailError = "calibCreation_3dMeasureIot_error";
                         }
-                        else
-                        {
-                            callback(true, null);
-                        }
-                    });
-                }
-                else
-                {
-                    Logger.Error("Calib start calc failed.");
-                    // The mismatch message is shown only when the reply holds Target_Mismatch
-                    // equal to TARGET_MISMATCH. Any other failure gets the generic calculation
-                    // error, and both end with callback(false, null).
-                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
-                    {
-                        AsyncMessage.ShowErrorMessage(null, "calibCreation_Target_Mismatch_error"); 
-                    }
-                    else
-                    {
-                        AsyncMessage.ShowErrorMessage(null, "calibCreation_calcUICalibLut_error");
-                    }
-                    callback(false, null);
+
+                        // The progress window closes only after the error message is dismissed,
+                        // and only then does the caller get failure.
+                        AsyncMessage.ShowErrorMessage((s, e) => {
+                            if (progressFactory != null) {
+                                progressFactory.IsAutoWindowClose = true;
+                                ((Window)progressFactory.DialogView).Close();
+                            }
+                            callback(false, null);
+                        }, certainDetailError);
+                        break;
                 }
             });
         }
 
-        /// <summary>
-        /// Get Calib Lut Info
-        /// </summary>
-        /// <param name="props">props value</param>
-        /// <param name="callback">set the callback flag</param>
-        private void GetCalibLutInfo(PropDict props, Action<bool> callback)
-        {
-            // The statistics mode is written into the caller's dictionary itself before it is
-            // sent.
-            props.Set<uint>("StatMode", (uint)AppSettings.Current.CurrentStatMode);
-            ResourceProxy.GetUICalibLutInfo(props, (result, dict) =>
-            {
-                if (result.Equals(ResourceResult.CMS_RESULT_SUCCESS))
-                {
-                    // This reply uses its own key names (screenId, ScanAdjustFileName,
-                    // TargetFileName, paperTrayId). Its values overwrite those Load may already
-                    // have set from the init data.
-                    if (dict != null)
-                    {
+        private void GetCalibLutInfo(PropDict props, Action<bool> callback) {
+            // StatMode is added to the caller's dictionary itself, which changes the request
+            // object.
+            props.Set("StatMode", (uint)AppSettings.Current.CurrentStatMode);
+            ResourceProxy.GetUICalibLutInfo(props, (result, dict) => {
+                if (result.Equals(ResourceResult.OK)) {
+                    if (dict != null) {
                         ScreenType = dict.Get<uint>("screenId").ToString();
                         Algorithm = dict.Get<uint>("CalibAlgoId").ToString();
                         ScanAdjustFile = dict.Get<string>("ScanAdjustFileName");
-                        // A null or empty scan-adjust name selects NONE; any other name selects
-                        // SELECTED.
-                        if (!string.IsNullOrEmpty(ScanAdjustFile))
-                        {
+                        if (!string.IsNullOrEmpty(ScanAdjustFile)) {
                             SelectedScanValue = SELECTED;
-                        }
-                        else
-                        {
+                        } else {
                             SelectedScanValue = NONE;
                         }
 
                         TargetFile = dict.Get<string>("TargetFileName");
-                        // isConTargetFile becomes true when TargetFile equals any FileName in the
-                        // arryTargetFile list passed in. It is never set back to false here.
-                        if (null != props.Get<PropArray>("arryTargetFile").item)
-                        {
-                            foreach (PropDict targetProp in ((object[])(props.Get<PropArray>("arryTargetFile").item)))
-                            {
-                                if (TargetFile.Equals(targetProp.Get<string>("FileName")))
-                                {
-                                    this.isConTargetFile = true;
+                        OrgTargetFileName = dict.Get<string>("TargetFileName");
+                        // The loop has no break. If several list entries share the stored name,
+                        // the last one sets the display name.
+                        if(props.Get<PropArray>("arryTargetFile").item != null) {
+                            foreach (PropDict dictInfo in props.Get<PropArray>("arryTargetFile").item) {
+                                if (OrgTargetFileName.Equals(dictInfo.Get<string>("FileName"))) {
+                                    isConTargetFile = true;
+                                    TemplateItemModel model = new TemplateItemModel();
+                                    TargetFile = model.GetCurrentLocaleName(dictInfo, OrgTargetFileName);
                                 }
                             }
                         }
-                        this.OnPropertyChanged("TargetFile");
-                        SelectedTrayNum = dict.Get<uint>("paperTrayId");                       
+                        // Notifies again because TargetFile may have been replaced with the
+                        // localized name, which then differs from the stored one.
+                        OnPropertyChanged("TargetFile");
+
+                        SelectedTrayNum = dict.Get<uint>("paperTrayId");
                         _comment = dict.Get<string>("Comment");
                     }
-                    // Reports true for every successful reply, even one without a dictionary, in
-                    // which case no values were read.
                     Logger.Info("Get ui calib lut info success.");
-                    // result with success only;
                     callback(true);
-                }
-                else
-                {
+                } else {
                     Logger.Error("Get UI Calib Lut Info failed.");
                     callback(false);
                 }
             });
         }
-
-        /// <summary>
-        /// Initializes the calibmodel
-        /// </summary>
-        /// <param name="isTarget">the falg of the value</param>
-        /// <param name="factory">the factory of the calib</param> 
-        /// <param name="iotId">the id of the flag</param>
-        /// <param name="startType">start type of calib</param>
-        /// <param name="printer">printer of calib</param>
-        /// <param name="calibType">the value of the calib</param>
-        /// <param name="lutName">the value of the lut</param>
-        private void InitParams(bool isTarget, CalibFWACreationFactory factory, uint iotId, CEP_CALIB_CALIBMODE startType, string printer, CALIB_TYPE calibType, string lutName = "")
-        {
-            IsTarget = isTarget;
-            Factory = factory;
-            IotId = iotId;
-            // CalibModeId is set before Starter, and the Starter setter then applies the enable
-            // flags for the start type.
-            CalibModeId = (uint)startType;
-            Starter = startType;
-            _printer = printer;
-            _type = calibType;
+        private void InitParams(bool isTarget, CalibFWACreationFactory factory, uint iotId, CEP_CALIB_CALIBMODE startType, string printer, CALIB_TYPE calibType, string lutName = "") {
+            this.IsTarget = isTarget;
+            this.Factory = factory;
+            this.IotId = iotId;
+            this.CalibModeId = (uint)startType;
+            // Setting Starter also sets the enabled state of the inputs, which depends on the
+            // starting mode.
+            this.Starter = startType;
+            this._printer = printer;
+            this._type = calibType;
+            
             LutName = lutName;
-            // The defaults below hold until Load replaces them from stored data. CopyCount 11 and
-            // InputValue 3 stay in effect when IsTarget makes Load skip that step.
-            SelectedOutputTrayValue = (uint)COMM_EJSTACK_TYPE.COMM_EJSTACK_MAIN;
+            // These are the starting defaults. Load replaces them with the saved settings when not
+            // on the target screen.
+            SelectedOutputTrayValue = 2;    // Print Surface Face Up
             CopyCount = 11;
             InputValue = 3;
             CalibFilePath = string.Empty;
             TrayMSIProps = new PropDict();
+
             ScanAdjustFile = string.Empty;
+
+            // Measuring Instrument：
             MesDevice = string.Empty;
+
+            // Screen：
             ScreenType = VALUE200DOT;
+
+            // Algorithm：
             Algorithm = string.Empty;
+
+            // Target：
             TargetFile = string.Empty;
-            //set the FWA machine
-            if (DeviceInfo.FindDeviceById(IotId).EngineType == UPD_ENGINE.UPD_ENGINE_CLUSTER)
-            {
-                // Only cluster engines get a preset measuring tool; for other engines FWAMeasureID
-                // stays unset.
-                FWAMeasureID = ((uint)CEP_MEASURETOOL.CEP_MEASURETOOL_DE_KEYENCE_SPECTOROM_VS1003).ToString();
+
+            // FWAMeasureID is set only for internal engines. For any other engine it keeps its
+            // stored value.
+            if (DeviceInfo.FindDeviceById(IotId).EngineType == UPD_ENGINE.INTERNAL) {
+                FWAMeasureID = ((uint)CEP_MEASURETOOL.FWASENSOR).ToString();
             }
-            // The feeder trays come from the first device whose Id equals IotId. Without a match,
-            // the list created at field initialisation stays in place.
-            foreach (var deviceInfoItem in DeviceInfo.Items)
-            {
-                if (deviceInfoItem.Id == IotId)
-                {
-                    FeederTray = deviceInfoItem.FeederTrays;
+
+            foreach (var deviceInfo in DeviceInfo.Items) {
+                if (deviceInfo.Id == this.IotId) {
+                    FeederTray = deviceInfo.FeederTrays;
                     break;
                 }
             }
-            // Every tray except the COMM_TRAY_CASSETTE_1000 and COMM_TRAY_LCF_500 source types is
-            // offered in the tray combo list.
-            foreach (var item in this.FeederTray)
-            {
-                if (COMM_TRAY.COMM_TRAY_CASSETTE_1000 != item.SourceType && COMM_TRAY.COMM_TRAY_LCF_500 != item.SourceType)
-                {
-                    this.TrayCollection.Add(item);
+            // MSI and inserter trays are not offered for calibration printing. This loop runs
+            // before the null check below, so it expects FeederTray to be non-null.
+            foreach (FeederTrayItemModel trayItem in FeederTray) {
+                if (COMM_TRAY.TRAY_MSI != trayItem.SourceType && COMM_TRAY.TRAY_INTERPOSER_2 != trayItem.SourceType) { // MSI, Inserter
+                    TrayCollection.Add(trayItem);
                 }
             }
-            // The first tray of the full list becomes the initial selection, even when its type is
-            // left out of TrayCollection. With no trays, tray number 1 is used.
-            if (null != FeederTray && FeederTray.Count > 0)
-            {
+            if (FeederTray != null && FeederTray.Count > 0) {
                 SelectedTrayNum = FeederTray[0].Number;
-            }
-            else
-            {
+            } else {
                 SelectedTrayNum = 1;
             }
         }
 
         /// <summary>
-        /// Set the UI params info
+        /// Builds the settings saved along with the table. Algorithm and ScreenType must hold
+        /// numeric text, or the parse throws.
         /// </summary>
-        /// <returns>the value of the dicitonary of the ui params</returns>
-        private PropDict SetCalibUIParams()
-        {
-            // Builds the settings dictionary for the save dialog from the current choices, using
-            // the same key names that Load reads from the init data.
-            PropDict calibParams = new PropDict();
-            // Algorithm and ScreenType must be decimal strings here. MesDeviceId takes the stored
-            // OrgMesDevice rather than the combo selection.
-            calibParams.Set<uint>("CalibAlgoId", uint.Parse(this.Algorithm));      
-            calibParams.Set<uint>("MesDeviceId", OrgMesDevice);
-            calibParams.Set<uint>("ScreenId", uint.Parse(this.ScreenType));
-            calibParams.Set<uint>("TrayId", this.SelectedTrayNum);
-            calibParams.Set<uint>("OutputTypeId", this.SelectedOutputTrayValue);       
-            calibParams.Set<string>("ScanAdjustName", this.ScanAdjustFile);
-            calibParams.Set<string>("TargetName", this.TargetFile);
-            
-            // DensityType carries the current statistics mode, while the IsEyeOneReaderUse flag
-            // and CalibType are fixed values.
-            calibParams.Set<uint>("DensityType", (uint)AppSettings.Current.CurrentStatMode);
-            calibParams.Set<bool>("IsEyeOneReaderUse", false);
-            calibParams.Set<uint>("CalibType", 1);
-            // Only the group of the selected algorithm is written, with CopyCount as both the
-            // default and the user print value. For example, CopyCount 11 and InputValue 3 with a
-            // 1D algorithm give Lut1DFwaPrintDef 11, Lut1DFwaPrintUser 11 and Lut1DFwaFwaScanDef
-            // 3.
-            if (Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.CEP_CALIB_CALIBALGO_3DICC_FULL_FWA).ToString()))
-            {
-                calibParams.Set<uint>("Lut3DFwaPrintDef", (uint)CopyCount);
-                calibParams.Set<uint>("Lut3DFwaPrintUser", (uint)CopyCount);
-                calibParams.Set<uint>("Lut3DFwaFwaScanDef", (uint)InputValue);
-            }
-            else
-            {
-                calibParams.Set<uint>("Lut1DFwaPrintDef", (uint)CopyCount);
-                calibParams.Set<uint>("Lut1DFwaPrintUser", (uint)CopyCount);
-                calibParams.Set<uint>("Lut1DFwaFwaScanDef", (uint)InputValue);
-            }
+        private PropDict SetCalibUIParams() {
+            PropDict dict = new PropDict();
+            dict.Set("CalibAlgoId",     UInt32.Parse(Algorithm));
+            dict.Set("MesDeviceId",     OrgMesDevice);
+            dict.Set("ScreenId",        UInt32.Parse(ScreenType));
+            dict.Set("TrayId",          SelectedTrayNum);
+            dict.Set("OutputTypeId",    SelectedOutputTrayValue);
+            dict.Set("ScanAdjustName",  ScanAdjustFile);
+            dict.Set("TargetName",      OrgTargetFileName);
+            dict.Set("DensityType",     (uint)AppSettings.Current.CurrentStatMode);
+            dict.Set("IsEyeOneReaderUse", false);
+            dict.Set("CalibType", (uint)CALIB_TYPE.FWA);
 
-            return calibParams;
+            // The copy count is stored as both the default and the user value, so a later Load
+            // gets back the same count.
+            if (Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.THDFWA).ToString())) {
+                dict.Set("Lut3DFwaPrintDef", (uint)CopyCount);
+                dict.Set("Lut3DFwaPrintUser", (uint)CopyCount);
+                dict.Set("Lut3DFwaFwaScanDef", (uint)InputValue);
+            } else {
+                dict.Set("Lut1DFwaPrintDef", (uint)CopyCount);
+                dict.Set("Lut1DFwaPrintUser", (uint)CopyCount);
+                dict.Set("Lut1DFwaFwaScanDef", (uint)InputValue);
+            }
+            return dict;
         }
     }
 }

@@ -1,40 +1,51 @@
+/*
+ * Holds one calibration file's details for display, filled from a property dictionary. The
+ * constructor copies each known key into its property, and each setter raises a change
+ * notification. Some keys also produce display text: the update time becomes a localized
+ * local-time string, and the screen ID becomes a screen type name. Setting the paper coating ID
+ * rebuilds the paper type text from the type and coating IDs. How that text is built depends on
+ * the engine of the device found by IotId, which is always the first device in DeviceInfo.
+ */
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Localizability;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services.CommonInfoEnum;
+using TalviTec.PPSP.Services.UPRTStructuresEnum;
+using System;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Foundation.Localizability;
-    using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.Framework.Printer;
-    using TalviTec.PPSP.Framework.Printer.Models;
-    using TalviTec.PPSP.Framework.Queue.Models;
-    using TalviTec.PPSP.PrintService;
-    using Services;
-    using System;
-
-    /// <summary>
-    /// Calibration file item model.
-    /// </summary>
     public class CalibFileItemModel : PropsItemModel
     {
         /// <summary>
-        /// Gets iotId.
+        /// Taken from the first device; IotId has no setter, so SetPaperType always looks up this
+        /// device.
         /// </summary>
-        public uint IotId
-        {
-            get { return this._iotId; }
-        }
+        private uint _iotId = DeviceInfo.Items[0].Id;
+        private string _fileName = string.Empty;
+        private int _fileType = 0;
+        private string _paperType = string.Empty;
+        private uint _paperTypeId = 0;
+        private uint _paperCoatId = 0;
+        private string _screenType = string.Empty;
+        private uint _screenId = 0;
+        private string _update = string.Empty;
+        private DateTime _updatedDateTime = default(DateTime);
+        private string _allocate = string.Empty;
+        private uint _trayId = 0;
+        private string _comment = string.Empty;
+        private string _value = string.Empty;
 
-        /// <summary>
-        /// Gets or sets property name.
-        /// </summary>
+        public uint IotId { get { return this._iotId; } }
+
         public string FileName
         {
-            get 
-            { 
-                return this._fileName; 
-            }
-            
+            get { return _fileName; }
             set
             {
                 this._fileName = value;
@@ -42,67 +53,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets property displayName.
-        /// </summary>
-        public string DisplayName
-        {
-            get
-            {
-                return this._displayName;
-            }
-
-            set
-            {
-                this._displayName = value;
-                this.OnPropertyChanged("DisplayName");
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets property displayComment.
-        /// </summary>
-        public string DisplayComment
-        {
-            get
-            {
-                return this._displayComment;
-            }
-
-            set
-            {
-                this._displayComment = value;
-                this.OnPropertyChanged("DisplayComment");
-            }
-        }
-        
-        /// <summary>
-        /// Gets or sets property fileType.
-        /// </summary>
         public int FileType
         {
-            get
-            {
-                return this._fileType;
-            }
-
+            get { return _fileType; }
             set
             {
-                this._fileType = value;
-                this.OnPropertyChanged("FileType");         
+                _fileType = value;
+                this.OnPropertyChanged("FileType");
             }
         }
 
-        /// <summary>
-        /// Gets or sets papertype.
-        /// </summary>
         public string PaperType
         {
-            get 
-            { 
-                return this._paperType; 
-            }
-
+            get { return _paperType; }
             set
             {
                 this._paperType = value;
@@ -110,16 +73,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        ///  <summary>
-        /// Gets or sets papertypeID
-        /// </summary>
         public uint PaperTypeId
         {
-            get
-            {
-                return this._paperTypeId;
-            }
-
+            get { return _paperTypeId; }
             set
             {
                 this._paperTypeId = value;
@@ -127,34 +83,23 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets papercoatId.
-        /// </summary>
         public uint PaperCoatId
         {
-            get
-            {
-                return this._paperCoatId;
-            }
-
+            get { return _paperCoatId; }
             set
             {
                 this._paperCoatId = value;
                 this.OnPropertyChanged("PaperCoatId");
+                // Recomputes the paper type text from the current PaperTypeId and this coating ID,
+                // replacing any PaperType set earlier. PaperTypeId therefore has to be set first,
+                // or the text uses its previous value (0 on a new item).
                 SetPaperType();
             }
         }
 
-        /// <summary>
-        /// Gets or sets property screenType.
-        /// </summary>
         public string ScreenType
         {
-            get 
-            { 
-                return this._screenType; 
-            }
-
+            get { return this._screenType; }
             set
             {
                 this._screenType = value;
@@ -162,16 +107,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets property screenType id.
-        /// </summary>
         public uint ScreenId
         {
-            get
-            {
-                return this._screenId;
-            }
-
+            get { return this._screenId; }
             set
             {
                 this._screenId = value;
@@ -179,33 +117,19 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets property update.
-        /// </summary>
         public string Update
         {
-            get 
-            { 
-                return this._update; 
-            }
-
+            get { return this._update; }
             set
             {
-                this._update = value;
+                _update = value;
                 this.OnPropertyChanged("Update");
             }
         }
 
-        /// <summary>
-        /// Gets or sets property UpdatedDateTime.
-        /// </summary>
         public DateTime UpdatedDateTime
         {
-            get
-            {
-                return this._updatedDateTime;
-            }
-
+            get { return _updatedDateTime; }
             set
             {
                 this._updatedDateTime = value;
@@ -213,50 +137,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets property create.
-        /// </summary>
-        public string Create
-        {
-            get
-            {
-                return this._create;
-            }
-
-            set
-            {
-                this._create = value;
-                this.OnPropertyChanged("Create");
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets property CreateTime.
-        /// </summary>
-        public DateTime CreateTime
-        {
-            get
-            {
-                return this._createTime;
-            }
-
-            set
-            {
-                this._createTime = value;
-                this.OnPropertyChanged("CreateTime");
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets property Allocate.
-        /// </summary>
         public string Allocate
         {
-            get
-            {
-                return this._allocate;
-            }
-
+            get { return _allocate; }
             set
             {
                 this._allocate = value;
@@ -264,16 +147,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets TrayId.
-        /// </summary>
         public uint TrayId
         {
             get
             {
                 return this._trayId;
             }
-
             set
             {
                 this._trayId = value;
@@ -281,262 +160,119 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Gets or sets property Comment.
-        /// </summary>
         public string Comment
         {
-            get
-            {
-                return this._comment;
-            }
-
-            set
-            {
-                this._comment = value;
+            get { return this._comment; }
+            set { this._comment = value;
                 this.OnPropertyChanged("Comment");
             }
         }
 
-        /// <summary>
-        /// Gets or sets property Value.
-        /// </summary>
         public string Value
         {
-            get
-            {
-                return this._value;
-            }
-
+            get { return this._value; }
             set
             {
-                this._value = value;
+                _value = value;
                 this.OnPropertyChanged("Value");
             }
         }
 
         /// <summary>
-        /// Iot id.
+        /// CtorCalib File ItemModel
         /// </summary>
-        private uint _iotId = DeviceInfo.Items[0].Id;
-
-        /// <summary>
-        /// Property name.
-        /// </summary>
-        private string _fileName = string.Empty;
-
-        /// <summary>
-        /// Property displayName.
-        /// </summary>
-        private string _displayName = string.Empty;
-
-        /// <summary>
-        /// Property displayComment.
-        /// </summary>
-        private string _displayComment = string.Empty;
-
-        /// <summary>
-        /// Property fileType.
-        /// </summary>
-        private int _fileType;
-
-        /// <summary>
-        /// Property paper type.
-        /// </summary>
-        private string _paperType = string.Empty;
- 
-        /// <summary>
-        /// Property papertypeid.
-        /// </summary>
-        private uint _paperTypeId;
-
-        /// <summary>
-        /// Property paperCoat id.
-        /// </summary>
-        private uint _paperCoatId;
-
-        /// <summary>
-        /// Property screenType.
-        /// </summary>
-        private string _screenType = string.Empty;
-
-        /// <summary>
-        /// Property screen id.
-        /// </summary>
-        private uint _screenId;
-
-        /// <summary>
-        /// Property update.
-        /// </summary>
-        private string _update = string.Empty;
-
-        /// <summary>
-        /// Property updatedDateTime.
-        /// </summary>
-        private DateTime _updatedDateTime = new DateTime();
-
-        /// <summary>
-        /// Property create.
-        /// </summary>
-        private string _create = string.Empty;
-
-        /// <summary>
-        /// Property createTime.
-        /// </summary>
-        private DateTime _createTime = new DateTime();
-
-        /// <summary>
-        /// Property allocate.
-        /// </summary>
-        private string _allocate = string.Empty;
-
-        /// <summary>
-        /// Property trayId.
-        /// </summary>
-        private uint _trayId;
-
-        /// <summary>
-        /// Property comment.
-        /// </summary>
-        private string _comment = string.Empty;
-
-        /// <summary>
-        /// Property value.
-        /// </summary>
-        private string _value = string.Empty;
-
-        /// <summary>
-        /// Initializes a new instance of the CalibFileItemModel class.
-        /// </summary>
-        /// <param name="props">PropDict parameter</param>
+        /// <param name="props">PropDict</param>
         public CalibFileItemModel(PropDict props)
         {
-            // Properties are applied in the order they arrive. A later UpdatedDateTime, ScreenId
-            // or CreateTime overwrites the text set by an earlier Update, ScreenType or Create
-            // key.
-            foreach (PropKeyValue prop in props.item)
+            // Keys are handled in dictionary order and unknown keys are ignored. A value whose
+            // type does not match its key makes the cast throw. Some keys write the same property,
+            // so order matters: a "PaperType" after "PaperCoatId", an "Update" after
+            // "UpdatedDateTime" or a "ScreenType" after "ScreenId" replaces the derived text.
+            foreach (var item in props.item)
             {
-                switch (prop.key)
+                switch (item.key)
                 {
-                case "FileName":
-                    // Each cast is a direct unbox. A value of any other runtime type, such as an
-                    // int given for a uint id, throws InvalidCastException.
-                    FileName = (string)prop.val;
-                    break;
-                case "FileType":
-                    FileType = (int)prop.val;
-                    break;
-                case "PaperType":
-                    PaperType = (string)prop.val;
-                    break;
-
-                case "ScreenType":
-                    ScreenType = (string)prop.val;
-                    break;
-
-                case "Update":
-                    Update = (string)prop.val;
-                    break;
-
-                case "Allocate":
-                    Allocate = (string)prop.val;
-                    break;
-
-                case "Comment":
-                    Comment = (string)prop.val;
-                    break;
-
-                case "UpdatedDateTime":
-                    UpdatedDateTime = (DateTime)prop.val;
-                    // The timestamp is converted to local time before it is formatted as a short
-                    // date and time. A DateTime of unspecified kind is treated as local by
-                    // ConvertTime.
-                    Update = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(UpdatedDateTime, TimeZoneInfo.Local));
-                    break;
-
-                case "PaperTypeId":
-                    PaperTypeId = (uint)prop.val;
-                    break;
-
-                // Setting PaperCoatId also rebuilds PaperType from the current PaperTypeId. If
-                // PaperTypeId arrives after this key, the text uses the old type id.
-                case "PaperCoatId":
-                    PaperCoatId = (uint)prop.val;
-                    break;
-
-                case "ScreenId":
-                    ScreenId = (uint)prop.val;
-                    // The screen type text always follows the id, and it replaces any ScreenType
-                    // value that came earlier.
-                    ScreenType = EnumUtility.GetString<CommonInfoEnum.COMM_SCREEN_TYPE>((CommonInfoEnum.COMM_SCREEN_TYPE)(int)this.ScreenId);
-                    break;
-
-                case "TrayId":
-                    TrayId = (uint)prop.val;
-                    break;
-
-                case "Value":
-                    Value = (string)prop.val;
-                    break;
-
-                case "Create":
-                    Create = (string)prop.val;
-                    break;
-
-                case "CreateTime":
-                    // A bool here stands for no creation time, and it clears the Create text. Keys
-                    // not listed are ignored.
-                    if ((prop.val).GetType() == typeof(bool))
-                    {
-                        Create = string.Empty;
+                    case "FileName":
+                        this.FileName = (string)item.val;
                         break;
-                    }
-
-                    CreateTime = (DateTime)prop.val;
-                    Create = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(CreateTime, TimeZoneInfo.Local));
-                    break;
-
-                default:
-                    break;
+                    case "FileType":
+                        this.FileType = (int)item.val;
+                        break;
+                    case "PaperType":
+                        this.PaperType = (string)item.val;
+                        break;
+                    case "ScreenType":
+                        this.ScreenType = (string)item.val;
+                        break;
+                    case "Update":
+                        this.Update = (string)item.val;
+                        break;
+                    case "Allocate":
+                        this.Allocate = (string)item.val;
+                        break;
+                    case "Comment":
+                        this.Comment = (string)item.val;
+                        break;
+                    case "UpdatedDateTime":
+                        this.UpdatedDateTime = (DateTime)item.val;
+                        // Converts the stored time to the local time zone and formats it as a
+                        // short date-time for the current preference, replacing any Update read
+                        // earlier.
+                        this.Update = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(this.UpdatedDateTime, TimeZoneInfo.Local));
+                        break;
+                    case "PaperTypeId":
+                        this.PaperTypeId = (uint)item.val;
+                        break;
+                    case "PaperCoatId":
+                        this.PaperCoatId = (uint)item.val;
+                        break;
+                    case "ScreenId":
+                        this.ScreenId = (uint)item.val;
+                        // The numeric ID is cast to COMM_SCREEN_TYPE, and its display string
+                        // becomes ScreenType.
+                        this.ScreenType=EnumUtility.GetString<COMM_SCREEN_TYPE>((COMM_SCREEN_TYPE)this.ScreenId);
+                        break;
+                    case "TrayId":
+                        this.TrayId = (uint)item.val;
+                        break;
+                    case "Value":
+                        this.Value = (string)item.val;
+                        break;
+                    default:
+                        break;
                 }
-            } 
-
-            TemplateItemModel helper = new TemplateItemModel();
-            // The display text comes from the locale-specific entries in props when they exist.
-            // FileName and Comment are passed as the fallback values.
-            this.DisplayName = helper.GetCurrentLocaleName(props, this.FileName);
-            this.DisplayComment = helper.GetCurrentLocaleComment(props, this.Comment);
+            }
         }
 
         /// <summary>
-        /// Set paper type.
+        /// On a COMMON_PRINTER_FX engine, the text is the localized type-with-index format filled
+        /// with the media type and coating names. Other engines describe the media as not tabbed,
+        /// not preprinted and not drilled, convert that to one combined media type for
+        /// TRIMPRESS_DP, and show the name of that type.
         /// </summary>
         private void SetPaperType()
         {
-            // On the APPE engine, the text is the media type and the coating placed into an
-            // indexed format string. Other engines map the type and coating to a single converted
-            // media type, with the other attributes fixed at standard.
-            if (DeviceInfo.FindDeviceById(IotId).EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_APPE)
+            if (DeviceInfo.FindDeviceById(this.IotId).EngineType == UPD_ENGINE.COMMON_PRINTER_FX)
             {
-                PaperType = string.Format(ApplicationStrings.feederList_type_with_index, EnumUtility.GetString<CommonInfoEnum.COMM_MEDIA_TYPE>((CommonInfoEnum.COMM_MEDIA_TYPE)(int)this.PaperTypeId),
-                    EnumUtility.GetString<CommonInfoEnum.COMM_MEDIA_COATING_MATERIAL>((CommonInfoEnum.COMM_MEDIA_COATING_MATERIAL)(int)this._paperCoatId));
+                this.PaperType = String.Format(ApplicationStrings.feederList_type_with_index, EnumUtility.GetString<COMM_MEDIA_TYPE>((COMM_MEDIA_TYPE)this.PaperTypeId), EnumUtility.GetString<COMM_MEDIA_COATING_MATERIAL>((COMM_MEDIA_COATING_MATERIAL)this._paperCoatId));
             }
             else
             {
-                CommonInfoEnum.COMM_CONV_MEDIA_TYPE convertType = CommonInfoEnum.COMM_CONV_MEDIA_TYPE.COMM_CONV_MEDIA_TYPE_NONE;
-                MediaTypeInfoItemModel convertTarget = new MediaTypeInfoItemModel
+                COMM_CONV_MEDIA_TYPE paperType = COMM_CONV_MEDIA_TYPE.COMM_CONV_MEDIA_DEFAULT;
+
+                MediaTypeInfoItemModel medialTypeInfo = new MediaTypeInfoItemModel
                 {
-                    PaperType = (CommonInfoEnum.COMM_MEDIA_TYPE)(int)this.PaperTypeId, 
-                    Tabbed = CommonInfoEnum.COMM_MEDIA_TABBED.OFF, 
-                    CoatingMaterial = (CommonInfoEnum.COMM_MEDIA_COATING_MATERIAL)(int)this._paperCoatId, 
-                    Preprinted = CommonInfoEnum.COMM_MEDIA_PREPRINTED.OFF, 
-                    Drilled = CommonInfoEnum.COMM_MEDIA_DRILLED.DRILLED_NONE
+                    PaperType = (COMM_MEDIA_TYPE)this.PaperTypeId,
+                    Tabbed = COMM_MEDIA_TABBED.COMM_MEDIA_NOT_TABBED,
+                    CoatingMaterial = (COMM_MEDIA_COATING_MATERIAL)this._paperCoatId,
+                    Preprinted = COMM_MEDIA_PREPRINTED.COMM_MEDIA_NO_PREPRINTED,
+                    Drilled = COMM_MEDIA_DRILLED.COMM_MEDIA_NO_DRILLED_HOLES,
                 };
-                // The conversion always uses the EA engine, whatever the device's real engine is.
-                // If nothing matches, convertType stays at NONE.
-                MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(convertTarget, out convertType, UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_EA);
-                PaperType = EnumUtility.GetString<CommonInfoEnum.COMM_CONV_MEDIA_TYPE>(convertType);
+
+                MediaTypeInfoConverter.ConvertMediaTypeInfoToEnum(medialTypeInfo, out paperType, UPD_ENGINE.TRIMPRESS_DP);
+                this.PaperType = EnumUtility.GetString<COMM_CONV_MEDIA_TYPE>(paperType);
             }
+
         }
     }
 }

@@ -1,1431 +1,1140 @@
+/*
+ * Tracks one calibration step as the model behind a progress dialog. Processing picks the message
+ * for the current start source, and for FWACREATION_CREATRESULT it runs a timer that fills the bar
+ * on its own. For every other step the outcome arrives later through server events. The
+ * constructor subscribes to nothing: the JobId and ILSType setters add the event handlers, so no
+ * device event is handled until the matching one is set. Each handler turns a job status or
+ * RET_TYPE code into a PROGRESS_RESULT, logs failures and ends through PrintEnd, ILSEnd,
+ * StartILSEnd or PlatenEnd, which fill the bar, set IsAutoWindowClose, close the factory's window
+ * and report the path and result through SetFactoryProps. Cancel chooses by start source between
+ * an immediate report, deleting the print job and cancelling the ILS or platen session, and always
+ * completes with true.
+ */
 using System;
-using System.Windows;
-using System.Windows.Threading;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
+using System.Windows.Threading;
 using TalviTec.PPSP.Services;
+using System.Windows;
+using TalviTec.PPSP.Foundation;
 using TalviTec.ResourceManager.PPSP.Cms;
+using LOG = TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// CalibProgressモデル
+    /// Raises property-change notifications for the values the dialog shows, and is the object
+    /// whose handlers the event service calls. Every outcome, including cancels, leaves through
+    /// _factory.SetFactoryProps rather than through a return value.
     /// </summary>
     public class CalibProgressModel : PropsDialogModel
     {
-        #region フィールド
+        /// <summary>
+        /// Owns the dialog window (DialogView) that the end methods close and receives every result
+        /// through SetFactoryProps. Processing also sets its Buttons for the start sources that
+        /// begin colorimetric processing.
+        /// </summary>
+        CalibProgressFactory _factory;
 
         /// <summary>
-        /// This field is assigned here but never read. Each End or Cancel call builds its own
-        /// PropDict with "IotId".
+        /// Read by Processing to choose the message and the timer, by PrintEnd to decide whether
+        /// the window closes, and by Cancel to choose the cancel path. It is a public field, so a
+        /// later assignment changes all three.
         /// </summary>
-        private PropDict _inputProps = new PropDict();
-        private CalibProgressFactory _factory;
-        private uint _currentCount = 0;
-        private int _currentCountRate = 100;
+        public PROGRESS_TYPE _startSource;
+
+        /// <summary>
+        /// Only JobStatus events whose Id equals this value are acted on. It stays at 1 until the
+        /// JobId setter runs, and that setter is also what subscribes the handler.
+        /// </summary>
         private uint _jobId = 1;
         /// <summary>
-        /// The default matches the Normal ILS case. Only the ILSType setter attaches handlers, so
-        /// the field default alone subscribes to nothing.
+        /// Starts as the ILS resource id, but a field initializer bypasses the ILSType setter. This
+        /// default on its own subscribes no handlers.
         /// </summary>
-        private uint _ilsType = 0x03240001;
-        /// <summary>
-        /// TotalCount is the value the bar is set to when a phase ends.
-        /// </summary>
-        private uint _totalCount = 100;
-        private uint _iotId = 1;
-        private bool _isAutoWindowClose = false;
-        private string _progressMes = string.Empty;
-        private string _filePath = string.Empty;
+        private uint _ilsType = (uint)TalviTec.PPSP.PrintService.CmsResId.ID_CMS_RES_CALIBILS;
+
+        private uint _deviceType;
 
         /// <summary>
-        /// Timerイベント
+        /// Advanced by one per tick of the FWACREATION_CREATRESULT timer and jumped to TotalCount
+        /// by the end methods so the bar shows full.
+        /// </summary>
+        private uint _currentCount = 0;
+        /// <summary>
+        /// With the default of 100 the timer's stop test (CurrentCount &gt;= 100) and this maximum
+        /// agree. Changing TotalCount does not move the point where the timer stops; it only
+        /// changes the value the count snaps to afterwards.
+        /// </summary>
+        private uint _totalCount = 100;
+        /// <summary>
+        /// Timer interval in milliseconds. At 100 ms per tick and one count per tick, going from 0
+        /// to 100 takes about 10 seconds.
+        /// </summary>
+        private int _currentCountRate = 100;
+
+        /// <summary>
+        /// Sent under the key "IotId" in the PropDict of every EndCalib and CancelCalib call, so it
+        /// must identify the device running the scan.
+        /// </summary>
+        private uint _iotId = 1;
+
+        private PropDict _inputProps = new PropDict();
+        /// <summary>
+        /// Created at construction. Processing sets its interval for every start source, but only
+        /// FWACREATION_CREATRESULT attaches a Tick handler and starts it.
         /// </summary>
         private DispatcherTimer _timer = new DispatcherTimer();
         /// <summary>
-        /// The start source chooses the message, the timer behaviour, the end handling of a print
-        /// and the cancel path. It is fixed when the model is built.
+        /// Every end path sets this to true, and each path that closes the window sets it before
+        /// calling Close. The change notification has therefore already been raised by the time the
+        /// window starts closing.
         /// </summary>
-        public PROGRESS_TYPE _startSource;
-        private uint _deviceType;
+        private bool _isAutoWindowClose;
 
-        #endregion
-
-        #region コンストラクタ
+        private string _progressMes = string.Empty;
+        /// <summary>
+        /// Filled only by the RET_OK branch of the ILS and platen status handlers. The end methods
+        /// pass it to the factory whatever the result, so a failure reports whatever value it holds
+        /// at that moment.
+        /// </summary>
+        private string _filePath = string.Empty;
 
         /// <summary>
-        /// CalibProgressモデル
+        /// Only stores its arguments. startSource defaults to CREATION_START and deviceType to 0,
+        /// and no event handler is added here.
         /// </summary>
         public CalibProgressModel(CalibProgressFactory factory, uint iotId, PROGRESS_TYPE startSource = PROGRESS_TYPE.CREATION_START, uint deviceType = 0)
         {
-            this._factory = factory;
-            this._startSource = startSource;
-            this.IotId = iotId;
-            this._deviceType = deviceType;
+            _factory = factory;
+            _startSource = startSource;
+            // Goes through the property, whose setter only stores the value and raises no
+            // notification.
+            IotId = iotId;
+
+            _deviceType = deviceType;
         }
-        #endregion
-        #region プロパティ(View用)
-        /// <summary>
-        /// jobId
-        /// </summary>
+
         public uint JobId
         {
-            get
-            {
-                return this._jobId;
-            }
+            get { return _jobId; }
             set
             {
-                this._jobId = value;
+                _jobId = value;
                 OnPropertyChanged("JobId");
-                // Every assignment adds a JobStatus subscription, so JobId is meant to be set once
-                // for each dialog. The handler reacts only to events whose "Id" equals the current
-                // JobId.
-                ServiceLocator.Event.AddEventHandler("JobStatus", new Action<ServerEventArgs>(this.JobStatusEventReceived));
+                // Runs on every assignment, so each set adds the handler again. PrintEnd and
+                // Cancel's print branch are the places that remove it.
+                ServiceLocator.Event.AddEventHandler("JobStatus", JobStatusEventReceived);
             }
         }
 
-        /// <summary>
-        /// ILSType
-        /// </summary>
         public uint ILSType
         {
-            get
-            {
-                return this._ilsType;
-            }
+            get { return _ilsType; }
             set
             {
-                this._ilsType = value;
+                _ilsType = value;
                 OnPropertyChanged("ILSType");
-                // Which handlers are attached depends on the value just stored. The Normal, Platen
-                // Start and ACQS Start codes subscribe a start-status handler and a data-status
-                // handler. The two "check result" codes subscribe nothing and end the phase at
-                // once with OK. Any other value only stores the type and raises the change
-                // notification.
+                // The resource chosen here also decides which events are handled. CALIBILS
+                // subscribes the ILS pair, CALIBPLATEN the platen pair, and PLATENILS ends the
+                // platen session at once. Any other value is stored and subscribes nothing.
                 switch (ILSType)
                 {
-                    case 0x03240001: // Normal ILS
-                        ServiceLocator.Event.AddEventHandler("ILSStatus", new Action<ServerEventArgs>(this.ILSStatusEventReceived));
-                        ServiceLocator.Event.AddEventHandler("ILSStartStatus", new Action<ServerEventArgs>(this.ILSStartStatusEventReceived));
+                    case (uint)CmsResId.ID_CMS_RES_CALIBILS:
+                        // ILSStatus carries the scan result and the file path. ILSStartStatus only
+                        // says whether the scan could start, and a failure there ends the session
+                        // early through StartILSEnd.
+                        ServiceLocator.Event.AddEventHandler("ILSStatus", ILSStatusEventReceived);
+                        ServiceLocator.Event.AddEventHandler("ILSStartStatus", ILSStartStatusEventReceived);
                         break;
-                    case 0x03240011: // Platen ILS Start
-                        ServiceLocator.Event.AddEventHandler("PlatenStatus", new Action<ServerEventArgs>(this.PlatenStatusEventReceived));
-                        ServiceLocator.Event.AddEventHandler("PlatenStartStatus", new Action<ServerEventArgs>(this.PlatenStartStatusEventReceived));
+
+                    case (uint)CmsResId.ID_CMS_RES_CALIBPLATEN:
+                        // Same split for the platen: PlatenStatus brings the result and path,
+                        // PlatenStartStatus the start outcome.
+                        ServiceLocator.Event.AddEventHandler("PlatenStatus", PlatenStatusEventReceived);
+                        ServiceLocator.Event.AddEventHandler("PlatenStartStatus", PlatenStartStatusEventReceived);
                         break;
-                    case 0x03240012: // Platen ILS Check Best Scan Result
-                        // No Platen event is awaited for this code. PlatenEnd with OK asks the
-                        // device to end the platen run. Its callback only logs, so no result is
-                        // passed to the factory from this path.
-                        this.PlatenEnd(PROGRESS_RESULT.OK);
-                        break;
-                    case 0x03240031: // ACQS Start
-                        ServiceLocator.Event.AddEventHandler("ACQSStatus", new Action<ServerEventArgs>(this.ACQSStatusEventReceived));
-                        ServiceLocator.Event.AddEventHandler("ACQSStartStatus", new Action<ServerEventArgs>(this.ACQSStartStatusEventReceived));
-                        break;
-                    case 0x03240032: // ACQS Check Scan Target Result
-                        // For this code the ACQS run ends right away. ACQSEnd still asks the
-                        // device to end the run, and a failed end call turns this OK into ERROR.
-                        this.ACQSEnd(PROGRESS_RESULT.OK);
+
+                    case (uint)CmsResId.ID_CMS_RES_PLATENILS:
+                        // PlatenEnd with OK keeps the PlatenStatus handler, calls EndCalibPlaten,
+                        // and in its callback only logs and returns. This branch therefore ends
+                        // the device session without closing the dialog or reporting to the
+                        // factory.
+                        PlatenEnd(PROGRESS_RESULT.OK);
                         break;
                 }
+
             }
         }
 
-        /// <summary>
-        /// currentCount
-        /// </summary>
         public uint CurrentCount
         {
-            get
-            {
-                return this._currentCount;
-            }
+            get { return _currentCount; }
             set
             {
-                this._currentCount = value;
+                _currentCount = value;
                 OnPropertyChanged("CurrentCount");
             }
         }
 
-        /// <summary>
-        /// totalCount
-        /// </summary>
         public uint TotalCount
         {
-            get
-            {
-                return this._totalCount;
-            }
+            get { return _totalCount; }
             set
             {
-                this._totalCount = value;
+                _totalCount = value;
                 OnPropertyChanged("TotalCount");
             }
         }
 
         /// <summary>
-        /// IotId
+        /// Raises no change notification. The value is read only when the end and cancel paths
+        /// build their PropDict.
         /// </summary>
         public uint IotId
         {
-            get
-            {
-                return this._iotId;
-            }
+            get { return _iotId; }
             set
             {
-                // Unlike the other properties, this setter raises no change notification. IotId is
-                // the device id sent with every End and Cancel request, so set it before any phase
-                // starts.
-                this._iotId = value;
+                _iotId = value;
             }
         }
 
-        /// <summary>
-        /// IsAutoWindowClose
-        /// </summary>
         public bool IsAutoWindowClose
         {
-            get
-            {
-                return this._isAutoWindowClose;
-            }
+            get { return _isAutoWindowClose; }
             set
             {
-                this._isAutoWindowClose = value;
+                _isAutoWindowClose = value;
                 OnPropertyChanged("IsAutoWindowClose");
             }
         }
 
         /// <summary>
-        /// Timer
+        /// Settable, and Processing reads the property rather than the field. A timer assigned
+        /// before Processing runs is the one that gets configured and started.
         /// </summary>
         public DispatcherTimer Timer
         {
-            get
-            {
-                return this._timer;
-            }
+            get { return _timer; }
             set
             {
-                this._timer = value;
+                _timer = value;
                 OnPropertyChanged("Timer");
             }
         }
 
-        /// <summary>
-        /// ProgressMes
-        /// </summary>
         public string ProgressMes
         {
-            get
-            {
-                return this._progressMes;
-            }
+            get { return _progressMes; }
             set
             {
-                this._progressMes = value;
+                _progressMes = value;
                 OnPropertyChanged("ProgressMes");
             }
         }
 
-        /// <summary>
-        /// FilePath
-        /// </summary>
         public string FilePath
         {
-            get
-            {
-                return this._filePath;
-            }
+            get { return _filePath; }
             set
             {
-                this._filePath = value;
+                _filePath = value;
                 OnPropertyChanged("FilePath");
             }
         }
 
-        #endregion
-        #region メソッド
+        #region IExecuteModel Members
 
         /// <summary>
-        /// ロード時の処理
+        /// There is nothing to load or apply, so both Load and Apply complete synchronously with
+        /// true.
         /// </summary>
         public override void Load(Action<bool> completed)
         {
-            // Loading needs no data, so this completes at once with success.
             completed(true);
         }
 
-        /// <summary>
-        /// OK(適用)時の処理
-        /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            // Apply has nothing to save, so it completes at once with success.
             completed(true);
         }
 
         /// <summary>
-        /// 処理中の処理
+        /// Process
         /// </summary>
         public void Processing()
         {
-            // The interval comes from _currentCountRate, which is 100, so each Tick is 100 ms. In
-            // the timed cases below, 100 ticks × 100 ms gives a progress run of about 10 seconds
-            // before the dialog closes itself.
-            this.Timer.Interval = new TimeSpan(0, 0, 0, 0, this._currentCountRate);
-            switch (this._startSource)
+            // The 100 ms interval is applied for every start source. Only FWACREATION_CREATRESULT
+            // starts the timer; the other sources wait for device events or Cancel.
+            Timer.Interval = new TimeSpan(0, 0, 0, 0, _currentCountRate);
+
+            switch (_startSource)
             {
-                case PROGRESS_TYPE.CREATION_START: // Creation start
-                case PROGRESS_TYPE.FWASCAN_START: // Automatic neutrality maintenance execution
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_colorimetric_txt);
-                    // With Buttons set to 0, neither OK nor Cancel is shown. The user cannot end
-                    // these start phases from the dialog.
-                    this._factory.Buttons = 0; // Non-display OK button & Cancel button
-                    // Passing null for both the path and the result tells the factory that no
-                    // outcome exists yet.
-                    this._factory.SetFactoryProps(null, null);
+                case PROGRESS_TYPE.CREATION_START:
+                case PROGRESS_TYPE.FWASCAN_START:
+                    ProgressMes =
+                        string.Format(Foundation.Resources.Messages.ApplicationStrings.calibProgress_processing_lbl,
+                            Foundation.Resources.Messages.ApplicationStrings.calibProgress_colorimetric_txt);
+                    // set button as invisible
+                    _factory.Buttons = 0;
+                    // The one-argument call passes no path and no explicit result. Unlike the end
+                    // paths, the window stays open and IsAutoWindowClose is not set.
+                    _factory.SetFactoryProps(null);
                     break;
+                // Print sources only set the message. Their end comes from JobStatus events once
+                // JobId has been set, or from Cancel deleting the job.
                 case PROGRESS_TYPE.CREATION_PRINT:
                 case PROGRESS_TYPE.CONFIRM_PRINT:
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_printing_txt);
+                    ProgressMes =
+                        string.Format(Foundation.Resources.Messages.ApplicationStrings.calibProgress_processing_lbl,
+                            Foundation.Resources.Messages.ApplicationStrings.calibProgress_printing_txt);
                     break;
+                // These sources also only set the message. Cancel treats them as ILS sessions and
+                // stops them with CancelCalibILS.
                 case PROGRESS_TYPE.FWACREATION_PRINT:
                 case PROGRESS_TYPE.FWASCAN_PRINT:
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_printing_txt);
+                    ProgressMes =
+                        string.Format(Foundation.Resources.Messages.ApplicationStrings.calibProgress_processing_lbl,
+                            Foundation.Resources.Messages.ApplicationStrings.calibProgress_printing_txt);
                     break;
                 case PROGRESS_TYPE.FWACREATION_CREATRESULT:
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_colorimetric_txt);
-                    // This case has no device event to wait for, so the timer alone drives the
-                    // progress. When CurrentCount reaches 100 the bar jumps to TotalCount, the
-                    // dialog closes and OK is reported. Only this case and
-                    // ACQSCREATION_CREATRESULT start the timer.
-                    this.Timer.Tick += (sender, e) =>
+                    ProgressMes =
+                        string.Format(Foundation.Resources.Messages.ApplicationStrings.calibProgress_processing_lbl,
+                            Foundation.Resources.Messages.ApplicationStrings.calibProgress_colorimetric_txt);
+                    // Simulated progress with no device event behind it. Each 100 ms tick adds
+                    // one, so after 100 ticks the count reaches 100, the bar snaps to TotalCount,
+                    // the window closes and the factory gets OK.
+                    Timer.Tick += (sender, e) =>
                     {
-                        // 100 milliseconds have passed, increment count
-                        CurrentCount++;
-                        // The limit of 100 is a literal and is not TotalCount. If TotalCount is
-                        // changed, the count still stops at 100 and is then set to TotalCount in
-                        // one step.
+                        CurrentCount += 1;
                         if (CurrentCount >= 100)
                         {
-                            this.Timer.Stop();
+                            // Stopping first matters: without it the next tick would find
+                            // CurrentCount at 101, still >= 100, and close and report a second
+                            // time.
+                            Timer.Stop();
                             CurrentCount = TotalCount;
                             IsAutoWindowClose = true;
-                            _factory.DialogView.Closed += (s, evt) =>
-                            {
-                                this._factory.SetFactoryProps(null, PROGRESS_RESULT.OK);
-                            };
-                            ((Window)_factory.DialogView).Close();
+                            (_factory.DialogView as Window).Close();
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.OK);
                         }
                     };
                     Timer.Start();
                     break;
+                // Platen creation and reading sources only set the message. Cancel stops them with
+                // CancelCalibPlaten, and the platen status handlers finish them once ILSType
+                // subscribes them.
                 case PROGRESS_TYPE.PLATENCREATION_PRINT:
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_startILS_lbl);
+                    ProgressMes =
+                        string.Format(Foundation.Resources.Messages.ApplicationStrings.calibProgress_processing_lbl,
+                            Foundation.Resources.Messages.ApplicationStrings.calibProgress_startILS_lbl);
                     break;
                 case PROGRESS_TYPE.PLATENCREATION_CREATRESULT:
-                    ProgressMes = ApplicationStrings.calibProgress_reading_lbl;
+                    ProgressMes =
+                        Foundation.Resources.Messages.ApplicationStrings.calibProgress_reading_lbl;
                     break;
                 case PROGRESS_TYPE.PLATENTARGET_READ:
-                    ProgressMes = ApplicationStrings.calibProgress_reading_lbl;
+                    ProgressMes =
+                        Foundation.Resources.Messages.ApplicationStrings.calibProgress_reading_lbl;
                     break;
+                // Shows the reader message and makes the same one-argument factory call as
+                // CREATION_START. No timer runs and no handler is added, and Cancel reaches this
+                // source through its default branch.
                 case PROGRESS_TYPE.SPOTREADCOLORIMETRYINFO:
-                    ProgressMes = ApplicationStrings.spotColorEdit_i1Reader_txt;
-                    // Passing two nulls means this case has no result at start. Unlike the start
-                    // cases, it leaves the buttons as they are.
-                    this._factory.SetFactoryProps(null, null);
+                    ProgressMes =
+                        TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.spotColorEdit_i1Reader_txt;
+                    _factory.SetFactoryProps(null);
                     break;
-                case PROGRESS_TYPE.ACQSCREATION_PRINT:
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_printing_txt);
-                    break;
-                case PROGRESS_TYPE.ACQSCREATION_CREATRESULT:
-                    ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_colorimetric_txt);
-                    // This case has the same timed completion as FWACREATION_CREATRESULT: about 10
-                    // seconds of 100 ms ticks, then the dialog closes and the result is reported
-                    // as OK.
-                    this.Timer.Tick += (sender, e) =>
-                    {
-                        // 100 milliseconds have passed, increment count
-                        CurrentCount++;
-                        if (CurrentCount >= 100)
-                        {
-                            this.Timer.Stop();
-                            CurrentCount = TotalCount;
-                            IsAutoWindowClose = true;
-                            _factory.DialogView.Closed += (s, evt) =>
-                            {
-                                this._factory.SetFactoryProps(null, PROGRESS_RESULT.OK);
-                            };
-                            ((Window)_factory.DialogView).Close();
-                        }
-                    };
-                    Timer.Start();
+                // Neither message nor factory is touched, so ProgressMes keeps whatever value it
+                // already has.
+                case PROGRESS_TYPE.PLATENSCAN_START:
+                case PROGRESS_TYPE.PLATENSCAN_PRINT:
                     break;
             }
         }
 
         /// <summary>
-        /// JobStatusイベント受信
+        /// The subscription receives every JobStatus event from the service. The Id comparison is
+        /// what limits the handling to this dialog's print job.
         /// </summary>
         private void JobStatusEventReceived(ServerEventArgs e)
         {
-            // Job status events arrive for every job, so events whose id belongs to another job
-            // are ignored here.
-            var jobId = e.args.Get<uint>("Id");
+            uint jobId = e.args.Get<uint>("Id");
             if (jobId == JobId)
             {
-                var status = e.args.Get<JobStatus>("Status");
-                switch (status)
+                // Set Status
+                JobStatus stat = e.args.Get<JobStatus>("Status");
+
+                // Only these four statuses end the dialog. Every other status falls to default and
+                // leaves the dialog open for the next event.
+                switch (stat)
                 {
-                    // Complete
-                    case JobStatus.Completed: // 12
+                    case JobStatus.ID_PAS_SERVICESTATUS_COMPLETED:
                         PrintEnd(PROGRESS_RESULT.OK);
                         break;
-                    // Error
-                    case JobStatus.Error: // 16
-                        Logger.Error("Calib Print Error id={0}", JobId);
+
+                    case JobStatus.ID_PAS_SERVICESTATUS_ABORTED:
+                        TalviTec.PPSP.Foundation.Logger.Error("Calib Print Error id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.ERROR);
                         break;
-                    // Held
-                    case JobStatus.Held: // 15
+
+                    // Held and deleting both map to OTHER, which the factory receives as a result
+                    // distinct from the ERROR used for an aborted job.
+                    case JobStatus.ID_PAS_SERVICESTATUS_HELD:
                         Logger.Error("Calib Print Held id={0}", JobId);
-                        // Held and deleting are both treated as OTHER, not ERROR, so the factory
-                        // can tell them apart from a real print failure.
                         PrintEnd(PROGRESS_RESULT.OTHER);
                         break;
-                    // Deleting
-                    case JobStatus.Deleting: // 14
+
+                    case JobStatus.ID_PAS_SERVICESTATUS_DELETING:
                         Logger.Error("Calib Print Deleting id={0}", JobId);
                         PrintEnd(PROGRESS_RESULT.OTHER);
                         break;
-                    // Any other status, including in-progress ones, is only logged. The dialog
-                    // stays open and the subscription is kept until a final status arrives.
+
                     default:
-                        Logger.Error("Calib Print other error:{0} id={1}", status, JobId);
                         break;
                 }
             }
         }
 
         /// <summary>
-        /// 印刷終了
+        /// The end of the print path. It removes the JobStatus handler so that later status events
+        /// for the same job cannot end the dialog again, then reports retType to the factory.
         /// </summary>
         private void PrintEnd(PROGRESS_RESULT retType)
         {
-            // A successful confirm print keeps the dialog open and reports OK at once. Every other
-            // case first fills the bar, closes the window and reports the result from the Closed
-            // event.
-            if (_startSource == PROGRESS_TYPE.CONFIRM_PRINT && retType == PROGRESS_RESULT.OK)
+            // confirm create color success!
+            if (_startSource == PROGRESS_TYPE.CONFIRM_PRINT &&
+                retType == PROGRESS_RESULT.OK)
             {
+                // A successful CONFIRM_PRINT is the only print outcome that leaves the window open
+                // and the count unchanged. Here only the flag, the unsubscribe and the report
+                // happen.
                 IsAutoWindowClose = true;
-                // The subscription is removed before the result is reported, so a later status for
-                // the same job cannot report a second time.
-                ServiceLocator.Event.RemoveEventHandler("JobStatus", new Action<ServerEventArgs>(this.JobStatusEventReceived));
-                // 中立完了
-                this._factory.SetFactoryProps(null, retType);
+                ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                _factory.SetFactoryProps(null, retType);
+                return;
             }
-            else
-            {
-                CurrentCount = TotalCount;
-                IsAutoWindowClose = true;
-                ServiceLocator.Event.RemoveEventHandler("JobStatus", new Action<ServerEventArgs>(this.JobStatusEventReceived));
-                // The result is passed to the factory from the Closed handler, not right after
-                // Close, so the factory sees the outcome once the window is gone.
-                _factory.DialogView.Closed += (sender, e) =>
-                {
-                    this._factory.SetFactoryProps(null, retType);
-                };
-                ((Window)_factory.DialogView).Close();
-            }
+
+            // Every other case fills the bar, sets the flag before Close, and closes the window
+            // before it unsubscribes and reports.
+            CurrentCount = TotalCount;
+            IsAutoWindowClose = true;
+            (_factory.DialogView as Window).Close();
+            ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+            _factory.SetFactoryProps(null, retType);
         }
 
         /// <summary>
-        /// ILSによる取得データイベント受信
+        /// Maps the RET_TYPE code of the finished ILS scan to a PROGRESS_RESULT and ends through
+        /// ILSEnd. The Result argument is read as an int and compared with the enum's numeric
+        /// values.
         /// </summary>
         private void ILSStatusEventReceived(ServerEventArgs e)
         {
-            int retType = e.args.Get<int>("Result");
-            // The data event is taken only once. The handler unsubscribes before the result is
-            // mapped, so a repeated event cannot end the phase twice.
-            ServiceLocator.Event.RemoveEventHandler("ILSStatus", new Action<ServerEventArgs>(this.ILSStatusEventReceived));
-            switch (retType)
+            int result = e.args.Get<int>("Result");
+            // The handler removes itself before looking at the result, so only the first ILSStatus
+            // event is acted on, whatever it contains.
+            ServiceLocator.Event.RemoveEventHandler("ILSStatus", ILSStatusEventReceived);
+            switch ((int)result)
             {
-                // The result codes are mapped one by one. Several device codes fall back to the
-                // generic ERROR, and any code not listed also becomes ERROR.
-                case 0x00000000: // 0x00000000, IOT_C_RESULT_OK
-                    // The file path is read only on success. On error FilePath keeps its earlier
-                    // value, which is empty unless it was set before, and that value is still
-                    // passed to the factory.
+                case (int)RET_TYPE.RET_OK://0
+                    // Only the OK branch reads a path. Every other branch leaves FilePath as it
+                    // was.
                     FilePath = e.args.Get<string>("FilePath");
                     ILSEnd(PROGRESS_RESULT.OK);
                     break;
-                case 0x00000001: // 0x00000001, IOT_C_RESULT_ALREADY
-                    Logger.Warn("Calib res is already");
+
+                case (int)RET_TYPE.RET_ALREADY://1
+                    TalviTec.PPSP.Foundation.Logger.Warn("Calib res is already");
                     ILSEnd(PROGRESS_RESULT.ALREADY);
                     break;
-                case 0x00000006: // 0x00000006, IOT_C_RESULT_DEV_FTP_CONNECT
-                    Logger.Error("Calib res no calib");
+
+                // Interface, password and timeout codes each map to their own device result.
+                // Error, API error, invalid, cancel and unlisted codes all become ERROR, and the
+                // log line is the only place those codes stay apart.
+                case (int)RET_TYPE.RET_INTERFACE://6
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     ILSEnd(PROGRESS_RESULT.DEV_FTP_CON);
                     break;
-                case 0x00000007: // 0x00000007, IOT_C_RESULT_DEV_FTP_PROCESS
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ACC_PASS://7
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     ILSEnd(PROGRESS_RESULT.DEV_FTP_PROC);
                     break;
-                case 0x00000008: // 0x00000008, IOT_C_RESULT_DEV_CONTROL
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_TIMEOUT://8
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     ILSEnd(PROGRESS_RESULT.DEV_CONTROL);
                     break;
-                case 0x00000002: // 0x00000002, IOT_C_RESULT_ERROR
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ERROR://2
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     ILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case -1: // -1, IOT_C_RESULT_ERROR_API
-                    Logger.Error("Calib res error api");
+
+                case (int)RET_TYPE.RET_API_ERROR://-1
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res error api");
                     ILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 9: // 9, IOT_C_RESULT_ERROR_INVAL
-                    Logger.Error("Calib res inval");
+
+                case (int)RET_TYPE.RET_INVALID://9
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res inval");
                     ILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000003: // 0x00000003, IOT_C_RESULT_CANCEL
-                    Logger.Error("It was canceled from IOT");
+
+                case (int)RET_TYPE.RET_CANCEL://3
+                    TalviTec.PPSP.Foundation.Logger.Error("It was canceled from IOT");
                     ILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000004: // 0x00000004, IOT_C_RESULT_DEV_ERROR
-                    Logger.Error("Error has occurred in the IOT");
+
+                case (int)RET_TYPE.RET_DEV_ERROR://4
+                    TalviTec.PPSP.Foundation.Logger.Error("Error has occurred in the IOT");
                     ILSEnd(PROGRESS_RESULT.DEV_ERROR);
                     break;
-                case 39: // 39, CMS_C_CMSDEV_RESULT_PAPSIZE_INVAL
-                    Logger.Error("Calib Paper Size inval");
+
+                case (int)RET_TYPE.RET_CH_PSIZE://39
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Size inval");
                     ILSEnd(PROGRESS_RESULT.PAPSIZE_INVAL);
                     break;
-                case 40: // 40, CMS_C_CMSDEV_RESULT_ATTRMEMO
-                    Logger.Error("Calib Attribute Memo Write Failed");
+
+                case (int)RET_TYPE.RET_ATTRMEMO://40
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Attribute Memo Write Failed");
                     ILSEnd(PROGRESS_RESULT.ATTRMEMO);
                     break;
-                case 41: // 41, CMS_C_CMSDEV_RESULT_CHART_FAILURE
-                    Logger.Error("Calib Chart Print Failed");
+
+                case (int)RET_TYPE.RET_CHART_FAILURE://41
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Chart Print Failed");
                     ILSEnd(PROGRESS_RESULT.CHART_FAILURE);
                     break;
-                case 50: // 50, CMS_C_CMSDEV_RESULT_SCANER_WAIT
-                    Logger.Error("Calib Scaner is Waitting For Connect");
+
+                case (int)RET_TYPE.RET_WAIT_FOR_SCANNER_CONNECT://50
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Scaner is Waitting For Connect");
                     ILSEnd(PROGRESS_RESULT.SCANER_WAIT);
                     break;
-                case 51: // 51, CMS_C_CMSDEV_RESULT_PLA_OSAPI
-                    Logger.Error("Calib OS API Is Called Failed");
+
+                case (int)RET_TYPE.RET_CALL_OS_API_FAILURE://51
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib OS API Is Called Failed");
                     ILSEnd(PROGRESS_RESULT.PLA_OSAPI);
                     break;
-                case 53: // 53, CMS_C_CMSDEV_RESULT_IN_GETIMAGE
-                    Logger.Error("Calib GetImage Is Progressing");
+
+                case (int)RET_TYPE.RET_CALL_GET_IMAGE_IN_PROGRESS://53
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib GetImage Is Progressing");
                     ILSEnd(PROGRESS_RESULT.IN_GETIMAGE);
                     break;
-                case 54: // 54, CMS_C_CMSDEV_RESULT_NO_DADF
-                    Logger.Error("Calib res no DADF");
+
+                case (int)RET_TYPE.RET_NO_DADF://54
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no DADF");
                     ILSEnd(PROGRESS_RESULT.NO_DADF);
                     break;
-                case 56: // 56, CMS_C_CMSDEV_RESULT_AUTHENTIC_ERROR
-                    Logger.Error("Calib Authenticate Failed");
+
+                case (int)RET_TYPE.RET_AUTHENTIC://56
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Authenticate Failed");
                     ILSEnd(PROGRESS_RESULT.AUTHENTIC);
                     break;
-                case 57: // 57, CMS_C_CMSDEV_RESULT_CERTIFICATE_ERROR
-                    Logger.Error("Calib Certificate Failed");
+
+                case (int)RET_TYPE.RET_CERTIFICATE://57
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Certificate Failed");
                     ILSEnd(PROGRESS_RESULT.CERTIFICATE);
                     break;
-                case 58: // 58, CMS_C_CMSDEV_RESULT_PAPER_TYPE_INVAL
-                    Logger.Error("Calib Paper Type Inval");
+
+                case (int)RET_TYPE.RET_CHANGE_PTYPE://58
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Type Inval");
                     ILSEnd(PROGRESS_RESULT.PAPTYPE_INVAL);
                     break;
-                case 59: // 59, CMS_C_CMSDEV_RESULT_INVAL_MAXPAPERSIZE
-                    Logger.Error("Calib max paper size inval");
-                    ILSEnd(PROGRESS_RESULT.MAXPAPSIZE_INVAL);
-                    break;
-                case 60: // 60, CMS_C_CMSDEV_RESULT_ILS_NOT_CONNECTED
-                    Logger.Error("Calib ILS not connected");
-                    ILSEnd(PROGRESS_RESULT.ILS_NOT_CONNECTED);
-                    break;
-                case 61: // 61, CMS_C_CMSDEV_RESULT_ILS_MEASURE_FAILED
-                    Logger.Error("Calib ILS measure failed");
-                    ILSEnd(PROGRESS_RESULT.ILS_MEASURE_FAILED);
-                    break;
+
+                // Any code not listed above is logged and ends as ERROR.
                 default:
-                    Logger.Error("Other Error has occurred");
+                    TalviTec.PPSP.Foundation.Logger.Error("Other Error has occurred");
                     ILSEnd(PROGRESS_RESULT.ERROR);
                     break;
             }
         }
 
         /// <summary>
-        /// ILSによる取得終了
+        /// Ends the ILS session on the device with EndCalibILS before anything is reported. The
+        /// window and the factory are touched only inside that call's callback.
         /// </summary>
         private void ILSEnd(PROGRESS_RESULT retType)
         {
+            // Filled at once, before the asynchronous end call, so the bar shows full while the
+            // device answers.
             CurrentCount = TotalCount;
-            PropDict inputProps = new PropDict();
-            inputProps.Add<uint>("IotId", IotId);
-            // EndCalibILS is always called, whatever the result was, so the device leaves ILS mode
-            // on failure too. The factory is told only after that call answers.
-            ResourceProxy.EndCalibILS(inputProps, endILSResult =>
+
+
+            var props = new PropDict();
+            props.Add("IotId", IotId);
+
+            ResourceProxy.EndCalibILS(props, endILSResult =>
             {
                 IsAutoWindowClose = true;
-                // A failed end call overrides only a successful measurement. An error the device
-                // already reported is kept as it is, so the first cause is not lost.
-                if (endILSResult != CmsResResult.OK && retType == PROGRESS_RESULT.OK)
+                // On success the window is not closed here; only failures close it in this
+                // callback.
+                if (retType != PROGRESS_RESULT.OK)
                 {
-                    this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
+                    (_factory.DialogView as Window).Close();
+                }
+                // A successful scan is downgraded to ERROR when ending the session fails, while a
+                // failed scan keeps its own result. For example, OK with a non-OK endILSResult
+                // reports ERROR plus the captured FilePath, and DEV_ERROR reports DEV_ERROR either
+                // way.
+                if (endILSResult != CmsResResult.ID_CMS_RES_OK && retType == PROGRESS_RESULT.OK)
+                {
+                    _factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
                 }
                 else
                 {
-                    this._factory.SetFactoryProps(FilePath, retType);
+                    _factory.SetFactoryProps(FilePath, retType);
                 }
             });
         }
 
         /// <summary>
-        /// StartILSイベント受信
+        /// Event - Start cms ILS
         /// </summary>
+        /// <param name="e"></param>
         private void ILSStartStatusEventReceived(ServerEventArgs e)
         {
-            // The start-status event only confirms that measuring has begun. On OK it is logged
-            // and the dialog keeps waiting for the ILSStatus data event.
-            int retType = e.args.Get<int>("Result");
-            // The start status is expected once, so the handler unsubscribes before it looks at
-            // the result.
-            ServiceLocator.Event.RemoveEventHandler("ILSStartStatus", new Action<ServerEventArgs>(this.ILSStartStatusEventReceived));
-
-            switch (retType)
+            // One-shot, like ILSStatusEventReceived: the handler removes itself first, so only the
+            // first start status is acted on.
+            int result = e.args.Get<int>("Result");
+            ServiceLocator.Event.RemoveEventHandler("ILSStartStatus", ILSStartStatusEventReceived);
+            switch ((int)result)
             {
-                case 0x00000000: // 0x00000000, IOT_C_RESULT_OK
-                    Logger.Info("Calib res is success");
+                // A successful start is only logged. The dialog keeps waiting for ILSStatus to
+                // deliver the scan result.
+                case (int)RET_TYPE.RET_OK://0
+                    TalviTec.PPSP.Foundation.Logger.Info("Calib res is success");
                     break;
-                case 0x00000001: // 0x00000001, IOT_C_RESULT_ALREADY
-                    Logger.Warn("Calib res is already");
+
+                // Uses the same code-to-result mapping as ILSStatusEventReceived, but ends through
+                // StartILSEnd because the scan never ran.
+                case (int)RET_TYPE.RET_ALREADY://1
+                    TalviTec.PPSP.Foundation.Logger.Warn("Calib res is already");
                     StartILSEnd(PROGRESS_RESULT.ALREADY);
                     break;
-                case 0x00000006: // 0x00000006, IOT_C_RESULT_DEV_FTP_CONNECT
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_INTERFACE://6
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     StartILSEnd(PROGRESS_RESULT.DEV_FTP_CON);
                     break;
-                case 0x00000007: // 0x00000007, IOT_C_RESULT_DEV_FTP_PROCESS
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ACC_PASS://7
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     StartILSEnd(PROGRESS_RESULT.DEV_FTP_PROC);
                     break;
-                case 0x00000008: // 0x00000008, IOT_C_RESULT_DEV_CONTROL
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_TIMEOUT://8
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     StartILSEnd(PROGRESS_RESULT.DEV_CONTROL);
                     break;
-                case 0x00000002: // 0x00000002, IOT_C_RESULT_ERROR
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ERROR://2
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     StartILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case -1: // -1, IOT_C_RESULT_ERROR_API
-                    Logger.Error("Calib res error api");
+
+                case (int)RET_TYPE.RET_API_ERROR://-1
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res error api");
                     StartILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 9: // 9, IOT_C_RESULT_ERROR_INVAL
-                    Logger.Error("Calib res inval");
+
+                case (int)RET_TYPE.RET_INVALID://9
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res inval");
                     StartILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000003: // 0x00000003, IOT_C_RESULT_CANCEL
-                    Logger.Error("It was canceled from IOT");
+
+                case (int)RET_TYPE.RET_CANCEL://3
+                    TalviTec.PPSP.Foundation.Logger.Error("It was canceled from IOT");
                     StartILSEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000004: // 0x00000004, IOT_C_RESULT_DEV_ERROR
-                    Logger.Error("Error has occurred in the IOT");
+
+                case (int)RET_TYPE.RET_DEV_ERROR://4
+                    TalviTec.PPSP.Foundation.Logger.Error("Error has occurred in the IOT");
                     StartILSEnd(PROGRESS_RESULT.DEV_ERROR);
                     break;
-                case 39: // 39, CMS_C_CMSDEV_RESULT_PAPSIZE_INVAL
-                    Logger.Error("Calib Paper Size inval");
+
+                case (int)RET_TYPE.RET_CH_PSIZE://39
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Size inval");
                     StartILSEnd(PROGRESS_RESULT.PAPSIZE_INVAL);
                     break;
-                case 40: // 40, CMS_C_CMSDEV_RESULT_ATTRMEMO
-                    Logger.Error("Calib Attribute Memo Write Failed");
+
+                case (int)RET_TYPE.RET_ATTRMEMO://40
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Attribute Memo Write Failed");
                     StartILSEnd(PROGRESS_RESULT.ATTRMEMO);
                     break;
-                case 41: // 41, CMS_C_CMSDEV_RESULT_CHART_FAILURE
-                    Logger.Error("Calib Chart Print Failed");
+
+                case (int)RET_TYPE.RET_CHART_FAILURE://41
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Chart Print Failed");
                     StartILSEnd(PROGRESS_RESULT.CHART_FAILURE);
                     break;
-                case 50: // 50, CMS_C_CMSDEV_RESULT_SCANER_WAIT
-                    Logger.Error("Calib Scaner is Waitting For Connect");
+
+                case (int)RET_TYPE.RET_WAIT_FOR_SCANNER_CONNECT://50
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Scaner is Waitting For Connect");
                     StartILSEnd(PROGRESS_RESULT.SCANER_WAIT);
                     break;
-                case 51: // 51, CMS_C_CMSDEV_RESULT_PLA_OSAPI
-                    Logger.Error("Calib OS API Is Called Failed");
+
+                case (int)RET_TYPE.RET_CALL_OS_API_FAILURE://51
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib OS API Is Called Failed");
                     StartILSEnd(PROGRESS_RESULT.PLA_OSAPI);
                     break;
-                case 53: // 53, CMS_C_CMSDEV_RESULT_IN_GETIMAGE
-                    Logger.Error("Calib GetImage Is Progressing");
+
+                case (int)RET_TYPE.RET_CALL_GET_IMAGE_IN_PROGRESS://53
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib GetImage Is Progressing");
                     StartILSEnd(PROGRESS_RESULT.IN_GETIMAGE);
                     break;
-                case 54: // 54, CMS_C_CMSDEV_RESULT_NO_DADF
-                    Logger.Error("Calib res no DADF");
+
+                case (int)RET_TYPE.RET_NO_DADF://54
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no DADF");
                     StartILSEnd(PROGRESS_RESULT.NO_DADF);
                     break;
-                case 56: // 56, CMS_C_CMSDEV_RESULT_AUTHENTIC_ERROR
-                    Logger.Error("Calib Authenticate Failed");
+
+                case (int)RET_TYPE.RET_AUTHENTIC://56
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Authenticate Failed");
                     StartILSEnd(PROGRESS_RESULT.AUTHENTIC);
                     break;
-                case 57: // 57, CMS_C_CMSDEV_RESULT_CERTIFICATE_ERROR
-                    Logger.Error("Calib Certificate Failed");
+
+                case (int)RET_TYPE.RET_CERTIFICATE://57
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Certificate Failed");
                     StartILSEnd(PROGRESS_RESULT.CERTIFICATE);
                     break;
-                case 58: // 58, CMS_C_CMSDEV_RESULT_PAPER_TYPE_INVAL
-                    Logger.Error("Calib Paper Type Inval");
+
+                case (int)RET_TYPE.RET_CHANGE_PTYPE://58
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Type Inval");
                     StartILSEnd(PROGRESS_RESULT.PAPTYPE_INVAL);
                     break;
-                case 59: // 59, CMS_C_CMSDEV_RESULT_INVAL_MAXPAPERSIZE
-                    Logger.Error("Calib max paper size inval");
-                    StartILSEnd(PROGRESS_RESULT.MAXPAPSIZE_INVAL);
-                    break;
-                case 60: // 60, CMS_C_CMSDEV_RESULT_ILS_NOT_CONNECTED
-                    Logger.Error("Calib ILS not connected");
-                    StartILSEnd(PROGRESS_RESULT.ILS_NOT_CONNECTED);
-                    break;
-                case 61: // 61, CMS_C_CMSDEV_RESULT_ILS_MEASURE_FAILED
-                    Logger.Error("Calib ILS measure failed");
-                    StartILSEnd(PROGRESS_RESULT.ILS_MEASURE_FAILED);
-                    break;
+
                 default:
-                    Logger.Error("Other Error has occurred");
+                    TalviTec.PPSP.Foundation.Logger.Error("Other Error has occurred");
                     StartILSEnd(PROGRESS_RESULT.ERROR);
                     break;
             }
         }
 
         /// <summary>
-        /// StartILSによる取得終了
+        /// Removing the ILSStatus handler keeps a later scan-status event from running ILSEnd and
+        /// reporting a second result after this early end.
         /// </summary>
         private void StartILSEnd(PROGRESS_RESULT retType)
         {
-            // On a failed start, no data event is expected. Removing the ILSStatus handler first
-            // stops a late data event from reporting a second result.
-            ServiceLocator.Event.RemoveEventHandler("ILSStatus", new Action<ServerEventArgs>(this.ILSStatusEventReceived));
-            PropDict inputProps = new PropDict();
-            inputProps.Add<uint>("IotId", IotId);
-            // ALREADY skips the EndCalibILS call and closes the dialog directly. Every other
-            // failure ends the ILS run on the device before the window closes.
+            ServiceLocator.Event.RemoveEventHandler("ILSStatus", ILSStatusEventReceived);
+
+            var propDict = new PropDict();
+            propDict.Add("IotId", IotId);
+            // ALREADY skips EndCalibILS and closes at once. Every other failure ends the device
+            // session first and closes in the callback whatever that call returns, and unlike
+            // ILSEnd this path never fills the bar to TotalCount.
             if (retType != PROGRESS_RESULT.ALREADY)
             {
-                ResourceProxy.EndCalibILS(inputProps, endILSResult =>
-                {
-                    IsAutoWindowClose = true;
-                    // For both branches the result is reported only from the window's Closed
-                    // event.
-                    _factory.DialogView.Closed += (sender, e) =>
+                ResourceProxy.EndCalibILS(propDict, endILSResult =>
                     {
-                        this._factory.SetFactoryProps(FilePath, retType);
-                    };
-                    ((Window)_factory.DialogView).Close();
-                });
+                        IsAutoWindowClose = true;
+                        (_factory.DialogView as Window).Close();
+                        _factory.SetFactoryProps(FilePath, retType);
+                    }
+                    );
             }
             else
             {
                 IsAutoWindowClose = true;
-                _factory.DialogView.Closed += (sender, e) =>
-                {
-                    this._factory.SetFactoryProps(FilePath, retType);
-                };
-                ((Window)_factory.DialogView).Close();
+                (_factory.DialogView as Window).Close();
+                _factory.SetFactoryProps(FilePath, retType);
             }
         }
 
         /// <summary>
-        /// Platenによる取得データイベント受信
+        /// Event - Start cms Platen
         /// </summary>
+        /// <param name="e"></param>
         private void PlatenStatusEventReceived(ServerEventArgs e)
         {
-            // Unlike the ILS and ACQS handlers, this one does not unsubscribe at once. It stays
-            // subscribed until a success, or until PlatenEnd removes it for a failure.
-            int retType = e.args.Get<int>("Result");
-
-            switch (retType)
+            // Unlike the ILS handler, this one does not unsubscribe up front. The OK branch
+            // removes it itself, and PlatenEnd removes it for every result other than OK.
+            int result = e.args.Get<int>("Result");
+            switch ((int)result)
             {
-                case 0x00000000: // 0x00000000, IOT_C_RESULT_OK
-                    // On success the path is reported to the factory directly. EndCalibPlaten is
-                    // not called here and the dialog is not closed.
+                case (int)RET_TYPE.RET_OK://0
                     FilePath = e.args.Get<string>("FilePath");
-                    ServiceLocator.Event.RemoveEventHandler("PlatenStatus", new Action<ServerEventArgs>(this.PlatenStatusEventReceived));
-                    this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.OK);
+                    ServiceLocator.Event.RemoveEventHandler("PlatenStatus", PlatenStatusEventReceived);
+                    // Platen success reports OK and the path straight away. It does not fill the
+                    // bar, close the window or call EndCalibPlaten; the only call shown that ends
+                    // the session with OK is the ILSType setter for PLATENILS.
+                    _factory.SetFactoryProps(FilePath, PROGRESS_RESULT.OK);
                     break;
-                case 0x00000001: // 0x00000001, IOT_C_RESULT_ALREADY
-                    Logger.Warn("Calib res is already");
+
+                case (int)RET_TYPE.RET_ALREADY://1
+                    TalviTec.PPSP.Foundation.Logger.Warn("Calib res is already");
+                    // The remaining codes follow the same code-to-result mapping as the ILS
+                    // handlers and end through PlatenEnd.
                     PlatenEnd(PROGRESS_RESULT.ALREADY);
                     break;
-                case 0x00000002: // 0x00000002, IOT_C_RESULT_ERROR
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ERROR://2
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case -1: // -1, IOT_C_RESULT_ERROR_API
-                    Logger.Error("Calib res error api");
+
+                case (int)RET_TYPE.RET_API_ERROR://-1
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res error api");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 9: // 9, IOT_C_RESULT_ERROR_INVAL
-                    Logger.Error("Calib res inval");
+
+                case (int)RET_TYPE.RET_INVALID://9
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res inval");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000003: // 0x00000003, IOT_C_RESULT_CANCEL
-                    Logger.Error("It was canceled from IOT");
+
+                case (int)RET_TYPE.RET_CANCEL://3
+                    TalviTec.PPSP.Foundation.Logger.Error("It was canceled from IOT");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000004: // 0x00000004, IOT_C_RESULT_DEV_ERROR
-                    Logger.Error("Error has occurred in the IOT");
+
+                case (int)RET_TYPE.RET_DEV_ERROR://4
+                    TalviTec.PPSP.Foundation.Logger.Error("Error has occurred in the IOT");
                     PlatenEnd(PROGRESS_RESULT.DEV_ERROR);
                     break;
-                case 0x00000006: // 0x00000006, IOT_C_RESULT_DEV_FTP_CONNECT
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_INTERFACE://6
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.DEV_FTP_CON);
                     break;
-                case 0x00000007: // 0x00000007, IOT_C_RESULT_DEV_FTP_PROCESS
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ACC_PASS://7
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.DEV_FTP_PROC);
                     break;
-                case 0x00000008: // 0x00000008, IOT_C_RESULT_DEV_CONTROL
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_TIMEOUT://8
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.DEV_CONTROL);
                     break;
-                case 39: // 39, CMS_C_CMSDEV_RESULT_PAPSIZE_INVAL
-                    Logger.Error("Calib Paper Size inval");
+
+                case (int)RET_TYPE.RET_CH_PSIZE://39
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Size inval");
                     PlatenEnd(PROGRESS_RESULT.PAPSIZE_INVAL);
                     break;
-                case 40: // 40, CMS_C_CMSDEV_RESULT_ATTRMEMO
-                    Logger.Error("Calib Attribute Memo Write Failed");
+
+                case (int)RET_TYPE.RET_ATTRMEMO://40
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Attribute Memo Write Failed");
                     PlatenEnd(PROGRESS_RESULT.ATTRMEMO);
                     break;
-                case 41: // 41, CMS_C_CMSDEV_RESULT_CHART_FAILURE
-                    Logger.Error("Calib Chart Print Failed");
+
+                case (int)RET_TYPE.RET_CHART_FAILURE://41
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Chart Print Failed");
                     PlatenEnd(PROGRESS_RESULT.CHART_FAILURE);
                     break;
-                case 50: // 50, CMS_C_CMSDEV_RESULT_SCANER_WAIT
-                    Logger.Error("Calib Scaner is Waitting For Connect");
+
+                case (int)RET_TYPE.RET_WAIT_FOR_SCANNER_CONNECT://50
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Scaner is Waitting For Connect");
                     PlatenEnd(PROGRESS_RESULT.SCANER_WAIT);
                     break;
-                case 51: // 51, CMS_C_CMSDEV_RESULT_PLA_OSAPI
-                    Logger.Error("Calib OS API Is Called Failed");
+
+                case (int)RET_TYPE.RET_CALL_OS_API_FAILURE://51
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib OS API Is Called Failed");
                     PlatenEnd(PROGRESS_RESULT.PLA_OSAPI);
                     break;
-                case 53: // 53, CMS_C_CMSDEV_RESULT_IN_GETIMAGE
-                    Logger.Error("Calib GetImage Is Progressing");
+
+                case (int)RET_TYPE.RET_CALL_GET_IMAGE_IN_PROGRESS://53
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib GetImage Is Progressing");
                     PlatenEnd(PROGRESS_RESULT.IN_GETIMAGE);
                     break;
-                case 54: // 54, CMS_C_CMSDEV_RESULT_NO_DADF
-                    Logger.Error("Calib res no DADF");
+
+                case (int)RET_TYPE.RET_NO_DADF://54
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no DADF");
                     PlatenEnd(PROGRESS_RESULT.NO_DADF);
                     break;
-                case 56: // 56, CMS_C_CMSDEV_RESULT_AUTHENTIC_ERROR
-                    Logger.Error("Calib Authenticate Failed");
+
+                case (int)RET_TYPE.RET_AUTHENTIC://56
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Authenticate Failed");
                     PlatenEnd(PROGRESS_RESULT.AUTHENTIC);
                     break;
-                case 57: // 57, CMS_C_CMSDEV_RESULT_CERTIFICATE_ERROR
-                    Logger.Error("Calib Certificate Failed");
+
+                case (int)RET_TYPE.RET_CERTIFICATE://57
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Certificate Failed");
                     PlatenEnd(PROGRESS_RESULT.CERTIFICATE);
                     break;
-                case 58: // 58, CMS_C_CMSDEV_RESULT_PAPER_TYPE_INVAL
-                    Logger.Error("Calib Paper Type Inval");
+
+                case (int)RET_TYPE.RET_CHANGE_PTYPE://58
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Type Inval");
                     PlatenEnd(PROGRESS_RESULT.PAPTYPE_INVAL);
                     break;
-                case 59: // 59, CMS_C_CMSDEV_RESULT_INVAL_MAXPAPERSIZE
-                    Logger.Error("Calib max paper size inval");
-                    PlatenEnd(PROGRESS_RESULT.MAXPAPSIZE_INVAL);
-                    break;
-                case 60: // 60, CMS_C_CMSDEV_RESULT_ILS_NOT_CONNECTED
-                    Logger.Error("Calib ILS not connected");
-                    PlatenEnd(PROGRESS_RESULT.ILS_NOT_CONNECTED);
-                    break;
-                case 61: // 61, CMS_C_CMSDEV_RESULT_ILS_MEASURE_FAILED
-                    Logger.Error("Calib ILS measure failed");
-                    PlatenEnd(PROGRESS_RESULT.ILS_MEASURE_FAILED);
-                    break;
+
                 default:
-                    Logger.Error("Other Error has occurred");
+                    TalviTec.PPSP.Foundation.Logger.Error("Other Error has occurred");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
             }
         }
 
         /// <summary>
-        /// Platenによる取得終了
+        /// Always ends the platen session on the device with EndCalibPlaten. On failure it also
+        /// closes the window and reports; on OK it ends the session and nothing else.
         /// </summary>
         private void PlatenEnd(PROGRESS_RESULT retType)
         {
+            // Filled before the asynchronous end call, as in ILSEnd.
             CurrentCount = TotalCount;
-            PropDict inputProps = new PropDict();
-            inputProps.Add<uint>("IotId", IotId);
-            // Only a failed result removes the PlatenStatus handler. With OK, which comes from the
-            // "check best scan result" code, the handler stays subscribed, so a later data event
-            // can still report a file path.
+
+
+            var props = new PropDict();
+            props.Add("IotId", IotId);
+
+            // remove en
             if (retType != PROGRESS_RESULT.OK)
             {
-                ServiceLocator.Event.RemoveEventHandler("PlatenStatus", new Action<ServerEventArgs>(this.PlatenStatusEventReceived));
+                // On OK the handler is left alone: the OK branch of PlatenStatusEventReceived has
+                // already removed it, and the ILSType setter never adds it.
+                ServiceLocator.Event.RemoveEventHandler("PlatenStatus", PlatenStatusEventReceived);
             }
-            
-            // EndCalibPlaten is called for success and for failure. On OK the callback only logs
-            // and reports nothing. On failure it reports the mapped result with the current
-            // FilePath.
-            ResourceProxy.EndCalibPlaten(inputProps, endPlatenResult =>
+
+            ResourceProxy.EndCalibPlaten(props, endPlatenResult =>
             {
                 IsAutoWindowClose = true;
+
+                // OK stops here after a debug log. The window stays open and the factory hears
+                // nothing from this callback.
                 if (retType == PROGRESS_RESULT.OK)
                 {
-                    Logger.Debug("End calib platen success.");
+                    LOG.Logger.Debug("End calib platen success.");                
+                    return;
+                }
+
+                (_factory.DialogView as Window).Close();
+
+                if (endPlatenResult != CmsResResult.ID_CMS_RES_OK && retType == PROGRESS_RESULT.OK)
+                {
+                    _factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
                 }
                 else
                 {
-                    if (endPlatenResult != CmsResResult.OK && retType == PROGRESS_RESULT.OK)
-                    {
-                        this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
-                    }
-                    else
-                    {
-                        this._factory.SetFactoryProps(FilePath, retType);
-                    }
+                    _factory.SetFactoryProps(FilePath, retType);
                 }
             });
         }
 
         /// <summary>
-        /// StartPlatenイベント受信
+        /// Event - Start Platen cms ILS
         /// </summary>
+        /// <param name="e"></param>
         private void PlatenStartStatusEventReceived(ServerEventArgs e)
         {
-            int retType = e.args.Get<int>("Result");
-            // The platen start status is expected once, so its handler unsubscribes before the
-            // result is mapped.
-            ServiceLocator.Event.RemoveEventHandler("PlatenStartStatus", new Action<ServerEventArgs>(this.PlatenStartStatusEventReceived));
-
-            switch (retType)
+            // One-shot, like its ILS counterpart. A start failure goes straight to PlatenEnd,
+            // which also drops the PlatenStatus handler, while success only logs and waits for
+            // PlatenStatus.
+            int result = e.args.Get<int>("Result");
+            ServiceLocator.Event.RemoveEventHandler("PlatenStartStatus", PlatenStartStatusEventReceived);
+            switch ((int)result)
             {
-                // A successful start is only logged. The result comes later through
-                // PlatenStatusEventReceived.
-                case 0x00000000: // 0x00000000, IOT_C_RESULT_OK
-                    Logger.Info("Calib res is success");
+                case (int)RET_TYPE.RET_OK://0
+                    TalviTec.PPSP.Foundation.Logger.Info("Calib res is success");
                     break;
-                case 0x00000001: // 0x00000001, IOT_C_RESULT_ALREADY
-                    Logger.Warn("Calib res is already");
-                    // A failed platen start goes through PlatenEnd, the same path as a failed
-                    // measurement. It removes the data handler and ends the platen run on the
-                    // device.
+
+                case (int)RET_TYPE.RET_ALREADY://1
+                    TalviTec.PPSP.Foundation.Logger.Warn("Calib res is already");
                     PlatenEnd(PROGRESS_RESULT.ALREADY);
                     break;
-                case 0x00000002: // 0x00000002, IOT_C_RESULT_ERROR
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ERROR://2
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case -1: // -1, IOT_C_RESULT_ERROR_API
-                    Logger.Error("Calib res error api");
+
+                case (int)RET_TYPE.RET_API_ERROR://-1
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res error api");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 9: // 9, IOT_C_RESULT_ERROR_INVAL
-                    Logger.Error("Calib res inval");
+
+                case (int)RET_TYPE.RET_INVALID://9
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res inval");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000003: // 0x00000003, IOT_C_RESULT_CANCEL
-                    Logger.Error("It was canceled from IOT");
+
+                case (int)RET_TYPE.RET_CANCEL://3
+                    TalviTec.PPSP.Foundation.Logger.Error("It was canceled from IOT");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
                     break;
-                case 0x00000004: // 0x00000004, IOT_C_RESULT_DEV_ERROR
-                    Logger.Error("Error has occurred in the IOT");
+
+                case (int)RET_TYPE.RET_DEV_ERROR://4
+                    TalviTec.PPSP.Foundation.Logger.Error("Error has occurred in the IOT");
                     PlatenEnd(PROGRESS_RESULT.DEV_ERROR);
                     break;
-                case 0x00000006: // 0x00000006, IOT_C_RESULT_DEV_FTP_CONNECT
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_INTERFACE://6
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.DEV_FTP_CON);
                     break;
-                case 0x00000007: // 0x00000007, IOT_C_RESULT_DEV_FTP_PROCESS
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_ACC_PASS://7
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.DEV_FTP_PROC);
                     break;
-                case 0x00000008: // 0x00000008, IOT_C_RESULT_DEV_CONTROL
-                    Logger.Error("Calib res no calib");
+
+                case (int)RET_TYPE.RET_TIMEOUT://8
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no calib");
                     PlatenEnd(PROGRESS_RESULT.DEV_CONTROL);
                     break;
-                case 39: // 39, CMS_C_CMSDEV_RESULT_PAPSIZE_INVAL
-                    Logger.Error("Calib Paper Size inval");
+
+                case (int)RET_TYPE.RET_CH_PSIZE://39
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Size inval");
                     PlatenEnd(PROGRESS_RESULT.PAPSIZE_INVAL);
                     break;
-                case 40: // 40, CMS_C_CMSDEV_RESULT_ATTRMEMO
-                    Logger.Error("Calib Attribute Memo Write Failed");
+
+                case (int)RET_TYPE.RET_ATTRMEMO://40
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Attribute Memo Write Failed");
                     PlatenEnd(PROGRESS_RESULT.ATTRMEMO);
                     break;
-                case 41: // 41, CMS_C_CMSDEV_RESULT_CHART_FAILURE
-                    Logger.Error("Calib Chart Print Failed");
+
+                case (int)RET_TYPE.RET_CHART_FAILURE://41
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Chart Print Failed");
                     PlatenEnd(PROGRESS_RESULT.CHART_FAILURE);
                     break;
-                case 50: // 50, CMS_C_CMSDEV_RESULT_SCANER_WAIT
-                    Logger.Error("Calib Scaner is Waitting For Connect");
+
+                case (int)RET_TYPE.RET_WAIT_FOR_SCANNER_CONNECT://50
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Scaner is Waitting For Connect");
                     PlatenEnd(PROGRESS_RESULT.SCANER_WAIT);
                     break;
-                case 51: // 51, CMS_C_CMSDEV_RESULT_PLA_OSAPI
-                    Logger.Error("Calib OS API Is Called Failed");
+
+                case (int)RET_TYPE.RET_CALL_OS_API_FAILURE://51
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib OS API Is Called Failed");
                     PlatenEnd(PROGRESS_RESULT.PLA_OSAPI);
                     break;
-                case 53: // 53, CMS_C_CMSDEV_RESULT_IN_GETIMAGE
-                    Logger.Error("Calib GetImage Is Progressing");
+
+                case (int)RET_TYPE.RET_CALL_GET_IMAGE_IN_PROGRESS://53
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib GetImage Is Progressing");
                     PlatenEnd(PROGRESS_RESULT.IN_GETIMAGE);
                     break;
-                case 54: // 54, CMS_C_CMSDEV_RESULT_NO_DADF
-                    Logger.Error("Calib res no DADF");
+
+                case (int)RET_TYPE.RET_NO_DADF://54
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib res no DADF");
                     PlatenEnd(PROGRESS_RESULT.NO_DADF);
                     break;
-                case 56: // 56, CMS_C_CMSDEV_RESULT_AUTHENTIC_ERROR
-                    Logger.Error("Calib Authenticate Failed");
+
+                case (int)RET_TYPE.RET_AUTHENTIC://56
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Authenticate Failed");
                     PlatenEnd(PROGRESS_RESULT.AUTHENTIC);
                     break;
-                case 57: // 57, CMS_C_CMSDEV_RESULT_CERTIFICATE_ERROR
-                    Logger.Error("Calib Certificate Failed");
+
+                case (int)RET_TYPE.RET_CERTIFICATE://57
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Certificate Failed");
                     PlatenEnd(PROGRESS_RESULT.CERTIFICATE);
                     break;
-                case 58: // 58, CMS_C_CMSDEV_RESULT_PAPER_TYPE_INVAL
-                    Logger.Error("Calib Paper Type Inval");
+
+                case (int)RET_TYPE.RET_CHANGE_PTYPE://58
+                    TalviTec.PPSP.Foundation.Logger.Error("Calib Paper Type Inval");
                     PlatenEnd(PROGRESS_RESULT.PAPTYPE_INVAL);
                     break;
-                case 59: // 59, CMS_C_CMSDEV_RESULT_INVAL_MAXPAPERSIZE
-                    Logger.Error("Calib max paper size inval");
-                    PlatenEnd(PROGRESS_RESULT.MAXPAPSIZE_INVAL);
-                    break;
-                case 60: // 60, CMS_C_CMSDEV_RESULT_ILS_NOT_CONNECTED
-                    Logger.Error("Calib ILS not connected");
-                    PlatenEnd(PROGRESS_RESULT.ILS_NOT_CONNECTED);
-                    break;
-                case 61: // 61, CMS_C_CMSDEV_RESULT_ILS_MEASURE_FAILED
-                    Logger.Error("Calib ILS measure failed");
-                    PlatenEnd(PROGRESS_RESULT.ILS_MEASURE_FAILED);
-                    break;
+
                 default:
-                    Logger.Error("Other Error has occurred");
+                    TalviTec.PPSP.Foundation.Logger.Error("Other Error has occurred");
                     PlatenEnd(PROGRESS_RESULT.ERROR);
-                    break;
-            }
-        }
-
-
-        /// <summary>
-        /// ACQSによる取得データイベント受信
-        /// </summary>
-        private void ACQSStatusEventReceived(ServerEventArgs e)
-        {
-            int retType = e.args.Get<int>("Result");
-            // The ACQS data event is taken only once, so the handler unsubscribes before the
-            // result is mapped.
-            ServiceLocator.Event.RemoveEventHandler("ACQSStatus", new Action<ServerEventArgs>(this.ACQSStatusEventReceived));
-
-            switch (retType)
-            {
-                case 0x00000000: // 0x00000000, IOT_C_RESULT_OK
-                    // The file path is read only on success. On failure the earlier FilePath value
-                    // is passed on.
-                    FilePath = e.args.Get<string>("FilePath");
-                    ACQSEnd(PROGRESS_RESULT.OK);
-                    break;
-                case 0x00000001: // 0x00000001, IOT_C_RESULT_ALREADY
-                    Logger.Warn("Calib res is already");
-                    ACQSEnd(PROGRESS_RESULT.ALREADY);
-                    break;
-                case 0x00000006: // 0x00000006, IOT_C_RESULT_DEV_FTP_CONNECT
-                    Logger.Error("Calib res no calib");
-                    ACQSEnd(PROGRESS_RESULT.DEV_FTP_CON);
-                    break;
-                case 0x00000007: // 0x00000007, IOT_C_RESULT_DEV_FTP_PROCESS
-                    Logger.Error("Calib res no calib");
-                    ACQSEnd(PROGRESS_RESULT.DEV_FTP_PROC);
-                    break;
-                case 0x00000008: // 0x00000008, IOT_C_RESULT_DEV_CONTROL
-                    Logger.Error("Calib res no calib");
-                    ACQSEnd(PROGRESS_RESULT.DEV_CONTROL);
-                    break;
-                case 0x00000002: // 0x00000002, IOT_C_RESULT_ERROR
-                    Logger.Error("Calib res no calib");
-                    ACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case -1: // -1, IOT_C_RESULT_ERROR_API
-                    Logger.Error("Calib res error api");
-                    ACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case 9: // 9, IOT_C_RESULT_ERROR_INVAL
-                    Logger.Error("Calib res inval");
-                    ACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case 0x00000003: // 0x00000003, IOT_C_RESULT_CANCEL
-                    Logger.Error("It was canceled from IOT");
-                    ACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case 0x00000004: // 0x00000004, IOT_C_RESULT_DEV_ERROR
-                    Logger.Error("Error has occurred in the IOT");
-                    ACQSEnd(PROGRESS_RESULT.DEV_ERROR);
-                    break;
-                case 39: // 39, CMS_C_CMSDEV_RESULT_PAPSIZE_INVAL
-                    Logger.Error("Calib Paper Size inval");
-                    ACQSEnd(PROGRESS_RESULT.PAPSIZE_INVAL);
-                    break;
-                case 40: // 40, CMS_C_CMSDEV_RESULT_ATTRMEMO
-                    Logger.Error("Calib Attribute Memo Write Failed");
-                    ACQSEnd(PROGRESS_RESULT.ATTRMEMO);
-                    break;
-                case 41: // 41, CMS_C_CMSDEV_RESULT_CHART_FAILURE
-                    Logger.Error("Calib Chart Print Failed");
-                    ACQSEnd(PROGRESS_RESULT.CHART_FAILURE);
-                    break;
-                case 50: // 50, CMS_C_CMSDEV_RESULT_SCANER_WAIT
-                    Logger.Error("Calib Scaner is Waitting For Connect");
-                    ACQSEnd(PROGRESS_RESULT.SCANER_WAIT);
-                    break;
-                case 51: // 51, CMS_C_CMSDEV_RESULT_PLA_OSAPI
-                    Logger.Error("Calib OS API Is Called Failed");
-                    ACQSEnd(PROGRESS_RESULT.PLA_OSAPI);
-                    break;
-                case 53: // 53, CMS_C_CMSDEV_RESULT_IN_GETIMAGE
-                    Logger.Error("Calib GetImage Is Progressing");
-                    ACQSEnd(PROGRESS_RESULT.IN_GETIMAGE);
-                    break;
-                case 54: // 54, CMS_C_CMSDEV_RESULT_NO_DADF
-                    Logger.Error("Calib res no DADF");
-                    ACQSEnd(PROGRESS_RESULT.NO_DADF);
-                    break;
-                case 56: // 56, CMS_C_CMSDEV_RESULT_AUTHENTIC_ERROR
-                    Logger.Error("Calib Authenticate Failed");
-                    ACQSEnd(PROGRESS_RESULT.AUTHENTIC);
-                    break;
-                case 57: // 57, CMS_C_CMSDEV_RESULT_CERTIFICATE_ERROR
-                    Logger.Error("Calib Certificate Failed");
-                    ACQSEnd(PROGRESS_RESULT.CERTIFICATE);
-                    break;
-                case 58: // 58, CMS_C_CMSDEV_RESULT_PAPER_TYPE_INVAL
-                    Logger.Error("Calib Paper Type Inval");
-                    ACQSEnd(PROGRESS_RESULT.PAPTYPE_INVAL);
-                    break;
-                case 59: // 59, CMS_C_CMSDEV_RESULT_INVAL_MAXPAPERSIZE
-                    Logger.Error("Calib max paper size inval");
-                    ACQSEnd(PROGRESS_RESULT.MAXPAPSIZE_INVAL);
-                    break;
-                case 60: // 60, CMS_C_CMSDEV_RESULT_ILS_NOT_CONNECTED
-                    Logger.Error("Calib ILS not connected");
-                    ACQSEnd(PROGRESS_RESULT.ILS_NOT_CONNECTED);
-                    break;
-                case 61: // 61, CMS_C_CMSDEV_RESULT_ILS_MEASURE_FAILED
-                    Logger.Error("Calib ILS measure failed");
-                    ACQSEnd(PROGRESS_RESULT.ILS_MEASURE_FAILED);
-                    break;
-                // Code 62 is mapped only for ACQS. In the ILS and Platen handlers it would fall to
-                // the default case and become ERROR.
-                case 62: // 62, CMS_C_CMSDEV_RESULT_UNUSABLE_MSI_FEED
-                    Logger.Error("Calib Unusable msi feed failed");
-                    ACQSEnd(PROGRESS_RESULT.UNUSABLE_MSI_FEED);
-                    break;
-                default:
-                    Logger.Error("Other Error has occurred");
-                    ACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// ACQSによる取得終了
-        /// </summary>
-        private void ACQSEnd(PROGRESS_RESULT retType)
-        {
-            CurrentCount = TotalCount;
-            PropDict inputProps = new PropDict();
-            inputProps.Add<uint>("IotId", IotId);
-            // EndCalibACQS is always called so the device leaves the ACQS run. The factory is told
-            // only after it answers.
-            ResourceProxy.EndCalibACQS(inputProps, endACQSResult =>
-            {
-                IsAutoWindowClose = true;
-                // As with ILS, a failed end call turns only an OK result into ERROR. Errors the
-                // device reported are passed on unchanged.
-                if (endACQSResult != CmsResResult.OK && retType == PROGRESS_RESULT.OK)
-                {
-                    this._factory.SetFactoryProps(FilePath, PROGRESS_RESULT.ERROR);
-                }
-                else
-                {
-                    this._factory.SetFactoryProps(FilePath, retType);
-                }
-            });
-        }
-
-        /// <summary>
-        /// StartACQSイベント受信
-        /// </summary>
-        private void ACQSStartStatusEventReceived(ServerEventArgs e)
-        {
-            int retType = e.args.Get<int>("Result");
-            // The ACQS start status is expected once, so its handler unsubscribes before the
-            // result is looked at.
-            ServiceLocator.Event.RemoveEventHandler("ACQSStartStatus", new Action<ServerEventArgs>(this.ACQSStartStatusEventReceived));
-
-            switch (retType)
-            {
-                // A successful start is only logged. The dialog waits for the ACQSStatus data
-                // event.
-                case 0x00000000: // 0x00000000, IOT_C_RESULT_OK
-                    Logger.Info("Calib res is success");
-                    break;
-                case 0x00000001: // 0x00000001, IOT_C_RESULT_ALREADY
-                    Logger.Warn("Calib res is already");
-                    StartACQSEnd(PROGRESS_RESULT.ALREADY);
-                    break;
-                case 0x00000006: // 0x00000006, IOT_C_RESULT_DEV_FTP_CONNECT
-                    Logger.Error("Calib res no calib");
-                    StartACQSEnd(PROGRESS_RESULT.DEV_FTP_CON);
-                    break;
-                case 0x00000007: // 0x00000007, IOT_C_RESULT_DEV_FTP_PROCESS
-                    Logger.Error("Calib res no calib");
-                    StartACQSEnd(PROGRESS_RESULT.DEV_FTP_PROC);
-                    break;
-                case 0x00000008: // 0x00000008, IOT_C_RESULT_DEV_CONTROL
-                    Logger.Error("Calib res no calib");
-                    StartACQSEnd(PROGRESS_RESULT.DEV_CONTROL);
-                    break;
-                case 0x00000002: // 0x00000002, IOT_C_RESULT_ERROR
-                    Logger.Error("Calib res no calib");
-                    StartACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case -1: // -1, IOT_C_RESULT_ERROR_API
-                    Logger.Error("Calib res error api");
-                    StartACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case 9: // 9, IOT_C_RESULT_ERROR_INVAL
-                    Logger.Error("Calib res inval");
-                    StartACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case 0x00000003: // 0x00000003, IOT_C_RESULT_CANCEL
-                    Logger.Error("It was canceled from IOT");
-                    StartACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-                case 0x00000004: // 0x00000004, IOT_C_RESULT_DEV_ERROR
-                    Logger.Error("Error has occurred in the IOT");
-                    StartACQSEnd(PROGRESS_RESULT.DEV_ERROR);
-                    break;
-                case 39: // 39, CMS_C_CMSDEV_RESULT_PAPSIZE_INVAL
-                    Logger.Error("Calib Paper Size inval");
-                    StartACQSEnd(PROGRESS_RESULT.PAPSIZE_INVAL);
-                    break;
-                case 40: // 40, CMS_C_CMSDEV_RESULT_ATTRMEMO
-                    Logger.Error("Calib Attribute Memo Write Failed");
-                    StartACQSEnd(PROGRESS_RESULT.ATTRMEMO);
-                    break;
-                case 41: // 41, CMS_C_CMSDEV_RESULT_CHART_FAILURE
-                    Logger.Error("Calib Chart Print Failed");
-                    StartACQSEnd(PROGRESS_RESULT.CHART_FAILURE);
-                    break;
-                case 50: // 50, CMS_C_CMSDEV_RESULT_SCANER_WAIT
-                    Logger.Error("Calib Scaner is Waitting For Connect");
-                    StartACQSEnd(PROGRESS_RESULT.SCANER_WAIT);
-                    break;
-                case 51: // 51, CMS_C_CMSDEV_RESULT_PLA_OSAPI
-                    Logger.Error("Calib OS API Is Called Failed");
-                    StartACQSEnd(PROGRESS_RESULT.PLA_OSAPI);
-                    break;
-                case 53: // 53, CMS_C_CMSDEV_RESULT_IN_GETIMAGE
-                    Logger.Error("Calib GetImage Is Progressing");
-                    StartACQSEnd(PROGRESS_RESULT.IN_GETIMAGE);
-                    break;
-                case 54: // 54, CMS_C_CMSDEV_RESULT_NO_DADF
-                    Logger.Error("Calib res no DADF");
-                    StartACQSEnd(PROGRESS_RESULT.NO_DADF);
-                    break;
-                case 56: // 56, CMS_C_CMSDEV_RESULT_AUTHENTIC_ERROR
-                    Logger.Error("Calib Authenticate Failed");
-                    StartACQSEnd(PROGRESS_RESULT.AUTHENTIC);
-                    break;
-                case 57: // 57, CMS_C_CMSDEV_RESULT_CERTIFICATE_ERROR
-                    Logger.Error("Calib Certificate Failed");
-                    StartACQSEnd(PROGRESS_RESULT.CERTIFICATE);
-                    break;
-                case 58: // 58, CMS_C_CMSDEV_RESULT_PAPER_TYPE_INVAL
-                    Logger.Error("Calib Paper Type Inval");
-                    StartACQSEnd(PROGRESS_RESULT.PAPTYPE_INVAL);
-                    break;
-                case 59: // 59, CMS_C_CMSDEV_RESULT_INVAL_MAXPAPERSIZE
-                    Logger.Error("Calib max paper size inval");
-                    StartACQSEnd(PROGRESS_RESULT.MAXPAPSIZE_INVAL);
-                    break;
-                case 60: // 60, CMS_C_CMSDEV_RESULT_ILS_NOT_CONNECTED
-                    Logger.Error("Calib ILS not connected");
-                    StartACQSEnd(PROGRESS_RESULT.ILS_NOT_CONNECTED);
-                    break;
-                case 61: // 61, CMS_C_CMSDEV_RESULT_ILS_MEASURE_FAILED
-                    Logger.Error("Calib ILS measure failed");
-                    StartACQSEnd(PROGRESS_RESULT.ILS_MEASURE_FAILED);
-                    break;
-                // This is the ACQS-only code 62, which has the same meaning as in the data
-                // handler.
-                case 62: // 62, CMS_C_CMSDEV_RESULT_UNUSABLE_MSI_FEED
-                    Logger.Error("Calib Unusable msi feed failed");
-                    StartACQSEnd(PROGRESS_RESULT.UNUSABLE_MSI_FEED);
-                    break;
-                default:
-                    Logger.Error("Other Error has occurred");
-                    StartACQSEnd(PROGRESS_RESULT.ERROR);
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// StartACQSによる取得終了
-        /// </summary>
-        private void StartACQSEnd(PROGRESS_RESULT retType)
-        {
-            // A failed start means no data will follow, so the ACQSStatus handler is removed
-            // before anything is reported.
-            ServiceLocator.Event.RemoveEventHandler("ACQSStatus", new Action<ServerEventArgs>(this.ACQSStatusEventReceived));
-            PropDict inputProps = new PropDict();
-            inputProps.Add<uint>("IotId", IotId);
-            // ALREADY closes the dialog without ending the ACQS run on the device. Every other
-            // failure calls EndCalibACQS first.
-            if (retType != PROGRESS_RESULT.ALREADY)
-            {
-                ResourceProxy.EndCalibACQS(inputProps, endACQSResult =>
-                {
-                    IsAutoWindowClose = true;
-                    _factory.DialogView.Closed += (sender, e) =>
-                    {
-                        this._factory.SetFactoryProps(FilePath, retType);
-                    };
-                    ((Window)_factory.DialogView).Close();
-                });
-            }
-            else
-            {
-                IsAutoWindowClose = true;
-                _factory.DialogView.Closed += (sender, e) =>
-                {
-                    this._factory.SetFactoryProps(FilePath, retType);
-                };
-                ((Window)_factory.DialogView).Close();
-            }
-        }
-
-        /// <summary>
-        /// キャンセル時の処理
-        /// </summary>
-        public void Cancel(Action<bool> completed)
-        {
-            // Cancel depends on the phase. Phases with nothing running on the device report CANCEL
-            // at once. Print phases delete the job. Measuring phases send a cancel request to the
-            // device. The cancel request then reports CANCELOK or CANCELNG, depending on how the
-            // device answers.
-            switch (_startSource)
-            {
-                case PROGRESS_TYPE.CREATION_START: // Creation start
-                case PROGRESS_TYPE.FWACREATION_CREATRESULT: // Creation result
-                case PROGRESS_TYPE.FWASCAN_START: // Automatic neutrality maintenance execution
-                    // completed is called before the factory gets the result, in every branch. For
-                    // CREATION_START and FWASCAN_START the Cancel button is hidden in Processing,
-                    // so this is reached only if Cancel is called in another way.
-                    this.Timer.Stop();
-                    completed(true);
-                    this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
-                    break;
-                case PROGRESS_TYPE.CREATION_PRINT:
-                case PROGRESS_TYPE.CONFIRM_PRINT:
-                    // The job handler is removed before the delete request, so the deleting or
-                    // completed status of the cancelled job cannot report a second result.
-                    ServiceLocator.Event.RemoveEventHandler("JobStatus", new Action<ServerEventArgs>(this.JobStatusEventReceived));
-                    // The false argument is passed as it stands. Both answers complete the dialog,
-                    // and only the reported result differs.
-                    ServiceLocator.Job.DeleteJob(JobId, false, cancelResult =>
-                    {
-                        if (cancelResult == ServiceResult.OK)
-                        {
-                            Logger.Info("Calib print cancel success.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
-                        }
-                        else
-                        {
-                            Logger.Error("Calib print chart cancel failed.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
-                        }
-                    });
-                    break;
-                case PROGRESS_TYPE.FWACREATION_PRINT:
-                case PROGRESS_TYPE.FWASCAN_PRINT:
-                    // The FWA print phases are cancelled through the ILS path. The ILSStatus
-                    // handler is removed first, so a measurement that ends during cancelling is
-                    // not reported.
-                    ServiceLocator.Event.RemoveEventHandler("ILSStatus", new Action<ServerEventArgs>(this.ILSStatusEventReceived));
-                    PropDict inputProps = new PropDict();
-                    inputProps.Add<uint>("IotId", IotId);
-                    ResourceProxy.CancelCalibILS(inputProps, ILSRet =>
-                    {
-                        if (ILSRet == CmsResResult.OK)
-                        {
-                            Logger.Info("Calib ILS cancel success.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
-                        }
-                        else
-                        {
-                            Logger.Error("Calib ILS cancel failed.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
-                        }
-                    });
-                    break;
-                case PROGRESS_TYPE.PLATENCREATION_PRINT:
-                case PROGRESS_TYPE.PLATENCREATION_CREATRESULT:
-                case PROGRESS_TYPE.PLATENTARGET_READ:
-                    // All three platen phases share one cancel path. The data handler is removed
-                    // before the cancel request so that a late scan result is ignored.
-                    ServiceLocator.Event.RemoveEventHandler("PlatenStatus", new Action<ServerEventArgs>(this.PlatenStatusEventReceived));
-                    inputProps = new PropDict();
-                    inputProps.Add<uint>("IotId", IotId);
-                    ResourceProxy.CancelCalibPlaten(inputProps, ILSRet =>
-                    {
-                        if (ILSRet == CmsResResult.OK)
-                        {
-                            Logger.Info("Calib Platen cancel success.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
-                        }
-                        else
-                        {
-                            Logger.Error("Calib Platen cancel failed.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
-                        }
-                    });
-                    break;
-                case PROGRESS_TYPE.ACQSCREATION_PRINT:
-                    // The ACQS data handler is removed before CancelCalibACQS, so only the cancel
-                    // outcome reaches the factory. ACQSCREATION_CREATRESULT is not listed and
-                    // falls to the default case.
-                    ServiceLocator.Event.RemoveEventHandler("ACQSStatus", new Action<ServerEventArgs>(this.ACQSStatusEventReceived));
-                    inputProps = new PropDict();
-                    inputProps.Add<uint>("IotId", IotId);
-                    ResourceProxy.CancelCalibACQS(inputProps, ACQSRet =>
-                    {
-                        if (ACQSRet == CmsResResult.OK)
-                        {
-                            Logger.Info("Calib ACQS cancel success.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
-                        }
-                        else
-                        {
-                            Logger.Error("Calib ACQS cancel failed.");
-                            completed(true);
-                            this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
-                        }
-                    });
-                    break;
-                default:
-                    // Phases not listed above, including the timed ACQS result phase and the spot
-                    // colour reading phase, send no cancel to any device. They report plain
-                    // CANCEL.
-                    this.Timer.Stop();
-                    completed(true);
-                    this._factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
                     break;
             }
         }
         #endregion
+
+        /// <summary>
+        /// Runs the user's cancel. completed is always invoked with true, even when the device
+        /// refuses, and the real outcome reaches the factory as CANCEL, CANCELOK or CANCELNG.
+        /// </summary>
+        public void Cancel(Action<bool> completed)
+        {
+            switch (_startSource)
+            {
+                // These sources make no device call. completed and the CANCEL report both happen
+                // synchronously, before Cancel returns.
+                case PROGRESS_TYPE.CREATION_START:
+                case PROGRESS_TYPE.FWACREATION_CREATRESULT:
+                case PROGRESS_TYPE.FWASCAN_START:
+                    Timer.Stop();
+                    completed(true);
+                    _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
+                    break;
+                case PROGRESS_TYPE.CREATION_PRINT:
+                case PROGRESS_TYPE.CONFIRM_PRINT:
+                    // The handler is removed before deleting: the deletion's DELETING or ABORTED
+                    // status would otherwise reach PrintEnd, close the window and report a second
+                    // result alongside the cancel result.
+                    ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                    ServiceLocator.Job.DeleteJob(JobId, cancelResult =>
+                    {
+                        if (cancelResult == ServiceResult.OK)
+                        {
+                            TalviTec.PPSP.Foundation.Logger.Info("Calib print cancel success.");
+                            completed(true);
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
+                        }
+                        else
+                        {
+                            TalviTec.PPSP.Foundation.Logger.Error("Calib print chart cancel failed.");
+                            // Error not operation
+                            completed(true);
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
+                        }
+                    }
+                    );
+                    break;
+                case PROGRESS_TYPE.FWACREATION_PRINT:
+                case PROGRESS_TYPE.FWASCAN_PRINT:
+                    // Same order for an ILS session: ILSStatus goes first because its RET_CANCEL
+                    // branch would otherwise run ILSEnd and report ERROR on top of the cancel
+                    // result.
+                    ServiceLocator.Event.RemoveEventHandler("ILSStatus", ILSStatusEventReceived);
+
+                    var props = new PropDict();
+                    props.Add("IotId", IotId);
+                    ResourceProxy.CancelCalibILS(props, ILSRet =>
+                    {
+                        if (ILSRet == CmsResResult.ID_CMS_RES_OK)
+                        {
+                            TalviTec.PPSP.Foundation.Logger.Info("Calib ILS cancel success.");
+                            completed(true);
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
+                        }
+                        else
+                        {
+                            TalviTec.PPSP.Foundation.Logger.Error("Calib ILS cancel failed.");
+                            // Error not operation
+                            completed(true);
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
+                        }
+                    }
+                    );
+
+                    break;
+                case PROGRESS_TYPE.PLATENCREATION_PRINT:
+                case PROGRESS_TYPE.PLATENCREATION_CREATRESULT:
+                case PROGRESS_TYPE.PLATENTARGET_READ:
+                    // The platen sources remove PlatenStatus first for the same reason, since its
+                    // RET_CANCEL branch calls PlatenEnd with ERROR.
+                    ServiceLocator.Event.RemoveEventHandler("PlatenStatus", PlatenStatusEventReceived);
+
+                    var propsPlaten = new PropDict();
+                    propsPlaten.Add("IotId", IotId);
+                    ResourceProxy.CancelCalibPlaten(propsPlaten, ILSRet =>
+                    {
+                        if (ILSRet == CmsResResult.ID_CMS_RES_OK)
+                        {
+                            TalviTec.PPSP.Foundation.Logger.Info("Calib Platen cancel success.");
+                            completed(true);
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELOK);
+                        }
+                        else
+                        {
+                            TalviTec.PPSP.Foundation.Logger.Error("Calib Platen cancel failed.");
+                            // Error not operation
+                            completed(true);
+                            _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCELNG);
+                        }
+                    }
+                    );
+                    break;
+                // Covers SPOTREADCOLORIMETRYINFO, the PLATENSCAN sources and any other value, with
+                // an immediate CANCEL and no device call.
+                default:
+                    completed(true);
+                    _factory.SetFactoryProps(null, PROGRESS_RESULT.CANCEL);
+                    break;
+            }
+        }
     }
 }

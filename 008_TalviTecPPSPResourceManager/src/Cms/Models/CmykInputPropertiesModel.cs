@@ -1,233 +1,376 @@
-/*
- * Loads and edits the name and comment of one CMYK input profile through the resource proxy.
- * SelectedItem must be set before Load runs. Load fetches the profile's properties and keeps the
- * loaded name and comment as a baseline. It then shows either the ICC fields or the measurement
- * fields, depending on the item's type. Apply compares the edits with that baseline and, when
- * something changed, UpdateProfile builds the request that UpdateCmykInputProfile sends; that
- * request is sent again with force set when the user agrees to overwrite or proceed. Outcomes
- * reach the caller through the Action<bool> callbacks.
- */
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.PrintService;
-using System;
-using System.Windows;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.PrintService;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Foundation.Resources.Messages;
+    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+    using TalviTec.PPSP.Framework.Queue.Models;
+    using System;
+    using System.Windows;
+
+    /// <summary>
+    /// This model loads and edits the name and comment of one CMYK input profile. The stored name
+    /// and comment are kept apart from the locale-specific text shown to the user.
+    /// </summary>
     public class CmykInputPropertiesModel : PropsDialogModel
     {
-        private const string DISABLETEXT = "\\/:*?\"<>|";
         /// <summary>
-        /// Name and comment as loaded from the server. Apply compares against them to skip
-        /// unchanged edits and to tell a comment-only update from a rename, and the error messages
-        /// quote the old name.
-        /// </summary>
-        private string _oldName = string.Empty;
-        private string _oldComment = string.Empty;
-        /// <summary>
-        /// Told about the new name through SetFactoryProps after a successful update.
+        /// Properties factory.
         /// </summary>
         private CmykInputPropertiesFactory _factory;
-        private ProFileItemModel _selectedItem;
 
-        private string _copyright = string.Empty;
-        private string _description = string.Empty;
-        private string _createdDate = string.Empty;
-        private string _numOfPatch = string.Empty;
-        private string _colorSpaceStrings = string.Empty;
-        private string _instrumentation = string.Empty;
-        private string _illuminant = string.Empty;
-        private string _obserberAngle = string.Empty;
-        private string _mesurementSource = string.Empty;
         /// <summary>
-        /// Load sets IccShow and MesShow as an opposite pair, so one group of fields is shown and
-        /// the other is collapsed.
+        /// Selected item.
+        /// </summary>
+        private ProFileItemModel _selectedItem = null;
+
+        /// <summary>
+        /// Original name.
+        /// </summary>
+        private string _oldName = string.Empty;
+
+        /// <summary>
+        /// Original comment.
+        /// </summary>
+        private string _oldComment = string.Empty;
+
+        /// <summary>
+        /// Displayed name when loaded.
+        /// </summary>
+        private string _displayName = string.Empty;
+
+        /// <summary>
+        /// Displayed comment when loaded.
+        /// </summary>
+        private string _displayComment = string.Empty;
+
+        /// <summary>
+        /// Copyright.
+        /// </summary>
+        private string _copyright = string.Empty;
+
+        /// <summary>
+        /// Description.
+        /// </summary>
+        private string _description = string.Empty;
+
+        /// <summary>
+        /// Created date.
+        /// </summary>
+        private string _createdDate = string.Empty;
+
+        /// <summary>
+        /// Number of patch.
+        /// </summary>
+        private string _numOfPatch = string.Empty;
+
+        /// <summary>
+        /// Color space string.
+        /// </summary>
+        private string _colorSpaceStrings = string.Empty;
+
+        /// <summary>
+        /// Instrumentation.
+        /// </summary>
+        private string _instrumentation = string.Empty;
+
+        /// <summary>
+        /// Illuminant.
+        /// </summary>
+        private string _illuminant = string.Empty;
+
+        /// <summary>
+        /// Observer angle.
+        /// </summary>
+        private string _obserberAngle = string.Empty;
+
+        /// <summary>
+        /// Measurement source.
+        /// </summary>
+        private string _mesurementSource = string.Empty;
+
+        /// <summary>
+        /// ICC items visibility.
         /// </summary>
         private Visibility _iccShow;
+
+        /// <summary>
+        /// Measurement items visibility.
+        /// </summary>
         private Visibility _mesShow;
 
+        /// <summary>
+        /// Name.
+        /// </summary>
         private string _name = string.Empty;
+
+        /// <summary>
+        /// Comment.
+        /// </summary>
         private string _comment = string.Empty;
 
+        /// <summary>
+        /// Gets or sets value of Method selected item.
+        /// </summary>
         public ProFileItemModel SelectedItem
         {
-            get { return _selectedItem; }
-            set { _selectedItem = value; }
+            get
+            {
+                return this._selectedItem;
+            }
+
+            set
+            {
+                this._selectedItem = value;
+            }
         }
 
+        /// <summary>
+        /// Gets or sets copyright.
+        /// </summary>
         public string Copyright
         {
             get
             {
-                return _copyright;
+                return this._copyright;
             }
             set
             {
-                _copyright = value;
+                this._copyright = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets description.
+        /// </summary>
         public string Description
         {
             get
             {
-                return _description;
+                return this._description;
             }
             set
             {
-                _description = value;
+                this._description = value;
             }
         }
-
+         
+        /// <summary>
+        /// Gets or sets created date.
+        /// </summary>
         public string CreatedDate
         {
             get
             {
-                return _createdDate;
+                return this._createdDate;
             }
             set
             {
-                _createdDate = value;
+                this._createdDate = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets property number of patch.
+        /// </summary>
         public string NumOfPatch
         {
             get
             {
-                return _numOfPatch;
+                return this._numOfPatch;
             }
             set
             {
-                _numOfPatch = value;
+                this._numOfPatch = value;
             }
         }
+         
 
+        /// <summary>
+        /// Gets or sets attribute color space string.
+        /// </summary>
         public string ColorSpaceStrings
         {
             get
             {
-                return _colorSpaceStrings;
+                return this._colorSpaceStrings;
             }
+
             set
             {
-                _colorSpaceStrings = value;
+                this._colorSpaceStrings = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets attribute instrumentation.
+        /// </summary>
         public string Instrumentation
         {
             get
             {
-                return _instrumentation;
+                return this._instrumentation;
             }
+
             set
             {
-                _instrumentation = value;
+                this._instrumentation = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets attribute illuminant.
+        /// </summary>
         public string Illuminant
         {
             get
             {
-                return _illuminant;
+                return this._illuminant;
             }
+
             set
             {
-                _illuminant = value;
+                this._illuminant = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets attribute observerAngle.
+        /// </summary>
         public string ObserberAngle
         {
             get
             {
-                return _obserberAngle;
+                return this._obserberAngle;
             }
+
             set
             {
-                _obserberAngle = value;
+                this._obserberAngle = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets mesurement source.
+        /// </summary>
         public string MesurementSource
         {
             get
             {
-                return _mesurementSource;
+                return this._mesurementSource;
             }
+
             set
             {
-                _mesurementSource = value;
+                this._mesurementSource = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets iccShow visible.
+        /// </summary>
         public Visibility IccShow
         {
             get
             {
-                return _iccShow;
+                return this._iccShow;
             }
+
             set
             {
-                _iccShow = value;
+                this._iccShow = value;
             }
         }
 
+        /// <summary>
+        /// Gets or sets mesShow visible.
+        /// </summary>
         public Visibility MesShow
         {
             get
             {
-                return _mesShow;
+                return this._mesShow;
             }
+
             set
             {
-                _mesShow = value;
+                this._mesShow = value;
             }
-        }
-
-        public string Name
-        {
-            get { return _name; }
-            set { _name = value; }
-        }
-        public string Comment
-        {
-            get { return _comment; }
-            set { _comment = value; }
-        }
-
-        public CmykInputPropertiesModel(CmykInputPropertiesFactory factory)
-        {
-            _factory = factory;
         }
 
         /// <summary>
-        /// Sends the selected item's Name and Type to GetCmykInputProperties and handles the reply
-        /// in the callback. An OK result with a null item still reports true and leaves every field
-        /// at its previous value.
+        /// Gets or sets name.
         /// </summary>
-        public override void Load(Action<bool> completed)
+        public string Name
         {
-            PropDict props = new PropDict();
-            props.Add("Name", this.SelectedItem.Name);
-            props.Add("Type", this.SelectedItem.Type);
-            this.ResourceProxy.GetCmykInputProperties(props, (result, resinfo) =>
+            get
             {
-                if (result == ResourceResult.COMMON_ERROR_OK)
+                return this._name;
+            }
+            set
+            {
+                this._name = value;
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets comment.
+        /// </summary>
+        public string Comment
+        {
+            get
+            {
+                return this._comment;
+            }
+            set
+            {
+                this._comment = value;
+            }
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the CmykInputPropertiesModel class.
+        /// </summary> 
+        public CmykInputPropertiesModel(CmykInputPropertiesFactory factory)
+        {
+            this._factory = factory;
+        }
+ 
+        /// <summary>
+        /// Load properties.
+        /// </summary>
+        /// <param name="completed">compelete</param>
+        public override void Load(System.Action<bool> completed)
+        {
+            // The properties are looked up by name, by type, and by the resource set selected at
+            // the time of the call.
+            PropDict p = new PropDict();
+            p.Add<string>("Name", this.SelectedItem.Name);
+            p.Add<string>("Type", this.SelectedItem.Type);
+            p.Add<string>("RsName", Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+
+            // A result of OK with a null item still reports success, but every field keeps its
+            // previous value.
+            ResourceProxy.GetCmykInputProperties(p, delegate(ResourceResult result, PropDict resinfo)
+            {
+                if ((result == ResourceResult.OK))
                 {
                     if (resinfo.item != null)
                     {
-                        this.Name = resinfo.Get<string>("Name");
-                        this.Comment = resinfo.Get<string>("Comment");
-                        this._oldName = resinfo.Get<string>("Name");
-                        this._oldComment = resinfo.Get<string>("Comment");
-                        // Type is compared as text with the ICC enum name; any other type takes
-                        // the measurement branch.
+                        TemplateItemModel helper = new TemplateItemModel();
+                        // The name and comment shown are the current locale's version. The raw
+                        // stored values are kept in _oldName and _oldComment, because the server
+                        // identifies the profile by those.
+                        this.Name = helper.GetCurrentLocaleName(resinfo, resinfo.Get<string>("Name"));
+                        this.Comment = helper.GetCurrentLocaleComment(resinfo, resinfo.Get<string>("Comment"));
+                        _oldName = resinfo.Get<string>("Name");
+                        _oldComment = resinfo.Get<string>("Comment");
+                        _displayName = this.Name;
+                        _displayComment = this.Comment;
+                        // Any type other than "ICC" is treated as measurement data, which shows
+                        // the measurement fields and hides the ICC ones.
                         if (CmykProfileType.ICC.ToString().Equals(this.SelectedItem.Type))
                         {
                             this.IccShow = Visibility.Visible;
@@ -240,9 +383,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                             this.IccShow = Visibility.Collapsed;
                             this.MesShow = Visibility.Visible;
                             this.CreatedDate = resinfo.Get<string>("CreatedDate");
-                            // The patch count arrives as a ushort and is kept as text, e.g. 1617
-                            // becomes "1617".
-                            this.NumOfPatch = resinfo.Get<ushort>("NumOfPatch").ToString();
+                            // NumOfPatch arrives as a ushort and is turned into text for display,
+                            // so 0 to 65535 shows as "0" to "65535".
+                            ushort num = resinfo.Get<ushort>("NumOfPatch");
+                            this.NumOfPatch = num.ToString();
                             this.ColorSpaceStrings = resinfo.Get<string>("ColorSpaceStrings");
                             this.Instrumentation = resinfo.Get<string>("Instrumentation");
                             this.Illuminant = resinfo.Get<string>("Illuminant");
@@ -254,159 +398,227 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     completed(true);
                     return;
                 }
-                // Any result other than OK is logged with the item's name, shown to the user and
-                // reported as false.
-                Logger.Error("Get Cmyk input properties failed : Name = {0}", this.SelectedItem.Name);
+                Logger.Error("Get Cmyk input properties failed : Name = {0}", SelectedItem.Name);
                 AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
                 completed(false);
             });
         }
 
         /// <summary>
-        /// There are three outcomes. An empty name is rejected with a warning and false. If the
-        /// name and comment both equal the loaded values, true is reported without a server call.
-        /// Otherwise UpdateProfile runs with isUpdate true only when the name is unchanged: old
-        /// "A"/"x" edited to "A"/"y" gives true, while renaming to "B" gives false.
+        /// Update Props.
         /// </summary>
-        public override void Apply(Action<bool> completed)
+        ///  <param name="completed">compelete</param>
+        public override void Apply(System.Action<bool> completed)
         {
-            if (string.Empty.Equals(Name))
+            // Only a truly empty name is rejected. A name of spaces is passed on to validation.
+            if (string.Empty.Equals(this.Name))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageButtons.OK, "cmykInputProfile_edit_none_error");
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "cmykInputProfile_edit_none_error");
                 completed(false);
+                return;
             }
-            else if (this._oldName.Equals(this.Name) && this._oldComment.Equals(this.Comment))
+
+            //nothing is changed.
+            if (_displayName.Equals(this.Name) && _displayComment.Equals(this.Comment))
             {
                 completed(true);
+                return;
             }
-            else
+
+            // The comment is passed to the validator along with the name.
+            CmsCommonUtils.IsValid(this.Name, delegate(bool result_data)
             {
-                UpdateProfile(this._oldName.Equals(this.Name), updateRet =>
+                if (!result_data)
+                {
+                    completed(false);
+                    return;
+                }
+
+                string data = this._displayName;
+                // The console log records the name as it was shown before the edit.
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CMYK_PROPERTY, data);
+                // isUpdate is true when the name did not change, meaning only the comment was
+                // edited.
+                UpdateProfile(_displayName.Equals(this.Name), delegate(bool updateRet)
                 {
                     completed(updateRet);
                 });
-            }
+            }, this.Comment);
         }
 
         /// <summary>
-        /// Sends props and relays the outcome to callback. UpdateProfile always calls this first
-        /// with force false. On EXIST or BUSY the user is asked, and YES calls this method again
-        /// with force true and the same props, so the retried result is handled by the same switch.
-        /// Other failures are logged with the old name and shown as errors.
-        /// </summary>
-        public void UpdateCmykInputProfile(bool force, bool isUpdate, string Name, PropDict props, Action<bool> callback)
+        /// Update Cmyk InputProfile.
+        /// </summary> 
+        /// <param name="force">Update param</param>
+        /// <param name="isUpdate">Update param.</param>
+        /// <param name="Name">Update param.</param>
+        /// <param name="props">Update param.</param>
+        /// <param name="callback">compelete</param>
+        public void UpdateCmykInputProfile(bool force, bool isUpdate, string Name, PropDict props, System.Action<bool> callback)
         {
-            this.ResourceProxy.UpdateCmykInputProfile(force, isUpdate, Name, props, result =>
+            // The force flag starts as false. It is set to true only after the user confirms an
+            // overwrite or an in-use warning, and the same request is then sent again.
+            ResourceProxy.UpdateCmykInputProfile(force, isUpdate, Name, props, delegate(ResourceResult result) // Callback of UpdateProfile
             {
                 switch (result)
                 {
-                    case ResourceResult.COMMON_ERROR_OK:
-                        // The factory receives the new name, not the old one.
-                        this._factory.SetFactoryProps(null, Name);
-                        Logger.Debug("CmykInputProfile edit succeeded from {0}", Name);
-                        callback(true);
-                        break;
-                    case ResourceResult.COMMON_ERROR_EXIST:
-                        AsyncMessage.ShowWarningMessage(e =>
+                    case ResourceResult.OK:
                         {
-                            switch (e.result)
-                            {
-                                case AsyncMessageResult.YES:
-                                    // Records in props that the target name already exists before
-                                    // the forced retry. The BUSY retry below leaves this flag as
-                                    // it was.
-                                    props.Set("isExist", true);
-                                    this.UpdateCmykInputProfile(true, isUpdate, Name, props, updateRet => callback(updateRet));
-                                    break;
-                                default:
-                                    callback(false);
-                                    break;
-                            }
-                        }, AsyncMessageButtons.YES_NO, "cmykInputProfile_edit_same_override");
-                        break;
-
-                    case ResourceResult.COMMON_ERROR_BUSY:
-                        // The profile is in use; the prompt names it by its old name and YES
-                        // retries with force true.
-                        AsyncMessage.ShowWarningMessage(e =>
+                            // After success, the factory gets the new display name.
+                            this._factory.SetFactoryProps(null, this.Name);
+                            Logger.Debug("CmykInputProfile edit succeeded from {0}", new object[] { this.Name });
+                            callback(true);
+                            break;
+                        }
+                    // A duplicate name asks whether to overwrite it. Choosing OK sends the update
+                    // again with force set, and any other answer reports false.
+                    case ResourceResult.RscExist:
                         {
-                            switch (e.result)
+                            AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
-                                case AsyncMessageResult.YES:
-                                    this.UpdateCmykInputProfile(true, isUpdate, Name, props, updateRet => callback(updateRet));
-                                    break;
-                                default:
-                                    callback(false);
-                                    break;
-                            }
-                        }, AsyncMessageButtons.YES_NO, "profile_rename_using", this._oldName);
-                        break;
-
-                    case ResourceResult.COMMON_ERROR_NO_RESOURCES:
-                        Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
-                        AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", this._oldName);
-                        callback(false);
-                        break;
-
-                    case ResourceResult.COMMON_ERROR_END_OF_MEDIA:
-                        Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
-                        // callback(false) runs only when the error dialog returns OK, and the
-                        // disk-full case below behaves the same way.
-                        AsyncMessage.ShowErrorMessage(e =>
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        {
+                                            UpdateCmykInputProfile(true, isUpdate, Name, props, delegate(bool updateRet)
+                                            {
+                                                callback(updateRet);
+                                            });
+                                            break;
+                                        }
+                                    default:
+                                        {
+                                            callback(false);
+                                            break;
+                                        }
+                                }
+                            }, (int)ASyncMessageButtons.OKCancel, "cmykInputProfile_edit_same_override");
+                            break;
+                        }
+                    // A profile in use also asks for confirmation, and the message names the
+                    // stored old name.
+                    case ResourceResult.RscUsing:
                         {
-                            switch (e.result)
+                            AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
-                                case AsyncMessageResult.OK:
-                                    callback(false);
-                                    break;
-                                default:
-                                    break;
-                            }
-                        }, "jobRes_ResourceList_Modify_NG_Edit_Error", this._oldName);
-                        break;
-
-                    case ResourceResult.COMMON_ERROR_DISK_FULL:
-                        Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
-                        AsyncMessage.ShowErrorMessage(e =>
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        {
+                                            UpdateCmykInputProfile(true, isUpdate, Name, props, delegate(bool updateRet)
+                                            {
+                                                callback(updateRet);
+                                            });
+                                            break;
+                                        }
+                                    default:
+                                        {
+                                            callback(false);
+                                            break;
+                                        }
+                                }
+                            }, (int)ASyncMessageButtons.OKCancel, "profile_rename_using", new object[] { this._oldName });
+                            break;
+                        }
+                    case ResourceResult.RscLocked:
                         {
-                            switch (e.result)
+                            Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
+                            AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", new object[] { this._oldName });
+                            callback(false);
+                            break;
+                        }
+                    // For NotFound and DiskFull, the callback runs once the error message is
+                    // acknowledged (OK).
+                    case ResourceResult.RscNotExist:
+                        {
+                            Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
+                            AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
                             {
-                                case AsyncMessageResult.OK:
+                                if (AsyncMessageResult.OK == e.result)
+                                {
                                     callback(false);
-                                    break;
-                                default:
-                                    break;
-                            }
-                        }, "jobRes_ResourceList_DiskFull_Add_Error", this._oldName);
-                        break;
+                                }
+                            }, "jobRes_ResourceList_Modify_NG_Edit_Error", new object[] { this._oldName });
+                            break;
+                        }
 
+                    case ResourceResult.DiskFull:
+                        {
+                            Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
+                            AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                            {
+                                if (AsyncMessageResult.OK == e.result)
+                                {
+                                    callback(false);
+                                }
+                            }, "jobRes_ResourceList_DiskFull_Add_Error", new object[] { this._oldName });
+                            break;
+                        }
+
+                    // Fail and any result not listed above share a single generic error.
+                    case ResourceResult.Error:
                     default:
-                        Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
-                        AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
-                        callback(false);
-                        break;
+                        {
+                            Logger.Error("CmykInputProfile edit failed by Other from {0}", this._oldName);
+                            AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
+                            callback(false);
+                            break;
+                        }
                 }
             });
         }
 
         /// <summary>
-        /// Builds the update request from the current edits. Name and ToName both carry the new
-        /// name, FromName carries the loaded one and Path carries the selected item's file. Updated
-        /// holds the local time as text in the current culture's default format, and isExist starts
-        /// false until an overwrite is confirmed.
-        /// </summary>
-        private void UpdateProfile(bool isUpdate, Action<bool> callback)
+        /// Update Profile.
+        /// </summary> 
+        /// <param name="isUpdate">Update param.</param>
+        /// <param name="callback">compelete</param>
+        private void UpdateProfile(bool isUpdate, System.Action<bool> callback)
         {
-            PropDict props = new PropDict();
-            props.Add("Name", this.Name);
-            props.Add("FromName", this._oldName);
-            props.Add("ToName", this.Name);
-            props.Add("Path", this.SelectedItem.FileName);
-            props.Add("Comment", this.Comment);
-            props.Add("Updated", DateTime.Now.ToString());
-            props.Add("Type", this.SelectedItem.Type);
-            props.Add("isExist", false);
-            this.UpdateCmykInputProfile(false, isUpdate, this.Name, props, updateRet => callback(updateRet));
-        }
+            PropDict p = new PropDict();
+            // If the shown name is unchanged, both Name and ToName keep the stored name. This way
+            // the locale display text is never written back as the real name.
+            if (_displayName.Equals(this.Name))
+            {
+                p.Set<string>("Name", _oldName);
+                p.Set<string>("ToName", _oldName);
+            }
+            else
+            {
+                p.Set<string>("Name", this.Name);
+                p.Set<string>("ToName", this.Name);
+            }
+            // FromName is always the stored name and is the identity the server renames from.
+            p.Add<string>("FromName", _oldName);
+            p.Add<string>("Path", this.SelectedItem.FileName);
+
+            // If the comment is unchanged, the stored comment is resent and the flag is cleared,
+            // so the locale display comment is not saved.
+            if (_displayComment.Equals(this.Comment))
+            {
+                p.Set<string>("Comment", _oldComment);
+                p.Set<bool>("IsCommentChanged", false);
+            }
+            else
+            {
+                p.Set<string>("Comment", this.Comment);
+                p.Set<bool>("IsCommentChanged", true);
+            }
+
+            // The time stamp uses local time, formatted by the current culture's default ToString
+            // pattern.
+            p.Add<string>("Updated", DateTime.Now.ToString());
+            p.Add<string>("Type", this.SelectedItem.Type);
+            p.Add<string>("RsName", Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            // Name here is the property being edited, not the Name or ToName value put in the
+            // dictionary.
+            UpdateCmykInputProfile(false, isUpdate, Name, p,
+            delegate(bool updateRet)
+            {
+                callback(updateRet);
+            }
+            );
+        }     
+        private const string DISABLETEXT = "\\/:*?\"<>|";
     }
 }

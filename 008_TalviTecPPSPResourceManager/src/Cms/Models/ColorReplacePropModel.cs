@@ -1,76 +1,54 @@
-/*
- * Edits or creates a colour replacement definition, which is a name, a comment and a list of
- * replacement rows sent to the print service as one request. In edit mode, Load copies Name and
- * Comment from SelectedItem, remembers the old name and refills Replacements from the stored data;
- * outside edit mode it changes nothing. Apply checks the name and the row count, flattens the rows
- * into a PropDict with keys indexed per row, and sends it. A conflict is handled by asking the
- * user and resending the same dictionary with isExist or bForce set, and on success the saved name
- * goes to the factory. IsEdit and SelectedItem must be set before Load.
- */
+using TalviTec.PPSP.Framework.Models;
 using System;
+using System.Collections.ObjectModel;
 using System.Linq;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Views;
-using System.Collections.ObjectModel;
-using TalviTec.PPSP.Controls.Converter;
 using System.Windows;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Controls.Converter;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// ColorReplaceProp模型.
-    /// </summary>
-    public class ColorReplacePropModel : TalviTec.PPSP.Framework.Models.PropsDialogModel
+    public class ColorReplacePropModel : PropsDialogModel
     {
-        // const value as Disable Text.
-        private const string DISABLETEXT = "\\/:*?\"<>|";
-        //颜色替换Factory
         private ColorReplacePropFactory _colorReplacePropFactory;
 
-        /// <summary>
-        /// 变更名称状态
-        /// </summary>
         private bool _isEdit;
 
-        /// <summary>
-        /// 选择的颜色替换项目
-        /// </summary>
+        public bool IsEdit
+        {
+            get { return _isEdit; }
+            set
+            {
+                if (value != _isEdit)
+                {
+                    _isEdit = value;
+                }
+            }
+        }
+
+        private bool _isJobProp;
+
+        public bool IsJobProp
+        {
+            get { return _isJobProp; }
+            set
+            {
+                if (value != _isJobProp)
+                {
+                    _isJobProp = value;
+                }
+            }
+        }
+
         private ProFileItemModel _selectedItem;
-        /// <summary>
-        /// ColorReplace Name
-        /// </summary>
-        private string _originalName = string.Empty;
-        /// <summary>
-        /// 保存文件的名字
-        /// </summary>
-        private string _fileName = string.Empty;
-        /// <summary>
-        /// ColorReplace的名字
-        /// </summary>
-        private string _name = InternationalPreference.Current.getCurrentDatedString();
-        /// <summary>
-        /// 备注
-        /// </summary>
-        private string _comment = string.Empty;
-        /// <summary>
-        /// 颜色替换
-        /// </summary>
-        private ObservableCollection<ColorReplacementListItemModel> _replacements;
 
-        /// <summary>
-        /// IsEdit.
-        /// </summary>
-        public bool IsEdit { set { if (value != _isEdit) { _isEdit = value; } } get { return _isEdit; } }
-
-        /// <summary>
-        /// 选择了Item.
-        /// </summary>
         public ProFileItemModel SelectedItem
         {
             get
@@ -79,53 +57,399 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             set
             {
-                // In edit mode Load reads Name and Comment from this value without a null check,
-                // so it must be set before Load.
                 _selectedItem = value;
             }
         }
 
         /// <summary>
-        /// ColorReplacePropModel名字
+        /// Name
         /// </summary>
+        private string _fileName = string.Empty;
+        /// <summary>
+        /// A new set gets a default name built from the current date. In edit mode, Load replaces
+        /// it with the selected item's name.
+        /// </summary>
+        private string _name = InternationalPreference.Current.getCurrentDatedString();
         public string Name
         {
-            get { return _name; }
-            // The change is raised so that bound text updates when Load overwrites the name; Apply
-            // and the save request read this value.
-            set { _name = value; OnPropertyChanged("Name"); }
+            get
+            {
+                return _name;
+            }
+
+            set
+            {
+                _name = value;
+                OnPropertyChanged("Name");
+            }
         }
 
         /// <summary>
-        /// ColorReplacePropModel备注
+        /// The name the set was loaded under. It is sent with every save so the server can find the
+        /// entry even after the user renames it.
         /// </summary>
+        private string _originalName = string.Empty;
+        public string OriginalName
+        {
+            get { return _originalName; }
+            set { _originalName = value; }
+        }
+
+        /// <summary>
+        /// Comment
+        /// </summary>
+        private string _comment = string.Empty;
         public string Comment
         {
             get { return _comment; }
-            set { _comment = value; OnPropertyChanged("Comment"); }
+            set
+            {
+                _comment = value;
+                OnPropertyChanged("Comment");
+            }
         }
 
-        /// <summary>
-        /// ColorReplacePropModel.
-        /// </summary>
+        private ObservableCollection<ColorReplacementListItemModel> _replacements;
         public ObservableCollection<ColorReplacementListItemModel> Replacements
         {
             get { return _replacements; }
-            // The setter raises no change notification, so Load refills the existing collection in
-            // place instead of replacing it.
             set { _replacements = value; }
         }
 
+        private bool _isRscNotExist;
+        public bool IsRscNotExist
+        {
+            get { return _isRscNotExist; }
+            set { _isRscNotExist = value; }
+        }
+
+        private bool _isLocalDataMode;
+        public bool IsLocalDataMode
+        {
+            get { return _isLocalDataMode; }
+            set { _isLocalDataMode = value; OnPropertyChanged("IsLocalDataMode"); }
+        }
+
         /// <summary>
-        /// Constructor.
+        /// Constructor
         /// </summary>
         public ColorReplacePropModel(string fileName)
         {
-            // fileName is recorded, and the empty row list means Replacements is not null after
-            // construction.
             _fileName = fileName;
-            this.Replacements = new ObservableCollection<ColorReplacementListItemModel>();
+            Replacements = new ObservableCollection<ColorReplacementListItemModel>();
         }
+
+        public ColorReplacePropModel(ColorReplacePropFactory factory, bool isLocalDataMode)
+        {
+            _colorReplacePropFactory = factory;
+            _replacements = new ObservableCollection<ColorReplacementListItemModel>();
+            this.IsLocalDataMode = isLocalDataMode;
+
+        }
+
+        public override void Load(Action<bool> completed)
+        {
+            // Only edit mode reads from the server. A new set starts with an empty list, so
+            // completion is immediate.
+            if (!IsEdit)
+            {
+                // Data is nothing at the time of a new creation.
+                completed(true);
+            }
+            else
+            {
+                // SelectedItem must be set before Load in edit mode, or this line throws.
+                Name = SelectedItem.Name;
+                Comment = SelectedItem.Comment;
+                _originalName = SelectedItem.Name;
+
+                PropDict _props = new PropDict();
+                _props.Add("Name", Name);
+
+                ResourceProxy.GetColorSubstLoadData(_props, (ResourceResult result, PropArray array) =>
+                {
+                    if (result == ResourceResult.OK)
+                    {
+                        if (_replacements == null) _replacements = new ObservableCollection<ColorReplacementListItemModel>();
+                        _replacements.Clear();
+
+                        // The server may append one extra dictionary holding only the comment
+                        // after the replacement entries. Example: 4 items with a Comment last
+                        // gives 3 replacements. An empty array makes cnt - 1 equal -1 and the
+                        // index throws.
+                        int cnt = array.Length;
+                        if (((PropDict)array.item[cnt - 1]).Contains("Comment"))
+                        {
+                            Comment = ((PropDict)array.item[cnt - 1]).Get<string>("Comment");
+                            cnt--;
+                        }
+                        for (int i = 0; i < cnt; i++)
+                        {
+                            ColorReplacementListItemModel model = new ColorReplacementListItemModel((PropDict)array.item[i]);
+                            // Marks each entry as loaded from a stored replacement set rather than
+                            // added in the dialog.
+                            model.IsFromColorReplace = true;
+                            Replacements.Add(model);
+                        }
+
+                        completed(true);
+                    }
+                    else if (result == ResourceResult.RscNotExist)
+                    {
+                        // A set deleted on the server gets a different message depending on
+                        // whether the dialog was opened from job properties.
+                        this.IsRscNotExist = true;
+                        Logger.Error("ColorReplace not exist");
+                        if (IsJobProp)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "jobProps_colorReplace_notExist");
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_NotExist");
+                        }
+                        completed(false);
+                    }
+                    else
+                    {
+                        completed(false);
+                    }
+                });
+            }
+        }
+
+        public override void Apply(Action<bool> completed)
+        {
+            if (string.IsNullOrEmpty(Name))
+            {
+                AsyncMessage.ShowErrorMessage(null, "colorReplaceProp_nameNone_error");
+                completed(false);
+                return;
+            }
+
+            // A set with no replacements is refused before the name check runs.
+            if (Replacements.Count < 1)
+            {
+                AsyncMessage.ShowErrorMessage(null, "colorReplaceProp_Apply_failed");
+                completed(false);
+                return;
+            }
+
+            // The comment is passed as the last argument, so the name and the comment are both
+            // validated before anything is logged or saved.
+            CmsCommonUtils.IsValid(Name, (result_data) =>
+            {
+                if (result_data == false)
+                {
+                    completed(false);
+                    return;
+                }
+
+                if (this.IsEdit)
+                {
+                    // An edit is logged under the name it was loaded with, and a creation under
+                    // the new name.
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_EDIT, new string[] { OriginalName });
+                }
+                else
+                {
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_NEW, new string[] { Name });
+                }
+                UpdateColorReplaceProfile(completed);
+            },Comment);
+        }
+
+        private void UpdateColorReplaceProfile(Action<bool> callback)
+        {
+            PropDict _props = CreateUpdateInfo();
+            UpdateColorReplaceProfileInfo(_props, (updateRet) =>
+            {
+                callback(updateRet);
+            });
+        }
+
+        public PropDict CreateUpdateInfo()
+        {
+            PropDict props = new PropDict();
+
+            props.Add("Name", this.Name);
+            props.Add("Comment", this.Comment);
+            props.Add("DataGridCount", Replacements.Count);
+            props.Add("OriginalName", this._originalName);
+            // Starts false, so that the first save reports a name clash or a resource in use. A
+            // confirmed retry sets it true.
+            props.Add("bForce", false);
+            props.Add("IsEdit", IsEdit);
+
+            // Profile
+
+
+            PropDict dictColorSubstData = new PropDict();
+            // Keys are the field name plus the row index. Example: row 2 gives "InType2" and
+            // "InValueR2". DataGridCount tells the server how many indexes to read.
+            for (int i = 0; i < Replacements.Count; i++)
+            {
+                if (Replacements[i].InType == ColorType.RGB)
+                {
+                    // In type 0 means RGB, sent as integers. Anything that is not RGB is sent as
+                    // type 1 with CMYK values as floats.
+                    dictColorSubstData.Add("InType" + i.ToString(), 0);
+                    dictColorSubstData.Add("InValueR" + i.ToString(), (Int32)Replacements[i].InValues[ColorTypeIndex.r]);
+                    dictColorSubstData.Add("InValueG" + i.ToString(), (Int32)Replacements[i].InValues[ColorTypeIndex.g]);
+                    dictColorSubstData.Add("InValueB" + i.ToString(), (Int32)Replacements[i].InValues[ColorTypeIndex.b]);
+                }
+                else
+                {
+                    dictColorSubstData.Add("InType" + i.ToString(), 1);
+                    dictColorSubstData.Add("InValueC" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.c]);
+                    dictColorSubstData.Add("InValueM" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.m]);
+                    dictColorSubstData.Add("InValueY" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.y]);
+                    dictColorSubstData.Add("InValueK" + i.ToString(), (Single)Replacements[i].InValues[ColorTypeIndex.k]);
+                }
+
+                // Out type 1 is CMYK. Anything else is sent as type 2: a spot colour name plus its
+                // display RGB.
+                if (Replacements[i].OutType == ColorType.CMYK)
+                {
+                    dictColorSubstData.Add("OutType" + i.ToString(), 1);
+                    dictColorSubstData.Add("OutValueC" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.c]);
+                    dictColorSubstData.Add("OutValueM" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.m]);
+                    dictColorSubstData.Add("OutValueY" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.y]);
+                    dictColorSubstData.Add("OutValueK" + i.ToString(), (Single)Replacements[i].OutValues[ColorTypeIndex.k]);
+                }
+                else
+                {
+                    dictColorSubstData.Add("OutType" + i.ToString(), 2);
+                    dictColorSubstData.Add("spotName" + i.ToString(), Replacements[i].SpotName);
+                    // The colour channel goes through its string form and back to an int, so the
+                    // value is sent as an Int32 like the input RGB values.
+                    dictColorSubstData.Add("OutValueR" + i.ToString(), int.Parse(Replacements[i].OutColorValues.R.ToString()));
+                    dictColorSubstData.Add("OutValueG" + i.ToString(), int.Parse(Replacements[i].OutColorValues.G.ToString()));
+                    dictColorSubstData.Add("OutValueB" + i.ToString(), int.Parse(Replacements[i].OutColorValues.B.ToString()));
+                }
+
+                dictColorSubstData.Add("AcceptableValue" + i.ToString(), Replacements[i].AcceptableValue);
+            }
+
+            props.Add("ColorSubstData", dictColorSubstData);
+
+            return props;
+        }
+
+        /// <summary>
+        /// Create or update the color replacement data
+        /// </summary>
+        /// <param name="props">Prop infomation</param>
+        public void UpdateColorReplaceProfileInfo(PropDict props, Action<bool> callback)
+        {
+            ResourceProxy.CreateColorSubstData(props, (result) =>
+            {
+                switch (result)
+                {
+                    case ResourceResult.OK:
+                        if (_colorReplacePropFactory != null)
+                        {
+                            _colorReplacePropFactory.SetFactoryProps(null, Name);
+                        }
+                        Logger.Debug("OutputProfile edit succeeded from {0}", Name);
+                        callback(true);
+                        break;
+                    // A duplicate name or a resource in use asks the user first. Yes resends the
+                    // same props with bForce set. No ends the save with false.
+                    case ResourceResult.RscExist:
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.Yes)
+                            {
+                                props.Set<bool>("bForce", true);
+                                // The retry reuses this method, so a retry that fails for another
+                                // reason is still handled by the cases below.
+                                UpdateColorReplaceProfileInfo(props, (updateRet) =>
+                                {
+                                    callback(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback(false);
+                            }
+                        }, (int)ASyncMessageButtons.YesNo, "colorReplaceProp_sameName_notify");
+                        break;
+                    case ResourceResult.RscMaybeUsing:
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.Yes)
+                            {
+                                props.Set<bool>("bForce", true);
+                                UpdateColorReplaceProfileInfo(props, (updateRet) =>
+                                {
+                                    callback(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback(false);
+                            }
+                        }, (int)ASyncMessageButtons.YesNo, "file_rename_using", _originalName);
+                        break;
+                    case ResourceResult.ReadError:
+                        Logger.Error("CmykInputProfile edit failed by Other from {0}", _originalName);
+                        AsyncMessage.ShowErrorMessage(null, "file_rename_locked", _originalName);
+                        callback(false);
+                        break;
+                    case ResourceResult.Error:
+                        AsyncMessage.ShowErrorMessage(null, "colorReplaceProp_Update_error");
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        callback(false);
+                        break;
+
+                    // In these three cases the callback runs only when the message is closed with
+                    // OK. With any other result, the caller is never told that the save ended.
+                    case ResourceResult.RscMaxEntry:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.OK)
+                            {
+                                //End edit
+                                callback(false);
+                            }
+                        }, "jobRes_ResourceList_MaxEntry_Add_Error", Name);
+                        break;
+                    case ResourceResult.DestEquOriginal:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.OK)
+                            {
+                                //End edit
+                                callback(false);
+                            }
+                        }, "jobRes_ResourceList_Modify_NG_Edit_Error", Name);
+                        break;
+                    case ResourceResult.DiskFull:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.OK)
+                            {
+                                //End edit
+                                callback(false);
+                            }
+                        }, "jobRes_ResourceList_DiskFull_Add_Error", Name);
+                        break;
+
+                    default:
+                        AsyncMessage.ShowErrorMessage(null, "colorReplaceProp_Update_error");
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        callback(false);
+                        break;
+                }
+            });
+        }
+
+        // const value as Disable Text.
+        private const string DISABLETEXT = "\\/:*?\"<>|";
 
         /// <summary>
         /// Constructor.
@@ -137,306 +461,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // After a successful save the factory receives the saved name. Rows start empty, so
             // Apply refuses to save until at least one row is added.
             _replacements = new ObservableCollection<ColorReplacementListItemModel>();
-        }
-
-        /// <summary>
-        /// Load function.
-        /// </summary>
-        /// <param name="completed">参数描述.</param>
-        public override void Load(Action<bool> completed)
-        {
-            //编辑状态时
-            if (this.IsEdit)
-            {
-                // In edit mode, _originalName keeps the loaded name even if the user later edits
-                // Name, and it is sent as OriginalName on save.
-                this.Name = SelectedItem.Name;
-                this.Comment = SelectedItem.Comment;
-                _originalName = SelectedItem.Name;
-
-                PropDict queryCondition = new PropDict();
-                // The stored rows are looked up by the name just copied from the selected item.
-                queryCondition.Add<string>("Name", Name);
-
-                ResourceProxy.GetColorSubstLoadData(queryCondition, (result, array) =>
-                {
-                    if (result == ResourceResult.Success)
-                    {
-                        //初始化list变量
-                        _replacements = _replacements ?? new ObservableCollection<ColorReplacementListItemModel>();
-                        // Clearing and refilling keeps the same collection instance, so anything
-                        // bound to Replacements sees the change through collection notifications.
-                        // If the request fails, the old rows stay and completed(false) is
-                        // reported.
-                        _replacements.Clear();
-                        //制作阈值list一览
-                        for (int i = 0; i < array.Length; i++)
-                        {
-                            ColorReplacementListItemModel item = new ColorReplacementListItemModel((PropDict)array.item[i]);
-                            // Each loaded row is flagged IsFromColorReplace before it is added.
-                            item.IsFromColorReplace = true;
-                            this.Replacements.Add(item);
-                        }
-
-                        //加载成功
-                        completed(true);
-                    }
-                    else
-                    {
-                        //加载失败
-                        completed(false);
-                    }
-                });
-            }
-            //非编辑状态时
-            else
-            {
-                // For a new definition there is nothing to fetch, so the values set at
-                // construction stay and completed(true) is reported at once.
-                completed(true);
-            }
-        }
-
-        /// <summary>
-        /// Apply function.
-        /// </summary>
-        /// <param name="completed">参数描述.</param>
-        public override void Apply(Action<bool> completed)
-        {
-            //颜色替换名不存在
-            if (string.IsNullOrEmpty(Name))
-            {
-                // An empty or null name is rejected before any request. completed(false) is
-                // reported right after the message call, without waiting for the dialog.
-                AsyncMessage.ShowErrorMessage((sender, e) =>
-                {
-                }, "colorReplaceProp_nameNone_error");
-                completed(false);
-            }
-            //颜色替换名存在
-            else
-            {
-                //颜色替换0 error
-                if (Replacements.Count < 1)
-                {
-                    // A definition with no rows is rejected in the same way.
-                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                    {
-                    }, "colorReplaceProp_Apply_failed");
-                    completed(false);
-                }
-                // Update ColorReplaceProfile
-                else
-                {
-                    UpdateColorReplaceProfile((updateRet) =>
-                    {
-                        completed(updateRet);
-                    });
-                }
-            }
-        }
-
-        /// <summary>
-        /// 变更ColorReplaceProfile.
-        /// </summary>
-        private void UpdateColorReplaceProfile(Action<bool> callback)
-        {
-            // In the request, the top-level fields describe the definition, and ColorSubstData
-            // holds the rows under keys suffixed with the row index. DataGridCount gives the
-            // number of indices, 0 to Count-1.
-            PropDict param = new PropDict();
-            param.Add<string>("Name", Name);
-            param.Add<string>("Comment", Comment);
-            param.Add<int>("DataGridCount", Replacements.Count);
-            param.Add<string>("OriginalName", _originalName);
-            // The first attempt goes out with isExist and bForce both false;
-            // UpdateColorReplaceProfileInfo sets them only after the user answers Yes.
-            param.Add<bool>("isExist", false);
-            param.Add<bool>("bForce", false);
-            param.Add<bool>("IsEdit", IsEdit);
-            PropDict valueList = new PropDict();
-            for (int i = 0; i < Replacements.Count; i++)
-            {
-                //输入类型和值
-                if (Replacements[i].InType == Models.ColorType.RGB)
-                {
-                    valueList.Add<int>("InType" + i.ToString(), (int)0);
-                    valueList.Add<int>("InValueR" + i.ToString(), (int)Replacements[i].InValues[ColorTypeIndex.r]);
-                    valueList.Add<int>("InValueG" + i.ToString(), (int)Replacements[i].InValues[ColorTypeIndex.g]);
-                    valueList.Add<int>("InValueB" + i.ToString(), (int)Replacements[i].InValues[ColorTypeIndex.b]);
-                }
-                else
-                {
-                    valueList.Add<int>("InType" + i.ToString(), (int)1);
-                    valueList.Add<float>("InValueC" + i.ToString(), (float)Replacements[i].InValues[ColorTypeIndex.c]);
-                    valueList.Add<float>("InValueM" + i.ToString(), (float)Replacements[i].InValues[ColorTypeIndex.m]);
-                    valueList.Add<float>("InValueY" + i.ToString(), (float)Replacements[i].InValues[ColorTypeIndex.y]);
-                    valueList.Add<float>("InValueK" + i.ToString(), (float)Replacements[i].InValues[ColorTypeIndex.k]);
-                }
-
-                //输出类型和值
-                if (Replacements[i].OutType == Models.ColorType.CMYK)
-                {
-                    // A CMYK output becomes OutType 1 with four float channels. Every other output
-                    // type is sent as OutType 2 with spotName and R, G, B taken from
-                    // OutColorValues.
-                    valueList.Add<int>("OutType" + i.ToString(), (int)1);
-                    valueList.Add<float>("OutValueC" + i.ToString(), (float)Replacements[i].OutValues[ColorTypeIndex.c]);
-                    valueList.Add<float>("OutValueM" + i.ToString(), (float)Replacements[i].OutValues[ColorTypeIndex.m]);
-                    valueList.Add<float>("OutValueY" + i.ToString(), (float)Replacements[i].OutValues[ColorTypeIndex.y]);
-                    valueList.Add<float>("OutValueK" + i.ToString(), (float)Replacements[i].OutValues[ColorTypeIndex.k]);
-                }
-                else
-                {
-                    valueList.Add<int>("OutType" + i.ToString(), (int)2);
-                    valueList.Add<string>("spotName" + i.ToString(), Replacements[i].SpotName);
-                    // Each channel is converted to an int by formatting it as text and parsing
-                    // that text back.
-                    valueList.Add<int>("OutValueR" + i.ToString(), int.Parse(Replacements[i].OutColorValues.R.ToString()));
-                    valueList.Add<int>("OutValueG" + i.ToString(), int.Parse(Replacements[i].OutColorValues.G.ToString()));
-                    valueList.Add<int>("OutValueB" + i.ToString(), int.Parse(Replacements[i].OutColorValues.B.ToString()));
-                }
-
-                //阈值
-                valueList.Add<int>("AcceptableValue" + i.ToString(), Replacements[i].AcceptableValue);
-            }
-            // The rows travel as one nested PropDict under ColorSubstData.
-            param.Add<PropDict>("ColorSubstData", valueList);
-            UpdateColorReplaceProfileInfo(param, updateRet =>
-            {
-                callback(updateRet);
-            });
-        }
-
-        /// <summary>
-        /// 变更ColorReplaceProfileInfo.
-        /// </summary>
-        /// <param name="props">参数描述.</param>
-        /// <param name="callback">参数描述.</param>
-        public void UpdateColorReplaceProfileInfo(PropDict props, Action<bool> callback)
-        {
-            // Retries resend this same props dictionary, so a flag set after one answer stays set
-            // for every later attempt in the chain. For example, after Yes to the same-name
-            // question, a following in-use reply is resent with isExist and bForce still true.
-            ResourceProxy.CreateColorSubstData(props, result =>
-            {
-                switch (result)
-                {
-                    // On success the saved name is handed to the factory before true is reported.
-                    case ResourceResult.Success:
-                        //在后台属性上记录增加项
-                        if (_colorReplacePropFactory != null)
-                        {
-                            _colorReplacePropFactory.SetFactoryProps(null, Name);
-                        }
-                        Logger.Debug("OutputProfile edit succeeded from {0}", Name);
-                        callback(true);
-                        break;
-                    // When the same name already exists, Yes resends with isExist and bForce set,
-                    // and any other answer reports false. Either way the callback runs only after
-                    // the dialog closes.
-                    case ResourceResult.AlreadyExist:
-                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                        {
-                            AsyncMessageResult type = e.result;
-                            if (type == AsyncMessageResult.Yes)
-                            {
-                                props.Set<bool>("isExist", true);
-                                props.Set<bool>("bForce", true);
-                                UpdateColorReplaceProfileInfo(props, updateRet =>
-                                {
-                                    callback(updateRet);
-                                });
-                            }
-                            else
-                            {
-                                callback(false);
-                            }
-                        }, PriorityType.Medium, "colorReplaceProp_sameName_notify");
-                        break;
-                    // When the definition is in use, Yes resends with bForce only, and the message
-                    // names _originalName rather than the new name.
-                    case ResourceResult.Using:
-                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                        {
-                            AsyncMessageResult type = e.result;
-                            if (type == AsyncMessageResult.Yes)
-                            {
-                                props.Set<bool>("bForce", true);
-                                UpdateColorReplaceProfileInfo(props, updateRet =>
-                                {
-                                    callback(updateRet);
-                                });
-                            }
-                            else
-                            {
-                                callback(false);
-                            }
-                        }, PriorityType.Medium, "file_rename_using", _originalName);
-                        break;
-                    // A locked definition gets no retry; the error is raised and false is reported
-                    // at once.
-                    case ResourceResult.Locked:
-                        Logger.Error("CmykInputProfile edit failed by Other from {0}", _originalName);
-                        AsyncMessage.ShowErrorMessage((sender, e) =>
-                        {
-                        }, "file_rename_locked", _originalName);
-                        callback(false);
-                        break;
-                    // Other, like any result not listed, reports false right after the message
-                    // call.
-                    case ResourceResult.Other:
-                        AsyncMessage.ShowErrorMessage((sender, e) =>
-                        {
-                        }, "colorReplaceProp_Update_error");
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        callback(false);
-                        break;
-                    // For MaxEntry, Failure and DiskFull, the callback runs inside the dialog
-                    // handler and only when its result is OK, so the caller's completion waits for
-                    // the dialog to be dismissed.
-                    case ResourceResult.MaxEntry:
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        AsyncMessage.ShowErrorMessage((sender, e) =>
-                        {
-                            AsyncMessageResult type = e.result;
-                            if (type == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        }, "jobRes_ResourceList_MaxEntry_Add_Error", Name);
-                        break;
-                    case ResourceResult.Failure:
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        AsyncMessage.ShowErrorMessage((sender, e) =>
-                        {
-                            AsyncMessageResult type = e.result;
-                            if (type == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        }, "jobRes_ResourceList_Modify_NG_Edit_Error", Name);
-                        break;
-                    case ResourceResult.DiskFull:
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        AsyncMessage.ShowErrorMessage((sender, e) =>
-                        {
-                            AsyncMessageResult type = e.result;
-                            if (type == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        }, "jobRes_ResourceList_DiskFull_Add_Error", Name);
-                        break;
-                    default:
-                        AsyncMessage.ShowErrorMessage((sender, e) =>
-                        {
-                        }, "colorReplaceProp_Update_error");
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        callback(false);
-                        break;
-                }
-            });
         }
     }
 }

@@ -1,126 +1,178 @@
-/*
- * Base model for colour resource file lists. Load calls the assigned service delegate and, on
- * success, clears and refills Collection, with the subclass converting each returned PropDict.
- * Update times are converted to the local zone and formatted. completed reports success or
- * failure, and a failure leaves the existing list untouched. SelectedItem and SelectedItems hold
- * the current selection and raise change notifications.
- */
 using System;
+using System.Collections;
+using System.Collections.ObjectModel;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows;
+
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
-using System.Collections.ObjectModel;
-using System.Collections;
+using TalviTec.PPSP.Framework.ResourceSet;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// カラーリソースファイルを操作するModelの共通項目
-    /// </summary>
-    public abstract class ColorResourceManagerModel : PropsDialogModel
-    {
-        /// <summary>
-        /// カラーリソースファイルを操作するサービスクラスへ渡すデレゲート
+	/// <summary>
+	/// Base for colour-resource list dialogs. Subclasses supply the list call through serviceMethod
+	/// and the row type through GetItemModel.
+	/// </summary>
+	public abstract class ColorResourceManagerModel : PropsDialogModel
+	{
+		#region メソッド
+		/// <summary>
+        /// アイテムモデルを取得
         /// </summary>
-        /// <param name="resSet">ResourceSet名</param>
-        /// <param name="callback">コールバック</param>
-        public delegate void GetListServiceMethod(string resSet, Action<ResourceResult, PropArray> callback);
-
-        private ItemModel _selectedItem;
-        /// <summary>
-        /// カラーリソースファイルの指定されたアイテム
-        /// </summary>
-        public ItemModel SelectedItem
-        {
-            get
-            {
-                return _selectedItem;
-            }
-            set
-            {
-                _selectedItem = value;
-                OnPropertyChanged("SelectedItem");
-            }
-        }
-
-        /// <summary>
-        /// The instance is never replaced; Load refills it in place.
-        /// </summary>
-        private ObservableCollection<ColorResourceListItemModel> _collection = new ObservableCollection<ColorResourceListItemModel>();
-        /// <summary>
-        /// カラーリソースファイル一覧
-        /// </summary>
-        public ObservableCollection<ColorResourceListItemModel> Collection
-        {
-            get { return _collection; }
-        }
-
-        /// <summary>
-        /// Must be assigned before Load, which calls it directly.
-        /// </summary>
-        public GetListServiceMethod serviceMethod;
-
-        /// <summary>
-        /// ページ読み込み時の動作
-        /// </summary>
-        /// <param name="completed">コールバック</param>
-        public override void Load(Action<bool> completed)
-        {
-            // Passes null as the resource set name.
-            serviceMethod(null, (result, array) =>
-            {
-                if (result == ResourceResult.RESOURCERESULT__NOERROR)
-                {
-                    // The list is cleared only on success, so an error keeps the previous entries.
-                    _collection.Clear();
-                    // An empty result leaves the collection empty but still notifies and reports
-                    // true.
-                    if (array.Length != 0)
-                    {
-                        var list = array.item.Select(x => GetItemModel((PropDict)x));
-                        foreach (var item in list)
-                        {
-                            // ConvertTime interprets UpdatedDateTime by its Kind and converts it
-                            // to local time before it is formatted for display.
-                            item.Updated = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(item.UpdatedDateTime, TimeZoneInfo.Local));
-                            _collection.Add(item);
-                        }
-                    }
-                    OnPropertyChanged("Collection");
-                    completed(true);
-                }
-                else
-                {
-                    // Error
-                    completed(false);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Maps one returned entry to a list item. The cast in Load throws if an entry is not a
-        /// PropDict.
-        /// </summary>
+        /// <param name="dict"></param>
+        /// <returns></returns>
         public abstract ColorResourceListItemModel GetItemModel(PropDict dict);
+		#endregion
 
-        private IList _selectedItems;
-        /// <summary>
-        /// Non-generic IList, so it can hold a multi-selection from the view.
-        /// </summary>
-        public IList SelectedItems
+		#region フィールド
+		private ItemModel _selectedItem;
+		/// <summary>
+		/// Must be assigned before Load, since Load calls it without a null check.
+		/// </summary>
+		public GetListServiceMethod serviceMethod;
+
+		public bool IsJobProp;
+		public ResourceResult JobPropResourceResult;	// when error GetList
+		/// <summary>
+		/// Captured when the model is constructed, so a job-property model keeps that resource set
+		/// even if the selection changes later.
+		/// </summary>
+		public string JobPropResourceSet= ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+
+        private bool _isBusyState;
+		private bool _isLocalDataMode;	// スキャン データ表示モード
+        private ObservableCollection<ColorResourceListItemModel> _collection = new ObservableCollection<ColorResourceListItemModel>();
+		private IList _selectedItems;
+		#endregion
+
+		#region プロパティ
+		public bool IsBusyState
+		{
+			get
+			{
+				return _isBusyState;
+			}
+			set
+			{
+				_isBusyState = value;
+				OnPropertyChanged("IsBusyState");
+			}
+		}
+
+		// スキャン データ表示モード
+		public bool IsLocalDataMode
+		{
+			get
+			{
+				return _isLocalDataMode;
+			}
+			set
+			{
+				_isLocalDataMode = value;
+				OnPropertyChanged("IsLocalDataMode");
+			}
+		}
+		#endregion
+
+		/// <summary>
+		/// リソース一覧を読み込む。
+		/// </summary>
+		/// <param name="completed">データがモデルへのロードが終了したことの通知用メソッド。</param>
+		public override void Load(Action<bool> completed)
+		{
+			string _resSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+			if (IsJobProp)
+			{
+				_resSet = JobPropResourceSet;
+			}
+			this.serviceMethod(_resSet, (result, array) =>
+			{
+				if (result == ResourceResult.OK)
+				{
+					// The list is cleared only on success, so a failed reload leaves the previous
+					// rows visible.
+					_collection.Clear();
+					if (array.Length > 0)
+					{
+						var Results = array.item.Select(x => GetItemModel((PropDict)x));
+						foreach (var item in Results)
+						{
+							// Update times are converted to local time and then to the user's
+							// short date format before display.
+							item.Updated = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(item.UpdatedDateTime, System.TimeZoneInfo.Local));
+							this._collection.Add(item);
+						}
+					}
+	
+					this.OnPropertyChanged("Collection");
+	                completed(true);
+				}
+				else
+				{
+					// A failed call leaves the collection as it was and stores the error for
+					// job-property callers.
+					JobPropResourceResult = result;
+					completed(false);
+				}
+			});
+		}
+
+		public ObservableCollection<ColorResourceListItemModel> Collection
+		{
+			get
+			{
+				return _collection;
+			}
+		}
+
+		public ItemModel SelectedItem
+		{
+			get
+			{
+				return _selectedItem;
+			}
+			set
+			{
+				_selectedItem = value;
+				this.OnPropertyChanged("SelectedItem");
+			}
+		}
+
+		public IList SelectedItems
+		{
+			get
+			{
+				return _selectedItems;
+			}
+			set
+			{
+				_selectedItems = value;
+				this.OnPropertyChanged("SelectedItems");
+			}
+		}
+
+		/// <summary>
+		/// ファイルを削除する
+		/// </summary>
+		/// <param name="names"></param>
+		/// <param name="force"></param>
+		public virtual void DeleteColorResourceSelectedItems(List<string> names, bool force, 
+				bool unShowAskUsing, bool unShowAskMaybeUsing, bool unShowAskLock, bool unShowError, bool IsDeleteUsing = false, bool IsDeleteMaybeUsing = false)
         {
-            get
-            {
-                return _selectedItems;
-            }
-            set
-            {
-                _selectedItems = value;
-                OnPropertyChanged("SelectedItems");
-            }
         }
+
+		/// <summary>
+		/// リソース一覧取得メソッド
+		/// </summary>
+		/// <param name="resSet"></param>
+		/// <param name="callback"></param>
+		public delegate void GetListServiceMethod(string resSet, Action<ResourceResult, PropArray> callback);
 
         /// <summary>
         /// カラーリソースファイルを削除する

@@ -1,431 +1,113 @@
+/*
+ * Fetches the density adjust profile list for a selection dialog and deletes profiles from it.
+ * serviceMethod is bound to the density adjust profile list request, and each returned property
+ * dictionary becomes a DensityAdjustListItemModel. Apply hands the chosen profile's name to the
+ * dialog factory, if one was given. Deletion works through the caller's name list one entry at a
+ * time: each reply from the service either drops the head and recurses, retries the head with
+ * force, or stops and reloads. The unShow flags carry a remembered same-way answer, so that answer
+ * replaces later dialogs of the same kind.
+ */
 using System;
-using System.Collections.ObjectModel;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
-using System.Windows;
-
-using TalviTec.PPSP.Framework.Views;
+using System.Text;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.JobManagement;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
-using System.Text;
-using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-	// スキャン データ表示モード、追加
-	public class DensityAdjustModel : ColorResourceManagerModel
-	{
-		private const string NAME = "Name"; // Name
-		private const string BFORCE = "bForce"; // bForce
-		/// <summary>
-		/// Upper bound on how many names ShowErrorNames lists one by one before summarising the
-		/// rest.
-		/// </summary>
-		private const int FIVEFILES = 5;	// 5 files
-	
-		#region フィールド
-		private WHERE_FROM_ENUM _pageFrom;
-		private DensityAdjustFactory densityAdjustmentFactory = null;
-		private string _name = string.Empty;
-		private List<string> _nameList = new List<string>();
-		private List<string> errorList = new List<string>();
-		#endregion
-
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		public DensityAdjustModel()
-		{
-			this.serviceMethod = ResourceProxy.GetDensityAdjustProfileList;
-		}
-
-		/// <summary>
-		/// コンストラクタ
-		/// </summary>
-		public DensityAdjustModel(DensityAdjustFactory densityAdjustmentDialogFactory)
-		{
-			this.densityAdjustmentFactory = densityAdjustmentDialogFactory;
-            this.serviceMethod = ResourceProxy.GetDensityAdjustProfileList;			
-		}
-		
-		// スキャン データ表示モード
-		public DensityAdjustModel(DensityAdjustFactory densityAdjustmentDialogFactory, bool isLocalDataMode)
-		{
-			this.densityAdjustmentFactory = densityAdjustmentDialogFactory;
-			this.IsLocalDataMode = isLocalDataMode;
-			// Local data mode reads the list through CmsCommonUtils, which needs CMSResourceType
-			// set first so it knows which resource to list.
-			if( isLocalDataMode )
-			{
-				CmsCommonUtils.CMSResourceType = ResourceType.DensityAdjust;
-				this.serviceMethod = CmsCommonUtils.GetLocalDataModeList;
-			}
-			else
-			{
-		        this.serviceMethod = ResourceProxy.GetDensityAdjustProfileList;			
-			}
-		}
-
-		#region プロパティ
-		public string Name
-		{
-			get
-			{
-				return _name;
-			}
-			set
-			{
-				_name = value;
-			}
-		}
-
-		public List<string> NameList
-		{
-			get
-			{
-				return _nameList;
-			}
-			set
-			{
-				_nameList = value;
-			}
-		}
-
-		public WHERE_FROM_ENUM PageFrom
-		{
-			get
-			{
-				return _pageFrom;
-			}
-			set
-			{
-				_pageFrom = value;
-			}
-		}
-		#endregion
-
-		#region メソッド
-		/// <summary>
-        /// アイテムモデルを取得
+    /// <summary>
+    /// Apply casts SelectedItem to DensityAdjustListItemModel, so the list items must come from
+    /// GetItemModel.
+    /// </summary>
+    public class DensityAdjustModel : ColorResourceManagerModel
+    {
+        /// <summary>
+        /// 保存删除，添加，修改的Profile的名字
         /// </summary>
-        /// <param name="dict"></param>
-        /// <returns></returns>
+        private List<string> errorList = new List<string>();
+
+        /// <summary>
+        /// const value as Name .
+        /// </summary>
+        private const string NAME = "Name";
+
+        /// <summary>
+        /// const value as Force .
+        /// </summary>
+        private const string BFORCE = "bForce";
+
+        /// <summary>
+        /// 显示的错误文件名的最大数
+        /// </summary>
+        private const int FIVEFILES = 5;
+
+        /// <summary>
+        /// Properties _name property.
+        /// </summary>
+        private string _name = string.Empty;
+
+        /// <summary>
+        /// Properties name property.
+        /// </summary>
+        private List<string> _nameList = new List<string>();
+
+        /// <summary>
+        /// Factory.
+        /// </summary>
+        private DensityAdjustFactory densityAdjustmentFactory;
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public DensityAdjustModel()
+        {
+            // The factory constructor chains here through this(), so both constructors bind
+            // serviceMethod to the same list request.
+            this.serviceMethod = new GetListServiceMethod(ResourceProxy.GetDensityAdjustProfileList);
+        }
+        /// <summary>
+        /// With a factory, Apply passes it the picked name; without one, Apply still reports
+        /// success but passes nothing on.
+        /// </summary>
+        public DensityAdjustModel(DensityAdjustFactory densityAdjustmentDialogFactory) :this()
+        {
+            this.densityAdjustmentFactory = densityAdjustmentDialogFactory;
+        }
         public override ColorResourceListItemModel GetItemModel(PropDict dict)
         {
-			return new DensityAdjustListItemModel(dict);
+            // Each property dictionary from the list request is wrapped as a
+            // DensityAdjustListItemModel.
+            return new DensityAdjustListItemModel(dict);
         }
-
-		/// <summary>
-		///擬似ダイアログを読み込む。
-		/// </summary>
-		public void Refresh()
-		{
-            Load(_result =>
-			{
-				this.OnPropertyChanged("Collection");
-			});
-		}
-
-		/// <summary>
-		/// アイテムモデルに反映
-		/// </summary>
-		/// <param name="name"></param>
-		public void PitchOnSelectedItem(string name)
-		{
-			foreach (ColorResourceListItemModel item in this.Collection)
-			{
-				// Calling Equals on name throws when name is null; only the first matching item is
-				// selected.
-				if (name.Equals(item.Name))
-				{
-					this.SelectedItem = item;
-					this.OnPropertyChanged("SelectedItem");
-					break;
-				}
-			}
-		}
-
-		/// <summary>
-		/// プロパティ情報を設定
-		/// </summary>
-		/// <param name="completed"></param>
-		public override void Apply(Action<bool> completed)
-		{
-            if (this.SelectedItem != null)
+        /// <summary>
+        /// Apply function.
+        /// </summary>
+        /// <param name="completed">参数描述.</param>
+        public override void Apply(Action<bool> completed)
+        {
+            // Both paths call completed exactly once: true after a selection is handed on, or
+            // false after a high-priority warning when nothing is selected.
+            if (SelectedItem != null)
             {
-				if (this.densityAdjustmentFactory != null)
-				{
-					// The factory receives the chosen profile name only when this model was built
-					// with a factory; the parameterless constructor leaves it null.
-					this.densityAdjustmentFactory.SetFactoryProps(null, ((DensityAdjustListItemModel)this.SelectedItem).Name);
-				}
+                if (this.densityAdjustmentFactory != null)
+                    this.densityAdjustmentFactory.SetFactoryProps(null, (SelectedItem as DensityAdjustListItemModel).Name);
                 completed(true);
             }
             else
             {
-                // With nothing selected the caller gets false and the dialog stays open after the
-                // warning.
-                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "cmykInputProfile_notSelect", new object[0]);
+                AsyncMessage.ShowWarningMessage(null, PriorityType.High, "cmykInputProfile_notSelect");
                 completed(false);
             }
-		}
-
-		/// <summary>
-        /// delete selected items
-        /// </summary>
-        /// <param name="names"></param>
-        /// <param name="force"></param>
-        public override void DeleteColorResourceSelectedItems(List<string> names, bool force,bool unShowAskUsing,
-			bool unShowAskMaybeUsing,bool unShowAskLock,bool unShowError,bool IsDeleteUsing=false, bool IsDeleteMaybeUsing = false)
-        {
-			// The log is written once for the whole batch, before any deletion, so it lists names
-			// even if some deletions later fail or are skipped.
-			string strNames = CmsCommonUtils.SetConsoleLogNames(names); // console log
-
-			// console log
-			ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_DEL, strNames);
-			
-			DeleteFiles(names, force, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
         }
-
-		// delete files
-		private void DeleteFiles(List<string> names, bool force, bool unShowAskUsing, bool unShowAskMaybeUsing, bool unShowAskLock,
-			bool unShowError, bool IsDeleteUsing, bool IsDeleteMaybeUsing)
-		{
-			if (names.Count > 0)
-			{
-				PropDict paramDict = new PropDict();
-				// Only the first device in DeviceInfo.Items is used.
-				paramDict.Add("IotId", (int)DeviceInfo.Items[0].Id);
-				paramDict.Add(BFORCE, force);
-				paramDict.Add(NAME, names[0]);
-
-				ResourceProxy.DeleteDensityAdjustProfile(paramDict, result =>
-				{
-					if (result == ResourceResult.OK)
-					{
-						names.RemoveAt(0);
-						// Force is reset for the next name so a forced retry never carries over to
-						// the following profile.
-						DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
-					}
-					else
-					{
-						StringBuilder name = new StringBuilder();
-				        name.Append("\n");
-						name.Append(paramDict.Get<string>(NAME));
-		
-						// The !force check keeps a forced retry that still fails from prompting
-						// again; it falls to the generic error branch instead.
-						if (!force && result == ResourceResult.RscUsing)
-						{
-							if (unShowAskUsing)
-							{
-								if (IsDeleteUsing)
-								{
-									// Retries the same name with force, without removing it, so
-									// the in-use profile is deleted.
-									DeleteFiles(names, true, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
-								}
-								else
-								{
-									names.RemoveAt(0);
-									DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
-								}
-							}
-							else
-							{
-								// With more items left, the prompt offers the "same way" option; a
-								// lone item gets a plain Yes/No prompt.
-								if (names.Count > 1)
-								{
-									AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
-									{
-										bool sameway = e.sameway;
-										if (e.result == AsyncMessageResult.Yes)
-										{
-											// Yes is recorded in IsDeleteUsing so later in-use
-											// profiles are force-deleted without asking when
-											// sameway is set.
-											DeleteFiles(names, true, sameway, unShowAskMaybeUsing, unShowAskLock, unShowError, true, IsDeleteMaybeUsing);
-										}
-										else if (e.result == AsyncMessageResult.No)
-										{
-											names.RemoveAt(0);
-											DeleteFiles(names, false, sameway, unShowAskMaybeUsing, unShowAskLock, unShowError, false, IsDeleteMaybeUsing);
-										}
-										else
-										{
-											// Any other answer cancels the remaining names and
-											// only refreshes the list.
-											this
-												.Load(
-												completed =>
-												{
-													this.IsBusyState = false;
-												});
-										}
-									}
-									, "file_delete_using", new object[] { name.ToString() });
-								}
-								else
-								{
-									AsyncMessage.ShowWarningMessage((sender, e) =>
-									{
-										bool sameway = e.sameway;
-										if (e.result == AsyncMessageResult.Yes)
-										{
-											DeleteFiles(names, true, sameway, unShowAskMaybeUsing, unShowAskLock, unShowError, true, IsDeleteMaybeUsing);
-										}
-										else
-										{
-											this
-												.Load(
-												completed =>
-												{
-													this.IsBusyState = false;
-												});
-										}
-									}
-									, (int)ASyncMessageButtons.YesNo, "file_delete_using", new object[] { name.ToString() });
-								}
-							}
-						}
-						else if (!force && result == ResourceResult.RscLocked)
-						{
-							if (unShowAskLock)
-							{
-								names.RemoveAt(0);
-								DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
-							}
-							else
-							{
-								if (names.Count > 1)
-								{
-									AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
-									{
-										bool sameway = e.sameway;
-										if (e.result == AsyncMessageResult.OK)
-										{
-											names.RemoveAt(0);
-											DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, sameway, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
-										}
-										else
-										{
-											this
-												.Load(
-												completed =>
-												{
-													this.IsBusyState = false;
-												});
-										}
-									}, "file_delete_locked_more", new object[] { name.ToString() });
-								}
-								else
-								{
-									// A single locked profile ends the batch after the message,
-									// because there is no next item to continue to.
-									AsyncMessage.ShowErrorMessage(null, "file_delete_locked", new object[] { name.ToString() });
-									this
-									.Load(
-									completed =>
-									{
-										this.IsBusyState = false;
-									});
-								}
-							}
-						}
-						else
-						{
-							if (unShowError)
-							{
-								names.RemoveAt(0);
-								DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, unShowError, IsDeleteUsing, IsDeleteMaybeUsing);
-							}
-							else
-							{
-								if (names.Count > 1)
-								{
-									AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
-									{
-										bool sameway = e.sameway;
-										if (e.result == AsyncMessageResult.OK)
-										{
-											names.RemoveAt(0);
-											DeleteFiles(names, false, unShowAskUsing, unShowAskMaybeUsing, unShowAskLock, sameway, IsDeleteUsing, IsDeleteMaybeUsing);
-										}
-										else
-										{
-											this
-												.Load(
-												completed =>
-												{
-													this.IsBusyState = false;
-												});
-										}
-									}, "file_delete_error_more", new object[] { name.ToString() });
-								}
-								else
-								{
-									AsyncMessage.ShowErrorMessage(null, "profile_delete_error", new object[] { name.ToString() });
-									this
-									.Load(
-									completed =>
-									{
-										this.IsBusyState = false;
-									});
-								}
-							}
-						}
-					}
-				});
-			}
-			else
-			{
-				// The end of the list, reached normally or after skipping, reloads the collection
-				// and clears the busy state in its completion.
-				this
-				.Load(
-				completed =>
-				{
-					this.IsBusyState = false;
-				});
-			}
-		}
-
-		/// <summary>
-		/// エラー情報表示
-		/// </summary>
-		/// <param name="_errorNames"></param>
-		/// <param name="_errorList"></param>
-		public void ShowErrorNames(StringBuilder _errorNames, List<string> _errorList)
-		{
-			// The builder is cleared first so repeated calls never accumulate text. For example,
-			// with 7 errors, 5 names are listed, then one line with the remaining count of 2.
-			_errorNames.Length = 0;
-			if (_errorList != null)
-			{
-				for (int i = 0; i < _errorList.Count; i++)
-				{
-					if (i < FIVEFILES)
-					{
-						_errorNames.AppendLine(_errorList[i]);
-					}
-					else
-					{
-						_errorNames.AppendLine(string.Format(MessageStrings.profile_deleteFiveOver_Comfirm, _errorList.Count - FIVEFILES));
-						break;
-					}
-				}
-			}
-		}
-		#endregion
 
         /// <summary>
         /// DeleteColorResourceSelectedItems function.
@@ -453,7 +135,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 paramDict.Add<string>(NAME, names[0]);
                 ResourceProxy.DeleteDensityAdjustProfile(paramDict, (result) =>
                 {
-                    if (result == ResourceResult.OK)
+                    if (result == ResourceResult.Success)
                     {
                         // Success drops the head and continues. For example, [A, B, C] with A
                         // deleted continues with [B, C].
@@ -468,7 +150,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     _names.Append(paramDict.Get<string>(NAME));
                     // The in-use and locked branches apply only to unforced requests; a forced
                     // retry that still fails goes on to the general error branch below.
-                    if (!force && result == ResourceResult.RscUsing)
+                    if (!force && result == ResourceResult.Using)
                     {
                         // unShowAskUsing means an earlier answer was remembered; IsDelete records
                         // whether that answer was Yes, meaning force the delete, or No, meaning
@@ -539,11 +221,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                               Load((_result) => { });
                                           }
                                       },
-                                      (int)ASyncMessageButtons.YesNo, "file_delete_using", _names.ToString());
+                                      PriorityType.Medium, "file_delete_using", _names.ToString());
                             }
                         }
                     }
-                    else if (!force && result == ResourceResult.RscLocked)
+                    else if (!force && result == ResourceResult.Locked)
                     {
                         // A remembered answer for locked files skips the head; this branch never
                         // retries a locked profile with force.
@@ -631,5 +313,84 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 Load((_result) => { });
             }
         }
-	}
+
+        /// <summary>
+        /// ShowErrorNames function.
+        /// </summary>
+        /// <param name="_errorNames">参数描述.</param>
+        /// <param name="_errorList">参数描述.</param>
+        public void ShowErrorNames(StringBuilder _errorNames, List<string> _errorList)
+        {
+            // The builder is cleared first, so afterwards the caller's StringBuilder holds only
+            // this list's text, and a null list leaves it empty.
+            _errorNames.Length = 0;
+            if (_errorList != null)
+            {
+                for (int i = 0; i < _errorList.Count; i++)
+                {
+                    // At most FIVEFILES names are listed, followed by one summary line with the
+                    // count left. For example, 7 names give lines for the first 5 and a summary
+                    // formatted with 2; exactly 5 names give no summary.
+                    if (i < FIVEFILES)
+                    {
+                        _errorNames.AppendLine(_errorList[i]);
+                    }
+                    else
+                    {
+                        _errorNames.AppendLine(string.Format(MessageStrings.profile_deleteFiveOver_Comfirm, _errorList.Count - FIVEFILES));
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Properties Name  property.
+        /// </summary>
+        public string Name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        /// <summary>
+        /// Properties name.
+        /// </summary>
+        public List<string> NameList
+        {
+            get { return _nameList; }
+            set { _nameList = value; }
+        }
+
+        /// <summary>
+        /// 重新加载并通知Collection变更
+        /// </summary>
+        public void Refresh()
+        {
+            // The change to Collection is raised after the load finishes, whatever its result.
+            Load((_result) =>
+            {
+                OnPropertyChanged("Collection");
+            });
+        }
+       
+        /// <summary>
+        /// 选中并给SelectItem赋值
+        /// </summary>
+        /// <param name="name">当前选中的颜色分割文件解析文件名</param>
+        public void PitchOnSelectedItem(string name)
+        {
+            // The first item whose Name equals name is selected; if none matches, SelectedItem
+            // stays unchanged and no notification is raised. name must not be null, because Equals
+            // is called on it.
+            foreach(var item in Collection){
+                if (name.Equals(item.Name))
+                {
+                    SelectedItem = item;
+                    OnPropertyChanged("SelectedItem");
+                    break;
+                }
+            }
+        }
+    }
 }

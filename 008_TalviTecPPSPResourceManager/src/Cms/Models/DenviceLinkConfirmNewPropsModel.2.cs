@@ -1,1853 +1,1787 @@
+/*
+ * Builds a read-only list of name and content rows that sums up the settings for a device-link
+ * profile, then starts the matching job on the resource service and reports how it ends. The
+ * constructor fixes the mode. In dialog mode, Load reads the live settings model and Apply sends
+ * those settings as a request for a new profile. In feedback mode, Load fetches a stored condition
+ * dictionary, and Apply starts either the next feedback iteration or the final profile. Each Apply
+ * path opens a progress dialog first and then starts the service call, whose reply stores a ticket
+ * id on that dialog. Every path ends by calling the completion callback, and on success it passes
+ * the resulting name to the factory.
+ */
 using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows;
 using System.Collections.ObjectModel;
-
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// DenviceLinkPropertiesModel子模块
+    /// Holds exactly one of two source models, chosen by the constructor flag. Rows are appended to
+    /// ConfirmContent in the order the section builders run, and Apply branches on the same flag
+    /// plus the feedback-end flag.
     /// </summary>
     public class DenviceLinkConfirmNewPropsModel : PropsDialogModel
     {
-        #region Constant
+        /// <summary>
+        /// Matches the numeric unAdj_Flag of a stored condition. The ulong is cast straight to this
+        /// enum, so any non-zero value differs from UNDO_ADJUST and causes the adjust details to be
+        /// listed.
+        /// </summary>
+        enum ADJUST_TARGET_KIND
+        {
+            UNDO_ADJUST = 0,
+            DO_ADJUST = 1
+        }
 
         /// <summary>
-        /// 一行被分成3个段要素，为空白（中间的一个段)专用连接字符 
+        /// Gives the 0/1 meaning shared by every yes/no row, not only the K rows. AdjustYesOrNo
+        /// turns any other number into an empty content cell.
         /// </summary>
+        enum SELECT_K
+        {
+            NO = 0,
+            YES = 1
+        }
+
+        /// <summary>
+        /// Numeric file types held in unIn_Type and unOut_Type. Only these two values produce a
+        /// file-type row in the feedback listing.
+        /// </summary>
+        enum PROFILE_TYPE
+        {
+            COLORIMETRIC = 0,
+            ICC = 1
+        }
+        /// <summary>
+        /// Colour-correction choices, used both for the dialog's PaperColorCorrectRadio string and
+        /// for the stored unPaperwhite_Type.
+        /// </summary>
+        enum COLOR_CORRECTION
+        {
+            RELATIVE = 0,
+            RELATIVEMID = 1,
+            ABSOLUTEWHITE = 2,
+            ABSOLUTE = 3
+        }
+        /// <summary>
+        /// K100 choices read only from the dialog model's K100Radio. The feedback listing works out
+        /// the same three choices from two reset-flag bits instead.
+        /// </summary>
+        enum PRINT_K100
+        {
+            K100 = 0,
+            K100_ONLY = 1,
+            NO = 2
+        }
+
+        /// <summary>
+        /// Shared by the print and printer XYZ settings. AUTOCALC shows the auto-calculation label,
+        /// and USEVAL shows the three XYZ numbers.
+        /// </summary>
+        enum PRINT_XYZ_VAL
+        {
+            AUTOCALC = 0,
+            USEVAL = 1
+        }
+
+        /// <summary>
+        /// Precision choices read from PrecisionRadio or from the stored unPercise value.
+        /// </summary>
+        enum PRECISION
+        {
+            STD_MODE = 0,
+            HIGHQUALITY_MODE = 1
+        }
+
+        /// <summary>
+        /// Gamut compression choices read from GamutCompRadio or from the stored unGmtcmp_Type
+        /// value.
+        /// </summary>
+        enum GAMUT_COMPRESS
+        {
+            PERCEPTUAL = 0,
+            COLORIMETRIC = 1,
+            SATURATION = 2
+        }
+
+        /// <summary>
+        /// Status codes delivered to the progress dialog's completion callback. Any code not named
+        /// here goes to the common process-error lookup in the handlers below.
+        /// </summary>
+        enum PROGRESS_STATUS
+        {
+            // for service return
+            CEP_PROFILE_CREATE_END = 0, /* Success */
+            CEP_PROFILE_CREATE_RUN = 1,               /* Now execution of creation processing */
+            CEP_PROFILE_CREATE_CANCEL = 2,               /* Creation process was forcibly quitted at the time of Cancel press. */
+            CEP_PROFILE_CREATE_CANCEL_FAIL = 3,               /* Creation process Cancel failure */
+            CEP_PROFILE_CREATE_ERROR = 4,               /* Creation process failure because of some problems */
+            CEP_RSC_ERR_RSC_MAXENTRY = -13,               /* There are entries already allowed by the resource man. */
+            CEP_RSC_ERR_CMS_PRESS_XYZ_ERROR = -1080,
+            CEP_RSC_ERR_CMS_PRINTER_XYZ_ERROR = -1081,
+        }
+
         private const string SPACE = " ";
-
-        /// <summary>
-        /// 一行被分成3个段要素，""专用连接字符
-        /// </summary>
         private const string COLON = ":";
-
         /// <summary>
-        /// "0"
+        /// ZERO is both the pad character for the reset-flag bit string and the value an unset bit
+        /// is compared against.
         /// </summary>
         private const string ZERO = "0";
-
         /// <summary>
-        /// "\n"
+        /// ENTER and LONG_SPACE frame each row when GetPageData joins the rows into the
+        /// ConfirmContent text sent with a creation request.
         /// </summary>
         private const string ENTER = "\n";
-
+        private const string LONG_SPACE = "          ";
         /// <summary>
-        /// 一行被分成3个段要素，为空白（中间的一个段)专用连接字符 
-        /// </summary>
-        private const string LONGSPACE = "          ";
-
-        /// <summary>
-        /// "%"
+        /// Appended to toner values, so a value of 80 is listed as 80%.
         /// </summary>
         private const string PERCENT = "%";
-
         /// <summary>
-        /// 默认明亮度值
+        /// A slider value of zero means no change. Target-adjust rows for brightness, vividness and
+        /// the two colour axes are listed only when the value differs from these defaults.
         /// </summary>
         private const short DEFAULT_BRIGHTNESS = 0;
-        /// <summary>
-        /// 默认鲜艳度值
-        /// </summary>
         private const short DEFAULT_VIVIDNESS = 0;
-        /// <summary>
-        /// 默认青红色值
-        /// </summary>
         private const short DEFAULT_COLOR_A = 0;
-        /// <summary>
-        /// 默认黄蓝色值
-        /// </summary>
         private const short DEFAULT_COLOR_B = 0;
-        /// <summary>
-        /// 明亮度为高时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_BRIGHTNESS_HIGH = true;
-        /// <summary>
-        /// 明亮度为中时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_BRIGHTNESS_MID = true;
-        /// <summary>
-        /// 明亮度为阴影时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_BRIGHTNESS_SHADOW = true;
-        /// <summary>
-        /// 颜色种类为Y时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_HUE_Y = true;
-        /// <summary>
-        /// 颜色种类为G时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_HUE_G = true;
-        /// <summary>
-        /// 颜色种类为R时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_HUE_R = true;
-        /// <summary>
-        /// 颜色种类为C时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_HUE_C = true;
-        /// <summary>
-        /// 颜色种类为M时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_HUE_M = true;
-        /// <summary>
-        /// 颜色种类为B时，默认是否调整范围
-        /// </summary>
         private const bool DEFAULT_RANGE_HUE_B = true;
-        /// <summary>
-        /// 是否固定白点
-        /// </summary>
         private const bool DEFAULT_FIX_WHITE = false;
-        /// <summary>
-        /// 是否固定非色点
-        /// </summary>
         private const bool DEFAULT_FIX_ACHROMATIC = false;
-        /// <summary>
-        /// 是否固定黑点
-        /// </summary>
         private const bool DEFAULT_FIX_BLACK = false;
-        /// <summary>
-        /// 是否固定色点
-        /// </summary>
         private const bool DEFAULT_FIX_CHROMATIC = false;
-        /// <summary>
-        /// 是否包含阴影区域
-        /// </summary>
         private const bool DEFAULT_ONLY_SHADOW = false;
         /// <summary>
-        /// ResetFlag串长度
+        /// The number of bits SetResetFlagList keeps at minimum. It matches the seven indexes of
+        /// RESET_FLAG_ENUM, so every index read below exists once the list is filled.
         /// </summary>
         private const int RESETFLAG_LENGTH = 7;
-        /// <summary>
-        /// FeedBack用后缀
-        /// </summary>
-        private const string FEED_BACK = "FB";
-        /// <summary>
-        /// FeedBack用前缀
-        /// </summary>
-        private const string FEED_BACK_START = "FB00";
-        /// <summary>
-        /// 文件种类：ICC
-        /// </summary>
-        private const uint FILE_KIND_ICC = 11;
-        /// <summary>
-        /// 文件种类：测色值
-        /// </summary>
-        private const uint FILE_KIND_COLORIMETRIC = 10;
 
         /// <summary>
-        /// 进度描画状态
+        /// Bit positions inside unReset_Flag, counted from the least significant bit. They are used
+        /// directly as indexes into _resetFlagList.
         /// </summary>
-        private enum PROGRESS_STATUS
+        enum RESET_FLAG_ENUM
         {
-            CEP_PROFILE_CREATE_END,
-            CEP_PROFILE_CREATE_RUN,
-            CEP_PROFILE_CREATE_CANCEL,
-            CEP_PROFILE_CREATE_CANCEL_FAIL,
-            CEP_PROFILE_CREATE_ERROR,
-            CEP_RSC_ERR_RSC_MAXENTRY = -13,
-            CEP_RSC_ERR_CMS_PRESS_XYZ_ERROR = -1080,
-            CEP_RSC_ERR_CMS_PRINTER_XYZ_ERROR = -1081
-        }
-
-        /// <summary>
-        /// 颜色校正方式
-        /// </summary>
-        private enum COLOR_CORRECTION
-        {
-            /// <summary>
-            /// 相对比色法
-            /// </summary>
-            RELATIVE,
-            /// <summary>
-            /// 相对比色法(灰平衡匹配)
-            /// </summary>
-            RELATIVEMID,
-            /// <summary>
-            /// 绝对比色法(纸白)
-            /// </summary>
-            ABSOLUTEWHITE,
-            /// <summary>
-            /// 绝对比色法
-            /// </summary>
-            ABSOLUTE
-        }
-
-        /// <summary>
-        /// 是否使用黑色
-        /// </summary>
-        private enum SELECT_K
-        {
-            /// <summary>
-            /// 不使用
-            /// </summary>
-            NO,
-            /// <summary>
-            /// 使用
-            /// </summary>
-            YES
-        }
-         
-        /// <summary>
-        /// 只输出4色输出K
-        /// </summary>
-        private enum PRINT_K100
-        {
-            /// <summary>
-            /// 标准
-            /// </summary>
-            K100,
-            /// <summary>
-            /// 黑色
-            /// </summary>
-            K100_ONLY,
-            /// <summary>
-            /// 不选择
-            /// </summary>
-            NO
-        }
-         
-        /// <summary>
-        /// 色调范围调整
-        /// </summary>
-        private enum ADJUST_TARGET_KIND
-        {
-            /// <summary>
-            /// 不调整(Adjust_Flag(0))
-            /// </summary>
-            UNDO_ADJUST,
-            /// <summary>
-            /// 调整(Adjust_Flag(1))
-            /// </summary>
-            DO_ADJUST
-        }
-
-        /// <summary>
-        /// 图像质量
-        /// </summary>
-        private enum PRECISION
-        {
-            /// <summary>
-            /// 标准
-            /// </summary>
-            STD_MODE,
-            /// <summary>
-            /// 高
-            /// </summary>
-            HIGHQUALITY_MODE
-        }
-         
-        /// <summary>
-        /// 色空间适配
-        /// </summary>
-        private enum GAMUT_COMPRESS
-        {
-            /// <summary>
-            /// 绝对色适配
-            /// </summary>
-            PERCEPTUAL,
-            /// <summary>
-            /// 相对色适配
-            /// </summary>
-            COLORIMETRIC,
-            /// <summary>
-            /// 色度适配
-            /// </summary>
-            SATURATION
-        }
-
-        /// <summary>
-        /// XYZ值指定方式
-        /// </summary>
-        private enum PRINT_XYZ_VAL
-        {
-            /// <summary>
-            /// 自动计算
-            /// </summary>
-            AUTOCALC,
-            /// <summary>
-            /// 使用指定值
-            /// </summary>
-            USEVAL
-        }
-
-        /// <summary>
-        /// Profile种类
-        /// </summary>
-        private enum PROFILE_TYPE
-        {
-            /// <summary>
-            /// 测色值
-            /// </summary>
-            COLORIMETRIC,
-            /// <summary>
-            /// ICC
-            /// </summary>
-            ICC
-        }
-
-        /// <summary>
-        /// ResetFlag位索引
-        /// </summary>
-        private enum RESET_FLAG_ENUM
-        {
-            /// <summary>
-            /// 纸张基色校正.选择类型
-            /// </summary>
             PAPER_COLOR_CORRECTION = 0,
-            /// <summary>
-            /// K100_Only. 选项
-            /// </summary>
             K_K100_ONLY = 1,
-            /// <summary>
-            /// 单色K输出. 选项
-            /// </summary>
             K_PRINTK_ONLY = 2,
-            /// <summary>
-            /// 纯色调定义范围 Y.范围复位
-            /// </summary>
             PURE_Y = 3,
-            /// <summary>
-            /// 纯色调定义范围 M.范围复位
-            /// </summary>
             PURE_M = 4,
-            /// <summary>
-            /// 纯色调定义范围 C.范围复位
-            /// </summary>
             PURE_C = 5,
-            /// <summary>
-            /// K选择.复位
-            /// </summary>
-            K_K100 = 6
+            K_K100 = 6,
         }
-        #endregion
-
-        #region Variable
 
         /// <summary>
-        /// 设备连接Profile属性模块
-        /// </summary>
-        private DeviceLinkProfPropsModel _deviceLinkProfPropsModel;
-
-        /// <summary>
-        /// 设备连接Profile FeedBack模块
-        /// </summary>
-        private DeviceLinkProfFeedBackModel _deviceLinkProfFeedBackModel;
-
-        /// <summary>
-        /// 本模块的工厂
-        /// </summary>
-        public DenviceLinkConfirmNewPropsFactory _factory;
-
-        /// <summary>
-        /// 调整色调范围ResetFlag列表
-        /// </summary>
-        private List<string> _resetFlagList = new List<string>();
-
-        /// <summary>
-        /// 资源名
+        /// Set from a successful creation reply. ProgressShow reads it both for the text-file save
+        /// request and for process error messages. It stays empty until such a reply arrives.
         /// </summary>
         private string _resourceName = string.Empty;
-
         /// <summary>
-        /// 进度条用Profile名
+        /// Name given to the progress dialog of a new profile, and reused in the max-entry error
+        /// messages of that run.
         /// </summary>
         private string _progressProfileName = string.Empty;
-
-        #endregion
-
-        #region Properity
-
         /// <summary>
-        /// ConfirmContent集合
+        /// FEED_BACK is the prefix put before the iteration number when the next feedback name is
+        /// built. FEED_BACK_START is the first-iteration suffix placed in the progress name of a
+        /// new profile that is not read from a profile.
+        /// </summary>
+        private const string FEED_BACK = "FB";
+        private const string FEED_BACK_START = "FB00";
+        /// <summary>
+        /// Only one of these two models is ever set, depending on the constructor flag. Methods
+        /// that read the other model are only reached in the matching mode.
+        /// </summary>
+        private DeviceLinkProfPropsModel _deviceLinkProfPropsModel;
+        private DeviceLinkProfFeedBackModel _deviceLinkProfFeedBackModel;
+        /// <summary>
+        /// The factory that receives the resulting name and success flag once Apply succeeds.
+        /// </summary>
+        public DenviceLinkConfirmNewPropsFactory _factory;
+        /// <summary>
+        /// Holds one "0" or "1" string per reset-flag bit, with index 0 as the least significant
+        /// bit. It is filled only in feedback mode, and entries are only ever appended.
+        /// </summary>
+        private List<string> _resetFlagList = new List<string>();
+        /// <summary>
+        /// In feedback mode, chooses between finishing the run into a profile and starting the next
+        /// feedback iteration.
+        /// </summary>
+        private bool _isFeedBackEnd;
+        /// <summary>
+        /// Rows the view lists. Every builder appends here through SetConfirmContent, and blank
+        /// rows separate the sections.
         /// </summary>
         private ObservableCollection<DenviceLinkConfirmNewPropsItemModel> _confirmContent = new ObservableCollection<DenviceLinkConfirmNewPropsItemModel>();
         public ObservableCollection<DenviceLinkConfirmNewPropsItemModel> ConfirmContent
         {
             get
             {
-                return this._confirmContent;
+                return _confirmContent;
             }
             set
             {
-                this._confirmContent = value;
+                _confirmContent = value;
             }
         }
 
-        /// <summary>
-        /// 是否另存为TXT文件
-        /// </summary>
-        public bool IsSaveAsTxt
-        {
+    	/// <summary>
+    	/// When true, a finished creation must also be saved as a text file before the run counts
+    	/// as a success. Only the dialog path reads it.
+    	/// </summary>
+    	public bool IsSaveAsTxt
+		{
             get;
             set;
-        }
-
+    	}
+        private bool _isFromFeedBack;
+        private bool _isAppClose;
         /// <summary>
-        /// 是否来自FeedBack
+        /// Raises a change notification so the view can react to the mode.
         /// </summary>
-        private bool _isFromFeedBack = false;
-        /// <summary>
-        /// 是否来自FeedBack
-        /// </summary>
-        public bool IsFromFeedBack
+        public bool IsFromFeedBack 
         {
             get
             {
-                return this._isFromFeedBack;
+                return _isFromFeedBack;
             }
             set
             {
-                this._isFromFeedBack = value;
+                _isFromFeedBack = value;
                 OnPropertyChanged("IsFromFeedBack");
             }
         }
-
         /// <summary>
-        /// FeedBack: 是否结束
-        /// </summary>
-        private bool _isFeedBackEnd = false;
-        /// <summary>
-        /// 是否窗口关闭
-        /// </summary>
-        private bool _isAppClose = false;
-        /// <summary>
-        /// 是否窗口关闭
+        /// Set to true at the start of Apply, before any service call, and raises a change
+        /// notification.
         /// </summary>
         public bool IsAppClose
         {
             get
             {
-                return this._isAppClose;
+                return _isAppClose;
             }
             set
             {
-                this._isAppClose = value;
+                _isAppClose = value;
                 OnPropertyChanged("IsAppClose");
+            }
+        }
+        /// <summary>
+        /// Casts the dialog model to the type the flag names, so a model of the other kind throws
+        /// InvalidCastException here. IsSaveAsTxt is reset to false only in dialog mode.
+        /// </summary>
+        public DenviceLinkConfirmNewPropsModel(DialogModel dialogModel, DenviceLinkConfirmNewPropsFactory factory, bool isFromFeedBack, bool isFeedBackEnd)
+        {
+            IsFromFeedBack = isFromFeedBack;
+            _isFeedBackEnd = isFeedBackEnd;
+            if (IsFromFeedBack)
+            {
+                _deviceLinkProfFeedBackModel = (DeviceLinkProfFeedBackModel)dialogModel;
+            }
+            else
+            {
+                _deviceLinkProfPropsModel = (DeviceLinkProfPropsModel)dialogModel;
+                IsSaveAsTxt = false;
+            }
+            _factory = factory;
+            // Replaces the collection from the field initializer. The setter writes the same field
+            // the row builders append to, so both refer to one collection.
+            ConfirmContent = new ObservableCollection<DenviceLinkConfirmNewPropsItemModel>();
+        }
+
+        #region SetConfirmContent
+        /// <summary>
+        /// set confirm content
+        /// </summary>
+        private void SetConfirmContent()
+        {
+            // Section order for dialog mode. Rows appear in exactly this order, so moving a call
+            // moves its block both in the list and in the ConfirmContent text.
+            SetProfileTabContent();
+            SetKColorTabContent();
+            SetOthersTabContent();
+            SetTonerTabContent();
+            SetTargetAdjustTabContent();
+            SetPaperColorTabContent();
+        }
+
+        /// <summary>
+        /// Builds the feedback-mode listing from a stored condition dictionary. Its section order
+        /// differs from dialog mode: toner comes before target adjust, and the others section comes
+        /// last.
+        /// </summary>
+        private void SetConfirmContent(PropDict conditionDict)
+        {
+            // Must run first. The K colour, paper colour and others sections index _resetFlagList,
+            // and indexing an empty list throws ArgumentOutOfRangeException.
+            SetResetFlagList(conditionDict);
+            SetProfileTabContent(conditionDict);
+            SetKColorTabContent(conditionDict);
+            SetTonerTabContent(conditionDict);
+            SetTargetAdjustTabContent(conditionDict);
+            SetPaperColorTabContent(conditionDict);
+            SetOthersTabContent(conditionDict);
+        }
+
+        /// <summary>
+        /// Turns the stored reset flag into one "0"/"1" string per bit, so the sections can test
+        /// single options by RESET_FLAG_ENUM index.
+        /// </summary>
+        private void SetResetFlagList(PropDict conditionDict)
+        {
+            // The ulong is cast to Int64 before the base-2 conversion. A value above
+            // Int64.MaxValue becomes negative and yields a 64-character two's-complement string.
+            string resetFlag = Convert.ToString((Int64)conditionDict.Get<ulong>("unReset_Flag"), 2);
+            // Left-pads to seven digits. For example, 5 gives "101", which is padded to "0000101";
+            // strings that are already longer are kept whole.
+            if (resetFlag.Length < RESETFLAG_LENGTH)
+            {
+                StringBuilder temp = new StringBuilder();
+                for (int i = resetFlag.Length; i < RESETFLAG_LENGTH; i++)
+                {
+                    temp.Append(ZERO);
+                }
+                temp.Append(resetFlag);
+                resetFlag = temp.ToString();
+            }
+            // Walks the string from its end so that index 0 gets the least significant bit.
+            // "0000101" becomes 1,0,1,0,0,0,0, so PAPER_COLOR_CORRECTION reads "1", K_K100_ONLY
+            // reads "0" and K_PRINTK_ONLY reads "1".
+            for (int i = resetFlag.Length - 1; i >= 0; i--)
+            {
+                _resetFlagList.Add(resetFlag[i].ToString());
+            }
+        }
+
+        /// <summary>
+        /// Wraps a name and content pair in a PropDict under the keys PropsName and PropsContent,
+        /// and appends it as one row. An empty pair makes the blank separator row used between
+        /// sections.
+        /// </summary>
+        private void SetConfirmContent(string propsName, string propsContent)
+        {
+            var dic = new PropDict();
+            dic.Add("PropsName", propsName);
+            dic.Add("PropsContent", propsContent);
+            DenviceLinkConfirmNewPropsItemModel temp = new DenviceLinkConfirmNewPropsItemModel(dic);
+            _confirmContent.Add(temp);
+        }
+
+        /// <summary>
+        /// Dialog-mode file section. It lists the input and output file names with their kind
+        /// strings, plus the printer configuration file.
+        /// </summary>
+        private void SetProfileTabContent()
+        {
+            //profile tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_File), string.Empty);
+            //input file
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfile_lbl, _deviceLinkProfPropsModel.InputFileName);
+            //input file type
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(":", string.Empty), _deviceLinkProfPropsModel.InputFileKindString);
+            //output file
+            if (!_deviceLinkProfPropsModel.IsStandardChecked)
+            {
+                // The output file is listed only when the standard option is off. Otherwise the
+                // row is kept with empty content, matching the empty OutputFileName that
+                // GetPageData sends.
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, _deviceLinkProfPropsModel.OutputFileName);
+            }
+            else
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, string.Empty);
+            }
+            //output file type
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(":", string.Empty), _deviceLinkProfPropsModel.OutputFileKindString);
+            //printer config file
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, _deviceLinkProfPropsModel.PrinterConfigFileName);
+        }
+
+        /// <summary>
+        /// Feedback-mode file section. File names come from the stored condition, and the numeric
+        /// file types are mapped to display labels.
+        /// </summary>
+        private void SetProfileTabContent(PropDict conditionDict)
+        {
+            //profile tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_File), string.Empty);
+            //input file
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfile_lbl, conditionDict.Get<string>("chIn_Filename_Mes"));
+            //input file type
+            ulong inType = conditionDict.Get<ulong>("unIn_Type");
+            // The range check runs before the cast to int, so only 0 or 1 reach the switch; an
+            // unchecked cast would otherwise turn 4294967296 into 0. Out-of-range types add no row
+            // at all.
+            if (inType <= (int)PROFILE_TYPE.ICC && inType >= (int)PROFILE_TYPE.COLORIMETRIC)
+            {
+                switch ((int)inType)
+                {
+                    case (int)PROFILE_TYPE.COLORIMETRIC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_Mes);
+                        break;
+                    case (int)PROFILE_TYPE.ICC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_ICC);
+                        break;
+                    default:
+                        break;
+                }
+            }
+            //output file
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, conditionDict.Get<string>("chOut_Filename_Mes"));
+            //output file type
+            ulong outType = conditionDict.Get<ulong>("unOut_Type");
+            // Applies the same guard to the output type. The output file name above is listed as
+            // stored, without the standard-file case the dialog path has.
+            if (outType <= (int)PROFILE_TYPE.ICC && outType >= (int)PROFILE_TYPE.COLORIMETRIC)
+            {
+                switch ((int)outType)
+                {
+                    case (int)PROFILE_TYPE.COLORIMETRIC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_Mes);
+                        break;
+                    case (int)PROFILE_TYPE.ICC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_ICC);
+                        break;
+                    default:
+                        break;
+                }
+            }
+            //printer config file
+            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, conditionDict.Get<string>("chPCF_Filename"));
+        }
+
+        /// <summary>
+        /// Dialog-mode K colour section. Besides the K options, it also carries the paper colour
+        /// correction row that the feedback listing puts under paper colour.
+        /// </summary>
+        private void SetKColorTabContent()
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //kcolor tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_KColor), string.Empty);
+            //color correction setting
+            int colorCorrectRadio = System.Int32.Parse(_deviceLinkProfPropsModel.PaperColorCorrectRadio);
+            // Int32.Parse throws FormatException when the radio string is not a number. A number
+            // outside 0–3 gives an empty content cell.
+            switch (colorCorrectRadio)
+            {
+                case (int)COLOR_CORRECTION.RELATIVE:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Relative_lbl);
+                    break;
+                case (int)COLOR_CORRECTION.RELATIVEMID:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_RelativeMid_lbl);
+                    break;
+                case (int)COLOR_CORRECTION.ABSOLUTEWHITE:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_AbsoluteWhite_lbl);
+                    break;
+                case (int)COLOR_CORRECTION.ABSOLUTE:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
+                    break;
+                default:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, string.Empty);
+                    break;
+            }
+            //whether preserve K setting. only read from existing profile
+            if (_deviceLinkProfPropsModel.IsFromProfile)
+            {
+                // The keep-K row appears only when the settings come from an existing profile.
+                AdjustYesOrNo(_deviceLinkProfPropsModel.KKeepRadio, ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
+            }
+            //print K only setting
+            AdjustYesOrNo(_deviceLinkProfPropsModel.KOneColorRadio, ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(":", string.Empty));
+            //print K100 setting
+            int k100Radio = System.Int32.Parse(_deviceLinkProfPropsModel.K100Radio);
+            // K100Radio 0, 1 and 2 map to K100, K100 only and No. Any other number leaves the
+            // content empty.
+            switch (k100Radio)
+            {
+                case (int)PRINT_K100.K100:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100_Rbtn);
+                    break;
+                case (int)PRINT_K100.K100_ONLY:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100Only_Rbtn);
+                    break;
+                case (int)PRINT_K100.NO:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+                    break;
+                default:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, string.Empty);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Feedback-mode K colour section. The print-K-only row reads the K_PRINTK_ONLY bit, and the
+        /// K100 row is derived from two bits: both clear gives No, only K_K100_ONLY gives K100
+        /// only, only K_K100 gives K100, and both set leaves the content empty. The keep-K value
+        /// comes from unK_Preservation as text, so a value other than 0 or 1 shows empty content.
+        /// </summary>
+        private void SetKColorTabContent(PropDict conditionDict)
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //kcolor tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_KColor), string.Empty);
+            //whether preserve K setting
+            AdjustYesOrNo(conditionDict.Get<ulong>("unK_Preservation").ToString(), ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
+            //print K only setting
+            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.K_PRINTK_ONLY], ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(":", string.Empty));
+            //print K100 setting
+            if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+            }
+            else if (!ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100Only_Rbtn);
+            }
+            else if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && !ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100_Rbtn);
+            }
+            else
+            {// get no data from reset flag
+                // Reached only when both K_K100_ONLY and K_K100 are set.
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Dialog-mode toner section. A value row follows only for the two modes that carry a
+        /// value.
+        /// </summary>
+        private void SetTonerTabContent()
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //toner tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Toner), string.Empty);
+            // Parse throws on a non-numeric radio string. The default branch keeps the colon in
+            // its label, unlike the other rows.
+            int tonerRadio = System.Int32.Parse(_deviceLinkProfPropsModel.TonerCtrlRadio);
+            switch (tonerRadio)
+            {
+                case (int)SPLIT_CTRL_KIND.NO_CONTROL:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl);
+                    break;
+                case (int)SPLIT_CTRL_KIND.SPLIT_PERCENT_CTRL:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoControl_lbl);
+                    // Split-percent mode lists SplitControlValue, so 80 is shown as 80%.
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_CtrlValue_lbl.Replace(":", string.Empty), _deviceLinkProfPropsModel.SplitControlValue + PERCENT);
+                    break;
+                case (int)SPLIT_CTRL_KIND.PLATE_LINE_REGULATE:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
+                    // Regulate mode lists the selected regulate value with a percent sign instead.
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(":", string.Empty), _deviceLinkProfPropsModel.TonerRegulateSelected + PERCENT);
+                    break;
+                default:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl, string.Empty);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Feedback-mode toner section, driven by the stored limit flag.
+        /// </summary>
+        private void SetTonerTabContent(PropDict conditionDict)
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //toner tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Toner), string.Empty);
+            ulong tonerlimieType = conditionDict.Get<ulong>("unToner_Limit_Flag");
+            // An out-of-range flag adds no toner row at all. Both value modes read the same
+            // unToner_Limit_Value.
+            if (tonerlimieType <= (int)SPLIT_CTRL_KIND.PLATE_LINE_REGULATE && tonerlimieType >= (int)SPLIT_CTRL_KIND.NO_CONTROL)
+            {
+                switch ((int)tonerlimieType)
+                {
+                    case (int)SPLIT_CTRL_KIND.NO_CONTROL:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl);
+                        break;
+                    case (int)SPLIT_CTRL_KIND.SPLIT_PERCENT_CTRL:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoControl_lbl);
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_CtrlValue_lbl.Replace(":", string.Empty), conditionDict.Get<ulong>("unToner_Limit_Value").ToString() + PERCENT);
+                        break;
+                    case (int)SPLIT_CTRL_KIND.PLATE_LINE_REGULATE:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(":", string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(":", string.Empty), conditionDict.Get<ulong>("unToner_Limit_Value").ToString() + PERCENT);
+                        break;
+                    default:
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Dialog-mode target-adjust section. It lists only the sliders and areas that differ from
+        /// their defaults, and collapses to a single row when adjustment is off or an area group is
+        /// fully unchecked.
+        /// </summary>
+        private void SetTargetAdjustTabContent()
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //target adjust tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust), string.Empty);
+            //target adjust whether do or undo
+            if (!_deviceLinkProfPropsModel.TargetAdjustChecked)
+            {
+                // With target adjust off, the section shows one No row and stops.
+                SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+                return;
+            }
+
+            // Sliders left at zero are omitted. For example, brightness -3 is listed and chroma 0
+            // is not.
+            if (_deviceLinkProfPropsModel.BrightnessSlider != DEFAULT_BRIGHTNESS)
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Brightness_lbl.Replace(":", string.Empty), _deviceLinkProfPropsModel.BrightnessSlider.ToString());
+            }
+            if (_deviceLinkProfPropsModel.ChromaSlider != DEFAULT_VIVIDNESS)
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Chroma_lbl.Replace(":", string.Empty), _deviceLinkProfPropsModel.ChromaSlider.ToString());
+            }
+            if (_deviceLinkProfPropsModel.HueGRSlider != DEFAULT_COLOR_A)
+            {
+                // The colour-axis label is made by joining two colour labels inside the adjust
+                // format string.
+                SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Green_lbl + ApplicationStrings.deviceLinkNew_Ajst_Red_lbl), _deviceLinkProfPropsModel.HueGRSlider.ToString());
+            }
+            if (_deviceLinkProfPropsModel.HueBYSlider != DEFAULT_COLOR_B)
+            {
+                SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Blue_lbl + ApplicationStrings.deviceLinkNew_Ajst_Yellow_lbl), _deviceLinkProfPropsModel.HueBYSlider.ToString());
+            }
+            // The hue areas are summarised first. A false return means the section has already
+            // been reduced to its single "off" row, so nothing more may be added.
+            TargetArea_Hue hueStruct = new TargetArea_Hue();
+            hueStruct.c = _deviceLinkProfPropsModel.HueCChecked;
+            hueStruct.m = _deviceLinkProfPropsModel.HueMChecked;
+            hueStruct.y = _deviceLinkProfPropsModel.HueYChecked;
+            hueStruct.r = _deviceLinkProfPropsModel.HueRChecked;
+            hueStruct.g = _deviceLinkProfPropsModel.HueGChecked;
+            hueStruct.b = _deviceLinkProfPropsModel.HueBChecked;
+            if (SetTargetAreaHue(hueStruct))
+            {
+                // The brightness areas come next. They can likewise clear everything after the
+                // section title, including the hue row just added.
+                TargetArea_Brightness brightnessStruct = new TargetArea_Brightness();
+                brightnessStruct.highLight = _deviceLinkProfPropsModel.HighlightChecked;
+                brightnessStruct.halfTone = _deviceLinkProfPropsModel.MidChecked;
+                brightnessStruct.shadow = _deviceLinkProfPropsModel.ShadowChecked;
+                if (SetTargetAreaBrightness(brightnessStruct))
+                {
+                    // The fixing options are listed only when checked, so each of these rows reads
+                    // Yes.
+                    if (_deviceLinkProfPropsModel.WhitePointChecked)
+                    {
+                        AdjustYesOrNo(_deviceLinkProfPropsModel.WhitePointChecked, ApplicationStrings.deviceLinkNew_Ajst_WhitePoint_lbl);
+                    }
+                    if (_deviceLinkProfPropsModel.GrayAreaChecked)
+                    {
+                        AdjustYesOrNo(_deviceLinkProfPropsModel.GrayAreaChecked, ApplicationStrings.deviceLinkNew_Ajst_GrayArea_lbl);
+                    }
+
+                    if (_deviceLinkProfPropsModel.BlackPointChecked)
+                    {
+                        AdjustYesOrNo(_deviceLinkProfPropsModel.BlackPointChecked, ApplicationStrings.deviceLinkNew_Ajst_BlackPoint_lbl);
+                    }
+                    if (_deviceLinkProfPropsModel.OnColorChecked)
+                    {
+                        AdjustYesOrNo(_deviceLinkProfPropsModel.OnColorChecked, ApplicationStrings.deviceLinkNew_Ajst_OnColor_lbl);
+                    }
+                    if (_deviceLinkProfPropsModel.ShadowOnlyChecked)
+                    {
+                        AdjustYesOrNo(_deviceLinkProfPropsModel.ShadowOnlyChecked, ApplicationStrings.deviceLinkNew_Ajst_ShadowOnly_lbl);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sums up the highlight, mid and shadow area checkboxes. It returns false only when none
+        /// is checked, after reducing the section to its title plus one "brightness off" row.
+        /// </summary>
+        private bool SetTargetAreaBrightness(TargetArea_Brightness brightness)
+        {
+            StringBuilder str = new StringBuilder();
+            if (!brightness.highLight && !brightness.halfTone && !brightness.shadow)
+            {
+                string titleTarget = string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust);
+                // Removes rows from the end until the section title is found, so slider and hue
+                // rows added after the title disappear while the title itself stays.
+                for (int i = _confirmContent.Count - 1; i >= 0; i--)
+                {
+                    if (titleTarget.Equals(_confirmContent[i].PropsName))
+                    {
+                        break;
+                    }
+                    else
+                    {
+                        _confirmContent.RemoveAt(i);
+                    }
+                }
+                SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLink_targetArea_brightnessOFF);
+                return false;
+            }
+            else if (brightness.highLight && brightness.halfTone && brightness.shadow)
+            {
+                // All three areas checked is the default and adds no row.
+                return true;
+            }
+            else
+            {
+                // For a partial selection, the checked labels are joined in the fixed order
+                // highlight, mid, shadow. For example, highlight and shadow give the highlight
+                // label, the comma string, then the shadow label.
+                if (brightness.highLight)
+                {
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_Highlight_lbl);
+                }
+                if (brightness.halfTone)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_Mid_lbl);
+                }
+                if (brightness.shadow)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_Shadow_lbl);
+                }
+                SetConfirmContent(ApplicationStrings.deviceLink_targetArea_brightness, str.ToString());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Sums up the six hue area checkboxes in the same way as the brightness areas. It returns
+        /// false only when none is checked.
+        /// </summary>
+        private bool SetTargetAreaHue(TargetArea_Hue hue)
+        {
+            StringBuilder str = new StringBuilder();
+            if (!hue.y && !hue.r && !hue.m && !hue.b && !hue.c && !hue.g)
+            {
+                string titleTarget = string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust);
+                // Removes every row after the section title, which here are the slider rows,
+                // before the single "hue off" row is added.
+                for (int i = _confirmContent.Count - 1; i >= 0; i--)
+                {
+                    if (titleTarget.Equals(_confirmContent[i].PropsName))
+                    {
+                        break;
+                    }
+                    else
+                    {
+                        _confirmContent.RemoveAt(i);
+                    }
+                }
+                SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLink_targetArea_hueOFF);
+                return false;
+            }
+            else if (hue.y && hue.r && hue.m && hue.b && hue.c && hue.g)
+            {
+                // All six hues checked is the default and adds no row.
+                return true;
+            }
+            else
+            {
+                // Labels are joined in the order Y, R, M, B, C, G no matter how the caller filled
+                // the struct. For example, only M and G checked gives M, the comma string, then G.
+                if (hue.y)
+                {
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_Y_lbl);
+                }
+                if (hue.r)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_R_lbl);
+                }
+                if (hue.m)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_M_lbl);
+                }
+                if (hue.b)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_B_lbl);
+                }
+                if (hue.c)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_C_lbl);
+                }
+                if (hue.g)
+                {
+                    if (str.Length > 0)
+                    {
+                        str.Append(ApplicationStrings.deviceLink_comma);
+                    }
+                    str.Append(ApplicationStrings.deviceLinkNew_Ajst_G_lbl);
+                }
+                SetConfirmContent(ApplicationStrings.deviceLink_targetArea_hue, str.ToString());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Feedback-mode target-adjust section. It reads signed values with Get&lt;long&gt; and
+        /// on/off flags with Get&lt;ulong&gt;.
+        /// </summary>
+        private void SetTargetAdjustTabContent(PropDict conditionDict)
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //target adjust tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust), string.Empty);
+            // Any non-zero stored flag lists the details below.
+            if (ADJUST_TARGET_KIND.UNDO_ADJUST != (ADJUST_TARGET_KIND)conditionDict.Get<ulong>("unAdj_Flag"))
+            {
+                // Numeric adjustments are listed only when they differ from zero. For example, an
+                // nAdj_Brightness of 5 adds a brightness row reading 5.
+                if (DEFAULT_BRIGHTNESS != conditionDict.Get<long>("nAdj_Brightness"))
+                {
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Brightness_lbl.Replace(":", string.Empty), conditionDict.Get<long>("nAdj_Brightness").ToString());
+                }
+                if (DEFAULT_VIVIDNESS != conditionDict.Get<long>("nAdj_Vividness"))
+                {
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Chroma_lbl.Replace(":", string.Empty), conditionDict.Get<long>("nAdj_Vividness").ToString());
+                }
+                if (DEFAULT_COLOR_A != conditionDict.Get<long>("nAdj_Color_A"))
+                {
+                    SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Green_lbl + ApplicationStrings.deviceLinkNew_Ajst_Red_lbl), conditionDict.Get<long>("nAdj_Color_A").ToString());
+                }
+                if (DEFAULT_COLOR_B != conditionDict.Get<long>("nAdj_Color_B"))
+                {
+                    SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Blue_lbl + ApplicationStrings.deviceLinkNew_Ajst_Yellow_lbl), conditionDict.Get<long>("nAdj_Color_B").ToString());
+                }
+                // Range flags are listed only when switched off, so their rows read No. A stored
+                // 1, which is the default, adds nothing.
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Brightness_High")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Brightness_High").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Highlight_lbl);
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Brightness_Mid")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Brightness_Mid").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Mid_lbl);
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Brightness_Shadow")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Brightness_Shadow").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Shadow_lbl);
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Hue_Y")))
+                {
+                    // The hue row label is the hue label with its colon replaced by the colour
+                    // letter label.
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Hue_Y").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(":", ApplicationStrings.deviceLinkNew_Ajst_Y_lbl));
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Hue_G")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Hue_G").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(":", ApplicationStrings.deviceLinkNew_Ajst_G_lbl));
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Hue_R")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Hue_R").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(":", ApplicationStrings.deviceLinkNew_Ajst_R_lbl));
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Hue_C")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Hue_C").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(":", ApplicationStrings.deviceLinkNew_Ajst_C_lbl));
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Hue_M")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Hue_M").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(":", ApplicationStrings.deviceLinkNew_Ajst_M_lbl));
+                }
+                if (!Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Range_Hue_B")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Range_Hue_B").ToString(), ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(":", ApplicationStrings.deviceLinkNew_Ajst_B_lbl));
+                }
+                // Fix flags are listed only when non-zero. A stored 1 reads Yes, while any other
+                // non-zero value passes the test but gets empty content from AdjustYesOrNo.
+                if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_White")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_White").ToString(), ApplicationStrings.deviceLinkNew_Ajst_WhitePoint_lbl);
+                }
+                if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_Achromatic")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Achromatic").ToString(), ApplicationStrings.deviceLinkNew_Ajst_GrayArea_lbl);
+                }
+                if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_Black")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Black").ToString(), ApplicationStrings.deviceLinkNew_Ajst_BlackPoint_lbl);
+                }
+                if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_Chromatic")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Chromatic").ToString(), ApplicationStrings.deviceLinkNew_Ajst_OnColor_lbl);
+                }
+                if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Only_Shadow")))
+                {
+                    AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Only_Shadow").ToString(), ApplicationStrings.deviceLinkNew_Ajst_ShadowOnly_lbl);
+                }
+            }
+            else
+            {
+                // A zero adjust flag shows a single No row for the section.
+                SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+            }
+        }
+
+        /// <summary>
+        /// Dialog-mode paper colour section. The colour correction choice itself is listed under
+        /// the K colour section in this mode.
+        /// </summary>
+        private void SetPaperColorTabContent()
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //paper color tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_PaperColor), string.Empty);
+            //only read from profile
+            if (_deviceLinkProfPropsModel.IsFromProfile)
+            {
+                // XYZ rows are listed only for settings read from a profile; otherwise the section
+                // has just its title.
+                int printXYZRadio = System.Int32.Parse(_deviceLinkProfPropsModel.PrintXYZValRadio);
+                switch (printXYZRadio)
+                {
+                    case (int)PRINT_XYZ_VAL.AUTOCALC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
+                        break;
+                    case (int)PRINT_XYZ_VAL.USEVAL:
+                        // Builds the X, Y and Z label and value pairs separated by single spaces.
+                        // StringBuilder appends doubles with current-culture formatting, so 96.42
+                        // appears as 96,42 under a culture that uses a decimal comma.
+                        StringBuilder strPrintXYZ = new StringBuilder();
+                        // X= ? Y= ? Z= ?
+                        strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
+                        strPrintXYZ.Append(_deviceLinkProfPropsModel.PrintXVal);
+                        strPrintXYZ.Append(SPACE);
+                        strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
+                        strPrintXYZ.Append(_deviceLinkProfPropsModel.PrintYVal);
+                        strPrintXYZ.Append(SPACE);
+                        strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
+                        strPrintXYZ.Append(_deviceLinkProfPropsModel.PrintZVal);
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, strPrintXYZ.ToString());
+                        break;
+                    default:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, string.Empty);
+                        break;
+                }
+
+                // The printer side follows the same pattern with its own radio and values.
+                int printerXYZRadio = System.Int32.Parse(_deviceLinkProfPropsModel.PrinterXYZValRadio);
+                switch (printerXYZRadio)
+                {
+                    case (int)PRINT_XYZ_VAL.AUTOCALC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
+                        break;
+                    case (int)PRINT_XYZ_VAL.USEVAL:
+                        StringBuilder strPrinterXYZ = new StringBuilder();
+                        // X= ? Y= ? Z= ?
+                        strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
+                        strPrinterXYZ.Append(_deviceLinkProfPropsModel.PrinterXVal);
+                        strPrinterXYZ.Append(SPACE);
+                        strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
+                        strPrinterXYZ.Append(_deviceLinkProfPropsModel.PrinterYVal);
+                        strPrinterXYZ.Append(SPACE);
+                        strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
+                        strPrinterXYZ.Append(_deviceLinkProfPropsModel.PrinterZVal);
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, strPrinterXYZ.ToString());
+                        break;
+                    default:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, string.Empty);
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Feedback-mode paper colour section. The colour correction row depends on reset-flag bit
+        /// 0 as well as on the stored type.
+        /// </summary>
+        private void SetPaperColorTabContent(PropDict conditionDict)
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //paper color tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_PaperColor), string.Empty);
+            //color correction setting
+            if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.PAPER_COLOR_CORRECTION]))
+            {
+                // A clear paper-colour-correction bit always shows Absolute, whatever
+                // unPaperwhite_Type holds. Only a set bit consults the stored type.
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
+            }
+            else
+            {
+                ulong type = conditionDict.Get<ulong>("unPaperwhite_Type");
+                // Out-of-range types still add a row, with empty content, unlike the file-type
+                // rows, which add none.
+                if (type <= (int)COLOR_CORRECTION.ABSOLUTE && type >= (int)COLOR_CORRECTION.RELATIVE)
+                {
+                    switch ((int)type)
+                    {
+                        case (int)COLOR_CORRECTION.RELATIVE:
+                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Relative_lbl);
+                            break;
+                        case (int)COLOR_CORRECTION.RELATIVEMID:
+                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_RelativeMid_lbl);
+                            break;
+                        case (int)COLOR_CORRECTION.ABSOLUTEWHITE:
+                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_AbsoluteWhite_lbl);
+                            break;
+                        case (int)COLOR_CORRECTION.ABSOLUTE:
+                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
+                            break;
+                        default:
+                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, string.Empty);
+                            break;
+                    }
+                }
+                else
+                {
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, string.Empty);
+                }
+            }
+            //print XYZ
+            ulong printXYZFlag = conditionDict.Get<ulong>("unIn_XYZ_Flag");
+            // The same range guard as elsewhere: only 0 or 1 reach the switch, and an out-of-range
+            // flag gives a row with empty content.
+            if (printXYZFlag <= (int)PRINT_XYZ_VAL.USEVAL && printXYZFlag >= (int)PRINT_XYZ_VAL.AUTOCALC)
+            {
+                switch ((int)printXYZFlag)
+                {
+                    case (int)PRINT_XYZ_VAL.AUTOCALC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
+                        break;
+                    case (int)PRINT_XYZ_VAL.USEVAL:
+                        StringBuilder strPrintXYZ = new StringBuilder();
+                        // X= ? Y= ? Z= ?
+                        strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
+                        // Stored XYZ components are read as doubles and listed as they come.
+                        strPrintXYZ.Append(conditionDict.Get<double>("dIn_XYZ_X"));
+                        strPrintXYZ.Append(SPACE);
+                        strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
+                        strPrintXYZ.Append(conditionDict.Get<double>("dIn_XYZ_Y"));
+                        strPrintXYZ.Append(SPACE);
+                        strPrintXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
+                        strPrintXYZ.Append(conditionDict.Get<double>("dIn_XYZ_Z"));
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, strPrintXYZ.ToString());
+                        break;
+                    default:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, string.Empty);
+                        break;
+                }
+            }
+            else
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, string.Empty);
+            }
+
+            //printer XYZ
+            ulong printerXYZFlag = conditionDict.Get<ulong>("unOut_XYZ_Flag");
+            // The printer side is handled the same way, reading the unOut keys.
+            if (printerXYZFlag <= (int)PRINT_XYZ_VAL.USEVAL && printerXYZFlag >= (int)PRINT_XYZ_VAL.AUTOCALC)
+            {
+                switch ((int)printerXYZFlag)
+                {
+                    case (int)PRINT_XYZ_VAL.AUTOCALC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
+                        break;
+                    case (int)PRINT_XYZ_VAL.USEVAL:
+                        StringBuilder strPrinterXYZ = new StringBuilder();
+                        // X= ? Y= ? Z= ?
+                        strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
+                        strPrinterXYZ.Append(conditionDict.Get<double>("dOut_XYZ_X"));
+                        strPrinterXYZ.Append(SPACE);
+                        strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
+                        strPrinterXYZ.Append(conditionDict.Get<double>("dOut_XYZ_Y"));
+                        strPrinterXYZ.Append(SPACE);
+                        strPrinterXYZ.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
+                        strPrinterXYZ.Append(conditionDict.Get<double>("dOut_XYZ_Z"));
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, strPrinterXYZ.ToString());
+                        break;
+                    default:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, string.Empty);
+                        break;
+                }
+            }
+            else
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Dialog-mode others section: precision, gamut compression (from a profile only), and the
+        /// three pure-colour options.
+        /// </summary>
+        private void SetOthersTabContent()
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //others tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Others), string.Empty);
+            //precision setting
+            int precisionRadio = System.Int32.Parse(_deviceLinkProfPropsModel.PrecisionRadio);
+            // Int32.Parse throws on a non-numeric radio string. An unknown number leaves the
+            // content empty.
+            switch (precisionRadio)
+            {
+                case (int)PRECISION.STD_MODE:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_StdMode_lbl);
+                    break;
+                case (int)PRECISION.HIGHQUALITY_MODE:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_HighQualityMode_lbl);
+                    break;
+                default:
+                    SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, string.Empty);
+                    break;
+            }
+
+            //gamut setting. only read from profile
+
+            if (_deviceLinkProfPropsModel.IsFromProfile)
+            {
+                // The gamut compression row appears only for settings read from a profile.
+                int gamutCompRadio = System.Int32.Parse(_deviceLinkProfPropsModel.GamutCompRadio);
+                switch (gamutCompRadio)
+                {
+                    case (int)GAMUT_COMPRESS.PERCEPTUAL:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Perceptual_lbl);
+                        break;
+                    case (int)GAMUT_COMPRESS.COLORIMETRIC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Colorimetric_lbl);
+                        break;
+                    case (int)GAMUT_COMPRESS.SATURATION:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Saturation_lbl);
+                        break;
+                    default:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, string.Empty);
+                        break;
+                }
+            }
+            // The pure C, M and Y rows come from 0/1 radio strings through AdjustYesOrNo.
+            AdjustYesOrNo(_deviceLinkProfPropsModel.PureColorCRadio, ApplicationStrings.deviceLinkNew_Other_PureC_lbl.Replace(":", string.Empty));
+            AdjustYesOrNo(_deviceLinkProfPropsModel.PureColorMRadio, ApplicationStrings.deviceLinkNew_Other_PureM_lbl.Replace(":", string.Empty));
+            AdjustYesOrNo(_deviceLinkProfPropsModel.PureColorYRadio, ApplicationStrings.deviceLinkNew_Other_PureY_lbl.Replace(":", string.Empty));
+        }
+
+        /// <summary>
+        /// Feedback-mode others section. It comes last in this mode's order.
+        /// </summary>
+        private void SetOthersTabContent(PropDict conditionDict)
+        {
+            SetConfirmContent(string.Empty, string.Empty);
+            //others tab title
+            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Others), string.Empty);
+            //precision setting
+            ulong preciseType = conditionDict.Get<ulong>("unPercise");
+            // A stored unPercise outside 0–1 gives a precision row with empty content.
+            if (preciseType <= (int)PRECISION.HIGHQUALITY_MODE && preciseType >= (int)PRECISION.STD_MODE)
+            {
+                switch ((int)preciseType)
+                {
+                    case (int)PRECISION.STD_MODE:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_StdMode_lbl);
+                        break;
+                    case (int)PRECISION.HIGHQUALITY_MODE:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_HighQualityMode_lbl);
+                        break;
+                    default:
+                        break;
+                }
+            }
+            else
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, string.Empty);
+            }
+
+            //gamut setting
+            ulong gamutCompType = conditionDict.Get<ulong>("unGmtcmp_Type");
+            // A stored unGmtcmp_Type outside 0–2 gives a gamut row with empty content.
+            if (gamutCompType <= (int)GAMUT_COMPRESS.SATURATION && gamutCompType >= (int)GAMUT_COMPRESS.PERCEPTUAL)
+            {
+                switch ((int)gamutCompType)
+                {
+                    case (int)GAMUT_COMPRESS.PERCEPTUAL:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Perceptual_lbl);
+                        break;
+                    case (int)GAMUT_COMPRESS.COLORIMETRIC:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Colorimetric_lbl);
+                        break;
+                    case (int)GAMUT_COMPRESS.SATURATION:
+                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Saturation_lbl);
+                        break;
+                    default:
+                        break;
+                }
+            }
+            else
+            {
+                SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, string.Empty);
+            }
+
+            // The pure-colour rows read reset-flag bits 5, 4 and 3, listed in the order C, M, Y.
+            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.PURE_C], ApplicationStrings.deviceLinkNew_Other_PureC_lbl.Replace(":", string.Empty));
+            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.PURE_M], ApplicationStrings.deviceLinkNew_Other_PureM_lbl.Replace(":", string.Empty));
+            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.PURE_Y], ApplicationStrings.deviceLinkNew_Other_PureY_lbl.Replace(":", string.Empty));
+        }
+
+        /// <summary>
+        /// Boolean form: true shows Yes and false shows No.
+        /// </summary>
+        private void AdjustYesOrNo(bool isChecked, string title)
+        {
+            if (isChecked)
+            {
+                SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_Yes_Rbtn);
+            }
+            else
+            {
+                SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+            }
+        }
+
+        /// <summary>
+        /// Parses the text as an int: 0 shows No, 1 shows Yes, and any other number gives an empty
+        /// content cell. Text that is not a number makes Int32.Parse throw FormatException.
+        /// </summary>
+        private void AdjustYesOrNo(string radioValue, string title)
+        {
+            switch (System.Int32.Parse(radioValue))
+            {
+                case (int)SELECT_K.NO:
+                    SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+                    break;
+                case (int)SELECT_K.YES:
+                    SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_Yes_Rbtn);
+                    break;
+                default:
+                    SetConfirmContent(title, string.Empty);
+                    break;
             }
         }
 
         #endregion
 
-        #region Method
-
         /// <summary>
-        /// 本模块的构造函数
+        /// Packs the dialog model into the request dictionary for a new profile, together with the
+        /// listing as plain text. It is used only in dialog mode, because it reads
+        /// _deviceLinkProfPropsModel.
         /// </summary>
-        /// <param name="dialogModel"></param>
-        /// <param name="factory"></param>
-        public DenviceLinkConfirmNewPropsModel(DialogModel dialogModel, DenviceLinkConfirmNewPropsFactory factory, bool isFromFeedBack, bool isFeedBackEnd)
-        {
-            // The flag decides which concrete model dialogModel is cast to. The other field stays
-            // null, so the profile methods need IsFromFeedBack to be false and the feedback
-            // methods need it to be true. A mismatched model type throws InvalidCastException
-            // here.
-            this.IsFromFeedBack = isFromFeedBack;
-            this._isFeedBackEnd = isFeedBackEnd;
-            if (this.IsFromFeedBack)
-            {
-                this._deviceLinkProfFeedBackModel = (DeviceLinkProfFeedBackModel)dialogModel;
-            }
-            else
-            {
-                this._deviceLinkProfPropsModel = (DeviceLinkProfPropsModel)dialogModel;
-                // IsSaveAsTxt is set only for the profile path, where GetPageData sends it.
-                this.IsSaveAsTxt = false;
-            }
-            this._factory = factory;
-            // ConfirmContent is replaced with an empty collection, so every load builds the rows
-            // from scratch.
-            this.ConfirmContent = new ObservableCollection<DenviceLinkConfirmNewPropsItemModel>();
-        }
-
-        /// <summary>
-        /// 设置ConfirmContent
-        /// </summary>
-        private void SetConfirmContent()
-        {
-            // The profile-based order matches the order used for stored conditions. The paper
-            // colour tab adds rows only for profile-based jobs.
-            this.SetProfileTabContent();
-            this.SetKColorTabContent();
-            this.SetOthersTabContent();
-            this.SetTonerTabContent();
-            this.SetTargetAdjustTabContent();
-            this.SetPaperColorTabContent();
-        }
-
-        /// <summary>
-        /// 设置ConfirmContent
-        /// </summary>
-        private void SetConfirmContent(PropDict conditionDict)
-        {
-            // The reset flag list must be filled before the tab methods run, because they index
-            // into it. The tab order here sets the row order of the confirm list and of the text
-            // saved by GetPageData.
-            this.SetResetFlagList(conditionDict);
-            this.SetProfileTabContent(conditionDict);
-            this.SetKColorTabContent(conditionDict);
-            this.SetOthersTabContent(conditionDict);
-            this.SetTonerTabContent(conditionDict);
-            this.SetTargetAdjustTabContent(conditionDict);
-            this.SetPaperColorTabContent(conditionDict);
-        }
-
-        /// <summary>
-        /// 设置ResetFlag列表
-        /// </summary>
-        /// <param name="conditionDict"></param>
-        private void SetResetFlagList(PropDict conditionDict)
-        {
-            // The stored flag word is turned into a base-2 string so each bit can be read as a "0"
-            // or "1" character. A value above long.MaxValue becomes negative in the cast and
-            // prints as 64 two's-complement digits.
-            string resetFlag = Convert.ToString((long)conditionDict.Get<ulong>("unReset_Flag"), 2);
-            // The string is padded to at least RESETFLAG_LENGTH digits, so every RESET_FLAG_ENUM
-            // index up to K_K100 (6) exists even when the upper bits are zero.
-            if (resetFlag.Length < RESETFLAG_LENGTH)
-            {
-                StringBuilder builder = new StringBuilder();
-                for (int i = resetFlag.Length; i < RESETFLAG_LENGTH; i++)
-                {
-                    builder.Append(ZERO);
-                }
-                builder.Append(resetFlag);
-                resetFlag = builder.ToString();
-            }
-            // The digits are added in reverse, so list index 0 holds the least significant bit and
-            // the indexes match RESET_FLAG_ENUM. Example: 5 gives "101", padded to "0000101",
-            // stored as 1,0,1,0,0,0,0. A flag word wider than 7 bits keeps its extra high bits at
-            // the end of the list.
-            for (int i = resetFlag.Length - 1; i >= 0; i--)
-            {
-                this._resetFlagList.Add(resetFlag[i].ToString());
-            }
-        }
-
-        /// <summary>
-        /// 设置ConfirmContent
-        /// </summary>
-        private void SetConfirmContent(string propsName, string propsContent)
-        {
-            // Each row is a name and content pair. Section headers have empty content, and a row
-            // with both parts empty acts as a blank separator.
-            PropDict propDict = new PropDict();
-            propDict.Add<string>("PropsName", propsName);
-            propDict.Add<string>("PropsContent", propsContent);
-            DenviceLinkConfirmNewPropsItemModel itemModel = new DenviceLinkConfirmNewPropsItemModel(propDict);
-            this._confirmContent.Add(itemModel);
-        }
-
-        /// <summary>
-        /// 设置ProfileTab页ConfirmContent
-        /// </summary>
-        private void SetProfileTabContent()
-        {
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_File), string.Empty);
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfile_lbl, this._deviceLinkProfPropsModel.InputFileName);
-            // The colon is removed from the shared label text so it reads as a row name.
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.InputFileKindString);
-            // For a standard output profile no output file name is shown, but the row is still
-            // added.
-            if (!this._deviceLinkProfPropsModel.IsStandardChecked)
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, this._deviceLinkProfPropsModel.OutputFileName);
-            }
-            else
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, string.Empty);
-            }
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.OutputFileKindString);
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, this._deviceLinkProfPropsModel.PrinterConfigFileName);
-        }
-
-        /// <summary>
-        /// 设置ProfileTab页ConfirmContent
-        /// </summary>
-        private void SetProfileTabContent(PropDict conditionDict)
-        {
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_File), string.Empty);
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfile_lbl, conditionDict.Get<string>("chIn_Filename_Mes"));
-            // The stored type is narrowed to int before the switch. An unknown input type adds no
-            // type row at all.
-            switch ((int)conditionDict.Get<ulong>("unIn_Type"))
-            {
-                case (int)PROFILE_TYPE.COLORIMETRIC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_Mes);
-                    break;
-                case (int)PROFILE_TYPE.ICC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_ICC);
-                    break;
-                default:
-                    break;
-            }
-            // Any output type other than colorimetric or ICC is shown as the standard profile with
-            // an empty file name.
-            switch ((int)conditionDict.Get<ulong>("unOut_Type"))
-            {
-                case (int)PROFILE_TYPE.COLORIMETRIC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, conditionDict.Get<string>("chOut_Filename_Mes"));
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_Mes);
-                    break;
-                case (int)PROFILE_TYPE.ICC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, conditionDict.Get<string>("chOut_Filename_Mes"));
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_ICC);
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, string.Empty);
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLink_ConfirmNewProps_StandardProfile_Title);
-                    break;
-            }
-            // The raw file name is shown unless a display-name dictionary is present, in which
-            // case the name for the current locale is used.
-            string printerConfigFileName = conditionDict.Get<string>("chPCF_Filename");
-            if (conditionDict.Contains("PCFDisplayName"))
-            {
-                printerConfigFileName = CmsCommonUtils.GetCurrentLocaleName(conditionDict.Get<PropDict>("PCFDisplayName"),
-                                                                            conditionDict.Get<string>("chPCF_Filename"));
-            }
-            this.SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, printerConfigFileName);
-        }
-
-        /// <summary>
-        /// 设置K色彩校正页ConfirmContent
-        /// </summary>
-        private void SetKColorTabContent()
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_KColor), string.Empty);
-
-            // The radio values are numeric strings. int.Parse throws on a value that is not a
-            // number, and an unknown number shows an empty value.
-            switch (int.Parse(this._deviceLinkProfPropsModel.PaperColorCorrectRadio))
-            {
-                case (int)COLOR_CORRECTION.RELATIVE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Relative_lbl);
-                    break;
-                case (int)COLOR_CORRECTION.RELATIVEMID:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_RelativeMid_lbl);
-                    break;
-                case (int)COLOR_CORRECTION.ABSOLUTEWHITE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_AbsoluteWhite_lbl);
-                    break;
-                case (int)COLOR_CORRECTION.ABSOLUTE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, string.Empty);
-                    break;
-            }
-            // Black point and K preservation rows are listed only for profile-based jobs.
-            if (this._deviceLinkProfPropsModel.IsFromProfile)
-            {
-                this.AdjustYesOrNo(this._deviceLinkProfPropsModel.BlackPointRadio, ApplicationStrings.deviceLinkNew_BlackPoint_lbl);
-                this.AdjustYesOrNo(this._deviceLinkProfPropsModel.KKeepRadio, ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
-            }
-            // When K preservation is "No", the print-K-only row is always No and K100 is always
-            // No, whatever KOneColorRadio and K100Radio hold.
-            if (this._deviceLinkProfPropsModel.KKeepRadio.Equals(((int)SELECT_K.NO).ToString()))
-            {
-                this.AdjustYesOrNo(((int)SELECT_K.NO).ToString(), ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(COLON, string.Empty));
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-            }
-            else
-            {
-                this.AdjustYesOrNo(this._deviceLinkProfPropsModel.KOneColorRadio, ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(COLON, string.Empty));
-                switch (int.Parse(this._deviceLinkProfPropsModel.K100Radio))
-                {
-                    case (int)PRINT_K100.K100:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100_Rbtn);
-                        break;
-                    case (int)PRINT_K100.K100_ONLY:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100Only_Rbtn);
-                        break;
-                    case (int)PRINT_K100.NO:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-                        break;
-                    default:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, string.Empty);
-                        break;
-                }
-            }
-        }
-
-        /// <summary>
-        /// 设置K色彩校正页ConfirmContent
-        /// </summary>
-        private void SetKColorTabContent(PropDict conditionDict)
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_KColor), string.Empty);
-            // A zero paper-colour-correction reset bit always shows the absolute method and
-            // ignores unPaperwhite_Type. Only when the bit is set is the stored type mapped.
-            if (ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.PAPER_COLOR_CORRECTION]))
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
-            }
-            else
-            {
-                switch ((int)conditionDict.Get<ulong>("unPaperwhite_Type"))
-                {
-                    case (int)COLOR_CORRECTION.RELATIVE:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Relative_lbl);
-                        break;
-                    case (int)COLOR_CORRECTION.RELATIVEMID:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_RelativeMid_lbl);
-                        break;
-                    case (int)COLOR_CORRECTION.ABSOLUTEWHITE:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_AbsoluteWhite_lbl);
-                        break;
-                    case (int)COLOR_CORRECTION.ABSOLUTE:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
-                        break;
-                    default:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, string.Empty);
-                        break;
-                }
-            }
-            // The stored values are turned back into strings so they go through the same 0/1
-            // mapping as the radio values.
-            this.AdjustYesOrNo(conditionDict.Get<ulong>("unBlackPointFlag").ToString(), ApplicationStrings.deviceLinkNew_BlackPoint_lbl);
-            this.AdjustYesOrNo(conditionDict.Get<ulong>("unK_Preservation").ToString(), ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
-            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.K_PRINTK_ONLY], ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(COLON, string.Empty));
-
-            // The two K100 bits map to one display value. Both 0 shows No. Only K100_ONLY set
-            // shows K100 only. Only K_K100 set shows K100. Both set matches none of the choices
-            // and shows an empty value.
-            if (ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY])
-                && ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-            }
-            else if (!ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY])
-                     && ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100Only_Rbtn);
-            }
-            else if (ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY])
-                     && !ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100_Rbtn);
-            }
-            else
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, string.Empty);
-            }
-        }
-
-        /// <summary>
-        /// 设置Toner页ConfirmContent
-        /// </summary>
-        private void SetTonerTabContent()
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Toner), string.Empty);
-
-            // 0 uses the default. 1 shows the limit value and 2 the regulate value, both followed
-            // by "%". Example: 1 with a value of 250 shows "250%".
-            switch (int.Parse(this._deviceLinkProfPropsModel.TonerCtrlRadio))
-            {
-                case 0:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl);
-                    break;
-                case 1:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoControl_lbl);
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_CtrlValue_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.SplitControlValue.ToString() + PERCENT);
-                    break;
-                case 2:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.TonerRegulateSelected + PERCENT);
-                    break;
-                default:
-                    // This default keeps the label's colon. The other rows remove it.
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl, string.Empty);
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// 设置Toner页ConfirmContent
-        /// </summary>
-        private void SetTonerTabContent(PropDict conditionDict)
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Toner), string.Empty);
-            // An unknown limit type adds no rows. The profile-based version adds an empty row in
-            // that case.
-            switch ((int)conditionDict.Get<ulong>("unToner_Limit_Flag"))
-            {
-                case 0:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl);
-                    break;
-                case 1:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoControl_lbl);
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_CtrlValue_lbl.Replace(COLON, string.Empty), conditionDict.Get<ulong>("unToner_Limit_Value").ToString() + PERCENT);
-                    break;
-                case 2:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(COLON, string.Empty), conditionDict.Get<ulong>("unToner_Limit_Value").ToString() + PERCENT);
-                    break;
-                default:
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// 设置TargetAdjust页ConfirmContent
-        /// </summary>
-        private void SetTargetAdjustTabContent()
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust), string.Empty);
-
-            // With target adjust off, the section is a single "No" row and nothing else is listed.
-            if (!this._deviceLinkProfPropsModel.TargetAdjustChecked)
-            {
-                this.SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-                return;
-            }
-            // Sliders left at their default of 0 add no row, so only changed values appear.
-            if (DEFAULT_BRIGHTNESS != this._deviceLinkProfPropsModel.BrightnessSlider)
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Brightness_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.BrightnessSlider.ToString());
-            }
-            if (DEFAULT_VIVIDNESS != this._deviceLinkProfPropsModel.ChromaSlider)
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Chroma_lbl.Replace(COLON, string.Empty), this._deviceLinkProfPropsModel.ChromaSlider.ToString());
-            }
-            if (DEFAULT_COLOR_A != this._deviceLinkProfPropsModel.HueGRSlider)
-            {
-                this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Green_lbl + ApplicationStrings.deviceLinkNew_Ajst_Red_lbl), this._deviceLinkProfPropsModel.HueGRSlider.ToString());
-            }
-            if (DEFAULT_COLOR_B != this._deviceLinkProfPropsModel.HueBYSlider)
-            {
-                this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Blue_lbl + ApplicationStrings.deviceLinkNew_Ajst_Yellow_lbl), this._deviceLinkProfPropsModel.HueBYSlider.ToString());
-            }
-            TargetArea_Hue hue = new TargetArea_Hue();
-            hue.c = this._deviceLinkProfPropsModel.HueCChecked;
-            hue.m = this._deviceLinkProfPropsModel.HueMChecked;
-            hue.y = this._deviceLinkProfPropsModel.HueYChecked;
-            hue.r = this._deviceLinkProfPropsModel.HueRChecked;
-            hue.g = this._deviceLinkProfPropsModel.HueGChecked;
-            hue.b = this._deviceLinkProfPropsModel.HueBChecked;
-            // Order matters. Sliders first, then hue, then brightness, then fixed points. Both
-            // range methods delete everything after the section header, and the later steps run
-            // only when the earlier range check returned true.
-            if (this.SetTargetAreaHue(hue))
-            {
-                TargetArea_Brightness brightness = new TargetArea_Brightness();
-                brightness.highLight = this._deviceLinkProfPropsModel.HighlightChecked;
-                brightness.halfTone = this._deviceLinkProfPropsModel.MidChecked;
-                brightness.shadow = this._deviceLinkProfPropsModel.ShadowChecked;
-                if (this.SetTargetAreaBrightness(brightness))
-                {
-                    // Fixed-point options are listed only when they are on. Since false is never
-                    // shown, the row always reads Yes.
-                    if (this._deviceLinkProfPropsModel.WhitePointChecked)
-                    {
-                        this.AdjustYesOrNo(this._deviceLinkProfPropsModel.WhitePointChecked, ApplicationStrings.deviceLinkNew_Ajst_WhitePoint_lbl);
-                    }
-                    if (this._deviceLinkProfPropsModel.GrayAreaChecked)
-                    {
-                        this.AdjustYesOrNo(this._deviceLinkProfPropsModel.GrayAreaChecked, ApplicationStrings.deviceLinkNew_Ajst_GrayArea_lbl);
-                    }
-                    if (this._deviceLinkProfPropsModel.BlackPointChecked)
-                    {
-                        this.AdjustYesOrNo(this._deviceLinkProfPropsModel.BlackPointChecked, ApplicationStrings.deviceLinkNew_Ajst_BlackPoint_lbl);
-                    }
-                    if (this._deviceLinkProfPropsModel.OnColorChecked)
-                    {
-                        this.AdjustYesOrNo(this._deviceLinkProfPropsModel.OnColorChecked, ApplicationStrings.deviceLinkNew_Ajst_OnColor_lbl);
-                    }
-                    if (this._deviceLinkProfPropsModel.ShadowOnlyChecked)
-                    {
-                        this.AdjustYesOrNo(this._deviceLinkProfPropsModel.ShadowOnlyChecked, ApplicationStrings.deviceLinkNew_Ajst_ShadowOnly_lbl);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// 设置对象彩调substanceBrightness页ConfirmContent
-        /// </summary>
-        private bool SetTargetAreaBrightness(TargetArea_Brightness brightness)
-        {
-            StringBuilder sb = new StringBuilder();
-            // With no brightness range selected, the slider rows already added for this section
-            // are removed again and false is returned. Callers then skip the fixed-point rows.
-            if (!brightness.highLight && !brightness.halfTone && !brightness.shadow)
-            {
-                string propsName = string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust);
-                // Once every row added after the target-adjust header has been removed, the
-                // section shrinks to a single "off" row. The walk goes backwards from the end and
-                // stops at the first row whose name equals the header. That assumes the header is
-                // the last row with that exact name and that no later section has been added yet.
-                for (int i = this._confirmContent.Count - 1; i >= 0; i--)
-                {
-                    if (!propsName.Equals(this._confirmContent[i].PropsName))
-                    {
-                        this._confirmContent.RemoveAt(i);
-                        continue;
-                    }
-                    break;
-                }
-                this.SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLink_targetArea_brightnessOFF);
-                return false;
-            }
-            // When all three ranges are selected, no range row is written. That is the default, so
-            // the confirm list shows only the narrowed selections. The method still returns true
-            // so the fixed-point rows follow.
-            if (brightness.highLight && brightness.halfTone && brightness.shadow)
-            {
-                return true;
-            }
-            if (brightness.highLight)
-            {
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_Highlight_lbl);
-            }
-            if (brightness.halfTone)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_Mid_lbl);
-            }
-            if (brightness.shadow)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_Shadow_lbl);
-            }
-            this.SetConfirmContent(ApplicationStrings.deviceLink_targetArea_brightness, sb.ToString());
-            return true;
-        }
-
-        /// <summary>
-        /// 设置对象彩调page页ConfirmContent
-        /// </summary>
-        private bool SetTargetAreaHue(TargetArea_Hue hue)
-        {
-            StringBuilder sb = new StringBuilder();
-            // Same collapse rule as for brightness. The hue check runs first in both callers, so
-            // when every hue is off the brightness ranges are never listed.
-            if (!hue.y && !hue.r && !hue.m && !hue.b && !hue.c && !hue.g)
-            {
-                string propsName = string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust);
-                for (int i = this._confirmContent.Count - 1; i >= 0; i--)
-                {
-                    if (!propsName.Equals(this._confirmContent[i].PropsName))
-                    {
-                        this._confirmContent.RemoveAt(i);
-                        continue;
-                    }
-                    break;
-                }
-                this.SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLink_targetArea_hueOFF);
-                return false;
-            }
-            // All six hues selected is the default and adds no row. Otherwise the selected hues
-            // are joined in the fixed order Y, R, M, B, C, G. Example: Y and C give "Y" + comma +
-            // "C".
-            if (hue.y && hue.r && hue.m && hue.b && hue.c && hue.g)
-            {
-                return true;
-            }
-            if (hue.y)
-            {
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_Y_lbl);
-            }
-            if (hue.r)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_R_lbl);
-            }
-            if (hue.m)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_M_lbl);
-            }
-            if (hue.b)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_B_lbl);
-            }
-            if (hue.c)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_C_lbl);
-            }
-            if (hue.g)
-            {
-                if (sb.Length > 0)
-                {
-                    sb.Append(ApplicationStrings.deviceLink_comma);
-                }
-                sb.Append(ApplicationStrings.deviceLinkNew_Ajst_G_lbl);
-            }
-            this.SetConfirmContent(ApplicationStrings.deviceLink_targetArea_hue, sb.ToString());
-            return true;
-        }
-
-        /// <summary>
-        /// 设置TargetAdjust页ConfirmContent
-        /// </summary>
-        private void SetTargetAdjustTabContent(PropDict conditionDict)
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust), string.Empty);
-
-            // A zero adjust flag means no adjustment. The stored value is cast to the enum, and
-            // any non-zero value counts as adjusting.
-            if (ADJUST_TARGET_KIND.UNDO_ADJUST == (ADJUST_TARGET_KIND)conditionDict.Get<ulong>("unAdj_Flag"))
-            {
-                this.SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-                return;
-            }
-            // The stored values are signed longs compared against the short default of 0.
-            if (DEFAULT_BRIGHTNESS != conditionDict.Get<long>("nAdj_Brightness"))
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Brightness_lbl.Replace(COLON, string.Empty), conditionDict.Get<long>("nAdj_Brightness").ToString());
-            }
-            if (DEFAULT_VIVIDNESS != conditionDict.Get<long>("nAdj_Vividness"))
-            {
-                this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Ajst_Chroma_lbl.Replace(COLON, string.Empty), conditionDict.Get<long>("nAdj_Vividness").ToString());
-            }
-            if (DEFAULT_COLOR_A != conditionDict.Get<long>("nAdj_Color_A"))
-            {
-                this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Green_lbl + ApplicationStrings.deviceLinkNew_Ajst_Red_lbl), conditionDict.Get<long>("nAdj_Color_A").ToString());
-            }
-            if (DEFAULT_COLOR_B != conditionDict.Get<long>("nAdj_Color_B"))
-            {
-                this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, ApplicationStrings.deviceLinkNew_Ajst_Blue_lbl + ApplicationStrings.deviceLinkNew_Ajst_Yellow_lbl), conditionDict.Get<long>("nAdj_Color_B").ToString());
-            }
-            TargetArea_Hue hue = new TargetArea_Hue();
-            // A range counts as selected only when its stored value equals DO_ADJUST (1). Any
-            // other value is treated as not selected.
-            hue.c = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Hue_C")) ? true : false;
-            hue.m = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Hue_M")) ? true : false;
-            hue.y = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Hue_Y")) ? true : false;
-            hue.r = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Hue_R")) ? true : false;
-            hue.g = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Hue_G")) ? true : false;
-            hue.b = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Hue_B")) ? true : false;
-            if (this.SetTargetAreaHue(hue))
-            {
-                TargetArea_Brightness brightness = new TargetArea_Brightness();
-                brightness.highLight = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Brightness_High")) ? true : false;
-                brightness.halfTone = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Brightness_Mid")) ? true : false;
-                brightness.shadow = ((ulong)ADJUST_TARGET_KIND.DO_ADJUST == conditionDict.Get<ulong>("unAdj_Range_Brightness_Shadow")) ? true : false;
-                if (this.SetTargetAreaBrightness(brightness))
-                {
-                    // Convert.ToBoolean treats any non-zero value as on. A stored value other than
-                    // 1 passes this check but shows an empty value in AdjustYesOrNo.
-                    if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_White")))
-                    {
-                        this.AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_White").ToString(), ApplicationStrings.deviceLinkNew_Ajst_WhitePoint_lbl);
-                    }
-                    if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_Achromatic")))
-                    {
-                        this.AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Achromatic").ToString(), ApplicationStrings.deviceLinkNew_Ajst_GrayArea_lbl);
-                    }
-                    if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_Black")))
-                    {
-                        this.AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Black").ToString(), ApplicationStrings.deviceLinkNew_Ajst_BlackPoint_lbl);
-                    }
-                    if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Fix_Chromatic")))
-                    {
-                        this.AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Chromatic").ToString(), ApplicationStrings.deviceLinkNew_Ajst_OnColor_lbl);
-                    }
-                    if (Convert.ToBoolean(conditionDict.Get<ulong>("unAdj_Only_Shadow")))
-                    {
-                        this.AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Only_Shadow").ToString(), ApplicationStrings.deviceLinkNew_Ajst_ShadowOnly_lbl);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// 设置PaperColor页ConfirmContent
-        /// </summary>
-        private void SetPaperColorTabContent()
-        {
-            // The paper colour section, header included, appears only for profile-based jobs.
-            if (this._deviceLinkProfPropsModel.IsFromProfile)
-            {
-                this.SetConfirmContent(string.Empty, string.Empty);
-                this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_PaperColor), string.Empty);
-                switch (int.Parse(this._deviceLinkProfPropsModel.PrintXYZValRadio))
-                {
-                    case (int)PRINT_XYZ_VAL.AUTOCALC:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
-                        break;
-                    case (int)PRINT_XYZ_VAL.USEVAL:
-                        // The custom XYZ row is written as X label, value, space, Y label, value,
-                        // space, Z label, value.
-                        StringBuilder sb = new StringBuilder();
-                        sb.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                        sb.Append(this._deviceLinkProfPropsModel.PrintXVal);
-                        sb.Append(SPACE);
-                        sb.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                        sb.Append(this._deviceLinkProfPropsModel.PrintYVal);
-                        sb.Append(SPACE);
-                        sb.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                        sb.Append(this._deviceLinkProfPropsModel.PrintZVal);
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, sb.ToString());
-                        break;
-                    default:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, string.Empty);
-                        break;
-                }
-
-                switch (int.Parse(this._deviceLinkProfPropsModel.PrinterXYZValRadio))
-                {
-                    case (int)PRINT_XYZ_VAL.AUTOCALC:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
-                        break;
-                    case (int)PRINT_XYZ_VAL.USEVAL:
-                        StringBuilder sb = new StringBuilder();
-                        sb.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                        sb.Append(this._deviceLinkProfPropsModel.PrinterXVal);
-                        sb.Append(SPACE);
-                        sb.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                        sb.Append(this._deviceLinkProfPropsModel.PrinterYVal);
-                        sb.Append(SPACE);
-                        sb.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                        sb.Append(this._deviceLinkProfPropsModel.PrinterZVal);
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, sb.ToString());
-                        break;
-                    default:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, string.Empty);
-                        break;
-                }
-            }
-        }
-
-        /// <summary>
-        /// 设置PaperColor页ConfirmContent
-        /// </summary>
-        private void SetPaperColorTabContent(PropDict conditionDict)
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_PaperColor), string.Empty);
-
-            // The stored XYZ flag uses the same 0 = auto, 1 = given values rule as the radio.
-            switch ((int)conditionDict.Get<ulong>("unIn_XYZ_Flag"))
-            {
-                case (int)PRINT_XYZ_VAL.AUTOCALC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
-                    break;
-                case (int)PRINT_XYZ_VAL.USEVAL:
-                    StringBuilder sb = new StringBuilder();
-                    sb.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                    // The stored XYZ components are read as doubles and appended as they
-                    // come.
-                    sb.Append(conditionDict.Get<double>("dIn_XYZ_X"));
-                    sb.Append(SPACE);
-                    sb.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                    sb.Append(conditionDict.Get<double>("dIn_XYZ_Y"));
-                    sb.Append(SPACE);
-                    sb.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                    sb.Append(conditionDict.Get<double>("dIn_XYZ_Z"));
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, sb.ToString());
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, string.Empty);
-                    break;
-            }
-
-            switch ((int)conditionDict.Get<ulong>("unOut_XYZ_Flag"))
-            {
-                case (int)PRINT_XYZ_VAL.AUTOCALC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
-                    break;
-                case (int)PRINT_XYZ_VAL.USEVAL:
-                    StringBuilder sb = new StringBuilder();
-                    sb.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                    sb.Append(conditionDict.Get<double>("dOut_XYZ_X"));
-                    sb.Append(SPACE);
-                    sb.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                    sb.Append(conditionDict.Get<double>("dOut_XYZ_Y"));
-                    sb.Append(SPACE);
-                    sb.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                    sb.Append(conditionDict.Get<double>("dOut_XYZ_Z"));
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, sb.ToString());
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, string.Empty);
-                    break;
-            }
-        }
-
-        /// <summary>
-        /// 设置ConfirmContent
-        /// </summary>
-        private void SetOthersTabContent()
-        {
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Others), string.Empty);
-            switch (int.Parse(this._deviceLinkProfPropsModel.PrecisionRadio))
-            {
-                case (int)PRECISION.STD_MODE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_StdMode_lbl);
-                    break;
-                case (int)PRECISION.HIGHQUALITY_MODE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_HighQualityMode_lbl);
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, string.Empty);
-                    break;
-            }
-            // Gamut compression is listed only for profile-based jobs. The stored-condition
-            // version always lists it.
-            if (this._deviceLinkProfPropsModel.IsFromProfile)
-            {
-                switch (int.Parse(this._deviceLinkProfPropsModel.GamutCompRadio))
-                {
-                    case (int)GAMUT_COMPRESS.PERCEPTUAL:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Perceptual_lbl);
-                        break;
-                    case (int)GAMUT_COMPRESS.COLORIMETRIC:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Colorimetric_lbl);
-                        break;
-                    case (int)GAMUT_COMPRESS.SATURATION:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Saturation_lbl);
-                        break;
-                    default:
-                        this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, string.Empty);
-                        break;
-                }
-            }
-            // The pure-colour radios go through the string mapping. "0" shows No, "1" shows Yes.
-            this.AdjustYesOrNo(this._deviceLinkProfPropsModel.PureColorCRadio, ApplicationStrings.deviceLinkNew_Other_PureC_lbl.Replace(COLON, string.Empty));
-            this.AdjustYesOrNo(this._deviceLinkProfPropsModel.PureColorMRadio, ApplicationStrings.deviceLinkNew_Other_PureM_lbl.Replace(COLON, string.Empty));
-            this.AdjustYesOrNo(this._deviceLinkProfPropsModel.PureColorYRadio, ApplicationStrings.deviceLinkNew_Other_PureY_lbl.Replace(COLON, string.Empty));
-        }
-
-        /// <summary>
-        /// 设置Others页ConfirmContent
-        /// </summary>
-        private void SetOthersTabContent(PropDict conditionDict)
-        { 
-            this.SetConfirmContent(string.Empty, string.Empty);
-            this.SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Others), string.Empty);
-            switch ((int)conditionDict.Get<ulong>("unPercise"))
-            {
-                case (int)PRECISION.STD_MODE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_StdMode_lbl);
-                    break;
-                case (int)PRECISION.HIGHQUALITY_MODE:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_HighQualityMode_lbl);
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, string.Empty);
-                    break;
-            }
-            switch ((int)conditionDict.Get<ulong>("unGmtcmp_Type"))
-            {
-                case (int)GAMUT_COMPRESS.PERCEPTUAL:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Perceptual_lbl);
-                    break;
-                case (int)GAMUT_COMPRESS.COLORIMETRIC:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Colorimetric_lbl);
-                    break;
-                case (int)GAMUT_COMPRESS.SATURATION:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, ApplicationStrings.deviceLinkNew_Other_Saturation_lbl);
-                    break;
-                default:
-                    this.SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, string.Empty);
-                    break;
-            }
-            // The stored version reads the pure-colour choices from the reset flag bits C=5, M=4,
-            // Y=3, not from separate keys.
-            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.PURE_C], ApplicationStrings.deviceLinkNew_Other_PureC_lbl.Replace(COLON, string.Empty));
-            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.PURE_M], ApplicationStrings.deviceLinkNew_Other_PureM_lbl.Replace(COLON, string.Empty));
-            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.PURE_Y], ApplicationStrings.deviceLinkNew_Other_PureY_lbl.Replace(COLON, string.Empty));
-        }
-
-        /// <summary>
-        /// 设置黑色调没有
-        /// </summary>
-        private void AdjustYesOrNo(bool isChecked, string title)
-        {
-            // The bool overload has only two outcomes, Yes or No.
-            if (isChecked)
-            {
-                this.SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_Yes_Rbtn);
-            }
-            else
-            {
-                this.SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-            }
-        }
-
-        /// <summary>
-        /// 设置黑色调没有
-        /// </summary>
-        private void AdjustYesOrNo(string radioValue, string title)
-        {
-            int intValue = 0;
-            // A value that is not a number shows No. A number other than 0 or 1 shows an empty
-            // value.
-            if (int.TryParse(radioValue, out intValue))
-            {
-                switch (intValue)
-                {
-                    case (int)SELECT_K.NO:
-                        this.SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-                        break;
-                    case (int)SELECT_K.YES:
-                        this.SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_Yes_Rbtn);
-                        break;
-                    default:
-                        this.SetConfirmContent(title, string.Empty);
-                        break;
-                }
-            }
-            else
-            {
-                this.SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-            }
-        }
-
-        /// <summary>
-        /// 获取设备连携彩调的新文件名窗口数据
-        /// </summary>
-        /// <returns></returns>
         private PropDict GetPageData()
         {
-            PropDict propDict = new PropDict();
+            var paramDict = new PropDict();
+            //ConfirmContent
+            StringBuilder strConfirmContent = new StringBuilder();
+            paramDict.Add<bool>("IsSaveAsTxt", IsSaveAsTxt);
+            paramDict.Add<bool>("IsFromProfile", _deviceLinkProfPropsModel.IsFromProfile);
+            // Each row becomes name, ten spaces, content, newline. A row named N with content C
+            // gives "N          C\n", and a blank separator row gives ten spaces and a newline.
+            foreach (DenviceLinkConfirmNewPropsItemModel item in ConfirmContent)
+            {
+                strConfirmContent.Append(item.PropsName);
+                strConfirmContent.Append(DenviceLinkConfirmNewPropsModel.LONG_SPACE);
+                strConfirmContent.Append(item.PropsContent);
+                strConfirmContent.Append(DenviceLinkConfirmNewPropsModel.ENTER);
+            }
+            paramDict.Add<string>("ConfirmContent", strConfirmContent.ToString());
+            paramDict.Add<int>("IotId", _deviceLinkProfPropsModel.IotId);
+            paramDict.Add<string>("InputFileName", _deviceLinkProfPropsModel.InputFileName);
+            // The output file is sent empty when the standard option is on, matching what the
+            // listing shows.
+            if (!_deviceLinkProfPropsModel.IsStandardChecked)
+            {
+                paramDict.Add<string>("OutputFileName", _deviceLinkProfPropsModel.OutputFileName);
+            }
+            else
+            {
+                paramDict.Add<string>("OutputFileName", string.Empty);
+            }
+            paramDict.Add<string>("ProfileName", _deviceLinkProfPropsModel.ProfileName);
+            paramDict.Add<string>("Comment", _deviceLinkProfPropsModel.Comment);
+            paramDict.Add<string>("PrinterConfigFileName", _deviceLinkProfPropsModel.PrinterConfigFileName);
 
-            StringBuilder sbContent = new StringBuilder();
-            propDict.Add<bool>("IsSaveAsTxt", this.IsSaveAsTxt);
-            propDict.Add<bool>("IsFromProfile", this._deviceLinkProfPropsModel.IsFromProfile);
+            //kcolorTab data
+            paramDict.Add<string>("KKeepRadio", _deviceLinkProfPropsModel.KKeepRadio);
+            paramDict.Add<string>("KOneColorRadio", _deviceLinkProfPropsModel.KOneColorRadio);
+            paramDict.Add<string>("K100Radio", _deviceLinkProfPropsModel.K100Radio);
+            paramDict.Add<string>("KColorCtrlSelected", _deviceLinkProfPropsModel.KColorCtrlSelected);
+            // tonerTab data
+            paramDict.Add<string>("TonerCtrlRadio", _deviceLinkProfPropsModel.TonerCtrlRadio);
+            paramDict.Add<string>("TonerRegulateSelected", _deviceLinkProfPropsModel.TonerRegulateSelected);
+            // paperColor Tab data
+            paramDict.Add<string>("PaperColorCorrectRadio", _deviceLinkProfPropsModel.PaperColorCorrectRadio);
+            paramDict.Add<string>("PrintXYZValRadio", _deviceLinkProfPropsModel.PrintXYZValRadio);
+            paramDict.Add<string>("PrinterXYZValRadio", _deviceLinkProfPropsModel.PrinterXYZValRadio);
+            //others Tab data
+            paramDict.Add<string>("PrecisionRadio", _deviceLinkProfPropsModel.PrecisionRadio);
+            paramDict.Add<string>("GamutCompRadio", _deviceLinkProfPropsModel.GamutCompRadio);
+            paramDict.Add<string>("PureColorCRadio", _deviceLinkProfPropsModel.PureColorCRadio);
+            paramDict.Add<string>("PureColorMRadio", _deviceLinkProfPropsModel.PureColorMRadio);
+            paramDict.Add<string>("PureColorYRadio", _deviceLinkProfPropsModel.PureColorYRadio);
 
-            // The saved text has one line per row: name, ten spaces, content, then "\n". Header
-            // rows end up with an empty content part and separator rows become lines of only
-            // spaces.
-            foreach (var item in this.ConfirmContent)
-            {
-                sbContent.Append(item.PropsName);
-                sbContent.Append(LONGSPACE);
-                sbContent.Append(item.PropsContent);
-                sbContent.Append(ENTER);
-            }
-            propDict.Add<string>("ConfirmContent", sbContent.ToString());
-            propDict.Add<int>("IotId", this._deviceLinkProfPropsModel.IotId);
-            // The model keeps one path for each file (InputFileName / OutputFileName), so both
-            // branches send that path.
-            if (string.Empty.Equals(this._deviceLinkProfPropsModel.InputFileName))
-            {
-                propDict.Add<string>("InputFileName", this._deviceLinkProfPropsModel.InputFileName);
-            }
-            else
-            {
-                propDict.Add<string>("InputFileName", this._deviceLinkProfPropsModel.InputFileName);
-            }
-            // A standard output profile sends an empty output file name.
-            if (!this._deviceLinkProfPropsModel.IsStandardChecked)
-            {
-                if (string.Empty.Equals(this._deviceLinkProfPropsModel.OutputFileName))
-                {
-                    propDict.Add<string>("OutputFileName", this._deviceLinkProfPropsModel.OutputFileName);
-                }
-                else
-                {
-                    propDict.Add<string>("OutputFileName", this._deviceLinkProfPropsModel.OutputFileName);
-                }
-            }
-            else
-            {
-                propDict.Add<string>("OutputFileName", string.Empty);
-            }
-            if (!string.IsNullOrEmpty(this._deviceLinkProfPropsModel.ProfileName))
-            {
-                // Profile names longer than 43 characters are cut to their first 43. Example: a
-                // 50-character name loses its last 7. Null or empty becomes the empty string.
-                if (this._deviceLinkProfPropsModel.ProfileName.Length > 43)
-                {
-                    propDict.Add<string>("ProfileName", this._deviceLinkProfPropsModel.ProfileName.Substring(0, 43));
-                }
-                else
-                {
-                    propDict.Add<string>("ProfileName", this._deviceLinkProfPropsModel.ProfileName);
-                }
-            }
-            else
-            {
-                propDict.Add<string>("ProfileName", string.Empty);
-            }
-            propDict.Add<string>("Comment", this._deviceLinkProfPropsModel.Comment);
-            propDict.Add<string>("PrinterConfigFileName", this._deviceLinkProfPropsModel.PrinterConfigFileName);
-            propDict.Add<string>("BlackPointRadio", this._deviceLinkProfPropsModel.BlackPointRadio);
-            propDict.Add<string>("KKeepRadio", this._deviceLinkProfPropsModel.KKeepRadio);
-            propDict.Add<string>("KOneColorRadio", this._deviceLinkProfPropsModel.KOneColorRadio);
-            propDict.Add<string>("K100Radio", this._deviceLinkProfPropsModel.K100Radio);
-            // 页面静态信息
-            propDict.Add<string>("KColorCtrlSelected", this._deviceLinkProfPropsModel.KColorCtrlSelected);
-            // 页面静态信息
-            propDict.Add<string>("TonerCtrlRadio", this._deviceLinkProfPropsModel.TonerCtrlRadio);
-            // 页面静态信息
-            propDict.Add<string>("TonerRegulateSelected", this._deviceLinkProfPropsModel.TonerRegulateSelected);
+            // ForceFlag starts from the model, and the overwrite path later sets it to true in
+            // this same dictionary. NeedFxa is always sent as true.
+            paramDict.Add<bool>("ForceFlag", _deviceLinkProfPropsModel.ForceFlag);
+            paramDict.Add<bool>("NeedFxa", true);
 
-            propDict.Add<string>("PaperColorCorrectRadio", this._deviceLinkProfPropsModel.PaperColorCorrectRadio);
-            propDict.Add<string>("PrintXYZValRadio", this._deviceLinkProfPropsModel.PrintXYZValRadio);
-            propDict.Add<string>("PrinterXYZValRadio", this._deviceLinkProfPropsModel.PrinterXYZValRadio);
+            // targetAdjust data
+            paramDict.Add<bool>("TargetAdjustChecked", _deviceLinkProfPropsModel.TargetAdjustChecked);
+            paramDict.Add<bool>("HighlightChecked", _deviceLinkProfPropsModel.HighlightChecked);
+            paramDict.Add<bool>("MidChecked", _deviceLinkProfPropsModel.MidChecked);
+            paramDict.Add<bool>("ShadowChecked", _deviceLinkProfPropsModel.ShadowChecked);
+            paramDict.Add<bool>("HueYChecked", _deviceLinkProfPropsModel.HueYChecked);
+            paramDict.Add<bool>("HueGChecked", _deviceLinkProfPropsModel.HueGChecked);
+            paramDict.Add<bool>("HueRChecked", _deviceLinkProfPropsModel.HueRChecked);
+            paramDict.Add<bool>("HueCChecked", _deviceLinkProfPropsModel.HueCChecked);
+            paramDict.Add<bool>("HueMChecked", _deviceLinkProfPropsModel.HueMChecked);
+            paramDict.Add<bool>("HueBChecked", _deviceLinkProfPropsModel.HueBChecked);
+            paramDict.Add<bool>("WhitePointChecked", _deviceLinkProfPropsModel.WhitePointChecked);
+            paramDict.Add<bool>("GrayAreaChecked", _deviceLinkProfPropsModel.GrayAreaChecked);
+            paramDict.Add<bool>("BlackPointChecked", _deviceLinkProfPropsModel.BlackPointChecked);
+            paramDict.Add<bool>("OnColorChecked", _deviceLinkProfPropsModel.OnColorChecked);
+            paramDict.Add<bool>("ShadowOnlyChecked", _deviceLinkProfPropsModel.ShadowOnlyChecked);
+            // Kinds, sliders and XYZ values keep their numeric types here, unlike the radio
+            // settings above, which travel as strings.
+            paramDict.Add<uint>("InputFileKind", _deviceLinkProfPropsModel.InputFileKind);
+            paramDict.Add<uint>("OutputFileKind", _deviceLinkProfPropsModel.OutputFileKind);
+            paramDict.Add<uint>("SplitControlValue", _deviceLinkProfPropsModel.SplitControlValue);
+            paramDict.Add<short>("BrightnessSlider", _deviceLinkProfPropsModel.BrightnessSlider);
+            paramDict.Add<short>("ChromaSlider", _deviceLinkProfPropsModel.ChromaSlider);
+            paramDict.Add<short>("HueGRSlider", _deviceLinkProfPropsModel.HueGRSlider);
+            paramDict.Add<short>("HueBYSlider", _deviceLinkProfPropsModel.HueBYSlider);
 
-            propDict.Add<string>("PrecisionRadio", this._deviceLinkProfPropsModel.PrecisionRadio);
-            propDict.Add<string>("GamutCompRadio", this._deviceLinkProfPropsModel.GamutCompRadio);
-
-            propDict.Add<string>("PureColorCRadio", this._deviceLinkProfPropsModel.PureColorCRadio);
-            propDict.Add<string>("PureColorMRadio", this._deviceLinkProfPropsModel.PureColorMRadio);
-            propDict.Add<string>("PureColorYRadio", this._deviceLinkProfPropsModel.PureColorYRadio);
-            propDict.Add<bool>("ForceFlag", this._deviceLinkProfPropsModel.ForceFlag);
-            // 是否进行FXA解析
-            propDict.Add<bool>("NeedFxa", true);
-            propDict.Add<bool>("TargetAdjustChecked", this._deviceLinkProfPropsModel.TargetAdjustChecked);
-            propDict.Add<bool>("HighlightChecked", this._deviceLinkProfPropsModel.HighlightChecked);
-            propDict.Add<bool>("MidChecked", this._deviceLinkProfPropsModel.MidChecked);
-            propDict.Add<bool>("ShadowChecked", this._deviceLinkProfPropsModel.ShadowChecked);
-            propDict.Add<bool>("HueYChecked", this._deviceLinkProfPropsModel.HueYChecked);
-            propDict.Add<bool>("HueGChecked", this._deviceLinkProfPropsModel.HueGChecked);
-            propDict.Add<bool>("HueRChecked", this._deviceLinkProfPropsModel.HueRChecked);
-            propDict.Add<bool>("HueCChecked", this._deviceLinkProfPropsModel.HueCChecked);
-            propDict.Add<bool>("HueMChecked", this._deviceLinkProfPropsModel.HueMChecked);
-            propDict.Add<bool>("HueBChecked", this._deviceLinkProfPropsModel.HueBChecked);
-            propDict.Add<bool>("WhitePointChecked", this._deviceLinkProfPropsModel.WhitePointChecked);
-            propDict.Add<bool>("GrayAreaChecked", this._deviceLinkProfPropsModel.GrayAreaChecked);
-            propDict.Add<bool>("BlackPointChecked", this._deviceLinkProfPropsModel.BlackPointChecked);
-            propDict.Add<bool>("OnColorChecked", this._deviceLinkProfPropsModel.OnColorChecked);
-            propDict.Add<bool>("ShadowOnlyChecked", this._deviceLinkProfPropsModel.ShadowOnlyChecked);
-            propDict.Add<uint>("InputFileKind", this._deviceLinkProfPropsModel.InputFileKind);
-            propDict.Add<uint>("OutputFileKind", this._deviceLinkProfPropsModel.OutputFileKind);
-            // The input pattern name is sent only for an ICC input (kind 11) with the pattern
-            // option checked. Otherwise it is empty.
-            if (FILE_KIND_ICC == this._deviceLinkProfPropsModel.InputFileKind
-                && this._deviceLinkProfPropsModel.InputMesPatternChecked)
-            {
-                propDict.Add<string>("InputFilePatternName", this._deviceLinkProfPropsModel.InputFilePatternName);
-            }
-            else
-            {
-                propDict.Add<string>("InputFilePatternName", string.Empty);
-            }
-            // Same rule for the output side.
-            if (FILE_KIND_ICC == this._deviceLinkProfPropsModel.OutputFileKind
-                && this._deviceLinkProfPropsModel.OutputMesPatternChecked)
-            {
-                propDict.Add<string>("OutputFilePatternName", this._deviceLinkProfPropsModel.OutputFilePatternName);
-            }
-            else
-            {
-                propDict.Add<string>("OutputFilePatternName", string.Empty);
-            }
-            // The printer configuration name is sent only when the output kind is ICC (11) or
-            // colorimetric (10). Other kinds send an empty string.
-            if (FILE_KIND_ICC == this._deviceLinkProfPropsModel.OutputFileKind
-                || FILE_KIND_COLORIMETRIC == this._deviceLinkProfPropsModel.OutputFileKind)
-            {
-                propDict.Add<string>("PCFName", this._deviceLinkProfPropsModel.PrinterConfigFileName);
-            }
-            else
-            {
-                propDict.Add<string>("PCFName", string.Empty);
-            }
-            propDict.Add<uint>("SplitControlValue", this._deviceLinkProfPropsModel.SplitControlValue);
-            // 明亮度
-            propDict.Add<short>("BrightnessSlider", this._deviceLinkProfPropsModel.BrightnessSlider);
-            // 鲜艳度
-            propDict.Add<short>("ChromaSlider", this._deviceLinkProfPropsModel.ChromaSlider);
-            // 绿红度
-            propDict.Add<short>("HueGRSlider", this._deviceLinkProfPropsModel.HueGRSlider);
-            // 黄蓝度
-            propDict.Add<short>("HueBYSlider", this._deviceLinkProfPropsModel.HueBYSlider);
-            propDict.Add<double>("PrintXVal", this._deviceLinkProfPropsModel.PrintXVal);
-            propDict.Add<double>("PrintYVal", this._deviceLinkProfPropsModel.PrintYVal);
-            propDict.Add<double>("PrintZVal", this._deviceLinkProfPropsModel.PrintZVal);
-            propDict.Add<double>("PrinterXVal", this._deviceLinkProfPropsModel.PrinterXVal);
-            propDict.Add<double>("PrinterYVal", this._deviceLinkProfPropsModel.PrinterYVal);
-            propDict.Add<double>("PrinterZVal", this._deviceLinkProfPropsModel.PrinterZVal);
-            return propDict;
+            paramDict.Add<double>("PrintXVal", _deviceLinkProfPropsModel.PrintXVal);
+            paramDict.Add<double>("PrintYVal", _deviceLinkProfPropsModel.PrintYVal);
+            paramDict.Add<double>("PrintZVal", _deviceLinkProfPropsModel.PrintZVal);
+            paramDict.Add<double>("PrinterXVal", _deviceLinkProfPropsModel.PrinterXVal);
+            paramDict.Add<double>("PrinterYVal", _deviceLinkProfPropsModel.PrinterYVal);
+            paramDict.Add<double>("PrinterZVal", _deviceLinkProfPropsModel.PrinterZVal);
+            return paramDict;
         }
 
         /// <summary>
-        /// 获取FeedBack设备连接彩调开始状态数据
+        /// Asks the service for the stored feedback run identified by IotId and FeedBackName, and
+        /// builds the listing from its reply.
         /// </summary>
-        /// <returns></returns>
         private void GetFeedBackProfileData(Action<bool> callback)
         {
-            PropDict param = new PropDict();
-            param.Add<int>("IotId", this._deviceLinkProfFeedBackModel.IotId);
-            param.Add<string>("FeedBackName", this._deviceLinkProfFeedBackModel.FeedBackName);
-            param.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
-            // The callback always reports true, even when loading fails. In that case the user
-            // sees the error and the list stays empty.
-            ResourceProxy.GetFeedBackInfoData(
-                param,
-                (resultDict, result) =>
+            PropDict paramDict = new PropDict();
+            paramDict.Add<int>("IotId", _deviceLinkProfFeedBackModel.IotId);
+            paramDict.Add<string>("FeedBackName", _deviceLinkProfFeedBackModel.FeedBackName);
+            ResourceProxy.GetFeedBackInfoData(paramDict, (resultDict, result) =>
+            {
+                // On success, rows are built from the reply and a change notification refreshes
+                // the view.
+                if (result == ResourceResult.RSC_OK)
                 {
-                    if (result == TalviTec.PPSP.PrintService.ResourceResult.OK)
-                    {
-                        //  成功获取FeedBack数据
-                        this.SetFeedBackInfoData(resultDict);
-                        // The notification is raised only after the rows are filled, so the view
-                        // picks up the finished list.
-                        this.OnPropertyChanged("ConfirmContent");
-                    }
-                    else
-                    {
-                        Logger.Error("Get FeedBack Profile Data Failed.");
-                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_GetInfoFailed");
-                    }
-                    callback.Invoke(true);
-                });
+                    SetFeedBackInfoData(resultDict);
+                    OnPropertyChanged("ConfirmContent");
+                }
+                else
+                {
+                    // On failure, the error is logged and reported, and the listing stays empty.
+                    Logger.Error("Get FeedBack Profile Data Failed.");
+                    AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_GetInfoFailed");
+                }
+                // The callback receives true on both outcomes, so Load reports success even when
+                // the fetch fails.
+                callback(true);
+            });
         }
 
-
         /// <summary>
-        /// 获取FeedBack对象彩调开始状态数据
+        /// Only the Condition sub-dictionary of the reply feeds the listing.
         /// </summary>
-        /// <returns></returns>
         private void SetFeedBackInfoData(PropDict infoDict)
         {
-            // The stored conditions are in the "Condition" dictionary of the returned info.
             PropDict conditionDict = infoDict.Get<PropDict>("Condition");
-            this.SetConfirmContent(conditionDict);
+            SetConfirmContent(conditionDict);
         }
 
         /// <summary>
-        /// 点击Apply按钮，对象彩调Property发送数据へ
+        /// Runs the creation of a new profile from dialog settings. It shows progress, handles an
+        /// overwrite request with one forced retry, and reports each failure kind before completing
+        /// with false.
         /// </summary>
         private void ApplyDeviceLinkProfProps(Action<string, bool> completed)
         {
-            PropDict inData = this.GetPageData();
-            inData.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
-            // For a profile-based job the progress name is the profile name as sent. Otherwise the
-            // name is formatted from the profile name and FEED_BACK_START.
-            this._progressProfileName = this._deviceLinkProfPropsModel.IsFromProfile ? inData.Get<string>("ProfileName")
-                                                                                     : string.Format(ApplicationStrings.DeviceLinkProfile_FeedBack_ProgressProfileName, inData.Get<string>("ProfileName"), FEED_BACK_START);
-            DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(this._deviceLinkProfPropsModel.IotId, this._progressProfileName, DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
-            // The progress dialog is opened before the request is sent, so the success callback
-            // already has a factory to take the ticket id. The dialog's status callback then
-            // drives completion.
-            this.ProgressShow(inData, deviceLinkProfileProgressFactory, (str, res) =>
+            // The request dictionary is built once and reused, so the forced retry sends the same
+            // settings except for ForceFlag.
+            PropDict inData = GetPageData();
+            //Progress 
+            _progressProfileName = _deviceLinkProfPropsModel.IsFromProfile ? inData.Get<string>("ProfileName") : string.Format(ApplicationStrings.DeviceLinkProfile_FeedBack_ProgressProfileName, inData.Get<string>("ProfileName"), FEED_BACK_START);
+            // The progress name is the profile name when the settings come from a profile;
+            // otherwise it is the profile name formatted with FB00 as the first feedback
+            // iteration. The progress dialog opens before the request is sent.
+            DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(_deviceLinkProfPropsModel.IotId, _progressProfileName, DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
+            ProgressShow(inData, deviceLinkProfileProgressFactory, (str, result) => 
             {
-                completed(str, res);
+                completed(str, result);
             });
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_NEW, new string[1] { this._progressProfileName });
-            ResourceProxy.CreateCMYKDeviceLinkProfile(
-                inData,
-                delegate(PropDict resultDict, ResourceResult result)
+            // On success the reply supplies the resource name and the ticket id. The ticket id is
+            // stored on the open progress dialog, and the run's outcome then comes through
+            // ProgressShow.
+            ResourceProxy.CreateCMYKDeviceLinkProfile(inData, (resultDict, result) =>
+            {
+                // An overwrite request closes the first progress dialog and asks Yes/No, naming
+                // the profile.
+                if (result == ResourceResult.RSC_ERROR_OVERWRITE_REQUEST)
                 {
-                    string msgKey = "deviceLinkProf_New_error";
-
-                    // RscContinue means the service needs the user's confirmation before it goes
-                    // on. The progress dialog is closed. On YES the same request is sent again
-                    // with ForceFlag set to true and a new progress dialog. Any other answer ends
-                    // with failure and no error message.
-                    if (result == ResourceResult.RscContinue)
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    AsyncMessage.ShowWarningMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                     {
-                        AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                        switch (e.result)
                         {
-                            deviceLinkProfileProgressFactory.DialogView.Close();
-                            if (AsyncMessageResult.Yes == e.result)
-                            {
+                            case AsyncMessageResult.YES: //yes, do forceflag
+                                // Yes sets ForceFlag and opens a fresh progress dialog. The local
+                                // variable is reassigned, so the closures below close the new
+                                // dialog.
                                 inData.Set<bool>("ForceFlag", true);
-                                // A new factory replaces the captured one, so the resubmitted
-                                // request and its error handlers close and tag the new dialog, not
-                                // the closed one.
-                                deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(this._deviceLinkProfPropsModel.IotId, this._progressProfileName, DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
-                                this.ProgressShow(inData, deviceLinkProfileProgressFactory, (str, res) =>
+                                deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(_deviceLinkProfPropsModel.IotId, _progressProfileName, DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
+                                ProgressShow(inData, deviceLinkProfileProgressFactory, (str, res) => 
                                 {
                                     completed(str, res);
                                 });
-                                ResourceProxy.CreateCMYKDeviceLinkProfile(
-                                    inData,
-                                    delegate(PropDict secondResultDict, ResourceResult secondresult)
+                                ResourceProxy.CreateCMYKDeviceLinkProfile(inData, (secondResultDict, secondresult) =>
+                                {
+                                    if (secondresult == ResourceResult.RSC_OK)
                                     {
-                                        if (secondresult == ResourceResult.OK)
-                                        {
-                                            this._resourceName = secondResultDict.Get<string>("ResourceName");
-                                            // The ticket id is read from the "TickedId" key of the
-                                            // create result. The feedback paths read "TicketId".
-                                            // Both keys are used as they stand.
-                                            deviceLinkProfileProgressFactory.TicketId = secondResultDict.Get<uint>("TickedId");
-                                            return;
-                                        }
-                                        else if (secondresult == ResourceResult.RscModifyNG)
-                                        {
-                                            Logger.Error("DeviceLinkProfile New failed by RscModifyNG from {0}", inData.Get<string>("ProfileName"));
-                                            msgKey = "jobRes_ResourceList_Modify_NG_Edit_Error";
-                                        }
-                                        else if (secondresult == ResourceResult.DiskFull)
-                                        {
-                                            Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
-                                            msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
-                                        }
-                                        else if (secondresult == ResourceResult.PressXYZError)
+                                        // A successful retry stores the resource name and ticket
+                                        // id just as the first attempt does.
+                                        _resourceName = secondResultDict.Get<string>("ResourceName");
+                                        deviceLinkProfileProgressFactory.TicketId = secondResultDict.Get<uint>("TickedId");
+                                    }
+                                    else if (secondresult == ResourceResult.RSC_ERROR_CANCEL_DE_LICENSE)
+                                    {
+                                        ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                                        // In the retry, licence-cancel and file-IO failures
+                                        // complete at once, while the two XYZ errors complete from
+                                        // the message callback whichever button closes it.
+                                        Logger.Error("DeviceLinkProfile New failed by RscModifyNG from {0}", inData.Get<string>("ProfileName"));
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", inData.Get<string>("ProfileName"));
+                                        completed(string.Empty, false);
+                                    }
+                                    else if (secondresult == ResourceResult.RSC_ERROR_FILE_IO)
+                                    {
+                                        ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                                        Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", inData.Get<string>("ProfileName"));
+                                        completed(string.Empty, false);
+                                    }
+                                    else if (secondresult == ResourceResult.RSC_ERROR_CMS_PRESS_XYZ_ERROR)
+                                    {
+                                        ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                                        AsyncMessage.ShowErrorMessage((s, ev) => 
                                         {
                                             Logger.Error("DeviceLinkProfile New failed by PressXYZError from {0}", inData.Get<string>("ProfileName"));
-                                            msgKey = "deviceLinkProf_PressXYZ_Error";
-                                        }
-                                        else if (secondresult == ResourceResult.PrinterXYZError)
+                                            completed(string.Empty, false);
+                                        }, "deviceLinkProf_PressXYZ_Error", inData.Get<string>("ProfileName"));
+
+                                    }
+                                    else if (secondresult == ResourceResult.RSC_ERROR_CMS_PRINTER_XYZ_ERROR)
+                                    {
+                                        ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                                        AsyncMessage.ShowErrorMessage((s, ev) =>
                                         {
                                             Logger.Error("DeviceLinkProfile New failed by PrinterXYZError from {0}", inData.Get<string>("ProfileName"));
-                                            msgKey = "deviceLinkProf_PrinterXYZ_Error";
-                                        }
-                                        else
-                                        {
-                                            Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
-                                            // When GetErrCodeMessage returns true, the common
-                                            // handler has already dealt with the code. The dialog
-                                            // is closed and failure is reported without a second
-                                            // message.
-                                            if (CmsCommonErrCode.GetErrCodeMessage(secondresult, inData.Get<string>("ProfileName")))
-                                            {
-                                                deviceLinkProfileProgressFactory.DialogView.Close();
-                                                completed(string.Empty, false);
-                                                return;
-                                            }
-                                            msgKey = "deviceLinkProf_New_error";
-                                        }
-                                        AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
-                                        {
-                                            deviceLinkProfileProgressFactory.DialogView.Close();
                                             completed(string.Empty, false);
-                                        }, msgKey, inData.Get<string>("ProfileName"));
-                                    });
-                            }
-                            else
-                            {
-                                completed(string.Empty, false);
-                            }
-                        }, 12, "deviceLinkProf_New_override", inData.Get<string>("ProfileName"));
-                        return;
-                    }
-                    if (result == ResourceResult.OK)
-                    {
-                        this._resourceName = resultDict.Get<string>("ResourceName");
-                        deviceLinkProfileProgressFactory.TicketId = resultDict.Get<uint>("TickedId");
-                        return;
-                    }
-                    if (result == ResourceResult.RscModifyNG)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by RscModifyNG from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "jobRes_ResourceList_Modify_NG_Edit_Error";
-                    }
-                    else if (result == ResourceResult.DiskFull)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by DiskFull from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "jobRes_ResourceList_DiskFull_Add_Error";
-                    }
-                    else if (result == ResourceResult.PressXYZError)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by PressXYZError from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "deviceLinkProf_PressXYZ_Error";
-                    }
-                    else if (result == ResourceResult.PrinterXYZError)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by PrinterXYZError from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "deviceLinkProf_PrinterXYZ_Error";
-                    }
-                    else if (result == ResourceResult.RscMaxEntry)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by RscMaxEntry from {0}", this._progressProfileName);
-                        msgKey = "jobRes_ResourceList_MaxEntry_Add_Error";
-                    }
-                    else if (result == ResourceResult.PatternNotExist)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by PatternNotExist from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "deviceLinkProf_needMesPattern_error";
-                    }
-                    else if (result == ResourceResult.UnmatchPatch)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by UnmatchPatch from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "deviceLinkProf_unMatchPatch_error";
-                    }
-                    else if (result == ResourceResult.OutPatternNotExist)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by OutPatternNotExist from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "deviceLinkProf_outNeedMesPattern_error";
-                    }
-                    else if (result == ResourceResult.OutUnmatchPatch)
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by OutUnmatchPatch from {0}", inData.Get<string>("ProfileName"));
-                        msgKey = "deviceLinkProf_outUnMatchPatch_error";
-                    }
-                    else
-                    {
-                        Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
-                        // Same rule as the retry branch. A code the common handler accepts skips
-                        // the generic deviceLinkProf_New_error message. One it does not accept
-                        // falls through with that default key.
-                        if (CmsCommonErrCode.GetErrCodeMessage(result, inData.Get<string>("ProfileName")))
-                        {
-                            deviceLinkProfileProgressFactory.DialogView.Close();
-                            completed(string.Empty, false);
-                            return;
-                        }
-                    }
-                    // For every failure mapped above, the dialog is closed and failure is reported
-                    // only after the user dismisses the message. Completion is never signalled
-                    // before that.
-                    AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
-                    {
-                        deviceLinkProfileProgressFactory.DialogView.Close();
-                        completed(string.Empty, false);
-                    }, msgKey, inData.Get<string>("ProfileName"));
-                });
-        }
-
-        /// <summary>
-        /// 显示进度条
-        /// </summary>
-        private void ProgressShow(PropDict inData, DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory, Action<string, bool> completed)
-        {
-            deviceLinkProfileProgressFactory.ShowDialog(
-                delegate(string result, object dict)
-                {
-                    // The status arrives boxed as object and is unboxed as int. The values follow
-                    // PROGRESS_STATUS: END is 0, CANCEL 2, CANCEL_FAIL 3. The service error codes
-                    // have fixed negative values.
-                    if ((int)dict == (int)PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
-                    {
-                        // When saving as text, success is reported only after the save finishes.
-                        // The resource name stored from the create result is passed on so the
-                        // service knows which resource to write out.
-                        if (this.IsSaveAsTxt)
-                        {
-                            // Add is called on the same inData used for the request, so the
-                            // resource name must already have been set by the create callback
-                            // before the END status arrives.
-                            inData.Add<string>("ResourceName", this._resourceName);
-                            ResourceProxy.SaveCMYKDeviceLinkProfileAsTxtFile(
-                                inData,
-                                delegate(ResourceResult saveResult)
-                                {
-                                    if (saveResult == ResourceResult.OK)
-                                    {
-                                        completed(string.Empty, true);
+                                        }, "deviceLinkProf_PrinterXYZ_Error", inData.Get<string>("ProfileName"));
                                     }
                                     else
                                     {
-                                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
+                                        ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                                        // Codes not handled above go to the common error-code
+                                        // lookup. The generic creation error is shown only when
+                                        // that lookup returns false.
+                                        Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
+                                        //Error Code
+                                        if (!CmsCommonErrCode.GetErrCodeMessage(secondresult, inData.Get<string>("ProfileName")))
+                                        {
+                                            AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
+                                        }
                                         completed(string.Empty, false);
                                     }
                                 });
-                        }
-                        else
-                        {
-                            // Without a text save, the string the progress dialog returned is
-                            // passed on as the result. The text-save path passes an empty string.
-                            completed(result, true);
-                        }
-                    }
-                    else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL)
-                    {
-                        AsyncMessage.ShowInformationMessage(null, "deviceLinkProf_Create_Cancel");
-                        completed(string.Empty, false);
-                    }
-                    else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL_FAIL)
-                    {
-                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_Create_CancelFail");
-                        completed(string.Empty, false);
-                    }
-                    else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_RSC_ERR_CMS_PRESS_XYZ_ERROR)
-                    {
-                        // Completion is signalled only when the user answers OK. Any other way of
-                        // closing the message leaves the caller waiting.
-                        AsyncMessage.ShowErrorMessage(
-                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                            {
-                                if (AsyncMessageResult.OK == e.result)
-                                {
-                                    completed(string.Empty, false);
-                                }
-                            }
-                            , "deviceLinkProf_PressXYZ_Error");
-                    }
-                    else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_RSC_ERR_CMS_PRINTER_XYZ_ERROR)
-                    {
-                        AsyncMessage.ShowErrorMessage(
-                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                            {
-                                if (AsyncMessageResult.OK == e.result)
-                                {
-                                    completed(string.Empty, false);
-                                }
-                            }
-                            , "deviceLinkProf_PrinterXYZ_Error");
-                    }
-                    else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_RSC_ERR_RSC_MAXENTRY)
-                    {
-                        AsyncMessage.ShowErrorMessage(
-                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                            {
-                                Logger.Error("DeviceLinkProfile New failed by Other from {0}", this._progressProfileName);
+                                break;
+                            // No, or any other answer, closes the dialog and completes with false
+                            // without sending a new request.
+                            default: //no
+                                ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
                                 completed(string.Empty, false);
-                            }
-                            , "jobRes_ResourceList_MaxEntry_Add_Error"
-                            , this._progressProfileName);
-                    }
-                    else
-                    {
-                        // For status codes not listed above, GetProcessErrCodeMessage shows a
-                        // message when it recognises the code. The generic error is shown only
-                        // when it returns something other than true. Either way the result is
-                        // failure.
-                        if (CmsCommonErrCode.GetProcessErrCodeMessage((int)dict, this._resourceName) != true)
-                        {
-                            AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
+                                break;
                         }
-                        completed(string.Empty, false);
+                    }, AsyncMessageButtons.YesNo, "deviceLinkProf_New_override", inData.Get<string>("ProfileName"));
+                }
+                else if (result == ResourceResult.RSC_OK)
+                {
+                    // The ticket id is read from the "TickedId" key of the reply.
+                    _resourceName = resultDict.Get<string>("ResourceName");
+                    deviceLinkProfileProgressFactory.TicketId = resultDict.Get<uint>("TickedId");
+                }
+                else if (result == ResourceResult.RSC_ERROR_CANCEL_DE_LICENSE)
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
+                    // On the first attempt, these error branches complete only when the message is
+                    // closed with OK; any other result leaves the callback uncalled.
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "jobRes_ResourceList_Modify_NG_Edit_Error", inData.Get<string>("ProfileName"));
+                }
+                else if (result == ResourceResult.RSC_ERROR_FILE_IO)
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    // A file-IO failure is reported with the disk-full message for the profile
+                    // name.
+                    Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
+                    //Error Code
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "jobRes_ResourceList_DiskFull_Add_Error", inData.Get<string>("ProfileName"));
+                }
+                else if (result == ResourceResult.RSC_ERROR_CMS_PRESS_XYZ_ERROR)
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    // The press XYZ error is logged only when the message is confirmed with OK.
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "deviceLinkProf_PressXYZ_Error", inData.Get<string>("ProfileName"));
+                }
+                else if (result == ResourceResult.RSC_ERROR_CMS_PRINTER_XYZ_ERROR)
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "deviceLinkProf_PrinterXYZ_Error", inData.Get<string>("ProfileName"));
+                }
+                else if (result == ResourceResult.RSC_ERROR_MAXENTRY)
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    // Max-entry reports use the progress name rather than the raw profile name.
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                Logger.Error("DeviceLinkProfile New failed by Other from {0}", _progressProfileName);
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "jobRes_ResourceList_MaxEntry_Add_Error", _progressProfileName);
+                }
+                else
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    // Any other result goes to the common error lookup, with the generic message
+                    // as fallback when the lookup returns false.
+                    Logger.Error("DeviceLinkProfile New failed by Other from {0}", inData.Get<string>("ProfileName"));
+                    //Error Code
+                    if (!CmsCommonErrCode.GetErrCodeMessage(result, inData.Get<string>("ProfileName")))
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
                     }
-                });
+                    completed(string.Empty, false);
+                }
+            });
         }
 
         /// <summary>
-        /// 点击Apply按钮，对象彩调FeedBack数据
+        /// Progress Show Msg
+        /// </summary>
+        /// <param name="inData"></param>
+        /// <param name="deviceLinkProfileProgressFactory"></param>
+        /// <param name="completed"></param>
+        private void ProgressShow(PropDict inData, DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory, Action<string, bool> completed)
+        {
+            // The second argument of the completion callback is the job status code compared
+            // against PROGRESS_STATUS. The first is a result string that is passed on as the new
+            // name on plain success.
+            deviceLinkProfileProgressFactory.ShowDialog((result, dict) =>
+            {
+                if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
+                {
+                    // With text export on, success waits for the save request, which carries
+                    // _resourceName from the creation reply. A failed save reports an error and
+                    // completes with false.
+                    if (IsSaveAsTxt)
+                    {
+                        inData.Add<string>("ResourceName", _resourceName);
+                        ResourceProxy.SaveCMYKDeviceLinkProfileAsTxtFile(inData, (saveResult) =>
+                        {
+                            if (saveResult == ResourceResult.RSC_OK)
+                            {
+                                completed(string.Empty, true);
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
+                                completed(string.Empty, false);
+                            }
+
+                        });
+                    }
+                    else
+                    {
+                        // Without export, the dialog's result string goes to Apply, which hands it
+                        // to the factory.
+                        completed(result, true);
+                    }
+                }
+                else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL)
+                {
+                    // A cancelled run is reported as information, not as an error, but still
+                    // completes with false.
+                    AsyncMessage.ShowInformationMessage(null, "deviceLinkProf_Create_Cancel");
+                    completed(string.Empty, false);
+                }
+                else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL_FAIL)
+                {
+                    AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_Create_CancelFail");
+                    completed(string.Empty, false);
+                }
+                else if (PROGRESS_STATUS.CEP_RSC_ERR_CMS_PRESS_XYZ_ERROR == (PROGRESS_STATUS)dict)
+                {
+                    // The XYZ errors complete only when their message is closed with OK.
+                    AsyncMessage.ShowErrorMessage((s, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "deviceLinkProf_PressXYZ_Error");
+
+                }
+                else if (PROGRESS_STATUS.CEP_RSC_ERR_CMS_PRINTER_XYZ_ERROR == (PROGRESS_STATUS)dict)
+                {
+                    AsyncMessage.ShowErrorMessage((s, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.OK:
+                                completed(string.Empty, false);
+                                break;
+                            default:
+                                break;
+                        }
+                    }, "deviceLinkProf_PrinterXYZ_Error");
+
+                }
+                else if (PROGRESS_STATUS.CEP_RSC_ERR_RSC_MAXENTRY == (PROGRESS_STATUS)dict)
+                {
+                    // Max entry completes after its message closes, whatever the button.
+                    AsyncMessage.ShowErrorMessage((s, e) =>
+                    {
+                        Logger.Error("DeviceLinkProfile New failed by Other from {0}", _progressProfileName);
+                        completed(string.Empty, false);
+                    }, "jobRes_ResourceList_MaxEntry_Add_Error", _progressProfileName);
+                }
+                else
+                {
+                    //Error Code
+                    if (!CmsCommonErrCode.GetProcessErrCodeMessage((int)dict, _resourceName))
+                    {
+                        // Any other status goes to the process error lookup under the resource
+                        // name. The generic message appears only when that lookup returns false.
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_New_error");
+                    }
+                    completed(string.Empty, false);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Finishes a feedback run into a profile. It names the progress after the base profile
+        /// name, sends the FBEnd request with the colour data path, and completes with that profile
+        /// name on success.
         /// </summary>
         private void ApplyFeedBackEndInfoData(Action<string, bool> completed)
         {
-            // FeedBack数据项组装
-            PropDict param = new PropDict();
-            param.Add<int>("IotId", this._deviceLinkProfFeedBackModel.IotId);
-            param.Add<string>("FeedBackName", this._deviceLinkProfFeedBackModel.FeedBackName);
-            param.Add<string>("ColorFileFullPath", this._deviceLinkProfFeedBackModel._colorDataFullPathForService);
-            param.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
-
-            // The progress dialog and the success result use the feedback name without its last
-            // "_" suffix. Example: "Name_FB02" gives "Name".
-            string profileName = this._deviceLinkProfFeedBackModel.FeedBackName.Substring(0, this._deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_"));
-            DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(this._deviceLinkProfFeedBackModel.IotId, profileName, DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
-            deviceLinkProfileProgressFactory.ShowDialog(delegate(string result, object dict)
+            PropDict paramDict = new PropDict();
+            paramDict.Add<int>("IotId", _deviceLinkProfFeedBackModel.IotId);
+            paramDict.Add<string>("FeedBackName", _deviceLinkProfFeedBackModel.FeedBackName);
+            paramDict.Add<string>("ColorFileFullPath", _deviceLinkProfFeedBackModel._colorDataFullPathForService);
+            // The profile name is the feedback name up to its last underscore, so Press1_FB03
+            // gives Press1. A name with no underscore makes Substring throw
+            // ArgumentOutOfRangeException.
+            string profileName = _deviceLinkProfFeedBackModel.FeedBackName.Substring(0, _deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_"));
+            DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(_deviceLinkProfFeedBackModel.IotId, profileName, DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
+            // Progress opens before the request. On END it is closed here and the profile name is
+            // returned.
+            deviceLinkProfileProgressFactory.ShowDialog((result, dict) =>
             {
-                if ((int)dict == (int)PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
+                if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
                 {
-                    // Only this END branch closes the progress dialog itself before reporting
-                    // success.
-                    deviceLinkProfileProgressFactory.DialogView.Close();
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
                     completed(profileName, true);
                 }
                 else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL)
@@ -1860,110 +1794,83 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_Create_CancelFail");
                     completed(string.Empty, false);
                 }
-                else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_RSC_ERR_RSC_MAXENTRY)
+                else if (PROGRESS_STATUS.CEP_RSC_ERR_RSC_MAXENTRY == (PROGRESS_STATUS)dict)
                 {
                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Add_Error", profileName);
                     completed(string.Empty, false);
                 }
                 else
                 {
-                    Logger.Error("DeviceLink feedBack create failed.");
-                    // A code the common handler recognised closes the dialog right away. Otherwise
-                    // the dialog is closed once the user dismisses the generic feedback error.
-                    if (CmsCommonErrCode.GetProcessErrCodeMessage((int)dict, this._deviceLinkProfFeedBackModel.FeedBackName) != true)
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    //Error Code
+                    if (!CmsCommonErrCode.GetProcessErrCodeMessage((int)dict, _deviceLinkProfFeedBackModel.FeedBackName))
                     {
-                        AsyncMessage.ShowErrorMessage(
-                            delegate(object s, AsyncMessageNotifyEventArgs e)
-                            {
-                                deviceLinkProfileProgressFactory.DialogView.Close();
-                                completed(string.Empty, false);
-                            }, "deviceLinkProf_FeedBack_CreateFailed");
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_CreateFailed");
                     }
-                    else
-                    {
-                        deviceLinkProfileProgressFactory.DialogView.Close();
-                        completed(string.Empty, false);
-                    }
+                    completed(string.Empty, false);
                 }
             });
-            // The log entry is written before the request is sent, so it is recorded even when the
-            // request then fails.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_FINAL, new string[1] { profileName });
-            ResourceProxy.MakeCMYKDeviceLinkProfileFBEnd(
-                param,
-                delegate(PropDict dict, ResourceResult result)
+            // On success, the FBEnd reply only provides the ticket id for the progress dialog.
+            // Max-entry and other failures close the dialog and complete with false.
+            ResourceProxy.MakeCMYKDeviceLinkProfileFBEnd(paramDict, (dict, result) =>
+            {
+                if (result == ResourceResult.RSC_OK)
                 {
-                    if (result == ResourceResult.OK)
+                    deviceLinkProfileProgressFactory.TicketId = dict.Get<uint>("TicketId");
+                }
+                else if (result == ResourceResult.RSC_ERROR_MAXENTRY)
+                {
+                    // Max-entry failures are logged and reported under the base profile name.
+                    Logger.Error("Apply FeedBack Info Data End Failed by Other from {0}.", profileName);
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Add_Error", profileName);
+                    completed(string.Empty, false);
+                }
+                else
+                {
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    Logger.Error("Apply FeedBack Info Data End Failed.");
+                    //Error Code
+                    if (!CmsCommonErrCode.GetErrCodeMessage(result, _deviceLinkProfFeedBackModel.FeedBackName))
                     {
-                        // The ticket id links the open progress dialog to the job. Progress
-                        // reports follow only after it is set.
-                        deviceLinkProfileProgressFactory.TicketId = dict.Get<uint>("TicketId");
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_CreateFailed");
                     }
-                    else if (result == ResourceResult.RscMaxEntry)
-                    {
-                        Logger.Error("Apply FeedBack Info Data End Failed by RscMaxEntry from {0}.", profileName);
-                        AsyncMessage.ShowErrorMessage(
-                            delegate(object s, AsyncMessageNotifyEventArgs e)
-                            {
-                                deviceLinkProfileProgressFactory.DialogView.Close();
-                                completed(string.Empty, false);
-                            }, "jobRes_ResourceList_MaxEntry_Add_Error", profileName);
-                    }
-                    else
-                    {
-                        Logger.Error("Apply FeedBack Info Data End Failed.");
-                        // Same rule as the progress callback. Recognised codes close the dialog
-                        // without the generic feedback message.
-                        if (CmsCommonErrCode.GetErrCodeMessage(result, this._deviceLinkProfFeedBackModel.FeedBackName) != true)
-                        {
-                            AsyncMessage.ShowErrorMessage(
-                                delegate(object s, AsyncMessageNotifyEventArgs e)
-                                {
-                                    deviceLinkProfileProgressFactory.DialogView.Close();
-                                    completed(string.Empty, false);
-                                }, "deviceLinkProf_FeedBack_CreateFailed");
-                        }
-                        else
-                        {
-                            deviceLinkProfileProgressFactory.DialogView.Close();
-                            completed(string.Empty, false);
-                        }
-                    }
-                });
+                    completed(string.Empty, false);
+                }
+            });
         }
 
         /// <summary>
-        /// 点击Apply按钮，对象彩调FeedBack数据
+        /// Starts the next feedback iteration. It builds the next iteration's name from the current
+        /// one and sends it together with the colour data path.
         /// </summary>
         private void ApplyFeedBackInfoData(Action<string, bool> completed)
         {
-            // FeedBack数据项组装
             PropDict paramDict = new PropDict();
-            paramDict.Add<int>("IotId", this._deviceLinkProfFeedBackModel.IotId);
-            paramDict.Add<string>("FeedBackName", this._deviceLinkProfFeedBackModel.FeedBackName);
-            paramDict.Add<string>("ColorFileFullPath", this._deviceLinkProfFeedBackModel._colorDataFullPathForService);
-            paramDict.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
-            // FeedBack新名字的生成
+            paramDict.Add<int>("IotId", _deviceLinkProfFeedBackModel.IotId);
+            paramDict.Add<string>("FeedBackName", _deviceLinkProfFeedBackModel.FeedBackName);
+            paramDict.Add<string>("ColorFileFullPath", _deviceLinkProfFeedBackModel._colorDataFullPathForService);
             StringBuilder sbFeedBackName = new StringBuilder();
-            // The feedback name must contain an underscore, because LastIndexOf returns -1
-            // otherwise and Substring throws. The part after it must be numeric once "FB" is
-            // removed, or Convert.ToInt16 throws.
-            string baseName = this._deviceLinkProfFeedBackModel.FeedBackName.Substring(0, this._deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_"));
-            sbFeedBackName.Append(baseName);
+            // The base name is everything before the last underscore. A name with no underscore
+            // makes Substring throw.
+            string preFeedBackName = _deviceLinkProfFeedBackModel.FeedBackName.Substring(0, _deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_"));
+            sbFeedBackName.Append(preFeedBackName); 
             sbFeedBackName.Append("_");
             sbFeedBackName.Append(FEED_BACK);
-            // The number after the last underscore is incremented and written with two digits.
-            // Example: "Name_FB03" gives base "Name", suffix "FB03", number 3, and the new name
-            // "Name_FB04".
-            string feedBackNum = this._deviceLinkProfFeedBackModel.FeedBackName.Substring(this._deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_") + 1, this._deviceLinkProfFeedBackModel.FeedBackName.Length - this._deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_") - 1);
-            // "00" keeps at least two digits. 9 becomes "10" and 99 becomes "100", so past that
-            // point the name grows.
-            sbFeedBackName.Append((Convert.ToInt16(feedBackNum.Replace(FEED_BACK, string.Empty)) + 1).ToString("00"));
+            // The suffix after the last underscore is the current iteration, for example FB03.
+            string curFeedBackName = _deviceLinkProfFeedBackModel.FeedBackName.Substring(_deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_") + 1, _deviceLinkProfFeedBackModel.FeedBackName.Length - _deviceLinkProfFeedBackModel.FeedBackName.LastIndexOf("_") - 1);
+            // Every "FB" is removed from the suffix, the rest is parsed as Int16 and incremented,
+            // and the result is formatted with at least two digits. FB03 gives 04, so Press1_FB03
+            // becomes Press1_FB04, and FB99 gives 100. A non-numeric remainder throws
+            // FormatException.
+            sbFeedBackName.Append((Convert.ToInt16(curFeedBackName.Replace(FEED_BACK, string.Empty)) + 1).ToString("00"));
             paramDict.Add<string>("NewFeedBackName", sbFeedBackName.ToString());
-            DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(this._deviceLinkProfFeedBackModel.IotId, sbFeedBackName.ToString(), DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
-            deviceLinkProfileProgressFactory.ShowDialog(delegate(string result, object dict)
+            // The progress dialog is named after the new iteration.
+            DeviceLinkProfileProgressFactory deviceLinkProfileProgressFactory = new DeviceLinkProfileProgressFactory(_deviceLinkProfFeedBackModel.IotId, sbFeedBackName.ToString(), DEVICELINK_PROGRESS_TYPE.DEVICELINKPROFILE);
+            deviceLinkProfileProgressFactory.ShowDialog((result, dict) =>
             {
-                if ((int)dict == (int)PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
+                // On END, the new feedback name is returned for the factory.
+                if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
                 {
                     completed(sbFeedBackName.ToString(), true);
                 }
@@ -1977,139 +1884,124 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_Create_CancelFail");
                     completed(string.Empty, false);
                 }
-                else if ((PROGRESS_STATUS)dict == PROGRESS_STATUS.CEP_RSC_ERR_RSC_MAXENTRY)
+                else if (PROGRESS_STATUS.CEP_RSC_ERR_RSC_MAXENTRY == (PROGRESS_STATUS)dict)
                 {
-                    // The max-entry message names the new feedback name, not the current one.
+                    // Max entry is reported under the new iteration name, which is read back from
+                    // the request dictionary.
                     AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Add_Error", paramDict.Get<string>("NewFeedBackName"));
                     completed(string.Empty, false);
                 }
                 else
                 {
-                    // The lookup is passed the current feedback name, while the max-entry message
-                    // above uses the new name.
-                    if (CmsCommonErrCode.GetProcessErrCodeMessage((int)dict, this._deviceLinkProfFeedBackModel.FeedBackName) != true)
+                    //Error Code
+                    if (!CmsCommonErrCode.GetProcessErrCodeMessage((int)dict, _deviceLinkProfFeedBackModel.FeedBackName))
                     {
                         AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_CreateFailed");
                     }
                     completed(string.Empty, false);
                 }
             });
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_REPEAT, new string[1] { paramDict.Get<string>("NewFeedBackName") });
-            ResourceProxy.MakeCMYKDeviceLinkProfileFB(
-                paramDict,
-                delegate(PropDict dict, ResourceResult result)
+            // On success the reply supplies the ticket id for the progress dialog; failures close
+            // the dialog and complete with false.
+            ResourceProxy.MakeCMYKDeviceLinkProfileFB(paramDict, (dict, result) =>
+            {
+                if (result == ResourceResult.RSC_OK)
                 {
-                    if (result == ResourceResult.OK)
+                    deviceLinkProfileProgressFactory.TicketId = dict.Get<uint>("TicketId");
+                }
+                else if (result == ResourceResult.RSC_ERROR_MAXENTRY)
+                {
+                    Logger.Error("Apply FeedBack Info Data End Failed by Other from {0}.", paramDict.Get<string>("NewFeedBackName"));
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Add_Error", paramDict.Get<string>("NewFeedBackName"));
+                    completed(string.Empty, false);
+                }
+                else
+                {
+                    Logger.Error("Apply FeedBack Info Data End Failed.");
+                    ((Window)deviceLinkProfileProgressFactory.DialogView).Close();
+                    //Error Code
+                    if (!CmsCommonErrCode.GetErrCodeMessage(result, _deviceLinkProfFeedBackModel.FeedBackName))
                     {
-                        // Same ticket linkage as the end-of-feedback request, here for the next
-                        // feedback round.
-                        deviceLinkProfileProgressFactory.TicketId = dict.Get<uint>("TicketId");
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_CreateFailed");
                     }
-                    else if (result == ResourceResult.RscMaxEntry)
-                    {
-                        Logger.Error("Apply FeedBack Info Data End Failed by RscMaxEntry from {0}.", paramDict.Get<string>("NewFeedBackName"));
-                        AsyncMessage.ShowErrorMessage(
-                            delegate(object s, AsyncMessageNotifyEventArgs e)
-                            {
-                                deviceLinkProfileProgressFactory.DialogView.Close();
-                                completed(string.Empty, false);
-                            }, "jobRes_ResourceList_MaxEntry_Add_Error", paramDict.Get<string>("NewFeedBackName"));
-                    }
-                    else
-                    {
-                        Logger.Error("Apply FeedBack Info Data End Failed.");
-                        if (CmsCommonErrCode.GetErrCodeMessage(result, this._deviceLinkProfFeedBackModel.FeedBackName) != true)
-                        {
-                            AsyncMessage.ShowErrorMessage(
-                                delegate(object s, AsyncMessageNotifyEventArgs e)
-                                {
-                                    deviceLinkProfileProgressFactory.DialogView.Close();
-                                    completed(string.Empty, false);
-                                }, "deviceLinkProf_FeedBack_CreateFailed");
-                        }
-                        else
-                        {
-                            deviceLinkProfileProgressFactory.DialogView.Close();
-                            completed(string.Empty, false);
-                        }
-                    }
-                });
+                    completed(string.Empty, false);
+                }
+            });
         }
 
         /// <summary>
-        /// 模块的方法
+        /// Fills the listing for the current mode. It always reports true to the caller.
         /// </summary>
-        /// <param name="completed">模块方法参数</param>
         public override void Load(Action<bool> completed)
         {
-            if (this.IsFromFeedBack)
+            if (IsFromFeedBack)
             {
-                this.GetFeedBackProfileData((result) =>
+                // Feedback mode fills the rows asynchronously, and completion waits for the fetch.
+                GetFeedBackProfileData((result) =>
                 {
                     completed(true);
                 });
             }
             else
             {
-                this.SetConfirmContent();
-                // The collection object is replaced in the constructor, so the view is told about
-                // it again after the rows are built.
-                this.OnPropertyChanged("ConfirmContent");
+                // Dialog mode builds the rows synchronously, then raises the change so the view
+                // refreshes.
+                SetConfirmContent();
+                OnPropertyChanged("ConfirmContent");
                 completed(true);
             }
         }
 
         /// <summary>
-        /// 模块的方法
+        /// Starts the job for the current mode. Each path calls completed with its success flag
+        /// first and passes the name to the factory only on success.
         /// </summary>
-        /// <param name="completed">模块方法参数</param>
         public override void Apply(Action<bool> completed)
         {
-            // IsAppClose is set before the job starts and is not reset on failure.
+            // Set before any branch runs, whatever the outcome of the job.
             IsAppClose = true;
-            if (this.IsFromFeedBack)
+            if (IsFromFeedBack)
             {
-                if (this._isFeedBackEnd)
+                // The end flag given to the constructor chooses between finishing into a profile
+                // and creating the next iteration.
+                if (_isFeedBackEnd)
                 {
-                    // A finished feedback uses the end request. Otherwise the next feedback round
-                    // is created under a new name.
-                    this.ApplyFeedBackEndInfoData((str, result) =>
+                    ApplyFeedBackEndInfoData((str, result) =>
                     {
-                        // The caller is told the result before the factory receives the name.
-                        // SetFactoryProps is called only on success.
                         completed(result);
                         if (result)
                         {
-                            this._factory.SetFactoryProps(str, result);
+                            _factory.SetFactoryProps(str, result);
                         }
                     });
                 }
                 else
                 {
-                    this.ApplyFeedBackInfoData((str, result) =>
+                    ApplyFeedBackInfoData((str, result) =>
                     {
                         completed(result);
                         if (result)
                         {
-                            this._factory.SetFactoryProps(str, result);
+                            _factory.SetFactoryProps(str, result);
                         }
                     });
                 }
+
             }
             else
             {
-                this.ApplyDeviceLinkProfProps((str, result) =>
+                // Dialog mode: the name handed to the factory is the progress dialog's result
+                // string, or empty after a text-file save.
+                ApplyDeviceLinkProfProps((str, result) =>
                 {
                     completed(result);
                     if (result)
                     {
-                        this._factory.SetFactoryProps(str, result);
+                        _factory.SetFactoryProps(str, result);
                     }
                 });
             }
         }
-
-        #endregion
-        private const string LONG_SPACE = "          ";
     }
 }

@@ -1,370 +1,426 @@
-/*
- * Loads the chart file names offered by the print service into a bindable list and, on apply,
- * sends a device-link chart print job built from the dialog's current selections. Load fills
- * ChartTypeItems and preselects the first entry. The UI then edits the bound properties, each of
- * which raises a change notification. Apply reads them back, checks that the required names are
- * set, and packs them into a PropDict for ResourceProxy. Both overrides are asynchronous and
- * report their outcome only through the completed callback, passing true for success and false for
- * failure or failed validation.
- */
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
+using TalviTec.ResourceManager.PPSP.Cms;
+using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
+    /// <summary>
+    /// Dialog model for printing a device-link chart: it collects the chart file, tray, screen,
+    /// calibration, copies and profile, then starts the print job with a progress dialog.
+    /// </summary>
     public class DeviceLinkPrintChartModel : PropsDialogModel
     {
-        /// <summary>
-        /// First item
-        /// </summary>
+        #region Fields
+
         private const int FIRSTITEM = 0;
 
-        /// <summary>
-        /// Minimum of copies value
-        /// </summary>
         private const int MINIMUM_1 = 1;
 
-        /// <summary>
-        /// Default for ImageScreenValue, kept as a string because the UI binds it as text; Apply
-        /// parses it into the numeric ScreenType.
-        /// </summary>
         private const string VALUE200DOT = "5";
 
         private DeviceLinkPrintChartFactory _factory;
-        /// <summary>
-        /// The initializer reads the first DeviceInfo entry as soon as the model is built, so
-        /// DeviceInfo.Items must hold at least one item at that point; the constructor then
-        /// overwrites the value with the iotId it receives.
-        /// </summary>
-        private uint _iotId = DeviceInfo.Items[FIRSTITEM].Id;
-        private ObservableCollection<CalibComboboxItemModel> _chartTypeItems = new ObservableCollection<CalibComboboxItemModel>();
-        private string _chartTypeValue = string.Empty;
-        private uint _selectedTray = 1u;
-        private string _imageScreenValue = VALUE200DOT;
-        /// <summary>
-        /// Calibration type is held as text; Apply compares it with "2" to decide whether a
-        /// calibration name is required, and parses it into CalibrationType.
-        /// </summary>
-        private string _calibrationTypeValue = 0.ToString();
-        private string _calibName = string.Empty;
-        private uint _copiesValue = MINIMUM_1;
-        private string _deviceLinkName = string.Empty;
 
         /// <summary>
-        /// Create new instance of the DeviceLinkPrintChartModel.
+        /// This initialiser reads DeviceInfo.Items[0], so at least one device must exist, even
+        /// though the constructor overwrites the value.
         /// </summary>
-        /// <param name="factory">factory</param>
-        /// <param name="iotId">Iot Id</param>
+        private uint _iotId = DeviceInfo.Items[FIRSTITEM].Id;
+
+        private ObservableCollection<CalibComboboxItemModel> _chartTypeItems = new ObservableCollection<CalibComboboxItemModel>();
+
+        private string _chartTypeValue = string.Empty;
+
+        private ObservableCollection<FeederTrayItemModel> _trayList = new ObservableCollection<FeederTrayItemModel>();
+
+        private uint _selectedTray = MINIMUM_1;
+
+        private string _imageScreenValue = VALUE200DOT;
+
+        private string _calibrationTypeValue = 0.ToString();
+
+        private string _calibName = string.Empty;
+
+        private uint _copiesValue = MINIMUM_1;
+
+        private string _deviceLinkName = string.Empty;
+        #endregion
+
+        #region Properties and variables
+
         public DeviceLinkPrintChartModel(DeviceLinkPrintChartFactory factory, uint iotId)
         {
-            // The factory is only stored here and is not used by Load or Apply.
             this._factory = factory;
             this.IotId = iotId;
+            // Runs after IotId is set, because the tray list is built for that device.
+            this.InitTrayList();
         }
 
         /// <summary>
-        /// Gets or Sets the Iot Id
+        /// Selected device Id
         /// </summary>
         public uint IotId
         {
             get
             {
-                return this._iotId;
+                return _iotId;
             }
 
             set
             {
-                this._iotId = value;
+                _iotId = value;
             }
         }
 
         /// <summary>
-        /// Gets or Sets the ChartTypeItems Combobox Items
+        ///  Chart Type list
         /// </summary>
         public ObservableCollection<CalibComboboxItemModel> ChartTypeItems
         {
             get
             {
-                return this._chartTypeItems;
+                return _chartTypeItems;
             }
 
             set
             {
-                this._chartTypeItems = value;
+                _chartTypeItems = value;
                 this.OnPropertyChanged("ChartTypeItems");
             }
         }
 
         /// <summary>
-        /// Gets or Sets the ChartTypeValue
+        /// Chart Type selected item
         /// </summary>
-        public string ChartTypeValue
+        public string ChartTypeValue 
         {
             get
             {
-                return this._chartTypeValue;
+                return _chartTypeValue;
             }
 
             set
             {
-                this._chartTypeValue = value;
+                _chartTypeValue = value;
                 this.OnPropertyChanged("ChartTypeValue");
             }
         }
 
         /// <summary>
-        /// Gets the TrayList
+        /// Tray List
         /// </summary>
-        /// <returns>TrayList</returns>
-        public FeederTrayListModel TrayList
+        public ObservableCollection<FeederTrayItemModel> TrayList
         {
-            get
+            get { return _trayList; }
+            set
             {
-                // Always the trays of the first DeviceInfo entry, regardless of which IotId the
-                // model was given.
-                return DeviceInfo.Items[FIRSTITEM].FeederTrays;
+                _trayList = value;
+                this.OnPropertyChanged("TrayList");
             }
         }
 
         /// <summary>
-        /// Gets or Sets the SelectedTray
+        /// Selected tray number
         /// </summary>
-        public uint SelectedTray
+        public uint SelectedTray 
         {
             get
             {
-                return this._selectedTray;
+                return _selectedTray;
             }
 
             set
             {
-                this._selectedTray = value;
+                _selectedTray = value;
                 this.OnPropertyChanged("SelectedTray");
             }
         }
 
         /// <summary>
-        /// Gets or Sets the ImageScreenValue
+        /// Screen selected value
         /// </summary>
-        public string ImageScreenValue
+        public string ImageScreenValue 
         {
             get
             {
-                return this._imageScreenValue;
-            }
+                return _imageScreenValue;
+            } 
 
             set
             {
-                this._imageScreenValue = value;
+                _imageScreenValue = value;
                 this.OnPropertyChanged("ImageScreenValue");
             }
         }
 
         /// <summary>
-        /// Gets or Sets the CalibrationTypeValue
+        /// Adj Type radio button selected value
         /// </summary>
-        public string CalibrationTypeValue
+        public string CalibrationTypeValue 
         {
             get
             {
-                return this._calibrationTypeValue;
+                return _calibrationTypeValue;
             }
 
             set
             {
-                this._calibrationTypeValue = value;
+                _calibrationTypeValue = value;
                 this.OnPropertyChanged("CalibrationTypeValue");
             }
         }
 
         /// <summary>
-        /// Gets or Sets the CalibName
+        /// Calib name
         /// </summary>
         public string CalibName
         {
             get
             {
-                return this._calibName;
+                return _calibName;
             }
 
             set
             {
-                this._calibName = value;
+                _calibName = value;
                 this.OnPropertyChanged("CalibName");
             }
         }
 
         /// <summary>
-        /// Gets or Sets the Copies
+        /// Copies number
         /// </summary>
         public uint CopiesValue
         {
             get
             {
-                return this._copiesValue;
+                return _copiesValue;
             }
-
             set
             {
-                this._copiesValue = value;
+                _copiesValue = value;
                 this.OnPropertyChanged("CopiesValue");
             }
         }
 
-        /// <summary>
-        /// Gets or Sets the DeviceLinkName
-        /// </summary>
+        ///<summary>
+        ///DeviceLink
+        ///</summary>
         public string DeviceLinkName
         {
             get
             {
-                return this._deviceLinkName;
+                return _deviceLinkName;
             }
-
             set
             {
-                this._deviceLinkName = value;
+                _deviceLinkName = value;
                 this.OnPropertyChanged("DeviceLinkName");
             }
         }
+        #endregion
 
+        #region Override methods
         /// <summary>
-        /// Overridden. Load model data.
+        /// Fills ChartTypeItems from the print service. On success, completed(true) is called even
+        /// when the dictionary is null.
         /// </summary>
-        /// <param name="completed">action to be invoked when completed.</param>
-        public override void Load(System.Action<bool> completed)
+        public override void Load(Action<bool> completed)
         {
-            // An empty PropDict is sent as the request, and the file names come back in the
-            // callback's dictionary.
+            //Get CMSChartFileName
             ResourceProxy.GetCMSChartFileName(new PropDict(), (ret, dict) =>
             {
-                if (ret == ResourceResult.Success)
+                if (ret == ResourceResult.OK)
                 {
-                    // A successful call with a null dictionary still completes with true, leaving
-                    // the chart list unchanged and ChartTypeValue empty.
-                    if (null != dict)
+                    if (dict != null)
                     {
-                        CalibComboboxItemModel itemModel = new CalibComboboxItemModel(new PropDict());
-                        // dict.Length is taken as the number of indexed keys: a Length of 3 reads
-                        // ChartFile0, ChartFile1 and ChartFile2.
-                        for (int index = 0; index < dict.Length; index++)
+                        CalibComboboxItemModel item = new CalibComboboxItemModel(new PropDict());
+                        
+                        // Expects keys ChartFile0 to ChartFile(n-1), where n is dict.Length. For
+                        // example, a length of 3 reads ChartFile0, ChartFile1 and ChartFile2.
+                        for (int i = 0; i < dict.Length; i++)
                         {
-                            itemModel = new CalibComboboxItemModel(new PropDict());
-                            itemModel.Name = dict.Get<string>("ChartFile" + index);
-                            // Name and Value are the same file name, so whichever item is
-                            // selected, ChartTypeValue holds the file name that Apply sends as
-                            // ChartFileName.
-                            itemModel.Value = itemModel.Name;
-                            // Items are appended to the existing collection without clearing it
-                            // first, so entries from any earlier Load remain.
-                            this.ChartTypeItems.Add(itemModel);
+                            item = new CalibComboboxItemModel(new PropDict());
+                            item.Name = dict.Get<string>("ChartFile" + i);
+                            item.Value = item.Name;
+                            ChartTypeItems.Add(item);
                         }
 
-                        // Preselects the first chart so that Apply has a file name without the
-                        // user having to choose one; if the list is empty, ChartTypeValue stays an
-                        // empty string.
-                        if (this.ChartTypeItems.Count > 0)
+                        if (string.IsNullOrEmpty(AppSettings.Current.HighDefinitionPrintChartType))
                         {
-                            this.ChartTypeValue = this.ChartTypeItems[0].Value;
+                            // With no saved choice, the last chart in the list is selected by
+                            // default. If the list is empty, nothing is selected.
+                            if (ChartTypeItems.Count > 0)
+                            {
+                                ChartTypeValue = ChartTypeItems[ChartTypeItems.Count - 1].Value;
+                            }
+                        }
+                        else
+                        {
+                            ChartTypeValue = AppSettings.Current.HighDefinitionPrintChartType;
+                        }
+
+                        if(!string.IsNullOrEmpty(AppSettings.Current.HighDefinitionReturnProFile))
+                        {
+                            DeviceLinkName = AppSettings.Current.HighDefinitionReturnProFile;
                         }
                     }
 
                     Logger.Debug("Get cms chart file name succeeded.");
-                    completed.Invoke(true);
+
+                    // Repeats the profile assignment so the saved profile is also applied when the
+                    // dictionary is null.
+                    if(!string.IsNullOrEmpty(AppSettings.Current.HighDefinitionReturnProFile))
+                    {
+                        DeviceLinkName = AppSettings.Current.HighDefinitionReturnProFile;
+                    }
+                    completed(true);
                 }
                 else
                 {
                     AsyncMessage.ShowErrorMessage(null, "printChart_getCMSChartFileName_error");
                     Logger.Error("Failed to get cms chart file name {0}", ret);
-                    completed.Invoke(false);
+                    completed(false);
+                    return;
                 }
             });
         }
 
         /// <summary>
-        /// Overridden. Apply model data.
+        /// OK button action
         /// </summary>
-        /// <param name="completed">action to be invoked when completed.</param>
-        public override void Apply(System.Action<bool> completed)
+        public override void Apply(Action<bool> completed)
         {
-            // Both checks run before anything is sent, so a missing name never reaches the print
-            // service. The calibration check comes first, so when both names are missing only its
-            // warning is shown.
-            if (this.CalibrationTypeValue.Equals(2u.ToString()) && string.IsNullOrEmpty(this.CalibName))
+            // A calibration type of "2" requires a calibration name; "2" is compared as a string
+            // because the radio-button value is a string.
+            if (CalibrationTypeValue == 2.ToString() && string.IsNullOrEmpty(CalibName))
             {
-                AsyncMessage.ShowWarningMessage(null, 1, "printChart_calib_notSelect");
-                completed.Invoke(false);
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "printChart_calib_notSelect");
+                completed(false);
                 return;
             }
 
-            // A device-link profile is required for every calibration type.
-            if (string.IsNullOrEmpty(this.DeviceLinkName))
+            if (string.IsNullOrEmpty(DeviceLinkName))
             {
-                AsyncMessage.ShowWarningMessage(null, 1, "printChart_deviceLink_notSelect");
-                completed.Invoke(false);
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "printChart_deviceLink_notSelect");
+                completed(false);
                 return;
             }
 
+            //Get Progress View
+            CMSProgressFactory progressFactory = new CMSProgressFactory(IotId, PROGRESS_TYPE.CREATION_PRINT, 0, 8);
+            progressFactory.ShowDialog((result, prop) =>
+            {
+                if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
+                {
+                    // The chart choice is saved only after a successful print, so Load offers it
+                    // next time.
+                    AppSettings.Current.HighDefinitionPrintChartType = ChartTypeValue;
+                    this._factory.SetFactoryProps(null, true);
+                    completed(true);
+                }
+                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
+                {
+                    AsyncMessage.ShowInformationMessage(null, "calib_printCancel_success");
+                    Logger.Info("DeviceLink print cancel success.");
+                    completed(false);
+                }
+                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
+                {
+                    AsyncMessage.ShowErrorMessage(null, "calib_printCancel_error");
+                    Logger.Error("DeviceLink print cancel failed.");
+                    completed(false);
+                }
+                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ERROR)
+                {
+                    AsyncMessage.ShowErrorMessage(null, "print_fail");
+                    Logger.Error("DeviceLink print chart failed.");
+                    completed(false);
+                }
+                else
+                {
+                    Logger.Error("DeviceLink print chart other failed.");
+                    completed(false);
+                    return;
+                }
+            });
+
+            //Call api of ps
             PropDict dict = new PropDict();
-            // The keys written here are what the print service reads; CalName is sent even when it
-            // is empty, which the check above allows for calibration types other than "2".
-            dict.Add<uint>("IotId", this.IotId);
-            dict.Add<string>("ChartFileName", this.ChartTypeValue);
-            dict.Add<string>("CalName", this.CalibName);
-            dict.Add<uint>("TrayId", this.SelectedTray);
-            dict.Add<uint>("NumCopies", this.CopiesValue);
-            dict.Add<string>("CmykDeviceLinkProfile", this.DeviceLinkName);
-            // The variable value is reused for both parses. Each branch adds its key exactly once,
-            // so ScreenType and CalibrationType are always present in the request.
-            uint value = 0;
-            // Non-numeric or negative text falls back to 0: "5" becomes 5, while "abc" or "-1"
-            // becomes 0.
-            if (uint.TryParse(this.ImageScreenValue, out value))
+            dict.Add("IotId", this.IotId);
+            dict.Add("ChartFileName", this.ChartTypeValue);
+            dict.Add("CalName", this.CalibName);
+            dict.Add("TrayId", SelectedTray);
+            dict.Add("NumCopies", this.CopiesValue);
+            dict.Add("CmykDeviceLinkProfile", DeviceLinkName);
+            // A screen value that does not parse becomes 0 and is still sent rather than rejected.
+            // The same variable is reused for the calibration type below.
+            uint intImageScreen = 0;
+            if (UInt32.TryParse(this.ImageScreenValue,out intImageScreen))
             {
-                dict.Add<uint>("ScreenType", value);
+                dict.Add("ScreenType", intImageScreen);
             }
             else
             {
-                dict.Add<uint>("ScreenType", 0);
+                dict.Add("ScreenType", 0u);
             }
 
-            if (uint.TryParse(this.CalibrationTypeValue, out value))
+            if (UInt32.TryParse(this.CalibrationTypeValue, out intImageScreen))
             {
-                dict.Add<uint>("CalibrationType", value);
+                dict.Add("CalibrationType", intImageScreen);
             }
             else
             {
-                dict.Add<uint>("CalibrationType", 0);
+                dict.Add("CalibrationType", 0u);
             }
-
-            // The data returned by the service is only used for logging; success does not depend
-            // on whether it is present.
+            
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_PRINT, new string[] { this.DeviceLinkName });
+            
+            // On failure completed(false) is called here, and the progress dialog's callback may
+            // also call completed, so completed can run more than once.
             ResourceProxy.PrintDeviceLinkChart(dict, (ret, data) =>
             {
-                if (ret == ResourceResult.Success)
+                if (ret == ResourceResult.OK)
                 {
-                    if (null != data)
+                    if (data != null)
                     {
-                        // The JobId is written to the debug log only and is neither stored nor
-                        // returned to the caller.
+                        // JobId is set only when data is returned; otherwise the progress dialog
+                        // keeps its initial job id.
+                        progressFactory.JobId = data.Get<uint>("JobId");
                         Logger.Debug("Print output profile chart succeeded, JobId is {0}", data.Get<uint>("JobId"));
                     }
-
-                    completed.Invoke(true);
                 }
                 else
                 {
                     AsyncMessage.ShowErrorMessage(null, "printChart_error");
                     Logger.Error("Failed to print output profile chart {0}", ret);
-                    completed.Invoke(false);
+                    completed(false);
+                    return;
                 }
             });
+        }
+        #endregion
+
+
+        /// <summary>
+        /// Create Tray list for Setting view
+        /// </summary>
+        private void InitTrayList()
+        {
+            // The new instance is replaced at once by the returned value.
+            CmsCommonUtils.TrayListInfo ret = new CmsCommonUtils.TrayListInfo();
+            ret = CmsCommonUtils.CreateTrayList(IotId);
+            this.TrayList = ret.TrayList;
+            this.SelectedTray = ret.SelectedTray;
         }
     }
 }

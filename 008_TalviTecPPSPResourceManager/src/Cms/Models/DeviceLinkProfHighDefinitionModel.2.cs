@@ -1,66 +1,29 @@
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Portability.Controls;
-using TalviTec.PPSP.PrintService;
+/*
+ * Model for a device link profile dialog whose Load and Apply both finish at once with true. Its
+ * only real work happens on close: DeviceLinkProfHighDefinitionClose hands the factory either an
+ * empty name with null, or the last created profile name with true.
+ */
 using System;
-using System.Windows;
+
+using TalviTec.PPSP.Framework.Data.Command;
+using TalviTec.PPSP.Framework.Localization;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Resource;
+using TalviTec.PPSP.Services.Utility;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.ResourceManager.Cms.Common;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// DeviceLinkProfHighDefinitionModel クラス
-    /// </summary>
     public class DeviceLinkProfHighDefinitionModel : PropsDialogModel
     {
-
-        #region 属性
-
-        /// <summary>
-        ///  プリントボタンが既に押されたかを記録する
-        /// </summary>
-        public bool IsPrintButtonClicked
-        {
-            get
-            {
-                return _isPrintButtonClicked;
-            }
-            set
-            {
-                _isPrintButtonClicked = value;
-            }
-        }
-
-        /// <summary>
-        /// データ格納フォルダ選択開始ボタンが既に押されたかを記録する
-        /// </summary>
-        public bool IsStartButtonClicked
-        {
-            get
-            {
-                return _isStartButtonClicked;
-            }
-            set
-            {
-                _isStartButtonClicked = value;
-            }
-        }
-
+        DeviceLinkProfHighDefinitionFactory _factory;
         public int IotId { get; set; }
-
-        #endregion
-
-        #region メンバフィールド
-
-        private DeviceLinkProfHighDefinitionFactory _factory;
-        private bool _isPrintButtonClicked;
-        private bool _isStartButtonClicked;
-
-        #endregion
-
-        #region Method
 
         public DeviceLinkProfHighDefinitionModel(DeviceLinkProfHighDefinitionFactory factory, int iotId)
         {
@@ -68,60 +31,34 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             IotId = iotId;
         }
 
-        /// <summary>
-        /// Ends the high-quality wizard: reports the last created profile to the factory, then
-        /// clears every wizard value saved in the application settings so the next run starts
-        /// fresh.
-        /// </summary>
         public void DeviceLinkProfHighDefinitionClose(string LastCreatedProfileName)
-        {
-            // A null name means nothing was created; the factory gets an empty name and null in
-            // place of the true flag.
-            if (LastCreatedProfileName == null)
-            {
-                _factory.SetFactoryProps(string.Empty, null);
-            }
-            else
-            {
-                _factory.SetFactoryProps(LastCreatedProfileName, true);
-            }
-
-            // These values stay in AppSettings after the dialog closes, so they must be reset here
-            // or the next wizard would resume with old selections.
-            AppSettings.Current.HighDefinitionStep3ButtonEnable = false;
-            AppSettings.Current.HighDefinitionPrintChartType = "";  //高画質ウィザード中に選択したパターン図の種類
-            AppSettings.Current.HighDefinitionMesDevice = "";       //高画質ウィザード中に選択した測色器
-            AppSettings.Current.HighDefinitionMesDeviceName = "";   //高画質ウィザード中に選択した測色器の名前
-            AppSettings.Current.SaveHighDefinitionFolderPath = "";  //ウィザードデータ格納フォルダパス
-            AppSettings.Current.SaveHighDefinitionFile = "";        //ウィザード連続出力のフォームファイル
-            AppSettings.Current.HighDefinitionProFileClientFolder = ""; //ウィザードデータフォルダ(クライアント)
-
-            #region FB、最終補正用データファイル選択関連
-            AppSettings.Current.HighDefinitionProFileServerFolder = "";
-            AppSettings.Current.HighDefinitionReturnProFile = "";
-            // The source goes back to "Client" instead of empty, which is its starting value.
-            AppSettings.Current.HighDefinitionProFileSource = "Client";
-            #endregion
-
-            // Resetting these lets the next wizard start from the first step.
-            IsPrintButtonClicked = false;
-            IsStartButtonClicked = false;
-
-        }
+         {
+             // A null name means no profile was created. The flag object is then null rather than
+             // false, so receivers must check for null as well.
+             if (LastCreatedProfileName == null)
+             {
+                 _factory.SetFactoryProps(String.Empty, (Object)null);
+             }
+             else
+             {
+                 //新規作成のProfファイル名をDialogObject経由でProf編集UIに通知
+                 _factory.SetFactoryProps(LastCreatedProfileName, (Object)true);
+             }
+         }
 
         /// <summary>
-        /// No data to fetch; the wizard keeps its state in AppSettings, so loading always succeeds.
+        /// ロード処理
         /// </summary>
+        /// <param name="completed">入力待受け状態に遷移可能フラグ</param>
         public override void Load(Action<bool> completed)
         {
             completed(true);
         }
-        #endregion
 
         /// <summary>
-        /// 保存する
+        /// OKボタン押下後の処理
         /// </summary>
-        /// <param name="completed">後処理のメソッド</param>
+        /// <param name="completed">ダイアログを閉じるフラグ</param>
         public override void Apply(Action<bool> completed)
         {
             completed(true);

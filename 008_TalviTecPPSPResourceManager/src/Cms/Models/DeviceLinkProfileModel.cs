@@ -1,103 +1,97 @@
-/*
- * Keeps the printer's list of CMYK device-link profiles and acts on it for one of three callers,
- * set once in the constructor: job settings, print charts or calibration feedback. Load fetches
- * the list through ResourceProxy and refills CmykFiles. For print-chart and feedback callers it
- * keeps only profiles whose names end in a numbered _FB suffix and whose feedback status is on.
- * DeleteSelectedItems removes profiles one at a time through a chain of server callbacks and
- * message boxes, then reloads the list. Apply hands the chosen SelectedItem to the owning
- * DeviceLinkProfileFactory, first checking its feedback status on the server unless the caller is
- * a print chart.
- */
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.Text;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Printer.Constants;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Text;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     public class DeviceLinkProfileModel : PropsDialogModel
     {
-        public enum CEP_CMYK_DLP_DATA_FORMAT
-        {
-            CEP_CMYK_DLP_DATA_FORMAT_UNKNOWN = 0,
-            CEP_CMYK_DLP_DATA_FORMAT_ICCPROFILE = 1,
-            CEP_CMYK_DLP_DATA_FORMAT_SYSTEMDLP = 2
-        }
-
         private const string RGB = "RGB";
         private const string CMYK = "CMYK";
         private const string IOTID = "IotId";
-        /// <summary>
-        /// Suffix that marks a feedback profile; AddFeedBackFiles expects it to be followed by
-        /// exactly two characters at the end of the name.
-        /// </summary>
         private const string _FB = "_FB";
-
-        /// <summary>
-        /// Owning factory; Apply passes the chosen profile back to it through SetFactoryProps.
-        /// </summary>
         private DeviceLinkProfileFactory _factory;
-
-        // save all files to build a selected files
-        private ObservableCollection<DeviceLinkProfileItemModel> _CmykFiles = new ObservableCollection<DeviceLinkProfileItemModel>();
-
-        private ItemModel _selectedItemCMYK;
-        private ItemModel _selectedItem;
-        private IList _selectedItems;
-        private int _selectedIndex;
-        private bool _isFromFeedBack;
-        private bool _isFromJobProps;
-        private bool _isFromPrintChart;
+        public int CmsResultDetail;
 
         /// <summary>
-        /// Id of the printer that every request here is sent for; each PropDict built in this class
-        /// carries it under the IotId key.
+        /// Values match the data format codes reported for a CMYK device-link profile. Unknown is
+        /// 0.
         /// </summary>
+        public enum CEP_CMYK_DLP_DATA_FORMAT
+        {
+            CEP_CMYK_DLP_DATA_FORMAT_UNKNOWN = 0,
+            CEP_CMYK_DLP_DATA_FORMAT_ICCPROFILE,
+            CEP_CMYK_DLP_DATA_FORMAT_SYSTEMDLP
+        }
+
+        /// <summary>
+        /// 是否是本地数据来源模式
+        /// </summary>
+        private bool _isLocalDataMode;
+        public bool IsLocalDataMode
+        {
+            get
+            {
+                return _isLocalDataMode;
+            }
+            set
+            {
+                _isLocalDataMode = value;
+                this.OnPropertyChanged("IsLocalDataMode");
+            }
+        }
+
         public int IotId
         {
             get;
             set;
         }
-
+        private ObservableCollection<DeviceLinkProfileItemModel> _CmykFiles = new ObservableCollection<DeviceLinkProfileItemModel>();
         public ObservableCollection<DeviceLinkProfileItemModel> CmykFiles
         {
-            get { return this._CmykFiles; }
-            set { this._CmykFiles = value; }
+            get
+            {
+                return _CmykFiles;
+            }
+            set
+            {
+                _CmykFiles = value;
+            }
         }
 
-        /// <summary>
-        /// Read by GetCMYKDLPDataFormat, which casts it to DeviceLinkProfileItemModel, so it must
-        /// hold one of those before that call.
-        /// </summary>
+        private ItemModel _selectedItemCMYK;
         public ItemModel SelectedItemCMYK
         {
-            get { return this._selectedItemCMYK; }
+            get
+            {
+                return _selectedItemCMYK;
+            }
             set
             {
                 if (_selectedItemCMYK != value)
                 {
-                    this._selectedItemCMYK = value;
-                    OnPropertyChanged("SelectedItemCMYK");
+                    _selectedItemCMYK = value;
+                    this.OnPropertyChanged("SelectedItemCMYK");
                 }
             }
         }
-        /// <summary>
-        /// The item that Apply works on. Unlike SelectedItemCMYK, neither this setter nor
-        /// SelectedIndex's raises a change notification, so a value set from code is not announced
-        /// to the view.
-        /// </summary>
+
+        private ItemModel _selectedItem;
         public ItemModel SelectedItem
         {
-            get { return this._selectedItem; }
+            get
+            {
+                return _selectedItem;
+            }
             set
             {
                 if (_selectedItem != value)
@@ -106,440 +100,615 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
             }
         }
+        
+
+        private IList _selectedItems;
         public IList SelectedItems
         {
-            get { return this._selectedItems; }
+            get { return _selectedItems; }
             set { _selectedItems = value; }
         }
+
+        private int _selectedIndex;
         public int SelectedIndex
         {
-            get { return this._selectedIndex; }
-            set
-            {
-                if (_selectedIndex != value)
-                {
-                    _selectedIndex = value;
-                }
-            }
+            get { return _selectedIndex; }
+            set { if (_selectedIndex != value) { _selectedIndex = value; } }
         }
+
+
+        private bool _isFromFeedBack;
         public bool IsFromFeedBack
         {
-            get { return this._isFromFeedBack; }
+            get { return _isFromFeedBack; }
             set
             {
-                this._isFromFeedBack = value;
+                _isFromFeedBack = value;
                 this.OnPropertyChanged("IsFromFeedBack");
             }
         }
 
-        public bool IsFromJobProps
+        private bool _isRasterImageView;
+        public bool IsRasterImageView
         {
-            get { return this._isFromJobProps; }
+            get { return _isRasterImageView; }
             set
             {
-                this._isFromJobProps = value;
+                _isRasterImageView = value;
+                this.OnPropertyChanged("IsRasterImageView");
+            }
+        }
+
+        private bool _isFromJobProps;
+        public bool IsFromJobProps
+        {
+            get { return _isFromJobProps; }
+            set
+            {
+                _isFromJobProps = value;
                 this.OnPropertyChanged("IsFromJobProps");
             }
         }
 
+
+        private bool _isFromPrintChart;
         public bool IsFromPrintChart
         {
-            get { return this._isFromPrintChart; }
+            get { return _isFromPrintChart; }
             set
             {
-                this._isFromPrintChart = value;
+                _isFromPrintChart = value;
                 this.OnPropertyChanged("IsFromPrintChart");
             }
         }
 
+        private bool _isBusyState;
+        public bool IsBusyState
+        {
+            get { return _isBusyState; }
+            set
+            {
+                _isBusyState = value;
+                this.OnPropertyChanged("IsBusyState");
+            }
+        }
+
         /// <summary>
-        /// The three flags decide how Load filters and how Apply acts. IotId is taken from the
-        /// first entry of DeviceInfo.Items, so that list must already hold a device.
+        /// Captured once at construction from the current selection. Later resource-set changes do
+        /// not update it.
         /// </summary>
+        private string _jobPropResourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+        public string JobPropResourceSet
+        {
+            get
+            {
+                return _jobPropResourceSet;
+            }
+            set
+            {
+                _jobPropResourceSet = value;
+            }
+        }
+
         public DeviceLinkProfileModel(bool isFromJobProps, bool isFromPrintChart, bool isFromFeedBack, DeviceLinkProfileFactory factory)
         {
-            IotId = (int)DeviceInfo.Items[0].Id;
-            IsFromJobProps = isFromJobProps;
-            IsFromPrintChart = isFromPrintChart;
-            IsFromFeedBack = isFromFeedBack;
-            this._factory = factory;
+            // Takes the ID of the first device, so DeviceInfo.Items must not be empty when this
+            // model is created.
+            IotId = (int)DeviceInfo.Items[0].Id; IsFromJobProps = isFromJobProps; IsFromPrintChart = isFromPrintChart; IsFromFeedBack = isFromFeedBack; _factory = factory;
+            // Subscribes to the shared resource-set list so that changing sets reloads the profile
+            // list. The handler holds this model weakly, so the event does not keep it alive.
+            SubscribeResourceSetChanged(this);
         }
 
-        /// <summary>
-        /// get cmyk dlp data format. 
-        /// </summary>
-        /// <param name="complete"></param>
+        public DeviceLinkProfileModel(bool isFromJobProps, bool isFromPrintChart, bool isFromFeedBack, bool isLocalDataMode, DeviceLinkProfileFactory factory)
+        {
+            IotId = (int)DeviceInfo.Items[0].Id; IsFromJobProps = isFromJobProps; IsFromPrintChart = isFromPrintChart; IsFromFeedBack = isFromFeedBack; _factory = factory; IsLocalDataMode = isLocalDataMode;
+            SubscribeResourceSetChanged(this);
+        }
+
+        private static void SubscribeResourceSetChanged(DeviceLinkProfileModel model)
+        {
+            var weak = new WeakReference(model);
+            var list = ResourceSetInfo.Current.RscSetList;
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                var target = weak.Target as DeviceLinkProfileModel;
+                if (target == null)
+                {
+                    list.ResourceSetChanged -= handler;
+                    return;
+                }
+                target.RscSetList_ResourceSetChanged(sender, e);
+            };
+            list.ResourceSetChanged += handler;
+        }
+
         public void GetCMYKDLPDataFormat(Action<uint, ResourceResult> complete)
         {
-            // Asks the server for the data format of the profile named by SelectedItemCMYK;
-            // complete receives the raw result, and nothing here interprets it.
-            PropDict noticeDict = new PropDict();
-            noticeDict.Add<int>(IOTID, IotId);
-            noticeDict.Add<string>("ProfileName", ((DeviceLinkProfileItemModel)this.SelectedItemCMYK).Name);
-            ResourceProxy.GetCMYKDLPDataFormat(noticeDict, complete);
+            var paramDict = new PropDict();
+            paramDict.Add(IOTID, IotId);
+            // Requires SelectedItemCMYK to be a DeviceLinkProfileItemModel. A null selection
+            // throws before the request is sent.
+            paramDict.Add("ProfileName", ((DeviceLinkProfileItemModel)SelectedItemCMYK).Name);
+            paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            ResourceProxy.GetCMYKDLPDataFormat(paramDict, complete);
         }
 
+        public void DeleteSelectedItems(List<string> names, List<string> types, bool force, bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete = false)
+        {
+            // Logs every requested name before any delete runs. The lists are then consumed by
+            // DeleteFiles, so the caller's lists end up emptied.
+            var namesText = CmsCommonUtils.SetConsoleLogNames(names);
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_DEL, namesText);
+            DeleteFiles(names, types, force, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+        }
 
         /// <summary>
-        /// Deletes the profiles whose names and types sit at the same positions in the two lists,
-        /// head first. It calls itself again from each server or dialog callback until the lists
-        /// are empty, and it consumes the caller's lists as it goes. force asks the server to
-        /// delete even an in-use profile. The three unShow flags come from each dialog's same-way
-        /// option and answer later in-use, locked or failed items without asking. IsDelete records
-        /// whether the remembered in-use answer was Yes (force) or No (skip).
+        /// Deletes one profile per round trip, then recurses from the callback on the rest of the
+        /// lists. Both lists are consumed from index 0 and must stay the same length and in the
+        /// same order. On every path the chain ends in Load followed by clearing IsBusyState,
+        /// unless a dialog callback continues it.
         /// </summary>
-        public void DeleteSelectedItems(List<string> names, List<string> types, bool force, bool unShowAskUsing,
-           bool unShowAskLock, bool unShowError, bool IsDelete = false)
+        private void DeleteFiles(List<string> names, List<string> types, bool force, bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete)
         {
             if (names.Count > 0)
             {
-                PropDict paramDict = new PropDict();
-                paramDict.Add<int>(IOTID, this.IotId);
-                paramDict.Add<bool>("bForce", force);
-                paramDict.Add<string>("Name", names[0]);
-                paramDict.Add<string>("Type", types[0]);
-
-                ResourceProxy.DeleteSingleDeviceLinkProfile(paramDict, delegate(ResourceResult result)
+                var paramDict = new PropDict();
+                paramDict.Add(IOTID, IotId); paramDict.Add("bForce", force); paramDict.Add("Name", names[0]);
+                paramDict.Add("Type", types[0]);
+                paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                ResourceProxy.DeleteSingleDeviceLinkProfile(paramDict, result =>
                 {
-                    if (result == ResourceResult.Succeeded)
+                    if (result == ResourceResult.OK)
                     {
-                        // On success the head is dropped and the run goes on with the next item;
-                        // force is reset so that each profile is first tried without it.
                         names.RemoveAt(0);
                         types.RemoveAt(0);
-                        DeleteSelectedItems(names, types, false, unShowAskUsing, unShowAskLock, unShowError,IsDelete);
+                        // Force is reset to false after each success, so a confirmation for one
+                        // profile never forces the delete of the next one.
+                        DeleteFiles(names, types, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
                     }
                     else
                     {
-                        // Message text for the dialogs: a newline followed by the name of the
-                        // failing profile.
-                        StringBuilder temp = new StringBuilder();
-                        temp.Append("\n");
-                        temp.Append(paramDict.Get<string>("Name"));
-                        // Only an unforced attempt lands here. If a forced retry still fails,
-                        // force is true, so the result falls through to the generic failure branch
-                        // at the end.
-                        if (!force && result == ResourceResult.ResourceUsing)
+                        var sb = new StringBuilder();
+                        // The message argument is a newline followed by the failing profile name,
+                        // for insertion into the localized dialog text.
+                        sb.Append("\n");
+                        sb.Append(paramDict.Get<string>("Name"));
+
+                        // The in-use and locked prompts apply only to a non-forced attempt. A
+                        // forced attempt that fails falls through to the generic error handling
+                        // below.
+                        if (force == false && result == ResourceResult.RscUsing)
                         {
                             if (unShowAskUsing)
                             {
-                                // The remembered answer was Yes, so the same head is retried with
-                                // force and the lists stay intact.
+                                // When in-use prompts are suppressed, IsDelete carries the user's
+                                // earlier answer. True retries the same name with force, and false
+                                // skips it.
                                 if (IsDelete)
                                 {
-                                    DeleteSelectedItems(names, types, true, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                                    // Retries names[0] with force without removing it from the
+                                    // lists. On success it is removed and the chain continues.
+                                    DeleteFiles(names, types, true, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
                                 }
                                 else
                                 {
                                     names.RemoveAt(0);
                                     types.RemoveAt(0);
-                                    DeleteSelectedItems(names, types, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                                    DeleteFiles(names, types, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
                                 }
+                            }
+                            else if (names.Count > 1)
+                            {
+                                AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
+                                {
+                                    // e.sameway becomes the new unShowAskUsing, so the choice made
+                                    // here is reused for the remaining in-use profiles without
+                                    // asking again.
+                                    var unShow = e.sameway;
+                                    if (e.result == AsyncMessageResult.Yes)
+                                    {
+                                        DeleteFiles(names, types, true, unShow, unShowAskLock, unShowError, true);
+                                    }
+                                    else if (e.result == AsyncMessageResult.No)
+                                    {
+                                        names.RemoveAt(0);
+                                        types.RemoveAt(0);
+                                        DeleteFiles(names, types, false, unShow, unShowAskLock, unShowError, false);
+                                    }
+                                    else
+                                    {
+                                        // Any other answer stops the remaining deletions and
+                                        // reloads the list, so it shows what was actually removed.
+                                        Load(completed =>
+                                        {
+                                            IsBusyState = false;
+                                        });
+                                    }
+                                }, "profile_delete_using", sb.ToString());
                             }
                             else
                             {
-                                // With more than one item left, a dialog with a same-way option is
-                                // shown; with one left, a plain Yes/No box is shown.
-                                if (names.Count > 1)
+                                AsyncMessage.ShowWarningMessage((sender, e) =>
                                 {
-                                    AsyncMessage.ShowWarningMessageWithOption((object sender, AsyncMessageNotifyEventArgs e) =>
+                                    var unShow = e.sameway;
+                                    if (e.result == AsyncMessageResult.Yes)
                                     {
-                                        bool withOption = e.sameway;
-                                        if (e.result == AsyncMessageResult.Yes)
-                                        {
-                                            // Yes retries the head with force and records Yes
-                                            // through IsDelete. Example: three in-use profiles,
-                                            // answered Yes with same-way ticked; the first is
-                                            // forced, and the next two reach the branch above with
-                                            // unShowAskUsing and IsDelete both true, so all three
-                                            // go after one prompt.
-                                            DeleteSelectedItems(names, types, true, withOption, unShowAskLock, unShowError,true);
-                                        }
-                                        else if (e.result == AsyncMessageResult.No)
-                                        {
-                                            names.RemoveAt(0);
-                                            types.RemoveAt(0);
-                                            // No skips the head and records No, so with same-way
-                                            // ticked, later in-use items are skipped without a
-                                            // prompt.
-                                            DeleteSelectedItems(names, types, false, withOption, unShowAskLock, unShowError,false);
-                                        }
-                                        else
-                                        {
-                                            // Any answer other than Yes or No abandons the
-                                            // remaining items and only refreshes the list.
-                                            this.Load(delegate(bool completed) { });
-                                        }
-                                    }, "profile_delete_using", temp.ToString());
-                                }
-                                else
-                                {
-                                    AsyncMessage.ShowWarningMessage((object sender, AsyncMessageNotifyEventArgs e) =>
+                                        DeleteFiles(names, types, true, unShow, unShowAskLock, unShowError, true);
+                                    }
+                                    else
                                     {
-                                        bool withOption = e.sameway;
-                                        if (e.result == AsyncMessageResult.Yes)
+                                        Load(completed =>
                                         {
-                                            DeleteSelectedItems(names, types, true, withOption, unShowAskLock, unShowError,true);
-                                        }
-                                        else
-                                        {
-                                            // No on the last item leaves it in place and refreshes
-                                            // the list.
-                                            this.Load(delegate(bool completed) { });
-                                        }
-                                    }, AsyncMessageButton.YesNo, "profile_delete_using", temp.ToString());
-                                }
+                                            IsBusyState = false;
+                                        });
+                                    }
+                                }, (int)ASyncMessageButtons.YesNo, "profile_delete_using", sb.ToString());
                             }
                         }
-                        else if (!force && result == ResourceResult.ResourceLocked)
+                        else if (force == false && result == ResourceResult.RscLocked)
                         {
-                            // Locked profiles are never retried with force; the only outcomes are
-                            // skipping the item or ending the run.
+                            // A locked profile is never force-deleted. It is skipped, either
+                            // silently or after the user acknowledges the message.
                             if (unShowAskLock)
                             {
                                 names.RemoveAt(0);
                                 types.RemoveAt(0);
-                                DeleteSelectedItems(names, types, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                                DeleteFiles(names, types, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                            else if (names.Count > 1)
+                            {
+                                AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
+                                {
+                                    var unShow = e.sameway;
+                                    if (e.result == AsyncMessageResult.OK)
+                                    {
+                                        names.RemoveAt(0);
+                                        types.RemoveAt(0);
+                                        DeleteFiles(names, types, false, unShowAskUsing, unShow, unShowError, IsDelete);
+                                    }
+                                    else
+                                    {
+                                        Load(completed =>
+                                        {
+                                            IsBusyState = false;
+                                        });
+                                    }
+                                }, "profile_delete_locked_more", sb.ToString());
                             }
                             else
                             {
-                                if (names.Count > 1)
+                                // This is the last name, so there is nothing left to continue. The
+                                // list is reloaded right after the message is shown.
+                                AsyncMessage.ShowErrorMessage(null, "profile_delete_locked", sb.ToString());
+                                Load(completed =>
                                 {
-                                    AsyncMessage.ShowErrorMessageWithOption((object sender, AsyncMessageNotifyEventArgs e) =>
-                                    {
-                                        bool withOption = e.sameway;
-                                        if (e.result == AsyncMessageResult.OK)
-                                        {
-                                            names.RemoveAt(0);
-                                            types.RemoveAt(0);
-                                            DeleteSelectedItems(names, types, false, unShowAskUsing, withOption,unShowError,IsDelete);
-                                        }
-                                        else
-                                        {
-                                            this.Load(delegate(bool completed) { });
-                                        }
-                                    }, "profile_delete_locked_more", temp.ToString());
+                                    IsBusyState = false;
+                                });
+                            }
+                        }
+                        else if (unShowError)
+                        {
+                            names.RemoveAt(0);
+                            types.RemoveAt(0);
+                            DeleteFiles(names, types, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                        }
+                        else if (names.Count > 1)
+                        {
+                            AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
+                            {
+                                var unShow = e.sameway;
+                                if (e.result == AsyncMessageResult.OK)
+                                {
+                                    names.RemoveAt(0);
+                                    types.RemoveAt(0);
+                                    DeleteFiles(names, types, false, unShowAskUsing, unShowAskLock, unShow, IsDelete);
                                 }
                                 else
                                 {
-                                    // A single locked profile ends the run: the message is shown
-                                    // and the list is reloaded right away, without waiting for the
-                                    // box to close.
-                                    AsyncMessage.ShowErrorMessage(null, "profile_delete_locked", temp.ToString());
-                                    this.Load(delegate(bool completed) { });
+                                    Load(completed =>
+                                    {
+                                        IsBusyState = false;
+                                    });
                                 }
-                            }
+                            }, "profile_delete_fail_more", sb.ToString());
                         }
                         else
                         {
-                            // Any other result, including a forced attempt that failed, is handled
-                            // as a plain failure, with its own same-way flag.
-                            if (unShowError)
+                            AsyncMessage.ShowErrorMessage(null, "profile_delete_fail", sb.ToString());
+                            Load(completed =>
                             {
-                                names.RemoveAt(0);
-                                types.RemoveAt(0);
-                                DeleteSelectedItems(names, types, false, unShowAskUsing, unShowAskLock, unShowError,IsDelete);
-                            }
-                            else
-                            {
-                                if (names.Count > 1)
-                                {
-                                    AsyncMessage.ShowErrorMessageWithOption((object sender, AsyncMessageNotifyEventArgs e) =>
-                                    {
-                                        bool withOption = e.sameway;
-                                        if (e.result == AsyncMessageResult.OK)
-                                        {
-                                            names.RemoveAt(0);
-                                            types.RemoveAt(0);
-                                            DeleteSelectedItems(names, types, false, unShowAskUsing, unShowAskLock, withOption,IsDelete);
-                                        }
-                                        else
-                                        {
-                                            this.Load(delegate(bool completed) { });
-                                        }
-                                    }, "profile_delete_fail_more", temp.ToString());
-                                }
-                                else
-                                {
-                                    AsyncMessage.ShowErrorMessage(null, "profile_delete_fail", temp.ToString());
-                                    this.Load(delegate(bool completed) { });
-                                }
-                            }
+                                IsBusyState = false;
+                            });
                         }
                     }
                 });
             }
             else
             {
-                // Empty lists end the chain, so every run that works through its lists finishes by
-                // refreshing the profile list from the server.
-                this.Load(delegate(bool completed) { });
+                Load(completed =>
+                {
+                    IsBusyState = false;
+                });
             }
         }
 
         /// <summary>
-        /// Fetches the printer's device-link profiles and rebuilds CmykFiles in place, clearing the
-        /// existing collection rather than replacing it, so views bound to it see the change. On
-        /// failure the list is left as it was and completed receives false.
+        /// Rebuilds CmykFiles in place instead of replacing the collection, so existing bindings
+        /// keep the same instance. Only CMYK entries are kept. For a print chart or feedback, only
+        /// feedback-suffixed names are kept.
         /// </summary>
         public override void Load(Action<bool> completed)
         {
-            PropDict paramDict = new PropDict();
-            paramDict.Add<int>(IOTID, this.IotId);
-            ResourceProxy.GetDeviceLinkProfileResourceList(paramDict, delegate(CmsResResult result, PropArray array)
-                   {
-                       if (result == CmsResResult.Succeeded)
-                       {
-                           // Recreates the collection if the CmykFiles setter left it null.
-                           _CmykFiles = _CmykFiles ?? new ObservableCollection<DeviceLinkProfileItemModel>();
-                           _CmykFiles.Clear();
-                           if (array.Length != 0)
-                           {
-                               IEnumerable<DeviceLinkProfileItemModel> iotGroupItems = array.item.Select(x => new DeviceLinkProfileItemModel((PropDict)x));
-                               foreach (DeviceLinkProfileItemModel e in iotGroupItems)
-                               {
-                                   // Only profiles whose Type text is CMYK are kept; every other
-                                   // type is dropped.
-                                   switch (e.Type.ToString())
-                                   {
-                                       case CMYK:
-                                           if (IsFromPrintChart || IsFromFeedBack)
-                                           {
-                                               AddFeedBackFiles(_CmykFiles, e);
-                                           }
-                                           else
-                                           {
-                                               _CmykFiles.Add(e);
-                                           }
-                                           break;
-                                       default: break;
+            var paramDict = new PropDict();
+            paramDict.Add(IOTID, IotId);
+            if (IsFromJobProps)
+            {
+                // The job-properties dialog lists profiles from the resource set captured when
+                // this model was created. Otherwise it uses whatever set is selected now.
+                paramDict.Add("RsName", JobPropResourceSet);
+            }
+            else
+            {
+                paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            }
 
-                                   }
-                               }
-                           }
-                           this.OnPropertyChanged("CmykFiles");
-                           completed(true);
-                       }
-                       else
-                       {
-                           completed(false);
-                       }
-                   });
+            if (IsLocalDataMode == true)
+            {
+                CmsCommonUtils.CMSResourceType = ResourceType.DeviceLink;
+                // An empty rule text is passed to the local list query.
+                string ruleText = string.Empty;
+                CmsCommonUtils.GetLocalDataModeList(ruleText, (ret, arr) =>
+                {
+                    if (ret == ResourceResult.OK)
+                    {
+                        _CmykFiles = _CmykFiles ?? new ObservableCollection<DeviceLinkProfileItemModel>();
+                        _CmykFiles.Clear();
+                        // An empty result still leaves the list cleared and raises the change
+                        // notification, so the view shows no items.
+                        if (arr.Length != 0)
+                        {
+                            var items = arr.item.Select(x => new DeviceLinkProfileItemModel((PropDict)x, IsLocalDataMode));
+                            foreach (var item in items)
+                            {
+                                switch (item.Type.ToString())
+                                {
+                                    case CMYK:
+                                        {
+                                            if (IsFromPrintChart || IsFromFeedBack)
+                                            {
+                                                AddFeedBackFiles(_CmykFiles, item);
+                                            }
+                                            else
+                                            {
+                                                _CmykFiles.Add(item);
+                                            }
+                                            break;
+                                        }
+                                }
+                            }
+                        }
+                        OnPropertyChanged("CmykFiles");
+                        completed(true);
+                    }
+                    else
+                    {
+                        // The local query reports a ResourceResult rather than a CmsResResult, so
+                        // a fixed detail code is stored instead of the result value.
+                        CmsResultDetail = 9;
+                        completed(false);
+                    }
+                });
+            }
+            else
+            {
+                ResourceProxy.GetDeviceLinkProfileResourceList(paramDict, (result, array) =>
+                {
+                    if (result == CmsResResult.OK)
+                    {
+                        _CmykFiles = _CmykFiles ?? new ObservableCollection<DeviceLinkProfileItemModel>();
+                        _CmykFiles.Clear();
+
+                        if (array.Length != 0)
+                        {
+                            var items = array.item.Select(x => new DeviceLinkProfileItemModel((PropDict)x, false));
+                            foreach (var item in items)
+                            {
+                                switch (item.Type.ToString())
+                                {
+                                    case CMYK:
+                                        {
+                                            if (IsFromPrintChart || IsFromFeedBack)
+                                            {
+                                                AddFeedBackFiles(_CmykFiles, item);
+                                            }
+                                            else
+                                            {
+                                                _CmykFiles.Add(item);
+                                            }
+                                            break;
+                                        }
+                                }
+                            }
+                        }
+                        OnPropertyChanged("CmykFiles");
+                        completed(true);
+                    }
+                    else
+                    {
+                        CmsResultDetail = (int)result;
+                        completed(false);
+                    }
+                });
+            }
         }
 
-        /// <summary>
-        /// Adds e only if its feedback status is on and its name, compared in upper case, ends in
-        /// _FB plus two characters that Int32.TryParse accepts. Example: PROFILE_fb07 has length
-        /// 12, _FB is found at index 7, 7 + 5 = 12 and 07 parses, so it is added. PROFILE_FB7 fails
-        /// the length test and PROFILE_FBX1 fails the parse. lastIndex &gt; 0 also rejects names
-        /// that begin with the suffix.
-        /// </summary>
         private void AddFeedBackFiles(ObservableCollection<DeviceLinkProfileItemModel> feedBackFiles, DeviceLinkProfileItemModel e)
         {
             int lastIndex = e.Name.ToUpper().LastIndexOf(_FB);
-            if (lastIndex > 0 && (lastIndex + 5 == e.Name.Length) && e.FeedBackStatus == true)
+            // Requires "_FB" after the first character, so a name that starts with "_FB" or lacks
+            // it is never listed. The search is on the upper-cased name, so "_fb" also matches.
+            if (lastIndex > 0)
             {
-                string no = e.Name.Substring(lastIndex + 3, 2);
-                int value;
-                bool isNum = Int32.TryParse(no, out value);
-                if (isNum)
+                // Keeps only names whose last "_FB" is followed by exactly two characters, so the
+                // suffix is the final 5 characters. Example: "Proof_FB03" has length 10, "_FB" at
+                // 5, and 5 + 5 = 10. The item must also report FeedBackStatus.
+                if (lastIndex + 5 == e.Name.Length && e.FeedBackStatus)
                 {
-                    feedBackFiles.Add(e);
+                    // Takes the two characters after "_FB". The name is added only if they parse
+                    // as an int, so "Proof_FBxy" is dropped.
+                    string updateText = e.Name.Substring(lastIndex + 3, 2);
+                    int num;
+                    bool isNum = int.TryParse(updateText, out num);
+                    if (isNum)
+                    {
+                        feedBackFiles.Add(e);
+                    }
                 }
             }
         }
 
-
         /// <summary>
-        /// Applies SelectedItem to the owning factory and reports through completed whether it was
-        /// applied; print charts get the name alone, with no server query.
+        /// Hands the chosen profile to the factory. A print chart takes the name directly. Every
+        /// other caller first queries the profile's feedback status, and the outcome depends on
+        /// which dialog opened this model.
         /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            if (this.SelectedItem == null)
+            if (SelectedItem == null)
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK, "outputProfile_import_notSelect");
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "outputProfile_import_notSelect");
                 completed(false);
                 return;
             }
 
-            string fileName = ((DeviceLinkProfileItemModel)this.SelectedItem).Name;
-            if (this.IsFromPrintChart)
+            string fileName = ((DeviceLinkProfileItemModel)SelectedItem).Name;
+
+            // A print chart skips the feedback lookup entirely and passes just the name.
+            if (IsFromPrintChart)
             {
-                this._factory.SetFactoryProps(null, fileName);
+                _factory.SetFactoryProps(null, fileName);
                 completed(true);
                 return;
             }
-            PropDict paramDict = new PropDict();
-            paramDict.Add<int>(IOTID, this.IotId);
-            paramDict.Add<string>("Name", fileName);
-            // Other callers first ask the server for the profile's feedback data. resultDict
-            // carries FeedBackStatus and, for feedback callers, is passed whole to the factory.
-            ResourceProxy.GetFeedBackProfileList(paramDict, delegate(PropDict resultDict, ResourceResult result)
+
+            var paramDict = new PropDict();
+            paramDict.Add(IOTID, IotId);
+            paramDict.Add("Name", fileName);
+            if (IsFromJobProps)
+            {
+                paramDict.Add("RsName", JobPropResourceSet);
+            }
+            else
+            {
+                paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            }
+            ResourceProxy.GetFeedBackProfileList(paramDict, (resultDict, result) =>
             {
                 switch (result)
                 {
-                    case ResourceResult.Succeeded:
+                    case ResourceResult.OK:
                         bool status = resultDict.Get<bool>("FeedBackStatus");
-					if (this.IsFromJobProps)
-					{
-						// From job settings, a feedback profile needs confirmation before it is
-						// used; a profile without feedback status is applied directly.
-						if (status)
-						{
-							AsyncMessage.ShowWarningMessage(delegate(object send, AsyncMessageNotifyEventArgs e)
-							{
-								if (e.result == AsyncMessageResult.Yes)
-								{
-									this._factory.SetFactoryProps(null, fileName);
-									completed(true);
-								}
-								else
-								{
-									completed(false);
-								}
-							}, AsyncMessageButton.YesNo, "devcielink_feedback_warning", fileName);
-						}
-						else
-						{
-							this._factory.SetFactoryProps(null, fileName);
-							completed(true);
-						}
-					}
-					else
-                    {
-                        // For a feedback caller the profile must have feedback status on;
-                        // otherwise an error is shown and nothing is applied.
-                        if (status)
+                        if (IsFromJobProps)
                         {
-                            this._factory.SetFactoryProps(string.Empty, resultDict);
-                            completed(true);
+                            // A profile already under feedback correction needs confirmation
+                            // before job properties use it.
+                            if (status)
+                            {
+                                AsyncMessage.ShowWarningMessage((send, e) =>
+                                {
+                                    var ret = e.result;
+                                    if (ret == AsyncMessageResult.Yes)
+                                    {
+                                        _factory.SetFactoryProps(null, fileName);
+                                        completed(true);
+                                    }
+                                    else
+                                    {
+                                        completed(false);
+                                    }
+                                }, (int)ASyncMessageButtons.YesNo, "devcielink_feedback_warning", fileName);
+                            }
+                            else
+                            {
+                                _factory.SetFactoryProps(null, fileName);
+                                completed(true);
+                            }
+                        }
+                        else if (IsRasterImageView)
+                        {
+                            if (status)
+                            {
+                                AsyncMessage.ShowWarningMessage((send, e) =>
+                                {
+                                    var ret = e.result;
+                                    if (ret == AsyncMessageResult.Yes)
+                                    {
+                                        // Raster preview passes the whole selected item rather
+                                        // than only its name.
+                                        _factory.SetFactoryProps(null, SelectedItem);
+                                        completed(true);
+                                    }
+                                    else
+                                    {
+                                        completed(false);
+                                    }
+                                }, (int)ASyncMessageButtons.YesNo, "devcielink_feedback_warning", fileName);
+                            }
+                            else
+                            {
+                                _factory.SetFactoryProps(null, SelectedItem);
+                                completed(true);
+                            }
                         }
                         else
                         {
-                            AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Fail");
-                            Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
-                            completed(false);
+                            // Feedback correction, the remaining case, requires the profile to
+                            // have feedback status and passes the looked-up result dictionary to
+                            // the factory. Without that status the apply fails.
+                            if (status)
+                            {
+                                _factory.SetFactoryProps(string.Empty, resultDict);
+                                completed(true);
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Fail");
+                                Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
+                                completed(false);
+                            }
                         }
-                    }
-                    break;
-                case ResourceResult.NotExist:
-                     AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_NotExist");
-                     Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
-                     completed(false);
-                     break;
-                case ResourceResult.Error:
-                    AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Error");
-                    Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
-                    completed(false);
-                    break;
-                default:
-                    AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Error");
-                    Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
-                    completed(false);
-                    break;
-            }
-        });
+                        break;
+                    case ResourceResult.RscNotExist:
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_NotExist");
+                        Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
+                        completed(false);
+                        break;
+                    case ResourceResult.Error:
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Error");
+                        Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
+                        completed(false);
+                        break;
+                    default:
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProf_FeedBack_Error");
+                        Logger.Error("DeviceLinkProfile's GetFeedBackProfileList Error");
+                        completed(false);
+                        break;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Reloads with an empty callback, so a failed reload is ignored and only CmsResultDetail
+        /// records it.
+        /// </summary>
+        private void RscSetList_ResourceSetChanged(object sender, EventArgs e)
+        {
+            Load((completed) =>
+            {
+
+            });
         }
     }
 }

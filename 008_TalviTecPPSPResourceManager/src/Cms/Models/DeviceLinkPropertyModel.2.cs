@@ -1,40 +1,53 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
+using System.Windows;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation;
-using System.Windows;
-using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// DeviceLink　Profile Properties Model
+    ///  DeviceLink Profile Property Dialog Mode
     /// </summary>
-    public class DeviceLinkPropertyModel : PropsDialogModel
+    public class DeviceLinkPropertyModel : PropsDialogModel 
     {
-
-        #region Constants
-        private const string COLON = ":";
+        #region Const
         /// <summary>
-        /// This is the number of CMS reset bits, indexed 0..6 by RESET_FLAG_ENUM, that the flag
-        /// string is padded to.
+        /// Stripped from labels before they are used as row names. In hue labels it is replaced by
+        /// a channel label instead, so a label of the form "Hue:" becomes "Hue" followed by that
+        /// channel's label.
         /// </summary>
+        private const string COLON = ":";
+        // ResetFlag length
         private const int RESETFLAG_LENGTH = 7;
-        private const string ZERO = "0";
+        /// <summary>
+        /// Used both as the padding digit for the reset flag string and as the value an entry of
+        /// _resetFlagList holds when its bit is clear.
+        /// </summary>
+        private const string ZERO = "0";        
         private const string SPACE = " ";
-        private const string PERCENT = "%";
+        private const string PERCENT = "%";        
+        // Default value
         private const long DEFAULT_BRIGHTNESS = 0;
+        /// <summary>
+        /// Brightness, vividness and the two colour-axis adjustments get a row only when they
+        /// differ from these zero defaults. A profile with only brightness changed therefore lists
+        /// just the brightness row.
+        /// </summary>
         private const long DEFAULT_VIVIDNESS = 0;
         private const long DEFAULT_COLOR_A = 0;
         private const long DEFAULT_COLOR_B = 0;
+        /// <summary>
+        /// The range flags default to 1, so their rows appear only for other values: 0 is shown as
+        /// No, and 2 or higher as an empty value through AdjustYesOrNo.
+        /// </summary>
         private const ulong DEFAULT_RANGE_BRIGHTNESS_HIGH = 1;
         private const ulong DEFAULT_RANGE_BRIGHTNESS_MID = 1;
         private const ulong DEFAULT_RANGE_BRIGHTNESS_SHADOW = 1;
@@ -44,142 +57,219 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         private const ulong DEFAULT_RANGE_HUE_C = 1;
         private const ulong DEFAULT_RANGE_HUE_M = 1;
         private const ulong DEFAULT_RANGE_HUE_B = 1;
+        /// <summary>
+        /// The fix and shadow-only flags default to 0, so their rows appear only for non-zero
+        /// values: 1 is shown as Yes, and any other non-zero value as an empty value.
+        /// </summary>
         private const ulong DEFAULT_FIX_WHITE = 0;
         private const ulong DEFAULT_FIX_ACHROMATIC = 0;
         private const ulong DEFAULT_FIX_BLACK = 0;
         private const ulong DEFAULT_FIX_CHROMATIC = 0;
         private const ulong DEFAULT_ONLY_SHADOW = 0;
-
         /// <summary>
-        /// This is the unGmtcmp_Type value that marks an ICC-based device link profile. For it, no
-        /// settings summary is built.
+        /// Compared with unGmtcmp_Type on load; a match shows the ICC device-link layout and skips
+        /// building the row list.
         /// </summary>
         private const ulong DEVICELINKPROFILE_GAMUT_TYPE = 255;
-        #endregion
+        private const string DISABLETEXT = "\\/:*?\"<>|";
 
-        #region enum
-        private enum CHECK_KIND : int
-        {
-            NO = 0,     // No
-            YES = 1     // Yes
-        }
-
-        private enum PROFILE_TYPE : int
-        {
-            COLORIMETRIC = 0,   // Input colormetric profile
-            ICC = 1,            // Input ICC profile
-            STANDERD = 2        // Output standerd profile
-        }
-
-        //ＣＭＳリセットフラグ
-        private enum RESET_FLAG_ENUM : int
-        {
-            PAPER_COLOR_CORRECTION = 0,     // bit０
-            K_K100_ONLY = 1,                // bit１
-            K_PRINTK_ONLY = 2,              // bit２
-            PURE_Y = 3,                     // bit３
-            PURE_M = 4,                     // bit４
-            PURE_C = 5,                     // bit５
-            K_K100 = 6                      // bit６
-        }
-
-
-        private enum COLOR_CORRECTION : int
-        {
-            RELATIVE = 1,           // Relative
-            ABSOLUTEWHITE = 2,      // Absolute(White)
-            RELATIVEMID = 3         // RelativeMid
-        }
-
-        private enum PRINT_XYZ_VAL : int
-        {
-            AUTOCALC = 0,     // Auto Calculation
-            USEVAL = 1,       // Use Value
-        }
-
-        private enum TONER_CONTROL : int
-        {
-            DEFAULT = 0,     // Use default Setting
-            NORMAL_CONTROL = 1,       // Control
-            LOW_CONTROL = 2,       // Regulate
-        }
-
-        private enum ADJUST_TARGET_KIND : int
-        {
-            UNDO_ADJUST = 0,     // Undo Adjust(default)
-            DO_ADJUST = 1,       // Do Adjust
-        }
-
-
-        private enum GAMUT_COMPRESS : int
-        {
-            PERCEPTUAL = 0,     // Perceptual
-            COLORIMETRIC = 1,       // Colorimetric
-            SATURATION = 2,       // Saturation
-        }
-
-        private enum PRECISION : int
+        // ADJUST_TARGET_KIND
+        private enum ADJUST_TARGET_KIND
         {
             /// <summary>
-            /// The unPercise values map to their display modes. Any other value gives an empty
-            /// precision cell.
+            /// Compared with unAdj_Flag; 0 makes the Target Adjust tab show a single No row and
+            /// none of its detailed rows.
             /// </summary>
-            STD_MODE = 9,       // STD mode
-            HIGHQUALITY_MODE = 17,       // High quality mode
+            UNDO_ADJUST = 0,
+            DO_ADJUST = 1
         }
 
-        #endregion
 
-        #region Variables
-        private List<string> _resetFlagList = new List<string>();
-        private DeviceLinkPropertyFactory _factory;
-        private int _iotId;
-        private TalviTec.PPSP.Framework.Models.ItemModel _selectedItem;
-        private int _dataFormatKind;
-        private string oldProfileName = string.Empty;
-        private string _displayName = string.Empty;
-        private string _displayComment = string.Empty;
-        private string orgName = string.Empty;
-        private string orgComment = string.Empty;
-        private string _copyright = string.Empty;
-        private string _description = string.Empty;
-        private ObservableCollection<DenviceLinkConfirmNewPropsItemModel> _confirmContent = new ObservableCollection<DenviceLinkConfirmNewPropsItemModel>();
-        private bool _isProfileNameReadOnly;
-        private Visibility _isICCDeviceLinkProfileVisible = Visibility.Collapsed;
-        #endregion
-
-        #region Properties
-        public TalviTec.PPSP.Framework.Models.ItemModel SelectedItem
+        // CHECK_KIND
+        private enum CHECK_KIND
         {
-            get { return _selectedItem; }
-            set { _selectedItem = value; }
+            /// <summary>
+            /// These are the only two values AdjustYesOrNo maps to a text; any other parsed value
+            /// gives an empty content cell.
+            /// </summary>
+            NO = 0,
+            YES = 1
+        }
+
+
+        // COLOR_CORRECTION
+        private enum COLOR_CORRECTION
+        {
+            /// <summary>
+            /// Values of unPaperwhite_Type. There is no entry for 0, and any unlisted value
+            /// produces a colour-correction row with empty content.
+            /// </summary>
+            RELATIVE = 1,
+            ABSOLUTEWHITE = 2,
+            RELATIVEMID = 3
+        }
+
+
+        // GAMUT_COMPRESS
+        private enum GAMUT_COMPRESS
+        {
+            /// <summary>
+            /// Values of unGmtcmp_Type shown on the Others tab. 255 never reaches that switch,
+            /// because SetDeviceLinkProfilePageData skips the row list for it.
+            /// </summary>
+            PERCEPTUAL = 0,
+            COLORIMETRIC = 1,
+            SATURATION = 2
+        }
+
+
+        // PRECISION
+        private enum PRECISION
+        {
+            /// <summary>
+            /// Values of unPercise; anything else gives a Precision row with empty content.
+            /// </summary>
+            STD_MODE = 9,
+            HIGHQUALITY_MODE = 17
+        }
+
+
+        // PRINT_XYZ_VAL
+        private enum PRINT_XYZ_VAL
+        {
+            /// <summary>
+            /// Shared by the input (unIn_XYZ_Flag) and output (unOut_XYZ_Flag) settings; USEVAL
+            /// makes the row show the three stored coordinates.
+            /// </summary>
+            AUTOCALC = 0,
+            USEVAL = 1
+        }
+
+
+        // PROFILE_TYPE
+        private enum PROFILE_TYPE
+        {
+            /// <summary>
+            /// Values of unIn_Type and unOut_Type. STANDERD is handled only on the output side, and
+            /// an unlisted input type adds no input type row at all.
+            /// </summary>
+            COLORIMETRIC = 0,
+            ICC = 1,
+            STANDERD = 2
+        }
+
+
+        // RESET_FLAG_ENUM
+        private enum RESET_FLAG_ENUM
+        {
+            /// <summary>
+            /// Bit positions in unReset_Flag, counted from the least significant bit and used as
+            /// indexes into _resetFlagList. For example, a flag of 64 (binary 1000000) sets only
+            /// K_K100. The seven entries match RESETFLAG_LENGTH.
+            /// </summary>
+            PAPER_COLOR_CORRECTION = 0,
+            K_K100_ONLY = 1,
+            K_PRINTK_ONLY = 2,
+            PURE_Y = 3,
+            PURE_M = 4,
+            PURE_C = 5,
+            K_K100 = 6
+        }
+
+
+        // TONER_CONTROL
+        private enum TONER_CONTROL
+        {
+            /// <summary>
+            /// Values of unToner_Limit_Flag. A value outside these three adds no toner row, since
+            /// the switch has no default branch.
+            /// </summary>
+            DEFAULT = 0,
+            NORMAL_CONTROL = 1,
+            LOW_CONTROL = 2
+        }
+        #endregion Const
+
+
+        #region Member
+        /// <summary>
+        /// Told the final profile name after Apply, either directly when nothing changed or after a
+        /// successful edit.
+        /// </summary>
+        DeviceLinkPropertyFactory _factory = null;
+        /// <summary>
+        /// Device id sent with both the attribute query and the edit request.
+        /// </summary>
+        int _iotId = 0;
+        ItemModel _selectedItem = null;
+        /// <summary>
+        /// Holds one "0" or "1" string per bit of unReset_Flag, least significant first.
+        /// SetResetFlagList appends to it, and the tab methods read it by RESET_FLAG_ENUM index.
+        /// </summary>
+        private List<string> _resetFlagList = new List<string>();
+        /// <summary>
+        /// Stored as int; the constructor casts the format enum into it, and SetPageInitData casts
+        /// it back to choose the layout.
+        /// </summary>
+        private int _dataFormatKind = 0;
+        /// <summary>
+        /// Captured when the attributes are requested. Overwrite prompts and error messages show
+        /// this name, not the edited ProfileName, so they name the profile as it was loaded.
+        /// </summary>
+        string oldProfileName = string.Empty;
+        
+        #endregion Member
+
+
+        #region Public Methed
+        /// <summary>
+        /// Selected Item
+        /// </summary>
+        public ItemModel SelectedItem
+        {
+            get
+            {
+                return this._selectedItem;
+            }
+            set
+            {
+                this._selectedItem = value;
+            }
         }
 
         /// <summary>
-        /// DataFormatKind
+        /// Data Format Kind
         /// </summary>
         public int DataFormatKind
         {
-            get { return _dataFormatKind; }
-            set { _dataFormatKind = value ;}
+            get
+            {
+                return this._dataFormatKind;
+            }
+            set
+            {
+                this._dataFormatKind = value;
+            }
         }
 
         /// <summary>
-        /// Profile Name
+        ///  Profile Name
         /// </summary>
         public string ProfileName
         {
-            get { return Get<string>("ProfileName"); }
-            set { Set<string>("ProfileName", value); }
+            // ProfileName and Comment are held through the base class Get/Set under string keys
+            // rather than in fields, unlike the display-only properties below.
+            get { return this.Get<string>("ProfileName"); }
+            set { this.Set<string>("ProfileName", value); }
         }
 
         /// <summary>
-        /// Comment
+        ///  Profile Comment
         /// </summary>
         public string Comment
         {
-            get { return Get<string>("Comment"); }
-            set { Set<string>("Comment", value); }
+            get { return this.Get<string>("Comment"); }
+            set { this.Set<string>("Comment", value); }
         }
 
         /// <summary>
@@ -188,8 +278,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public string Copyright
         {
             get { return _copyright; }
-            set { _copyright = value;}
+            set { _copyright = value; }
         }
+        private string _copyright = string.Empty;
 
         /// <summary>
         /// Description
@@ -199,128 +290,155 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             get { return _description; }
             set { _description = value; }
         }
-        
-        /// <summary>
-        /// Profile Name Read ONLY
-        /// </summary>
-        public bool IsProfileNameReadOnly
-        {
-            get { return _isProfileNameReadOnly; }
-            set 
-            { 
-                _isProfileNameReadOnly = value;
-                OnPropertyChanged("IsProfileNameReadOnly");
-            }
-        }
+        private string _description = string.Empty;
 
         /// <summary>
-        /// Dialog Confirm Content
+        /// Confirm Content
         /// </summary>
         public ObservableCollection<DenviceLinkConfirmNewPropsItemModel> ConfirmContent
         {
             get { return _confirmContent; }
             set { _confirmContent = value; }
         }
+        /// <summary>
+        /// Rows are only ever appended. Each tab after the first adds a blank row before its title
+        /// row, so the view gets one flat list in build order.
+        /// </summary>
+        private ObservableCollection<DenviceLinkConfirmNewPropsItemModel> _confirmContent = new ObservableCollection<DenviceLinkConfirmNewPropsItemModel>();
 
+        /// <summary>
+        /// IsIccVisible
+        /// </summary>
         public Visibility IsICCDeviceLinkProfileVisible
         {
-            get { return _isICCDeviceLinkProfileVisible; }
-            set 
-            { 
+            get
+            {
+                return _isICCDeviceLinkProfileVisible;
+            }
+            set
+            {
+                // Notifying matters here because the value is set inside the asynchronous load
+                // callback, after the view may already be bound.
                 _isICCDeviceLinkProfileVisible = value;
-                OnPropertyChanged("IsICCDeviceLinkProfileVisible");
+                this.OnPropertyChanged("IsICCDeviceLinkProfileVisible");
             }
         }
-        #endregion
-
-
-        #region Constructor
         /// <summary>
-        /// Constructor
+        /// Starts collapsed, and stays so for the ICC format and for device-link profiles whose
+        /// gamut type is not 255.
         /// </summary>
-        /// <param name="iotId">Framework Service IotId</param>
-        /// <param name="factory">DeviceLinkProfile Factory</param>
-        /// <param name="selectedItem">Selected Item</param>
-        /// <param name="dataFormatKind">Data Format Kind</param>
+        private Visibility _isICCDeviceLinkProfileVisible = Visibility.Collapsed;
+
+        /// <summary>
+        /// IsProfileNameReadOnly
+        /// </summary>
+        public bool IsProfileNameReadOnly
+        {
+            get
+            {
+                return _isProfileNameReadOnly;
+            }
+            set
+            {
+                _isProfileNameReadOnly = value;
+                this.OnPropertyChanged("IsProfileNameReadOnly");
+            }
+        }
+        private bool _isProfileNameReadOnly = false;
+
+        /// <summary>
+        /// DeviceLinkPropertyModel build method
+        /// </summary>
+        /// <param name="iotId">iotId</param>
+        /// <param name="factory">DeviceLinkPropertyFactory</param>
+        /// <param name="selectedItem">selected Item</param>
+        /// <param name="dataFormatKind">dataFormatKind</param>
         public DeviceLinkPropertyModel(int iotId, DeviceLinkPropertyFactory factory, DeviceLinkProfileItemModel selectedItem, DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT dataFormatKind)
         {
+            // The parameter type guarantees that the selected item is a
+            // DeviceLinkProfileItemModel, which every later cast of SelectedItem relies on.
             this._iotId = iotId;
             this._factory = factory;
             this.SelectedItem = selectedItem;
-            DataFormatKind = (int)dataFormatKind;
-            // A profile whose FeedBackStatus is true cannot be renamed.
-            IsProfileNameReadOnly = selectedItem.FeedBackStatus;
+            this.DataFormatKind = (int)dataFormatKind;
+            // The name field is locked whenever the selected item's FeedBackStatus is true.
+            this.IsProfileNameReadOnly = selectedItem.FeedBackStatus;
         }
-        #endregion
 
+        #region Interface method
+
+        #region Load method
         /// <summary>
-        /// Get DeviceLinkProfile Attribute Info for Properties
+        /// Get DeviceLink Profile Attribute Dict
         /// </summary>
-        /// <param name="getResult">result</param>
+        /// <param name="getResult">result of Load</param>
         private void GetDeviceLinkProfileAttribute(Action<bool> getResult)
         {
-            PropDict dict = new PropDict();
-            dict.Add<int>("IotId", this._iotId);
-            dict.Add<string>("Type", ((DeviceLinkProfileItemModel)this.SelectedItem).Type);
-            dict.Add<string>("Name", ((DeviceLinkProfileItemModel)this.SelectedItem).Name);
-            dict.Add<int>("DataFormatKind", this.DataFormatKind);
-            dict.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
-            // This is the name before any edit. Later warning and error messages cite it.
-            oldProfileName = ((DeviceLinkProfileItemModel)SelectedItem).Name;
+            // The query identifies the profile by device id, type, name and data format. The reply
+            // arrives in the callback, so getResult is called only from there, once per request.
+            PropDict attribute = new PropDict();
+            attribute.Add("IotId", this._iotId);
+            attribute.Add("Type", ((DeviceLinkProfileItemModel)this.SelectedItem).Type);
+            attribute.Add("Name", ((DeviceLinkProfileItemModel)this.SelectedItem).Name);
+            attribute.Add("DataFormatKind", this.DataFormatKind);
+            // Captured before the request, so later messages keep naming the loaded profile even
+            // after the user edits ProfileName.
+            oldProfileName = ((DeviceLinkProfileItemModel)this.SelectedItem).Name;
 
-            ResourceProxy.GetDeviceLinkProfileAttribute(dict,
-                (result, resinfo) =>
-                {
-                    if (result == ServiceResult.OK)
-                    {
-                        // The locale-specific name and comment are taken from the attribute reply
-                        // and written back into the reply. Because of this, the original dict
-                        // holds the displayed text, while orgName and orgComment keep the raw
-                        // stored value.
-                        orgName = resinfo.Get<string>("ProfileName");
-                        orgComment = resinfo.Get<string>("Comment");
-                        _displayName = CmsCommonUtils.GetCurrentLocaleName(resinfo, orgName);
-                        _displayComment = CmsCommonUtils.GetCurrentLocaleComment(resinfo, orgComment);
-                        resinfo.Set<string>("ProfileName", _displayName);
-                        resinfo.Set<string>("Comment", _displayComment);
+            // Get DeviceLink Profile Attribute
+            ResourceProxy.GetDeviceLinkProfileAttribute(
+                attribute, 
+                new Action<
+                    ServiceResult,PropDict> (
+                        (ServiceResult result, PropDict resinfo) =>
+                        {
+                            if (result == ServiceResult.SUCCESS)
+                            {                                
+                                // The reply is first stored as the original state, then the page
+                                // is built from the same dictionary. The modified dictionary is
+                                // then replaced with an empty one, so it starts fresh after each
+                                // successful load.
+                                this.SetOriginalDict(resinfo);
+                                
+                                // Set Page Info
+                                this.SetPageInitData(resinfo);
 
-                        // ORIGINALDICT SET
-                        SetOriginalDict(resinfo);
+                                this._modifiedDict = new PropDict();
 
-                        // SET Confirmg Content
-                        SetPageInitData(resinfo);
-
-                        // MODIFIEDDICT SET
-                        _modifiedDict = new PropDict();
-                        getResult(true);
-                    }
-                    else
-                    {
-                        Logger.Error("DeviceLinkProfile Get Output Profile Attribute failed.");
-                        getResult(false);
-                    }
-                }
+                                // Success is reported only after all page data, including every
+                                // confirm row, has been built.
+                                getResult(true);
+                            }
+                            else
+                            {
+                                // On failure nothing is stored or shown, and the caller is only
+                                // told false.
+                                Logger.Error("DeviceLinkProfile Get Output Profile Attribute failed.");
+                                getResult(false);
+                            }
+                        }
+                )
             );
         }
 
         /// <summary>
-        /// SetPageInitData
+        /// Set page init data
         /// </summary>
-        /// <param name="pageInfo"></param>
+        /// <param name="pageInfo">setting properties</param>
         private void SetPageInitData(PropDict pageInfo)
         {
-            switch (DataFormatKind)
+            // Only the ICC and device-link formats fill anything; any other format leaves the page
+            // empty and raises no change.
+            switch ((DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT)this.DataFormatKind)
             {
-                //ICC Profile
-                case (int)PROFILE_TYPE.ICC:
-                    SetIccPageData(pageInfo);
+                case DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT.ENUM_DATA_FORMAT_ICC_PROFILE:
+                    this.SetIccPageData(pageInfo);
                     break;
-
-                //CEP DeviceLink Profile
-                case (int)PROFILE_TYPE.STANDERD:
-                    SetDeviceLinkProfilePageData(pageInfo);
-                    // ConfirmContent is raised after filling because the collection rows were
-                    // added one at a time before the view was told.
+                case DeviceLinkProfileModel.CEP_CMYK_DLP_DATA_FORMAT.ENUM_DATA_FORMAT_DEVICELINK_PROFILE:
+                    // The collection is also announced as a whole once all rows exist, on top of
+                    // the per-item notifications ObservableCollection raises while rows are added.
+                    this.SetDeviceLinkProfilePageData(pageInfo);
+                    // Show Target Adjust Content
                     this.OnPropertyChanged("ConfirmContent");
                     break;
                 default:
@@ -328,942 +446,1000 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        //ICCProfile
+        /// <summary>
+        /// Set ICC Page
+        /// </summary>
+        /// <param name="pageInfo">Page Info</param>
         private void SetIccPageData(PropDict pageInfo)
         {
-            Copyright = pageInfo.Get<string>("Copyright");
-            Description = pageInfo.Get<string>("Description");
+            this.Copyright = pageInfo.Get<string>("Copyright");
+            this.Description = pageInfo.Get<string>("Description");
         }
 
-        //CEP DeviceLink Profile
+        /// <summary>
+        /// Set DeviceLink Profile Page
+        /// </summary>
+        /// <param name="pageInfo">Page Info</param>
         private void SetDeviceLinkProfilePageData(PropDict pageInfo)
         {
+            // All build settings read by the tab methods come from this nested Condition
+            // dictionary.
             PropDict conditionDict = pageInfo.Get<PropDict>("Condition");
-            ulong gmtcmpType = conditionDict.Get<ulong>("unGmtcmp_Type");
-            // A gamut type of 255 marks an ICC-based device link. For those, the settings summary
-            // is not built and the ICC panel is shown.
-            if (gmtcmpType != DEVICELINKPROFILE_GAMUT_TYPE)
+
+            // GMTCMP_TYPE=255
+            if (conditionDict.Get<ulong>("unGmtcmp_Type") == DEVICELINKPROFILE_GAMUT_TYPE)
             {
-                IsICCDeviceLinkProfileVisible = Visibility.Collapsed;
-                SetConfirmContent(conditionDict);
+                // For gamut type 255 no rows are built and the reset flag list stays empty, so no
+                // tab method runs for such a profile.
+                this.IsICCDeviceLinkProfileVisible = Visibility.Visible;
             }
             else
             {
-                IsICCDeviceLinkProfileVisible = Visibility.Visible;
+                this.IsICCDeviceLinkProfileVisible = Visibility.Collapsed;
+
+                // Set Confirm Content
+                this.SetConfirmContent(conditionDict);
             }
         }
+
         /// <summary>
-        /// 設置ＣＭＳリセットフラグ
+        /// Set reset flag list
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Condition Info</param>
         private void SetResetFlagList(PropDict conditionDict)
         {
-            // unReset_Flag is written out in base 2 so each CMS reset bit becomes one character.
-            // The cast to long keeps values below 2^63 as they are, while larger ones come out as
-            // a negative number's 64-bit two's-complement form. Example: 5 becomes "101".
-            string resetFlagStr = Convert.ToString((long)conditionDict.Get<ulong>("unReset_Flag"), 2);
-            // The string is left-padded with "0" to seven characters so that every RESET_FLAG_ENUM
-            // index, bit 0 through bit 6, exists in the list. Example: "101" becomes "0000101".
-            // Longer strings are kept whole.
-            if (resetFlagStr.Length < RESETFLAG_LENGTH)
+            // The packed flag becomes a binary string. For example, unReset_Flag 5 gives "101",
+            // which is padded to "0000101" and stored reversed as "1","0","1","0","0","0","0".
+            // Index 0 (PAPER_COLOR_CORRECTION) and index 2 (K_PRINTK_ONLY) then read "1".
+            string resetFlag = Convert.ToString((long)conditionDict.Get<ulong>("unReset_Flag"), 2);
+            // Left-padding to seven digits makes sure indexes 0 to 6 exist when the high bits are
+            // clear. Without it, a small flag value would make the K_K100 lookup run past the end
+            // of the list.
+            if (resetFlag.Length < RESETFLAG_LENGTH)
             {
-                StringBuilder temp = new StringBuilder();
-                for (int i = resetFlagStr.Length; i < RESETFLAG_LENGTH; i++)
+                StringBuilder sb = new StringBuilder();
+                for (int i = resetFlag.Length; i < RESETFLAG_LENGTH; i++)
                 {
-                    temp.Append(ZERO);
+                    sb.Append(ZERO);
                 }
-                temp.Append(resetFlagStr);
-                resetFlagStr = temp.ToString();
+                sb.Append(resetFlag);
+                resetFlag = sb.ToString();
             }
-            // The string is read from its last character backwards, so list index n holds bit n,
-            // which is the numbering RESET_FLAG_ENUM uses. Example: "0000101" gives a list that
-            // starts 1,0,1,0,0,0,0, so PAPER_COLOR_CORRECTION and K_PRINTK_ONLY read "1".
-            for (int j = (resetFlagStr.Length - 1); j >= 0; j--)
+
+            // Reversing puts the least significant bit at index 0, matching RESET_FLAG_ENUM. A
+            // value with more than seven binary digits adds extra entries that no tab reads.
+            for (int i = resetFlag.Length - 1; i >= 0; i--)
             {
-                // The list is only ever appended to. If the confirm content were built a second
-                // time on the same instance, the indices would still point at the first profile's
-                // bits.
-                _resetFlagList.Add(resetFlagStr[j].ToString());
+                _resetFlagList.Add(resetFlag[i].ToString());
             }
         }
+
         /// <summary>
-        /// Confirm画面のContentを設置
+        /// Set revice link profile confirm content
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetConfirmContent(PropDict conditionDict)
         {
-            //CmsのRESETFLAG
-            SetResetFlagList(conditionDict);
-            //Profile
-            SetProfileTabContent(conditionDict);
-            //K Color
-            SetKColorTabContent(conditionDict);
-            //Others
-            SetOthersTabContent(conditionDict);
-            //Toner
-            SetTonerTabContent(conditionDict);
-            //Target Adjust
-            SetTargetAdjustTabContent(conditionDict);
-            //Paper Color
-            SetPaperColorTabContent(conditionDict);
+            // set reset flag
+            this.SetResetFlagList(conditionDict);
+            // The flag list is filled first because the K colour, paper colour and Others tabs
+            // index into it. The tab calls then run in dialog page order, which is also the row
+            // order shown.
+            this.SetProfileTabContent(conditionDict);
+            this.SetKColorTabContent(conditionDict);
+            this.SetTonerTabContent(conditionDict);
+            this.SetTargetAdjustTabContent(conditionDict);
+            this.SetPaperColorTabContent(conditionDict);
+            this.SetOthersTabContent(conditionDict);
+
         }
 
         /// <summary>
-        /// Confirm画面のContentを設置
+        /// Show a new DenviceLinkConfirmNewPropsItemModel instance into ConfirmContent.
         /// </summary>
-        /// <param name="propsName">タイトルの名</param>
-        /// <param name="propsContent">タイトルの内容</param>
+        /// <param name="propsName">string of Name</param>
+        /// <param name="propsContent">string of Content</param>
         private void SetConfirmContent(string propsName, string propsContent)
         {
-            PropDict dict = new PropDict();
-            dict.Add<string>("PropsName", propsName);
-            dict.Add<string>("PropsContent", propsContent);
-            DenviceLinkConfirmNewPropsItemModel temp = new DenviceLinkConfirmNewPropsItemModel(dict);
-            _confirmContent.Add(temp);
+            // Each row is wrapped in a dictionary with the keys PropsName and PropsContent before
+            // it becomes an item model. An empty name and content pair forms the blank separator
+            // row.
+            PropDict confirmContent = new PropDict();
+            confirmContent.Add("PropsName", propsName);
+            confirmContent.Add("PropsContent", propsContent);
+
+            DenviceLinkConfirmNewPropsItemModel model = new DenviceLinkConfirmNewPropsItemModel(confirmContent);
+            this._confirmContent.Add(model);
         }
 
         /// <summary>
-        /// YesまたはNoの調整
+        /// Adjust Yes Or No
         /// </summary>
-        /// <param name="radioValue">ラジオボタン</param>
-        /// <param name="title">タイトルの名</param>
-        private void AdjustYesOrNo(string radioValue,string title) 
+        /// <param name="radioValue">0:No 1:Yes</param>
+        /// <param name="title">Title</param>
+        private void AdjustYesOrNo(string radioValue,string title)
         {
-            int radioResult = 0;
-
-            // The value is parsed from a decimal string. Any text that does not parse counts as
-            // No. A number that parses but is neither 0 nor 1 gives an empty value cell.
-            if (int.TryParse(radioValue, out radioResult))
+            // The value arrives as a string because it comes either from a reset flag entry or
+            // from a ulong's ToString. "0" maps to No, "1" to Yes, and any other number to empty
+            // content.
+            switch (int.Parse(radioValue))
             {
-                switch (radioResult)
-                {
-                    case (int)CHECK_KIND.NO:
-                        SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-                        break;
-                    case (int)CHECK_KIND.YES:
-                        SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_Yes_Rbtn);
-                        break;
-                    default:
-                        SetConfirmContent(title, string.Empty);
-                        break;
-                }
-            }
-            else
-            {
-                SetConfirmContent(title, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+                // NO
+                case (int)CHECK_KIND.NO:
+                    this.SetConfirmContent(
+                        title,
+                        ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+                    break;
+                // YES
+                case (int)CHECK_KIND.YES:
+                    this.SetConfirmContent(
+                        title,
+                        ApplicationStrings.deviceLinkNew_K_Yes_Rbtn);
+                    break;
+                default:
+                    this.SetConfirmContent(
+                        title,
+                        string.Empty);
+                    break;
             }
         }
 
+
         /// <summary>
-        /// Profileタブ
+        /// Set revice link profile's confirm content on first page
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetProfileTabContent(PropDict conditionDict)
         {
-            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_File), string.Empty);
-            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfile_lbl, conditionDict.Get<string>("chIn_Filename_Mes"));
-            ulong SetProfileTabType = conditionDict.Get<ulong>("unIn_Type");
-            if (SetProfileTabType >= (int)PROFILE_TYPE.COLORIMETRIC && SetProfileTabType <= (int)PROFILE_TYPE.ICC)
+            // Show tab title
+            this.SetConfirmContent(
+                string.Format(
+                    ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName,
+                    TabStrings.DeviceLinkNewDlg_File),
+                string.Empty);
+            #region File Name
+            // Show Input File Name.
+            this.SetConfirmContent(
+                ApplicationStrings.deviceLinkNew_file_inputfile_lbl,
+                conditionDict.Get<string>("chIn_Filename_Mes"));
+           
+            // Show Input File Type.
+            switch (conditionDict.Get<ulong>("unIn_Type"))
             {
-                switch (SetProfileTabType)
-                {
-                    case (int)PROFILE_TYPE.COLORIMETRIC:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_Mes);
-                        break;
-                    case (int)PROFILE_TYPE.ICC:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_ICC);
-                        break;
-                }
+                // Input type rows exist only for the colorimetric and ICC types; the input file
+                // name row above is added whatever the type.
+                case (ulong)PROFILE_TYPE.COLORIMETRIC:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLinkProfile_Filetype_Mes);
+                    break;
+                case (ulong)PROFILE_TYPE.ICC:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_inputfiletype_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLinkProfile_Filetype_ICC);
+                    break;
+                default:
+                    break;
             }
-            ulong OutType = conditionDict.Get<ulong>("unOut_Type");
-            if (OutType >= (int)PROFILE_TYPE.COLORIMETRIC && OutType <= (int)PROFILE_TYPE.STANDERD)
-            {
-                switch (OutType)
-                {
-                    case (int)PROFILE_TYPE.COLORIMETRIC:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, conditionDict.Get<string>("chOut_Filename_Mes"));
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_Mes);
-                        break;
-                    case (int)PROFILE_TYPE.ICC:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, conditionDict.Get<string>("chOut_Filename_Mes"));
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLinkProfile_Filetype_ICC);
-                        break;
-                    case (int)PROFILE_TYPE.STANDERD:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfile_lbl, string.Empty);
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty), ApplicationStrings.deviceLink_ConfirmNewProps_StandardProfile_Title);
-                        break;
-                }
-            }
-            
-            string PCFFilename = conditionDict.Get<string>("chPCF_Filename");
-            if (conditionDict.Contains("PCFDisplayName"))
-            {
-                PCFFilename = CmsCommonUtils.GetCurrentLocaleName(conditionDict.Get<PropDict>("PCFDisplayName"), conditionDict.Get<string>("chPCF_Filename"));
-            }
-            SetConfirmContent(ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl, PCFFilename);
 
+            //Show Output File Name And Type.
+            switch (conditionDict.Get<ulong>("unOut_Type"))
+            {
+                // Colorimetric and ICC output show the stored file name and its type. STANDERD
+                // shows an empty name with the standard-profile title, and an unlisted type adds
+                // no output rows.
+                case (ulong)PROFILE_TYPE.COLORIMETRIC:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_outputfile_lbl,
+                        conditionDict.Get<string>("chOut_Filename_Mes"));
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLinkProfile_Filetype_Mes);
+                    break;
+                case (ulong)PROFILE_TYPE.ICC:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_outputfile_lbl,
+                        conditionDict.Get<string>("chOut_Filename_Mes"));
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLinkProfile_Filetype_ICC);
+                    break;
+                case (ulong)PROFILE_TYPE.STANDERD:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_outputfile_lbl,
+                        string.Empty);
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_file_outputfiletype_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLink_ConfirmNewProps_StandardProfile_Title);
+                    break;
+                default:
+                    break;
+            }
+
+            // Show Device Setting File
+            this.SetConfirmContent(
+                ApplicationStrings.deviceLinkNew_file_printerConfigFile_lbl,
+                conditionDict.Get<string>("chPCF_Filename"));
+            #endregion
         }
 
         /// <summary>
-        /// K Colorタブ
+        /// Set revice link profile's confirm content on K color page
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetKColorTabContent(PropDict conditionDict)
         {
-            SetConfirmContent(string.Empty, string.Empty);
-            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_KColor), string.Empty);
-            //①P Cor.
-            if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.PAPER_COLOR_CORRECTION]))
+            // Show blank line
+            this.SetConfirmContent(
+                string.Empty,
+                string.Empty);
+
+            // Show tab title
+            this.SetConfirmContent(
+                string.Format(
+                    ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName,
+                    TabStrings.DeviceLinkNewDlg_KColor),
+                string.Empty);
+
+            #region K Color Page
+            // Keep-K comes straight from unK_Preservation, while print-K-only comes from bit 2 of
+            // the reset flag.
+            this.AdjustYesOrNo(conditionDict.Get<ulong>("unK_Preservation").ToString(), 
+                ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
+            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.K_PRINTK_ONLY],
+                ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(COLON, string.Empty));
+
+            // both 0
+            if (ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) &&
+                ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
             {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
+                // K100 is one row decided by two reset bits, index 1 (K_K100_ONLY) and index 6
+                // (K_K100). Both clear shows No, only the first shows K100-only, and only the
+                // second shows K100.
+                this.SetConfirmContent(
+                    ApplicationStrings.deviceLinkNew_K_K100_lbl,
+                    ApplicationStrings.deviceLinkNew_K_No_Rbtn);
+            }
+            // first 1 second 0
+            else if (!ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && 
+                ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
+            {
+                this.SetConfirmContent(
+                    ApplicationStrings.deviceLinkNew_K_K100_lbl,
+                    ApplicationStrings.deviceLinkNew_K_K100Only_Rbtn);
+            }
+            // first 0 second 1
+            else if (ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && 
+                !ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
+            {
+                this.SetConfirmContent(
+                    ApplicationStrings.deviceLinkNew_K_K100_lbl,
+                    ApplicationStrings.deviceLinkNew_K_K100_Rbtn);
             }
             else
             {
-                ulong paperWhiteType = conditionDict.Get<ulong>("unPaperwhite_Type");
-                // A value outside 1..3 gives an empty value cell, so the label row still appears.
-                if(paperWhiteType >= (int)COLOR_CORRECTION.RELATIVE && paperWhiteType <= (int)COLOR_CORRECTION.RELATIVEMID)
-                {
-                    switch (paperWhiteType)
-                    {
-                        case (int)COLOR_CORRECTION.RELATIVE:
-                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_Relative_lbl);
-                            break;
-                        case (int)COLOR_CORRECTION.RELATIVEMID:
-                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_RelativeMid_lbl);
-                            break;
-                        case (int)COLOR_CORRECTION.ABSOLUTEWHITE:
-                            SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, ApplicationStrings.deviceLinkNew_PColor_AbsoluteWhite_lbl);
-                            break;
-                    }
-                }
-                else
-                {
-                    SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl, string.Empty);
-                }
+                // Both bits set has no matching text, so the row is shown with empty content.
+                this.SetConfirmContent(
+                    ApplicationStrings.deviceLinkNew_K_K100_lbl,
+                    string.Empty);
             }
-            //②Black Point
-            AdjustYesOrNo(conditionDict.Get<ulong>("unBlackPointFlag").ToString(), ApplicationStrings.deviceLinkNew_BlackPoint_lbl);
-            //③K Preservetion
-            AdjustYesOrNo(conditionDict.Get<ulong>("unK_Preservation").ToString(), ApplicationStrings.deviceLinkNew_K_KeepK_lbl);
-            //④Print K only
-            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.K_PRINTK_ONLY], ApplicationStrings.deviceLinkNew_K_PrintKOnly_lbl.Replace(COLON, string.Empty));
-            //⑤K=100%
-            if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_No_Rbtn);
-            }
-            else if (!ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100Only_Rbtn);
-            }
-            else if (ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100_ONLY]) && !ZERO.Equals(_resetFlagList[(int)RESET_FLAG_ENUM.K_K100]))
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, ApplicationStrings.deviceLinkNew_K_K100_Rbtn);
-            }
-            else
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_K_K100_lbl, string.Empty);
-            }
+            #endregion
         }
 
         /// <summary>
-        /// Tonerタブ
+        /// Set revice link profile's confirm content on Toner Page
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetTonerTabContent(PropDict conditionDict)
         {
-            SetConfirmContent(string.Empty, string.Empty);
-            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Toner), string.Empty);
-            ulong tonerLimitFlag = conditionDict.Get<ulong>("unToner_Limit_Flag");
-            // An unknown toner flag adds no row at all under the Toner header.
-            if (tonerLimitFlag >= (int)TONER_CONTROL.DEFAULT && tonerLimitFlag <= (int)TONER_CONTROL.LOW_CONTROL)
+            // Show blank line
+            this.SetConfirmContent(
+                string.Empty,
+                string.Empty);
+
+            // Show tab title
+            this.SetConfirmContent(
+                string.Format(
+                    ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName,
+                    TabStrings.DeviceLinkNewDlg_Toner),
+                string.Empty);
+
+            #region Toner
+            // Only the normal and low control modes add a second row, holding the limit value with
+            // a percent sign (unToner_Limit_Value 260 gives "260%"). The default mode adds one
+            // row.
+            switch (conditionDict.Get<ulong>("unToner_Limit_Flag"))
             {
-                switch (tonerLimitFlag)
-                {
-                    //①Toner Control
-                    case (int)TONER_CONTROL.DEFAULT:
-                        SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty),
-                            ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl);
-                        break;
-                    //①Control
-                    case (int)TONER_CONTROL.NORMAL_CONTROL:
-                        SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty),
-                            ApplicationStrings.deviceLinkNew_Toner_DoControl_lbl);
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_CtrlValue_lbl.Replace(COLON, string.Empty),
-                            conditionDict.Get<ulong>("unToner_Limit_Value") + PERCENT);
-                        break;
-                    //①Regulate
-                    case (int)TONER_CONTROL.LOW_CONTROL:
-                        SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty),
-                            ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(COLON, string.Empty),
-                            conditionDict.Get<ulong>("unToner_Limit_Value") + PERCENT);
-                        break;
-                }
+                case (ulong)TONER_CONTROL.DEFAULT:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLinkNew_Toner_UseDef_lbl);
+                    break;
+                case (ulong)TONER_CONTROL.NORMAL_CONTROL:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Toner_Control_lbl.Replace(COLON, string.Empty),
+                        ApplicationStrings.deviceLinkNew_Toner_DoControl_lbl);
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Toner_CtrlValue_lbl.Replace(COLON, string.Empty),
+                        conditionDict.Get<ulong>("unToner_Limit_Value").ToString() + PERCENT);
+                    break;
+                // Low control uses its own pair of labels. Its first label keeps any colon it has,
+                // since no Replace is applied to it.
+                case (ulong)TONER_CONTROL.LOW_CONTROL:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Toner_LittleValCtrl_lbl,
+                        ApplicationStrings.deviceLinkNew_Toner_DoRegulate_lbl);
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Toner_RegulateValue_lbl.Replace(COLON, string.Empty),
+                        conditionDict.Get<ulong>("unToner_Limit_Value").ToString() + PERCENT);
+                    break;
             }
+            #endregion
         }
 
-
         /// <summary>
-        /// Target Adjustタブ
+        /// Set revice link profile's confirm content on Target Adjustment Page
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetTargetAdjustTabContent(PropDict conditionDict)
         {
-            SetConfirmContent(string.Empty, string.Empty);
-            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust), string.Empty);
+            // Show blank line
+            this.SetConfirmContent(
+                string.Empty,
+                string.Empty);
 
-            //Adjust FLAG
+            // Show tab title
+            this.SetConfirmContent(
+                string.Format(
+                    ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName,
+                    TabStrings.DeviceLinkNewDlg_TargetAdjust),
+                string.Empty);
+
+            #region Target Adjustment
+            // Check DoAdjust
             if ((ulong)ADJUST_TARGET_KIND.UNDO_ADJUST == conditionDict.Get<ulong>("unAdj_Flag"))
             {
-                SetConfirmContent(
+                // When adjustment is off, one No row is added under the tab title and the method
+                // returns, so none of the detailed adjustment values are listed.
+                this.SetConfirmContent(
                     TabStrings.DeviceLinkNewDlg_TargetAdjust,
                     ApplicationStrings.deviceLinkNew_K_No_Rbtn);
                 return;
             }
 
-            //明度調整
+            // Adjust Brightness
             if (DEFAULT_BRIGHTNESS != conditionDict.Get<long>("nAdj_Brightness"))
             {
-                SetConfirmContent(
+                // Each signed adjustment is read as long and listed only when it differs from its
+                // zero default, shown as the plain number, for example -3.
+                this.SetConfirmContent(
                     ApplicationStrings.deviceLinkNew_Ajst_Brightness_lbl.Replace(COLON, string.Empty),
                     conditionDict.Get<long>("nAdj_Brightness").ToString());
             }
 
-            //鮮やか調整
+            // Adjust Vividness
             if (DEFAULT_VIVIDNESS != conditionDict.Get<long>("nAdj_Vividness"))
             {
-                SetConfirmContent(
+                this.SetConfirmContent(
                     ApplicationStrings.deviceLinkNew_Ajst_Chroma_lbl.Replace(COLON, string.Empty),
                     conditionDict.Get<long>("nAdj_Vividness").ToString());
             }
 
-            //赤調整
+            // Adjust Color A
             if (DEFAULT_COLOR_A != conditionDict.Get<long>("nAdj_Color_A"))
             {
-                SetConfirmContent(
-                    string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, 
-                    ApplicationStrings.deviceLinkNew_Ajst_Green_lbl + ApplicationStrings.deviceLinkNew_Ajst_Red_lbl),
+                // Colour A is labelled with the green and red labels joined into one adjust
+                // caption; colour B below uses blue and yellow.
+                this.SetConfirmContent(
+                    string.Format(
+                        ApplicationStrings.deviceLink_ConfirmNewProps_adjust,
+                        (ApplicationStrings.deviceLinkNew_Ajst_Green_lbl + ApplicationStrings.deviceLinkNew_Ajst_Red_lbl)),
                     conditionDict.Get<long>("nAdj_Color_A").ToString());
             }
 
-            //黄調整
-            if(DEFAULT_COLOR_B != conditionDict.Get<long>("nAdj_Color_B"))
+            // Adjust Color B
+            if (DEFAULT_COLOR_B != conditionDict.Get<long>("nAdj_Color_B"))
             {
-                SetConfirmContent(
-                    string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_adjust, 
-                    ApplicationStrings.deviceLinkNew_Ajst_Blue_lbl + ApplicationStrings.deviceLinkNew_Ajst_Yellow_lbl),
+                this.SetConfirmContent(
+                    string.Format(
+                        ApplicationStrings.deviceLink_ConfirmNewProps_adjust,
+                        (ApplicationStrings.deviceLinkNew_Ajst_Blue_lbl + ApplicationStrings.deviceLinkNew_Ajst_Yellow_lbl)),
                     conditionDict.Get<long>("nAdj_Color_B").ToString());
             }
 
-            //色相範囲
-            TargetArea_Hue hue;
-            // A hue range is counted as selected only when its value is exactly 1. Any other
-            // non-zero value counts as not selected.
-            hue.c = (conditionDict.Get<ulong>("unAdj_Range_Hue_C") == 1);
-            hue.m = (conditionDict.Get<ulong>("unAdj_Range_Hue_M") == 1);
-            hue.y = (conditionDict.Get<ulong>("unAdj_Range_Hue_Y") == 1);
-            hue.r = (conditionDict.Get<ulong>("unAdj_Range_Hue_R") == 1);
-            hue.g = (conditionDict.Get<ulong>("unAdj_Range_Hue_G") == 1);
-            hue.b = (conditionDict.Get<ulong>("unAdj_Range_Hue_B") == 1);
-
-            // Brightness and the fixed-colour rows are evaluated only when at least one hue range
-            // is selected.
-            if (SetTargetAreaHue(hue))
+            // Adjust Range Brightness High
+            if (DEFAULT_RANGE_BRIGHTNESS_HIGH != conditionDict.Get<ulong>("unAdj_Range_Brightness_High"))
             {
-                //明度範囲
-                TargetArea_Brightness brightness;
-                brightness.highLight = (conditionDict.Get<ulong>("unAdj_Range_Brightness_High") == 1);
-                brightness.halfTone = (conditionDict.Get<ulong>("unAdj_Range_Brightness_Mid") == 1);
-                brightness.shadow = (conditionDict.Get<ulong>("unAdj_Range_Brightness_Shadow") == 1);
-                if (SetTargetAreaBrightness(brightness))
-                {
-                    //白基準色
-                    if (0 != conditionDict.Get<ulong>("unAdj_Fix_White"))
-                    {
-                        AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_White").ToString(), ApplicationStrings.deviceLinkNew_Ajst_WhitePoint_lbl);
-                    }
-
-                    //無彩色基準
-                    if (0 != conditionDict.Get<ulong>("unAdj_Fix_Achromatic"))
-                    {
-                        AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Achromatic").ToString(), ApplicationStrings.deviceLinkNew_Ajst_GrayArea_lbl);
-                    }
-
-                    //黒基準色
-                    if (0 != conditionDict.Get<ulong>("unAdj_Fix_Black"))
-                    {
-                        AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Black").ToString(), ApplicationStrings.deviceLinkNew_Ajst_BlackPoint_lbl);
-                    }
-
-                    //有彩色基準色
-                    if (0 != conditionDict.Get<ulong>("unAdj_Fix_Chromatic"))
-                    {
-                        AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Fix_Chromatic").ToString(), ApplicationStrings.deviceLinkNew_Ajst_OnColor_lbl);
-                    }
-
-                    //影部調整
-                    if (0 != conditionDict.Get<ulong>("unAdj_Only_Shadow"))
-                    {
-                        AdjustYesOrNo(conditionDict.Get<ulong>("unAdj_Only_Shadow").ToString(), ApplicationStrings.deviceLinkNew_Ajst_ShadowOnly_lbl);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
-        /// 明度の対象範囲
-        /// </summary>
-        /// <param name="brightness">明度の対象範囲</param>
-        private bool SetTargetAreaBrightness(TargetArea_Brightness brightness)
-        {
-            var targetBrightnessContent = new StringBuilder();
-            //if OFF
-            if (false == brightness.highLight
-                && false == brightness.halfTone
-                && false == brightness.shadow)
-            {
-                string targetAdjustTitle = string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust);
-                // This scans backwards and deletes every row added after the Target Adjust tab
-                // header, such as brightness, vividness, colour and hue rows, stopping at the
-                // header itself. It relies on that header already being in _confirmContent. If it
-                // is missing, the loop empties the whole collection.
-                for (int i = _confirmContent.Count - 1; i >= 0; i--)
-                {
-                    if (targetAdjustTitle.Equals(_confirmContent[i].PropsName))
-                    {
-                        break;
-                    }
-                    // Deleting from the end keeps the lower indices valid while the loop runs.
-                    _confirmContent.RemoveAt(i);
-                }
-                // When no brightness range is selected, the tab shows a single "brightness off"
-                // line in place of the individual adjustments. The false return value stops the
-                // caller from adding any Fix/Shadow rows.
-                SetConfirmContent(
-                    TabStrings.DeviceLinkNewDlg_TargetAdjust, 
-                    ApplicationStrings.deviceLink_targetArea_brightnessOFF);
-                return false;
-            }
-
-            //if ON
-            if (true == brightness.highLight
-                && true == brightness.halfTone
-                && true == brightness.shadow)
-            {
-                return true;
-            }
-
-            //ハイライト
-            if (true == brightness.highLight)
-            {
-                targetBrightnessContent.Append(
+                // The range rows go through AdjustYesOrNo and appear only when the stored value is
+                // not 1. Since 1 would map to Yes, a row that appears reads No or is empty.
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Brightness_High").ToString(),
                     ApplicationStrings.deviceLinkNew_Ajst_Highlight_lbl);
             }
 
-            //中間調
-            if (true == brightness.halfTone)
+            // Adjust Range Brightness Mid
+            if (DEFAULT_RANGE_BRIGHTNESS_MID != conditionDict.Get<ulong>("unAdj_Range_Brightness_Mid"))
             {
-                if (targetBrightnessContent.Length > 0)
-                {
-                    targetBrightnessContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetBrightnessContent.Append(
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Brightness_Mid").ToString(),
                     ApplicationStrings.deviceLinkNew_Ajst_Mid_lbl);
             }
 
-            //影部
-            if (true == brightness.shadow)
+            // Adjust Range Brightness Shadow
+            if (DEFAULT_RANGE_BRIGHTNESS_SHADOW != conditionDict.Get<ulong>("unAdj_Range_Brightness_Shadow"))
             {
-                if (targetBrightnessContent.Length > 0)
-                {
-                    targetBrightnessContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetBrightnessContent.Append(
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Brightness_Shadow").ToString(),
                     ApplicationStrings.deviceLinkNew_Ajst_Shadow_lbl);
             }
 
-            SetConfirmContent(ApplicationStrings.deviceLink_targetArea_brightness,targetBrightnessContent.ToString());
-            return true;
+            // Adjust Range Hue Ｙ
+            if (DEFAULT_RANGE_HUE_Y != conditionDict.Get<ulong>("unAdj_Range_Hue_Y"))
+            {
+                // The hue label's colon is replaced by the channel label, so one base label serves
+                // all six hue rows (Y, G, R, C, M, B).
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Hue_Y").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(COLON, ApplicationStrings.deviceLinkNew_Ajst_Y_lbl));
+            }
+
+            // Adjust Range Hue Ｇ
+            if (DEFAULT_RANGE_HUE_G != conditionDict.Get<ulong>("unAdj_Range_Hue_G"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Hue_G").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(COLON, ApplicationStrings.deviceLinkNew_Ajst_G_lbl));
+            }
+
+            // Adjust Range Hue Ｒ
+            if (DEFAULT_RANGE_HUE_R != conditionDict.Get<ulong>("unAdj_Range_Hue_R"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Hue_R").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(COLON, ApplicationStrings.deviceLinkNew_Ajst_R_lbl));
+            }
+
+            // Adjust Range Hue Ｃ
+            if (DEFAULT_RANGE_HUE_C != conditionDict.Get<ulong>("unAdj_Range_Hue_C"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Hue_C").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(COLON, ApplicationStrings.deviceLinkNew_Ajst_C_lbl));
+            }
+
+            // Adjust Range Hue Ｍ
+            if (DEFAULT_RANGE_HUE_M != conditionDict.Get<ulong>("unAdj_Range_Hue_M"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Hue_M").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(COLON, ApplicationStrings.deviceLinkNew_Ajst_M_lbl));
+            }
+
+            // Adjust Range Hue Ｂ
+            if (DEFAULT_RANGE_HUE_B != conditionDict.Get<ulong>("unAdj_Range_Hue_B"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Range_Hue_B").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_Hue_lbl.Replace(COLON, ApplicationStrings.deviceLinkNew_Ajst_B_lbl));
+            }
+
+            // Adjust Fix White
+            if (DEFAULT_FIX_WHITE != conditionDict.Get<ulong>("unAdj_Fix_White"))
+            {
+                // The fix rows appear only when the stored value is not 0. Since 0 would map to
+                // No, a row that appears reads Yes or is empty.
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Fix_White").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_WhitePoint_lbl);
+            }
+
+            // Adjust Fix Achromatic
+            if (DEFAULT_FIX_ACHROMATIC != conditionDict.Get<ulong>("unAdj_Fix_Achromatic"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Fix_Achromatic").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_GrayArea_lbl);
+            }
+
+            // Adjust Fix Black
+            if (DEFAULT_FIX_BLACK != conditionDict.Get<ulong>("unAdj_Fix_Black"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Fix_Black").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_BlackPoint_lbl);
+            }
+
+            // Adjust Fix Chromatic
+            if (DEFAULT_FIX_CHROMATIC != conditionDict.Get<ulong>("unAdj_Fix_Chromatic"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Fix_Chromatic").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_OnColor_lbl);
+            }
+
+            // Adjust Only Shadow
+            if (DEFAULT_ONLY_SHADOW != conditionDict.Get<ulong>("unAdj_Only_Shadow"))
+            {
+                this.AdjustYesOrNo(
+                    conditionDict.Get<ulong>("unAdj_Only_Shadow").ToString(),
+                    ApplicationStrings.deviceLinkNew_Ajst_ShadowOnly_lbl);
+            }
+            #endregion
         }
 
         /// <summary>
-        /// 色相の対象範囲
+        /// Set revice link profile's confirm content on Paper Color Page
         /// </summary>
-        /// <param name="hue">色相の対象範囲</param>
-        private bool SetTargetAreaHue(TargetArea_Hue hue)
-        {
-            var targetHueContent = new StringBuilder();
-            //if OFF
-            if (false == hue.y
-                && false == hue.r
-                && false == hue.m
-                && false == hue.b
-                && false == hue.c
-                && false == hue.g
-                )
-            {
-                string targetAdjustTitle = string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_TargetAdjust);
-                // This performs the same rollback as the brightness check. Every row after the
-                // Target Adjust header is removed so that only the "hue off" line remains.
-                for (int i = _confirmContent.Count - 1; i >= 0; i--)
-                {
-                    if (targetAdjustTitle.Equals(_confirmContent[i].PropsName))
-                    {
-                        break;
-                    }
-                    _confirmContent.RemoveAt(i);
-                }
-                SetConfirmContent(TabStrings.DeviceLinkNewDlg_TargetAdjust, ApplicationStrings.deviceLink_targetArea_hueOFF);
-                return false;
-            }
-
-            //if ON
-            if (true == hue.y
-                && true == hue.r
-                && true == hue.m
-                && true == hue.b
-                && true == hue.c
-                && true == hue.g
-                )
-            {
-                return true;
-            }
-
-            //イエロー
-            if (true == hue.y)
-            {
-                targetHueContent.Append(
-                    ApplicationStrings.deviceLinkNew_Ajst_Y_lbl);
-            }
-
-            //赤
-            if (true == hue.r)
-            {
-                if (targetHueContent.Length > 0)
-                {
-                    targetHueContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetHueContent.Append(
-                    ApplicationStrings.deviceLinkNew_Ajst_R_lbl);
-            }
-
-            //マゼンタ
-            if (true == hue.m)
-            {
-                if (targetHueContent.Length > 0)
-                {
-                    targetHueContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetHueContent.Append(
-                    ApplicationStrings.deviceLinkNew_Ajst_M_lbl);
-            }
-
-            //青
-            if (true == hue.b)
-            {
-                if (targetHueContent.Length > 0)
-                {
-                    targetHueContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetHueContent.Append(
-                    ApplicationStrings.deviceLinkNew_Ajst_B_lbl);
-            }
-
-            //シアン
-            if (true == hue.c)
-            {
-                if (targetHueContent.Length > 0)
-                {
-                    targetHueContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetHueContent.Append(
-                    ApplicationStrings.deviceLinkNew_Ajst_C_lbl);
-            }
-
-            //緑
-            if (true == hue.g)
-            {
-                if (targetHueContent.Length > 0)
-                {
-                    targetHueContent.Append(ApplicationStrings.deviceLink_comma);
-                }
-                targetHueContent.Append(
-                    ApplicationStrings.deviceLinkNew_Ajst_G_lbl);
-            }
-
-            SetConfirmContent(ApplicationStrings.deviceLink_targetArea_hue, targetHueContent.ToString());
-            return true;
-        }
-
-        /// <summary>
-        /// Paper Colorタブ
-        /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetPaperColorTabContent(PropDict conditionDict)
         {
-            SetConfirmContent(string.Empty, string.Empty);
-            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_PaperColor), string.Empty);
-            //①Print side
-            ulong InXYZFlag = conditionDict.Get<ulong>("unIn_XYZ_Flag");
-            if (InXYZFlag >= (int)PRINT_XYZ_VAL.AUTOCALC && InXYZFlag <= (int)PRINT_XYZ_VAL.USEVAL)
+            // Show blank line
+            this.SetConfirmContent(
+                string.Empty,
+                string.Empty);
+
+            // Show tab title
+            this.SetConfirmContent(
+                string.Format(
+                    ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName,
+                    TabStrings.DeviceLinkNewDlg_PaperColor),
+                string.Empty);
+
+            #region PaperColor
+            // Color Correction
+            if (ZERO.Equals(this._resetFlagList[(int)RESET_FLAG_ENUM.PAPER_COLOR_CORRECTION]))
             {
-                switch (InXYZFlag)
-                {
-                    case (int)PRINT_XYZ_VAL.AUTOCALC:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
-                        break;
-                    case (int)PRINT_XYZ_VAL.USEVAL:
-                        StringBuilder printXYZContent = new StringBuilder();
-                        printXYZContent.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                        printXYZContent.Append(conditionDict.Get<double>("dIn_XYZ_X"));
-                        printXYZContent.Append(SPACE);
-                        printXYZContent.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
-                        printXYZContent.Append(conditionDict.Get<double>("dIn_XYZ_Y"));
-                        printXYZContent.Append(SPACE);
-                        printXYZContent.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
-                        printXYZContent.Append(conditionDict.Get<double>("dIn_XYZ_Z"));
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, printXYZContent.ToString());
-                        break;
-                }
+                // A clear bit 0 in the reset flag shows absolute correction and ignores
+                // unPaperwhite_Type entirely; only a set bit leads to the type switch.
+                this.SetConfirmContent(
+                    ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl,
+                    ApplicationStrings.deviceLinkNew_PColor_Absolute_lbl);
             }
             else
             {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl, string.Empty);
+                switch (conditionDict.Get<ulong>("unPaperwhite_Type"))
+                {
+                    case (ulong)COLOR_CORRECTION.RELATIVE:
+                        this.SetConfirmContent(
+                            ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl,
+                            ApplicationStrings.deviceLinkNew_PColor_Relative_lbl);
+                        break;
+                    case (ulong)COLOR_CORRECTION.RELATIVEMID:
+                        this.SetConfirmContent(
+                            ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl,
+                            ApplicationStrings.deviceLinkNew_PColor_RelativeMid_lbl);
+                        break;
+                    case (ulong)COLOR_CORRECTION.ABSOLUTEWHITE:
+                        this.SetConfirmContent(
+                            ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl,
+                            ApplicationStrings.deviceLinkNew_PColor_AbsoluteWhite_lbl);
+                        break;
+                    default:
+                        this.SetConfirmContent(
+                            ApplicationStrings.deviceLinkNew_PColor_ColorCorrection_lbl,
+                            string.Empty);
+                        break;
+                }
             }
 
-            //②Printer side
-            ulong OutXYZFlag = conditionDict.Get<ulong>("unOut_XYZ_Flag");
-            if (OutXYZFlag >= (int)PRINT_XYZ_VAL.AUTOCALC && OutXYZFlag <= (int)PRINT_XYZ_VAL.USEVAL)
+            // Print XYZ Value
+            switch (conditionDict.Get<ulong>("unIn_XYZ_Flag"))
             {
-                switch (OutXYZFlag)
-                {
-                    case (int)PRINT_XYZ_VAL.AUTOCALC:
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
-                        break;
-                    case (int)PRINT_XYZ_VAL.USEVAL:
-                        StringBuilder printerXYZContent = new StringBuilder();
-                        printerXYZContent.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
-                        printerXYZContent.Append(conditionDict.Get<double>("dOut_XYZ_X"));
-                        printerXYZContent.Append(SPACE);
-                        // The Y and Z parts are concatenated before they are appended, so the
-                        // resulting text is the same as for the X part.
-                        printerXYZContent.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl + conditionDict.Get<double>("dOut_XYZ_Y"));
-                        printerXYZContent.Append(SPACE);
-                        printerXYZContent.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl + conditionDict.Get<double>("dOut_XYZ_Z"));
-                        SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl,
-                            printerXYZContent.ToString());
-                        break;
-                }
+                // select AutoCalc
+                case (ulong)PRINT_XYZ_VAL.AUTOCALC:
+                    // AUTOCALC shows a fixed text; USEVAL joins the X, Y and Z labels with their
+                    // stored doubles, separated by spaces.
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl,
+                        ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
+                    break;
+                // select UseVal
+                case (ulong)PRINT_XYZ_VAL.USEVAL:
+                    // Stored values 96.4, 100 and 82.5 give the X label with 96.4, a space, the Y
+                    // label with 100, a space, then the Z label with 82.5. StringBuilder.Append
+                    // writes each double in the current culture's number format.
+                    StringBuilder inStr = new StringBuilder();
+                    inStr.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
+                    inStr.Append(conditionDict.Get<Double>("dIn_XYZ_X"));
+                    inStr.Append(SPACE);
+                    inStr.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
+                    inStr.Append(conditionDict.Get<Double>("dIn_XYZ_Y"));
+                    inStr.Append(SPACE);
+                    inStr.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
+                    inStr.Append(conditionDict.Get<Double>("dIn_XYZ_Z"));
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl,
+                        inStr.ToString());
+                    break;
+                default:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_PColor_PrintXYZVal_lbl,
+                        string.Empty);
+                    break;
             }
-            else
+
+            // Printer XYZ Value
+            switch (conditionDict.Get<ulong>("unOut_XYZ_Flag"))
             {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl, string.Empty);
+                // select AutoCalc
+                case (ulong)PRINT_XYZ_VAL.AUTOCALC:
+                    // Mirrors the input block, using the unOut_XYZ keys and the printer label.
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl,
+                        ApplicationStrings.deviceLinkNew_PColor_AutoCalc_lbl);
+                    break;
+                // select UseVal
+                case (ulong)PRINT_XYZ_VAL.USEVAL:
+                    StringBuilder outStr = new StringBuilder();
+                    outStr.Append(ApplicationStrings.deviceLinkNew_PColor_X_lbl);
+                    outStr.Append(conditionDict.Get<Double>("dOut_XYZ_X"));
+                    outStr.Append(SPACE);
+                    outStr.Append(ApplicationStrings.deviceLinkNew_PColor_Y_lbl);
+                    outStr.Append(conditionDict.Get<Double>("dOut_XYZ_Y"));
+                    outStr.Append(SPACE);
+                    outStr.Append(ApplicationStrings.deviceLinkNew_PColor_Z_lbl);
+                    outStr.Append(conditionDict.Get<Double>("dOut_XYZ_Z"));
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl,
+                        outStr.ToString());
+                    break;
+                default:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_PColor_PrinterXYZVal_lbl,
+                        string.Empty);
+                    break;
             }
+            #endregion
         }
 
         /// <summary>
-        /// Othersタブ
+        /// Set revice link profile's confirm content on Other Page
         /// </summary>
-        /// <param name="conditionDict">コンテンツ項目</param>
+        /// <param name="conditionDict">Page Info</param>
         private void SetOthersTabContent(PropDict conditionDict)
         {
-            SetConfirmContent(string.Empty, string.Empty);
-            SetConfirmContent(string.Format(ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName, TabStrings.DeviceLinkNewDlg_Others), string.Empty);
-            //①Precision
-            ulong Percise = conditionDict.Get<ulong>("unPercise");
-            
-            if (((int)PRECISION.STD_MODE) == Percise)
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_StdMode_lbl);
-            }
-            else if (((int)PRECISION.HIGHQUALITY_MODE) == Percise)
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, ApplicationStrings.deviceLinkNew_Other_HighQualityMode_lbl);
-            }
-            else
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_Precision_lbl, string.Empty);
-            }
+            // Show blank line
+            this.SetConfirmContent(
+                string.Empty,
+                string.Empty);
 
-            //②Gamut Compression
-            ulong compressType = conditionDict.Get<ulong>("unGmtcmp_Type");
-            if (compressType >= (int)GAMUT_COMPRESS.PERCEPTUAL && compressType <= (int)GAMUT_COMPRESS.SATURATION)
+            // Show tab title
+            this.SetConfirmContent(
+                string.Format(
+                    ApplicationStrings.deviceLink_ConfirmNewProps_propsTabName,
+                    TabStrings.DeviceLinkNewDlg_Others),
+                string.Empty);
+
+            #region Others
+            // Precision
+            switch (conditionDict.Get<ulong>("unPercise"))
             {
-                switch (compressType)
-                {
-                    //①Perceptual
-                    case (int)GAMUT_COMPRESS.PERCEPTUAL:
-                        SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
-                            ApplicationStrings.deviceLinkNew_Other_Perceptual_lbl);
-                        break;
-                    //②Colorimetric
-                    case (int)GAMUT_COMPRESS.COLORIMETRIC:
-                        SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
-                            ApplicationStrings.deviceLinkNew_Other_Colorimetric_lbl);
-                        break;
-                    //②Saturation
-                    case (int)GAMUT_COMPRESS.SATURATION:
-                        SetConfirmContent(
-                            ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
-                            ApplicationStrings.deviceLinkNew_Other_Saturation_lbl);
-                        break;
-                }
-            }
-            else
-            {
-                SetConfirmContent(ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl, string.Empty);
+                // Only the two PRECISION values get a text, but the row is added in every case, so
+                // the Others tab always starts with it.
+                case (ulong)PRECISION.STD_MODE:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_Precision_lbl,
+                        ApplicationStrings.deviceLinkNew_Other_StdMode_lbl);
+                    break;
+                case (ulong)PRECISION.HIGHQUALITY_MODE:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_Precision_lbl,
+                        ApplicationStrings.deviceLinkNew_Other_HighQualityMode_lbl);
+                    break;
+                default:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_Precision_lbl,
+                        string.Empty);
+                    break;
             }
 
-            //③Pure Cyan
-            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.PURE_C], ApplicationStrings.deviceLinkNew_Other_PureC_lbl.Replace(COLON, string.Empty));
-
-            //④Pure Magenta
-            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.PURE_M], ApplicationStrings.deviceLinkNew_Other_PureM_lbl.Replace(COLON, string.Empty));
-
-            //⑤Pure Yellow
-            AdjustYesOrNo(_resetFlagList[(int)RESET_FLAG_ENUM.PURE_Y], ApplicationStrings.deviceLinkNew_Other_PureY_lbl.Replace(COLON, string.Empty));
-            
-        }
-
-        #region private
-        /// <summary>
-        /// CMS Property 更新情報の取得
-        /// </summary>
-        /// <returns>CMS Property　更新情報</returns>
-        private PropDict SetPropertyDict()
-        {
-            PropDict dict = new PropDict();
-            dict.Add<int>("IotId", this._iotId);
-            // If the name field still equals the displayed text, the original is sent so that an
-            // untouched locale name stays as it is. Only a real edit sends the new text.
-            if (this._displayName.Equals(ProfileName))
+            // Gamut Compression
+            switch (conditionDict.Get<ulong>("unGmtcmp_Type"))
             {
-                dict.Set<string>("ProfileName", orgName);
+                // Gamut compression lists the three known types; other values give a row with
+                // empty content.
+                case (ulong)GAMUT_COMPRESS.PERCEPTUAL:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
+                        ApplicationStrings.deviceLinkNew_Other_Perceptual_lbl);
+                    break;
+                case (ulong)GAMUT_COMPRESS.COLORIMETRIC:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
+                        ApplicationStrings.deviceLinkNew_Other_Colorimetric_lbl);
+                    break;
+                case (ulong)GAMUT_COMPRESS.SATURATION:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
+                        ApplicationStrings.deviceLinkNew_Other_Saturation_lbl);
+                    break;
+                default:
+                    this.SetConfirmContent(
+                        ApplicationStrings.deviceLinkNew_Other_GamutComp_lbl,
+                        string.Empty);
+                    break;
             }
-            else
-            {
-                dict.Set<string>("ProfileName", ProfileName);
-            }
-            // IsCommentChanged tells the service whether the comment was edited, using the same
-            // rule as the name.
-            if (this._displayComment.Equals(Comment))
-            {
-                dict.Set<string>("Comment", orgComment);
-                dict.Set<bool>("IsCommentChanged", false);
-            }
-            else
-            {
-                dict.Set<string>("Comment", Comment);
-                dict.Set<bool>("IsCommentChanged", true);
-            }
-            dict.Add<string>("OriginName", orgName);
-            // ForceFlag starts as false. It becomes true only after the user confirms an overwrite
-            // in EditDeviceLinkProfilePropertyInfo.
-            dict.Add<bool>("ForceFlag", false);
-            dict.Add<bool>("DefaultFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DefaultFlag);
-            dict.Add<bool>("DisplayFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DisplayFlag);
-            // ModifyFlag is filled from DisplayFlag.
-            dict.Add<bool>("ModifyFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DisplayFlag);
-            dict.Add<bool>("DeleteFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DeleteFlag);
-            dict.Add<ulong>("CreateTime", ((DeviceLinkProfileItemModel)this.SelectedItem).CreateTime);
-            dict.Add<ulong>("ModifyTime", SetUpdateDateTime());
-            dict.Add<uint>("DataFormatKind", (uint)DataFormatKind);
-            return dict;
-        }
-        /// <summary>
-        /// Property 　更新時刻情報の取得
-        /// </summary>
-        /// <returns>CMS Property　更新時刻情報</returns>
-        private ulong SetUpdateDateTime()
-        {
-            // This gives seconds since the Unix epoch. The Utc epoch is subtracted from
-            // DateTime.UtcNow. The cast drops fractional seconds.
-            DateTime d1 = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            DateTime d2 = System.DateTime.UtcNow;
-            TimeSpan span = d2.Subtract(d1);
-            return (ulong)span.TotalSeconds;
-        }
-        /// <summary>
-        /// Ｃｍｓプロパティーを編集
-        /// </summary>
-        /// <param name="propertyDict">Ｃｍｓプロパティー情報</param>
-        /// <param name="callback">結果</param>
-        private void EditDeviceLinkProfilePropertyInfo(PropDict propertyDict, Action<bool> callback)
-        {
-            ResourceProxy.EditDeviceLinkProfileProperty(propertyDict, (result) =>
-            {
-                switch (result)
-                {
-                    case ResourceResult.OK:
-                        Logger.Debug("DeviceLinkProfile edit succeeded from {0}", ProfileName);
-                        callback(true);
-                        break;
 
-                    // A same-name conflict asks the user first. If the user answers Yes, the same
-                    // dict is sent again with ForceFlag set. If the user answers anything else,
-                    // the result is failure.
-                    case ResourceResult.RscExist:
-                        AsyncMessageViewBase.NotifyEventHandler dupNameHandler = (sender, e) =>
-                        {
-                            if (e.result == AsyncMessageResult.Yes)
-                            {
-                                //FORCEFLAG
-                                propertyDict.Set<bool>("ForceFlag", true);
-                                EditDeviceLinkProfilePropertyInfo(propertyDict, (updateRet) => callback(updateRet));
-                            }
-                            else
-                            {
-                                callback(false);
-                            }
-                        };
+            // C process color purity
+            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.PURE_C],
+                ApplicationStrings.deviceLinkNew_Other_PureC_lbl.Replace(COLON, string.Empty));
 
-                        TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(dupNameHandler, 12, "deviceLinkProfile_EditProperty_Same", new object[] { });
-                        break;
+            // M process color purity
+            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.PURE_M],
+                ApplicationStrings.deviceLinkNew_Other_PureM_lbl.Replace(COLON, string.Empty));
 
-                    // A profile that is in use is handled the same way. The user confirms, and the
-                    // request is then retried with force.
-                    case ResourceResult.RscUsing:
-                        AsyncMessageViewBase.NotifyEventHandler useNowHandler = (sender, e) =>
-                        {
-                            if (e.result == AsyncMessageResult.Yes)
-                            {
-                                //FORCEFLAG
-                                propertyDict.Set<bool>("ForceFlag", true);
-                                EditDeviceLinkProfilePropertyInfo(propertyDict, (updateRet) => callback(updateRet));
-                            }
-                            else
-                            {
-                                callback(false);
-                            }
-                        };
-
-                        TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(useNowHandler, 12, "profile_rename_using", new object[] { oldProfileName });
-                        break;
-
-                    case ResourceResult.RscLocked:
-                        Logger.Error("DeviceLinkProfile edit failed by Other from {0}", oldProfileName);
-                        TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", new object[] { oldProfileName });
-                        callback(false);
-                        break;
-
-                    case ResourceResult.Error:
-                        Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
-                        AsyncMessageViewBase.NotifyEventHandler deviceErrHandle = (sender, e) =>
-                        {
-                            // The callback runs only when the user answers OK. For any other
-                            // dialog result the caller gets no answer.
-                            if (e.result == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        };
-
-                        TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(deviceErrHandle, "jobRes_ResourceList_Modify_NG_Edit_Error", new object[] { oldProfileName });
-                        break;
-
-                    case ResourceResult.DiskFull:
-                        Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
-                        AsyncMessageViewBase.NotifyEventHandler diskFullErrHandle = (sender, e) =>
-                        {
-                            if (e.result == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        };
-                        TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(diskFullErrHandle, "jobRes_ResourceList_DiskFull_Add_Error", new object[] { oldProfileName });
-                        break;
-
-                    default:
-                        Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
-                        TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(null, "deviceLinkProfile_EditProperty_Fail", new object[] { });
-                        callback(false);
-                        break;
-                }
-                // Every case either calls the callback directly or defers it until a dialog is
-                // closed, so completion is asynchronous.
-                return;
-            });
+            // Y process color purity
+            this.AdjustYesOrNo(this._resetFlagList[(int)RESET_FLAG_ENUM.PURE_Y],
+                ApplicationStrings.deviceLinkNew_Other_PureY_lbl.Replace(COLON, string.Empty));
+            #endregion
         }
         #endregion
 
-        #region 継承メソッド
+        #region Apply method
+
+        /// <summary>
+        /// Set DeviceLinkProfile Property PropDict
+        /// </summary>
+        /// <returns>DeviceLinkProfile Attribute PropDict</returns>
+        private PropDict SetPropertyDict()
+        {
+            // Builds the full record sent for an edit: the new name and comment, the original name
+            // that locates the profile, and the flags and creation time copied unchanged from the
+            // selected item.
+            PropDict props = new PropDict();
+            props.Add("IotId", this._iotId);
+            props.Add("ProfileName", this.ProfileName);
+            props.Add("Comment", this.Comment);
+            props.Add("OriginName", ((DeviceLinkProfileItemModel)this.SelectedItem).Name);
+            // ForceFlag starts false; the prompt handlers set it to true on this same dictionary
+            // before resending.
+            props.Add("ForceFlag", false);
+            props.Add("DefaultFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DefaultFlag);
+            props.Add("DisplayFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DisplayFlag);
+            props.Add("ModifyFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DisplayFlag);
+            props.Add("DeleteFlag", ((DeviceLinkProfileItemModel)this.SelectedItem).DeleteFlag);
+            props.Add("CreateTime", ((DeviceLinkProfileItemModel)this.SelectedItem).CreateTime);
+            // The modify time is taken once here, so a resend after a prompt carries the same
+            // timestamp.
+            props.Add("ModifyTime", this.SetUpdateDateTime());
+            // Sent as uint here, whereas the attribute query sends the same value as int.
+            props.Add("DataFormatKind", (uint)this.DataFormatKind);
+            // isExist starts false and is set to true only when the user accepts the overwrite
+            // query.
+            props.Add("isExist", false);
+
+            return props;
+        }
+
+        /// <summary>
+        /// Get update date time
+        /// </summary>
+        /// <returns>Modify Time</returns>
+        private ulong SetUpdateDateTime()
+        {
+            // Counts seconds from the Unix epoch start to the moment read from DateTime.UtcNow.
+            DateTime start = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc); 
+            DateTime end = DateTime.UtcNow; 
+            // The cast drops the fraction, so a difference of 90.7 seconds gives 90.
+            ulong result = (ulong)(end - start).TotalSeconds;
+            return result;
+        }
+
+        /// <summary>
+        /// Edit DeviceLink Profile Property
+        /// </summary>
+        /// <param name="callback">Action</param>
+        private void EditDeviceLinkProfileProperty(Action<bool> callback)
+        {
+            PropDict propertyDict = this.SetPropertyDict();
+
+            // Passes the edit result straight through; all prompting and resending happens in
+            // EditDeviceLinkProfilePropertyInfo.
+            this.EditDeviceLinkProfilePropertyInfo(propertyDict, (bool updateRet) =>
+            {
+                callback(updateRet);
+            });
+        }
+
+        /// <summary>
+        /// Edit DeviceLink Profile Property with localize
+        /// </summary>
+        /// <param name="propertyDict">propertyDict</param>
+        /// <param name="callback">Action</param>
+        private void EditDeviceLinkProfilePropertyInfo(PropDict propertyDict, Action<bool> callback)
+        {
+            // Each service result ends in exactly one callback call: directly, after a dialog
+            // closes, or through a recursive resend with changed flags.
+            ResourceProxy.EditDeviceLinkProfileProperty(propertyDict, (ResourceResult result) =>
+            {
+                switch (result)
+                {
+                    // succeeded
+                    case ResourceResult.SUCCESS:
+                        Logger.Debug("DeviceLinkProfile edit succeeded from {0}", ProfileName);
+                        callback(true);
+                        break;
+                        // OverWrite
+                    case ResourceResult.JOB_OVERWRITE_QUERY:
+                        // Overwrite query: a yes answer marks the target as existing, forces the
+                        // write and resends; any other answer reports false.
+                        AsyncMessageViewBase.NotifyEventHandler anotherNameNotifyEventHandler = delegate(object sender, AsyncMessageNotifyEventArgs e)
+                        {
+                            switch (e.result)
+                            {
+                                case AsyncMessageResult.YES:
+                                    // Both flags change on the dictionary that was first sent, so
+                                    // the retry carries the same name, comment and timestamp. A
+                                    // further prompt result can trigger another round.
+                                    propertyDict.Set<bool>("isExist", true);
+                                    propertyDict.Set<bool>("ForceFlag", true);
+                                    this.EditDeviceLinkProfilePropertyInfo(propertyDict, (bool updateRet) =>
+                                    {
+                                        callback(updateRet);
+                                    });
+                                    break;
+
+                                default:
+                                    callback(false);
+                                    break;
+                            }
+                        };
+                        AsyncMessage.ShowWarningMessage(
+                            anotherNameNotifyEventHandler,
+                            MessageKind.SETTING_WARNING_WITH_YES_NO_BTN,
+                            "deviceLinkProfile_EditProperty_Same");
+
+                        break;
+                    case ResourceResult.FILE_ALREADY_EXIST:
+                        // Name already in use: a yes answer forces the write without setting
+                        // isExist, then resends. The prompt names the profile by its loaded name.
+                        AsyncMessageViewBase.NotifyEventHandler sameProfileNameNotifyEventHandler = delegate(object sender, AsyncMessageNotifyEventArgs e)
+                        {
+                            switch (e.result)
+                            {
+                                case AsyncMessageResult.YES:
+                                    propertyDict.Set<bool>("ForceFlag", true);
+                                    this.EditDeviceLinkProfilePropertyInfo(propertyDict, (bool updateRet) =>
+                                    {
+                                        callback(updateRet);
+                                    });
+                                    break;
+
+                                default:
+                                    callback(false);
+                                    break;
+                            }
+                        };
+                        AsyncMessage.ShowWarningMessage(
+                                sameProfileNameNotifyEventHandler,
+                                MessageKind.SETTING_WARNING_WITH_YES_NO_BTN,
+                                "profile_rename_using",
+                                oldProfileName);
+                        break;
+                    case ResourceResult.FILE_USERECODE:
+                        // The profile is in use, so an error is shown with no handler and the
+                        // caller is told false at once.
+                        Logger.Error("DeviceLinkProfile edit failed by Other from {0}", oldProfileName);
+                        AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", oldProfileName);
+                        callback(false);
+                        break;
+                    // Error
+                    case ResourceResult.FILE_DATA_ERROR:
+                        // For data errors, the caller is told false only after the error dialog is
+                        // closed with OK.
+                        Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
+                        AsyncMessageViewBase.NotifyEventHandler invalidProfileNotifyEventHandler = (object sender, AsyncMessageNotifyEventArgs e) =>
+                        {
+                            switch (e.result)
+                            {
+                                // OK
+                                case AsyncMessageResult.OK:
+                                    callback(false);
+                                    break;
+                            }
+                        };
+                        AsyncMessage.ShowErrorMessage(invalidProfileNotifyEventHandler, "jobRes_ResourceList_Modify_NG_Edit_Error", oldProfileName);
+                        break;
+                    // Out of space
+                    case ResourceResult.FILE_SPACE_OVER:
+                        // Out of space follows the same pattern, with callback(false) run from the
+                        // OK handler.
+                        Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
+                        AsyncMessageViewBase.NotifyEventHandler outOfSpaceNotifyEventHandler = (object sender, AsyncMessageNotifyEventArgs e) =>
+                        {
+                            switch (e.result)
+                            {
+                                // OK
+                                case AsyncMessageResult.OK:
+                                    callback(false);
+                                    break;
+                            }
+                        };
+                        AsyncMessage.ShowErrorMessage(
+                            outOfSpaceNotifyEventHandler, 
+                            "jobRes_ResourceList_DiskFull_Add_Error", 
+                            oldProfileName);
+                        break;
+                    default:
+                        // Any other result shows a generic failure and reports false immediately.
+                        Logger.Error("DeviceLinkProfProps's EditDeviceLinkProfileProperty Error");
+                        AsyncMessage.ShowErrorMessage(null, "deviceLinkProfile_EditProperty_Fail");
+                        callback(false);
+                        break;
+                }
+            });
+        }
+        #endregion
+        
+        #endregion Interface method
+        #endregion Public Methed
+
+        #region PropsDialogModel
+        /// <summary>
+        /// Load profile.
+        /// </summary>
+        /// <param name="completed">completed action</param>
         public override void Load(Action<bool> completed)
         {
-            GetDeviceLinkProfileAttribute((result) =>
+            // Get profile information
+            this.GetDeviceLinkProfileAttribute((bool result) =>
             {
+                // Load only forwards the attribute request's result. completed runs once the
+                // service has replied and the page is built, or with false on failure.
                 completed(result);
             });
         }
 
+        /// <summary>
+        /// Apply
+        /// </summary>
+        /// <param name="completed">completed action</param>
         public override void Apply(Action<bool> completed)
         {
-            // An empty name is rejected before any service call.
-            if (string.IsNullOrEmpty(ProfileName))
+            Action<bool> updateCompleted = null;
+            //Profile Name
+            if (string.IsNullOrEmpty(this.ProfileName))
             {
-                TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage((AsyncMessageViewBase.NotifyEventHandler)null, 1, "devicelinkNew_fileName_none", new object[] { });
+                // Check inputed
+                AsyncMessage.ShowWarningMessage(
+                    null,
+                    MessageKind.SETTING_WARNING,
+                    "devicelinkNew_fileName_none");
+                // An empty or null name stops Apply with a warning before anything is sent.
                 completed(false);
                 return;
             }
 
-            // When neither field changed, nothing is sent. The factory is still given the original
-            // name so the caller can refresh its selection.
-            if (this._displayName.Equals(ProfileName) && this._displayComment.Equals(Comment))
+            // Does not change the original.
+            if (((DeviceLinkProfileItemModel)this.SelectedItem).Name.Equals(this.ProfileName)
+                && ((DeviceLinkProfileItemModel)this.SelectedItem).Comment.Equals(this.Comment))
             {
-                this._factory.SetFactoryProps(string.Empty, this.orgName);
+                // When neither name nor comment changed, no request is sent, but the factory still
+                // gets the name. Here the first argument is string.Empty, not the null used after
+                // an edit. Equals is called on the selected item's values, so they must be
+                // non-null.
+                this._factory.SetFactoryProps(string.Empty, this.ProfileName);
                 completed(true);
                 return;
             }
-            var newName = ProfileName;
 
-            // This runs only after CmsCommonUtils.IsValid has checked the new name and the
-            // comment. A false result ends Apply as failed.
-            Action<bool> checkNameAction = (result_data) =>
+            if (updateCompleted == null)
             {
-                if (result_data == false)
+                // Wraps the caller's callback so the factory learns the new name only after a
+                // successful edit, while the caller gets the result either way.
+                updateCompleted = delegate(bool updateRet)
                 {
-                    completed(false);
-                    return;
-                }
-
-                var oldName = this.orgName;
-                // The console log records the name from before the edit.
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DEVICELINK_PROPERTY, new string[] { oldName });
-
-                EditDeviceLinkProfileProperty((updateRet) =>
-                {
-                    if (updateRet == true)
+                    if (updateRet)
                     {
-                        // The factory is told the new name only after the service accepts the
-                        // edit.
-                        this._factory.SetFactoryProps(null, ProfileName);
+                        this._factory.SetFactoryProps(null, this.ProfileName);
                     }
                     completed(updateRet);
-                }
-                );
-            };
+                };
+            }
 
-            CmsCommonUtils.IsValid(newName, checkNameAction, Comment);
+            // The edit may show prompts and resend before updateCompleted runs.
+            this.EditDeviceLinkProfileProperty(updateCompleted);
         }
-        
-        /// <summary>
-        /// Cmsプロパティーの編集
-        /// </summary>
-        /// <param name="callback">戻り値</param>
-        private void EditDeviceLinkProfileProperty(Action<bool> callback)
-        {
-            PropDict propertyDict = SetPropertyDict();
-            // The selected resource set is added here rather than in SetPropertyDict, so the dict
-            // reflects the set that is current at save time.
-            propertyDict.Add<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
-            EditDeviceLinkProfilePropertyInfo(propertyDict, (updateRet) => callback(updateRet));
-        }
-        #endregion
-        private const string DISABLETEXT = "\\/:*?\"<>|";
+        #endregion PropsDialogModel
     }
 }

@@ -1,59 +1,67 @@
+/*
+ * Item model for one colour setting, built from a PropDict of key/value pairs. It fills the fill
+ * colour, colour name and key, and copies the key into an int combo-box value.
+ */
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// Item model built from a PropDict, keeping the color key both as T and as an int for the
-    /// combo box; only FillColor, ColorName and ColorKey are read.
+    /// キーと文字列を保持するキー1つの汎用モデルクラスです。
     /// </summary>
+    /// <typeparam name="T">キーのタイプ</typeparam>
     public class EnvironmentSettingItemModel<T> : ItemModel
     {
-        public string FillColor
-        {
-            get;
-            set;
-        }
-        public string ColorName
-        {
-            get;
-            set;
-        }
-        public T ColorKey
-        {
-            get;
-            set;
-        }
+        /// <summary>
+        /// カラーを取得/設定する
+        /// </summary>
+        public string FillColor { get; set; }
 
-        public int ComboboxKey
-        {
-            get;
-            set;
-        }
+        /// <summary>
+        /// カラー名を取得/設定する
+        /// </summary>
+        public string ColorName { get; set; }
 
+        /// <summary>
+        /// キーを取得/設定する
+        /// </summary>
+        public T ColorKey { get; set; }
+
+        /// <summary>
+        /// コンボ値を取得/設定する
+        /// </summary>
+        public int ComboboxKey { get; set; }
+
+        /// <summary>
+        /// ItemModelクラスの新しいインスタンスを初期化します。
+        /// </summary>
         public EnvironmentSettingItemModel(PropDict props)
         {
-            // Null item list leaves every property at its default.
+            // With no item list, every property keeps its default value.
             if (props.item == null)
+            {
                 return;
+            }
 
-            foreach (PropKeyValue item in props.item)
+            // Unknown keys are ignored, and a key that appears twice takes its later value.
+            foreach (var item in props.item)
             {
                 switch (item.key)
                 {
                     case "FillColor":
-                        FillColor = (string)item.val;
+                        FillColor = (string)(object)item.val;
                         break;
                     case "ColorName":
-                        ColorName = (string)item.val;
+                        ColorName = (string)(object)item.val;
                         break;
                     case "ColorKey":
-                        ColorKey = (T)item.val;
-                        // The same boxed value is unboxed twice, so ColorKey only loads when T is
-                        // int; any other T throws InvalidCastException here.
-                        ComboboxKey = (int)item.val ;
+                        // Both casts unbox through object, so val must actually be a T here and a
+                        // boxed int on the next line; any other value type throws
+                        // InvalidCastException.
+                        ColorKey = (T)(object)item.val;
+                        ComboboxKey = (int)(object)item.val;
                         break;
-                    // Unknown keys are ignored, and a repeated key keeps its last value.
                     default:
                         break;
                 }

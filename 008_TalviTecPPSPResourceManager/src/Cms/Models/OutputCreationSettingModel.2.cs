@@ -1,228 +1,248 @@
-#region using
-
-
+/*
+ * Collects the settings for creating an output profile and passes them to
+ * OutputCreationSettingFactory. The constructor stores the RGB type and CLUT grid codes as decimal
+ * strings and keeps an optional device name. Load asks the print service for device names, using
+ * the IOT id, and fills DeviceInfoNameList. If no name was given, it selects the first one. Apply
+ * turns the codes back into uints, pairs each with its ComboStrings label and hands them to the
+ * factory with the selected device name. Load reports through a callback, so the selection holds a
+ * fetched name only after that callback has run.
+ */
 using System;
-using System.Collections.ObjectModel;
+using System.Linq;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources;
-using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
-using System.Linq;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-
-
-#endregion
-
+using System.Collections.ObjectModel;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// Chooses the printer configuration, RGB type and CLUT grid type for creating a new profile,
-    /// and hands them to the factory.
-    /// </summary>
-    public class OutputCreationSettingModel : PropsDialogModel
+    // Summary: Output Creation Setting model class
+    public class OutputCreationSettingModel: PropsDialogModel
     {
-        private const UInt32 RGB_TYPE_DEFAULT = 0;
-        private const UInt32 CLUT_GRID_TYPE_STANDARD = 1;
+        /// <summary>sRGB output RGB type value</summary>
+        private const uint SRgbTypeValue = 0u;
 
+        /// <summary>standard clut grid type value</summary>
+        private const uint StandardClutGridTypeValue = 1u;
+
+        /// <summary>output creation setting factory</summary>
         private OutputCreationSettingFactory _factory;
 
-        private int _selectedDeviceInfoIndex = 0;
+        /// <summary>output creation IOT id</summary>
+        private uint _iotId = DeviceInfo.Items[0].Id;
 
-        /// <summary>
-        /// Evaluated before the constructor body runs, so DeviceInfo.Items must not be empty even
-        /// though the value is then overwritten.
-        /// </summary>
-        private UInt32 _iotId = DeviceInfo.Items[0].Id;
-        /// <summary>
-        /// Types are kept as decimal strings for binding; Apply parses them back with UInt32.Parse,
-        /// which throws if the text is not a number.
-        /// </summary>
-        private string _rgbType = RGB_TYPE_DEFAULT.ToString();
+        /// <summary>output RGB type</summary>
+        private string _rgbType = SRgbTypeValue.ToString();
 
-        private string _clutGridType = CLUT_GRID_TYPE_STANDARD.ToString();
+        /// <summary>clut grid type</summary>
+        private string _clutGridType = StandardClutGridTypeValue.ToString();
 
+        /// <summary>output creation device name list</summary>
         private ObservableCollection<string> _deviceInfoNameList = new ObservableCollection<string>();
 
-        private ObservableCollection<string> _deviceInfoOrgNameList = new ObservableCollection<string>();
+        /// <summary>selected device name</summary>
+        private string _selectedDeviceInfoName = string.Empty;
 
-        public OutputCreationSettingModel(OutputCreationSettingFactory factory, UInt32 iotId, UInt32 rgbType, UInt32 clutGridType, String printerFileStr)
+        /// <summary>
+        /// Initializes a new instance of the <see cref="OutputCreationSettingModel" /> class
+        /// </summary>
+        /// <param name="factory">the factory</param>
+        /// <param name="iotId">the output creation IOT id</param>
+        /// <param name="rgbType">the rgb type</param>
+        /// <param name="clutGridType">the clut grid type</param>
+        /// <param name="printerFileStr">the device name</param>
+        public OutputCreationSettingModel(OutputCreationSettingFactory factory, uint iotId, uint rgbType, uint clutGridType, string printerFileStr)
         {
+            // The codes are kept as decimal strings so the dialog can bind to them, and Apply
+            // parses them back; for example, an RGB type of 0 is stored as "0" and later maps to
+            // the sRGB label.
             _factory = factory;
             _iotId = iotId;
             _rgbType = rgbType.ToString();
             _clutGridType = clutGridType.ToString();
-            if (!String.IsNullOrEmpty(printerFileStr))
+
+            // A null or empty name leaves the selection empty, which lets Load pick the first
+            // fetched device; a non-empty name is kept even if the fetched list does not contain
+            // it.
+            if (!string.IsNullOrEmpty(printerFileStr))
             {
-                // The configuration file name given here is matched against the server names in
-                // Load to pick the preselected index.
-                _selectedDeviceInfoName = printerFileStr;
+                _selectedDeviceInfoName = printerFileStr;                
             }
         }
 
         /// <summary>
-        ///     RGB type.
+        /// Gets or sets output RGB type
         /// </summary>
+        /// <returns>output RGB type</returns>       
         public string RGBType
         {
-            get { return _rgbType; }
-            set{ _rgbType = value; }
+            get
+            {
+                return _rgbType;
+            }
+
+            set
+            {
+                _rgbType = value;
+            }
         }
 
+        /// <summary>
+        /// Gets or sets clut grid type
+        /// </summary>
+        /// <returns>clut grid type</returns>
         public string ClutGridType
         {
-            get { return _clutGridType; }
-            set { _clutGridType = value; }
+            get
+            {
+                return _clutGridType;
+            }
+
+            set
+            {
+                _clutGridType = value;
+            }
         }
 
+        /// <summary>
+        /// Gets or sets output creation device name list
+        /// </summary>
+        /// <returns>output creation device name list</returns>     
         public ObservableCollection<string> DeviceInfoNameList
         {
-            get { return _deviceInfoNameList; }
+            get
+            {
+                return _deviceInfoNameList;
+            }
+
             set
             {
                 _deviceInfoNameList = value;
             }
         }
 
-        public ObservableCollection<string> DeviceInfoOrgNameList
-        {
-            get { return _deviceInfoOrgNameList; }
-            set
-            {
-                _deviceInfoOrgNameList = value;
-            }
-        }
-        private String _selectedDeviceInfoName = String.Empty;
-
-        public String SelectedDeviceInfoName
+        /// <summary>
+        /// Gets or sets selected device name
+        /// </summary>
+        /// <returns>output creation setting device name</returns>    
+        public string SelectedDeviceInfoName
         {
             get
             {
                 return _selectedDeviceInfoName;
             }
-            set
-            {
-                _selectedDeviceInfoName = value;
-                OnPropertyChanged("SelectedDeviceInfoName");
-            }
-        }
-        public int SelectedDeviceInfoIndex
-        {
-            get { return _selectedDeviceInfoIndex; }
-            set
-            {
-                _selectedDeviceInfoIndex = value;
-                OnPropertyChanged("SelectedDeviceInfoIndex");
-            }
-        }
 
+            set
+            {
+               _selectedDeviceInfoName = value;
+            }
+        }
         /// <summary>
-        ///     Load
+        /// Load model
         /// </summary>
+        /// <param name="completed">the call back;true is success;false is failure</param>
         public override void Load(Action<bool> completed)
         {
+            // The request carries only the IOT id given to the constructor.
+            PropDict request = new PropDict();
 
-            PropDict paramDict = new PropDict();
-            paramDict.Add("IotId", _iotId);
+            // web call info
+            request.Add<uint>("IotId", _iotId);           
 
-            ResourceProxy.GetCreationSettingInfo(paramDict, new Action<ResourceResult, PropDict>((result, resinfo) =>
+            // The service answers through this callback, and completed is called only from inside
+            // it, once per Load.
+            ResourceProxy.GetCreationSettingInfo(request, (result, resinfo) =>
             {
-                if (result == ResourceResult.OK)
+                if (result == ResourceResult.Success)
                 {
                     if (resinfo != null)
                     {
+                        // Clearing first stops a repeated Load from adding the same names twice.
                         DeviceInfoNameList.Clear();
-                        DeviceInfoOrgNameList.Clear();
-                        // Assumes each index has both a name key and a display-name key, so the
-                        // entry count is half the key count; for example, 6 keys give indices 0 to
-                        // 2.
-                        for (int i = 0; i < resinfo.Length / 2; i++)
+                        // Names arrive under the indexed keys "DeviceInfoName0", "DeviceInfoName1"
+                        // and so on, and a missing index is skipped; with Length 3 and only keys 0
+                        // and 2 present, the list gets two names.
+                        for (int i = 0; i < resinfo.Length; i++)
                         {
                             if (resinfo.Contains("DeviceInfoName" + i))
                             {
-                                // DeviceInfoOrgNameList is cleared with DeviceInfoNameList, so its
-                                // indices match DeviceInfoNameList.
-                                DeviceInfoOrgNameList.Add(resinfo.Get<string>("DeviceInfoName" + i));
-                                if (this.SelectedDeviceInfoName.Equals(resinfo.Get<string>("DeviceInfoName" + i)))
-                                {
-                                    SelectedDeviceInfoIndex = i;
-                                }
-
-                            }
-                            if (resinfo.Contains("DeviceInfoDisplayName" + i))
-                            {
-                                TemplateItemModel templateItemModel = new TemplateItemModel();
-
-                                string diplyName = templateItemModel.GetCurrentLocaleName(resinfo.Get<PropDict>("DeviceInfoDisplayName" + i),
-                                                    resinfo.Get<string>("DeviceInfoName" + i));
-                                DeviceInfoNameList.Add(diplyName);
+                                DeviceInfoNameList.Add(resinfo.Get<string>("DeviceInfoName" + i));
                             }
                         }
-                        if (DeviceInfoNameList.Count > 0)
+
+                        // A name that is already selected, whether from the constructor or the
+                        // user, is never replaced here.
+                        if (DeviceInfoNameList.Count > 0 && string.IsNullOrEmpty(SelectedDeviceInfoName))
                         {
-                            // Swaps the stored file name for its display name. Index 0 is used
-                            // when no name matched.
-                            SelectedDeviceInfoName = DeviceInfoNameList[SelectedDeviceInfoIndex];
-                        }
-
+                            SelectedDeviceInfoName = DeviceInfoNameList[0];
+                        }    
                     }
-                    Logger.Debug("Profile get creation setting info succeeded");
+
+                    // A successful call that returns no info still reports success and leaves the
+                    // list and selection unchanged.
+                    Logger.Debug("Profile get creation setting info succeeded"); 
                     completed(true);
+                    return;
                 }
-                else
-                {
-                    Logger.Error("GetCreationSettingInfo failed");
-                    AsyncMessage.ShowErrorMessage(null, "profile_creationSetting_start_error");
-                    completed(false);
-                }
-            }));
+
+                // Any result other than Success shows the start error message and reports failure.
+                Logger.Error("GetCreationSettingInfo failed");
+
+                AsyncMessage.ShowErrorMessage(null, "profile_creationSetting_start_error");
+                completed(false);
+                return;
+            });
         }
+
+        /// <summary>
+        /// Apply to the Original Model
+        /// </summary>
+        /// <param name="completed">the call back;true is success;false is failure</param>
         public override void Apply(Action<bool> completed)
         {
-            String strRGBType = String.Empty;
-            // Any value other than the default is shown as the Adobe RGB text; the same holds for
-            // the grid type below.
-            if (RGB_TYPE_DEFAULT.ToString().Equals(this.RGBType))
+            // Profile output rgb name
+            string rgbTypeStr = string.Empty;
+            // Only the exact string "0" selects the sRGB label; any other value, such as "1", gets
+            // the Adobe RGB label.
+            if (SRgbTypeValue.ToString().Equals(RGBType))
             {
-                strRGBType = Messages.ComboStrings.outputProf_rgbInputProfile_sRGB;
-            }
-            else
-            { 
-                strRGBType = Messages.ComboStrings.outputProf_rgbInputProfile_adobeRGB;
-            }
-
-            String strClutGridType =String.Empty;
-            if (CLUT_GRID_TYPE_STANDARD.ToString().Equals(this.ClutGridType))
-            {
-                strClutGridType = Messages.ComboStrings.outputProf_precision_standard ;
+                rgbTypeStr = ComboStrings.outputProf_rgbInputProfile_sRGB;
             }
             else
             {
-                strClutGridType = Messages.ComboStrings.outputProf_precision_highSpeed;
+                rgbTypeStr = ComboStrings.outputProf_rgbInputProfile_adobeRGB;
             }
 
-            PropDict paramDict = new PropDict();
-            paramDict.Add("RGBTypeStr", strRGBType);
-            paramDict.Add("RGBType", UInt32.Parse(RGBType));
+            // Profile output clut name
+            string clutGridTypeStr = string.Empty;
+            // Only "1" selects the standard precision label; "0" or any other value gets the high
+            // speed label.
+            if (StandardClutGridTypeValue.ToString().Equals(ClutGridType))
+            {
+                clutGridTypeStr = ComboStrings.outputProf_precision_standard;
+            }
+            else
+            {
+                clutGridTypeStr = ComboStrings.outputProf_precision_highSpeed;
+            }
 
+            PropDict dict = new PropDict();
+            dict.Add<string>("RGBTypeStr", rgbTypeStr);
+            // uint.Parse throws unless RGBType and ClutGridType still hold decimal unsigned
+            // numbers when Apply runs.
+            dict.Add<uint>("RGBType", uint.Parse(RGBType));
+            dict.Add<string>("ClutGridTypeStr", clutGridTypeStr);
+            dict.Add<uint>("ClutGridType", uint.Parse(ClutGridType));
+            dict.Add<string>("PrinterConfigurationFile", SelectedDeviceInfoName);
+            // The factory receives the raw codes, their labels and the device name, which is still
+            // empty if Load found no names.
+            _factory.SetFactoryProps(null, dict);
 
-            paramDict.Add("ClutGridTypeStr", strClutGridType);
-            paramDict.Add("ClutGridType", UInt32.Parse(ClutGridType));
-
-            // Throws if Load found no configurations, because the list is then empty.
-            paramDict.Add("PrinterConfigurationFile", DeviceInfoOrgNameList[SelectedDeviceInfoIndex]);
-            _factory.SetFactoryProps(null, paramDict);
+            // Success is reported at once, with no check on what the factory did.
             completed(true);
         }
-        /// <summary>sRGB output RGB type value</summary>
-        private const uint SRgbTypeValue = 0u;
-
-        /// <summary>standard clut grid type value</summary>
-        private const uint StandardClutGridTypeValue = 1u;
     }
 }

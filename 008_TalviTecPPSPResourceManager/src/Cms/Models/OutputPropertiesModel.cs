@@ -1,790 +1,551 @@
-/*
- * Drives the properties dialog for one output colour profile and has two modes. In edit mode it
- * loads the profile's details, shows either the ICC fields or the measurement fields, and writes
- * back changes to name, comment and intended use. In any other mode it imports a profile file,
- * uploading it first when the source is the PC. Load fetches properties through ResourceProxy,
- * fills the fields in GetProperties, and then asks GetOutputProfilePCF for the toner limit. Apply
- * compares the current values with the snapshots GetProperties took, and from that decides to do
- * nothing, send only the properties, or update the profile and optionally send the properties
- * afterwards. Every path ends by passing true or false to the caller's callback, and each
- * successful change tells the factory the resulting profile name.
- */
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Windows;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.Framework;
     using TalviTec.PPSP.Framework.Models;
     using TalviTec.PPSP.Framework.Models.FileSelection;
     using TalviTec.PPSP.Framework.Printer;
+    using TalviTec.PPSP.Framework.Queue.Models;
+    using TalviTec.PPSP.Framework.ResourceSet;
     using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Foundation.Resources.Messages;
     using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
     using TalviTec.PPSP.Services;
-    using System;
-    using System.Collections.Generic;
+    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+    using NotifyEventHandler = TalviTec.PPSP.Framework.Views.AsyncMessageViewBase.NotifyEventHandler;
     using System.IO;
     using System.Text;
-    using System.Windows;
 
     /// <summary>
-    /// Model for Output Properties UI
+    /// Class for Output Profile Properties model.
     /// </summary>
     public class OutputPropertiesModel : PropsDialogModel
     {
-        #region Local Constant
-
         /// <summary>
-        /// Str for the PCF KindType
+        /// ICM suffix.
         /// </summary>
         private const string ICM = ".icm";
 
         /// <summary>
-        /// Str for the PCF KindType
+        /// ICC suffix.
         /// </summary>
         private const string ICC = ".icc";
 
         /// <summary>
-        /// Str for the PCF KindType
+        /// IT8 suffix.
         /// </summary>
         private const string IT8 = ".it8";
 
         /// <summary>
-        /// Str for the PCF KindType
+        /// MES suffix.
         /// </summary>
         private const string MES = ".mes";
 
         /// <summary>
-        /// Str for the PCF KindType
+        /// TEXT suffix.
         /// </summary>
         private const string TXT = ".txt";
 
         /// <summary>
-        /// Str for the PCF KindType
+        /// FXC suffix.
         /// </summary>
         private const string FXC = ".fxc";
 
         /// <summary>
-        /// str for Item
+        /// name key string. 
         /// </summary>
         private const string NAME = "Name";
 
         /// <summary>
-        /// str for Item
+        /// Filename key string.
         /// </summary>
         private const string FILENAME = "FileName";
 
         /// <summary>
-        /// str for Item
+        /// type key string.
         /// </summary>
         private const string TYPE = "Type";
 
         /// <summary>
-        /// str for Item
+        /// Other key string.
         /// </summary>
         private const string OTHER = "Other";
 
         /// <summary>
-        /// str for Item
+        /// path key string.
         /// </summary>
         private const string PATH = "Path";
 
         /// <summary>
-        /// str for Item
+        /// comment key string.
         /// </summary>
         private const string COMMENT = "Comment";
 
         /// <summary>
-        /// str for Item
+        /// updated key string.
         /// </summary>
         private const string UPDATED = "Updated";
 
         /// <summary>
-        /// the first part of comment 'Comment for'
+        /// comment for key string.
         /// </summary>
         private const string COMMENTFOR = "Comment for ";
 
         /// <summary>
-        /// Color space name-Colorimetry
+        /// colorimetry key string.
         /// </summary>
         private const string COLORIMETRY = "Colorimetry";
 
         /// <summary>
-        /// Colorimetry type-ICC
+        /// ICC type key string.
         /// </summary>
         private const string ICCTYPE = "ICC";
 
         /// <summary>
-        /// Connector'.'
+        /// dot string.
         /// </summary>
         private const string DOT = ".";
 
         /// <summary>
-        /// Five file are exist
+        /// Five Files. 
         /// </summary>
         private const int FIVEFILES = 5;
 
         /// <summary>
-        /// pfmProp - bForce
+        /// Mark for Output import when the file type was already exist in IIT.
         /// </summary>
         private const string BFORCE = "bForce";
 
         /// <summary>
-        /// pfmProp - IotId
+        /// IotId key string.
         /// </summary>
         private const string IOTID = "IotId";
 
         /// <summary>
-        /// pfmProp - AnPurpose
+        /// AnPurpose key string.
         /// </summary>
         private const string ANPURPOSE = "AnPurpose";
 
         /// <summary>
-        /// pfmProp - StartMode
+        /// StartMode key string.
         /// </summary>
         private const string STARTMODE = "StartMode";
 
         /// <summary>
-        /// pfmProp - SourceType
+        /// SourceType key string.
         /// </summary>
         private const string SOURCETYPE = "SourceType";
 
-        /// <summary>
-        /// Invalid characters
-        /// </summary>
-        private const string DISABLETEXT = "\\/:*?\"<>|";
-        #endregion Local Constant
+        #region OutputPropertiesModel attributes
 
-        #region Local Members
         /// <summary>
-        /// Output properties Factory Object
+        /// Factory of output property.
         /// </summary>
         private OutputPropertiesFactory _factory;
 
         /// <summary>
-        /// SelectedItem obj
-        /// </summary>
-        private ProFileItemModel _selectedItem;
-
-        /// <summary>
-        /// error list information
+        /// The error list.
         /// </summary>
         private List<string> errorList = new List<string>();
-        #endregion Local Members
-
-        #region Private Fields
 
         /// <summary>
-        /// Name changed
+        /// Old name.
         /// </summary>
         private string _oldName = string.Empty;
 
         /// <summary>
-        /// Comment changed
+        /// Old comment.
         /// </summary>
         private string _oldComment = string.Empty;
 
         /// <summary>
-        /// Type of Profile
+        /// Display name.
+        /// </summary>
+        private string _displayName = string.Empty;
+
+        /// <summary>
+        /// Display comment.
+        /// </summary>
+        private string _displayComment = string.Empty;
+
+        /// <summary>
+        /// Old type.
         /// </summary>
         private string _oldType = string.Empty;
 
         /// <summary>
-        /// old intended use
+        /// Old mode.
         /// </summary>
         private uint _oldMode = 1;
 
         /// <summary>
-        /// iot-Id
+        /// IOT Identifier.
         /// </summary>
         private uint _iotId = DeviceInfo.Items[0].Id;
 
         /// <summary>
-        /// Copyright
+        /// Copyright string.
         /// </summary>
         private string _copyright = string.Empty;
 
         /// <summary>
-        /// Description
+        /// Description string.
         /// </summary>
         private string _description = string.Empty;
 
         /// <summary>
-        /// CreatedDate
+        /// CreatedDate string.
         /// </summary>
         private string _createdDate = string.Empty;
 
         /// <summary>
-        /// PrinterConfigFileName
+        /// PrinterConfigFileName string.
         /// </summary>
         private string _printerConfigFileName = string.Empty;
 
         /// <summary>
-        /// NumOfPatches
+        /// NumOfPatch string.
         /// </summary>
         private string _numOfPatch = string.Empty;
 
         /// <summary>
-        /// ColorSpace
+        /// ColorSpaceStrings string.
         /// </summary>
         private string _colorSpaceStrings = string.Empty;
 
         /// <summary>
-        /// Instrumentation
+        /// Instrumentation string.
         /// </summary>
         private string _instrumentation = string.Empty;
 
         /// <summary>
-        /// Illuminant
+        /// Illuminant string.
         /// </summary>
         private string _illuminant = string.Empty;
 
         /// <summary>
-        /// ObserberAngle
+        /// ObserberAngle string.
         /// </summary>
         private string _obserberAngle = string.Empty;
 
         /// <summary>
-        /// MesurementSource
+        /// MesurementSource string.
         /// </summary>
         private string _mesurementSource = string.Empty;
 
         /// <summary>
-        /// ICC or MES
+        /// Select item.
+        /// </summary>
+        private ProFileItemModel _selectedItem;
+
+        /// <summary>
+        /// Icc's visible status.
         /// </summary>
         private Visibility _iccShow;
 
         /// <summary>
-        /// MES or ICC
+        /// Mes's visible status.
         /// </summary>
         private Visibility _mesShow;
 
         /// <summary>
-        /// set the intended use mode value
+        /// Set mode (Proof or Final).
         /// </summary>
         private uint _setMode = 1;
 
         /// <summary>
-        /// start property mode
-        /// </summary>
-        private StartMode _startPropMode;
-
-        /// <summary>
-        /// Property type
-        /// </summary>
-        private FileSelectionSourceType _sourceType;
-
-        /// <summary>
-        /// Profile name
+        /// Edit out profile name.
         /// </summary>
         private string _name = string.Empty;
 
         /// <summary>
-        /// Comment
+        /// Edit out profile comment.
         /// </summary>
         private string _comment = string.Empty;
 
         /// <summary>
-        /// Toner Regulate Control Method Option
+        /// Gets or sets the IOT's Identifier.
         /// </summary>
-        private string _tonerCtrlRadio = 0.ToString();
-
-        /// <summary>
-        /// Split mode of destination profile level
-        /// </summary>
-        private uint _splitControlValue = 200U;
-
-        /// <summary>
-        /// Parameter of Toner Regulate
-        /// </summary>
-        private string _tonerRegulateSelected = "200";
-
-        /// <summary>
-        /// Toner regulate Max
-        /// </summary>
-        private uint _printerConfigFileTonerLimitMax = 200U;
-
-        /// <summary>
-        /// Output colorSpace
-        /// </summary>
-        private uint _pcfFileKind = 1U;
-        #endregion Private Fields
-
-        #region Property
-        /// <summary>
-        /// IotId
-        /// </summary>
-        public uint IotId 
-        { 
-            // Defaults to the Id of the first device entry, read when the model is constructed, so
-            // that list must hold at least one entry by then. Load and CreateInputProps send this
-            // value. GetOutputProfilePCF and SetOutputProperties read the device list directly
-            // instead, so a value assigned here does not reach those two requests.
-            get { return this._iotId; }
-            set { this._iotId = value; }
-        }
-
-        /// <summary>
-        /// SelectedItem obj -Output Profile Property
-        /// </summary>
-        public ProFileItemModel SelectedItem
+        public uint IotId
         {
-            // Supplies the name, type, comment, timestamp and file path that Load,
-            // CreateInputProps, UpdateOutputProfile and ImportProfile read. The constructor sets
-            // it and nothing else here reassigns it, so it must be non-null before Load or Apply
-            // runs.
-            get { return this._selectedItem; }
-            set { this._selectedItem = value; }
-        }
-        /// <summary>
-        /// Copyright
-        /// </summary>
-        public string Copyright
-        {
-            get 
-            {
-                // GetProperties fills this only for ICC profiles, and only when the reply contains
-                // the key; otherwise it stays an empty string.
-                return this._copyright;
-            }
-
-            set 
-            {
-                _copyright = value;
-            }
-        }
-        /// <summary>
-        /// Description
-        /// </summary>
-        public string Description
-        {
-            get 
-            {
-                // GetProperties fills this only for ICC profiles and only when the key is present,
-                // so measurement profiles always show an empty string.
-                return this._description;
-            }
-
-            set 
-            {
-                _description = value; 
-            }
-        }
-        /// <summary>
-        /// CreatedDate
-        /// </summary>
-        public string CreatedDate
-        {
-            get
-            {
-                // Filled only for non-ICC profiles when the reply carries the key; ICC profiles
-                // leave it empty.
-                return this._createdDate;
-            }
-
-            set
-            {
-                _createdDate = value;
-            }
-        }
-        /// <summary>
-        /// PrinterConfigFileName
-        /// </summary>
-        public string PrinterConfigFileName
-        {
-            get 
-            { 
-                // The one detail field filled for both profile types, and only when the reply
-                // includes the key.
-                return this._printerConfigFileName; 
-            }
-
-            set 
-            { 
-                _printerConfigFileName = value; 
-            }
-        }
-        /// <summary>
-        /// NumOfPatch
-        /// </summary>
-        public string NumOfPatch
-        {
-            get 
-            { 
-                // Holds the decimal text of the patch count that the reply stores as a ushort; for
-                // example 1485 becomes "1485". It stays empty when the key is missing or the
-                // profile is ICC.
-                return this._numOfPatch;
-            }
-            set 
-            { 
-                _numOfPatch = value; 
-            }
+            // The default comes from the first device entry, so at least one device must be listed
+            // when the model is created.
+            get { return _iotId; }
+            set { _iotId = value; }
         }
 
         /// <summary>
-        /// ColorSpace
+        /// Start mode.
         /// </summary>
-        public string ColorSpaceStrings
-        {
-            get 
-            {
-                // Copied as text from the reply for non-ICC profiles only.
-                return this._colorSpaceStrings;
-            }
-
-            set 
-            {
-                _colorSpaceStrings = value; 
-            }
-        }
+        private StartMode _startPropMode;
 
         /// <summary>
-        /// Instrumentation
+        /// Source type.
         /// </summary>
-        public string Instrumentation 
-        {
-            get 
-            { 
-                // Like the other measurement fields, this stays empty unless GetProperties takes
-                // the non-ICC branch and finds the key.
-                return this._instrumentation; 
-            }
-            set 
-            {
-                _instrumentation = value; 
-            }
-        }
+        private FileSelectionSourceType _sourceType;
+
+        #endregion OutputPropertiesModel attributes
 
         /// <summary>
-        /// Illuminant
+        /// Initializes a new instance of the OutputPropertiesModel class.
         /// </summary>
-        public string Illuminant
-        {
-            get 
-            {
-                // Filled only in the non-ICC branch of GetProperties when the reply holds the key.
-                return this._illuminant; 
-            }
-
-            set 
-            { 
-                _illuminant = value;
-            }
-        }
-        /// <summary>
-        ///  ObserberAngle
-        /// </summary>
-        public string ObserberAngle
-        {
-            get 
-            { 
-                // The field and the reply key share the spelling used here, so a rename must
-                // change both together.
-                return this._obserberAngle; 
-            }
-
-            set 
-            { 
-                _obserberAngle = value; 
-            }
-        }
-
-        /// <summary>
-        ///  MesurementSource
-        /// </summary>
-        public string MesurementSource
-        {
-            // Set only for non-ICC profiles from the key of the same name.
-            get { return this._mesurementSource; }
-            set { this._mesurementSource = value; }
-        }
-
-        /// <summary>
-        /// ICC
-        /// </summary>
-        public Visibility IccShow
-        {
-            // GetProperties always sets this and MesShow to opposite values, so after loading
-            // exactly one detail panel is visible. Before loading, both hold the default
-            // Visibility value, which is Visible.
-            get { return this._iccShow; }
-            set { this._iccShow = value; }
-        }
-
-        /// <summary>
-        /// Mes
-        /// </summary>
-        public Visibility MesShow
-        {
-            // Collapsed for ICC profiles and Visible for every other type, always the opposite of
-            // IccShow once GetProperties has run.
-            get { return this._mesShow; }
-            set { this._mesShow = value; }
-        }
-
-        /// <summary>
-        /// Intended Use
-        /// </summary>
-        public uint SetMode
-        {
-            // Intended-use value. It starts at 1 and is replaced from AnPurpose on load when the
-            // reply has that key. Apply compares it with _oldMode to decide whether
-            // SetOutputProperties must run, and CreateInputProps sends it as AnPurpose on import.
-            get { return this._setMode; }
-            set { this._setMode = value; }
-        }
-
-        /// <summary>
-        /// Start mode of the properties dialog
-        /// </summary>
-        public StartMode StartPropMode
-        {
-            // EDIT sends Apply down the update path, and any other value sends it down the import
-            // path. Load also passes this value to the service as a uint under StartMode.
-            get 
-            { 
-                return this._startPropMode; 
-            }
-
-            set 
-            { 
-                _startPropMode = value; 
-            }
-        }
-
-        /// <summary>
-        /// File selection source type
-        /// </summary>
-        public FileSelectionSourceType SourceType
-        {
-            // Read only on import. PC means the file is uploaded before importing; any other value
-            // passes SelectedItem.FileName through unchanged. CreateInputProps also sends it as a
-            // uint.
-            get 
-            {
-                return this._sourceType; 
-            }
-
-            set 
-            {
-                _sourceType = value; 
-            }
-        }
-        /// <summary>
-        /// Name
-        /// </summary>
-        public string Name
-        {
-            // Apply rejects an empty string here in edit mode. It compares this value with
-            // _oldName to tell a rename from a comment-only or intended-use-only edit.
-            get 
-            { 
-                return this._name; 
-            }
-            set 
-            {
-                _name = value;
-            }
-        }
-        /// <summary>
-        /// Comment
-        /// </summary>
-        public string Comment
-        {
-            // Compared with _oldComment in Apply; any difference forces the UpdateOutputProfile
-            // path, which sends this text as the new comment.
-            get 
-            {
-                return this._comment; 
-            }
-
-            set 
-            { 
-                _comment = value; 
-            }
-        }
-        /// <summary>
-        /// TonerCtrlRadio
-        /// </summary>
-        public string TonerCtrlRadio
-        {
-            // Holds the decimal text of a mode number rather than a number. "1" selects
-            // SplitControlValue and "2" selects TonerRegulateSelected when values are loaded or
-            // sent. CreateInputProps runs uint.Parse on it, so it must contain digits only or the
-            // import throws FormatException.
-            get { return this._tonerCtrlRadio; }
-            set
-            {
-                // Raises change notification by name so bound controls refresh; most other
-                // properties here change silently.
-                this._tonerCtrlRadio = value;
-                OnPropertyChanged("TonerCtrlRadio");
-            }
-        }
-
-        /// <summary>
-        /// Set SplitControlValue
-        /// </summary>
-        public uint SplitControlValue
-        {
-            get { return this._splitControlValue; }
-            set
-            {
-                // Starts at 200. After loading, GetOutputProfilePCF replaces it with the device
-                // toner limit whenever TonerCtrlRadio is not "1", so a split value loaded in mode
-                // "1" is the only one that survives.
-                this._splitControlValue = value;
-                OnPropertyChanged("SplitControlValue");
-            }
-        }
-
-        /// <summary>
-        /// Set TonerRegulateSelected
-        /// </summary>
-        public string TonerRegulateSelected
-        {
-            get { return this._tonerRegulateSelected; }
-            set
-            {
-                // CreateInputProps parses this text as a uint when TonerCtrlRadio is "2", so it
-                // must hold digits only; for example "180" is sent as 180 under SplitControlValue.
-                this._tonerRegulateSelected = value;
-                OnPropertyChanged("TonerRegulateSelected");
-            }
-        }
-
-        /// <summary>
-        /// PrinterConfigFileTonerLimitMax
-        /// </summary>
-        public uint PrinterConfigFileTonerLimitMax
-        {
-            get { return this._printerConfigFileTonerLimitMax; }
-            set 
-            {
-                // Notifies bindings because GetOutputProfilePCF sets it asynchronously, after the
-                // dialog may already be showing.
-                this._printerConfigFileTonerLimitMax = value;
-                OnPropertyChanged("PrinterConfigFileTonerLimitMax");
-            }
-        }
-
-        /// <summary>
-        /// Output PCF KindTypeID
-        /// </summary>
-        public uint PcfFileKind
-        {
-            // Starts at 1, and GetProperties changes it to 0 only for ICC profiles.
-            // GetOutputProfilePCF sends it as PCFFileId, so that request must follow GetProperties
-            // to carry the right kind.
-            get { return this._pcfFileKind; }
-            set { this._pcfFileKind = value; }
-        }
-        #endregion Property
-
-        #region Constructor
-
-        /// <summary>
-        /// Constructor of OutputPropertiesModel class
-        /// </summary>
-        /// <param name="factory">the Output Properties Factory</param>
-        /// <param name="selectedItem">the selectedItem obj for Output Profile</param>
-        /// <param name="startMode">start Mode</param>
-        /// <param name="sourceType">file selection source type</param>
+        /// <param name="factory">Output Properties factory</param>
+        /// <param name="selectedItem">Select an item</param>
+        /// <param name="startMode">Start Property Mode</param>
+        /// <param name="sourceType">Source Type</param>
         public OutputPropertiesModel(OutputPropertiesFactory factory, ProFileItemModel selectedItem, StartMode startMode, FileSelectionSourceType sourceType)
         {
-            // The factory is told the final profile name after every successful edit or import.
-            _factory = factory;
-            // The constructor only stores its arguments; no service call happens until Load or
-            // Apply.
+            this._factory = factory;
             this.SelectedItem = selectedItem;
             this.StartPropMode = startMode;
             this.SourceType = sourceType;
         }
-        #endregion Constructor
-
-        #region Interface of PropsDialogModel
 
         /// <summary>
-        /// Load
+        /// Gets or sets the SelectedItem.
         /// </summary>
-        /// <param name="completed">callback</param>
+        public ProFileItemModel SelectedItem
+        {
+            get { return _selectedItem; }
+            set { _selectedItem = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Copyright.
+        /// </summary>
+        public string Copyright
+        {
+            get { return _copyright; }
+            set { _copyright = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Description.
+        /// </summary>
+        public string Description
+        {
+            get { return _description; }
+            set { _description = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the CreatedDate.
+        /// </summary>
+        public string CreatedDate
+        {
+            get { return _createdDate; }
+            set { _createdDate = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the PrinterConfigFileName.
+        /// </summary>
+        public string PrinterConfigFileName
+        {
+            get { return _printerConfigFileName; }
+            set { _printerConfigFileName = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the NumOfPatch.
+        /// </summary>
+        public string NumOfPatch
+        {
+            get { return _numOfPatch; }
+            set { _numOfPatch = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the ColorSpaceStrings.
+        /// </summary>
+        public string ColorSpaceStrings
+        {
+            get { return _colorSpaceStrings; }
+            set { _colorSpaceStrings = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Instrumentation.
+        /// </summary>
+        public string Instrumentation
+        {
+            get { return _instrumentation; }
+            set { _instrumentation = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Illuminant.
+        /// </summary>
+        public string Illuminant
+        {
+            get { return _illuminant; }
+            set { _illuminant = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the ObserberAngle.
+        /// </summary>
+        public string ObserberAngle
+        {
+            get { return _obserberAngle; }
+            set { _obserberAngle = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the MesurementSource.
+        /// </summary>
+        public string MesurementSource
+        {
+            get { return _mesurementSource; }
+            set { _mesurementSource = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the IccShow.
+        /// </summary>
+        public Visibility IccShow
+        {
+            get { return _iccShow; }
+            set { _iccShow = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the MesShow.
+        /// </summary>
+        public Visibility MesShow
+        {
+            get { return _mesShow; }
+            set { _mesShow = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets yhe SetMode.
+        /// </summary>
+        public uint SetMode
+        {
+            get { return _setMode; }
+            set { _setMode = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the showMode.
+        /// </summary>
+        public StartMode StartPropMode
+        {
+            get { return _startPropMode; }
+            set { _startPropMode = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the source type.
+        /// </summary>
+        public FileSelectionSourceType SourceType
+        {
+            get { return _sourceType; }
+            set { _sourceType = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Name.
+        /// </summary>
+        public string Name
+        {
+            get { return _name; }
+            set { _name = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the Comment.
+        /// </summary>
+        public string Comment
+        {
+            get { return _comment; }
+            set { _comment = value; }
+        }
+
+        /// <summary>
+        /// Load from resource.
+        /// </summary>
+        /// <param name="completed">Function of callback.</param>
         public override void Load(Action<bool> completed)
         {
-            // The request identifies the profile by name, type, device Id, dialog start mode and
-            // file path.
-            PropDict props = new PropDict();
+            // Set info
+            PropDict setInfo = new PropDict();
+            setInfo.Set<string>(NAME, this.SelectedItem.Name);
 
-            props.Set(NAME, SelectedItem.Name);
-            props.Set(TYPE, SelectedItem.Type);
-            // Type is captured before any edit because SetOutputProperties reads this snapshot to
-            // choose between the direct ICC edit and the progress-dialog path.
-            this._oldType = SelectedItem.Type;
-            props.Set(IOTID, this.IotId);
+            setInfo.Set<string>(TYPE, this.SelectedItem.Type);
+            // The type captured at load decides later, in SetOutputProperties, whether an edit
+            // goes straight through (ICC) or runs behind a creation progress dialog.
+            _oldType = this.SelectedItem.Type;
 
-            // set start mode
-            props.Set(STARTMODE, (uint)this.StartPropMode);
+            setInfo.Set<uint>(IOTID, this.IotId);
+            setInfo.Set<uint>(STARTMODE, (uint)this.StartPropMode);
 
-            // set Path
-            props.Set(PATH, SelectedItem.FileName);
+            // file
+            setInfo.Set<string>(PATH, this.SelectedItem.FileName);
 
-            // Asynchronous: the reply arrives in the lambda, and completed is invoked from inside
-            // it, never before Load returns.
-            ResourceProxy.GetOutputProperties(props, (result, resinfo) =>
+            // RsName
+            setInfo.Set<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+
+            ResourceProxy.GetOutputProperties(setInfo, (result, resinfo) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
-                    // A successful reply with an item is the only case that goes on to the PCF
-                    // query.
                     if (resinfo.item != null)
                     {
-                        // Must run before GetOutputProfilePCF, because it sets PcfFileKind and
-                        // TonerCtrlRadio, which that request and its reply handling depend on.
-                        this.GetProperties(resinfo);
+                        // The completion result comes from the PCF lookup that follows, so Load
+                        // succeeds only if both calls succeed.
+                        GetProperties(resinfo);
 
-                        // Passes the PCF outcome straight to the caller, so Load reports true only
-                        // when both service requests succeed.
-                        this.GetOutputProfilePCF(
-                            (pcfresult) =>
-                            {
-                                completed(pcfresult);
-                            });
+                        Action<bool> ShowComplete = pcfresult =>
+                        {
+                            completed.Invoke(pcfresult);
+                        };
 
-                        // Returning here keeps the success path from falling into the failure
-                        // handling below.
-                        return;
+                        GetOutputProfilePCF(ShowComplete);
+                    }
+                    else
+                    {
+                        Logger.Error("Get Output properties failed : Name = {0}", this.SelectedItem.Name);
+                        completed.Invoke(false);
                     }
                 }
-
-                // Any result other than Success, or a successful reply without an item, is logged
-                // with the profile name, reported to the user, and returned as false.
-                Logger.Error("Get Output properties failed : Name = {0}", SelectedItem.Name);
-                AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
-                completed(false);
+                else
+                {
+                    Logger.Error("Get Output properties failed : Name = {0}", this.SelectedItem.Name);
+                    AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
+                    completed.Invoke(false);
+                }
             });
         }
 
         /// <summary>
-        /// Get the profile properties from the result information
+        /// Get properties.
         /// </summary>
-        /// <param name="resinfo">result information</param>
+        /// <param name="resinfo">resource propdict info</param>
         public void GetProperties(PropDict resinfo)
         {
-            // Name and comment are copied twice: once into the editable properties and once into
-            // _oldName and _oldComment, which Apply later compares against to detect edits.
-            this.Name = resinfo.Get<string>(NAME);
-            this.Comment = resinfo.Get<string>(COMMENT);
-            this._oldName = resinfo.Get<string>(NAME);
-            this._oldComment = resinfo.Get<string>(COMMENT);
+            TemplateItemModel userModel = new TemplateItemModel();
+            this.Name = userModel.GetCurrentLocaleName(resinfo, resinfo.Get<string>(NAME));
+            this.Comment = userModel.GetCurrentLocaleComment(resinfo, resinfo.Get<string>(COMMENT));
+            // The raw name and comment are kept apart from the localized display values. Apply
+            // compares against the display values to detect an edit, but sends the raw values to
+            // the controller when a field is unchanged.
+            _oldName = resinfo.Get<string>(NAME);
+            _oldComment = resinfo.Get<string>(COMMENT);
+            _displayName = this.Name;
+            _displayComment = this.Comment;
 
-            // Compares the item's type text with the name of OutputProfileType.ICC. A match shows
-            // the ICC panel and switches PcfFileKind to 0; every other type shows the measurement
-            // panel and leaves PcfFileKind at its starting value of 1.
-            if (OutputProfileType.ICC.ToString().Equals(SelectedItem.Type))
+            // The type decides which detail panel is shown and which PCF kind is requested. ICC
+            // uses kind 0; other types keep the default of 1.
+            if (OutputProfileType.ICC.ToString().Equals(this.SelectedItem.Type))
             {
                 this.IccShow = Visibility.Visible;
                 this.MesShow = Visibility.Collapsed;
-                this.PcfFileKind = 0U;
+                PcfFileKind = 0;
 
                 if (resinfo.Contains("Copyright"))
                 {
@@ -796,12 +557,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     this.Description = resinfo.Get<string>("Description");
                 }
 
-                // _oldMode is refreshed only when the key exists. Otherwise both it and SetMode
-                // keep 1, so Apply sees no intended-use change unless the user edits it.
                 if (resinfo.Contains(ANPURPOSE))
                 {
                     this.SetMode = resinfo.Get<uint>(ANPURPOSE);
-                    this._oldMode = resinfo.Get<uint>(ANPURPOSE);
+                    _oldMode = resinfo.Get<uint>(ANPURPOSE);
                 }
             }
             else
@@ -816,10 +575,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
                 if (resinfo.Contains("NumOfPatch"))
                 {
-                    // The reply stores the patch count as a ushort; it is read with that exact
-                    // type and then turned into text for display.
-                    ushort numOfPatch = resinfo.Get<ushort>("NumOfPatch");
-                    this.NumOfPatch = numOfPatch.ToString();
+                    // The patch count arrives as a ushort and is kept as text for display.
+                    ushort uNumOfPatch = resinfo.Get<ushort>("NumOfPatch");
+                    this.NumOfPatch = uNumOfPatch.ToString();
                 }
 
                 if (resinfo.Contains("ColorSpaceStrings"))
@@ -847,812 +605,828 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     this.MesurementSource = resinfo.Get<string>("MesurementSource");
                 }
 
-                // Same intended-use handling as the ICC branch, so both profile kinds support an
-                // intended-use edit.
                 if (resinfo.Contains(ANPURPOSE))
                 {
                     this.SetMode = resinfo.Get<uint>(ANPURPOSE);
-                    this._oldMode = resinfo.Get<uint>(ANPURPOSE);
+                    _oldMode = resinfo.Get<uint>(ANPURPOSE);
                 }
             }
 
-            // Outside the type branches, so ICC and measurement profiles both show the
-            // configuration file name.
             if (resinfo.Contains("PrinterConfigFileName"))
             {
                 this.PrinterConfigFileName = resinfo.Get<string>("PrinterConfigFileName");
             }
 
-            // When the key is missing, the radio keeps its previous value, "0" on a fresh model.
             if (resinfo.Contains("TonerCtrlRadio"))
             {
                 this.TonerCtrlRadio = resinfo.Get<string>("TonerCtrlRadio");
             }
 
-            // In mode "1" the split value is read with no presence check. In mode "2" the regulate
-            // selection is read only if present. Any other mode keeps the defaults of 200 and
-            // "200" until GetOutputProfilePCF runs.
+            // The toner mode is compared as a string: "1" is split control and "2" is toner
+            // regulated. In mode "1" the split value is read without a Contains check.
             if (this.TonerCtrlRadio == 1.ToString())
             {
                 this.SplitControlValue = resinfo.Get<uint>("SplitControlValue");
             }
-            else if (this.TonerCtrlRadio == 2.ToString() && resinfo.Contains("TonerRegulateSelected"))
+            else if (this.TonerCtrlRadio == 2.ToString())
             {
-                this.TonerRegulateSelected = resinfo.Get<string>("TonerRegulateSelected");
+                if (resinfo.Contains("TonerRegulateSelected"))
+                {
+                    this.TonerRegulateSelected = resinfo.Get<string>("TonerRegulateSelected");
+                }
             }
         }
 
         /// <summary>
-        /// Get the printer configuration file information of the output profile
+        /// Gets the Pcf file used.
         /// </summary>
-        /// <param name="completed">callback</param>
+        /// <param name="completed">The function of callback</param>
         public void GetOutputProfilePCF(Action<bool> completed)
         {
-            // Uses the first device entry directly, together with the Name and PcfFileKind that
-            // GetProperties has just set.
-            PropDict props = new PropDict();
-            props.Set(IOTID, DeviceInfo.Items[0].Id);
-            props.Set(NAME, this.Name);
-            props.Set("PCFFileId", this.PcfFileKind);
-
-            ResourceProxy.GetOutputProfilePCFPath(props, (result, dict) =>
+            // Set info
+            PropDict setInfo = new PropDict();
+            // The PCF lookup uses the raw stored name read at load.
+            setInfo.Set<uint>(IOTID, DeviceInfo.Items[0].Id);
+            setInfo.Set<string>(NAME, _oldName);
+            setInfo.Set<uint>("PCFFileId", this.PcfFileKind);
+            setInfo.Set<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            ResourceProxy.GetOutputProfilePCFPath(setInfo, (result, dict) =>
             {
-                if (result == ResourceResult.Success)
+                if (result == ResourceResult.OK)
                 {
-                    // Example: a reply limit of 240 with TonerCtrlRadio "0" sets both the maximum
-                    // and SplitControlValue to 240; with "1", only the maximum changes and the
-                    // loaded split value is kept.
                     if (dict.Contains("TonerLimit"))
                     {
                         this.PrinterConfigFileTonerLimitMax = dict.Get<uint>("TonerLimit");
+                        // Unless split control is chosen, the split value follows the toner limit
+                        // of the PCF.
                         if (!this.TonerCtrlRadio.Equals(1.ToString()))
                         {
                             this.SplitControlValue = this.PrinterConfigFileTonerLimitMax;
                         }
                     }
 
-                    // Success is reported even when the reply has no TonerLimit; the maximum and
-                    // the split value then keep their earlier values.
-                    completed(true);
-                    return;
-                }
+                    if (dict.Contains("PcfName"))
+                    {
+                        this.PrinterConfigFileName = dict.Get<string>("PcfName");
+                        if (dict.Contains("PCFDisplayName"))
+                        {
+                            TemplateItemModel pcf = new TemplateItemModel();
+                            // A localized PCF display name, when present, replaces the raw PCF
+                            // name.
+                            this.PrinterConfigFileName = pcf.GetCurrentLocaleName(dict.Get<PropDict>("PCFDisplayName"), dict.Get<string>("PcfName"));
+                        }
+                    }
 
-                // A failed query is only logged, with no message box, and Load passes the false
-                // result on to its caller.
-                Logger.Error("OutputPropertiesModel GetOutputProfilePCFPath Error");
-                completed(false);
+                    completed.Invoke(true);
+                }
+                else
+                {
+                    Logger.Error("OutputPropertiesModel GetOutputProfilePCFPath Error");
+                    completed.Invoke(false);
+                }
             });
         }
 
         /// <summary>
-        /// Apply
+        /// Apply properties to resource.
         /// </summary>
-        /// <param name="completed">completed</param>
+        /// <param name="completed">Function of callback</param>
         public override void Apply(Action<bool> completed)
         {
-            // EDIT writes changes to an existing profile; every other start mode imports the
-            // selected file.
-            if (this.StartPropMode == StartMode.EDIT)
+            if (this.StartPropMode == StartMode.PROPBUTTON)
             {
-                // Only the exact empty string is refused here; a name of spaces passes this check
-                // and goes to the service.
+                // An empty name is rejected before validation and before any controller call.
                 if (string.Empty.Equals(this.Name))
                 {
                     AsyncMessage.ShowWarningMessage(null, 1, "outputProfile_edit_none_error");
-                    completed(false);
+                    completed.Invoke(false);
                     return;
                 }
 
-                // Nothing changed, for example name "A", comment "" and mode 1 all equal their
-                // snapshots, so success is reported without contacting the service.
-                if (this._oldName.Equals(this.Name) && this._oldComment.Equals(this.Comment) && (this._oldMode == this.SetMode))
+                string _name = this.Name;
+
+                // Edit Output profile.
+                Action<bool> IsValidCheck = new Action<bool>(delegate(bool result_data)
                 {
-                    completed(true);
-                    return;
-                }
-
-                // Only the intended use differs, so the rename/update request is skipped and just
-                // the properties are sent; on success the factory learns the current name.
-                if (this._oldName.Equals(this.Name) && this._oldComment.Equals(this.Comment))
-                {
-                    this.SetOutputProperties(
-                        (callback) =>
-                        {
-                            if (callback == true)
-                            {
-                                this._factory.SetFactoryProps(null, this.Name);
-                            }
-
-                            completed(callback);
-                        }
-                    );
-
-                    return;
-                }
-
-                // True when the name is unchanged (a comment edit) and false for a rename; the
-                // value becomes UpdateOutputProfile's isUpdate flag.
-                bool isModify = this._oldName.Equals(this.Name);
-                this.UpdateOutputProfile(
-                    isModify,
-                    (updateRet) =>
+                    if (!result_data)
                     {
-                        // The properties are sent only after the update succeeds and only if
-                        // intended use also changed, so they go to the profile under its new name,
-                        // because SetOutputProperties uses Name.
-                        if (updateRet && this._oldMode != this.SetMode)
+                        completed.Invoke(false);
+                    }
+                    else
+                    {
+                        // Nothing changed since load, so completion reports success without any
+                        // call to the controller.
+                        if (_displayName.Equals(this.Name)
+                           && _displayComment.Equals(this.Comment)
+                           && _oldMode == this.SetMode)
                         {
-                            this.SetOutputProperties(
-                                (callback) =>
+                            completed.Invoke(true);
+                        }
+                        else
+                        {
+                            // This local reads the selected item's name, not the type field. It is
+                            // used only as the console log argument.
+                            string _oldType = this.SelectedItem.Name;
+
+                            // console.log
+                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_OUTPUT_PROPERTY, _oldType);
+
+                            // Only the purpose changed, so the name and comment update is skipped
+                            // and only the properties edit runs.
+                            if (_displayName.Equals(this.Name) && _displayComment.Equals(this.Comment))
+                            {
+                                Action<bool> callback = new Action<bool>((bool callback_data) =>
                                 {
-                                    if (callback == true)
+                                    if (callback_data)
                                     {
+                                        // The factory is refreshed with the new name only after
+                                        // the controller accepted the change.
                                         this._factory.SetFactoryProps(null, this.Name);
                                     }
 
-                                    completed(callback);
-                                }
-                            );
+                                    completed.Invoke(callback_data);
+                                });
+                                SetOutputProperties(callback);
+                            }
+                            else
+                            {
+                                // isUpdate is true when the name is kept, meaning only the comment
+                                // changed.
+                                bool isUpdate = _displayName.Equals(this.Name);
 
-                            return;
-                        }
-                        else if (updateRet)
-                        {
-                            // Update succeeded with the same intended use, so the factory is told
-                            // the current name and no second request is needed.
-                            this._factory.SetFactoryProps(null, this.Name);
-                        }
+                                Action<bool> updateRet = new Action<bool>(delegate(bool updateResult)
+                                {
+                                    if (updateResult)
+                                    {
+                                        // After a rename or comment change, the purpose edit runs
+                                        // only if the mode also differs from the one read at load.
+                                        if (_oldMode == this.SetMode)
+                                        {
+                                            this._factory.SetFactoryProps(null, this.Name);
+                                            completed.Invoke(updateResult);
+                                        }
+                                        else
+                                        {
+                                            Action<bool> callback = new Action<bool>((bool callback_data) =>
+                                            {
+                                                if (callback_data)
+                                                {
+                                                    this._factory.SetFactoryProps(null, this.Name);
+                                                }
 
-                        // Reached for a failed update or for an update that needed no property
-                        // write; the update result is passed through unchanged.
-                        completed(updateRet);
+                                                completed.Invoke(callback_data);
+                                            });
+                                            SetOutputProperties(callback);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        completed.Invoke(updateResult);
+                                    }
+                                });
+
+                                UpdateOutputProfile(isUpdate, updateRet);
+                            }
+                        }
                     }
-                );
+                });
 
-                return;
+                // Validation is asynchronous, and all edit work happens inside its callback, so
+                // nothing is sent when it reports false.
+                CmsCommonUtils.IsValid(_name, IsValidCheck, this.Comment);
             }
             else
             {
-                // PC imports upload the local file first; every other source type already names a
-                // path the service can read.
-                if (FileSelectionSourceType.PC == this.SourceType)
+                string displayName = this.SelectedItem.Name;
+                Action<bool> IsValidCheck = new Action<bool>(delegate(bool result_data)
                 {
-                    // FileInfo only describes the path; any failure opening it surfaces in the
-                    // stream constructor inside the try below.
-                    FileInfo fi = new FileInfo(this.SelectedItem.FileName);
-
-                    try
+                    if (!result_data)
                     {
-                        // InputStream
-                        FileStream inputStream = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
+                        completed.Invoke(false);
+                    }
+                    else
+                    {
+                        if (this.SourceType == FileSelectionSourceType.Client)
+                        {
+                            System.IO.FileInfo fi = new System.IO.FileInfo(this.SelectedItem.FileName);
 
-                        // UploadFiles
-                        string dirPath = "/ColorProfileUploads/";
-                        // The target is the fixed folder plus the bare file name; for example a
-                        // local a.icc becomes /ColorProfileUploads/a.icc, and the same string is
-                        // later sent as the import Path.
-                        StringBuilder _uploadProfileFullPath = new StringBuilder();
-                        _uploadProfileFullPath.Append(dirPath);
-                        _uploadProfileFullPath.Append(fi.Name);
-                        // Upload progress is not shown; only the final result in the second
-                        // callback drives the next step.
-                        ServiceLocator.File.Upload(
-                            _uploadProfileFullPath.ToString(),
-                            inputStream,
-                            (progress, curr, total) =>
+                            try
                             {
-                            },
-                            (result) =>
-                            {
-                                // The stream stays open for the whole transfer and is released as
-                                // soon as the upload reports a result, whichever result that is.
-                                inputStream.Dispose();
-                                if (result == ServiceResult.Success)
-                                {
-                                    Logger.Debug("upload completed {0} into {1}", fi.FullName, dirPath);
-                                    PropDict propsUpload = new PropDict();
+                                // Opening the file can throw, for example on missing access. The
+                                // catches below report the failure and complete with false.
+                                System.IO.FileStream inputStream = new System.IO.FileStream(fi.FullName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+                                string dirPath = "/ColorProfileUploads/";
+                                string tempPath = "/UI/" + SystemConfiguration.Current.ClientUniqueID.ToString();
 
-                                    // The import request is built from SelectedItem plus the
-                                    // dialog's mode and toner values, and then Path is set to the
-                                    // uploaded location instead of the local file path.
-                                    this.CreateInputProps(propsUpload);
+                                System.Text.StringBuilder _uploadProfileFullPath = new System.Text.StringBuilder();
+                                _uploadProfileFullPath.Append("/UI/");
+                                _uploadProfileFullPath.Append(SystemConfiguration.Current.ClientUniqueID.ToString());
+                                _uploadProfileFullPath.Append(dirPath);
+                                _uploadProfileFullPath.Append(fi.Name);
 
-                                    // set path
-                                    propsUpload.Add(PATH, _uploadProfileFullPath.ToString());
-
-                                    // The import outcome, including any overwrite prompt, becomes
-                                    // the Apply result.
-                                    this.ImportProfile(
-                                        propsUpload,
-                                        (importResult) =>
+                                ServiceLocator.File.Upload(
+                                    _uploadProfileFullPath.ToString(),
+                                    inputStream,
+                                    (progress, cur, total) =>
+                                    {
+                                    },
+                                    (result) =>
+                                    {
+                                        // close stream
+                                        inputStream.Dispose();
+                                        // The stream is released in the upload completion, before
+                                        // the result is checked, so it is closed on both success
+                                        // and failure.
+                                        if (result == ServiceResult.OK)
                                         {
-                                            completed(importResult);
-                                        });
+                                            Logger.Debug("upload completed {0} into {1}", fi.FullName, dirPath);
+                                            var props = new PropDict();
+                                            this.CreateInputProps(props);
+                                            props.Add(PATH, _uploadProfileFullPath.ToString());
+                                            // Import reads the uploaded copy by its server path
+                                            // rather than the local file.
+                                            this.ImportProfile(props, (importResult) =>
+                                            {
+                                                completed.Invoke(importResult);
+                                                // The temp folder is removed after completion is
+                                                // reported, whatever the import result was. The
+                                                // result of the removal is ignored.
+                                                ServiceLocator.File.RemoveTempFolder(tempPath, removeResult => { });
+                                            });
+                                        }
+                                        else
+                                        {
+                                            Logger.Debug("upload failed {0} into {1}", fi.FullName, dirPath);
+                                            AsyncMessage.ShowErrorMessage(null, "profile_import_upload_fail", ApplicationStrings.outputProfile_mgr_NoSpot_title, fi.FullName);
+                                            completed.Invoke(false);
+                                        }
+                                    },
+                                    0L,
+                                    0,
+                                    null);
+                            }
+                            catch (UnauthorizedAccessException)
+                            {
+                                completed.Invoke(false);
+                                AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", fi.FullName);
+                                return;
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.Error(ex.StackTrace);
+                                completed.Invoke(false);
+                                AsyncMessage.ShowErrorMessage(null, "common_file_generalException", fi.FullName);
+                                return;
+                            }
+                        }
+                        else
+                        {
+                            // For other sources, the selected file name is already a path the
+                            // controller can read, so nothing is uploaded.
+                            var props = new PropDict();
+                            this.CreateInputProps(props);
+                            props.Add(PATH, this.SelectedItem.FileName);
+                            this.ImportProfile(props, (importResult) =>
+                            {
+                                completed.Invoke(importResult);
+                            });
+                        }
+                    }
+                });
+
+                // Imports are validated by the item name only; the comment is passed empty.
+                CmsCommonUtils.IsValid(displayName, IsValidCheck, string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Create input props.
+        /// </summary>
+        /// <param name="props">info of input</param>
+        private void CreateInputProps(PropDict props)
+        {
+            props.Set<string>(NAME, this.SelectedItem.Name);
+            props.Set<string>(TYPE, this.SelectedItem.Type);
+            props.Set<string>(COMMENT, this.SelectedItem.Comment);
+            props.Set<string>(UPDATED, this.SelectedItem.Updated);
+            // The first import attempt never forces an overwrite. bForce is set to true only after
+            // the user confirms in ImportProfile.
+            props.Set<bool>(BFORCE, false);
+            props.Set<uint>(IOTID, IotId);
+            props.Set<uint>(ANPURPOSE, this.SetMode);
+            props.Set<uint>(SOURCETYPE, (uint)this._sourceType);
+            // TonerCtrlRadio must hold a numeric string, or uint.Parse throws here. Mode "1" sends
+            // the split control value. Mode "2" sends the parsed regulate selection under the same
+            // key.
+            props.Set<uint>("TonerCtrlRadio", uint.Parse(this.TonerCtrlRadio));
+            if (this.TonerCtrlRadio == 1.ToString())
+            {
+                props.Set<uint>("SplitControlValue", this.SplitControlValue);
+            }
+            else if (this.TonerCtrlRadio == 2.ToString())
+            {
+                props.Set<uint>("SplitControlValue", uint.Parse(this.TonerRegulateSelected));
+            }
+        }
+
+        /// <summary>
+        /// Import Profile
+        /// </summary>
+        /// <param name="props">info of input</param>
+        /// <param name="callback">function of callback</param>
+        private void ImportProfile(PropDict props, Action<bool> callback)
+        {
+            // Only ICC profiles are imported. Any other type ends at once with the import error
+            // and a false result.
+            if (ICCTYPE.Equals(this.SelectedItem.Type))
+            {
+                ResourceProxy.ImportOutputICCProfile(props, importResult =>
+                {
+                    switch (importResult)
+                    {
+                        // The profile already exists. After the user answers Yes, the same props
+                        // are resent with bForce set to true. Any other answer completes with
+                        // false.
+                        case ResourceResult.RscExist:
+                            NotifyEventHandler OverwriteConfirmation = new NotifyEventHandler(delegate(object send, AsyncMessageNotifyEventArgs f)
+                            {
+                                if (f.result == AsyncMessageResult.Yes)
+                                {
+                                    props.Set(BFORCE, true);
+                                    ResourceProxy.ImportOutputICCProfile(props, secondResult =>
+                                    {
+                                        // Errors on the forced retry are shown as warnings, while
+                                        // the same results on the first attempt are shown as error
+                                        // messages.
+                                        switch (secondResult)
+                                        {
+                                            case ResourceResult.OK:
+                                                Logger.Debug("Profile import succeeded from {0}", this.SelectedItem.Name);
+                                                this._factory.SetFactoryProps(null, this.SelectedItem.Name);
+                                                callback(true);
+                                                break;
+                                            case ResourceResult.RscModifyNG:
+                                                Logger.Error("Profile import failed by RscModifyNG from {0}", this.SelectedItem.Name);
+                                                AsyncMessage.ShowWarningMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SelectedItem.Name);
+                                                callback(false);
+                                                break;
+                                            case ResourceResult.DiskFull:
+                                                Logger.Error("Profile import failed by DiskFull from {0}", this.SelectedItem.Name);
+                                                AsyncMessage.ShowWarningMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.SelectedItem.Name);
+                                                callback(false);
+                                                break;
+                                            default:
+                                                Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
+                                                AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
+                                                callback(false);
+                                                break;
+                                        }
+                                    });
                                 }
                                 else
                                 {
-                                    Logger.Debug("upload failed {0} into {1}", fi.FullName, dirPath);
-                                    // The message names the local file, because that is the path
-                                    // the user chose.
-                                    AsyncMessage.ShowErrorMessage(null, "profile_import_upload_fail", ApplicationStrings.outputProfile_mgr_NoSpot_title, fi.FullName);
-                                    completed(false);
+                                    callback(false);
                                 }
-                            },
-                            0,
-                            0);
+                            });
+
+                            AsyncMessage.ShowMessageQuestion(OverwriteConfirmation, "outputProfile_edit_same_override");
+                            break;
+                        case ResourceResult.OK:
+                            this._factory.SetFactoryProps(null, this.SelectedItem.Name);
+                            callback(true);
+                            break;
+                        case ResourceResult.Error:
+                            Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
+                            AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
+                            callback(false);
+                            break;
+                        case ResourceResult.RscModifyNG:
+                            Logger.Error("Profile import failed by RscModifyNG from {0}", this.SelectedItem.Name);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SelectedItem.Name);
+                            callback(false);
+                            break;
+                        case ResourceResult.DiskFull:
+                            Logger.Error("Profile import failed by DiskFull from {0}", this.SelectedItem.Name);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.SelectedItem.Name);
+                            callback(false);
+                            break;
+                        default:
+                            Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
+                            AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
+                            callback(false);
+                            break;
                     }
-                    catch (UnauthorizedAccessException)
-                    {
-                        // Catches access errors raised while opening the file or starting the
-                        // upload; the callback receives false before the message is queued.
-                        completed(false);
-                        AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", fi.FullName);
-                    }
-                    catch (Exception ex)
-                    {
-                        // Any other failure is logged with its stack trace and reported with the
-                        // local path.
-                        Logger.Error(ex.StackTrace);
-
-                        completed(false);
-                        AsyncMessage.ShowErrorMessage(null, "common_file_generalException", fi.FullName);
-                    }
-                }
-                else
-                {
-                    // For non-PC sources no upload happens; the same request is built and Path
-                    // carries SelectedItem.FileName as given.
-                    PropDict props = new PropDict();
-
-                    this.CreateInputProps(props);
-
-                    // set path
-                    props.Add(PATH, this.SelectedItem.FileName);
-
-                    // Takes the same import path as the PC branch, so both sources share the
-                    // overwrite and error handling.
-                    this.ImportProfile(
-                        props,
-                        (importResult) =>
-                        {
-                            completed(importResult);
-                        });
-                }
-            }
-        }
-        #endregion Interface of PropsDialogModel
-
-        #region method
-
-        /// <summary>
-        /// Create input properties
-        /// </summary>
-        /// <param name="props">Input properties</param>
-        private void CreateInputProps(PropDict props)
-        {
-            // set name
-            props.Set(NAME, SelectedItem.Name);
-
-            // set type
-            props.Set(TYPE, SelectedItem.Type);
-
-            // set comment
-            props.Set(COMMENT, SelectedItem.Comment);
-
-            // set updated
-            props.Set(UPDATED, SelectedItem.Updated);
-
-            // bForce = false
-            props.Set(BFORCE, false);
-
-            // IotId
-            props.Set(IOTID, this.IotId);
-
-            // AnPurpose
-            props.Set(ANPURPOSE, this.SetMode);
-
-            // SourceType
-            props.Set(SOURCETYPE, (uint)this.SourceType);
-
-            // TonerRegulateCrtlRadio
-            props.Set("TonerCtrlRadio", uint.Parse(this.TonerCtrlRadio));
-            // The split value depends on the radio. "1" sends SplitControlValue, and "2" sends
-            // TonerRegulateSelected parsed as a uint under the same SplitControlValue key, so
-            // "180" becomes 180. Any other radio value sends no split value at all.
-            if (this.TonerCtrlRadio == 1.ToString())
-            {
-                props.Set("SplitControlValue", this.SplitControlValue);
-            }
-            else if(this.TonerCtrlRadio == 2.ToString())
-            {
-                // uint.Parse throws FormatException or OverflowException on text that is not a
-                // digit string in range; the exception goes back to whoever called
-                // CreateInputProps.
-                props.Set("SplitControlValue", uint.Parse(this.TonerRegulateSelected));
-            }
-        }
-        #endregion public method
-
-        #region private method
-        /// <summary>
-        /// Set Output Profile Name
-        /// </summary>
-        /// <param name="isUpdate">isUpdate</param>
-        /// <param name="callback">callback</param>
-        private void UpdateOutputProfile(bool isUpdate, Action<bool> callback)
-        {
-            // FromName and ToName carry the rename and are equal for a comment-only edit. Updated
-            // is the local current time as text. isExist starts false and becomes true only when
-            // the user confirms overwriting an existing name.
-            PropDict updateInfo = new PropDict();
-            updateInfo.Set(NAME, this.Name);
-            updateInfo.Set("FromName", this._oldName);
-            updateInfo.Set("ToName", this.Name);
-            updateInfo.Set(PATH, this.SelectedItem.FileName);
-            updateInfo.Set(COMMENT, this.Comment);
-            updateInfo.Set(UPDATED, System.DateTime.Now.ToString());
-            updateInfo.Set(TYPE, this.SelectedItem.Type);
-            updateInfo.Set("isExist", false);
-
-            // The first attempt is never forced; forcing happens only after the user confirms in
-            // UpdateOutputProfileInfo.
-            this.UpdateOutputProfileInfo(
-                false,
-                isUpdate,
-                this.Name,
-                updateInfo,
-                (updateRet) =>
-                {
-                    callback(updateRet);
-                }
-            );
-        }
-
-        /// <summary>
-        /// UpdateOutputProfileInfo
-        /// </summary>
-        /// <param name="force">Force Setting</param>
-        /// <param name="isUpdate">isUpdate</param>
-        /// <param name="Name">Profile name</param>
-        /// <param name="props">updateinfo value</param>
-        /// <param name="callback">callback function</param>
-        public void UpdateOutputProfileInfo(bool force, bool isUpdate, string Name, PropDict props, Action<bool> callback)
-        {
-            // Set error message
-            AsyncMessageViewBase.NotifyEventHandler pdlmsgHandle = null;
-
-            // Set error message
-            AsyncMessageViewBase.NotifyEventHandler trackingMsgHandle = null;
-
-            // Set error message
-            AsyncMessageViewBase.NotifyEventHandler memoryMsgHandle = null;
-
-            // Set error message
-            AsyncMessageViewBase.NotifyEventHandler deviceMemoryFullMsgHandle = null;
-
-            // Each Exist or Using answer asks the user, and on OK calls this method again with
-            // force true. The forced retry's result runs through this same switch, so every path
-            // still ends in exactly one callback unless a dialog is left without a result.
-            ResourceProxy.UpdateOutputProfile(
-                    force,
-                    isUpdate,
-                    Name,
-                    props,
-                    (result) =>
-                    {
-                        switch (result)
-                        {
-                            // On success the caller gets true; the logged name is the target name
-                            // passed in.
-                            case ResourceResult.Success:
-                                Logger.Debug("OutputProfile edit succeeded from {0}", Name);
-                                callback(true);
-                                break;
-                            // The target name is already taken. OK marks the request with isExist
-                            // true and retries forced; any other answer reports false.
-                            case ResourceResult.Exist:
-                                {
-                                    if (null == pdlmsgHandle)
-                                    {
-                                        pdlmsgHandle = ((send, e) =>
-                                        {
-                                            if (e.result == AsyncMessageResult.OK)
-                                            {
-                                                // The flag is written into the shared props object,
-                                                // so the forced retry carries it while the other
-                                                // fields stay the same.
-                                                props.Set("isExist", true);
-                                                this.UpdateOutputProfileInfo(
-                                                        true,
-                                                        isUpdate,
-                                                        Name,
-                                                        props,
-                                                        (updateRet) =>
-                                                        {
-                                                            callback(updateRet);
-                                                        }
-                                                    );
-                                            }
-                                            else
-                                            {
-                                                callback(false);
-                                            }
-                                        });
-                                    }
-
-                                    // Uses message style 12, whose handler reacts to OK and treats
-                                    // every other result as refusal.
-                                    AsyncMessage.ShowWarningMessage(pdlmsgHandle, 12, "outputProfile_edit_same_override");
-                                }
-
-                                break;
-                            // The profile is in use. OK retries forced without touching isExist;
-                            // any other answer reports false.
-                            case ResourceResult.Using:
-                                {
-                                    if (null == trackingMsgHandle)
-                                    {
-                                        trackingMsgHandle = ((send, e) =>
-                                        {
-                                            if (e.result == AsyncMessageResult.OK)
-                                            {
-                                                this.UpdateOutputProfileInfo(
-                                                    true,
-                                                    isUpdate,
-                                                    Name,
-                                                    props,
-                                                    (updateRet) =>
-                                                    {
-                                                        callback(updateRet);
-                                                    }
-                                                );
-                                            }
-                                            else
-                                            {
-                                                callback(false);
-                                            }
-                                        });
-                                    }
-
-                                    // The message names the old name, because that is the profile
-                                    // that is in use.
-                                    AsyncMessage.ShowWarningMessage(trackingMsgHandle, 12, "profile_rename_using", this._oldName);
-                                }
-
-                                break;
-                            // Locked offers no retry and reports false at once, after showing the
-                            // old name.
-                            case ResourceResult.Locked:
-                                Logger.Error("OutputProfile edit failed by Other from {0}", this._oldName);
-                                AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", this._oldName);
-                                callback(false);
-                                break;
-                            // Modification refused: the callback fires only when the error dialog
-                            // closes with result None, so the caller waits for the dialog.
-                            case ResourceResult.RscModifyNG:
-                                Logger.Error("OutputProfile edit failed by Other from {0}", this._oldName);
-                                if (null == memoryMsgHandle)
-                                {
-                                    memoryMsgHandle = ((send, e) =>
-                                    {
-                                        if (e.result == AsyncMessageResult.None)
-                                        {
-                                            callback(false);
-                                        }
-                                    });
-                                }
-
-                                AsyncMessage.ShowErrorMessage(memoryMsgHandle, "jobRes_ResourceList_Modify_NG_Edit_Error", this._oldName);
-                                break;
-                            // Device storage is full. As with RscModifyNG, false is reported only
-                            // after the error dialog closes with result None.
-                            case ResourceResult.DiskFull:
-                                Logger.Error("OutputProfile edit failed by Other from {0}", this._oldName);
-                                if (null == deviceMemoryFullMsgHandle)
-                                {
-                                    deviceMemoryFullMsgHandle = ((send, e) =>
-                                    {
-                                        if (e.result == AsyncMessageResult.None)
-                                        {
-                                            callback(false);
-                                        }
-                                    });
-                                }
-
-                                AsyncMessage.ShowErrorMessage(deviceMemoryFullMsgHandle, "jobRes_ResourceList_DiskFull_Add_Error", this._oldName);
-                                break;
-                            // Every other result is logged with the old name and reported with a
-                            // generic edit error.
-                            default:
-                                Logger.Error("OutputProfile edit failed by Other from {0}", this._oldName);
-                                AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
-                                callback(false);
-                                break;
-                        }
-                    });
-        }
-
-        /// <summary>
-        /// Import Logic
-        /// </summary>
-        /// <param name="props">Input properties</param>
-        /// <param name="callback">callback</param>
-        private void ImportProfile(PropDict props, Action<bool> callback)
-        {
-            // Profile Import
-            if (ICCTYPE.Equals(this.SelectedItem.Type))
-            {
-                // Only types equal to "ICC" are imported; every other type goes to the else branch
-                // and fails.
-                ResourceProxy.ImportOutputICCProfile(
-                    props,
-                    (importResult) =>
-                    {
-                        switch (importResult)
-                        {
-                            // A profile with this name already exists. The user is asked, and OK
-                            // sets bForce true and imports again once; any other answer reports
-                            // false.
-                            case ResourceResult.Exist:
-                                {
-                                    // Set Msg
-                                    AsyncMessageViewBase.NotifyEventHandler msgHandle = null;
-                                    if (null == msgHandle)
-                                    {
-                                        msgHandle = ((send, e) =>
-                                        {
-                                            if (AsyncMessageResult.OK == e.result)
-                                            {
-                                                // Set bforce
-                                                props.Set(BFORCE, true);
-
-                                                // The forced import has its own switch with no
-                                                // further overwrite prompt, so an Exist result here
-                                                // falls into default and fails.
-                                                ResourceProxy.ImportOutputICCProfile(
-                                                    props,
-                                                    (secondResult) =>
-                                                    {
-                                                        switch (secondResult)
-                                                        {
-                                                            case ResourceResult.Success:
-                                                                Logger.Debug("Profile import succeeded from {0}", this.SelectedItem.Name);
-                                                                // After a forced import the factory is given the
-                                                                // item's original name, because import never
-                                                                // renames.
-                                                                this._factory.SetFactoryProps(null, this.SelectedItem.Name);
-                                                                callback(true);
-                                                                break;
-                                                            case ResourceResult.RscModifyNG:
-                                                                Logger.Error("Profile import failed by RscModifyNG from {0}", this.SelectedItem.Name);
-                                                                AsyncMessage.ShowWarningMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SelectedItem.Name);
-                                                                callback(false);
-                                                                break;
-                                                            case ResourceResult.DiskFull:
-                                                                Logger.Error("Profile import failed by DiskFull from {0}", this.SelectedItem.Name);
-                                                                AsyncMessage.ShowWarningMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.SelectedItem.Name);
-                                                                callback(false);
-                                                                break;
-                                                            default:
-                                                                Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
-                                                                AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
-                                                                callback(false);
-                                                                break;
-                                                        }
-                                                    });
-                                            }
-                                            else
-                                            {
-                                                callback(false);
-                                            }
-                                        });
-                                    }
-
-                                    // Asked as a question, unlike the edit path, which uses a
-                                    // warning with OK handling.
-                                    AsyncMessage.ShowMessageQuestion(msgHandle, "outputProfile_edit_same_override");
-                                }
-
-                                break;
-                            // A first-attempt success notifies the factory with the imported
-                            // item's name and reports true.
-                            case ResourceResult.Success:
-                                {
-                                    this._factory.SetFactoryProps(null, this.SelectedItem.Name);
-                                    callback(true);
-                                }
-
-                                break;
-                            // A plain failure shows a warning, whereas the resource-state failures
-                            // below show errors.
-                            case ResourceResult.Fail:
-                                Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
-                                AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
-                                callback(false);
-                                break;
-                            // A refused modification is reported as an error with the profile
-                            // name.
-                            case ResourceResult.RscModifyNG:
-                                Logger.Error("Profile import failed by RscModifyNG from {0}", this.SelectedItem.Name);
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.SelectedItem.Name);
-                                callback(false);
-                                break;
-                            // On the first attempt a full disk is an error dialog; on the forced
-                            // retry the same case shows a warning.
-                            case ResourceResult.DiskFull:
-                                Logger.Error("Profile import failed by DiskFull from {0}", this.SelectedItem.Name);
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.SelectedItem.Name);
-                                callback(false);
-                                break;
-                            default:
-                                Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
-                                AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
-                                callback(false);
-                                break;
-                        }
-                    });
+                });
             }
             else
             {
-                // Other Profile
                 Logger.Error("Profile import failed by Other from {0}", this.SelectedItem.Name);
-                // Non-ICC types are refused here without calling the service.
                 AsyncMessage.ShowWarningMessage(null, "profile_import_error", this.SelectedItem.Name);
                 callback(false);
             }
         }
 
         /// <summary>
-        /// Set Output Properties
+        /// Set OutputProperties.
         /// </summary>
-        /// <param name="callback">callback function</param>
+        /// <param name="callback">function of callback</param>
         private void SetOutputProperties(Action<bool> callback)
         {
-            PropDict propDict;
+            // Set info
+            PropDict setInfo = new PropDict();
+            setInfo.Add(NAME, this.Name);
+            setInfo.Add(TYPE, this._oldType);
+            setInfo.Add(ANPURPOSE, this.SetMode);
+            setInfo.Add(IOTID, DeviceInfo.Items[0].Id);
 
-            // A fresh dictionary per call; Add is used because every key is new.
-            propDict = new PropDict();
-
-            // Name
-            propDict.Add(NAME, this.Name);
-
-            // Type
-            propDict.Add(TYPE, this._oldType);
-
-            // AnPurpose
-            propDict.Add(ANPURPOSE, this.SetMode);
-
-            // IotId
-            propDict.Add(IOTID, DeviceInfo.Items[0].Id);
-
-            // ICC edits finish in one request. Other types start a server job whose progress is
-            // shown in a dialog.
+            // RsName
+            setInfo.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            // ICC profiles are edited directly. Other types trigger a re-creation on the
+            // controller, which is followed through the progress dialog.
             if (ICCTYPE.Equals(this._oldType))
             {
-                // For ICC the edit reply alone decides the callback.
-                ResourceProxy.EditOutputProperties(
-                        propDict,
-                        (result, resultDict) =>
-                        {
-                            if (result == ResourceResult.Success)
-                            {
-                                callback(true);
-                                return;
-                            }
-                            else
-                            {
-                                Logger.Error("Set Output properties failed : Name = {0}", SelectedItem.Name);
-                                AsyncMessage.ShowErrorMessage(null, "profile_setProps_error");
-                                callback(false);
-                                return;
-                            }
-                        });
+                ResourceProxy.EditOutputProperties(setInfo, (result, resultDict) =>
+                {
+                    if (result == ResourceResult.OK)
+                    {
+                        callback.Invoke(true);
+                    }
+                    else
+                    {
+                        Logger.Error("Set Output properties failed : Name = {0}", this.SelectedItem.Name);
+                        AsyncMessage.ShowErrorMessage(null, "profile_setProps_error");
+                        callback.Invoke(false);
+                    }
+                });
             }
             else
             {
-                // The progress dialog is created and shown before the edit request, so the reply
-                // can hand it the job ticket. The dialog's final status then drives the callback.
-                OutputCreationProgressFactory outputCreationProgressFactory = new OutputCreationProgressFactory(DeviceInfo.Items[0].Id, Name);
-                // The callback here fires when the progress dialog finishes, not when the edit
-                // request returns.
+                // The progress dialog is opened before the edit request is sent. Its callback, not
+                // the edit reply, reports the final result on success.
+                var outputCreationProgressFactory = new OutputCreationProgressFactory(DeviceInfo.Items[0].Id, this.Name);
                 this.ProgressShow(outputCreationProgressFactory, (showResult) =>
+                {
+                    callback.Invoke(showResult);
+                });
+                ResourceProxy.EditOutputProperties(setInfo, (result, resultDict) =>
+                {
+                    if (result == ResourceResult.OK)
                     {
-                        callback(showResult);
-                    });
-
-                // Create profile
-                ResourceProxy.EditOutputProperties(
-                        propDict,
-                        (result, resultDict) =>
+                        // The ticket from the reply links the already open progress dialog to the
+                        // controller job.
+                        outputCreationProgressFactory.TicketId = resultDict.Get<uint>("TicketId");
+                    }
+                    else
+                    {
+                        Logger.Error("Set Output properties failed : Name = {0}", this.SelectedItem.Name);
+                        // GetErrCodeMessage returning true means it has already shown a specific
+                        // message, so only the generic error is skipped.
+                        if (!CmsCommonErrCode.GetErrCodeMessage(result, this.SelectedItem.Name))
                         {
-                            if (result == ResourceResult.Success)
+                            NotifyEventHandler retApply = (s, e) =>
                             {
-                                // The ticket ties the open progress dialog to the job the server
-                                // started.
-                                outputCreationProgressFactory.TicketId = resultDict.Get<uint>("TicketId");
-                            }
-                            else
-                            {
-                                // AutoClose is true only while this code closes the dialog itself,
-                                // and is reset right after.
+                                // AutoClose is set to true only for this close call and then
+                                // reset, so the dialog's own close handling treats it as a
+                                // programmatic close.
                                 outputCreationProgressFactory.AutoClose = true;
                                 ((Window)outputCreationProgressFactory.DialogView).Close();
                                 outputCreationProgressFactory.AutoClose = false;
+                                callback.Invoke(false);
+                            };
 
-                                Logger.Error("Set Output properties failed : Name = {0}", SelectedItem.Name);
-                                // Known result codes get their own message; otherwise the generic
-                                // properties error is shown.
-                                if (!CmsCommonErrCode.GetErrCodeMessage(result, SelectedItem.Name))
-                                {
-                                    AsyncMessage.ShowErrorMessage(null, "profile_setProps_error");
-                                }
-
-                                callback(false);
-                                return;
-                            }
-                        });
+                            AsyncMessage.ShowErrorMessage(retApply, "profile_setProps_error");
+                        }
+                        else
+                        {
+                            outputCreationProgressFactory.AutoClose = true;
+                            ((Window)outputCreationProgressFactory.DialogView).Close();
+                            outputCreationProgressFactory.AutoClose = false;
+                            callback.Invoke(false);
+                        }
+                    }
+                });
             }
         }
 
         /// <summary>
-        /// Open theOutput Creation Progress View
+        /// Edit Output profile information.
         /// </summary>
-        /// <param name="outputCreationProgressFactory">Output Creation Progress object</param>
-        /// <param name="completed">completed status</param>
+        /// <param name="isUpdate">is update</param>
+        /// <param name="callback">function of callback</param>
+        private void UpdateOutputProfile(bool isUpdate, Action<bool> callback)
+        {
+            // Set info
+            PropDict setInfo = new PropDict();
+            // When the name is unchanged, the raw stored name is sent instead of this.Name.
+            // Otherwise the localized display text would be written back as the profile's new
+            // name.
+            if (_displayName.Equals(this.Name))
+            {
+                setInfo.Set<string>(NAME, _oldName);
+                setInfo.Set<string>("ToName", _oldName);
+            }
+            else
+            {
+                setInfo.Set<string>(NAME, this.Name);
+                setInfo.Set<string>("ToName", this.Name);
+            }
+
+            // FromName and FromComment always carry the raw values read at load, so the controller
+            // can find the existing entry whatever the target values are.
+            setInfo.Set<string>("FromName", _oldName);
+            setInfo.Set<string>(PATH, this.SelectedItem.FileName);
+
+            if (_displayComment.Equals(this.Comment))
+            {
+                setInfo.Set<string>(COMMENT, _oldComment);
+            }
+            else
+            {
+                setInfo.Set<string>(COMMENT, this.Comment);
+            }
+
+            setInfo.Add<string>("FromComment", _oldComment);
+            // The updated timestamp is formatted with the client's current culture.
+            setInfo.Set<string>(UPDATED, DateTime.Now.ToString());
+            setInfo.Set<string>(TYPE, this.SelectedItem.Type);
+            setInfo.Set<string>("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+
+            UpdateOutputProfileInfo(false, isUpdate, this.Name, setInfo, updateRet =>
+            {
+                callback.Invoke(updateRet);
+            });
+        }
+
+        /// <summary>
+        /// Update infomation.
+        /// </summary>
+        /// <param name="force">Enforcement flag.</param>
+        /// <param name="isUpdate">The flag of update.</param>
+        /// <param name="Name">The name of colorimetry's conversion output profile to be edited or imported.</param>
+        /// <param name="props">Information to be edited or imported.</param>
+        /// <param name="callback">function of callback.</param>
+        public void UpdateOutputProfileInfo(bool force, bool isUpdate, string Name, PropDict props, Action<bool> callback)
+        {
+            // Already and Inuse let the user confirm, then repeat the same request with force set
+            // to true. The other failures end with false.
+            ResourceProxy.UpdateOutputProfile(force, isUpdate, Name, props, result =>
+            {
+                switch (result)
+                {
+                    case ResourceResult.OK:
+                        Logger.Debug("OutputProfile edit succeeded from {0}", Name);
+                        callback.Invoke(true);
+                        break;
+                    case ResourceResult.RscExist:
+                        NotifyEventHandler retForce5 = (sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.Yes)
+                            {
+                                this.UpdateOutputProfileInfo(true, isUpdate, Name, props, (updateRet) =>
+                                {
+                                    callback.Invoke(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback.Invoke(false);
+                            }
+                        };
+                        AsyncMessage.ShowWarningMessage(retForce5, 12, "outputProfile_edit_same_override");
+                        break;
+                    case ResourceResult.RscUsing:
+                        NotifyEventHandler retForce8 = (sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.Yes)
+                            {
+                                this.UpdateOutputProfileInfo(true, isUpdate, Name, props, (updateRet) =>
+                                {
+                                    callback.Invoke(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback.Invoke(false);
+                            }
+                        };
+                        AsyncMessage.ShowWarningMessage(retForce8, 12, "profile_rename_using", _oldName);
+                        break;
+                    case ResourceResult.RscLocked:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
+                        AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", _oldName);
+                        callback.Invoke(false);
+                        break;
+                    case ResourceResult.RscModifyNG:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
+                        NotifyEventHandler ret7 = (sender, e) =>
+                        {
+                            // Completion is reported only when the message is closed with Ok. Any
+                            // other close leaves the callback uninvoked.
+                            if (e.result == AsyncMessageResult.OK)
+                            {
+                                callback.Invoke(false);
+                            }
+                        };
+                        AsyncMessage.ShowErrorMessage(ret7, "jobRes_ResourceList_Modify_NG_Edit_Error", _oldName);
+                        break;
+                    case ResourceResult.DiskFull:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
+                        NotifyEventHandler ret11 = (sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.OK)
+                            {
+                                callback.Invoke(false);
+                            }
+                        };
+                        AsyncMessage.ShowErrorMessage(ret11, "jobRes_ResourceList_DiskFull_Add_Error", _oldName);
+                        break;
+                    default:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", _oldName);
+                        AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
+                        callback.Invoke(false);
+                        break;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Progress display bar.
+        /// </summary>
+        /// <param name="outputCreationProgressFactory">Save Management Progress factory.</param>
+        /// <param name="completed">function of callback.</param>
         private void ProgressShow(OutputCreationProgressFactory outputCreationProgressFactory, Action<bool> completed)
         {
-            // Translates the dialog's final status. Success closes the dialog and returns true.
-            // Cancel shows an information message and returns false without closing the dialog
-            // here. Any other status closes it and maps the code to a message.
+            // The dialog callback receives a PROGRESS_STATUS value or null.
             outputCreationProgressFactory.ShowDialog((str, result) =>
             {
+                // A null result from the progress dialog is treated as a failure and shown with
+                // the generic set-properties error.
                 if (result != null)
                 {
-                    // The result arrives as an object and is cast to PROGRESS_STATUS for
-                    // comparison.
-                    if ((PROGRESS_STATUS)result == PROGRESS_STATUS.CEP_PROFILE_SUCCESS)
+                    // On success the dialog is closed here, without AutoClose, before completion
+                    // is reported.
+                    if ((int)((PROGRESS_STATUS)result) == (int)PROGRESS_STATUS.CEP_PROFILE_CREATE_END)
                     {
                         ((Window)outputCreationProgressFactory.DialogView).Close();
                         completed(true);
-                        return;
                     }
                     else if ((PROGRESS_STATUS)result == PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL)
                     {
-                        // Set Error Message
                         AsyncMessage.ShowInformationMessage(null, "deviceLinkProf_Create_Cancel");
-                        // Cancelling counts as failure for the caller, but no error message is
-                        // shown.
-                        completed(false);
-                        return;
+                        completed.Invoke(false);
                     }
                     else
                     {
-                        ((Window)outputCreationProgressFactory.DialogView).Close();
-
-                        // The status is passed on as an int code. A false return means no specific
-                        // message was shown, so the generic one follows.
-                        if (!CmsCommonErrCode.GetProcessErrCodeMessage((int)result, SelectedItem.Name))
+                        Logger.Error("Set Output properties failed.");
+                        if (!CmsCommonErrCode.GetProcessErrCodeMessage((int)result, this.SelectedItem.Name))
                         {
-                            AsyncMessage.ShowErrorMessage(null, "profile_setProps_error");
-                        }
+                            NotifyEventHandler retApply = (s, e) =>
+                            {
+                                outputCreationProgressFactory.AutoClose = true;
+                                ((Window)outputCreationProgressFactory.DialogView).Close();
+                                completed(false);
+                            };
 
-                        completed(false);
-                        return;
+                            AsyncMessage.ShowErrorMessage(retApply, "profile_setProps_error");
+                        }
+                        else
+                        {
+                            outputCreationProgressFactory.AutoClose = true;
+                            ((Window)outputCreationProgressFactory.DialogView).Close();
+                            completed(false);
+                        }
                     }
                 }
                 else
                 {
-                    ((Window)outputCreationProgressFactory.DialogView).Close();
+                    Logger.Error("Set Output properties failed.");
+                    NotifyEventHandler retApply = (s, e) =>
+                    {
+                        outputCreationProgressFactory.AutoClose = true;
+                        ((Window)outputCreationProgressFactory.DialogView).Close();
+                        completed(false);
+                    };
 
-                    // Unknown result
-                    AsyncMessage.ShowErrorMessage(null, "profile_setProps_error");
-                    // No result at all is treated as failure with the generic message after the
-                    // dialog is closed.
-                    completed(false);
-                    return;
+                    AsyncMessage.ShowErrorMessage(retApply, "profile_setProps_error");
                 }
             });
         }
-        #endregion private method
+
+        #region Print File Properties
+        /// <summary>
+        /// _TonerCtrlRadio is Toner Adjust selection mode.
+        /// Toner Adjust has 3 mode, Not Adjust/Split Control/Toner Regulated.
+        /// </summary>
+        private string _tonerCtrlRadio = 0.ToString();
+
+        /// <summary>
+        /// _SplitControlValue is Split toner time value.
+        /// </summary>
+        private uint _splitControlValue = 200;
+
+        /// <summary>
+        /// _TonerRegulateSelected is Toner Process time value.
+        /// </summary>
+        private string _tonerRegulateSelected = "200";
+
+        /// <summary>
+        /// Toner limit maximum of the current configuration file.
+        /// </summary>
+        private uint _printerConfigFileTonerLimitMax = 200;
+
+        /// <summary>
+        /// _PcfFileKind is pcf file kind, 0x00: icc single, 0x01: devicelink single.
+        /// </summary>
+        private uint _pcfFileKind = 1;
+
+        /// <summary>
+        /// Gets or sets _TonerCtrlRadio.
+        /// </summary>
+        public string TonerCtrlRadio
+        {
+            get
+            {
+                return this._tonerCtrlRadio;
+            }
+
+            set
+            {
+                this._tonerCtrlRadio = value;
+                this.OnPropertyChanged("TonerCtrlRadio");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets _SplitControlValue.
+        /// </summary>
+        public uint SplitControlValue
+        {
+            get
+            {
+                return this._splitControlValue;
+            }
+
+            set
+            {
+                this._splitControlValue = value;
+                this.OnPropertyChanged("SplitControlValue");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets _TonerRegulateSelected.
+        /// </summary>
+        public string TonerRegulateSelected
+        {
+            get
+            {
+                return this._tonerRegulateSelected;
+            }
+
+            set
+            {
+                this._tonerRegulateSelected = value;
+                this.OnPropertyChanged("TonerRegulateSelected");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets _PrinterConfigFileTonerLimitMax.
+        /// </summary>
+        public uint PrinterConfigFileTonerLimitMax
+        {
+            get
+            {
+                return this._printerConfigFileTonerLimitMax;
+            }
+
+            set
+            {
+                this._printerConfigFileTonerLimitMax = value;
+                this.OnPropertyChanged("PrinterConfigFileTonerLimitMax");
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets _PcfFileKind.
+        /// </summary>
+        public uint PcfFileKind
+        {
+            get
+            {
+                return this._pcfFileKind;
+            }
+
+            set
+            {
+                this._pcfFileKind = value;
+            }
+        }
+        #endregion Print File Properties
+
+        /// <summary>
+        /// Invalid characters
+        /// </summary>
+        private const string DISABLETEXT = "\\/:*?\"<>|";
     }
 }

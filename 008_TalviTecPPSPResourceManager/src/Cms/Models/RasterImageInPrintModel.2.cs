@@ -1,524 +1,105 @@
+/*
+ * Prepares and releases a print job for a raster-image preview, then closes its dialog when the
+ * server reports the job finished or cancelled. The caller first gets the trace file path from the
+ * native finisher instance with GetTrcFilePath and uploads the file with UpLoadTrcFile. It then
+ * calls ReadyRivPrint, which sends copy, duplex, page-range and per-member change options to the
+ * server and stores the returned output job id. RivPrint starts that job. A "JobStatus" handler
+ * subscribed in the constructor and RasterImageInPrintWindowClose share the output job id and the
+ * close flags, so each close path deletes or keeps the server job and unsubscribes exactly once.
+ */
 using System;
-using System.Collections.Generic;
-using System.Linq;
-using System.IO;
-using System.Text;
-using System.Windows;
-using System.Runtime.InteropServices;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Controls;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.IO;
 using System.Diagnostics;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// The Ric Print Dialog Model
+    /// Raster Image In Print Model class
     /// </summary>
     public class RasterImageInPrintModel : PropsDialogModel
     {
+        const string JOBID_KEY = "JobId";
+        const string JOBTYPE_KEY = "JobType";
+        const string NUMOFCOPIES_KEY = "NumOfCopies";
+        const string DUPLEXMODE_KEY = "DuplexMode";
+        const string PHYSICALPAGERANGEMODE_KEY = "PhysicalPageRangeMode";
+        const string PHYSICALPAGERANGE_KEY = "PhysicalPageRange";
+        const string TRCFILEPATH_KEY = "TrcFilePath";
+        const string MEMBERID_KEY = "MemberId";
+        const string CHANGEOPTION_KEY = "ChangeOption";
+        const string BRIGHTNESS_KEY = "Brightness";
+        const string IMAGEUSERADJUST_KEY = "ImageUserAdjust";
+        const string IMAGEUSERADJUSTNAME_KEY = "ImageUserAdjustName";
+        const string TEXTUSERADJUST_KEY = "TextUserAdjust";
+        const string TEXTUSERADJUSTNAME_KEY = "TextUserAdjustName";
+        const string COLORIMGSETTINGTOTEXT_KEY = "ColorImgSettingToText";
+        const string OUTJOBID_KEY = "OutJobId";
         /// <summary>
-        /// Keys of the property dictionary sent to the resource service when readying the job; they
-        /// must match the names the service reads.
+        /// Buffer length for the two name arrays; it equals the SizeConst of 50 on the matching
+        /// fields of XYZ_RIVMINIFINISHER_CHANGE_OPTION.
         /// </summary>
-        private const string JOBID_KEY = "JobId";
-        private const string JOBTYPE_KEY = "JobType";
-        private const string NUMOFCOPIES_KEY = "NumOfCopies";
-        private const string DUPLEXMODE_KEY = "DuplexMode";
-        private const string PHYSICALPAGERANGEMODE_KEY = "PhysicalPageRangeMode";
-        private const string PHYSICALPAGERANGE_KEY = "PhysicalPageRange";
-        private const string TRCFILEPATH_KEY = "TrcFilePath";
-        private const string MEMBERID_KEY = "MemberId";
-        private const string CHANGEOPTION_KEY = "ChangeOption";
-        private const string BRIGHTNESS_KEY = "Brightness";
-        private const string IMAGEUSERADJUST_KEY = "ImageUserAdjust";
-        private const string IMAGEUSERADJUSTNAME_KEY = "ImageUserAdjustName";
-        private const string TEXTUSERADJUST_KEY = "TextUserAdjust";
-        private const string TEXTUSERADJUSTNAME_KEY = "TextUserAdjustName";
-        private const string COLORIMGSETTINGTOTEXT_KEY = "ColorImgSettingToText";
-        private const string OUTJOBID_KEY = "OutJobId";
-        /// <summary>
-        /// Byte size, terminator included, of the two user-adjust name buffers allocated before
-        /// each native change-option call.
-        /// </summary>
-        private const int COMM_RSC_NAME_SIZE_INCL = 50;
-        
+        const int COMM_RSC_NAME_SIZE_INCL = 50;
+
         private uint _jobId;
         private CepJobInformationEnum.JOB_INFO_JOB_TYPE _jobType;
+        /// <summary>
+        /// Starts as a zero pointer and is replaced by the constructor argument; every native call
+        /// is made against this instance.
+        /// </summary>
         private IntPtr _miniFinisherInstance = new IntPtr();
         private ushort _numOfCopies;
         private byte _duplexMode;
         private byte _physicalPageRangeMode;
+        /// <summary>
+        /// Sent to the server only when the page range mode is 3.
+        /// </summary>
         private string _physicalPageRange = string.Empty;
-        private Int32 _pageNo;
+        private int _pageNo;
         private PropArray _buildMemberArray;
         /// <summary>
-        /// Set only when ReadyRivPrint succeeds; until then it is 0, so job status events are
-        /// matched against 0.
+        /// Job id returned by the server from ReadyRivPrint; it stays 0 until that succeeds. Job
+        /// status events, RivPrint and the delete request all use it.
         /// </summary>
         private uint _outJobId;
-        private bool _isReleaseJob;
+        /// <summary>
+        /// Becomes true once ReadyRivPrint succeeds, which tells a user-initiated close that a
+        /// server job exists and must be deleted.
+        /// </summary>
+        private bool _isReleaseJob = false;
         public string _servicePath = string.Empty;
+        /// <summary>
+        /// Set on the first call to RasterImageInPrintWindowClose so that later calls return at
+        /// once.
+        /// </summary>
         private bool _cancelResult;
-        private RIVSourceType _sourceType;
 
+        /// <summary>
+        /// Factory Property.
+        /// </summary>
         public RasterImageInPrintFactory Factory { get; set; }
 
         /// <summary>
-        /// Gets or sets whether to Release Job
+        /// IsReleaseJob Property.
         /// </summary>
-        public bool IsReleaseJob
-        {
-            get { return _isReleaseJob; }
-            set
-            {
-                _isReleaseJob = value;
-            }
-        }
+        public bool IsReleaseJob { get { return _isReleaseJob; } set { _isReleaseJob = value; } }
 
         /// <summary>
-        /// Whether window cloded or not
+        /// IsWindowClose Property.
         /// </summary>
         public bool IsWindowClose { get; set; }
-
         /// <summary>
-        /// Whether window auto close or not
+        /// IsAutoWindowClose Property.
         /// </summary>
         public bool IsAutoWindowClose { get; set; }
-
-        /// <summary>
-        /// Gets or sets Data Source
-        /// </summary>
-        public RIVSourceType SourceType
-        {
-            get
-            {
-                return this._sourceType;
-            }
-            set
-            {
-                this._sourceType = value;
-                this.OnPropertyChanged("SourceType");
-            }
-        }
-
-        /// <summary>
-        /// Initializes a new instance of the RasterImageInPrintModel class.
-        /// </summary>
-        /// <param name="factory">The Ric Print Dialog Factory</param>
-        /// <param name="info">The Ric Print Dialog Info</param>
-        public RasterImageInPrintModel(RasterImageInPrintFactory factory, RasterImagePrintInfo info)
-        {
-            this._jobId = info.JobId;
-            this._jobType = info.JobType;
-            this._miniFinisherInstance = info.MiniFinisherInstance;
-            this.Factory = factory;
-
-            this._numOfCopies = info.NumOfCopies;
-            this._duplexMode = info.DuplexMode;
-            this._physicalPageRangeMode = info.PhysicalPageRangeMode;
-            this._physicalPageRange = info.PhysicalPageRange;
-
-            this._pageNo = info.PageNo;
-            this._buildMemberArray = info.BuildMemberArray;
-            this._servicePath = info.ServicePath;
-
-            this.IsWindowClose = false;
-            this.IsAutoWindowClose = false;
-            // Subscribing here means every close path below must remove this handler, or a later
-            // event for the same id would reach a closed dialog.
-            ServiceLocator.Event.AddEventHandler("JobStatus", this.JobStatusEventReceived);
-            SourceType = info.SourceType;
-        }
-
-        /// <summary>
-        /// Load for Ric Print Dialog
-        /// </summary>
-        /// <param name="completed">Completeing processing</param>
-        public override void Load(Action<bool> completed)
-        {
-            completed.Invoke(true);
-        }
-
-        /// <summary>
-        /// Apply for Ric Print Dialog
-        /// </summary>
-        /// <param name="completed">Completeing processing</param>
-        public override void Apply(Action<bool> completed)
-        {
-            completed.Invoke(true);
-        }
-
-        /// <summary>
-        /// Get Ready Rasterimage in Print Dictionary
-        /// </summary>
-        /// <param name="trcFilePath">TRC File Path</param>
-        /// <returns>Printer Information</returns>
-        private PropDict GetReadyRivPrintPropertyInfo(string trcFilePath)
-        {
-            PropDict readyParameters = new PropDict();
-
-            readyParameters.Add(JOBID_KEY, this._jobId);
-            readyParameters.Add(JOBTYPE_KEY, (int)this._jobType);
-            readyParameters.Add(NUMOFCOPIES_KEY, this._numOfCopies);
-            readyParameters.Add(DUPLEXMODE_KEY, this._duplexMode);
-            readyParameters.Add("RivPageNo", this._pageNo);
-            readyParameters.Add("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
-            readyParameters.Add(TRCFILEPATH_KEY, trcFilePath);
-
-            // Mode 3 is the only mode that sends an explicit range string. Mode 7 is rewritten to
-            // 3 in the field itself, so later calls also see 3 but still send no range string.
-            if (this._physicalPageRangeMode == 3)
-            {
-                readyParameters.Add(PHYSICALPAGERANGE_KEY, this._physicalPageRange);
-            }
-            else if (this._physicalPageRangeMode == 7)
-            {
-                this._physicalPageRangeMode = 3;
-            }
-
-            readyParameters.Add(PHYSICALPAGERANGEMODE_KEY, this._physicalPageRangeMode);
-
-            return readyParameters;
-        }
-
-        /// <summary>
-        /// Get Change Option
-        /// </summary>
-        /// <param name="getChangeOptionResult">Get Change Option Result</param>
-        private void GetChangeOptionArray(Action<PropArray> getChangeOptionResult)
-        {
-            PropArray array = new PropArray();
-
-            // Large jobs query one change option per build member and fail as a whole if any
-            // member fails. Other jobs query member 0 only.
-            if (this._jobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_TYPE_LARGE)
-            {
-                for (int index = 0; index < this._buildMemberArray.Length; index++)
-                {
-                    XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption = new XYZ_RIVMINIFINISHER_CHANGE_OPTION();
-                    outChangeOption.imageUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
-                    outChangeOption.textUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
-
-                    // A failed native call reports null rather than a partial array, and
-                    // ReadyRivPrint treats null as failure.
-                    if (!this.GetChangeOption(this._buildMemberArray.Get<ushort>(index), ref outChangeOption))
-                    {
-                        getChangeOptionResult.Invoke(null);
-                        return;
-                    }
-                    else
-                    {
-                        PropDict changeOption = new PropDict();
-                        changeOption.Add(MEMBERID_KEY, this._buildMemberArray.Get<ushort>(index));
-
-                        // Both branches store the same value; the cast in the zero branch keeps
-                        // the stored type ushort.
-                        if (outChangeOption.changeOption != 0)
-                        {
-                            changeOption.Add(CHANGEOPTION_KEY, outChangeOption.changeOption);
-                        }
-                        else
-                        {
-                            changeOption.Add(CHANGEOPTION_KEY, (ushort)0);
-                        }
-                        changeOption.Add(BRIGHTNESS_KEY, outChangeOption.brightness);
-                        changeOption.Add(IMAGEUSERADJUST_KEY, Convert.ToBoolean(outChangeOption.imageUserAdjust));
-                        changeOption.Add(IMAGEUSERADJUSTNAME_KEY, this.ConvertSbyteToString(outChangeOption.imageUserAdjustName));
-                        changeOption.Add(TEXTUSERADJUST_KEY, Convert.ToBoolean(outChangeOption.textUserAdjust));
-                        changeOption.Add(TEXTUSERADJUSTNAME_KEY, this.ConvertSbyteToString(outChangeOption.textUserAdjustName));
-                        changeOption.Add(COLORIMGSETTINGTOTEXT_KEY, Convert.ToBoolean(outChangeOption.colorImgSettingToText));
-                        changeOption.Add("CMYKImageCorrect", Convert.ToBoolean(outChangeOption.cmykImageCorrect));
-                        changeOption.Add("DeviceLinkProfileName", this.ConvertSbyteToString(outChangeOption.deviceLinkProfileName));
-
-                        array.Add(changeOption);
-                    }
-                }
-                getChangeOptionResult.Invoke(array);
-            }
-
-            else
-            {
-                XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption = new XYZ_RIVMINIFINISHER_CHANGE_OPTION();
-                outChangeOption.imageUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
-                outChangeOption.textUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
-
-                if (!this.GetChangeOption(0, ref outChangeOption)) // [MemberID]
-                {
-                    getChangeOptionResult.Invoke(null);
-                    return;
-                }
-
-                // For non-large jobs a zero change option adds no entry, so an empty array is
-                // passed on and still counts as success.
-                if (outChangeOption.changeOption != 0)
-                { 
-                    PropDict changeOption = new PropDict();
-                    changeOption.Add(MEMBERID_KEY, (ushort)0);
-                    changeOption.Add(CHANGEOPTION_KEY, outChangeOption.changeOption);
-                    changeOption.Add(BRIGHTNESS_KEY, outChangeOption.brightness);
-                    changeOption.Add(IMAGEUSERADJUST_KEY, Convert.ToBoolean(outChangeOption.imageUserAdjust));
-                    changeOption.Add(IMAGEUSERADJUSTNAME_KEY, this.ConvertSbyteToString(outChangeOption.imageUserAdjustName));
-                    changeOption.Add(TEXTUSERADJUST_KEY, Convert.ToBoolean(outChangeOption.textUserAdjust));
-                    changeOption.Add(TEXTUSERADJUSTNAME_KEY, this.ConvertSbyteToString(outChangeOption.textUserAdjustName));
-                    changeOption.Add(COLORIMGSETTINGTOTEXT_KEY, Convert.ToBoolean(outChangeOption.colorImgSettingToText));
-                    changeOption.Add("CMYKImageCorrect", Convert.ToBoolean(outChangeOption.cmykImageCorrect));
-                    changeOption.Add("DeviceLinkProfileName", this.ConvertSbyteToString(outChangeOption.deviceLinkProfileName));
-
-                    array.Add(changeOption);
-                }
-
-                getChangeOptionResult.Invoke(array);
-            }
-        }
-
-        /// <summary>
-        /// Get Change Option from the Mini Finisher
-        /// </summary>
-        /// <param name="reportNo">Report Number</param>
-        /// <param name="outChangeOption">Output Change Option</param>
-        /// <returns>Whether the change option was obtained successfully or not</returns>
-        private bool GetChangeOption(int reportNo, ref XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption)
-        {
-            // Native result 0 means success; any other value is failure.
-            int result = miniFinisherGetChangeOption(this._miniFinisherInstance, reportNo, out outChangeOption);
-            return result == 0;
-        }
-
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetChangeOption")]
-        private extern static int miniFinisherGetChangeOption(IntPtr ptr, int inReportNo, out XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption);
-
-        /// <summary>
-        /// cms Job Status Event Received
-        /// </summary>
-        /// <param name="e">The ServerEvent Arguments</param>
-        private void JobStatusEventReceived(ServerEventArgs e)
-        {
-            uint jobid = e.args.Get<uint>("Id");
-            if (jobid == this._outJobId)
-            {
-                var statusVal = e.args.Get<JobStatus>("Status");
-                if (statusVal == JobStatus.Completed)
-                {
-                    // Set before Close so that RasterImageInPrintWindowClose, if reached from the
-                    // close, only unsubscribes and does not delete the job.
-                    this.IsAutoWindowClose = true;
-                    ((Window)this.Factory.DialogView).Close();
-                    this.Factory.SetFactoryProps(string.Empty, true);
-                    ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                }
-                else if (statusVal == JobStatus.Error)
-                {
-                    this.IsAutoWindowClose = true;
-                    ((Window)this.Factory.DialogView).Close();
-                    this.Factory.SetFactoryProps(string.Empty, false);
-                    ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Delete Rasterimage in Print
-        /// </summary>
-        /// <param name="deleteRivPrintResult">Whether Delete Rasterimage in Print successfully or not</param>
-        private void DeleteRivPrint(Action<bool> deleteRivPrintResult)
-        {
-            // Removes the readied job on the server. The callback gets true only for CMS_SUCCESS.
-            ResourceProxy.RivDeletePrintJob(this._outJobId, (result) =>
-            {
-                deleteRivPrintResult.Invoke(result == CmsResResult.OK);
-                });
-        }
-
-        /// <summary>
-        /// Convert sbyte [] to string 
-        /// </summary>
-        /// <param name="target">Convert Target</param>
-        /// <returns>Converted string data</returns>
-        private string ConvertSbyteToString(sbyte[] target)
-        {
-            // Null gives an empty string. Otherwise the bytes are decoded with the system default
-            // code page and cut at the first NUL.
-            if (target != null)
-            {
-                // The double cast reinterprets the sbyte array as bytes without copying it.
-                string convertStr =  System.Text.Encoding.Default.GetString((byte[])(object)target);
-                char[] delimiterChars = { (char)0 };
-                return convertStr.Split(delimiterChars)[0];
-            }
-            else
-            {
-                return string.Empty;
-            }
-        }
-
-        /// <summary>
-        /// Check Trc File
-        /// </summary>
-        /// <param name="trcFilePath">TRC File Path</param>
-        /// <returns>Whether Check Trc File successfully or not</returns>
-        public bool GetTrcFilePath(ref string trcFilePath)
-        {
-            // 100-byte buffer; the same size is passed to the native call so it can bound its
-            // write.
-            sbyte[] path = new sbyte[100];
-
-            int result = miniFinisherGetTrcFilePath(this._miniFinisherInstance, path, 100);
-            if (result == 0)
-            {
-                trcFilePath = this.ConvertSbyteToString(path);
-                return true;
-            }
-            Logger.Error("miniFinisherGetTrcFilePath Result=[0]", new object[] { result.ToString() });
-            return false;
-        }
-
-        /// <summary>
-        /// Produced TRC File for Device
-        /// </summary>
-        /// <param name="outPath">Output Path</param>
-        /// <param name="size">File Size</param>
-        /// <returns>Whether produced TRC file for Process successfully or not</returns>
-        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrcFilePath")]
-        private extern static int miniFinisherGetTrcFilePath(IntPtr ptr, sbyte[] outPath, int size);
-        
-        /// <summary>
-        /// Upload TRC File
-        /// </summary>
-        /// <param name="trcFilePath">Local TRC File Path</param>
-        /// <param name="upLoadResult">Whether Upload TRC File successfully or not</param>
-        public void UpLoadTrcFile(string trcFilePath, Action<bool, string> upLoadResult)
-        {
-            // The file is uploaded to the service path with "/tmp0" removed, but the path reported
-            // back keeps the unmodified service path.
-            var fInfo = new FileInfo(trcFilePath);
-            try
-            {
-                FileStream fs = new FileStream(trcFilePath, FileMode.Open, FileAccess.Read);
-                ServiceLocator.File.Upload(this._servicePath.Replace("/tmp0", string.Empty) + "/" + fInfo.Name, fs, ((progress, curr, total) =>
-                {
-                }), ((result) =>
-                {
-                    // The stream is closed only in the completion callback, because the upload
-                    // runs after this method returns.
-                    fs.Dispose();
-                    if (result == ServiceResult.OK)
-                    {
-                        upLoadResult.Invoke(true, (this._servicePath + ("/" + fInfo.Name)));
-                        return;
-                    }
-                    upLoadResult.Invoke(false, string.Empty);
-                }), 0, 0, null);
-            }
-            catch (System.UnauthorizedAccessException)
-            {
-                upLoadResult.Invoke(false, string.Empty);
-                AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", new object[] { trcFilePath });
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex.StackTrace);
-                upLoadResult.Invoke(false, string.Empty);
-                AsyncMessage.ShowErrorMessage(null, "common_file_generalException", new object[] { trcFilePath });
-            }
-        }
-
-        /// <summary>
-        /// Ready Rasterimage in Print
-        /// </summary>
-        /// <param name="trcFilePath">TRC File Path</param>
-        /// <param name="readyRivPrintResult">Whether Ready Rasterimage in Print successfully or not</param>
-        public void ReadyRivPrint(string trcFilePath, Action<bool> readyRivPrintResult)
-        {
-            // Page-range mode 7 is rewritten to 3 in this call, before change options are
-            // gathered.
-            var readyRivPrintPropertyInfoDict = this.GetReadyRivPrintPropertyInfo(trcFilePath);
-            GetChangeOptionArray(delegate(PropArray changeOptionArray)
-            {
-                if (changeOptionArray != null)
-                {
-                    ResourceProxy.ReadyRivPrint(SystemConfiguration.Current.ClientUniqueID, readyRivPrintPropertyInfoDict, changeOptionArray, (dict, result) =>
-                    {
-                        if (result == 0)
-                        {
-                            // Keeping the output job id lets status events be matched and the job
-                            // be printed or deleted later; IsReleaseJob marks that a server job
-                            // now exists.
-                            this._outJobId = dict.Get<uint>(OUTJOBID_KEY);
-                            this.IsReleaseJob = true;
-                            readyRivPrintResult.Invoke(true);
-                        }
-                        else
-                        {
-                            Logger.Error("ReadyRivPrint Result Error");
-                            readyRivPrintResult.Invoke(false);
-                        }
-
-                    });
-                }
-                else
-                {
-                    Logger.Error("GetChangeOptionArray Result is null");
-                    readyRivPrintResult.Invoke(false);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Rasterimage in Print
-        /// </summary>
-        /// <param name="rivPrintResult">Whether the Rasterimaging Print was successful or not</param>
-        public void RivPrint(Action<bool> rivPrintResult)
-        {
-            ResourceProxy.RivPrint(SystemConfiguration.Current.ClientUniqueID, this._outJobId, (result) =>
-            {
-                rivPrintResult.Invoke(result == CmsResResult.OK);
-            });
-        }
-
-        /// <summary>
-        /// Close Rasterimage in Print Window
-        /// </summary>
-        public void RasterImageInPrintWindowClose()
-        {
-            // Makes closing idempotent: only the first call acts.
-            if (this._cancelResult)
-            {
-                return;
-            }
-            this._cancelResult = true;
-            if(IsAutoWindowClose)
-            {
-                //for JobStatusPrintView Closing
-                ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                return;
-            }
-            IsWindowClose = true;
-            // If a job was readied, it is deleted before the window closes, and the factory result
-            // is whether that delete succeeded.
-            if (IsReleaseJob)
-            {
-                Action<bool> deleteRivPrintCompleted = delegate(bool deleteRivPrintResult) { 
-                    ((Window)this.Factory.DialogView).Close();
-                    this.Factory.SetFactoryProps(string.Empty, deleteRivPrintResult);
-                    ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                };
-                
-                this.DeleteRivPrint(deleteRivPrintCompleted);
-            }
-            else
-            {
-                // No job was readied, so there is nothing to delete; the result is reported as
-                // true without closing the window.
-                ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                this.Factory.SetFactoryProps(string.Empty, true);
-            }
-        }
 
         /// <summary>
         /// Raster Image In Print Model Constructor
@@ -554,6 +135,215 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
+        /// Load
+        /// </summary>
+        public override void Load(Action<bool> completed)
+        {
+            // Nothing is loaded; the callback reports success at once.
+            completed(true);
+        }
+
+        /// <summary>
+        /// Apply
+        /// </summary>
+        public override void Apply(Action<bool> completed)
+        {
+            // Nothing is applied here; printing is driven by ReadyRivPrint and RivPrint instead.
+            completed(true);
+        }
+
+        /// <summary>
+        /// GetRivPrint Parameters
+        /// </summary>
+        private PropDict GetReadyRivPrintPropertyInfo(string trcFilePath)
+        {
+            // Builds the job-level request for ReadyRivPrint from the constructor values, the
+            // preview page number, the client id and the uploaded trace path.
+            PropDict readyRivPrintPropertyInfoDict = new PropDict();
+
+            readyRivPrintPropertyInfoDict.Add<uint>(JOBID_KEY, _jobId);
+            readyRivPrintPropertyInfoDict.Add<int>(JOBTYPE_KEY, (int)_jobType);
+            readyRivPrintPropertyInfoDict.Add<ushort>(NUMOFCOPIES_KEY, _numOfCopies);
+            readyRivPrintPropertyInfoDict.Add<byte>(DUPLEXMODE_KEY, _duplexMode);
+            readyRivPrintPropertyInfoDict.Add<int>("RivPageNo", _pageNo);
+            readyRivPrintPropertyInfoDict.Add<int>("ClientUniqueID", (int)SystemConfiguration.Current.ClientUniqueID);
+            readyRivPrintPropertyInfoDict.Add<string>(TRCFILEPATH_KEY, trcFilePath);            
+            // Mode 3 is the only mode that carries the range string. Mode 7 is sent as 3 with no
+            // range, and the field itself is overwritten, so any later call sees 3.
+            if (_physicalPageRangeMode == 3)
+            {
+                readyRivPrintPropertyInfoDict.Add<string>(PHYSICALPAGERANGE_KEY, _physicalPageRange);
+            }
+            else if(_physicalPageRangeMode == 7)
+            {
+                _physicalPageRangeMode = 3;
+            }
+            readyRivPrintPropertyInfoDict.Add<byte>(PHYSICALPAGERANGEMODE_KEY, _physicalPageRangeMode);
+
+            return readyRivPrintPropertyInfoDict;
+        }
+
+        /// <summary>
+        /// Get ChangeOption PropArray
+        /// </summary>
+        private void GetChangeOptionArray(Action<PropArray> getChangeOptionResult)
+        {
+            // Collects change options from the native finisher and hands the result to the
+            // callback synchronously; null means a native call failed.
+            PropArray changeOptionArray = new PropArray();
+            XYZ_RIVMINIFINISHER_CHANGE_OPTION getCOutChangeOption;
+            
+            // A build job gets one entry for every member id in _buildMemberArray, in array order,
+            // including members whose change option is 0.
+            if (_jobType == CepJobInformationEnum.JOB_INFO_JOB_TYPE.JOB_INFO_JOB_TYPE_BUILD)
+            {
+                // Build Member Action
+                for(int i = 0; i < _buildMemberArray.Length; i++)
+                {
+                    getCOutChangeOption = new XYZ_RIVMINIFINISHER_CHANGE_OPTION();
+                    // The arrays are sized to the constant shared with the struct's fixed
+                    // 50-element name fields.
+                    getCOutChangeOption.imageUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
+                    getCOutChangeOption.textUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
+                    
+                    // The first failing member ends the loop, so the caller gets null instead of a
+                    // partial list.
+                    if (!GetChangeOption(_buildMemberArray.Get<ushort>(i), ref getCOutChangeOption))
+                    {
+                        // Get ChangeOption Error
+                        getChangeOptionResult(null);
+                        return;
+                    }
+                    else
+                    {
+                        // Get ChangeOption Success
+                        PropDict changeOptionInfo = new PropDict();
+                        changeOptionInfo.Add<ushort>(MEMBERID_KEY, _buildMemberArray.Get<ushort>(i));
+                        if (getCOutChangeOption.changeOption != 0)
+                        {
+                            changeOptionInfo.Add<ushort>(CHANGEOPTION_KEY, getCOutChangeOption.changeOption);
+                        }
+                        else
+                        {
+                            changeOptionInfo.Add<ushort>(CHANGEOPTION_KEY, (ushort)0);
+                        }
+                        changeOptionInfo.Add<byte>(BRIGHTNESS_KEY, getCOutChangeOption.brightness);
+                        changeOptionInfo.Add<bool>(IMAGEUSERADJUST_KEY, Convert.ToBoolean(getCOutChangeOption.imageUserAdjust));
+                        changeOptionInfo.Add<string>(IMAGEUSERADJUSTNAME_KEY, ConvertSbyteToString(getCOutChangeOption.imageUserAdjustName));
+                        changeOptionInfo.Add<bool>(TEXTUSERADJUST_KEY, Convert.ToBoolean(getCOutChangeOption.textUserAdjust));
+                        changeOptionInfo.Add<string>(TEXTUSERADJUSTNAME_KEY, ConvertSbyteToString(getCOutChangeOption.textUserAdjustName));
+                        changeOptionInfo.Add<bool>(COLORIMGSETTINGTOTEXT_KEY, Convert.ToBoolean(getCOutChangeOption.colorImgSettingToText));
+                        changeOptionArray.Add<PropDict>(changeOptionInfo);
+                    }
+                }
+                getChangeOptionResult(changeOptionArray);
+            }
+            else
+            {
+                // Any other job type is queried once, with report number 0.
+                getCOutChangeOption = new XYZ_RIVMINIFINISHER_CHANGE_OPTION();
+                getCOutChangeOption.imageUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
+                getCOutChangeOption.textUserAdjustName = new sbyte[COMM_RSC_NAME_SIZE_INCL];
+
+                // A failed native call gives null, which ReadyRivPrint treats as a failure.
+                if (!GetChangeOption(0, ref getCOutChangeOption))
+                {
+                    getChangeOptionResult(null);
+                    return;
+                }
+                // When the change option is 0 no entry is added, and the callback still gets an
+                // empty but non-null array, so printing goes ahead.
+                if (getCOutChangeOption.changeOption != 0)
+                {
+                    PropDict changeOptionInfo = new PropDict();
+                    changeOptionInfo.Add<ushort>(MEMBERID_KEY, (ushort)0);
+                    changeOptionInfo.Add<ushort>(CHANGEOPTION_KEY, getCOutChangeOption.changeOption);
+                    changeOptionInfo.Add<byte>(BRIGHTNESS_KEY, getCOutChangeOption.brightness);
+                    changeOptionInfo.Add<bool>(IMAGEUSERADJUST_KEY, Convert.ToBoolean(getCOutChangeOption.imageUserAdjust));
+                    changeOptionInfo.Add<string>(IMAGEUSERADJUSTNAME_KEY, ConvertSbyteToString(getCOutChangeOption.imageUserAdjustName));
+                    changeOptionInfo.Add<bool>(TEXTUSERADJUST_KEY, Convert.ToBoolean(getCOutChangeOption.textUserAdjust));
+                    changeOptionInfo.Add<string>(TEXTUSERADJUSTNAME_KEY, ConvertSbyteToString(getCOutChangeOption.textUserAdjustName));
+                    changeOptionInfo.Add<bool>(COLORIMGSETTINGTOTEXT_KEY, Convert.ToBoolean(getCOutChangeOption.colorImgSettingToText));
+                    changeOptionArray.Add<PropDict>(changeOptionInfo);
+                }
+                getChangeOptionResult(changeOptionArray);
+            }
+        }
+
+        /// <summary>
+        /// Call DLL miniFinisherGetChangeOption
+        /// </summary>
+        private bool GetChangeOption(int reportNo, ref XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption)
+        {
+            // The native function fills the struct, including both 50-byte name buffers. Only
+            // BcpResult_ENone counts as success; any other code becomes false.
+            int getChangeOptionResult = 
+                miniFinisherGetChangeOption(_miniFinisherInstance, reportNo, out outChangeOption);
+            
+            return (getChangeOptionResult == (int)BcpResult.BcpResult_ENone);
+        }
+
+        /// <summary>
+        /// Job Status Event Received
+        /// </summary>
+        private void JobStatusEventReceived(ServerEventArgs e)
+        {
+            // Events for other jobs are ignored. Before ReadyRivPrint succeeds, _outJobId is 0, so
+            // only an event with id 0 would match.
+            var jobId = e.args.Get<uint>("Id");
+            if (jobId == _outJobId)
+            {
+                // Any status other than Completed or Cancel leaves the dialog open and the handler
+                // subscribed.
+                JobStatus status = e.args.Get<JobStatus>("Status");
+                if (status == JobStatus.Completed)
+                {
+                    // The flag is set before Close so that RasterImageInPrintWindowClose takes its
+                    // unsubscribe-only branch and does not try to delete a job that already ended.
+                    IsAutoWindowClose = true;
+                    ((Window)Factory.DialogView).Close();
+                    // Completion is reported to the factory as true, while cancellation below
+                    // reports false.
+                    Factory.SetFactoryProps(string.Empty, true);
+                    ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                    return;
+                }
+                else if (status == JobStatus.Cancel)
+                {
+                    IsAutoWindowClose = true;
+                    ((Window)Factory.DialogView).Close();
+                    Factory.SetFactoryProps(string.Empty, false);    
+                    ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Delete RivPrint
+        /// </summary>
+        private void DeleteRivPrint(Action<bool> deleteRivPrintResult)
+        {
+            // Asks the server to delete the readied job; only ErrorNone is reported as success.
+            ResourceProxy.RivDeletePrintJob(_outJobId, result => deleteRivPrintResult(result == CmsResResult.ErrorNone));
+        }
+
+        /// <summary>
+        /// Convert sbyte[] to string
+        /// </summary>
+        private string ConvertSbyteToString(sbyte[] target)
+        {
+            // A null buffer yields an empty string.
+            if (target != null)
+            {
+                // Reinterprets the signed bytes as bytes, decodes them with the system default
+                // code page, and keeps the text before the first NUL. For example, bytes
+                // 'A','B',0,'x' give "AB", and a buffer that is all zeros gives an empty string.
+                return System.Text.Encoding.Default.GetString((byte[])(Array)target).Split('\0')[0];
+            }
+            return string.Empty;
+        }
+
+        /// <summary>
         /// Search File
         /// </summary>
         private bool AdjudgementFileExist(string searchFileName)
@@ -585,6 +375,165 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
+        /// Get TrcFilePath
+        /// </summary>
+        public bool GetTrcFilePath(ref string trcFilePath)
+        {
+            // The path buffer holds 100 bytes, and the same size is passed so that the native side
+            // knows the limit. The returned text is cut at its first NUL.
+            sbyte[] trcFilePathArray = new sbyte[100];
+            int result = miniFinisherGetTrcFilePath(_miniFinisherInstance, trcFilePathArray, 100);
+            if (result == (int)BcpResult.BcpResult_ENone)
+            {
+                trcFilePath = ConvertSbyteToString(trcFilePathArray);
+                return true;
+            }
+            else
+            {
+                Logger.Error("miniFinisherGetTrcFilePath Result=[0]", result.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// UpLoad TrcFile
+        /// </summary>
+        public void UpLoadTrcFile(string trcFilePath, Action<bool, string> upLoadResult)
+        {
+            // The file is uploaded to _servicePath with "/tmp0" removed, but the success callback
+            // reports the path with "/tmp0" kept. For example, a service path of "/a/tmp0" and a
+            // file named "x.trc" upload to "/a/x.trc" and report "/a/tmp0/x.trc".
+            FileInfo crcFileInfo = new FileInfo(trcFilePath);
+            try
+            {
+                // The stream stays open until the upload completion callback disposes it. If
+                // opening fails, nothing is uploaded, the callback gets false with an empty path,
+                // and an error message is shown.
+                FileStream crcFileStream = new FileStream(trcFilePath, FileMode.Open, FileAccess.Read);
+                // The progress callback is empty, so progress is not reported.
+                ServiceLocator.File.Upload(string.Concat(_servicePath.Replace("/tmp0", string.Empty), "/", crcFileInfo.Name), crcFileStream, (progress, curr, total) =>
+                {
+                },
+                result =>
+                {
+                    crcFileStream.Dispose();
+                    if (result == ServiceResult.ErrorNone)
+                    {
+                        upLoadResult(true, _servicePath + "/" + crcFileInfo.Name);
+                    }
+                    else
+                    {
+                        upLoadResult(false, string.Empty);
+                    }
+                });
+            }
+            catch (UnauthorizedAccessException)
+            {
+                upLoadResult(false, string.Empty);
+                AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", trcFilePath);
+            }
+            catch (Exception e)
+            {
+                Logger.Error(e.StackTrace);
+                upLoadResult(false, string.Empty);
+                AsyncMessage.ShowErrorMessage(null, "common_file_generalException", trcFilePath);
+            }
+        }
+
+        /// <summary>
+        /// ReadyRivPrint
+        /// </summary>
+        public void ReadyRivPrint(string trcFilePath, Action<bool> readyRivPrintResult)
+        {
+            // The request dictionary is built before the change options are read, so a page range
+            // mode of 7 has already been turned into 3 at this point.
+            PropDict readyRivPrintPropertyInfoDict = GetReadyRivPrintPropertyInfo(trcFilePath);
+            // GetChangeOptionArray calls back synchronously; a null array stops the request before
+            // the server is contacted.
+            GetChangeOptionArray(changeOptionArray =>
+            {
+                if (changeOptionArray != null)
+                {
+                    ResourceProxy.ReadyRivPrint(readyRivPrintPropertyInfoDict, changeOptionArray ,(dict, result) =>
+                    {
+                        if(result == CmsResResult.ErrorNone)
+                        {
+                            // Set OutJobId
+                            _outJobId = dict.Get<uint>(OUTJOBID_KEY);
+                            // From now on, a user-initiated close deletes the server job instead
+                            // of just closing.
+                            IsReleaseJob = true;
+                            readyRivPrintResult(true);
+                        }
+                        else
+                        {
+                            Logger.Error("ReadyRivPrint Result Error");
+                            readyRivPrintResult(false);
+                        }
+                    });
+                }
+                else
+                {
+                    Logger.Error("GetChangeOptionArray Result is null");
+                    readyRivPrintResult(false);
+                }
+            });
+        }
+
+        /// <summary>
+        /// RivPrint
+        /// </summary>
+        public void RivPrint(Action<bool> rivPrintResult)
+        {
+            // This depends on ReadyRivPrint having succeeded first; otherwise _outJobId is still
+            // 0.
+            ResourceProxy.RivPrint(_outJobId, result => rivPrintResult(result == CmsResResult.ErrorNone));
+        }
+
+        /// <summary>
+        /// RasterImageInPrintWindowClose
+        /// </summary>
+        public void RasterImageInPrintWindowClose()
+        {
+            // The guard makes repeated close requests, for example from both an explicit call and
+            // a window event, run the cleanup only once.
+            if (_cancelResult)
+            {
+                return;
+            }
+            _cancelResult = true;
+            // On an automatic close the status handler has already closed the window and notified
+            // the factory, so only the unsubscribe is repeated here.
+            if (IsAutoWindowClose)
+            {
+                ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+            }
+            else
+            {
+                // IsWindowClose records that the user, not a job status event, ended the dialog.
+                IsWindowClose = true;
+                if (IsReleaseJob)
+                {
+                    // A readied job is deleted on the server first. The window is closed and the
+                    // factory is given the delete outcome only after the server answers.
+                    DeleteRivPrint(deleteRivPrintResult =>
+                    {
+                        ((Window)Factory.DialogView).Close();
+                        Factory.SetFactoryProps(string.Empty, deleteRivPrintResult);
+                        ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                    });
+                }
+                else
+                {
+                    // No server job exists yet, so nothing is deleted and the factory is told the
+                    // close succeeded.
+                    ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                    Factory.SetFactoryProps(string.Empty, true);
+                }     
+            }
+        }
+
+        /// <summary>
         /// XYZ_RIVMINIFINISHER_CHANGE_OPTION
         /// </summary>
         [StructLayoutAttribute(LayoutKind.Sequential)]
@@ -612,11 +561,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
             /// Type: unsigned char
             public byte colorImgSettingToText;
-
-            public byte cmykImageCorrect;
-
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 50)]
-            public sbyte[] deviceLinkProfileName;
         }
+
+        /// <summary>
+        /// Get ChangeOption
+        /// </summary>
+        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetChangeOption")]
+        private static extern int miniFinisherGetChangeOption(IntPtr ptr, int inReportNo, out XYZ_RIVMINIFINISHER_CHANGE_OPTION outChangeOption);
+
+        /// <summary>
+        /// Get TrcFilePath
+        /// </summary>
+        [DllImport("libxyzrivminifinisher.dll", EntryPoint = "miniFinisherGetTrcFilePath")]
+        private static extern int miniFinisherGetTrcFilePath(IntPtr ptr, sbyte[] outPath, int size);
     }
 }

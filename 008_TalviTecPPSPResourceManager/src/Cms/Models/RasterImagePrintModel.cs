@@ -1,79 +1,75 @@
-/*
- * Model behind the raster image print dialog. The constructor copies job and page data from a
- * RasterImagePrintInfo. Load then sets the copy count, duplex mode and page-range defaults. Apply
- * checks the page range only in PageRange mode and, in selection mode, uses the displayed page as
- * the range. It then passes the converted codes to a RasterImageInPrintFactory and reports through
- * the completed callback. The range mode is kept as numeric text through the base Get/Set store
- * and is parsed back to a byte only when the print is built.
- */
-using System.Windows.Controls;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.AuthenticationService;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Services;
-using System;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
+using System;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// RasterImagePrintModelクラスは、ラスタ画像ファイルを印刷するプロパティのモデルです。
+    /// RasterImagePrintモデルクラス
     /// </summary>
     public class RasterImagePrintModel : PropsDialogModel
     {
-        /// <summary>
-        /// 部数の初期値
-        /// </summary>
-        private const ushort NUMOFCOPIES_DEFAULTVALUE = 1;
 
+        #region 定数
         /// <summary>
-        /// 片面/両面印刷の初期値
+        /// These defaults are reapplied on every Load, so a reopened dialog always starts from one
+        /// copy, simplex, and the full page range.
         /// </summary>
-        private const byte DUPLEXMODE_DEFAULTVALUE = 0;
-
+        private const ushort NUMOFCOPIES_DEFAULTVALUE           = 1;          //部数の初期値
+        private const byte   DUPLEXMODE_DEFAULTVALUE            = 0;          //印刷面の初期値
+        private const byte   PHYSICALPAGERANGEMODE_DEFAULTVALUE = 0;          //印刷範囲の初期値
+        
+        #endregion
+        
+        #region プライベート変数
         /// <summary>
-        /// 印刷範囲指定の初期値
+        /// The job and finisher values are taken only from the info constructor and passed
+        /// unchanged to the print factory.
         /// </summary>
-        private const byte PHYSICALPAGERANGEMODE_DEFAULTVALUE = 0;
-
-        /// <summary>
-        /// ジョブIDプロパティ
-        /// </summary>
-        private uint _jobId;
-
-        /// <summary>
-        /// ミニフィニッシャーのインスタンスのプロパティ
-        /// </summary>
+        private uint _jobId = 0;                                                                                                                      
         private IntPtr _miniFinisherInstance = IntPtr.Zero;
+        private CepJobInformationEnum.JOB_INFO_JOB_TYPE _jobType;     //ジョブ種類
+        private PropArray _buildMemberArray;    //ビルドメンバーアレイ
+        private string _servicePath = string.Empty; 
+        #endregion
+
+        #region パブリックプロパティ
 
         /// <summary>
-        /// ジョブ種別
+        /// 選択ページ番号プロパティを設定、取得する
         /// </summary>
-        private CepJobInformationEnum.JOB_INFO_JOB_TYPE _jobType;
+        public int PageNo
+        {
+            get;
+            set;
+        }
 
         /// <summary>
-        /// Build指定アプリケーションにより作成されたプロパティ配列
+        /// ページ数プロパティを設定、取得する
         /// </summary>
-        private PropArray _buildMemberArray = null;
+        public int PageCount
+        {
+            get;
+            set;
+        }
 
         /// <summary>
-        /// ServicePathSlip文字列
-        /// </summary>
-        private string _servicePath = string.Empty;
-
-        /// <summary>
-        /// ページ範囲の指定方法を取得/設定する
+        /// ページ数種別指定プロパティを設定、取得する
+        /// 0：RIV起動中ページのみを印刷する
+        /// 1：全ページを印刷する、
+        /// 2：印刷宛先リストジョブを印刷する
         /// </summary>
         private int _pageRangeMode;
-        /// <summary>
-        /// Raises PageRangeMode change notification on every set, even when the value is unchanged.
-        /// </summary>
         public int PageRangeMode
         {
-            get { return _pageRangeMode; }
+            get
+            {
+                return _pageRangeMode;
+            }
             set
             {
                 _pageRangeMode = value;
@@ -82,15 +78,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// "Selection" ラジオボタンが選択されているかどうか
+        /// RecordSpecifiedプロパティを設定、取得する
         /// </summary>
-        /// <value>
-        ///   <c>true</c> if [selection specified]; otherwise, <c>false</c>.
-        /// </value>
         private bool _recordSpecified;
         public bool RecordSpecified
         {
-            get { return _recordSpecified; }
+            get
+            {
+                return _recordSpecified;
+            }
             set
             {
                 _recordSpecified = value;
@@ -99,22 +95,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// 現在表示ページのページ番号
-        /// </summary>
-        public int PageNo { get; set; }
-
-        /// <summary>
-        /// ページ数
-        /// </summary>
-        public int PageCount { get; set; }
-
-        /// <summary>
-        /// 現在表示ページのページ番号
+        /// Recordプロパティを設定、取得する
         /// </summary>
         private int _record;
         public int Record
         {
-            get { return _record; }
+            get
+            {
+                return _record;
+            }
             set
             {
                 _record = value;
@@ -123,211 +112,258 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// 部数
+        /// NumOfCopiesプロパティを設定、取得する
         /// </summary>
-        public ushort NumOfCopies { get; set; }
-
-        /// <summary>
-        /// 片面/両面印刷
-        /// </summary>
-        public byte DuplexMode { get; set; }
-
-        /// <summary>
-        /// 片面/両面印刷の取得
-        /// </summary>
-        private byte GetDuplexMode()
+        public ushort NumOfCopies
         {
-            // Passes 0, 1 and 2 through unchanged and turns any other stored value into 0; for
-            // example, a DuplexMode of 5 is sent as 0.
-            byte value = 0;
-            switch (DuplexMode)
-            {
-                case 0:
-                    value = 0;
-                    break;
-                case 1:
-                    value = 1;
-                    break;
-                case 2:
-                    value = 2;
-                    break;
-            }
-            return value;
+            get;
+            set;
         }
-
+        
         /// <summary>
-        /// 印刷範囲指定
+        /// PhysicalPageRangeModeプロパティを設定、取得する
         /// </summary>
         public string PhysicalPageRangeMode
         {
-            // Stored under its key name in the base model's property store rather than in a field;
-            // holds the mode number as text, such as "3".
+            // Unlike its neighbours, this value is kept in the base property store and held as
+            // text, because the view binds it as a mode string.
             get { return Get<string>("PhysicalPageRangeMode"); }
-            set { Set<string>("PhysicalPageRangeMode", value); }
+            set { Set("PhysicalPageRangeMode", value); }
+        }
+        
+        /// <summary>
+        /// PhysicalPageRangeプロパティを設定、取得する
+        /// </summary>
+        public string PhysicalPageRange
+        {
+            get;
+            set;
+        }
+        
+        /// <summary>
+        /// DuplexModeプロパティを設定、取得する
+        /// </summary>
+        public byte DuplexMode
+        {
+            get;
+            set;
         }
 
         /// <summary>
-        /// プリント範囲とメディアのページ番号に矛盾しない範囲を指定して設定する
+        /// 遠隔注文の追加 2015/12/23
+        /// 原稿（後続ジョブで）か次ページか（同一ジョブ内で）
         /// </summary>
-        public string PhysicalPageRange { get; set; }
-
-        /// <summary>
-        /// 印刷範囲指定の取得
-        /// </summary>
-        private byte GetPhysicalPageRangeMode()
+        private RIVSourceType _sourceType;
+        public RIVSourceType SourceType
         {
-            byte value = 0;
-            // byte.Parse throws if the text is null, empty or not a whole number from 0 to 255, so
-            // PhysicalPageRangeMode must be set, as Load does, before a print is built.
-            switch (byte.Parse(PhysicalPageRangeMode))
+            get
             {
-                case 0:                                     // AllPagesの場合
-                    value = 0;
+                return _sourceType;
+            }
+            set
+            {
+                _sourceType = value;
+                OnPropertyChanged("SourceType");
+            }
+        }
+
+        #endregion
+
+        #region プライベートメソッド
+        /// <summary>
+        /// 画面で指定した組面を取得する。
+        /// </summary>
+        /// <returns></returns>
+        private byte GetDuplexMode()
+        {
+            byte getDuplexMode = 0;//デフォルト
+
+            // Only 0, 1 and 2 are accepted; any other value falls back to 0 (single-sided).
+            switch (this.DuplexMode)
+            {
+                //片面
+                case 0:
+                    getDuplexMode = 0;
                     break;
-                case 1:                                     // OddPagesの場合
-                    value = 1;
+                //長辺とじ
+                case 1:
+                    getDuplexMode = 1;
                     break;
-                case 2:                                     // EvenPagesの場合
-                    value = 2;
-                    break;
-                case 3:                                     // PageRangeの場合
-                    value = 3;
-                    break;
-                case 4:                                     // SelectionPageの場合
-                    // Selection is the only mode whose code changes on the way out: 4 in the
-                    // dialog becomes 7 for the print.
-                    value = 7;
-                    break;
-                // Any other parsed value, such as 9, falls back to the all-pages code 0.
-                default:                                    // 上記五つ以外の場合
-                    value = 0;
+                //短辺とじ
+                case 2:
+                    getDuplexMode = 2;
                     break;
             }
-            return value;
+            return getDuplexMode;
         }
 
         /// <summary>
-        /// RasterImagePrintModelクラスの新しいインスタンスを初期化します。
+        /// 物理ページ番号を取得する。
+        /// </summary>
+        /// <returns></returns>
+        private byte GetPhysicalPageRangeMode()
+        {
+            byte getPhygicalRange = 0;//デフォルトは全ページ
+
+            // byte.Parse throws on a null, empty, or non-numeric mode string, so Load must run
+            // before this is called.
+            switch (byte.Parse(this.PhysicalPageRangeMode))
+            {
+                case 0:
+                    getPhygicalRange = 0;
+                    break;
+                case 1:
+                    getPhygicalRange = 1;
+                    break;
+                case 2:
+                    getPhygicalRange = 2;
+                    break;
+                case 3:
+                    getPhygicalRange = 3;
+                    break;
+                case 4:
+                    // UI mode 4, a single page chosen from a remote order, becomes device code 7;
+                    // codes 4 to 6 are never sent.
+                    getPhygicalRange = 7;
+                    break;
+                default:
+                    // Any unknown mode is sent as 0, which means all pages.
+                    getPhygicalRange = 0;
+                    break;
+            }
+            return getPhygicalRange;
+        }
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ
         /// </summary>
         public RasterImagePrintModel()
         {
+            // 処理なし
         }
 
         /// <summary>
-        /// RasterImagePrintModelクラスの新しいインスタンスを初期化します。
+        /// コンストラクタ
         /// </summary>
-        /// <param name="info">印刷情報</param>
+        /// <param name="info">指定情報</param>
         public RasterImagePrintModel(RasterImagePrintInfo info)
         {
-            // PageNo and PageCount are kept for Apply, where they supply the selection-mode range
-            // and the upper limit for range checks; the parameterless constructor leaves all of
-            // these at their defaults.
             _jobId = info.JobId;
-            this.PageNo = info.PageNo;
-            this.PageCount = info.PageCount;
-            this.PageRangeMode = info.PageRangeMode;
-            this.RecordSpecified = info.RecordSpecified;
-            this.Record = info.Record;
-            _miniFinisherInstance = info.MiniFinisherInstance;
-            _jobType = info.JobType;
-            _buildMemberArray = info.BuildMemberArray;
-            _servicePath = info.ServicePath;
+            PageNo = info.PageNo;
+            PageCount = info.PageCount;
+            PageRangeMode = info.PageRangeMode;
+            RecordSpecified = info.RecordSpecified;
+            Record = info.Record;
+            this._miniFinisherInstance = info.MiniFinisherInstance;
+            this._jobType = info.JobType;
+            this._buildMemberArray = info.BuildMemberArray;
+            this._servicePath = info.ServicePath;
+            SourceType = info.SourceType;
         }
+        #endregion
+
+        #region ロードモデル
 
         ///<summary>
-        ///Load <see cref="PropsDialog"/> content. When you want to calling the LoadCompleted method,
-        ///you must invoke completed action.
-        ///</summary>
+        /// モデルのデータをロードする。
+        /// </summary>
+        /// <param name="completed">処理が成功したか到達不能な理由で失敗したか</param>
         public override void Load(Action<bool> completed)
         {
-            //初期値を設定する。
-            NumOfCopies = NUMOFCOPIES_DEFAULTVALUE;
-            // The default mode "0" maps to the all-pages code 0 in GetPhysicalPageRangeMode.
-            byte modeNum = PHYSICALPAGERANGEMODE_DEFAULTVALUE;
-            PhysicalPageRangeMode = modeNum.ToString();
-            PhysicalPageRange = string.Empty;
-            DuplexMode = DUPLEXMODE_DEFAULTVALUE;
-            // Load finishes synchronously and always reports success.
+            this.NumOfCopies = NUMOFCOPIES_DEFAULTVALUE;
+            // The mode is stored as text, so the numeric default is converted to the string "0".
+            this.PhysicalPageRangeMode = PHYSICALPAGERANGEMODE_DEFAULTVALUE.ToString();
+            this.PhysicalPageRange = string.Empty;
+            this.DuplexMode = DUPLEXMODE_DEFAULTVALUE;
+            
             completed(true);
         }
 
+
+        #endregion
+
+        #region 更新・実行
+
+
+
         ///<summary>
-        ///Call the callback function before closing the dialog.
-        ///</summary>
+        /// 実行処理。
+        /// </summary>
+        /// <param name="completed">処理が完了したら、終了したタイミングで呼ぶ</param>
         public override void Apply(Action<bool> completed)
         {
-            // Only the PageRange branch can set this to false, so every other mode goes straight
-            // on to printing.
-            bool isPageRangeValid = true;
-            //選択されたラジオボタンを判定し、それに合わせてConditionをセットする。
-            if (Convert.ToInt32(PhysicalPageRangeMode) == (int)PageListOptionsResult.PageRange)
+            Boolean checkResult = true;
+            // Only mode 3, the user-entered range, is validated; its upper bound is PageCount, so
+            // with 10 pages "1-12" is rejected.
+            if (Convert.ToInt32(this.PhysicalPageRangeMode) == 3)
             {
-                // Three checks run in order on the same text: it must be present, it must stay
-                // within PageCount, and it must be in valid range format.
+                //入力値のチェックを行う
                 var validator = new PropertyValidator();
-
                 validator.ValidateMandatory(this.PhysicalPageRange, "PhygicalPageRange_no_range_msg");
-
-                // The page count is put into the message; for example, with PageCount 12 the
-                // message names 12 as the limit.
-                string rangeErrMessage = string.Format(ValidationStrings.PhysicalPageRange_max_range_err_msg, this.PageCount);
-                validator.ValidatePageRange(this.PhysicalPageRange, this.PageCount, rangeErrMessage);
+                //MAX値はページ数
+                string errMsg = string.Format(ValidationStrings.PhysicalPageRange_max_range_err_msg, this.PageCount);
+                validator.ValidatePageRange(this.PhysicalPageRange, this.PageCount, errMsg);
                 validator.ValidatePageRangeFormat(this.PhysicalPageRange, "PhygicalPageRange_range_err_msg");
-                // Printing goes ahead only when the combined result is Success.
-                if (validator.ShowResult() == ValidationResult.Success)
+
+                if (validator.ShowResult() == ValidationResult.OK)
                 {
-                    isPageRangeValid = true;
+                    checkResult = true;
                 }
                 else
                 {
-                    isPageRangeValid = false;
+                    checkResult = false;
                 }
             }
 
-            if (Convert.ToInt32(PhysicalPageRangeMode) == (int)PageListOptionsResult.SelectionPage)
+            // 遠隔注文から呼ばれた場合の物理ページ番号の指定 2015/12/23
+            if (Convert.ToInt32(this.PhysicalPageRangeMode) == 4)
             {
-                // Replaces whatever range text was entered with the displayed page; for example,
-                // PageNo 5 gives "5". Because this runs after the validation block, this value is
-                // never checked.
+                // Mode 4 replaces any typed range with the current page, so PageNo 5 becomes the
+                // range "5".
                 this.PhysicalPageRange = this.PageNo.ToString();
             }
 
-            if (isPageRangeValid)
+            if (checkResult)
             {
-                // Receives the converted duplex and range-mode codes rather than the raw dialog
-                // values, together with the job data copied in the constructor.
-                var factory = new RasterImageInPrintFactory(
-                    this._jobId,
-                    this._jobType,
-                    this._miniFinisherInstance,
-                    this.NumOfCopies,
-                    this.GetDuplexMode(),
-                    this.GetPhysicalPageRangeMode(),
-                    this.PhysicalPageRange,
-                    this.PageNo,
-                    this._buildMemberArray,
-                    this._servicePath);
-
-                // A failed print shows an error message and still completes with true, so both
-                // print outcomes count as done.
-                factory.ShowDialog((sen, result) =>
-                {
-                    if (!(bool)result)
+                // 入力値のチェックが問題なければ、印刷　2011/5/26
+                var controller = new RasterImageInPrintFactory(
+                    new RasterImagePrintInfo
                     {
-                        AsyncMessage.ShowErrorMessage((sender, e) => { completed.Invoke(true); }, "RasterImageInPrint_Error_Message");
+                        JobId = this._jobId,
+                        JobType = this._jobType,
+                        MiniFinisherInstance = this._miniFinisherInstance,
+                        NumOfCopies = this.NumOfCopies,
+                        DuplexMode = this.GetDuplexMode(),
+                        PhysicalPageRangeMode = this.GetPhysicalPageRangeMode(),
+                        PhysicalPageRange = this.PhysicalPageRange,
+                        PageNo = this.PageNo,
+                        BuildMemberArray = this._buildMemberArray,
+                        ServicePath = this._servicePath, /*追加 for FuncId:51 終端ジョブ作成*/
+                        SourceType = this.SourceType
+                    }
+                );
+                controller.ShowDialog((s, b) =>
+                {
+                    if ((bool)b)
+                    {
+                        // A failed print still reports completed(true) once the error is shown,
+                        // which closes the dialog. Only a validation failure keeps it open.
+                        completed(true);
                     }
                     else
                     {
-                        completed.Invoke(true);
+                        AsyncMessage.ShowErrorMessage((sender, e) => { completed(true); }, "RasterImageInPrint_Error_Message", null);
                     }
                 });
             }
             else
             {
-                // Reached only when the PageRange checks fail; no print is started and the caller
-                // gets false.
-                completed.Invoke(false);
+                completed(false);
             }
         }
+        #endregion
     }
 }

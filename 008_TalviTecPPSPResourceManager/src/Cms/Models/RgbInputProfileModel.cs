@@ -1,424 +1,229 @@
-/*
- * Backs a dialog that lists RGB input profiles, lets a job pick one, and deletes selected ones.
- * Load fetches the resource list through ResourceProxy, keeps only entries whose Type is ICC in
- * IccFiles and formats their update time for display. Apply, when IsFromJobProps is set, requires
- * a SelectedItemICC and passes its name back through the factory given to the constructor.
- * DeleteRgbInputProfileSelectedItems removes names one at a time by recursing from each
- * asynchronous delete callback, consuming the shared list from its head and asking, per failure
- * kind, whether to force, skip or stop; every path ends by calling Load to refresh IccFiles.
- */
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
-using System.Windows;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Windows;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// CmsInput New model
+    /// List model for RGB input profiles, filled either from the server or from local data. It also
+    /// hosts profile selection for a job and bulk deletion.
     /// </summary>
     public class RgbInputProfileModel : PropsDialogModel
     {
-        #region Constants
         /// <summary>
-        /// Type string that admits an item into IccFiles; items of any other type are dropped in
-        /// Load.
+        /// Only entries whose Type text equals this are kept in IccFiles. Other types are dropped
+        /// silently.
         /// </summary>
-        private const string ICC = "ICC";
+        const string ICC = "ICC";
         /// <summary>
-        /// Most names ShowErrorNames lists before it sums up the rest in one line.
+        /// At most this many names are listed in an error message before the rest are summarized as
+        /// a count. For example, 8 names show 5 lines plus a line for the remaining 3.
         /// </summary>
         private const int FIVEFILES = 5;
-        #endregion
 
-        #region Fields
-        /// <summary>
-        /// Null when built with the parameterless constructor; Apply then skips the job feedback
-        /// step.
-        /// </summary>
         private RgbInputProfileFactory _factory;
-        private ItemModel _selectedItemICC ;
-        private IList _selectedItems;
-        private ObservableCollection<ProFileItemModel> _IccFiles = new ObservableCollection<ProFileItemModel>();
-        private int _selectedIndex = -1;
-        private List<string> _nameList = new List<string>();
-        private bool _isFromJobProps;
+        private bool _isBusyState;
+        public bool IsBusyState
+        {
+            get { return _isBusyState; }
+            set
+            {
+                _isBusyState = value;
+                OnPropertyChanged("IsBusyState");
+            }
+        }
         /// <summary>
-        /// Both visibilities are set only through IsFromJobProps; until then they hold the
-        /// Visibility default, Visible.
+        /// Holds the failure code of the last Load. For the server path it is the ResourceResult
+        /// value. For the local-data path it is always 6.
         /// </summary>
-        private Visibility _profileVisibility;
-        private Visibility _refreshVisibility;
-        #endregion
+        public int CmsResultDetail;
 
-        #region Constructor
+        private ObservableCollection<ProFileItemModel> _IccFiles = new ObservableCollection<ProFileItemModel>();
+        private bool _isLocalDataMode = false;
+        private int _selectedIndex = -1;
+
+        ItemModel _selectedItemICC;
+
+        private List<string> _nameList = new List<string>();
+
+        WHERE_FROM_ENUM _formCmsTab = WHERE_FROM_ENUM.OTHER;
+        public WHERE_FROM_ENUM FromPage
+        {
+            get
+            {
+                return this._formCmsTab;
+            }
+            set
+            {
+                this._formCmsTab = value;
+                OnPropertyChanged("FromPage");
+            }
+        }
+
+
+        /// <summary>
+        /// Every constructor subscribes to resource-set changes so the list reloads when the user
+        /// switches sets. Nothing here unsubscribes.
+        /// </summary>
         public RgbInputProfileModel()
         {
+            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += RscSetList_ResourceSetChanged;
         }
+
 
         public RgbInputProfileModel(RgbInputProfileFactory Factory)
         {
+            _factory = Factory;
+            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += RscSetList_ResourceSetChanged;
+        }
+
+        public RgbInputProfileModel(RgbInputProfileFactory Factory, bool isLocalDataMode)
+        {
             this._factory = Factory;
-        }
-        #endregion
-
-        #region Methods
-        /// <summary>
-        /// Only an OK result clears and refills IccFiles; on failure the previous list stays and
-        /// completed gets false. The work happens in the ResourceProxy callback, so callers must
-        /// wait for completed before reading IccFiles.
-        /// </summary>
-        public override void Load(Action<bool> completed)
-        {
-            var accesser = ServiceLocator.Standalone;
-            ResourceProxy.GetRgbInputProfileResourceList(delegate(ResourceResult result, PropArray array)
-            {
-                if (result == ResourceResult.OK)
-                {
-                    this.IccFiles.Clear();
-                    if (array.Length > 0)
-                    {
-                        // 候補の選択値を設定
-                        var items = from x in (object[])array.item
-                                    select new ProFileItemModel((PropDict)x);
-
-                        // The query is deferred, so each ProFileItemModel is built from its
-                        // PropDict entry only as this loop reaches it.
-                        foreach (var i in items)
-                        {
-                            //Updated Date&Time format
-                            i.Updated = InternationalPreference.Current.ConvertShortDateTimeString(System.TimeZoneInfo.ConvertTime(i.UpdatedDateTime, TimeZoneInfo.Local));
-                            // Updated has already been set on every item, kept or not; Type is
-                            // matched by its string form, so only an exact ICC match is added.
-                            switch (i.Type.ToString())
-                            {
-                                case ICC:
-                                    this.IccFiles.Add(i);
-                                    break;
-                                default:
-                                    break;
-                            }
-                        }
-
-                    }
-                    // Raised even when nothing was added, so bound views redraw after the Clear.
-                    OnPropertyChanged("IccFiles");
-                    completed(true);
-                }
-                else
-                {
-                    completed(false);
-                    Logger.Error("Failed to get rgb list {0}", result);
-                }
-            });
+            IsLocalDataMode = isLocalDataMode;
+            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += RscSetList_ResourceSetChanged;
+            // Opening in local data mode also marks the page as reached from job properties.
+            _formCmsTab = WHERE_FROM_ENUM.JOBPROPERTY;
         }
 
-        /// <summary>
-        /// Outside job properties Apply always reports success and changes nothing; inside, a
-        /// missing selection shows a warning and reports false.
-        /// </summary>
-        public override void Apply(Action<bool> completed)
+        public override void Load(System.Action<bool> completed)
         {
-            if (IsFromJobProps)
+            var proxy = ServiceLocator.Standalone;
+            PropDict paramDict = new PropDict();
+            // Opened from job properties, the list comes from the resource set chosen there.
+            // Otherwise it comes from the globally selected set.
+            if (_isFromJobProps)
             {
-                if (SelectedItemICC == null)
-                {
-                    AsyncMessage.ShowWarningMessage(null, 1, "cmykInputProfile_notSelect");
-                    completed(false);
-                    return;
-                }
-                else
-                {
-                    //Feedback to jobpropertiesview
-                    if (_factory != null)
-                    {
-                        // SelectedItemICC is typed as ItemModel, so it is cast back to
-                        // ProFileItemModel to read Name, which goes in as the second argument of
-                        // SetFactoryProps.
-                        ProFileItemModel pf = SelectedItemICC as ProFileItemModel;
-                        string _name = pf.Name;
-                        _factory.SetFactoryProps(null, _name);
-                    }
-                }
-            }
-            completed(true);
-        }
-
-        /// <summary>
-        /// 選択したリソース名リストを指定した分、順番に削除する
-        /// </summary>
-        /// <param name="names">選択した件名</param>
-        /// <param name="force">現状はtrue</param>
-        /// <param name="unShowAskUsing">使用中の時、繰返しの質問を行ってもいいかどうか</param>
-        /// <param name="unShowAskLock">強制削除LOCKの時、繰返しの質問を行ってもいいかどうか</param>
-        /// <param name="unShowError">使用中でもなく、LOCKでもなく、エラーの時、繰返しの質問を行ってもいいかどうか</param>
-        /// <param name="IsDelete">使用中の時、確認ダイアログで「yes」をクリックすれば使用中を強制削除する</param>
-        public void DeleteRgbInputProfileSelectedItems(List<string> names, bool force,bool unShowAskUsing,bool unShowAskLock,bool unShowError,bool IsDelete = false)
-        {
-            // Each call sends a delete for names[0] only; the callback either removes that head
-            // and calls again or retries it, so the caller's list shrinks in place as profiles go.
-            // force retries the head even when in use, and each unShow flag, once true, makes
-            // later failures of that kind pass without a dialog; IsDelete then decides whether an
-            // in-use head is forced or skipped. An empty list ends the recursion with a reload.
-            if (names.Count > 0)
-            {
-                PropDict propDict = new PropDict();
-
-                propDict.Add<bool>("bForce", force);
-                propDict.Add<string>("Name", names[0]);//name
-                // 削除
-                ResourceProxy.DeleteSingleRgbInputProfile(propDict,delegate(ResourceResult result)
-                {
-                    if (result == ResourceResult.OK)
-                    {
-                        // The next call always goes back to force false, so a forced retry covers
-                        // one name only.
-                        names.RemoveAt(0);// 先頭の件名を削除
-                        DeleteRgbInputProfileSelectedItems(names, false,unShowAskUsing,unShowAskLock,unShowError,IsDelete);
-                    }
-                    else
-                    {
-                        // The message always carries just the current name, after a leading
-                        // newline.
-                        StringBuilder nameList = new StringBuilder();
-                        nameList.Append("\n");
-
-                        nameList.Append(propDict.Get<string>("Name"));
-
-                        // InUsed and Locked are handled only when this call was not forced; a
-                        // forced retry that still fails falls through to the generic error branch.
-                        if (!force && result == ResourceResult.InUsed)
-                        {
-                            // A remembered answer: IsDelete true retries the same head with force,
-                            // false drops it and moves on.
-                            if (unShowAskUsing)
-                            {
-                                if (IsDelete)
-                                {
-                                    DeleteRgbInputProfileSelectedItems(names, true,unShowAskUsing,unShowAskLock,unShowError,IsDelete);
-                                }
-                                else
-                                {
-                                    names.RemoveAt(0);// 先頭の件名を削除
-                                    DeleteRgbInputProfileSelectedItems(names, false,unShowAskUsing,unShowAskLock,unShowError,IsDelete);
-                                }
-                            }
-                            else
-                            {
-                                // names still includes the failed head, so a Count above 1 means
-                                // more names follow and the dialog offers the same-way option.
-                                if (names.Count > 1)//選択数複数
-                                {
-                                    //繰返しの質問を行うか選択できるメッセージを出す
-                                    AsyncMessageViewBase.NotifyEventHandler nn = null;
-                                    nn = delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                    {
-                                        // e.sameway becomes the new unShowAskUsing. Example: A, B
-                                        // and C all in use, the user answers Yes with sameway
-                                        // ticked: A is forced, then B and C are forced without
-                                        // asking because IsDelete is passed as true.
-                                        bool ddtt = e.sameway;
-
-                                        if (e.result == AsyncMessageResult.Yes)
-                                        {
-                                            DeleteRgbInputProfileSelectedItems(names, true, ddtt,unShowAskLock,unShowError,true);
-                                            
-                                        }
-                                        else if (e.result == AsyncMessageResult.No)
-                                        {
-                                            names.RemoveAt(0);//先頭の件名を削除
-
-                                            DeleteRgbInputProfileSelectedItems(names, false, ddtt,unShowAskLock,unShowError,false);
-                                            
-                                        }
-                                        else
-                                        {
-                                            // Any other answer stops the run; the remaining names
-                                            // stay in the list and only the view is refreshed.
-                                            this.Load(delegate(bool completed) { });
-                                        }
-                                    };
-
-                                    AsyncMessage.ShowWarningMessageWithOption(nn, "profile_delete_using", nameList.ToString());
-                                 
-                                }
-                                else//選択数が１つ
-                                {
-                                    //繰返しの質問を行うか選択できるメッセージを出す
-                                    AsyncMessageViewBase.NotifyEventHandler nn = null;
-                                    // With only this name left, Yes forces it and any other answer
-                                    // just reloads.
-                                    nn = delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                    {
-                                        bool ddtt = e.sameway;
-
-                                        if (e.result == AsyncMessageResult.Yes)
-                                        {
-                                            DeleteRgbInputProfileSelectedItems(names, true,ddtt,unShowAskLock,unShowError,true);
-                                        }
-                                        else
-                                        {
-                                            //Cancel
-                                            Load(delegate(bool completed) { });
-                                        }
-                                    };
-
-                                    AsyncMessage.ShowWarningMessage(nn, 12, "profile_delete_using", nameList.ToString());
-                                }
-                            }
-                        }
-                        else if (!force && result == ResourceResult.Locked)
-                        {
-                            // Locked names are never forced here; a remembered answer only skips
-                            // them.
-                            if (unShowAskLock)
-                            {
-                                names.RemoveAt(0);// 先頭の件名を削除
-                                DeleteRgbInputProfileSelectedItems(names, false,unShowAskUsing,unShowAskLock,unShowError,IsDelete);
-                            }
-                            else
-                            {
-                                if (names.Count > 1)//選択数複数
-                                {
-                                    //繰返しの質問を行うか選択できるメッセージを出す
-                                    AsyncMessageViewBase.NotifyEventHandler nn = null;
-                                    nn = delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                    {
-                                        bool ddtt = e.sameway;
-
-                                        // OK skips the locked head and continues, carrying
-                                        // e.sameway into unShowAskLock; any other answer stops and
-                                        // reloads.
-                                        if (e.result == AsyncMessageResult.OK)
-                                        {
-                                            names.RemoveAt(0);//先頭の件名を削除
-
-                                            DeleteRgbInputProfileSelectedItems(names, false,unShowAskUsing,ddtt,unShowError,IsDelete);
-                                        }
-                                        else
-                                        {
-                                            //Cancel
-                                            Load(delegate(bool completed) { });
-                                        }
-                                    };
-
-                                    AsyncMessage.ShowErrorMessageWithOption(nn, "profile_delete_locked_more", nameList.ToString());
-                                    
-                                }
-                                else//選択数が１つ
-                                {
-                                    // A lone locked name ends the run with an error message and a
-                                    // reload.
-                                    AsyncMessage.ShowErrorMessage(null, "profile_delete_locked",nameList.ToString());
-                                    Load(delegate(bool completed) { });
-                                }
-                            }
-                        }
-                        else
-                        {
-                            // Covers every other result, including a forced retry that still
-                            // fails.
-                            if (unShowError)
-                            {
-                                names.RemoveAt(0);// 先頭の件名を削除
-                                DeleteRgbInputProfileSelectedItems(names, false,unShowAskUsing,unShowAskLock,unShowError,IsDelete);
-                            }
-                            else
-                            {
-                                 if (names.Count > 1)//選択数複数
-                                {
-                                    //繰返しの質問を行うか選択できるメッセージを出す
-                                    AsyncMessageViewBase.NotifyEventHandler nn = null;
-                                    nn = delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                    {
-                                        bool ddtt = e.sameway;
-
-                                        // OK skips the failed head and continues, carrying
-                                        // e.sameway into unShowError.
-                                        if (e.result == AsyncMessageResult.OK)
-                                        {
-                                            names.RemoveAt(0);//先頭の件名を削除
-
-                                            DeleteRgbInputProfileSelectedItems(names, false,unShowAskUsing,unShowAskLock,ddtt,IsDelete);
-                                            
-                                        }
-                                        else
-                                        {
-                                            //Cancel
-                                            Load(delegate(bool completed) { });
-                                        }
-                                    };
-
-                                    AsyncMessage.ShowErrorMessageWithOption(nn, "profile_delete_fail_more", nameList.ToString());
-                                }
-                              else//選択数が１つ
-                                {
-                                    AsyncMessage.ShowErrorMessage(null, "profile_delete_fail", nameList.ToString());
-                                    Load(delegate(bool completed) { });
-                                }
-                            }
-                        }
-                    }
-                });
-
+                paramDict.Add("RsName", _jobPropResourceSet);
             }
             else
             {
-                Load(delegate(bool completed) { });
+                paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
             }
 
-        }
-
-        /// <summary>
-        /// エラーの件名リストの作成
-        /// </summary>
-        /// <param name="_errorNames">エラーリスト</param>
-        /// <param name="_errorList">エラーの件名リスト</param>
-        public void ShowErrorNames(StringBuilder _errorNames, List<string> _errorList)
-        {
-            // Setting Length to 0 empties the caller's builder in place before refilling it.
-            // Example: seven names give the first five, one per line, then one line formatted from
-            // profile_deleteFiveOver_Comfirm with 2; a null list leaves the builder empty.
-            _errorNames.Length = 0;
-
-            if (_errorList != null)
+            if (IsLocalDataMode)
             {
-                for (int intStep = 0; intStep < _errorList.Count; intStep++)
+                // Tells the shared local-data loader which resource type to return before it is
+                // called.
+                CmsCommonUtils.CMSResourceType = Framework.ResourceType.RGBInput;
+                string contextJson = string.Empty;
+                CmsCommonUtils.GetLocalDataModeList(contextJson, (ret, arr) =>
                 {
-                    if (intStep < FIVEFILES)
+                    if (ret == ResourceResult.OK)
                     {
-                        _errorNames.AppendLine(_errorList[intStep]);
+                        this.IccFiles.Clear();
+                        if (arr.Length > 0)
+                        {
+                            var array = from PropDict x in arr.item select new ProFileItemModel(x);
+                            foreach (var file in array)
+                            {
+                                // Update times are converted to local time and formatted with the
+                                // user's short date-time preferences.
+                                file.Updated = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(file.UpdatedDateTime, TimeZoneInfo.Local));
+                                switch (file.Type.ToString())
+                                {
+                                    case ICC:
+                                        this.IccFiles.Add(file);
+                                        break;
+                                }
+                            }
+                        }
+                        OnPropertyChanged("IccFiles");
+                        completed(true);
                     }
                     else
                     {
-                        _errorNames.AppendLine(string.Format(
-                            MessageStrings.profile_deleteFiveOver_Comfirm,
-                            _errorList.Count - FIVEFILES));
-                        // Stops after the summary line, so at most six lines are written.
-                        break;
+                        CmsResultDetail = 6;
+                        completed(false);
+                        Logger.Error("Failed to get rgb list {0}", ret);
                     }
-                }
+                });
+            }
+            else
+            {
+                ResourceProxy.GetRgbInputProfileResourceList(paramDict, (result, array) =>
+                {
+                    if (result == ResourceResult.OK)
+                    {
+                        this.IccFiles.Clear();
+                        if (array.Length > 0)
+                        {
+                            var files = from PropDict x in array.item select new ProFileItemModel(x);
+                            foreach (var file in files)
+                            {
+                                file.Updated = InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(file.UpdatedDateTime, TimeZoneInfo.Local));
+                                switch (file.Type.ToString())
+                                {
+                                    case ICC:
+                                        this.IccFiles.Add(file);
+                                        break;
+                                }
+                            }
+                        }
+                        OnPropertyChanged("IccFiles");
+                        completed(true);
+                    }
+                    else
+                    {
+                        CmsResultDetail = (int)result;
+                        completed(false);
+                        Logger.Error("Failed to get rgb list {0}", result);
+                    }
+                });
             }
         }
-        #endregion
 
-        #region Properties
+        /// <summary>
+        /// Only from job properties does Apply require a selection and pass the chosen profile's
+        /// name to the factory. Elsewhere it always succeeds.
+        /// </summary>
+        public override void Apply(System.Action<bool> completed)
+        {
+            if (IsFromJobProps)
+            {
+                if (this.SelectedItemICC == null)
+                {
+                    AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "cmykInputProfile_notSelect");
+                    completed(false);
+                    return;
+                }
+
+                if (this._factory != null)
+                {
+                    // The cast assumes the selected item is a ProFileItemModel, as are all items
+                    // in IccFiles.
+                    string name = ((ProFileItemModel)this.SelectedItemICC).Name;                    
+                    this._factory.SetFactoryProps(null, name);
+                }
+                completed(true);
+            }
+            else
+            {
+                completed(true);
+            }
+        }
+
         public ObservableCollection<ProFileItemModel> IccFiles
         {
-            get{ return _IccFiles; }
+            get
+            {
+                return _IccFiles;
+            }
             set
             {
                 _IccFiles = value;
@@ -426,12 +231,25 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        /// <summary>
-        /// Notifies only when a different item is set; Apply reads it when IsFromJobProps is true.
-        /// </summary>
+        public bool IsLocalDataMode
+        {
+            get
+            {
+                return _isLocalDataMode;
+            }
+            set
+            {
+                _isLocalDataMode = value;
+                OnPropertyChanged("IsLocalDataMode");
+            }
+        }
+
         public ItemModel SelectedItemICC
         {
-            get { return _selectedItemICC; }
+            get
+            {
+                return _selectedItemICC;
+            }
             set
             {
                 if (_selectedItemICC != value)
@@ -442,19 +260,26 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
+        private IList _selectedItems;
+
         public IList SelectedItems
         {
-            get { return _selectedItems; }
-            set { _selectedItems = value; }
+            get
+            {
+                return _selectedItems;
+            }
+            set
+            {
+                _selectedItems = value;
+            }
         }
 
-        /// <summary>
-        /// Stores without raising PropertyChanged, so bound views are not told of changes made from
-        /// code.
-        /// </summary>
         public int SelectedIndex
         {
-            get { return _selectedIndex; }
+            get
+            {
+                return _selectedIndex;
+            }
             set
             {
                 if (_selectedIndex != value)
@@ -466,53 +291,268 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 
         public List<string> NameList
         {
-            get { return _nameList; }
-            set { _nameList = value; }
+            get
+            {
+                return _nameList;
+            }
+            set
+            {
+                this._nameList = value;
+            }
         }
 
-        /// <summary>
-        /// Setting it flips the two visibilities in opposite directions: true collapses the profile
-        /// area and shows refresh, false does the reverse.
-        /// </summary>
+        private bool _isFromJobProps = false;
+
         public bool IsFromJobProps
         {
             get
             {
-                return this._isFromJobProps;
+                return _isFromJobProps;
             }
             set
             {
-                this._isFromJobProps = value;
-                this.ProfileVisibility = value ? Visibility.Collapsed : Visibility.Visible;
-                this.RefreshVisibility = value ? Visibility.Visible : Visibility.Collapsed;
+                _isFromJobProps = value;
+                // The profile area and the refresh control swap visibility, so exactly one is
+                // shown.
+                ProfileVisibility = value ? Visibility.Collapsed : Visibility.Visible;
+                RefreshVisibility = value ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
+        /// <summary>
+        /// Defaults to whatever set is selected when the model is created. Later global changes do
+        /// not update it.
+        /// </summary>
+        private string _jobPropResourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+
+        /// <summary>
+        /// Jobpropertiesから開く時、カーネラリソースセット選択に使用
+        /// </summary>
+        public string JobPropResourceSet
+        {
+            get { return _jobPropResourceSet; }
+            set { _jobPropResourceSet = value; }
+        }
+
+        private Visibility _profileVisibility;        
         public Visibility ProfileVisibility
         {
-            get
-            {
-                return _profileVisibility;
-            }
-            set
-            {
+            get { return _profileVisibility; }
+            set 
+            { 
                 _profileVisibility = value;
                 OnPropertyChanged("ProfileVisibility");
             }
         }
 
+        private Visibility _refreshVisibility;
         public Visibility RefreshVisibility
         {
-            get
-            {
-                return _refreshVisibility;
-            }
+            get { return _refreshVisibility; }
             set
             {
                 _refreshVisibility = value;
                 OnPropertyChanged("RefreshVisibility");
             }
         }
-        #endregion
+
+        /// <summary>
+        /// 所选编辑模板中的任何一个那么就删除编辑模板
+        /// </summary>
+        public void DeleteRgbInputProfileSelectedItems(List<string> names, bool force, bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete = false)
+        {
+            if (names.Count > 0)
+            {
+                PropDict paramDict = new PropDict();
+                paramDict.Add("bForce", force);
+                paramDict.Add("Name", names[0]);
+                paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                
+                ResourceProxy.DeleteSingleRgbInputProfile(paramDict, result =>
+                {
+                    if (result == ResourceResult.OK)
+                    {
+                        names.RemoveAt(0);
+                        // After a success the next item is tried unforced, whatever the previous
+                        // item needed.
+                        DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                        return;
+                    }
+
+                    //Name联合化
+                    StringBuilder sb = new StringBuilder();
+                    sb.Append("\n");
+                    sb.Append(paramDict.Get<string>("Name"));
+                    // The in-use prompt appears only on an unforced attempt. A forced attempt that
+                    // still fails falls through to the generic error branches below.
+                    if (!force && result == ResourceResult.RscUsing)
+                    {
+                        if (unShowAskUsing)
+                        {
+                            if (IsDelete)
+                            {
+                                DeleteRgbInputProfileSelectedItems(names, true, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                            else
+                            {
+                                names.RemoveAt(0);
+                                DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                        }
+                        //options
+                        else if (names.Count > 1)
+                        {
+                            AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
+                            {
+                                bool useChk = e.sameway;
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        // Ok retries the same head item forced. The same-way
+                                        // choice is then stored with IsDelete true, so later
+                                        // in-use items are force-deleted without asking.
+                                        DeleteRgbInputProfileSelectedItems(names, true, useChk, unShowAskLock, unShowError, true);
+                                        break;
+                                    case AsyncMessageResult.Cancel:
+                                        names.RemoveAt(0);
+                                        // Cancel skips this item. IsDelete falls back to its
+                                        // default false, so a stored same-way choice means skip
+                                        // later in-use items.
+                                        DeleteRgbInputProfileSelectedItems(names, false, useChk, unShowAskLock, unShowError);
+                                        break;
+                                    default:
+                                        // Closing the dialog any other way aborts the remaining
+                                        // items and reloads the list.
+                                        this.Load(completed => { IsBusyState = false; });
+                                        break;
+                                }
+                            }, "profile_delete_using", sb.ToString());
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowWarningMessage((sender, e) =>
+                            {
+                                bool useChk = e.sameway;
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        DeleteRgbInputProfileSelectedItems(names, true, useChk, unShowAskLock, unShowError, true);
+                                        break;
+                                    default:
+                                        this.Load(completed => { IsBusyState = false; });
+                                        break;
+                                }
+                            }, (int)ASyncMessageButtons.OKCancel, "profile_delete_using", sb.ToString());
+                        }
+                    }
+                    else if (!force && result == ResourceResult.RscLocked)
+                    {
+                        if (unShowAskLock)
+                        {
+                            names.RemoveAt(0);
+                            DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                        }
+                        else if (names.Count > 1)
+                        {
+                            AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
+                            {
+                                bool invalidChk = e.sameway;
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        names.RemoveAt(0);
+                                        DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, invalidChk, unShowError, IsDelete);
+                                        break;
+                                    default:
+                                        this.Load(completed => { IsBusyState = false; });
+                                        break;
+                                }
+                            }, "profile_delete_locked_more", sb.ToString());
+                        }
+                        else
+                        {
+                            // With a single locked item, the error is shown and the list reloads
+                            // without waiting for the dialog.
+                            AsyncMessage.ShowErrorMessage(null, "profile_delete_locked", sb.ToString());
+
+                            //回到CMS管理画面
+                            this.Load(completed => { IsBusyState = false; });
+                        }
+                    }
+                    else if (unShowError)
+                    {
+                        names.RemoveAt(0);
+                        DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                    }
+                    else
+                    {
+                        //options
+                        if (names.Count > 1)
+                        {
+                            AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
+                            {
+                                bool invalidChk = e.sameway;
+                                switch (e.result)
+                                {
+                                    case AsyncMessageResult.OK:
+                                        names.RemoveAt(0);
+                                        DeleteRgbInputProfileSelectedItems(names, false, unShowAskUsing, unShowAskLock, invalidChk, IsDelete);
+                                        break;
+                                    default:
+                                        this.Load(completed => { IsBusyState = false; });
+                                        break;
+                                }
+                            }, "profile_delete_fail_more", sb.ToString());
+                        }
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "profile_delete_fail", sb.ToString());
+
+                            //回到CMS管理画面
+                            this.Load(completed => { IsBusyState = false; });
+                        }
+                    }
+                });
+            }
+            else
+            {
+                this.Load(completed => { IsBusyState = false; });
+            }
+        }
+
+        /// <summary>
+        /// Fills the given builder with up to FIVEFILES names and then a summary line for the rest.
+        /// The builder is cleared first. A null list leaves it empty.
+        /// </summary>
+        public void ShowErrorNames(StringBuilder _errorNames, List<string> _errorList)
+        {
+            _errorNames.Length = 0;
+            if (_errorList != null)
+            {
+                for (int i = 0; i < _errorList.Count; i++)
+                {
+                    if (i < FIVEFILES)
+                    {
+                        _errorNames.AppendLine(_errorList[i]);
+                    }
+                    else
+                    {
+                        _errorNames.AppendLine(string.Format(MessageStrings.profile_deleteFiveOver_Comfirm, _errorList.Count - FIVEFILES));
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// eventHandlerForResourceSetChanged
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void RscSetList_ResourceSetChanged(object sender, EventArgs e)
+        {
+            // Reload on a resource-set change. The result is ignored.
+            Load(completed => { });
+        }
     }
 }

@@ -1,62 +1,45 @@
 using System;
-using TalviTec.PPSP.Foundation;
 using System.Linq;
-using System.Windows;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Queue.Models;
+ using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Foundation;
+using System.Windows;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
+    /// <summary>
+    /// Dialog model for editing one RGB input profile's name and comment. SelectedItem must be set
+    /// before Load or Apply, since both read its name or file name.
+    /// </summary>
     public class RgbInputPropertiesModel : PropsDialogModel
     {
-        /// <summary>
-        /// disable text value
-        /// </summary> 
-        private const string DISABLETEXT = "\\/:*?\"<>|";
-        /// <summary>
-        /// Factory that opened the dialog; it receives the final name after a successful update.
-        /// </summary>
+
         private RgbInputPropertiesFactory _factory;
-        /// <summary>
-        /// Name and comment as loaded; Apply compares against them, and the old name is sent as
-        /// FromName to identify the profile being changed.
-        /// </summary>
-        private string _oldName = string.Empty;
-        private string _oldComment = string.Empty;
-
-        /// <summary>
-        /// copyright
-        /// </summary>
-        private string _copyright = string.Empty;
-        /// <summary>
-        /// description
-        /// </summary>
-        private string _description = string.Empty;
-        /// <summary>
-        /// profile name
-        /// </summary>
-        private string _name = string.Empty;
-        /// <summary>
-        /// comment
-        /// </summary>
-        private string _comment = string.Empty;
-
         private ProFileItemModel _selectedItem;
-        /// <summary>
-        /// PROPERTY : SELECTED ITEM
-        /// </summary>
         public ProFileItemModel SelectedItem
         {
             get { return _selectedItem; }
             set { _selectedItem = value; }
         }
         /// <summary>
-        /// PROPERTY : copyright
+        /// Raw server values for name and comment. The server is addressed by these, not by the
+        /// localized text shown to the user.
         /// </summary>
+        private string _oldName = string.Empty;
+        private string _oldComment = string.Empty;
+        /// <summary>
+        /// Localized values as first shown. Apply compares against these to tell whether the user
+        /// changed anything.
+        /// </summary>
+        string _displayName = string.Empty;
+        string _displayComment = string.Empty;
+        string _copyright = string.Empty;
         public string Copyright
         {
             get { return _copyright; }
@@ -65,9 +48,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 _copyright = value;
             }
         }
-        /// <summary>
-        /// PROPERTY : description
-        /// </summary>
+        string _description = string.Empty;
         public string Description
         {
             get { return _description; }
@@ -76,9 +57,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 _description = value;
             }
         }
-        /// <summary>
-        /// PROPERTY : name
-        /// </summary>
+        string _name = string.Empty;
         public string Name
         {
             get { return _name; }
@@ -87,9 +66,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 _name = value;
             }
         }
-        /// <summary>
-        /// PROPERTY : comment
-        /// </summary>
+        string _comment = string.Empty;
         public string Comment
         {
             get { return _comment; }
@@ -98,42 +75,37 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 _comment = value;
             }
         }
-
-        /// <summary>
-        /// CONSTRUCTOR
-        /// </summary>
-        /// <param name="factory">RgbInputPropertiesFactory</param>
         public RgbInputPropertiesModel(RgbInputPropertiesFactory factory)
         {
-            this._factory = factory;
+            _factory = factory;
         }
 
         /// <summary>
-        /// get propertyList
+        /// Fetches the profile's properties from the selected resource set. completed gets true
+        /// on success with a non-null item and false otherwise.
         /// </summary>
         public override void Load(Action<bool> completed)
         {
-            // The lookup key is the selected item's name, so SelectedItem must be set before Load
-            // is called.
-            PropDict props = new PropDict();
-            props.Add<string>("Name", SelectedItem.Name);
-
-            ResourceProxy.GetRgbInputProperties(props, (result, resinfo) =>
+            PropDict paramDict = new PropDict();
+            paramDict.Add("Name", SelectedItem.Name);
+            paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            ResourceProxy.GetRgbInputProperties(paramDict, (result, resinfo) =>
             {
-                if (result == ResourceResult.SUCCESS)
+                if (ResourceResult.OK == result)
                 {
-                    if (null != resinfo.item)
+                    if (resinfo.item != null)
                     {
-                        //Set property values
-                        Name = resinfo.Get<string>("Name");
-                        // The loaded name and comment are also kept as the baseline that Apply
-                        // compares against.
-                        _oldName = resinfo.Get<string>("Name");
-                        Comment = resinfo.Get<string>("Comment");
-                        _oldComment = resinfo.Get<string>("Comment");
-                        Copyright = resinfo.Get<string>("Copyright");
-                        Description = resinfo.Get<string>("Description");
-
+                        var queueModel = new TemplateItemModel();
+                        // The displayed name is localized from the raw value, so the two can
+                        // differ. An unedited field must not be sent back as a rename.
+                        this.Name = queueModel.GetCurrentLocaleName(resinfo, resinfo.Get<string>("Name"));
+                        this._oldName = resinfo.Get<string>("Name");
+                        this.Comment = queueModel.GetCurrentLocaleComment(resinfo, resinfo.Get<string>("Comment"));
+                        this._oldComment = resinfo.Get<string>("Comment");
+                        this._displayName = Name;
+                        this._displayComment = Comment;
+                        this.Copyright = resinfo.Get<string>("Copyright");
+                        this.Description = resinfo.Get<string>("Description");
                         completed(true);
                     }
                     else
@@ -143,190 +115,198 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 }
                 else
                 {
-                    // On a failed lookup the error is logged and shown here, and false is reported
-                    // to the caller.
-                    Logger.Error("Get RGB input properties failed : Name = {0}", SelectedItem.Name);
-                    AsyncMessage.ShowErrorMessage(null, ApplicationMessages.profile_getProps_error);
+                    Logger.Error("Get RGB input properties failed : Name = {0}", this.SelectedItem.Name);
+                    AsyncMessage.ShowErrorMessage(null, "profile_getProps_error");
                     completed(false);
                 }
             });
         }
         /// <summary>
-        /// Apply
+        /// An empty name is rejected before anything else. If neither field changed from what Load
+        /// displayed, Apply succeeds without contacting the server.
         /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            // An empty name is rejected with a warning and false, and nothing is sent.
             if (string.Empty.Equals(Name))
             {
-                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK, ApplicationMessages.rgbInputProfile_edit_none_error);
+                AsyncMessage.ShowWarningMessage(null, AsyncMessageButton.OK_BTN, "rgbInputProfile_edit_none_error");
                 completed(false);
                 return;
             }
-            else if (_oldName.Equals(Name) && _oldComment.Equals(Comment))
+            if (_displayName.Equals(Name) && _displayComment.Equals(Comment))
             {
-                // A name and comment that are both unchanged count as success without a service
-                // call.
                 completed(true);
                 return;
             }
-
-            // isUpdate is true when only the comment changed and false for a rename: old name A
-            // kept as A gives true, while A renamed to B gives false.
-            bool isUpdate = false;
-            if (_oldName.Equals(Name))
+            string strName = Name;
+            // The comment is passed to the same validity check as the name. A failed check ends
+            // with completed(false) and sends nothing.
+            CmsCommonUtils.IsValid(strName, result_data =>
             {
-                isUpdate = true;
-            }
-
-            // Register / update the input profile
-            Action<bool> updateRgbInputProfileResult = (updateRet) =>
-            {
-                completed(updateRet);
-            };
-
-            UpdateRgbInputProfile(isUpdate, updateRgbInputProfileResult);
-
+                if (!result_data)
+                {
+                    completed(false);
+                    return;
+                }
+                string strMessage = _displayName;
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_RGB_PROPERTY, strMessage);
+                // The console log entry records the name as first displayed, before any rename.
+                UpdateRgbInputProfile(_displayName.Equals(Name), completed);
+            }, Comment);
         }
 
+        #region 更新
         /// <summary>
-        /// Update RGB input profiles
+        /// 更新RGB Input Profile资源
         /// </summary>
-        /// <param name="isUpdate">Update flag</param>
-        /// <param name="callback">Async callback function</param>
+        /// <param name="isUpdate"></param>
+        /// <param name="callback"></param>
         private void UpdateRgbInputProfile(bool isUpdate, Action<bool> callback)
         {
-            // FromName and ToName are both sent, and they are equal when only the comment changed;
-            // isExist starts false and is set true only after the user agrees to overwrite a
-            // duplicate.
-            PropDict propDict = new PropDict();
+            PropDict paramDict = new PropDict();
 
-            propDict.Add<string>("Name", Name);
-            propDict.Add<string>("FromName", _oldName);
-            propDict.Add<string>("ToName", Name);
-            propDict.Add<string>("Path", SelectedItem.FileName);
-            propDict.Add<string>("Comment", Comment);
-            // The update time is DateTime.Now, formatted with the current culture's default
-            // pattern.
-            propDict.Add<string>("Updated", System.DateTime.Now.ToString());
-            propDict.Add<bool>("isExist", false);
+            //Name
+            if (_displayName.Equals(Name))
+            {
+                paramDict.Set("Name", _oldName);
+                paramDict.Set("ToName", _oldName);
+            }
+            else
+            {
+                paramDict.Set("Name", Name);
+                paramDict.Set("ToName", Name);
+            }
+            // FromName is always the raw original name, so the server can locate the profile even
+            // when it is renamed.
+            paramDict.Add("FromName", _oldName);
+            paramDict.Add("Path", SelectedItem.FileName);
 
-            // The first attempt is never forced; the force flag is set only on a retry after the
-            // user confirms.
-            UpdateRgbInputProfileInfo(false, isUpdate, Name, propDict, (updateRet) =>
+            //Comment
+            if (_displayComment.Equals(Comment))
+            {
+                paramDict.Set("Comment", _oldComment);
+                paramDict.Set("IsCommentChanged", false);
+            }
+            else
+            {
+                paramDict.Set("Comment", Comment);
+                paramDict.Set("IsCommentChanged", true);
+            }
+
+            //最終更新日時
+            paramDict.Add("Updated", DateTime.Now.ToString());
+            paramDict.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+            // The first attempt is never forced. A forced retry happens only after the user
+            // confirms an overwrite or in-use warning.
+            UpdateRgbInputProfileInfo(false, isUpdate, this.Name, paramDict, (updateRet) =>
             {
                 callback(updateRet);
             });
         }
+        #endregion
 
         /// <summary>
-        /// Sends the update and turns the service result into a message and a bool for callback;
-        /// confirmed retries call this method again with the same props and force set to true, then
-        /// pass their result on to callback.
+        /// 更新RGB Input Profile资源
         /// </summary>
+        /// <param name="isUpdate"></param>
+        /// <param name="callback"></param>
+        /// <param name="Name"></param>
         public void UpdateRgbInputProfileInfo(bool force, bool isUpdate, string Name, PropDict props, Action<bool> callback)
         {
-            ResourceProxy.UpdateRgbInputProfile(force, isUpdate, Name, props, (result) =>
+            ResourceProxy.UpdateRgbInputProfile(force, isUpdate, Name, props, delegate(ResourceResult result)
             {
                 switch (result)
                 {
-                    // changes successfully committed
-                    case ResourceResult.SUCCESS:
-                        // this.Name is the edited property, while the parameter Name that shadows
-                        // it is what the log line prints.
-                        _factory.SetFactoryProps(null,this.Name);
+                    case ResourceResult.OK:
+                        // Hands the possibly new name back to the factory only after the server
+                        // accepted the update.
+                        this._factory.SetFactoryProps(null, this.Name);
                         Logger.Debug("RGBProfile edit succeeded from {0}", Name);
-                        callback(true);
+                        callback.Invoke(true);
                         break;
-
-                    // there is already a profile with the name specified
-                    case ResourceResult.PROPERTIES_NG_NAME_DUP:
-                        AsyncMessageViewBase.NotifyEventHandler overrideConfirm = (sender, e) =>
+                    case ResourceResult.RscExist:
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
-                            if (AsyncMessageResult.YES == e.result)
+                            switch (e.result)
                             {
-                                // isExist is set to true in the shared props before the forced
-                                // retry, so the resent request carries it.
-                                props.Set<bool>("isExist", true);
-                                UpdateRgbInputProfileInfo(true, isUpdate, Name, props, (updateRet)=>{
-                                    callback(updateRet);
-                                });
+                                case AsyncMessageResult.OK:
+                                    UpdateRgbInputProfileInfo(true, isUpdate, Name, props, updateRet => {
+                                        callback.Invoke(updateRet);
+                                    });
+                                    break;
+                                default:
+                                    callback.Invoke(false);
+                                    break;
                             }
-                            else
-                            {
-                                // Declining sends nothing more and reports false.
-                                callback(false);
-                            }
-                        };
-                        AsyncMessage.ShowWarningMessage(overrideConfirm, AsyncMessageButton.YES_NO, ApplicationMessages.rgbInputProfile_edit_same_override);
+                        }, (int)ASyncMessageButtons.OKCancel, "rgbInputProfile_edit_same_override");
                         break;
-
-                    //Object is in use
-                    case ResourceResult.PROPERTIES_NG_INUSED:
-                        AsyncMessageViewBase.NotifyEventHandler inused = (sender, e) =>
+                    case ResourceResult.RscUsing:
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
                         {
-                            if (AsyncMessageResult.YES == e.result)
+                            switch (e.result)
                             {
-                                // A confirmed in-use retry is forced but leaves isExist as it was.
-                                UpdateRgbInputProfileInfo(true, isUpdate, Name, props, (updateRet) =>
-                                {
-                                    callback(updateRet);
-                                });
+                                case AsyncMessageResult.OK:
+                                    UpdateRgbInputProfileInfo(true, isUpdate, Name, props, updateRet => {
+                                        callback.Invoke(updateRet);
+                                    });
+                                    break;
+                                default:
+                                    callback.Invoke(false);
+                                    break;
                             }
-                            else
-                            {
-                                callback(false);
-                            }
-                        };
-                        AsyncMessage.ShowWarningMessage(inused, AsyncMessageButton.YES_NO, ApplicationMessages.profile_rename_using, _oldName);
+                        }, (int)ASyncMessageButtons.OKCancel, "profile_rename_using", this._oldName);
                         break;
-
-                    // failed due to other client(user) occupation of the object
-                    case ResourceResult.PROPERTIES_NG_BY_OTHER:
-                        // Locked by another client: the error is logged and shown, false is
-                        // reported, and no retry is offered.
-                        Logger.Error("RGBInputProfile edit failed by Other from {0}", _oldName);
-                        AsyncMessage.ShowErrorMessage(null, ApplicationMessages.profile_rename_locked, _oldName);
-                        callback(false);
+                    case ResourceResult.RscLocked:
+                        Logger.Error("RGBInputProfile edit failed by Other from {0}", this._oldName);
+                        AsyncMessage.ShowErrorMessage(null, "profile_rename_locked", this._oldName);
+                        callback.Invoke(false);
                         break;
-
-                    // failed as other user deleted the object from server while the user is making modifications
-                    case ResourceResult.PROPERTIES_NG_MODIFY_BY_OTHER:
-                        Logger.Error("RGBProfile edit failed by Other from {0}", _oldName);
-                        // False is passed to callback only when the message closes with OK.
-                        AsyncMessageViewBase.NotifyEventHandler modifyByOtherCancel = (sender, e) =>
+                    case ResourceResult.Error:
+                        Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
+                        AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
+                        callback.Invoke(false);
+                        break;
+                    case ResourceResult.RscModifyNG:
+                        Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
-                            if (AsyncMessageResult.OK == e.result)
+                            switch (e.result)
                             {
-                                callback(false);
+                                // For modify-NG and disk-full errors, callback runs once the
+                                // message is acknowledged.
+                                case AsyncMessageResult.OK:
+                                    callback.Invoke(false);
+                                    break;
+                                default:
+                                    break;
                             }
-                        };
-                        AsyncMessage.ShowErrorMessage(modifyByOtherCancel, ApplicationMessages.jobRes_ResourceList_Modify_NG_Edit_Error, _oldName);
+                        }, "jobRes_ResourceList_Modify_NG_Edit_Error", this._oldName);
                         break;
-
-                    // exceeded quota of the storage
-                    case ResourceResult.PROPERTIES_NG_DISKFULL:
-                        Logger.Error("RGBProfile edit failed by Other from {0}", _oldName);
-                        // As above, callback receives false only when the message closes with OK.
-                        AsyncMessageViewBase.NotifyEventHandler registerFail = (sender, e) =>
+                    case ResourceResult.DiskFull:
+                        Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
                         {
-                            if (AsyncMessageResult.OK == e.result)
+                            switch (e.result)
                             {
-                                callback(false);
+                                case AsyncMessageResult.OK:
+                                    callback.Invoke(false);
+                                    break;
+                                default:
+                                    break;
                             }
-                        };
-                        AsyncMessage.ShowErrorMessage(registerFail, ApplicationMessages.jobRes_ResourceList_DiskFull_Add_Error, _oldName);
+                        }, "jobRes_ResourceList_DiskFull_Add_Error", this._oldName);
                         break;
-
-                    // others (e.g. connection failure to server, timeout etc.)
                     default:
-                        // Any other result logs, shows a generic edit error and reports false.
-                        Logger.Error("RGBProfile edit failed by Other from {0}", _oldName);
-                        AsyncMessage.ShowErrorMessage(null, ApplicationMessages.profile_edit_error);
-                        callback(false);
+                        Logger.Error("RGBProfile edit failed by Other from {0}", this._oldName);
+                        AsyncMessage.ShowErrorMessage(null, "profile_edit_error");
+                        callback.Invoke(false);
                         break;
                 }
             });
         }
+        /// <summary>
+        /// disable text value
+        /// </summary> 
+        private const string DISABLETEXT = "\\/:*?\"<>|";
     }
 }

@@ -1,177 +1,295 @@
-/*
- * Keeps the spot-colour lists behind a manager list and a chart list, and sends the chart to the
- * print service. Load asks ResourceProxy for all spot colours, using the printer, colour mode,
- * profile and intent from AppSettings. It rebuilds SpotColorManagerAllCollection, removes on the
- * first successful load any colour already in SpotColorChartAllCollection, then refills
- * SpotColorCurrentCollection for the selected category through SetSpotColorCurrentCollection.
- * Apply packs every chart colour into a PropDict, shows the print dialog, stores the chosen tray
- * and print-and-save setting, adds the profile and intent, and calls SpotPrintColorChart. Both
- * methods report through the completed callback, and pass true only on success.
- */
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Linq;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Collections.Generic;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-
-    using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.UI.Common.Class;
-    using TalviTec.PPSP.PrintService;
-    using System.Collections.ObjectModel;
-    using TalviTec.PPSP.Framework;
-    using System.Collections;
-    using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
-    using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models.Const;
-    using TalviTec.PPSP.Framework.Common;
-    using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.ResourceManager.Cms.Communication;
-
+    /// <summary>
+    /// Draw spotColor chart model.
+    /// </summary>
     public class SpotColorChartModel : PropsDialogModel
     {
-        /// <summary>
-        /// True until the first successful Load. While it is true, Load removes colours already in
-        /// the chart list from the manager list, then clears the flag so later loads skip that
-        /// step.
-        /// </summary>
-        private bool blnChartConllectionDataLoadFlg = true;
-        /// <summary>
-        /// These are the values Apply writes to AppSettings.PalettePrintAndSave for the dialog's
-        /// print-and-save choice.
-        /// </summary>
         private const string PRINT_AND_SAVE_OFF = "OFF";
         private const string PRINT_AND_SAVE_ON = "ON";
+
         private const string PRINT_OK = "OK";
-        /// <summary>
-        /// Apply matches these against the text before the first '-' of PreferencesProfileText. Any
-        /// other prefix maps to the default profile type.
-        /// </summary>
+        //プロファイル タイプ定数の設定
         private const string COLORIMETRY = "Colorimetry";
         private const string ICCTYPE = "ICC";
-        /// <summary>
-        /// When PreferencesProfileValue equals this, Apply sends the default profile type with an
-        /// empty name and does not look at the profile text.
-        /// </summary>
         private const string PROFILE_DEFAULT_VALUE = "DEFAULT";
-        /// <summary>
-        /// Null until assigned from outside; the constructor does not create it.
-        /// </summary>
-        private ObservableCollection<SpotColorCategoryItemModel> _spotColorCategoryAllInfo;
 
-        // カテゴリの全情報
+        private bool blnChartConllectionDataLoadFlg = true;
+
+        #region Properties
+
+        private ObservableCollection<SpotColorCategoryItemModel> _spotColorCategoryAllInfo;
+        /// <summary>
+        /// SpotColor all category info.
+        /// </summary>
         public ObservableCollection<SpotColorCategoryItemModel> SpotColorCategoryAllInfo
         {
-            get
-            {
-                return _spotColorCategoryAllInfo;
-            }
-            set
-            {
-                _spotColorCategoryAllInfo = value;
-            }
+            get { return _spotColorCategoryAllInfo; }
+            set { _spotColorCategoryAllInfo = value; }
         }
 
-        private string _selectedCategory = string.Empty;
+        // 色見本一覧で使用する。
+        public PropDict categoryNameProp = new PropDict();
 
-        // Chart画面、且つ、ManagerSelectedCategoryがInitializeの時に、SelectedCategoryを選択する
+        // ALL選択の際に使用する。
+        public PropDict categoryNameAll = new PropDict();
+        private string _selectedCategory = ApplicationStrings.spotColorManager_Category_Dic_Selected_Value;
+        /// <summary>
+        /// 色見本一覧で色名を取得するとき
+        /// </summary>
         public string SelectedCategory
         {
-            get
-            {
-                return _selectedCategory;
-            }
+            get { return _selectedCategory; }
             set
             {
-                // Equals with a null argument returns false, so the null test after it still
-                // rejects null. PropertyChanged is raised only when the value really changes.
                 if (!_selectedCategory.Equals(value) && value != null)
                 {
+
+                    //Assign the property
                     _selectedCategory = value;
                     OnPropertyChanged("SelectedCategory");
+
+                    var info = new PropDict();
+                    info.Add("Print", AppSettings.Current.PreferencesPrinter);
+                    info.Add("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+
+                    //プロファイル情報の設定
+                    var str = AppSettings.Current.PreferencesProfileText;
+                    var strChar = '-';
+                    // Profile text is read as "Type - Name". With no dash, or when empty, both
+                    // fields go out blank so the service uses its default profile.
+                    if (string.IsNullOrEmpty(str) || str.Split(new char[] { strChar }).Length < 2)
+                    {
+                        info.Add("ProfileType", string.Empty);
+                        info.Add("ProfileName", string.Empty);
+                    }
+                    else
+                    {
+                        var index = str.IndexOf(strChar);
+                        info.Add("ProfileType", str.Substring(0, index).Trim());
+                        // Skips the dash and the one character after it, so "ICC - Sample" gives
+                        // type "ICC" and name "Sample". Text with nothing after the dash leaves
+                        // the name empty after Trim.
+                        info.Add("ProfileName", str.Substring(index + 2).Trim());
+                    }
+
+                    info.Add("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+
+                    info.Set("IsWithoutDelete", true);
+                    // The count is taken once before removing, so every "CategoryNameN" key from
+                    // the last request is cleared before the new keys are set.
+                    var count = categoryNameProp.Length;
+                    for (var i = 0; i < count; i++)
+                    {
+                        categoryNameProp.Remove("CategoryName" + i);
+                    }
+                    // The All value copies every stored category name in order. Any other value
+                    // sends that single category as "CategoryName0".
+                    if (value.Equals(ApplicationStrings.spotColorManager_Category_All_Selected_Value))
+                    {
+                        for (var i = 0; i < categoryNameAll.Length; i++)
+                        {
+                            categoryNameProp.Set("CategoryName" + i,
+                                categoryNameAll.Get<string>("CategoryName" + i));
+                        }
+
+                    }
+                    else
+                    {
+                        categoryNameProp.Set("CategoryName0", value);
+                    }
+
+                    info.Set("CategoryNameProp", categoryNameProp);
+                    // The chart count is taken when the request is sent; items added to the chart
+                    // before the reply arrives are not filtered out of the lists.
+                    int _count =SpotColorChartAllCollection.Count();
+                    ResourceProxy.GetCmsSpotGetAllListData(info, delegate(ServiceResult result, PropArray aryOrigin)
+                    {
+                        if (result == ServiceResult.OK)
+                        {
+
+                            var ary = aryOrigin;
+                            // Element 0 of the reply holds only the shared tint curve name; the
+                            // colour entries start at index 1.
+                            string tintCurveName = ((PropDict)ary.item[0]).Get<string>("TintCurveName");
+                            SpotColorManagerAllCollection.Clear();
+                            SpotColorCurrentCollection.Clear();
+                            for (int i = 1; i < ary.Length; i++)
+                            {
+                                var dict = (PropDict)ary.item[i];
+                                SpotColorListItemModel spotColorListItemModel = new SpotColorListItemModel(dict, tintCurveName);
+                                // Entries with an empty colour name are dropped, so both lists
+                                // always hold the same items in the same order.
+                                if (!string.Empty.Equals(spotColorListItemModel.SpotColorName))
+                                {
+                                    SpotColorManagerAllCollection.Add(spotColorListItemModel);
+                                    SpotColorCurrentCollection.Add(spotColorListItemModel);
+                                }
+                                if (_count > 0)
+                                {
+
+                                    for (int j = 0; j < _count; j++)
+                                    {
+                                        string strInfoListSelectedCategory= SpotColorChartAllCollection[j].SpotColorCategory;
+                                        string strInfoListSelectedName= SpotColorChartAllCollection[j].SpotColorName;
+                                        // A colour already in the chart with the same category and
+                                        // name is taken out of both lists, so it cannot be chosen
+                                        // twice.
+                                        if ((strInfoListSelectedCategory.Equals(spotColorListItemModel.SpotColorCategory)&& strInfoListSelectedName.Equals(spotColorListItemModel.SpotColorName)))
+                                        {
+                                            SpotColorManagerAllCollection.Remove(spotColorListItemModel);
+                                            SpotColorCurrentCollection.Remove(spotColorListItemModel);
+                                        }
+
+                                    }
+
+                                }
+
+
+
+
+                            }
+                        }
+                        else if (result == ServiceResult.ProfileNotExist)
+                        {
+                            // When the saved profile no longer exists, the settings are reset to
+                            // the default profile and the request is repeated with a blank profile
+                            // after the warning is confirmed.
+                            AppSettings.Current.PreferencesProfileText = string.Empty;
+                            AppSettings.Current.PreferencesProfileValue = PROFILE_DEFAULT_VALUE;
+                            info.Set("ProfileType", string.Empty);
+                            info.Set("ProfileName", string.Empty);
+                            info.Set("IsWithoutDelete", true);
+                            AsyncMessage.ShowWarningMessage((sender, erg) =>
+                            {
+
+                                if (erg.result == AsyncMessageResult.OK)
+                                {
+                                    // The retry reuses the same request and chart count, so it
+                                    // filters the lists the same way as the first attempt.
+                                    ResourceProxy.GetCmsSpotGetAllListData(info, (ret, arry) =>
+                                    {
+                                        if (ret == ServiceResult.OK)
+                                        {
+
+                                            string tintCurveName = ((PropDict)arry.item[0]).Get<string>("TintCurveName");
+                                            SpotColorManagerAllCollection.Clear();
+                                            SpotColorCurrentCollection.Clear();
+                                            for (int i = 1; i < arry.Length; i++)
+                                            {
+                                                PropDict dict = (PropDict)arry.item[i];
+                                                SpotColorListItemModel spotColorListItemModel = new SpotColorListItemModel(dict, tintCurveName);
+                                                if (!string.Empty.Equals(spotColorListItemModel.SpotColorName))
+                                                {
+                                                    SpotColorManagerAllCollection.Add(spotColorListItemModel);
+                                                    SpotColorCurrentCollection.Add(spotColorListItemModel);
+                                                }
+
+                                                if (_count > 0)
+                                                {
+
+                                                    for (int j = 0; j < _count; j++)
+                                                    {
+                                                        string strInfoListSelectedCategory = SpotColorChartAllCollection[j].SpotColorCategory;
+                                                        string strInfoListSelectedName = SpotColorChartAllCollection[j].SpotColorName;
+                                                        if ((strInfoListSelectedCategory.Equals(spotColorListItemModel.SpotColorCategory) && strInfoListSelectedName.Equals(spotColorListItemModel.SpotColorName)))
+                                                        {
+                                                            SpotColorManagerAllCollection.Remove(spotColorListItemModel);
+                                                            SpotColorCurrentCollection.Remove(spotColorListItemModel);
+                                                        }
+
+                                                    }
+
+                                                }
+                                            }
+                                        }
+                                    });
+                                }
+                            }, (int)AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
+                        }
+
+                    });
                 }
             }
         }
 
         /// <summary>
-        /// Created with an empty PropDict so that Load can call GetSpotColorCategoryType on it
-        /// before any category item is assigned.
+        /// Starts from an empty item, so the property is never null before a category is picked.
         /// </summary>
         private SpotColorCategoryItemModel _selectedCategoryItem = new SpotColorCategoryItemModel(new PropDict());
-        // 上記のSelectedCategoryのitemを設定
+        /// <summary>
+        /// Selected category item
+        /// </summary>
         public SpotColorCategoryItemModel SelectedCategoryItem
         {
-            get
-            {
-                return _selectedCategoryItem;
-            }
-            set
-            {
-                _selectedCategoryItem = value;
-            }
+            get { return _selectedCategoryItem; }
+            set { _selectedCategoryItem = value; }
         }
 
+        /// <summary>
+        /// SpotColor Manager Window Current count selectedListItem category.
+        /// </summary>
         private string _managerSelectedCategory = string.Empty;
-
-        // Manager画面のColorのSelectedValue
         public string ManagerSelectedCategory
         {
-            get
-            {
-                return _managerSelectedCategory;
-            }
+            get { return _managerSelectedCategory; }
         }
 
-        private ObservableCollection<SpotColorListItemModel> _spotColorManagerAllCollection;
 
-        // Manager画面のColor一覧(スポットChartから追加されたオブジェクトを含まない)
+        private ObservableCollection<SpotColorListItemModel> _spotColorManagerAllCollection;
+        /// <summary>
+        /// SpotColor Manager Window Current Collection.
+        /// </summary>
         public ObservableCollection<SpotColorListItemModel> SpotColorManagerAllCollection
         {
-            get
-            {
-                return _spotColorManagerAllCollection;
-            }
+            get { return _spotColorManagerAllCollection; }
             set
             {
-                // Assigning a new collection raises no PropertyChanged. In this class only the
-                // current-list and selected-item setters notify.
                 if (value != _spotColorManagerAllCollection)
                 {
                     _spotColorManagerAllCollection = value;
+
                 }
             }
         }
 
         private ObservableCollection<SpotColorListItemModel> _spotColorCurrentCollection;
-
-        //  Manager画面で、
-        // Category(全部、スポットカラー、非スポットカラー)で選択された"Color一覧"
-        // (スポットChartから追加されたオブジェクトを含まない)
+        /// <summary>
+        /// SpotColor Manager Window Current Collection.
+        /// </summary>
         public ObservableCollection<SpotColorListItemModel> SpotColorCurrentCollection
         {
-            get
-            {
-                return _spotColorCurrentCollection;
-            }
+            get { return _spotColorCurrentCollection; }
             set
             {
                 if (value != _spotColorCurrentCollection)
                 {
                     _spotColorCurrentCollection = value;
-                    // Notifies only when a different instance is assigned. Load and
-                    // SetSpotColorCurrentCollection change the existing instance in place, and the
-                    // ObservableCollection reports those changes itself.
                     OnPropertyChanged("SpotColorCurrentCollection");
                 }
             }
         }
 
         private ItemModel _managerSelectedListItem;
-        // 選択したItem
+        /// <summary>
+        /// SpotColor Manager Window Current selectedListItem.
+        /// </summary>
         public ItemModel ManagerSelectedListItem
         {
-            get
-            {
-                return _managerSelectedListItem;
-            }
+            get { return _managerSelectedListItem; }
             set
             {
                 if (value != _managerSelectedListItem)
@@ -183,13 +301,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         private IList _managerSelectedListItems;
-        // 選択したItem
+        /// <summary>
+        /// SpotColor Manager Window Current selectListItems.
+        /// </summary>
         public IList ManagerSelectedListItems
         {
-            get
-            {
-                return _managerSelectedListItems;
-            }
+            get { return _managerSelectedListItems; }
             set
             {
                 if (value != _managerSelectedListItems)
@@ -200,32 +317,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         private ObservableCollection<SpotColorListItemModel> _spotColorChartAllCollection;
-
-        // Chart画面に属している"Color一覧"
+        /// <summary>
+        /// SpotColor Manager Window Chart Collection.
+        /// </summary>
         public ObservableCollection<SpotColorListItemModel> SpotColorChartAllCollection
         {
-            get
-            {
-                return _spotColorChartAllCollection;
-            }
+            get { return _spotColorChartAllCollection; }
             set
             {
                 if (value != _spotColorChartAllCollection)
                 {
                     _spotColorChartAllCollection = value;
+
                 }
             }
         }
 
         private ItemModel _chartSelectedListItem;
-
-        // Chart画面で選択したItem 
+        /// <summary>
+        /// SpotColor Manager Window Chart selectedListItem.
+        /// </summary>
         public ItemModel ChartSelectedListItem
         {
-            get
-            {
-                return _chartSelectedListItem;
-            }
+            get { return _chartSelectedListItem; }
             set
             {
                 if (value != _chartSelectedListItem)
@@ -235,15 +349,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
-        // Chart画面で複数選択したItemのList
         private IList _chartSelectedListItems;
-        // 選択したItem
+        /// <summary>
+        /// SpotColor Manager Window Chart selectListItems.
+        /// </summary>
         public IList ChartSelectedListItems
         {
-            get
-            {
-                return _chartSelectedListItems;
-            }
+            get { return _chartSelectedListItems; }
             set
             {
                 if (value != _chartSelectedListItems)
@@ -253,12 +365,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
         }
 
+        #endregion
+
+        #region Public methods of construction functions
+
         /// <summary>
-        /// Creates all three list collections up front, because Load and
-        /// SetSpotColorCurrentCollection call Clear and Add on them without null checks.
+        /// Constructor
         /// </summary>
         public SpotColorChartModel()
         {
+            // The dictionary category is the starting selection, and this field is set directly so
+            // no list request is sent during construction.
             _selectedCategory = ApplicationStrings.spotColor_category_dic;
             _managerSelectedCategory = ApplicationStrings.spotColor_category_dic;
             _spotColorManagerAllCollection = new ObservableCollection<SpotColorListItemModel>();
@@ -266,99 +383,322 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             _spotColorChartAllCollection = new ObservableCollection<SpotColorListItemModel>();
         }
 
+        #endregion
+
+        #region Public methods of load data
+
         /// <summary>
-        /// Builds the query from AppSettings and fetches the full spot-colour list asynchronously.
-        /// completed is called inside the service callback with no null check, so callers must pass
-        /// one.
+        /// Load SpotColor all list data.
         /// </summary>
+        /// <param name="completed"></param>
         public override void Load(Action<bool> completed)
         {
-            PropDict dictSpotColor = new PropDict();
-            //デバイス情報から、 colormode
-            dictSpotColor.Add("Print", AppSettings.Current.PreferencesPrinter);
-            // int.Parse throws if PreferencesColorMode is not a whole number, and this happens
-            // before any service call is made.
-            dictSpotColor.Add("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
-            //デバイス情報から、 profile(Type,Name)の分割 
-            string profileText = AppSettings.Current.PreferencesProfileText;
-            // The profile text is read as a type, a dash and a name. Text with no '-' splits into
-            // fewer than two parts, and both type and name are then sent empty.
-            if (string.IsNullOrEmpty(profileText) || profileText.Split(new char [] { '-' }).Length < 2)
+            var info = new PropDict();
+
+            info.Add("Print", AppSettings.Current.PreferencesPrinter);
+            info.Add("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+
+            //プロファイル情報の設定
+            var str = AppSettings.Current.PreferencesProfileText;
+            var strChar = '-';
+            if (string.IsNullOrEmpty(str) || str.Split(new char[] { strChar }).Length < 2)
             {
-                dictSpotColor.Add("ProfileType", string.Empty);
-                dictSpotColor.Add("ProfileName", string.Empty);
+                info.Add("ProfileType", string.Empty);
+                info.Add("ProfileName", string.Empty);
             }
             else
             {
-                // Only the first '-' separates type from name, and the name starts two characters
-                // after it. For "ICC - Sample" the index is 4, the type is "ICC" and the name is
-                // read from index 6, giving "Sample"; dashes later in the name are kept.
-                int index = profileText.IndexOf('-');
-
-                dictSpotColor.Add("ProfileType", profileText.Substring(0, index).Trim());
-                dictSpotColor.Add("ProfileName", profileText.Substring(index + 2).Trim());
+                var index = str.IndexOf(strChar);
+                info.Add("ProfileType", str.Substring(0, index).Trim());
+                info.Add("ProfileName", str.Substring(index + 2).Trim());
             }
 
-            dictSpotColor.Add("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+            info.Add("Intent", AppSettings.Current.SpotColorPreferencesIntent);
 
-            dictSpotColor.Set<bool>("IsWithouDelete", true);
-            ResourceProxy.GetCmsSpotGetAllListData(dictSpotColor, (result, aryOrigin) =>
+            info.Set("IsWithoutDelete", true);
+            // Builds the same category keys as the SelectedCategory setter but does not clear old
+            // keys first.
+            if (SelectedCategory.Equals(ApplicationStrings.spotColorManager_Category_All_Selected_Value))
             {
-                if (result == ServiceResult.Success)
+                for (var i = 0; i < categoryNameAll.Length; i++)
                 {
-                    PropDict _dictItem;
-                    SpotColorListItemModel _ictltem;
-                    // Element 0 of the returned array is a PropDict whose TintCurveName is passed
-                    // to every item. The colour entries start at index 1, which is why the loop
-                    // below starts there.
-                    string strTintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
-                    // The manager list is rebuilt from scratch on every successful load, so
-                    // earlier items and earlier removals are discarded.
+                    categoryNameProp.Set("CategoryName" + i, categoryNameAll.Get<string>("CategoryName" + i));
+                }
+
+            }
+            else
+            {
+                categoryNameProp.Set("CategoryName0", SelectedCategory);
+            }
+
+            info.Set("CategoryNameProp", categoryNameProp);
+
+
+            ResourceProxy.GetCmsSpotGetAllListData(info, delegate(ServiceResult result, PropArray aryOrigin)
+            {
+                if (result == ServiceResult.OK)
+                {
+                    var ary = aryOrigin;
+                    string tintCurveName = ((PropDict)ary.item[0]).Get<string>("TintCurveName");
                     SpotColorManagerAllCollection.Clear();
-                    for (int i = 1; i < aryOrigin.Length; i++)
+                    SpotColorCurrentCollection.Clear();
+                    for (int i = 1; i < ary.Length; i++)
                     {
-                        _dictItem = (PropDict)((object[])aryOrigin.item)[i];
-                        _ictltem = new SpotColorListItemModel(_dictItem, strTintCurveName);
-                        SpotColorManagerAllCollection.Add(_ictltem);
+                        var dict = (PropDict)ary.item[i];
+                        SpotColorListItemModel spotColorListItemModel = new SpotColorListItemModel(dict, tintCurveName);
+                        if (!string.Empty.Equals(spotColorListItemModel.SpotColorName))
+                        {
+                            SpotColorManagerAllCollection.Add(spotColorListItemModel);
+                            SpotColorCurrentCollection.Add(spotColorListItemModel);
+                        }
                     }
+
+                    // Chart colours are taken out of the lists only on the first successful load;
+                    // later loads show every returned colour.
                     if (blnChartConllectionDataLoadFlg)
                     {
                         blnChartConllectionDataLoadFlg = false;
-                        // Each chart colour removes at most one manager entry, the first with an
-                        // equal SpotColorName. For example, two chart colours that both appear in
-                        // a manager list of ten leave eight entries.
-                        foreach (var obj in SpotColorChartAllCollection)
+                        foreach (var chartItem in SpotColorChartAllCollection)
                         {
-                            for (int i = 0; i <= SpotColorManagerAllCollection.Count - 1; i++)
+                            for (int j = 0; j <= SpotColorManagerAllCollection.Count - 1; j++)
                             {
-                                if (SpotColorManagerAllCollection[i].SpotColorName.Equals(obj.SpotColorName))
+
+                                // Matches on name only, and removes at the same index from both
+                                // lists, which works only while they stay in the same order. The
+                                // break removes one entry per chart colour.
+                                if (SpotColorManagerAllCollection[j].SpotColorName.Equals(chartItem.SpotColorName))
                                 {
-                                    SpotColorManagerAllCollection.RemoveAt(i);
+                                    SpotColorManagerAllCollection.RemoveAt(j);
+                                    SpotColorCurrentCollection.RemoveAt(j);
                                     break;
                                 }
                             }
+
+
                         }
-                        // Both branches refresh the visible list the same way; only the removal
-                        // above depends on the flag.
-                        SpotColorCurrentCollection.Clear();
-                        SetSpotColorCurrentCollection(SelectedCategoryItem.GetSpotColorCategoryType(SelectedCategory));
-                        completed(true);
+                        completed.Invoke(true);
                     }
                     else
                     {
-                        SpotColorCurrentCollection.Clear();
-                        SetSpotColorCurrentCollection(SelectedCategoryItem.GetSpotColorCategoryType(SelectedCategory));
-                        completed(true);
+                        completed.Invoke(true);
                     }
+                }
+                else if (result == ServiceResult.ProfileNotExist)
+                {
+                    AppSettings.Current.PreferencesProfileText = string.Empty;
+                    AppSettings.Current.PreferencesProfileValue = PROFILE_DEFAULT_VALUE;
+                    info.Set("ProfileType", string.Empty);
+                    info.Set("ProfileName", string.Empty);
+                    info.Set("IsWithoutDelete", true);
+                    // The retry runs only after the warning is confirmed with OK; completed is
+                    // called from inside the retry.
+                    AsyncMessage.ShowWarningMessage((sender, erg) =>
+                    {
+
+                        if (erg.result == AsyncMessageResult.OK)
+                        {
+                            ResourceProxy.GetCmsSpotGetAllListData(info, (ret, arry) =>
+                            {
+                                if (ret == ServiceResult.OK)
+                                {
+
+                                    string tintCurveName = ((PropDict)arry.item[0]).Get<string>("TintCurveName");
+                                    SpotColorManagerAllCollection.Clear();
+                                    SpotColorCurrentCollection.Clear();
+                                    for (int i = 1; i < arry.Length; i++)
+                                    {
+                                        PropDict dict = (PropDict)arry.item[i];
+                                        SpotColorListItemModel spotColorListItemModel = new SpotColorListItemModel(dict, tintCurveName);
+                                        if (!string.Empty.Equals(spotColorListItemModel.SpotColorName))
+                                        {
+                                            SpotColorManagerAllCollection.Add(spotColorListItemModel);
+                                            SpotColorCurrentCollection.Add(spotColorListItemModel);
+                                        }
+                                    }
+
+                                    if (blnChartConllectionDataLoadFlg)
+                                    {
+                                        blnChartConllectionDataLoadFlg = false;
+                                        foreach (var chartItem in SpotColorChartAllCollection)
+                                        {
+                                            for (int j = 0; j <= SpotColorManagerAllCollection.Count - 1; j++)
+                                            {
+
+                                                if (SpotColorManagerAllCollection[j].SpotColorName.Equals(chartItem.SpotColorName))
+                                                {
+                                                    SpotColorManagerAllCollection.RemoveAt(j);
+                                                    SpotColorCurrentCollection.RemoveAt(j);
+                                                    break;
+                                                }
+                                            }
+                                        }
+                                        completed.Invoke(true);
+                                    }
+                                    else
+                                    {
+                                        completed.Invoke(true);
+                                    }
+                                }
+                                else
+                                {
+                                    completed.Invoke(false);
+                                }
+
+                         
+                            });
+                        }
+
+
+                    }, (int)AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
                 }
                 else
                 {
-                    // A failed service result leaves all collections unchanged and reports false.
-                    completed(false);
+                    // Any other result shows a generic service error and reports failure.
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    completed.Invoke(false);
                 }
             });
-
         }
+
+        #endregion
+
+        #region Public methods of apply
+
+        /// <summary>
+        /// Apply
+        /// </summary>
+        public override void Apply(Action<bool> completed)
+        {
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_CHART_PRINT);
+            // An empty chart is rejected before the print dialog opens.
+            if (SpotColorChartAllCollection.Count > 0)
+            {
+                var info = new PropDict();
+                var pSpotIn = new PropDict();
+
+                int i = 0;
+                foreach (SpotColorListItemModel spotColorListitemModel in SpotColorChartAllCollection)
+                {
+                    // Lab values are sent as floats under indexed keys, with pSpotInNum giving the
+                    // count. For example, two colours give keys suffixed 0 and 1 and a count of 2.
+                    pSpotIn.Add("pSpotInL" + i, float.Parse(spotColorListitemModel.SpotColorLabL.ToString()));
+                    pSpotIn.Add("pSpotInA" + i, float.Parse(spotColorListitemModel.SpotColorLabA.ToString()));
+                    pSpotIn.Add("pSpotInB" + i, float.Parse(spotColorListitemModel.SpotColorLabB.ToString()));
+                    pSpotIn.Add("pSpotInSpotName" + i, spotColorListitemModel.SpotColorName);
+                    pSpotIn.Add("pSpotInType" + i, spotColorListitemModel.InkType);
+                    i++;
+                }
+
+
+                info.Add("pSpotIn", pSpotIn);
+                info.Add("pSpotInNum", (uint)SpotColorChartAllCollection.Count);
+
+                var dialog = new CommonPrintDialog(ApplicationStrings.spotColorChart_print_title, true);
+
+                dialog.ShowDialog((callbackResult, props) =>
+                {
+                    // A null result from the print dialog is treated as a print error, not as a
+                    // cancel.
+                    if(props == null)
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "spotColorChart_Print_error_default");
+                        completed.Invoke(false);
+                        return;
+                    }
+                    var commonprop = new PropDict();
+                    commonprop = (PropDict)props;
+                    //是否点击Print button
+                    var isStrartedPrintFlg = commonprop.Get<bool>("IsStartPrint");
+                    if (isStrartedPrintFlg)
+                    {
+                        //パレットから選ばれたトレイを保存
+                        AppSettings.Current.PalettePaperTray = commonprop.Get<uint>("TrayID").ToString();
+                        //パレットのPrintAndSave選択状態を保存
+                        if (commonprop.Get<bool>("PrintAndSave"))
+                        {
+                            AppSettings.Current.PalettePrintAndSave = PRINT_AND_SAVE_ON;
+                        }
+                        else
+                        {
+                            AppSettings.Current.PalettePrintAndSave = PRINT_AND_SAVE_OFF;
+                        }
+                        info.Add("iotId", commonprop.Get<uint>("IotID"));
+                        info.Add("trayId", commonprop.Get<uint>("TrayID"));
+                        // The service receives the flag as the text "TRUE" or "FALSE".
+                        info.Add("isPrintAndSave", commonprop.Get<bool>("PrintAndSave").ToString().ToUpper());
+                        //プロファイル情報の設定
+                        var profileValue = AppSettings.Current.PreferencesProfileText;
+                        // The default profile, text with no dash, and an unknown type all map to
+                        // type 2 with an empty name. ICC maps to 0 and Colorimetry to 1.
+                        if (AppSettings.Current.PreferencesProfileValue == PROFILE_DEFAULT_VALUE)
+                        {
+                            info.Add("ProfileType", (uint)2);
+                            info.Add("pProfileName", string.Empty);
+                        }
+                        else
+                        {
+                            var strChar = '-';
+                            if (string.IsNullOrEmpty(profileValue) || profileValue.Split(new char[] { strChar }).Length < 2)
+                            {
+                                info.Add("ProfileType", (uint)2);
+                                info.Add("pProfileName", string.Empty);
+                            }
+                            else
+                            {
+                                var index = profileValue.IndexOf(strChar);
+                                switch (profileValue.Substring(0, index).Trim())
+                                {
+                                    case (ICCTYPE):
+                                        info.Add("ProfileType", (uint)0);
+                                        break;
+                                    case (COLORIMETRY):
+                                        info.Add("ProfileType", (uint)1);
+                                        break;
+                                    default:
+                                        info.Add("ProfileType", (uint)2);
+                                        break;
+                                }
+                                info.Add("pProfileName", profileValue.Substring(index + 2).Trim());
+                            }
+                        }
+
+                        info.Add("Intent", (uint)AppSettings.Current.SpotColorPreferencesIntent);
+
+
+                        ResourceProxy.SpotPrintColorChart(info, (result) =>
+                        {
+                            if (result == CmsResResult.OK)
+                            {
+                                completed.Invoke(true);
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "spotColorChart_Print_error_default");
+                                // Only this branch checks completed for null; the other paths call
+                                // it directly.
+                                if (completed != null)
+                                {
+                                    completed.Invoke(false);
+                                }
+                            }
+                        });
+                    }
+                    else
+                    {
+                        //プリントキャンセルを中止
+                        completed.Invoke(false);
+                    }
+                });
+            }
+            else
+            {
+                AsyncMessage.ShowErrorMessage(null, "spotColorChart_Print_error");
+                completed.Invoke(false);
+            }
+        }
+
+        #endregion
+
 
         /// <summary>
         /// Refills SpotColorCurrentCollection in place from the manager list. Category type 4 keeps
@@ -401,148 +741,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                         ManagerSelectedListItem = _item;
                     }
                 }
-            }
-        }
-
-        /// <summary>
-        /// Needs at least one chart colour. With none it shows spotColorChart_Print_error and
-        /// reports false without opening the print dialog.
-        /// </summary>
-        public override void Apply(Action<bool> completed)
-        {
-            if (SpotColorChartAllCollection.Count > 0)
-            {
-                PropDict info = new PropDict();
-                PropDict _pSpotIn = new PropDict();
-                int iSpotCount = 0;
-                // Keys are numbered by position from 0. A chart of two colours gives pSpotInL0,
-                // pSpotInA0, pSpotInB0, pSpotInSpotName0 and pSpotInType0, then the same five keys
-                // with 1. pSpotInNum below is then 2, so the count always equals the highest index
-                // plus one.
-                foreach (SpotColorListItemModel spot in SpotColorChartAllCollection)
-                {
-                    // Lab values pass through ToString and float.Parse, so both conversions use
-                    // the current culture's number format.
-                    _pSpotIn.Add("pSpotInL" + iSpotCount.ToString(), float.Parse(spot.SpotColorLabL.ToString()));
-                    _pSpotIn.Add("pSpotInA" + iSpotCount.ToString(), float.Parse(spot.SpotColorLabA.ToString()));
-                    _pSpotIn.Add("pSpotInB" + iSpotCount.ToString(), float.Parse(spot.SpotColorLabB.ToString()));
-                    _pSpotIn.Add("pSpotInSpotName" + iSpotCount.ToString(), spot.SpotColorName);
-                    _pSpotIn.Add("pSpotInType" + iSpotCount.ToString(), spot.InkType);
-                    iSpotCount++;
-                }
-                info.Add("pSpotIn", _pSpotIn);
-                info.Add("pSpotInNum", (uint)SpotColorChartAllCollection.Count);
-
-                CommonPrintDialog dialog = new CommonPrintDialog(ApplicationStrings.spotColorChart_print_title,true,true);
-                dialog.ShowDialog((callbackResult, props) =>
-                {
-                    // A null result from the dialog is treated as an error and shown to the user.
-                    // A result whose IsStartPrint is false ends with false and shows no message.
-                    if (props != null)
-                    {
-                        PropDict _props = new PropDict();
-                        _props = (PropDict)props;
-                        bool _isPrint = _props.Get<bool>("IsStartPrint");
-                        if (_isPrint)
-                        {
-                            // The tray and print-and-save choices are written to AppSettings
-                            // before printing, so they are kept even if the print request then
-                            // fails.
-                            AppSettings.Current.PalettePaperTray = _props.Get<uint>("TrayID").ToString();
-                            if (_props.Get<bool>("PrintAndSave"))
-                            {
-                                AppSettings.Current.PalettePrintAndSave = PRINT_AND_SAVE_ON;
-                            }
-                            else
-                            {
-                                AppSettings.Current.PalettePrintAndSave = PRINT_AND_SAVE_OFF;
-                            }
-
-                            info.Add("iotId", _props.Get<uint>("IotID"));
-                            info.Add("trayId", _props.Get<uint>("TrayID"));
-                            // Sent as text: true becomes "TRUE" and false becomes "FALSE".
-                            info.Add("isPrintAndSave", _props.Get<bool>("PrintAndSave").ToString().ToUpper());
-
-                            string prev_ProfileText = AppSettings.Current.PreferencesProfileText;
-                            string profile_value = AppSettings.Current.PreferencesProfileValue;
-
-                            // PreferencesProfileValue is checked first; the profile text is parsed
-                            // only when that value is not DEFAULT.
-                            if (profile_value == PROFILE_DEFAULT_VALUE)
-                            {
-                                info.Add("ProfileType", (uint)ProfileTypeConst.PROFILE_TYPE_DEFAULT);
-                                info.Add("pProfileName", string.Empty);
-                            }
-                            else
-                            {
-                                char seperator = '-';
-                                if (String.IsNullOrEmpty(prev_ProfileText) || prev_ProfileText.Split(seperator).Length < 2)
-                                {
-                                    info.Add("ProfileType", (uint)ProfileTypeConst.PROFILE_TYPE_DEFAULT);
-                                    info.Add("pProfileName", string.Empty);
-                                }
-                                else
-                                {
-                                    // Uses the same split as Load. The prefix picks the profile
-                                    // type; anything other than ICC or Colorimetry is sent as the
-                                    // default type, and the parsed name is still sent with it.
-                                    int index = prev_ProfileText.IndexOf(seperator);
-
-                                    string prev_ProfileType = prev_ProfileText.Substring(0, index).Trim();
-                                    switch (prev_ProfileType)
-                                    {
-                                        case ICCTYPE:
-                                            info.Add("ProfileType", (uint)ProfileTypeConst.PROFILE_TYPE_ICC);
-                                            break;
-                                        case COLORIMETRY:
-                                            info.Add("ProfileType", (uint)ProfileTypeConst.PROFILE_TYPE_COL);
-                                            break;
-                                        default:
-                                            info.Add("ProfileType", (uint)ProfileTypeConst.PROFILE_TYPE_DEFAULT);
-                                            break;
-                                    }
-
-                                    info.Add("pProfileName", prev_ProfileText.Substring(index + 2).Trim());
-
-                                }
-                            }
-
-                            info.Add("Intent", (uint)AppSettings.Current.SpotColorPreferencesIntent);
-
-							// NoError reports true. Any other result shows the default print error
-							// and reports false.
-							ResourceProxy.SpotPrintColorChart(info, (result) =>
-                            {
-                                if (result == CmsResResult.NoError)
-                                {
-                                    completed(true);
-                                }
-                                else
-                                {
-                                    AsyncMessage.ShowErrorMessage(null, "spotColorChart_Print_error_default");
-                                    if(completed != null)
-                                    {
-                                        completed(false);
-                                    }
-                                }
-                            });
-                        }
-                        else
-                        {
-                            completed(false);
-                        }
-                    }
-                    else
-                    {
-                        AsyncMessage.ShowErrorMessage(null, "spotColorChart_Print_error_default");
-                        completed(false);
-                    }
-                });
-            }
-            else
-            {
-                AsyncMessage.ShowErrorMessage(null, "spotColorChart_Print_error");
-                completed(false);
             }
         }
     }

@@ -1,419 +1,329 @@
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
+/*
+ * Keeps the spot-colour list behind the manager screen: LoadAsync requests every spot colour for
+ * the saved printer, colour mode and profile and fills SpotColorOriginCollection, and
+ * SetSpotColorCurrentCollection copies the items of the chosen category into
+ * SpotColorCurrentCollection for display. A non-empty PreSelectedName picks the matching item and
+ * its category during the load. If the service answers NoData, the saved profile is reset to the
+ * default and the request is sent once more; any other failure empties the selection and both
+ * lists. The completed callback receives true on success and false on failure.
+ */
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
-using System;
-using System.Collections;
-using System.Collections.ObjectModel;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// Model of SpotColorManager
-    /// </summary>
-    public class SpotColorManagerModel : ListModel<SpotColorListItemModel>
+    public  class SpotColorManagerModel : ListModel<SpotColorListItemModel>
     {
-        public STARTUP_TYPE startupType;
-        private ItemModel _selectedListItem;
-        private IList _selectedListItems;
-        private ObservableCollection<SpotColorListItemModel> _spotColorOriginCollection;
-        private ObservableCollection<SpotColorListItemModel> _spotColorCurrentCollection;
-
-        public PropDict categoryNameProp = new PropDict();
-        public PropDict categoryNameAll = new PropDict();
-
-        private ObservableCollection<SpotColorCategoryItemModel> _spotColorCategoryAllInfo = new ObservableCollection<SpotColorCategoryItemModel>();
-        private string _selectedCategory = ApplicationStrings.spotColorManager_Category_Dic_Selected_Value;
-        private SpotColorCategoryItemModel _selectedCategoryItem = new SpotColorCategoryItemModel(new PropDict());
-
+        /// <summary>
+        /// Chosen at construction; decides the IsWithouDelete flag sent with every load.
+        /// </summary>
+        private STARTUP_TYPE startupType;
         public SpotColorManagerModel(STARTUP_TYPE _type)
         {
+            // Both lists are created once here and afterwards only cleared and refilled, so
+            // anything bound to them keeps the same instance.
             _spotColorOriginCollection = new ObservableCollection<SpotColorListItemModel>();
             _spotColorCurrentCollection = new ObservableCollection<SpotColorListItemModel>();
             startupType = _type;
         }
-        /// <summary>
-        /// spotColorCategory
-        /// </summary>
+        private ObservableCollection<SpotColorCategoryItemModel>  _spotColorCategoryAllInfo=new ObservableCollection<SpotColorCategoryItemModel>();
+
         public ObservableCollection<SpotColorCategoryItemModel> SpotColorCategoryAllInfo
         {
-            get
-            {
-                return this._spotColorCategoryAllInfo;
-            }
-            set
-            {
-                this._spotColorCategoryAllInfo = value;
-            }
+            get { return _spotColorCategoryAllInfo; }
+            set { _spotColorCategoryAllInfo = value; }
         }
+        //selected dataGrid item
+        private ItemModel _selectedListItem;
         public ItemModel SelectedListItem
         {
-            get
-            {
-                return this._selectedListItem;
-            }
+            get { return _selectedListItem; }
             set
             {
-                if (this._selectedListItem != value)
+                if (_selectedListItem != value)
                 {
-                    this._selectedListItem = value;
+                    _selectedListItem = value;
                 }
             }
         }
-
-        public IList SelectedListItems
-        {
-            get
-            {
-                return this._selectedListItems;
-            }
-            set
-            {
-                if (this._selectedListItems != value)
-                {
-                    this._selectedListItems = value;
-                }
-            }
-        }
-
         /// <summary>
-        /// Stores the configured selectedCategory.
+        /// Set from outside; the model only clears it when a load fails, and only if it holds
+        /// items.
         /// </summary>
+        private System.Collections.IList _selectedListItems;
+        public System.Collections.IList SelectedListItems
+        {
+            get { return _selectedListItems; }
+            set
+            {
+                if (_selectedListItems != value)
+                {
+                    _selectedListItems = value;
+                }
+            }
+        }
+        private string _selectedCategory=string.Empty;
         public string SelectedCategory
         {
-            get
-            {
-                return this._selectedCategory;
-            }
+            get { return _selectedCategory; }
             set
             {
-                if (value != null && value != this._selectedCategory)
+                // Null and unchanged values are ignored. The refilter uses the type of
+                // SelectedCategoryItem, not the new string, and is skipped while that item has an
+                // empty Name.
+                if (null != value && value != this._selectedCategory)
                 {
                     this._selectedCategory = value;
-                }
-            }
-        }
-
-        public SpotColorCategoryItemModel SelectedCategoryItem
-        {
-            get
-            {
-                return _selectedCategoryItem;
-            }
-            set
-            {
-                this._selectedCategoryItem = value;
-            }
-        }
-        public ObservableCollection<SpotColorListItemModel> SpotColorOriginCollection
-        {
-            get
-            {
-                return this._spotColorOriginCollection;
-            }
-            set
-            {
-                if (value != this._spotColorOriginCollection)
-                {
-                    this._spotColorOriginCollection = value;
-                }
-            }
-        }
-        public ObservableCollection<SpotColorListItemModel> SpotColorCurrentCollection
-        {
-            get
-            {
-                return this._spotColorCurrentCollection;
-            }
-            set
-            {
-                if (value != this._spotColorCurrentCollection)
-                {
-                    this._spotColorCurrentCollection = value;
-                }
-            }
-        }
-
-        public string PreSelectedName { get; set; }
-
-        /// <summary>
-        /// Loads the spot-color list for the current printer, color mode, profile and intent
-        /// preferences and the selected category. It then fills both the origin and current
-        /// collections. Nothing is requested when completed is null, because the result could not
-        /// be reported. completed(true) runs after a successful load. completed(false) runs after a
-        /// failed query, once the selection and lists have been emptied. On
-        /// CMS_REFERENCE_PROFILE_NOTFOUND the saved profile is reset and the user is warned. The
-        /// query is then retried once with empty profile fields.
-        /// </summary>
-        public override void LoadAsync(Action<bool> completed)
-        {
-            if (completed != null)
-            {
-                //Get Preferences
-
-                PropDict info = new PropDict();
-                info.Add("Print", AppSettings.Current.PreferencesPrinter);
-                // Int32.Parse throws if the stored color mode preference is empty or not numeric,
-                // so the preference must hold a plain integer.
-                info.Add("ColorMode", Int32.Parse(AppSettings.Current.PreferencesColorMode));
-                string preferencesProfileText = AppSettings.Current.PreferencesProfileText;
-                char splitChar = '-';
-                // With no '-' the split has fewer than two parts, and both profile fields are sent
-                // empty instead of a partial type or name.
-                if (String.IsNullOrEmpty(preferencesProfileText) ||
-                    preferencesProfileText.Split(splitChar).Length < 2)
-                {
-                    info.Add("ProfileType", string.Empty);
-                    info.Add("ProfileName", string.Empty);
-                }
-                else
-                {
-                    // Only the first '-' separates type from name, so any later dashes stay in the
-                    // name.
-                    int index = preferencesProfileText.IndexOf(splitChar);
-                    info.Add("ProfileType", preferencesProfileText.Substring(0, index).Trim());
-                    // index + 2 skips the dash and the one character after it, and Trim removes
-                    // any remaining spaces. For example "CMYK - Coated" gives type "CMYK" and name
-                    // "Coated".
-                    info.Add("ProfileName", preferencesProfileText.Substring(index + 2).Trim());
-                }
-                info.Add("Intent", AppSettings.Current.SpotColorPreferencesIntent);
-                // Only the preferences dialog startup sends IsWithoutDelete = false; every other
-                // startup type sends true.
-                if (startupType == STARTUP_TYPE.SpotColorPreferencesDialog)
-                {
-                    info.Set("IsWithoutDelete", false);
-                }
-                else
-                {
-                    info.Set("IsWithoutDelete", true);
-                }
-                // The "All" choice copies every CategoryName0..n entry from categoryNameAll. Any
-                // other choice sends just that one category as CategoryName0.
-                this.categoryNameProp = new PropDict();
-                if (this.SelectedCategory.Equals(ApplicationStrings.spotColorManager_Category_All_Selected_Value))
-                {
-                    for (int i = 0; i < this.categoryNameAll.Length; i++)
+                    if (null != this.SelectedCategoryItem && !string.Empty.Equals(this.SelectedCategoryItem.Name))
                     {
-                        this.categoryNameProp.Set("CategoryName" + i, this.categoryNameAll.Get<string>("CategoryName" + i));
+                        this.SetSpotColorCurrentCollection(this.SelectedCategoryItem.SelectedCategoryType);
                     }
                 }
+            }
+        }
+        /// <summary>
+        /// Starts as an item built from an empty PropDict, so it is not null before a category item
+        /// is assigned.
+        /// </summary>
+        private SpotColorCategoryItemModel _selectedCategoryItem = new SpotColorCategoryItemModel(new PropDict());
+        public SpotColorCategoryItemModel SelectedCategoryItem
+        {
+            get { return _selectedCategoryItem; }
+            set { _selectedCategoryItem = value; }
+        }
+        private ObservableCollection<SpotColorListItemModel> _spotColorOriginCollection;
+        public ObservableCollection<SpotColorListItemModel> SpotColorOriginCollection
+        {
+            get { return _spotColorOriginCollection; }
+            set
+            {
+                if (value != _spotColorOriginCollection)
+                {
+                    _spotColorOriginCollection = value;
+                }
+            }
+        }
+        private ObservableCollection<SpotColorListItemModel> _spotColorCurrentCollection;
+        public ObservableCollection<SpotColorListItemModel> SpotColorCurrentCollection
+        {
+            get { return _spotColorCurrentCollection; }
+            set
+            {
+                if (value != _spotColorCurrentCollection)
+                {
+                    _spotColorCurrentCollection = value;
+                }
+            }
+        }
+        // change it to the selcted name for auto select
+        public string PreSelectedName { get; set; }
+        public override void LoadAsync(Action<bool> completed)
+        {
+            // With no callback the whole load is skipped, so no request is sent.
+            if (null != completed)
+            {
+                //Setting the parameters
+                PropDict info = new PropDict();
+                info.Add<string>("Print", AppSettings.Current.PreferencesPrinter);
+                // int.Parse throws if the saved colour mode is not a number.
+                info.Add<int>("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+                string workflow = AppSettings.Current.PreferencesProfileText;
+                char splitChar = '-';
+                // The saved profile text is read as "type - name": the type is the trimmed part
+                // before the first dash, and the name starts two characters after it, so "CMYK -
+                // Paper-A" gives type "CMYK" and name "Paper-A". Text without a dash sends both as
+                // empty.
+                if (!string.IsNullOrEmpty(workflow) && workflow.Split(splitChar).Length >= 2)
+                {
+                    int dashIndex = workflow.IndexOf(splitChar);
+                    info.Add<string>("ProfileType", workflow.Substring(0, dashIndex).Trim());
+                    info.Add<string>("ProfileName", workflow.Substring(dashIndex + 2).Trim());
+                }
                 else
                 {
-                    this.categoryNameProp.Set("CategoryName0", this.SelectedCategory);
+                    info.Add<string>("ProfileType", string.Empty);
+                    info.Add<string>("ProfileName", string.Empty);
                 }
-                // The category dictionary is stored inside the request under a single key, next to
-                // the preference values.
-                info.Set("CategoryNameProp", this.categoryNameProp);
 
-                ResourceProxy.GetCmsSpotGetAllListData(
-                    info,
-                    delegate(ServiceResult result, PropArray aryOrigin)
+                info.Add<int>("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+                // Preferences-profile startup sends IsWithouDelete false; every other startup type
+                // sends true.
+                if (startupType == STARTUP_TYPE.PREFERENCES_PROFILE)//PREFERENCES_PROFILE
+                {
+                     info.Set("IsWithouDelete",false);
+                }
+                else //spotcolor
+                {
+                     info.Set("IsWithouDelete",true);
+                }
+
+                //Sending the request
+                ResourceProxy.GetCmsSpotGetAllListData(info, delegate(ServiceResult result, PropArray aryOrigin)
+                {
+                    if (result == ServiceResult.OK)
                     {
-                        if (result == ServiceResult.OK)
+                        // Element 0 of the reply is a header that carries the TintCurveName read
+                        // here; the spot colours start at element 1, and each one receives that
+                        // tint curve name.
+                        string tintCurveName = ((PropDict)((object[])(aryOrigin.item))[0]).Get<string>("TintCurveName");
+                        SpotColorOriginCollection.Clear();
+                        SpotColorListItemModel preSelItem = null;
+                        for (int i = 1; i < aryOrigin.Length; i++)
                         {
-                            //at first, get TintCurveName
-                            String tintCurveName =
-                                ((PropDict)aryOrigin.item[0]).Get<string>("TintCurveName");
-                            // Both collections are emptied before the refill so that a reload does
-                            // not append to the previous results.
-                            SpotColorOriginCollection.Clear();
-                            SpotColorCurrentCollection.Clear();
-                            SpotColorListItemModel itemSelected = null;
-                            for (int j = 1; j < aryOrigin.Length; j++)
+
+                            SpotColorListItemModel item = new SpotColorListItemModel((PropDict)((object[])(aryOrigin.item))[i], tintCurveName);
+                            
+                            this.SpotColorOriginCollection.Add(item);
+                            // When several items share PreSelectedName the last one wins. Setting
+                            // SelectedCategory here may refilter while the origin list is still
+                            // partly filled; the call after the loop filters the complete list
+                            // again.
+                            if (PreSelectedName != null && PreSelectedName != "" && item.Name == PreSelectedName)
                             {
-                                // Each entry gets the header's tint curve name so it can tell a
-                                // default curve from a custom one.
-                                SpotColorListItemModel spotColor = new SpotColorListItemModel(
-                                    (PropDict)aryOrigin.item[j], tintCurveName);
-
-                                // Entries with an empty SpotColorName are built but not listed.
-                                // They still take part in the pre-selection match below.
-                                if (!String.Empty.Equals(spotColor.SpotColorName))
-                                {
-                                    // The same item instance goes into both collections, so an
-                                    // edit made through one collection shows in the other.
-                                    SpotColorOriginCollection.Add(spotColor);
-                                    SpotColorCurrentCollection.Add(spotColor);
-                                }
-
-                                // When PreSelectedName is set, the matching entry becomes the
-                                // selection and its category becomes the selected category. A null
-                                // category is ignored by the SelectedCategory setter. If several
-                                // entries share the name, the last match wins.
-                                if (PreSelectedName != null && PreSelectedName != "" && spotColor.Name == PreSelectedName)
-                                {
-                                    itemSelected = spotColor;
-                                    SelectedListItem = itemSelected;
-                                    SelectedCategory = itemSelected.SpotColorCategory;
-                                }
-                            }
-
-                            if (itemSelected != null)
-                            {
-                                SelectedListItem = itemSelected;
-                            }
-
-                            // completed was already checked above, and this check repeats it
-                            // inside the callback.
-                            if (completed != null)
-                            {
-                                completed(true);
+                                preSelItem = item;
+                                SelectedListItem = preSelItem;
+                                SelectedCategory = preSelItem.SpotColorCategory;
                             }
                         }
-                        else if (result == ServiceResult.ProfileNotExist)
+                        // Runs even without a preselected item, so the current list always
+                        // reflects the newly loaded colours for the category held in
+                        // SelectedCategory.
+                        SetSpotColorCurrentCollection(this.SelectedCategoryItem.GetSpotColorCategoryType(SelectedCategory));
+
+                        // The selection is assigned again after the refill, because the refill
+                        // replaces the displayed items.
+                        if (null != preSelItem)
                         {
-                            // The saved profile preference is cleared and its value set to
-                            // "DEFAULT", so the next load does not request the missing profile
-                            // again.
-                            AppSettings.Current.PreferencesProfileText = String.Empty;
-                            AppSettings.Current.PreferencesProfileValue = "DEFAULT";
-                            // The retry reuses the same request, but with empty profile fields, so
-                            // the service applies its own default profile.
-                            info.Set("ProfileType", string.Empty);
-                            info.Set("ProfileName", string.Empty);
-                            // IsWithoutDelete is set again with the same startup-type rule as the
-                            // first request.
-                            if (startupType == STARTUP_TYPE.SpotColorPreferencesDialog)
+                            this.SelectedListItem = preSelItem;
+                        }
+                        if (null != completed)
+                        {
+                            completed(true);
+                        }
+                        return;
+                    }
+                    else if (result == ServiceResult.NoData)
+                    {
+                        // NoData is treated as a missing saved profile: the settings fall back to
+                        // the DEFAULT profile with empty text, and the same request is repeated
+                        // with empty ProfileType and ProfileName.
+                        AsyncMessage.ShowErrorMessage(null, "spotColor_preference_notExist_error");
+
+                        AppSettings.Current.PreferencesProfileText = string.Empty;
+                        AppSettings.Current.PreferencesProfileValue = "DEFAULT";
+                        info.Set("ProfileType", string.Empty);
+                        info.Set("ProfileName", string.Empty);
+                        if (startupType == STARTUP_TYPE.PREFERENCES_PROFILE)//PREFERENCES_PROFILE
+                        {
+                            info.Set("IsWithouDelete", false);
+                        }
+                        else //spotcolor
+                        {
+                            info.Set("IsWithouDelete", true);
+                        }
+                        ResourceProxy.GetCmsSpotGetAllListData(info, delegate(ServiceResult ret, PropArray array)
+                        {
+
+                            // The retry handles its reply like the first request, except that
+                            // SelectedListItem is set only once after the loop. A second NoData is
+                            // not retried; it lands in the failure branch below.
+                            if (ret == ServiceResult.OK)
                             {
-                                info.Set("IsWithoutDelete", false);
+                                 string tintCurveName = ((PropDict)((object[])(array.item))[0]).Get<string>("TintCurveName");
+                                 SpotColorOriginCollection.Clear();
+                                 SpotColorListItemModel preSelItem = null;
+                                 for (int i = 1; i < array.Length; i++)
+                                 {
+                                    SpotColorListItemModel item = new SpotColorListItemModel((PropDict)((object[])(array.item))[i], tintCurveName);
+                                    
+                                    this.SpotColorOriginCollection.Add(item);
+                                    
+                                    if (PreSelectedName != null && PreSelectedName != "" && item.Name == PreSelectedName)
+                                    {
+                                        preSelItem = item;
+                                        SelectedCategory = preSelItem.SpotColorCategory;
+                                    }
+                                }
+                                SetSpotColorCurrentCollection(this.SelectedCategoryItem.GetSpotColorCategoryType(SelectedCategory));
+                                if (null != preSelItem)
+                                {
+                                    this.SelectedListItem = preSelItem;
+                                }
+                                if (null != completed)
+                                {
+                                    completed(true);
+                                }
+                                
                             }
                             else
                             {
-                                info.Set("IsWithoutDelete", true);
-                            }
+                                // Failure leaves the model empty: the selection, the selected
+                                // items and both lists are cleared before completed(false).
+                                AsyncMessage.ShowErrorMessage(null, "spotcolorManager_Load_error");
 
-                            // The retry runs only when the warning is closed with OK. Any other
-                            // result leaves completed uncalled.
-                            AsyncMessageViewBase.NotifyEventHandler callback = null;
-                            callback = delegate(object sender, AsyncMessageNotifyEventArgs erg)
-                            {
-                                switch (erg.result)
+                                if (null != this.SelectedListItem)
                                 {
-                                    case AsyncMessageResult.OK:
-                                        // A failure of the retried query, including a second
-                                        // missing-profile result, is reported as a general load
-                                        // error. There is no further retry.
-                                        ResourceProxy.GetCmsSpotGetAllListData(
-                                                info,
-                                                delegate(ServiceResult ret, PropArray array)
-                                                {
-                                                    if (ret == ServiceResult.OK)
-                                                    {
-                                                        //at first, get TintCurveName
-                                                        String tintCurveName =
-                                                            ((PropDict)array.item[0]).Get<string>("TintCurveName");
-                                                        SpotColorOriginCollection.Clear();
-                                                        SpotColorCurrentCollection.Clear();
-                                                        SpotColorListItemModel itemSelected = null;
-                                                        // Index 0 is the header again, so entries start at
-                                                        // 1.
-                                                        for (int i = 1; i < array.Length; i++)
-                                                        {
-                                                            SpotColorListItemModel spotColor = new SpotColorListItemModel(
-                                                                (PropDict)array.item[i], tintCurveName);
-
-                                                            if (!String.Empty.Equals(spotColor.SpotColorName))
-                                                            {
-                                                                SpotColorOriginCollection.Add(spotColor);
-                                                                SpotColorCurrentCollection.Add(spotColor);
-                                                            }
-
-                                                            if (PreSelectedName != null && PreSelectedName != "" && spotColor.Name == PreSelectedName)
-                                                            {
-                                                                itemSelected = spotColor;
-                                                                SelectedCategory = itemSelected.SpotColorCategory;
-                                                            }
-                                                        }
-
-                                                        if (itemSelected != null)
-                                                        {
-                                                            SelectedListItem = itemSelected;
-                                                        }
-
-                                                        if (completed != null)
-                                                        {
-                                                            completed(true);
-                                                        }
-                                                    }
-                                                    else
-                                                    {
-                                                        //spot color list database query fail dialog disp
-                                                        AsyncMessage.ShowErrorMessage(null, "spotcolorManager_Load_error");
-                                                        if (SelectedListItem != null)
-                                                        {
-                                                            SelectedListItem = null;
-                                                        }
-                                                        if (SelectedListItems != null && SelectedListItems.Count > 0)
-                                                        {
-                                                            SelectedListItems.Clear();
-                                                        }
-                                                        if (SpotColorOriginCollection != null)
-                                                        {
-                                                            SpotColorOriginCollection.Clear();
-                                                            SpotColorCurrentCollection.Clear();
-                                                        }
-                                                        if (SpotColorCurrentCollection != null)
-                                                        {
-                                                            SpotColorCurrentCollection.Clear();
-                                                            SpotColorCurrentCollection.Clear();
-                                                        }
-
-                                                        //close window
-                                                        if (completed != null)
-                                                        {
-                                                            completed(false);
-                                                        }
-                                                    }
-                                                }
-                                        );
-                                        break;
-                                    default:
-                                        break;
+                                    this.SelectedListItem = null;
                                 }
-                            };
-                            // The warning is shown without waiting; the retry runs later, from the
-                            // callback.
-                            AsyncMessage.ShowWarningMessage(callback, (int)AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
-                        }
-                        else
-                        {
-                            //spot color list database query fail dialog disp
-                            AsyncMessage.ShowErrorMessage(null, "spotcolorManager_Load_error");
-                            if (SelectedListItem != null)
-                            {
-                                SelectedListItem = null;
+                                if (null != this.SelectedListItems && this.SelectedListItems.Count > 0)
+                                {
+                                    this.SelectedListItems.Clear();
+                                }
+                                if (null != this.SpotColorOriginCollection)
+                                {
+                                    this.SpotColorOriginCollection.Clear();
+                                }
+                                if (null != this.SpotColorCurrentCollection)
+                                {
+                                    this.SpotColorCurrentCollection.Clear();
+                                }
+                                
+                                if (null != completed)
+                                {
+                                    completed(false);
+                                }
                             }
-                            if (SelectedListItems != null && SelectedListItems.Count > 0)
-                            {
-                                SelectedListItems.Clear();
-                            }
-                            if (SpotColorOriginCollection != null)
-                            {
-                                SpotColorOriginCollection.Clear();
-                                SpotColorCurrentCollection.Clear();
-                            }
-                            if (SpotColorCurrentCollection != null)
-                            {
-                                SpotColorCurrentCollection.Clear();
-                                SpotColorCurrentCollection.Clear();
-                            }
-                            //close window
-                            if (completed != null)
-                            {
-                                // false tells the caller the load failed, and the caller closes
-                                // the window on that signal.
-                                completed(false);
-                            }
-                        }
-                    });
+                        });
+                        // Returns without calling completed; the retry's callback reports the
+                        // outcome instead.
+                        return;
+                    }
+                    
+                    // Reached for every result other than OK and NoData; clears the same state as
+                    // the retry's failure branch.
+                    AsyncMessage.ShowErrorMessage(null, "spotcolorManager_Load_error");
+
+                    if (null != this.SelectedListItem)
+                    {
+                        this.SelectedListItem = null;
+                    }
+                    if (null != this.SelectedListItems && this.SelectedListItems.Count > 0)
+                    {
+                        this.SelectedListItems.Clear();
+                    }
+                    if (null != this.SpotColorOriginCollection)
+                    {
+                        this.SpotColorOriginCollection.Clear();
+                    }
+                    if (null != this.SpotColorCurrentCollection)
+                    {
+                        this.SpotColorCurrentCollection.Clear();
+                    }
+                    if (null != completed)
+                    {
+                        completed(false);
+                    }
+                });
             }
+           
         }
 
         /// <summary>
@@ -430,7 +340,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     SpotColorOriginCollection
                     .Where<SpotColorListItemModel>((_spotColorCurrentCollectionItem) =>
                     {
-                        if (iSpotColorCategoryType == (uint)ViewModels.SpotType.SpotType_ALL)
+                        if (iSpotColorCategoryType == (uint)SpotColorCategoryRules.SpotColorCategory.All)
                         {
                             return true;
                         }

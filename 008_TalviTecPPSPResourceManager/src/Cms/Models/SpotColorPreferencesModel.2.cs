@@ -1,140 +1,125 @@
+/*
+ * Holds the spot colour matching preferences shown in a properties dialog. Load copies the
+ * printer, colour mode, profile value and text, and intent from AppSettings.Current into bindable
+ * properties. Apply validates them, writes them back and then notifies the factory. Each setter
+ * raises a change notification under its property name, so the dialog view stays in step with the
+ * stored settings.
+ */
 using System;
 using System.Windows;
-
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.LogManager;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Presenters;
+using TalviTec.PPSP.Framework.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Services.PJL;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// 特色環境設定モデル
+    /// Model of SpotColor Preferences
     /// </summary>
     public class SpotColorPreferencesModel : PropsDialogModel
     {
-        #region フィールド
         private const string PROFILE_DEFAULT_VALUE = "DEFAULT";
+
+        /// <summary>
+        /// Supplied by the constructor; Apply calls SetFactoryProps on it after saving, so it must
+        /// not be null whenever Apply gets past validation.
+        /// </summary>
         private SpotColorPreferencesFactory _factory;
 
-        /// <summary>
-        /// No setter is shown, so this stays Collapsed.
-        /// </summary>
         private Visibility _isShowPrint = Visibility.Collapsed;
+        public Visibility IsShowPrint { get { return _isShowPrint; } }
+
         private string _printer = string.Empty;
-        private string _colorMode = string.Empty;
-        private string _profileValue = PROFILE_DEFAULT_VALUE.ToUpper();
-        private string _profileText = string.Empty;
-        /// <summary>
-        /// This default holds only until Load replaces it with the saved setting.
-        /// </summary>
-        private int _intent = 2;
-        #endregion
-
-        #region プロパティ
-        public Visibility IsShowPrint
-        {
-            get { return _isShowPrint; }
-        }
-
         public string Printer
         {
             get { return _printer; }
-            set
-            {
-                _printer = value;
-                this.OnPropertyChanged("Printer");
-            }
+            set { _printer = value; OnPropertyChanged("Printer"); }
         }
 
+        private string _colorMode = string.Empty;
         public string ColorMode
         {
             get { return _colorMode; }
-            set
-            {
-                _colorMode = value;
-                this.OnPropertyChanged("ColorMode");
-            }
+            set { _colorMode = value; OnPropertyChanged("ColorMode"); }
         }
 
+        /// <summary>
+        /// Starts as the upper-case form of PROFILE_DEFAULT_VALUE and is replaced by the stored
+        /// setting in Load.
+        /// </summary>
+        private string _profileValue = PROFILE_DEFAULT_VALUE.ToUpper();
         public string ProfileValue
         {
             get { return _profileValue; }
-            set
-            {
-                _profileValue = value;
-                this.OnPropertyChanged("ProfileValue");
-            }
+            set { _profileValue = value; OnPropertyChanged("ProfileValue"); }
         }
 
+        private string _profileText = string.Empty;
         public string ProfileText
         {
             get { return _profileText; }
-            set
-            {
-                _profileText = value;
-                this.OnPropertyChanged("ProfileText");
-            }
+            set { _profileText = value; OnPropertyChanged("ProfileText"); }
         }
 
+        /// <summary>
+        /// Starts at 2 until Load replaces it with the stored intent.
+        /// </summary>
+        private int _intent = 2;
         public int Intent
         {
             get { return _intent; }
-            set
-            {
-                _intent = value;
-                this.OnPropertyChanged("Intent");
-            }
+            set { _intent = value; OnPropertyChanged("Intent"); }
         }
-        #endregion
 
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="factory">ファクトリ</param>
         public SpotColorPreferencesModel(SpotColorPreferencesFactory factory)
+            : base()
         {
             _factory = factory;
         }
 
-        #region IDialogModel
-
-        /// <summary>
-        /// Settings are read synchronously, and the method always reports success.
-        /// </summary>
         public override void Load(Action<bool> completed)
         {
             this.Printer = AppSettings.Current.PreferencesPrinter;
-            ColorMode = AppSettings.Current.PreferencesColorMode;
-            ProfileValue = AppSettings.Current.PreferencesProfileValue;
-            ProfileText = AppSettings.Current.PreferencesProfileText;
-            Intent = AppSettings.Current.SpotColorPreferencesIntent;
-            completed.Invoke(true);
+            this.ColorMode = AppSettings.Current.PreferencesColorMode;
+            this.ProfileValue = AppSettings.Current.PreferencesProfileValue;
+            this.ProfileText = AppSettings.Current.PreferencesProfileText;
+            this.Intent = AppSettings.Current.SpotColorPreferencesIntent;
+
+            // Completes synchronously with true, since no step of loading here can fail.
+            completed(true);
         }
 
         public override void Apply(Action<bool> completed)
         {
-            // The log entry is written before validation, so a rejected attempt is logged too.
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_SET);
-
-            // 個別指定のプロファイルで名前が未入力の場合はエラー
-            if (ProfileValue == CommonInfoEnum.COMM_MEDIA_TYPE.CUSTOM.ToString() && string.IsNullOrEmpty(ProfileText))
+            // ToString on the enum member yields its name, so the check fires only when
+            // ProfileValue holds exactly that name and ProfileText is null or empty; then no
+            // setting is saved and completed receives false.
+            if (ProfileValue == CommonInfoEnum.COMM_MEDIA_TYPE.COMM_MEDIA_REEVALUATE.ToString() &&
+                string.IsNullOrEmpty(this.ProfileText))
             {
-                AsyncMessage.ShowErrorMessage(null, "spotColor_preference_name_isnull_fail");
-                completed.Invoke(false);
+                AsyncMessage.ShowErrorMessage(null,
+                   "spotColor_preference_name_isnull_fail");
+
+                completed(false);
                 return;
             }
 
-            // Nothing is saved until validation passes, so a failed Apply leaves the settings
-            // untouched.
             AppSettings.Current.PreferencesPrinter = this.Printer;
-            AppSettings.Current.PreferencesColorMode = ColorMode;
-            AppSettings.Current.PreferencesProfileValue = ProfileValue;
-            AppSettings.Current.PreferencesProfileText = ProfileText;
-            AppSettings.Current.SpotColorPreferencesIntent = Intent;
-            _factory.SetFactoryProps(null, null);
-            completed.Invoke(true);
-        }
+            AppSettings.Current.PreferencesColorMode = this.ColorMode;
+            AppSettings.Current.PreferencesProfileValue = this.ProfileValue;
+            AppSettings.Current.PreferencesProfileText = this.ProfileText;
+            AppSettings.Current.SpotColorPreferencesIntent = this.Intent;
 
-        #endregion
+            // Called only after all five settings are stored, so it runs with the new values in
+            // place; completion is reported after it.
+            _factory.SetFactoryProps(null, null);
+            completed(true);
+        }
     }
 }

@@ -1,64 +1,56 @@
+/*
+ * Backs a paper stock picker. Load fills StockList asynchronously, the view binds StockListSelect
+ * to the user's choice, and Apply passes the chosen stock name to the factory. StockList,
+ * CalibrationList and StockListSelect raise change notifications when replaced; Factory does not.
+ */
 using System;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
-using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// StockSelect Model
+    /// 用紙リソース選択画面モデル
     /// </summary>
     public class StockSelectModel : PropsDialogModel
     {
-        #region Private Members
         /// <summary>
-        /// Factory
+        /// Both lists start as empty instances so that bindings have a target before Load runs.
+        /// Only StockList is filled by Load.
         /// </summary>
-        StockSelectFactory _factory;
+        private StockLibMgrListModel _stockList = new StockLibMgrListModel();
+        private StockCalibListModel _calibrationList = new StockCalibListModel();
+        private StockResourceListItemModel _stockListSelect;
+        private StockSelectFactory _factory;
 
         /// <summary>
-        /// Stock List
+        /// コンストラクター
         /// </summary>
-        StockLibMgrListModel _stockList = new StockLibMgrListModel();
-
-        /// <summary>
-        /// CalibrationList
-        /// </summary>
-        StockCalibListModel _calibrationList = new StockCalibListModel();
-
-        /// <summary>
-        /// StockListSelect
-        /// </summary>
-        StockResourceListItemModel _stockListSelect;
-        #endregion
-
-        #region Constructor
-        /// <summary>
-        /// StockSelectModel
-        /// </summary>
-        /// <param name="factory">Factory</param>
+        /// <param name="factory">データ設定元工場</param>
         public StockSelectModel(StockSelectFactory factory)
         {
-            this.Factory = factory;
+            // Stored through the property; Apply reads the same value through _factory.
+            Factory = factory;
         }
-        #endregion
-
-        #region Public Properties
 
         /// <summary>
-        /// Factory
+        /// データ設定元用紙リソース選択画面工場プロパティ
         /// </summary>
         public StockSelectFactory Factory
         {
-            get { return _factory; }
-            set { _factory = value; }
+            get
+            {
+                return _factory;
+            }
+            set
+            {
+                _factory = value;
+            }
         }
 
         /// <summary>
-        /// Stock List
+        /// 中断ライブラリリストリソース情報
         /// </summary>
         public StockLibMgrListModel StockList
         {
@@ -74,7 +66,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// CalibrationList
+        /// キャリブレーション済み用紙リスト情報
         /// </summary>
         public StockCalibListModel CalibrationList
         {
@@ -90,7 +82,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// StockListSelect
+        /// ストックリスト選択リソース情報
         /// </summary>
         public StockResourceListItemModel StockListSelect
         {
@@ -104,45 +96,45 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 OnPropertyChanged("StockListSelect");
             }
         }
-        #endregion
-
-        #region Public Methods
 
         /// <summary>
-        /// Load
+        /// データ読み込み
         /// </summary>
-        /// <param name="completed">Completed Callback</param>
+        /// <param name="completed">コールバック</param>
         public override void Load(Action<bool> completed)
         {
-            // LoadAsync calls completed itself, so Load finishes when the stock list has loaded.
-            StockList.LoadAsync(completed);
+            // The callback passes the list's load result straight through.
+            StockList.LoadAsync(result =>
+            {
+                completed(result);
+            });
         }
 
         /// <summary>
-        /// Apply
+        /// データ適用
         /// </summary>
-        /// <param name="completed">Completed Callback</param>
+        /// <param name="completed">コールバック</param>
         public override void Apply(Action<bool> completed)
         {
-            // With no factory, neither branch runs and completed is never called.
-            if (null != _factory)
+            // Apply acts only when a factory is set.
+            if (_factory != null)
             {
-                if (null != StockListSelect)
+                if (StockListSelect != null)
                 {
-                    // The stock name is passed to the factory as the selection result.
-                    string pah = StockListSelect.StockName;
-                    _factory.SetFactoryProps(null, pah);
+                    string stockName = StockListSelect.StockName;
+                    // The first argument is always null; only the stock name is handed to the
+                    // factory.
+                    _factory.SetFactoryProps(null, stockName);
                     completed(true);
                 }
                 else
                 {
-                    // Without a selected stock the dialog is not completed, and the operator is
-                    // warned instead.
-                    AsyncMessage.ShowWarningMessage(null, 1, "outputProfile_import_notSelect");
+                    // With no selection, a warning is shown and false is returned, so nothing
+                    // reaches the factory.
+                    AsyncMessage.ShowWarningMessage(null, AsyncMessageButtonType.OK, "outputProfile_import_notSelect");
                     completed(false);
                 }
             }
         }
-        #endregion
     }
 }

@@ -1,56 +1,64 @@
-/*
- * Backs a paper stock picker. Load fills StockList asynchronously, the view binds StockListSelect
- * to the user's choice, and Apply passes the chosen stock name to the factory. StockList,
- * CalibrationList and StockListSelect raise change notifications when replaced; Factory does not.
- */
 using System;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
-using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
     /// <summary>
-    /// 用紙リソース選択画面モデル
+    /// StockSelect Model
     /// </summary>
     public class StockSelectModel : PropsDialogModel
     {
+        #region Private Members
         /// <summary>
-        /// Both lists start as empty instances so that bindings have a target before Load runs.
-        /// Only StockList is filled by Load.
+        /// Factory
         /// </summary>
-        private StockLibMgrListModel _stockList = new StockLibMgrListModel();
-        private StockCalibListModel _calibrationList = new StockCalibListModel();
-        private StockResourceListItemModel _stockListSelect;
-        private StockSelectFactory _factory;
+        StockSelectFactory _factory;
 
         /// <summary>
-        /// コンストラクター
+        /// Stock List
         /// </summary>
-        /// <param name="factory">データ設定元工場</param>
+        StockLibMgrListModel _stockList = new StockLibMgrListModel();
+
+        /// <summary>
+        /// CalibrationList
+        /// </summary>
+        StockCalibListModel _calibrationList = new StockCalibListModel();
+
+        /// <summary>
+        /// StockListSelect
+        /// </summary>
+        StockResourceListItemModel _stockListSelect;
+        #endregion
+
+        #region Constructor
+        /// <summary>
+        /// StockSelectModel
+        /// </summary>
+        /// <param name="factory">Factory</param>
         public StockSelectModel(StockSelectFactory factory)
         {
-            // Stored through the property; Apply reads the same value through _factory.
-            Factory = factory;
+            this.Factory = factory;
         }
+        #endregion
+
+        #region Public Properties
 
         /// <summary>
-        /// データ設定元用紙リソース選択画面工場プロパティ
+        /// Factory
         /// </summary>
         public StockSelectFactory Factory
         {
-            get
-            {
-                return _factory;
-            }
-            set
-            {
-                _factory = value;
-            }
+            get { return _factory; }
+            set { _factory = value; }
         }
 
         /// <summary>
-        /// 中断ライブラリリストリソース情報
+        /// Stock List
         /// </summary>
         public StockLibMgrListModel StockList
         {
@@ -66,7 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// キャリブレーション済み用紙リスト情報
+        /// CalibrationList
         /// </summary>
         public StockCalibListModel CalibrationList
         {
@@ -82,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         }
 
         /// <summary>
-        /// ストックリスト選択リソース情報
+        /// StockListSelect
         /// </summary>
         public StockResourceListItemModel StockListSelect
         {
@@ -96,45 +104,45 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 OnPropertyChanged("StockListSelect");
             }
         }
+        #endregion
+
+        #region Public Methods
 
         /// <summary>
-        /// データ読み込み
+        /// Load
         /// </summary>
-        /// <param name="completed">コールバック</param>
+        /// <param name="completed">Completed Callback</param>
         public override void Load(Action<bool> completed)
         {
-            // The callback passes the list's load result straight through.
-            StockList.LoadAsync(result =>
-            {
-                completed(result);
-            });
+            // LoadAsync calls completed itself, so Load finishes when the stock list has loaded.
+            StockList.LoadAsync(completed);
         }
 
         /// <summary>
-        /// データ適用
+        /// Apply
         /// </summary>
-        /// <param name="completed">コールバック</param>
+        /// <param name="completed">Completed Callback</param>
         public override void Apply(Action<bool> completed)
         {
-            // Apply acts only when a factory is set.
-            if (_factory != null)
+            // With no factory, neither branch runs and completed is never called.
+            if (null != _factory)
             {
-                if (StockListSelect != null)
+                if (null != StockListSelect)
                 {
-                    string stockName = StockListSelect.StockName;
-                    // The first argument is always null; only the stock name is handed to the
-                    // factory.
-                    _factory.SetFactoryProps(null, stockName);
+                    // The stock name is passed to the factory as the selection result.
+                    string pah = StockListSelect.StockName;
+                    _factory.SetFactoryProps(null, pah);
                     completed(true);
                 }
                 else
                 {
-                    // With no selection, a warning is shown and false is returned, so nothing
-                    // reaches the factory.
-                    AsyncMessage.ShowWarningMessage(null, AsyncMessageButtonType.OK, "outputProfile_import_notSelect");
+                    // Without a selected stock the dialog is not completed, and the operator is
+                    // warned instead.
+                    AsyncMessage.ShowWarningMessage(null, 1, "outputProfile_import_notSelect");
                     completed(false);
                 }
             }
         }
+        #endregion
     }
 }

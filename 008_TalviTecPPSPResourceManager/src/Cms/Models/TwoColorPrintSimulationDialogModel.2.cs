@@ -1,116 +1,111 @@
+/*
+ * Reads the encoded job-property value the dialog was opened with and decides whether it names a
+ * spot colour or gives explicit CMYK plate values, then exposes the result as bindable properties.
+ * Load calls SetSimulationType first. A value that starts with "=" is parsed at once into OutC,
+ * OutM, OutY and OutK. Any other value is looked up by name in the spot colour list fetched from
+ * the print service, which fills SpotName and _colorCMYKList. Apply reverses the choice according
+ * to OutType and hands the factory either the spot name or a rebuilt "=" string of the four plate
+ * values. OutType, the plate properties and SpotName are the state that loading, the view and
+ * Apply share.
+ */
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Windows.Media;
+using TalviTec.PPSP.Controls.Forms;
+using TalviTec.PPSP.Controls.Forms.FormFields;
+using TalviTec.PPSP.Controls.Forms.FormFields.Validation;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation.Resources.Messages.JobProperty;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
-using AsyncMessage = TalviTec.PPSP.Framework.AsyncMessage;
-using Telerik.Windows.Controls;
-using TalviTec.PPSP.Framework.Views;
-using System.Linq;
-using System.Windows.Media;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Models
 {
-    /// <summary>
-    /// Model of TwoColorPrintSimulationDialogModel
-    /// </summary>
     public class TwoColorPrintSimulationDialogModel : PropsDialogModel
     {
         /// <summary>
-        /// Color value 255
-        /// </summary>
-        private const int COLOR_VALUE_255 = 255;
-        /// <summary>
-        /// To Compare
-        /// </summary>
-        private const string EQUAL_MARK = "=";
-        /// <summary>
-        /// Match regular expression condition
-        /// </summary>
-        private const string EQUAL_MARK_RULE = "^=";
-        /// <summary>
-        /// To Cut
-        /// </summary>
-        private const char CUT_OFF = '|';
-        /// <summary>
-        /// String - (
-        /// </summary>
-        private const string RIGHT_BRACKET = "(";
-        /// <summary>
-        /// String - )
-        /// </summary>
-        private const string LEFT_BRACKET = ")";
-        /// <summary>
-        /// Char - ,
-        /// </summary>
-        private const char COMMA = ',';
-
-        /// <summary>
-        /// Used to seed the four CMYK slots so the list always holds C, M, Y and K entries before
-        /// any lookup completes.
-        /// </summary>
-        private const string ZERO = "0";
-
-        /// <summary>
-        /// _value
+        /// Holds the encoded value given to the constructor. In CMYK mode SetSimulationType removes
+        /// every "=" from it, so after Load it can differ from the original input.
         /// </summary>
         private string _value = string.Empty;
         /// <summary>
-        /// Factory
+        /// Replaced by a new collection on every fetch, so it is only filled once the print-service
+        /// reply has arrived.
         /// </summary>
-        TwoColorPrintSimulationDialogFactory _factory;
+        private ObservableCollection<SpotColorListItemModel> _spotColorOriginCollection = new ObservableCollection<SpotColorListItemModel>();
         /// <summary>
-        /// CategoryNameProp
+        /// Used as the alpha of every preview colour, which makes the colour fully opaque.
         /// </summary>
-        public PropDict categoryNameProp = new PropDict();
+        private const int COLOR_VALUE_255 = 255;                            //カラー値255
+        private const string EQUAL_MARK = "=";
         /// <summary>
-        /// SpotColorOriginCollection
+        /// The anchor means only a leading "=" selects CMYK mode; "=C…" matches, while a spot name
+        /// such as "Gold" or a value with "=" in the middle does not.
         /// </summary>
-        private ObservableCollection<TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models.SpotColorListItemModel> _spotColorOriginCollection = new ObservableCollection<SpotColor.Models.SpotColorListItemModel>();
+        private const string EQUAL_MARK_RULE = "^=";
+        /// <summary>
+        /// Separator between the per-plate pieces that GetCMYKColorValue parses.
+        /// </summary>
+        private const char CUT_OFF = '|';                                   //フラグ文字
+        /// <summary>
+        /// Both bracket characters are removed from the SpotColorCMYK text before it is split, so
+        /// the order in which they are stripped does not matter.
+        /// </summary>
+        private const string RIGHT_BRACKET = "(";                           //左括弧
+        private const string LEFT_BRACKET = ")";                            //右括弧
+        /// <summary>
+        /// Splits the stripped CMYK text, e.g. "(10,20,30,40)" becomes "10,20,30,40" and then four
+        /// strings.
+        /// </summary>
+        private const char COMMA = ',';                                      //コンマ
+        private const string ZERO = "0";                                    //0
+
+        //ファクトリ
+        private TwoColorPrintSimulationDialogFactory _factory;
 
         /// <summary>
-        /// Color Value List
+        /// C版
+        /// </summary>
+        private int _outC;
+
+        /// <summary>
+        /// M版
+        /// </summary>
+        private int _outM;
+
+        /// <summary>
+        /// Y版
+        /// </summary>
+        private int _outY;
+
+        /// <summary>
+        /// K版
+        /// </summary>
+        private int _outK;
+
+        /// <summary>
+        /// CMYK色値
         /// </summary>
         public List<string> _colorCMYKList = new List<string>();
 
         /// <summary>
-        /// Out_C
+        /// 出力結果の型
         /// </summary>
-        private int _outC;
+        private string _outType = ((Int32)PrintSimulationType.SpotColor).ToString();
+
         /// <summary>
-        /// Out_M
-        /// </summary>
-        private int _outM;
-        /// <summary>
-        /// Out_Y
-        /// </summary>
-        private int _outY;
-        /// <summary>
-        /// Out_K
-        /// </summary>
-        private int _outK;
-        /// <summary>
-        /// OutType
-        /// </summary>
-        private string _outType = ((int)ColorReplaceOutType.OutTypeSpotColor).ToString();
-        /// <summary>
-        /// SpotName
+        /// CMYK出力の場合、変換する予定のスポットカラー
         /// </summary>
         private string _spotName = string.Empty;
 
         /// <summary>
-        /// Is Local Data Mode
-        /// </summary>
-        private bool _isLocalDataMode;
-
-        /// <summary>
-        /// Get or Set the Definition type
+        /// 出力結果の型
         /// </summary>
         public string OutType
         {
@@ -122,12 +117,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             set
             {
                 this._outType = value;
-                OnPropertyChanged("OutType");
+                // Each setter raises PropertyChanged with its own property name so bindings
+                // refresh; the string must match the property name exactly.
+                base.OnPropertyChanged("OutType");
             }
         }
 
         /// <summary>
-        /// Get or Set the Out_C
+        /// c版
         /// </summary>
         public int OutC
         {
@@ -139,12 +136,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             set
             {
                 this._outC = value;
-                OnPropertyChanged("OutC");
+                base.OnPropertyChanged("OutC");
             }
         }
 
         /// <summary>
-        /// Get or Set the Out_M
+        /// M版
         /// </summary>
         public int OutM
         {
@@ -156,12 +153,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             set
             {
                 this._outM = value;
-                OnPropertyChanged("OutM");
+                base.OnPropertyChanged("OutM");
             }
         }
 
         /// <summary>
-        /// Get or Set the Out_Y
+        /// Y版
         /// </summary>
         public int OutY
         {
@@ -173,12 +170,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             set
             {
                 this._outY = value;
-                OnPropertyChanged("OutY");
+                base.OnPropertyChanged("OutY");
             }
         }
 
         /// <summary>
-        /// Get or Set the Out_K
+        /// K版
         /// </summary>
         public int OutK
         {
@@ -190,388 +187,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             set
             {
                 this._outK = value;
-                OnPropertyChanged("OutK");
+                base.OnPropertyChanged("OutK");
             }
         }
 
         /// <summary>
-        /// Get or Set the SpotName
+        /// CMYK出力の場合、変換する予定のスポットカラー
         /// </summary>
-        public string SpotName
-        {
+        public string SpotName 
+        { 
             get
             {
                 return this._spotName;
             }
-
             set
             {
                 this._spotName = value;
-                OnPropertyChanged("SpotName");
+                base.OnPropertyChanged("SpotName");
             }
-        }
-
-        /// <summary>
-        /// Is Local Data Mode
-        /// </summary>
-        public bool IsLocalDataMode
-        {
-            get
-            {
-                return this._isLocalDataMode;
-            }
-
-            set
-            {
-                this._isLocalDataMode = value;
-                OnPropertyChanged("IsLocalDataMode");
-            }
-        }
-
-        /// <summary>
-        /// Instance by TwoColorPrintSimulationDialogFactory and Value
-        /// </summary>
-        /// <param name="factory"></param>
-        /// <param name="value"></param>
-        /// <param name="isLocalDataMode"></param>
-        public TwoColorPrintSimulationDialogModel(TwoColorPrintSimulationDialogFactory factory, string value,bool isLocalDataMode)
-        {
-            // The factory receives the result string in Apply, so it must be kept for the life of
-            // the model.
-            this._factory = factory;
-            this._value = value;
-            IsLocalDataMode = isLocalDataMode;
-            // Seeds four zero entries so a consumer indexing C, M, Y and K sees four values even
-            // if Load never reaches the service.
-            this._colorCMYKList.Add(ZERO);
-            this._colorCMYKList.Add(ZERO);
-            this._colorCMYKList.Add(ZERO);
-            this._colorCMYKList.Add(ZERO);
-        }
-
-        /// <summary>
-        /// Set Simulation Type
-        /// </summary>
-        private void SetSimulationType(Action<bool> result)
-        {
-            // Only a leading "=" marks direct plate values; an "=" elsewhere in the string falls
-            // through to the spot colour lookup.
-            Regex r = new Regex(EQUAL_MARK_RULE);
-            MatchCollection match = r.Matches(this._value);
-            if (match.Count != 0)
-            {
-                this.OutType = ((int)ColorReplaceOutType.OutTypeCmyk).ToString();
-                // Replace strips every "=", not only the first, so the remaining text is split on
-                // "|" with no equal signs left in it.
-                this._value = this._value.Replace(EQUAL_MARK, string.Empty);
-                /// Get CMYK Color Value
-                this.GetCMYKColorValue();
-                /// Load EditorControlCMYK
-                result(true);
-            }
-            else
-            {
-                // OutType is switched to the spot colour panel only on success; on failure it
-                // keeps whatever value it held before.
-                Action<bool> callback = (p) =>
-                {
-                    if (p)
-                    {
-                        this.OutType = ((int)ColorReplaceOutType.OutTypeSpotColor).ToString();
-                    }
-                    result(p);
-                };
-                this.GetSpotColorValue(callback);
-            }
-        }
-
-        /// <summary>
-        /// Get Spot Color Value
-        /// </summary>
-        private void GetSpotColorValue(Action<bool> callback)
-        {
-            PropDict info = new PropDict();
-            // Replaced rather than cleared, so any view bound to the old collection instance stops
-            // seeing updates.
-            this._spotColorOriginCollection = new ObservableCollection<SpotColorListItemModel>();
-
-            info.Add("Print", AppSettings.Current.PreferencesPrinter);
-            // int.Parse throws if the preference is empty or not numeric, and nothing here catches
-            // it.
-            info.Add("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
-
-            string profileText = AppSettings.Current.PreferencesProfileText;
-            char cutOff = '-';
-            // A profile text without "-" cannot be split into type and name, so both are sent
-            // empty.
-            if (string.IsNullOrEmpty(profileText) || profileText.Split(cutOff).Length < 2)
-            {
-                info.Add("ProfileType", string.Empty);
-                info.Add("ProfileName", string.Empty);
-            }
-            else
-            {
-                int indexOf = profileText.IndexOf(cutOff);
-                info.Add("ProfileType", profileText.Substring(0, indexOf).Trim());
-                // Skips the separator and the character after it, so for "ICC - Coated" the type
-                // is "ICC" and the name "Coated". The name is trimmed afterwards, so the space
-                // need not be present.
-                info.Add("ProfileName", profileText.Substring(indexOf + 2).Trim());
-            }
-
-            info.Add("Intent", AppSettings.Current.SpotColorPreferencesIntent);
-
-            // Set rather than Add for the name; the other keys are added once to this fresh
-            // dictionary.
-            info.Set("Name", this._value);
-            /// new attribute for identifing caller is Spot color or Two plate rule color.
-            info.Add("IsSpotColor", false);
-
-            ResourceProxy.GetTwoColorPressSimulationSpot(info, (result, aryOrigin) =>
-            {
-                if (result == ResourceResult.OK)
-                {
-                    if (aryOrigin.Length > 0)
-                    {
-                        // The list is rebuilt only from keys present in the reply, so a missing
-                        // channel leaves fewer than four entries and shifts the later ones into
-                        // the wrong slots.
-                        this._colorCMYKList.Clear();
-                        if (aryOrigin.Contains("SpotColorC"))
-                        {
-                            this._colorCMYKList.Add(aryOrigin.Get<double>("SpotColorC").ToString());
-                        }
-                        if (aryOrigin.Contains("SpotColorM"))
-                        {
-                            this._colorCMYKList.Add(aryOrigin.Get<double>("SpotColorM").ToString());
-                        }
-                        if (aryOrigin.Contains("SpotColorY"))
-                        {
-                            this._colorCMYKList.Add(aryOrigin.Get<double>("SpotColorY").ToString());
-                        }
-                        if (aryOrigin.Contains("SpotColorK"))
-                        {
-                            this._colorCMYKList.Add(aryOrigin.Get<double>("SpotColorK").ToString());
-                        }
-                        // An empty request name means the service chose the colour, so its
-                        // returned name is shown; otherwise the requested name is kept.
-                        if (string.IsNullOrEmpty(this._value))
-                        {
-                            if (aryOrigin.Contains("Name"))
-                            {
-                                this.SpotName = aryOrigin.Get<string>("Name");
-                            }
-                        }
-                        else
-                        {
-                            this.SpotName = this._value;
-                        }
-                    }
-                    else
-                    {
-                        // An OK reply with no properties is treated as an unknown colour and shown
-                        // as all-zero plates.
-                        this._colorCMYKList.Clear();
-                        this._colorCMYKList.Add(ZERO);
-                        this._colorCMYKList.Add(ZERO);
-                        this._colorCMYKList.Add(ZERO);
-                        this._colorCMYKList.Add(ZERO);
-                        this.SpotName = this._value;
-                    }
-                    callback(true);
-                }
-                else if (result == ResourceResult.RscNotExist)
-                {
-                    // The requested profile no longer exists, so the user is asked whether to fall
-                    // back to the default profile.
-                    Logger.Error("GetTwoColorPressSimulationSpot failed by Other from {0}", result);
-                    /// Show Not Exists Profile Title
-                    AsyncMessage.ShowWarningMessage((object sender, AsyncMessageNotifyEventArgs e) =>
-                    {
-                        switch (e.result)
-                        {
-                            // The message has only an OK button; acknowledging it falls back to
-                            // the default profile.
-                            case AsyncMessageResult.OK:
-                                /// Change Setting: ProfileName, ProfileType  to default
-                                AppSettings.Current.PreferencesProfileText = string.Empty;
-                                // Persisting the default makes later lookups skip the missing
-                                // profile instead of warning again.
-                                AppSettings.Current.PreferencesProfileValue = "DEFAULT";
-
-                                // The same info dictionary is reused, so every other request key
-                                // stays as in the first call.
-                                info.Set("ProfileType", string.Empty);
-                                info.Set("ProfileName", string.Empty);
-
-                                /// Restart GetTwoColorPressSimulationSpot
-                                ResourceProxy.GetTwoColorPressSimulationSpot(info, (ResourceResult ret, PropDict dit) =>
-                                {
-                                    // A retry result other than OK never invokes callback, so the
-                                    // dialog stays unopened with no error shown.
-                                    if (ret == ResourceResult.OK)
-                                    {
-                                        if (dit.Length > 0)
-                                        {
-                                            this._colorCMYKList.Clear();
-                                            if (dit.Contains("SpotColorC"))
-                                            {
-                                                this._colorCMYKList.Add(dit.Get<double>("SpotColorC").ToString());
-                                            }
-                                            if (dit.Contains("SpotColorM"))
-                                            {
-                                                this._colorCMYKList.Add(dit.Get<double>("SpotColorM").ToString());
-                                            }
-                                            if (dit.Contains("SpotColorY"))
-                                            {
-                                                this._colorCMYKList.Add(dit.Get<double>("SpotColorY").ToString());
-                                            }
-                                            if (dit.Contains("SpotColorK"))
-                                            {
-                                                this._colorCMYKList.Add(dit.Get<double>("SpotColorK").ToString());
-                                            }
-                                            if (string.IsNullOrEmpty(this._value))
-                                            {
-                                                if (dit.Contains("Name"))
-                                                {
-                                                    this.SpotName = dit.Get<string>("Name");
-                                                }
-                                            }
-                                            else
-                                            {
-                                                this.SpotName = this._value;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            this._colorCMYKList.Clear();
-                                            this._colorCMYKList.Add(ZERO);
-                                            this._colorCMYKList.Add(ZERO);
-                                            this._colorCMYKList.Add(ZERO);
-                                            this._colorCMYKList.Add(ZERO);
-                                            this.SpotName = this._value;
-                                        }
-                                        /// Load EditorControlCMYK
-                                        callback(true);
-                                    }
-                                });
-                                break;
-                        }
-                    }, AsyncMessageButton.OK_BTN, "spotColor_preference_notExist_error");
-                }
-                else
-                {
-                    // The callback gets false so the factory can cancel opening the dialog.
-                    Logger.Error("GetTwoColorPressSimulationSpot failed by Other from {0}", result);
-                    /// Show Service Call failed Erorr Message
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                    callback(false);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Get CMYK Color Value
-        /// </summary>
-        private void GetCMYKColorValue()
-        {
-            // Input looks like "C10|M20|Y30|K40" once the leading "=" is gone; each part is
-            // matched by its plate label.
-            string[] array = this._value.Split(CUT_OFF);
-            foreach (string str in array)
-            {
-                // Order of the checks matters: a part that contains several labels is credited
-                // only to the first one found in C, M, Y, K order.
-                if (str.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_C))
-                {
-                    // int.Parse throws on a non-numeric remainder, and channels absent from the
-                    // input keep their previous value, which defaults to 0.
-                    this.OutC = int.Parse(str.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_C, string.Empty));
-                }
-                else if (str.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_M))
-                {
-                    this.OutM = int.Parse(str.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_M, string.Empty));
-                }
-                else if (str.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_Y))
-                {
-                    this.OutY = int.Parse(str.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_Y, string.Empty));
-                }
-                else if (str.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_K))
-                {
-                    this.OutK = int.Parse(str.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_K, string.Empty));
-                }
-            }
-        }
-
-        /// <summary>
-        /// Get Color Value
-        /// </summary>
-        /// <param name="c"></param>
-        /// <param name="m"></param>
-        /// <param name="y"></param>
-        /// <param name="k"></param>
-        /// <returns></returns>
-        public System.Windows.Media.Color GetColorValue(string c, string m, string y, string k)
-        {
-            System.Windows.Media.Color color = new System.Windows.Media.Color();
-
-            int redValue = 0;
-            int greenValue = 0;
-            int blueValue = 0;
-            // double.Parse uses the current culture, so the strings must use its decimal
-            // separator, as ToString on the spot values produces.
-            ColorUtils.CMYKtoRGB(double.Parse(c), double.Parse(m), double.Parse(y), double.Parse(k), out redValue, out greenValue, out blueValue);
-
-            color.A = COLOR_VALUE_255;
-            // The casts truncate, so any RGB value outside 0 to 255 wraps instead of clamping.
-            color.R = (byte)redValue;
-            color.G = (byte)greenValue;
-            color.B = (byte)blueValue;
-
-            return color;
-        }
-
-        /// <summary>
-        /// Load
-        /// </summary>
-        /// <param name="completed"></param>
-        public override void Load(Action<bool> completed)
-        {
-            this.SetSimulationType((result) =>
-            {
-                completed(result);
-            });
-        }
-
-        /// <summary>
-        /// Apply
-        /// </summary>
-        /// <param name="completed"></param>
-        public override void Apply(Action<bool> completed)
-        {
-            // Spot mode returns only the spot name; direct mode rebuilds the "=" prefix so
-            // SetSimulationType recognises the value when the dialog is reopened.
-            if (this.OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString()))
-            {
-                this._factory.SetFactoryProps(string.Empty, this.SpotName);
-            }
-            else
-            {
-                // Output has no "|" separators, for example "=C10M20Y30K40", unlike the form
-                // GetCMYKColorValue splits.
-                StringBuilder outValue = new StringBuilder();
-                outValue.Append(EQUAL_MARK);
-                outValue.Append(JobPropertyStrings.WithSpecifiedPlates_C);
-                outValue.Append(this.OutC);
-                outValue.Append(JobPropertyStrings.WithSpecifiedPlates_M);
-                outValue.Append(this.OutM);
-                outValue.Append(JobPropertyStrings.WithSpecifiedPlates_Y);
-                outValue.Append(this.OutY);
-                outValue.Append(JobPropertyStrings.WithSpecifiedPlates_K);
-                outValue.Append(this.OutK);
-                this._factory.SetFactoryProps(string.Empty, outValue.ToString());
-            }
-            completed(true);
         }
 
         /// <summary>
@@ -589,6 +222,150 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             this._colorCMYKList.Add(ZERO);
             this._colorCMYKList.Add(ZERO);
             this._colorCMYKList.Add(ZERO);
+        }
+        #region メソッド
+        /// <summary>
+        /// 出力結果の型を判断
+        /// </summary>
+        private void SetSimulationType(Action<bool> result)
+        {
+            //「=」の場合
+            Regex rgx = new Regex(EQUAL_MARK_RULE);
+            // A non-zero count means the value starts with "="; the rest of the value is then read
+            // as plate values instead of a spot colour name.
+            MatchCollection matches = rgx.Matches(this._value);
+            if (matches.Count != 0)
+            {
+                //出力結果の型
+                this.OutType = ((Int32)PrintSimulationType.CMYK).ToString();
+                //「=」を削除
+                this._value = this._value.Replace(EQUAL_MARK, string.Empty);
+                //CMYKの色値を求める
+                this.GetCMYKColorValue();
+                // The CMYK branch finishes synchronously and always reports true; a piece that
+                // cannot be parsed throws inside GetCMYKColorValue before this point.
+                result(true);
+            }
+            else
+            {
+                //スポットカラーの色値を求める
+                this.GetSpotColorValue((callback) =>
+                {
+                    // OutType is switched only when the list fetch succeeded; on failure it keeps
+                    // its earlier value, which starts as SpotColor.
+                    if (callback)
+                    {
+                        //出力結果の型
+                        this.OutType = ((Int32)PrintSimulationType.SpotColor).ToString();
+                    }
+
+                    // Passes the fetch result straight on, so Load's caller learns whether the
+                    // print service answered.
+                    result(callback);
+                });
+            }
+        }
+
+        /// <summary>
+        /// スポットカラーの色値を求める
+        /// </summary>
+        private void GetSpotColorValue(Action<bool> callback)
+        {
+            //スポットカラーを取得
+            this.GetCmsSpotGetAllListData((res) =>
+            {
+                if (res)
+                {
+                    // An empty value means nothing was chosen yet, so the first registered colour
+                    // becomes the default; with no registered colour the plates fall back to zeros
+                    // below.
+                    if (string.IsNullOrEmpty(this._value) && this._spotColorOriginCollection.Count > 0)
+                    {
+                        //設定ダイアログ初期値のスポットカラー（リストの一番目）
+                        this._colorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
+                        //CMYK出力の場合、変換する予定のスポットカラー
+                        this.SpotName = this._spotColorOriginCollection[0].Name;
+                    }
+                    else
+                    {
+                        //判断フラグ
+                        bool flag = false;
+                        //登録されているカラーのリストから探す
+                        foreach (var item in this._spotColorOriginCollection)
+                        {
+                            // The match is exact and case-sensitive, and the break keeps the first
+                            // entry whose name is equal.
+                            if (item.Name.Equals(this._value))
+                            {
+                                //判断フラグ
+                                flag = true;
+                                //カラー値を取得
+                                this._colorCMYKList = item.SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
+                                //CMYK出力の場合、変換する予定のスポットカラー
+                                this.SpotName = item.Name;
+                                break;
+                            }
+                        }
+                        //登録されていない場合
+                        if (!flag)
+                        {
+                            //CMYKの清掃値：0
+                            this._colorCMYKList.Clear();
+                            // For a name that is not registered the plates are reset to four
+                            // zeros, but SpotName keeps the given value, so Apply writes the same
+                            // name back unchanged.
+                            _colorCMYKList.Add(ZERO);
+                            _colorCMYKList.Add(ZERO);
+                            _colorCMYKList.Add(ZERO);
+                            _colorCMYKList.Add(ZERO);
+                            //CMYK出力の場合、変換する予定のスポットカラー
+                            this.SpotName = this._value;
+                        }
+                    }
+
+                }
+
+                // Called on both success and failure; on failure _colorCMYKList and SpotName keep
+                // whatever they held before.
+                callback(res);
+            });
+
+        }
+
+        /// <summary>
+        /// CMYKの色値を求める
+        /// </summary>
+        private void GetCMYKColorValue()
+        {
+            //フラグ「|」でそれぞれのカラー値を求める
+            foreach (var item in this._value.Split(CUT_OFF))
+            {
+                //C版
+                if (item.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_C))
+                {
+                    // Each piece is upper-cased and tested for the markers in the order C, M, Y,
+                    // K; the first marker found is removed and the rest is parsed with int.Parse,
+                    // which throws on any leftover non-digit text. A piece containing no marker is
+                    // ignored, and a plate with no piece keeps its earlier value, so with only C
+                    // and K pieces OutM and OutY stay 0.
+                    this.OutC = int.Parse(item.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_C, string.Empty));
+                }
+                //M版
+                else if (item.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_M))
+                {
+                    this.OutM = int.Parse(item.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_M, string.Empty));
+                }
+                //Y版
+                else if (item.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_Y))
+                {
+                    this.OutY = int.Parse(item.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_Y, string.Empty));
+                }
+                //K版
+                else if (item.ToUpper().Contains(JobPropertyStrings.WithSpecifiedPlates_K))
+                {
+                    this.OutK = int.Parse(item.ToUpper().Replace(JobPropertyStrings.WithSpecifiedPlates_K, string.Empty));
+                }
+            }
         }
 
         /// <summary>
@@ -633,14 +410,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                 if (result == ServiceResult.OK)
                 {
                     //TintCurveName
-                    string tintCurveName = ((PropDict)aryOrigin.item[0]).Get<string>("TintCurveName");
+                    string tintCurveName = ((PropDict)((object[])aryOrigin.item)[0]).Get<string>("TintCurveName");
                     this._spotColorOriginCollection.Clear();
                     // Element 0 of the reply holds only the TintCurveName shared by every entry,
                     // so the spot colours are read from index 1 onward, each built with that curve
                     // name.
                     for (int i = 1; i < aryOrigin.Length; i++)
                     {
-                        var item = new SpotColorListItemModel((PropDict)aryOrigin.item[i], tintCurveName);
+                        var item = new SpotColorListItemModel((PropDict)((object[])aryOrigin.item)[i], tintCurveName);
                         this._spotColorOriginCollection.Add(item);
                     }
 
@@ -655,5 +432,81 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             });
 
         }
+
+        /// <summary>
+        /// CMYKの値をRGBの値に変換
+        /// </summary>
+        /// <param name="c">c値</param>
+        /// <param name="m">m値</param>
+        /// <param name="y">y値</param>
+        /// <param name="k">k値</param>
+        /// <returns>RGB</returns>
+        public Color GetColorValue(string c, string m, string y, string k)
+        {
+            Color color = new Color();
+            int r = 0, g = 0, b = 0;
+            // The strings are parsed with double.Parse in the current culture, so they must use
+            // its number format; the converter returns integer channels that are cast to byte
+            // below.
+            ColorUtils.CMYKtoRGB(double.Parse(c), double.Parse(m), double.Parse(y), double.Parse(k), out r, out g, out b);
+
+            color.A = COLOR_VALUE_255;
+            color.R = (byte)r;
+            color.G = (byte)g;
+            color.B = (byte)b;
+
+            return color;
+        }
+
+        #endregion
+
+        #region 共通処理
+        /// <summary>
+        /// データ読込を実行する
+        /// </summary>
+        public override void Load(Action<bool> completed)
+        {
+            // Loading consists only of deciding the simulation type; the result is forwarded
+            // unchanged.
+            this.SetSimulationType((result) =>
+            {
+                completed(result);
+            });
+        }
+
+        /// <summary>
+        /// Applyボタンを押した際
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void Apply(Action<bool> completed)
+        {
+            //出力結果の型がスポットカラーの場合
+            if (this.OutType.Equals(((Int32)PrintSimulationType.SpotColor).ToString()))
+            {
+                // In spot mode the factory receives an empty first argument and the spot name,
+                // which may be a name that is not registered.
+                this._factory.SetFactoryProps(string.Empty, this.SpotName);
+            }
+            else
+            {
+                // In CMYK mode the output is "=" followed by each plate marker and its integer
+                // value in the order C, M, Y, K, appended directly one after another.
+                StringBuilder outChars = new StringBuilder();
+                outChars.Append(EQUAL_MARK);
+                outChars.Append(JobPropertyStrings.WithSpecifiedPlates_C);
+                outChars.Append(this.OutC);
+                outChars.Append(JobPropertyStrings.WithSpecifiedPlates_M);
+                outChars.Append(this.OutM);
+                outChars.Append(JobPropertyStrings.WithSpecifiedPlates_Y);
+                outChars.Append(this.OutY);
+                outChars.Append(JobPropertyStrings.WithSpecifiedPlates_K);
+                outChars.Append(this.OutK);
+                this._factory.SetFactoryProps(string.Empty, outChars.ToString());
+            }
+
+            // Always reports success, after the factory has received the value.
+            completed(true);
+        }
+        #endregion
     }
 }

@@ -1,172 +1,258 @@
-/*
- * Drives the calibration-creation dialog. The user picks a target file and prints a chart, then
- * supplies measurements either through the EyeOneReaderAdapter or from a chosen file that is
- * uploaded to the server first. StartExecute checks that the target still exists on the device,
- * runs CalcUICalibLutPreCheck and opens a progress window. Once a server-side colorimetry path is
- * known, StartLUTFile runs the calculation, shows the results dialog and then the save dialog.
- * Most properties pass straight through to the shared CalibCreationModel, while the
- * progressFactory field and the _isOpening flag are shared by the nested asynchronous callbacks of
- * one start run. Every service call is callback based, so the steps chain inside nested lambdas
- * rather than returning values.
- */
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Text;
 using System.Windows;
 using System.Windows.Media.Imaging;
-using System.Windows.Markup;
-using TalviTec.PPSP.Framework.ViewModels;
+using System.Collections.ObjectModel;
+using System.Text;
+using System.IO;
+using System.ComponentModel;
+using System.Runtime.InteropServices;
+
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Services;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
+using System.Collections.Generic;
+using System.Windows.Markup;
+using TalviTec.PPSP.Foundation.Localizability;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// CalibCreationVM
+    /// Creation screen ViewModel.
     /// </summary>
     public class CalibCreationVM : PropsDialogViewModel<CalibCreationModel>
     {
-        private const string OK = "OK";
-        private const string RETURN = "Return";
-        private const int HIDEBUTTON = 0;
         /// <summary>
-        /// Sentinel compared against SelectedScanValue. When the two match, scan adjustment is
-        /// treated as off, so IsSelectEnabled and ScanSelectCanExecute both return false. Clearing
-        /// TargetFile also resets SelectedScanValue to this value.
+        /// OK button.
+        /// </summary>
+        private const string OK = "OK";
+
+        /// <summary>
+        /// Return button.
+        /// </summary>
+        private const string RETURN = "Return";
+
+        /// <summary>
+        /// Hide button.
+        /// </summary>
+        private const int HIDEBUTTON = 0;
+
+        /// <summary>
+        /// No selection value.
         /// </summary>
         private const string NONE = "1";
+
         /// <summary>
-        /// Middle segment of both the upload path and the server path built in UpLoadLocalFile. It
-        /// starts and ends with a slash, so the client id goes directly before it and the file name
-        /// directly after it.
+        /// Upload directory path.
         /// </summary>
         private const string UPLOAD_DIR_PATH = "/ColorProfileUploads/";
+
         /// <summary>
-        /// Compared with the "Target_Mismatch" entry of a failed CalibStartCalc response. A match
-        /// shows the target-mismatch error instead of the generic calculation error.
+        /// NODRP.
+        /// </summary>
+        private const int NODRP = 0;
+
+        #region Return Type
+
+        /// <summary>
+        /// ERROR_MEASUREDATA_WHITEDIFF.
+        /// </summary>
+        private const int ERROR_MEASUREDATA_WHITEDIFF = 5031;
+
+        /// <summary>
+        /// ERROR_TIFF_REGIMARK.
+        /// </summary>
+        private const int ERROR_TIFF_REGIMARK = 5203;
+
+        /// <summary>
+        /// DIFF_PAPER_WHITE.
+        /// </summary>
+        private const int DIFF_PAPER_WHITE = 5501;
+
+        /// <summary>
+        /// ERROR_3D_TARGET_FILE.
+        /// </summary>
+        private const int ERROR_3D_TARGET_FILE = 5502;
+
+        /// <summary>
+        /// ERROR_3D_MEASURE_FILE_READ.
+        /// </summary>
+        private const int ERROR_3D_MEASURE_FILE_READ = 5503;
+
+        /// <summary>
+        /// ERROR_3D_MEASURE_IOT.
+        /// </summary>
+        private const int ERROR_3D_MEASURE_IOT = 5504;
+
+        /// <summary>
+        /// ERROR_OUTOFRANGE_HUE.
+        /// </summary>
+        private const int ERROR_OUTOFRANGE_HUE = 5992;
+
+        /// <summary>
+        /// ERROR_OUTOFRANGE_LAB.
+        /// </summary>
+        private const int ERROR_OUTOFRANGE_LAB = 5995;
+
+        /// <summary>
+        /// TARGET_MISMATCH.
         /// </summary>
         private const int TARGET_MISMATCH = 6017;
+
+        /// <summary>
+        /// READ_TARGETFILE.
+        /// </summary>
         private const int READ_TARGETFILE = 8104;
 
+        #endregion
+
         /// <summary>
-        /// The same instance is handed to the base class. The pass-through properties read and
-        /// write it, and its GetModifiedDict supplies the starting request dictionary for printing,
-        /// the pre-check and the calculation.
+        /// Model.
         /// </summary>
         private CalibCreationModel _model;
+
         /// <summary>
-        /// Progress window of the current start run. StartExecute creates it after a successful
-        /// pre-check. EyeOneReader_Exited, the ColorimetryFilePath setter and the file-upload error
-        /// branches later read it to change its message or close it, so it must be set before those
-        /// paths run.
+        /// ColorReader progressFactory.
         /// </summary>
         private CalibProgressFactory progressFactory;
-        /// <summary>
-        /// Re-entry guard for StartExecute. It is set after input validation and cleared on the
-        /// failure and cancel paths, so a second click while a run is in progress only logs a
-        /// warning and returns.
-        /// </summary>
-        private bool _isOpening;
-        /// <summary>
-        /// Set from the results dialog's button (PREVSAVE or SAVE) in StartLUTFile and passed on to
-        /// CalibSaveAssignFactory.
-        /// </summary>
-        private bool _isPrevSave;
-        private bool _isScanEnabled;
-
-        private CalibrationCommand<CalibCreationVM> _printChartCommand;
-        private CalibrationCommand<CalibCreationVM> _fileSelectCommand;
-        private CalibrationCommand<CalibCreationVM> _targetSelectCommand;
-        private CalibrationCommand<CalibCreationVM> _scanSelectCommand;
-        private CalibrationCommand<CalibCreationVM> _startCommand;
 
         /// <summary>
-        /// File name reported by the file-selection dialog. UpLoadLocalFile uses this name, not the
-        /// local path, for the uploaded file, so FileSelectExecute must have run before a local
-        /// upload.
+        /// Dialog opening flag.
         /// </summary>
-        private string colorimetryFileName = string.Empty;
+        private bool _isOpening = false;
+
         /// <summary>
-        /// Stays at -1 until a repeat pass in StartLUTFile sets it to 1.
+        /// save VisibState.
+        /// </summary>
+        private bool _isPrevSave = false;
+
+        /// <summary>
+        /// Step number.
         /// </summary>
         private int _currentStep = -1;
+
         /// <summary>
-        /// Backing field for ColorimetryFilePath. Unlike most values, it is held on the view model
-        /// rather than the model.
+        /// _isScanEnabled.
+        /// </summary>
+        private bool _isScanEnabled = false;
+
+        /// <summary>
+        /// _colorimetryFilePath.
         /// </summary>
         private string _colorimetryFilePath = string.Empty;
+
+        #region Command
+
+        /// <summary>
+        /// Command(Print chart).
+        /// </summary>
+        private CalibrationCommand<CalibCreationVM> _printChartCommand;
+
+        /// <summary>
+        /// Command(File select).
+        /// </summary>
+        private CalibrationCommand<CalibCreationVM> _fileSelectCommand;
+
+        /// <summary>
+        /// Command(Target select).
+        /// </summary>
+        private CalibrationCommand<CalibCreationVM> _targetSelectCommand;
+
+        /// <summary>
+        /// Command(Scan select).
+        /// </summary>
+        private CalibrationCommand<CalibCreationVM> _scanSelectCommand;
+
+        /// <summary>
+        /// Command(Start measurement).
+        /// </summary>
+        private CalibrationCommand<CalibCreationVM> _startCommand;
+
+        #endregion
         
         /// <summary>
-        /// Initialize CalibCreationVM..
+        /// Upload colorimetry file name.
         /// </summary>
-        /// <param name="model">The calibration creation model.</param>
-        public CalibCreationVM(CalibCreationModel model)
-            : base(model)
-        {
-            _model = model;
-            // Each command pairs an execute method with a can-execute method. The can-execute
-            // methods read view-model state, so the setters of IsLoadEnabled, DeviceId and
-            // SelectedScanValue call RaiseCanExecuteChanged on the matching command.
-            _printChartCommand = new CalibrationCommand<CalibCreationVM>(this.PrintChartExecute, this.PrintChartCanExecute);
-            _fileSelectCommand = new CalibrationCommand<CalibCreationVM>(this.FileSelectExecute, this.FileSelectCanExecute);
-            _startCommand = new CalibrationCommand<CalibCreationVM>(this.StartExecute, this.StartCanExecute);
-            _targetSelectCommand = new CalibrationCommand<CalibCreationVM>(this.TargetSelectExecute, this.TargetSelectCanExecute);
-            _scanSelectCommand = new CalibrationCommand<CalibCreationVM>(this.ScanSelectExecute, this.ScanSelectCanExecute);
+        private string colorimetryFileName = string.Empty;
 
-            // Every PropertyChanged raised by the object returned from
-            // DependentPropertyAttribute.Initialize is raised again under the same name on this
-            // view model. This lets bindings to the view model see changes made through the model.
-            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += (sender, e) =>
-            {
-                OnPropertyChanged(e.PropertyName);
-            };         
+        /// <summary>
+        /// Upload tempPath.
+        /// </summary>
+        private string tempPath = string.Empty;
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        /// <param name="model">Creation screen Model.</param>
+        public CalibCreationVM(CalibCreationModel model) : base(model)
+        {
+            // The model is kept in a field so that the properties below can reach it directly, as
+            // well as through the base Model.
+            _model = model;
+
+            // Command initialize.
+            this._printChartCommand = new CalibrationCommand<CalibCreationVM>(PrintChartExecute, PrintChartCanExecute);
+            this._fileSelectCommand = new CalibrationCommand<CalibCreationVM>(FileSelectExecute, FileSelectCanExecute);
+            this._startCommand = new CalibrationCommand<CalibCreationVM>(StartExecute, StartCanExecute);
+            this._targetSelectCommand = new CalibrationCommand<CalibCreationVM>(TargetSelectExecute, TargetSelectCanExecute);
+            this._scanSelectCommand = new CalibrationCommand<CalibCreationVM>(ScanSelectExecute, ScanSelectCanExecute);
+
+            // PropertyChangedEvent.
+            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += DependentPropertyChanged;
         }
 
         /// <summary>
-        /// Gets the calib Width.
+        /// PropertyChanged handler.
+        /// </summary>
+        /// <param name="sender">sender.</param>
+        /// <param name="e">PropertyChange EventArgs.</param>
+        private void DependentPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            this.OnPropertyChanged(e.PropertyName);
+        }
+
+        #region "Properties of file stream."
+
+        /// <summary>
+        /// Chart width(mm).
         /// </summary>
         public int Width
         {
-            get
-            {
-                // The model's value is cast to int. ShowPapSizeTooSmallError passes this value,
-                // and Height, to the unit conversion when paper is too small.
-                return (int)base.Model.Width;
-            }
+            // The model value is truncated to int, and the paper-size message converts it from the
+            // device unit.
+            get { return (int)this.Model.Width; }
         }
 
         /// <summary>
-        /// Gets the calib Height.
+        /// Chart height(mm).
         /// </summary>
         public int Height
         {
-            get
-            {
-                return (int)base.Model.Height;
-            }
+            get { return (int)this.Model.Height; }
         }
 
         /// <summary>
-        /// Gets or sets whether Is PrevSave.
+        /// IsPrevSave.
         /// </summary>
-        public bool IsPrevSave
+        public bool IsPrevSave 
         {
             get { return this._isPrevSave; }
             set { this._isPrevSave = value; }
         }
-        
+
         /// <summary>
-        /// Gets or sets whether Factory.
+        /// CalibCreationFactory.
         /// </summary>
         public CalibCreationFactory Factory
         {
@@ -175,7 +261,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether LutName.
+        /// Lut name.(screen2)
         /// </summary>
         public string LutName
         {
@@ -184,16 +270,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether comment.
+        /// Comment.(screen2)
         /// </summary>
         public string Comment
         {
             get { return this._model.Comment; }
             set { this._model.Comment = value; }
         }
-        
         /// <summary>
-        /// Gets or sets whether Printer.
+        /// Printer name.
         /// </summary>
         public string Printer
         {
@@ -202,7 +287,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether CalibModeId.
+        /// CalibModeId.
         /// </summary>
         public uint CalibModeId
         {
@@ -211,7 +296,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether IotId.
+        /// IOT ID.
         /// </summary>
         public uint IotId
         {
@@ -220,7 +305,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether FBNum.
+        /// Start field number.
         /// </summary>
         public uint FBNum
         {
@@ -229,32 +314,32 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether IsTarget.
+        /// Target file type.
         /// </summary>
         public bool IsTarget
         {
             get { return this._model.IsTarget; }
             set { this._model.IsTarget = value; }
         }
+
         /// <summary>
-        /// Gets or sets whether Starter.
+        /// Calib mode.
         /// </summary>
-        public CEPCalibSeqStructures.CEP_CALIB_CALIBMODE Starter
+        public CEP_CALIB_CALIBMODE Starter
         {
             get { return this._model.Starter; }
             set { this._model.Starter = value; }
         }
 
         /// <summary>
-        /// Gets or sets whether TargetVisibility.
+        /// Screen3 Setting Visibility.
         /// </summary>
         public Visibility TargetVisibility
         {
             get
             {
-                // The logic is inverted: the target area is shown only while IsTarget is false and
-                // collapsed when it is true.
-                if (!this.IsTarget)
+                // The setting area shows only when a target file type is not set.
+                if (this.IsTarget == false)
                 {
                     return Visibility.Visible;
                 }
@@ -266,62 +351,72 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether MesDevice.
+        /// MEASURETOOL.
         /// </summary>
         public string MesDevice
         {
-            get { return this._model.MesDevice; }
-            set { this._model.MesDevice = value; }
+            get
+            {
+                return this._model.MesDevice;
+            }
+
+            set
+            {
+                this._model.MesDevice = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether IsMesDeviceShow.
+        /// isMesDeviceVisivilit.
         /// </summary>
         public Visibility IsMesDeviceShow
         {
-            get
-            {
-                return Visibility.Visible;
-            }
+            get { return this._model.IsMesDeviceShow; }
+            set { this._model.IsMesDeviceShow = value; }
         }
 
         /// <summary>
-        /// Gets or sets whether IsMesDeviceLabelShow.
+        /// isMesDeviceVisivilit.
         /// </summary>
         public Visibility IsMesDeviceLabelShow
         {
+            get { return this._model.IsMesDeviceLabelShow; }
+            set { this._model.IsMesDeviceLabelShow = value; }
+        }
+        /// <summary>
+        /// ScreenType.
+        /// </summary>
+        public string ScreenType
+        {
             get
             {
-                return Visibility.Visible;
+                return this._model.ScreenType;
+            }
+
+            set
+            {
+                this._model.ScreenType = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets ScreenType.
-        /// </summary>
-        public string ScreenType
-        {
-            get { return this._model.ScreenType; }
-            set { this._model.ScreenType = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets Algorithm.
+        /// Algorithm.
         /// </summary>
         public string Algorithm
         {
-            get { return this._model.Algorithm; }
+            get
+            {
+                return this._model.Algorithm;
+            }
+
             set
             {
                 this._model.Algorithm = value;
-                // Algorithm holds the decimal string of an enum value, so the check formats
-                // LUT_3D_I1_NONE the same way before comparing. Every other algorithm takes the 1D
-                // print counts.
-                if (value.Equals(((int)CEPCalibSeqStructures.CEP_CALIB_CALIBALGO.LUT_3D_I1_NONE).ToString()))
+                // Copy counts are kept separately for the 3D-LUT algorithm and the others. A user
+                // value of 0 means "not set", so the default is used. For example, with user 0 and
+                // default 3 the count is 3, and with user 5 it is 5.
+                if (value.Equals(((uint)CEP_CALIB_CALIBALGO.CBm1Di3Pro).ToString()))
                 {
-                    // A stored user count of 0 means no user count was set, so the default is
-                    // used. For example, user 0 with default 4 gives CopyCount 4, while user 2
-                    // gives 2 whatever the default.
                     if (this._model.Lut3Di1Pro2PrintUser == 0)
                     {
                         CopyCount = (int)this._model.Lut3Di1Pro2PrintDef;
@@ -346,18 +441,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets IsAlgorithmShow.
+        /// algorithm show.
         /// </summary>
         public Visibility IsAlgorithmShow
         {
             get
             {
-
-                // Only the first entry of DeviceInfo.Items is consulted, so at least one entry
-                // must exist. The algorithm combo and its label, in the property below, both
-                // collapse when that device has ENGNE_VIVACE as its engine and a DiaNumDevice of
-                // zero.
-                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.ENGNE_VIVACE && DeviceInfo.Items[0].DiaNumDevice == 0)
+                // Only the first device entry decides this. A Rev3 engine with no devices of this
+                // kind hides the algorithm choice and its label.
+                if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].EngineType == UPD_ENGINE.Rev3 &&
+                    TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].DiaNumDevice == 0)
                 {
                     return Visibility.Collapsed;
                 }
@@ -367,14 +460,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether IsAlgorithmLabelShow.
+        /// algorithm show.
         /// </summary>
         public Visibility IsAlgorithmLabelShow
         {
             get
             {
-
-                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.ENGNE_VIVACE && DeviceInfo.Items[0].DiaNumDevice == 0)
+                if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].EngineType == UPD_ENGINE.Rev3 &&
+                    TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].DiaNumDevice == 0)
                 {
                     return Visibility.Collapsed;
                 }
@@ -384,36 +477,81 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets TargetFile.
+        /// Target file.
         /// </summary>
         public string TargetFile
         {
-            get { return this._model.TargetFile; }
-            set 
-            { 
-                bool isTargetChanged = this._model.TargetFile != value;
-                this._model.TargetFile = value;
-                if (string.Empty.Equals(value) || isTargetChanged)
+            get 
+            {
+                return _model.TargetFile;
+            }
+
+            set
+            {
+                // The value is compared before assignment, so selecting a different target, or
+                // clearing it, discards the scan adjust file, which belongs to the old target.
+                if (string.Empty.Equals(value) || TargetFile != value)
                 {
-                    // Clearing the target also clears the scan adjustment file and returns the
-                    // scan choice to NONE, because ScanSelectExecute lists adjustment files for
-                    // one target file only.
-                    this.ScanAdjustFile = string.Empty;
-                    this.SelectedScanValue = NONE;
+                    ScanAdjustFile = string.Empty;
+                    // NONE marks "no scan adjust selection" and disables the scan select command.
+                    SelectedScanValue = NONE;
+                    this.OnPropertyChanged("ScanAdjustFile");
+                }
+                _model.TargetFile = value; 
+            }
+        }
+
+        /// <summary>
+        /// Target file name.
+        /// </summary>
+        public string OrgTargetFileName
+        {
+            get
+            {
+                return _model.OrgTargetFileName;
+            }
+
+            set
+            {
+                _model.OrgTargetFileName = value;
+
+                // This check runs after the assignment, so here only an empty name clears the scan
+                // adjust selection.
+                if (string.Empty.Equals(value) || OrgTargetFileName != value)
+                {
+                    ScanAdjustFile = string.Empty;
+                    SelectedScanValue = NONE;
                     this.OnPropertyChanged("ScanAdjustFile");
                 }
             }
         }
-        
+
         /// <summary>
-        /// Gets or sets whether TrayMSIProps.
+        /// Target file name.
+        /// </summary>
+        public string DisplayTargetFileName
+        {
+            get
+            {
+                return _model.DisplayTargetFileName;
+            }
+
+            set
+            {
+                _model.DisplayTargetFileName = value;
+            }
+        }
+
+        /// <summary>
+        /// MSI Tray info.
         /// </summary>
         public PropDict TrayMSIProps
         {
             get
             {
-                return this._model.TrayMSIProps;
+                return _model.TrayMSIProps;
             }
+
             set
             {
                 this._model.TrayMSIProps = value;
@@ -422,7 +560,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether CurrentStep.
+        /// Step number.
         /// </summary>
         public int CurrentStep
         {
@@ -430,28 +568,36 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 return _currentStep;
             }
+
             set
             {
-                // Raised so the view can move to the matching step. StartLUTFile sets it to 1 when
-                // the results dialog asks for a repeat pass.
                 _currentStep = value;
                 this.OnPropertyChanged("CurrentStep");
             }
         }
-        
+
+        /// <summary>
+        /// Step2 Button.
+        /// </summary>
         public bool IsLoadEnabled
         {
-            get { return this._model.IsLoadEnabled; }
-            set 
-            { 
-                this._model.IsLoadEnabled = value;
+            get
+            {
+                return _model.IsLoadEnabled;
+            }
+
+            set
+            {
+                _model.IsLoadEnabled = value;
                 this.OnPropertyChanged("IsLoadEnabled");
-                // StartCanExecute returns this value, so the Start command is re-queried here.
-                // PrintChartExecute sets it to true when the print progress reports OVERTIME.
-                this._startCommand.RaiseCanExecuteChanged();
+                // The Start command reads this flag, so it is told about every change.
+                _startCommand.RaiseCanExecuteChanged();
             }
         }
 
+        /// <summary>
+        /// Step2 Button.
+        /// </summary>
         public Visibility IsLoadVisible
         {
             get
@@ -460,144 +606,133 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-
         /// <summary>
-        /// Gets or sets whether IsEyeOneRadioEnable.
+        /// EyeOne enable.
         /// </summary>
         [DependentProperty("MesDevice")]
         public bool IsEyeOneRadioEnable
         {
             get
             {
-                // Reading this property also writes DeviceId. For the IOS and INLINE measuring
-                // tools, measurements come from a file (FILE_SELECT) and the reader option is
-                // disabled; any other tool selects EYEONE_REFLECT. StartExecute later branches on
-                // DeviceId, so the measuring mode follows the MesDevice seen the last time this
-                // getter was read.
-                if (this.MesDevice.Equals(((int)CEPCalibSeqStructures.CEP_MEASURETOOL.IOS).ToString()) || this.MesDevice.Equals(((int)CEPCalibSeqStructures.CEP_MEASURETOOL.INLINE).ToString()))
+                // This getter also sets DeviceId as a side effect. For the IS310TR tool the
+                // measurement must come from a file, and the live-reader radio is disabled. For
+                // every other tool the device defaults to live measurement.
+                if (this.MesDevice.Equals(((uint)PropConst.CEP_MEASURETOOL_IS310TR).ToString()))
                 {
-                    this.DeviceId = ((int)CEP_COLORIMETRIC.FILE_SELECT).ToString();
+                    this.DeviceId = ((uint)CALIB_DEVICE.CALIB_FILE).ToString();
                     return false;
                 }
-                this.DeviceId = ((int)CEP_COLORIMETRIC.EYEONE_REFLECT).ToString();
-                return true;
+                else
+                { 
+                    this.DeviceId = ((uint)CALIB_DEVICE.CALIB_UNNECESSARY).ToString();
+                    return true;
+                }
             }
         }
-
+        
         /// <summary>
-        /// Gets or sets whether Explain.
+        /// Contents of Step1.
         /// </summary>
         public string Explain
         {
-            get
-            {
-                return ApplicationStrings.calibCreation_chart_lbl;
-            }
+            get { return ApplicationStrings.calibCreation_chart_lbl; }
         }
 
         /// <summary>
-        /// Gets or sets whether OutputNumLab.
+        /// Contents of Copy number label in Step3.
         /// </summary>
         public string OutputNumLab
         {
-            get
-            {
-                return ApplicationStrings.calibCreation_copies_lbl;
-            }
+            get { return ApplicationStrings.calibCreation_copies_lbl; }
         }
 
         /// <summary>
-        /// Gets or sets whether OutputRange.
+        /// Contents of Setting range label in Step3.
         /// </summary>
         [DependentProperty("Algorithm")]
         public string OutputRange
         {
-            get
+            get 
             {
-                // Fills calibNote_printRange_lbl with Minimum first and Maximum second. Both
-                // depend on Algorithm, so a minimum of 1 and a maximum of 10 become the two
-                // placeholders in that order.
-                return string.Format(ApplicationStrings.calibNote_printRange_lbl,
-                    this.Minimum,
-                    this.Maximum);
+                return string.Format(ApplicationStrings.calib_printRange_lbl, this.Minimum, this.Maximum, this.DefalutValue);
             }
         }
+        #region Screen3
 
         /// <summary>
-        /// Gets or sets whether IsOutputShow.
+        /// Output area show.
         /// </summary>
         public Visibility IsOutputShow
         {
-            get
-            {
-                return Visibility.Visible;
-            }
+            get { return Visibility.Visible; }
         }
 
         /// <summary>
-        /// Gets or sets whether IsScanShow.
+        /// Scan area show.
         /// </summary>
         public Visibility IsScanShow
         {
-            get
-            {
-                return Visibility.Collapsed;
-            }
+            get { return Visibility.Collapsed; }
         }
 
         /// <summary>
-        /// Gets or sets whether IsOutputLocationShow.
+        /// OutputLocation area show.
         /// </summary>
         public Visibility IsOutputLocationShow
         {
-            get
-            {
-                return Visibility.Visible;
-            }
+            get { return Visibility.Visible; }
         }
-
+        #endregion
         /// <summary>
-        /// Gets or sets whether chartTitle.
+        /// Title of Step1
         /// </summary>
         public string ChartTitle
         {
-            get
-            {
-                return ApplicationStrings.calibCreation_chart_title;
-            }
+            get { return ApplicationStrings.calibCreation_chart_title; }
         }
 
         /// <summary>
-        /// Gets or sets whether StepTwoBut.
+        /// Button of Step2.
         /// </summary>
         public string StepTwoBut
         {
+            get { return ApplicationStrings.calib_nextStep_btn; }
+        }
+
+        /// <summary>
+        /// Select category of MEASURETOOL.
+        /// </summary>
+        public ObservableCollection<CalibComboboxItemModel> MesDeviceItems
+        {
             get
             {
-                return ApplicationStrings.calib_nextStep_btn;
+                return this._model.MesDeviceItems;
+            }
+
+            set
+            {
+                this._model.MesDeviceItems = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets whether MesDeviceItems.
+        /// Select category of Algorithm. 
         /// </summary>
-        public System.Collections.ObjectModel.ObservableCollection<CalibComboboxItemModel> MesDeviceItems
+        public ObservableCollection<CalibComboboxItemModel> AlgorithmItems
         {
-            get { return this._model.MesDeviceItems; }
-            set { this._model.MesDeviceItems = value; }
+            get
+            {
+                return this._model.AlgorithmItems;
+            }
+
+            set
+            {
+                this._model.AlgorithmItems = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether AlgorithmItems.
-        /// </summary>
-        public System.Collections.ObjectModel.ObservableCollection<CalibComboboxItemModel> AlgorithmItems
-        {
-            get { return this._model.AlgorithmItems; }
-            set { this._model.AlgorithmItems = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets whether FeederTray.
+        /// FeederTray.
         /// </summary>
         public FeederTrayListModel FeederTray
         {
@@ -605,6 +740,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 return this._model.FeederTray;
             }
+
             set
             {
                 this._model.FeederTray = value;
@@ -612,66 +748,67 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether TrayCollection.
+        /// Feeder Tray list.
         /// </summary>
-        public System.Collections.ObjectModel.ObservableCollection<FeederTrayItemModel> TrayCollection
+        public ObservableCollection<FeederTrayItemModel> TrayCollection
         {
             get
             {
-                return this._model.TrayCollection;
+                return _model.TrayCollection;
             }
+
             set
             {
-                this._model.TrayCollection = value;
+                _model.TrayCollection = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets whether SelectedTrayNum.
+        /// Feeder Tray.
         /// </summary>
         public uint SelectedTrayNum
         {
-            get { return this._model.SelectedTrayNum; }
-            set { this._model.SelectedTrayNum = value; }
-
-        }
-
-        /// <summary>
-        /// Gets or sets whether OutputModeItems.
-        /// </summary>
-        public PaperDestinationListModel OutputModeItems
-        {
-
             get
             {
-                // Output destinations always come from the first device entry, in the same way as
-                // IsAlgorithmShow.
-                return DeviceInfo.Items[0].PaperDestinations;
+                return _model.SelectedTrayNum;
+            }
+
+            set
+            {
+                _model.SelectedTrayNum = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets whether SelectedOutputTrayValue.
+        /// OutputModeItems.
+        /// </summary>
+        public PaperDestinationListModel OutputModeItems
+        {
+            get
+            {
+                // The output trays come from the first device entry.
+                return TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].CalibOutputTrays;
+            }
+        }
+
+        /// <summary>
+        /// Selected OutputMode value.
         /// </summary>
         public int SelectedOutputTrayValue
         {
             get
             {
-                // The model stores the value as uint, so a negative value assigned here wraps to a
-                // large unsigned number. SetCalibUIParams sends the value as "OutputTypeId".
                 return (int)_model.SelectedOutputTrayValue;
             }
             set
             {
                 _model.SelectedOutputTrayValue = (uint)value;
             }
-
         }
 
         /// <summary>
-        /// Gets or sets whether CopyCount.
+        /// Selected copy count.
         /// </summary>
-
         public int CopyCount
         {
             get { return this._model.CopyCount; }
@@ -679,16 +816,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether Maximum.
+        /// Selected maximum.
         /// </summary>
         [DependentProperty("Algorithm")]
         public int Maximum
         {
             get
             {
-                // Uses the same Algorithm test as the Algorithm setter, so the limits always
-                // belong to the same 3D or 1D family as the copy count that setter chose.
-                if (this.Algorithm.Equals(((int)CEPCalibSeqStructures.CEP_CALIB_CALIBALGO.LUT_3D_I1_NONE).ToString()))
+                // Minimum, Maximum and the default follow the algorithm in the same way as the
+                // copy count, and the range label is built from them.
+                if (this.Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.CBm1Di3Pro).ToString()))
                 {
                     return (int)_model.Lut3Di1Pro2PrintMax;
                 }
@@ -700,14 +837,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether Minimum.
+        /// Selected minimum.
         /// </summary>
         [DependentProperty("Algorithm")]
         public int Minimum
         {
             get
             {
-                if (this.Algorithm.Equals(((int)CEPCalibSeqStructures.CEP_CALIB_CALIBALGO.LUT_3D_I1_NONE).ToString()))
+                if (this.Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.CBm1Di3Pro).ToString()))
                 {
                     return (int)_model.Lut3Di1Pro2PrintMin;
                 }
@@ -716,167 +853,205 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     return (int)_model.Lut1Di1Pro2PrintMin;
                 }
             }
-            
         }
 
         /// <summary>
-        /// Gets or sets whether InputValue.
+        /// Selected defalut Value.
+        /// </summary>
+        [DependentProperty("Algorithm")]
+        public int DefalutValue
+        {
+            get
+            {
+                if (this.Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.CBm1Di3Pro).ToString()))
+                {
+                    return (int)_model.Lut3Di1Pro2PrintDef;
+                }
+                else
+                {
+                    return (int)_model.Lut1Di1Pro2PrintDef;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Selected input value.
         /// </summary>
         public int InputValue
         {
             get { return this._model.InputValue; }
-            
             set { this._model.InputValue = value; }
         }
 
         /// <summary>
-        /// Gets or sets whether ScanAdjustFile.
+        /// Scan file list.
         /// </summary>
         public string ScanAdjustFile
         {
-            get { return this._model.ScanAdjustFile; }
+            get
+            {
+                return _model.ScanAdjustFile;
+            }
 
-            set { this._model.ScanAdjustFile = value; }
+            set
+            {
+                _model.ScanAdjustFile = value; 
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether SelectedScanValue.
+        /// Selected input value.
         /// </summary>
         public string SelectedScanValue
         {
             get { return this._model.SelectedScanValue; }
-            set 
-            { 
-                this._model.SelectedScanValue = value; 
-                // ScanSelectCanExecute reads this value, so the scan button is re-evaluated on
-                // every change.
-                this._scanSelectCommand.RaiseCanExecuteChanged(); 
-            }
+            // The command state depends on the selection, so it is re-evaluated on every change.
+            set { this._model.SelectedScanValue = value; this._scanSelectCommand.RaiseCanExecuteChanged(); }
         }
 
         /// <summary>
-        /// Gets or sets whether IsSelectEnabled.
+        /// Scan button enabled.
         /// </summary>
-        [DependentProperty("Starter")]
         [DependentProperty("SelectedScanValue")]
+        [DependentProperty("Starter")]
         public bool IsSelectEnabled
         {
-            get 
+            get
             {
-                // Both conditions must hold. For example, Starter USER_SELECTED with a value other
-                // than NONE gives true; NONE, or any other Starter, gives false.
-                if (!NONE.Equals(this.SelectedScanValue) && this.Starter == CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_SELECTED)
-                {
-                    return true;
-                }
-                return false;
+                // The scan adjust button needs both a scan selection other than NONE and the scan
+                // calibration mode.
+                return !(NONE).Equals(this.SelectedScanValue) && this.Starter == CEP_CALIB_CALIBMODE.CCm2Scn;
             }
         }
 
         /// <summary>
-        /// Gets or sets whether IsScanEnabled.
+        /// Scan button enabled.
         /// </summary>
         [DependentProperty("Starter")]
         public bool IsScanEnabled
         {
             get
             {
-                // The getter depends only on Starter; it is true just for USER_SELECTED.
-                if (this.Starter == CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_SELECTED)
-                {
-                    return true;
-                }
-                return false;
+                return this.Starter == CEP_CALIB_CALIBMODE.CCm2Scn;
             }
+
             set
             {
-                this._isScanEnabled = value;
+                _isScanEnabled = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets whether DeviceId.
+        /// Selected radio value.
         /// </summary>
         public string DeviceId
         {
             get { return this._model.DeviceId; }
-            set {
-                // A null value is ignored and the model keeps its previous id.
-                // FileSelectCanExecute reads DeviceId through IsFileSelected, so the file button
-                // is refreshed after each accepted change.
+            set 
+            {
+                // A null value is ignored and keeps the previous device, so IsFileSelected never
+                // compares against null.
                 if (value != null)
                 {
                     this._model.DeviceId = value;
-                    this._fileSelectCommand.RaiseCanExecuteChanged();
+                    // File selection is allowed only for the file device, so the command is
+                    // re-evaluated here.
+                    _fileSelectCommand.RaiseCanExecuteChanged();
                 }
             }
         }
-
+        
         /// <summary>
-        /// Gets or sets whether IsFileSelected.
+        /// Contents of FileSelect button.
         /// </summary>
         [DependentProperty("DeviceId")]
         public bool IsFileSelected
         {
-            get 
+            get { return this.DeviceId.Equals(((uint)CALIB_DEVICE.CALIB_FILE).ToString()); }
+        }
+
+        /// <summary>
+        /// Device radio button enabled.
+        /// </summary>
+        public bool DeviceEnabled
+        {
+            get
             {
-                // True only for the FILE_SELECT id that IsEyeOneRadioEnable assigns to the IOS and
-                // INLINE tools. SetCalibUIParams stores the inverse as "IsEyeOneReaderUse".
-                if (DeviceId.Equals(((int)CEP_COLORIMETRIC.FILE_SELECT).ToString()))
-                {
-                    return true;
-                }
-                return false;
+                return _model.DeviceEnabled;
+            }
+
+            set
+            {
+                _model.DeviceEnabled = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets whether DeviceEnabled.
-        /// </summary>
-        public bool DeviceEnabled
-        {
-            get { return this._model.DeviceEnabled; }
-            set { this._model.DeviceEnabled = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets whether ScreenEnabled.
+        /// Screen radio button enabled.
         /// </summary>
         public bool ScreenEnabled
         {
-            get { return this._model.ScreenEnabled; }
-            set { this._model.ScreenEnabled = value; }
+            get
+            {
+                return _model.ScreenEnabled;
+            }
+
+            set
+            {
+                _model.ScreenEnabled = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether PreferredEnabled.
+        /// Preferred Setting enable.
         /// </summary>
         public bool PreferredEnabled
         {
-            get { return this._model.PreferredEnabled; }
-            set { this._model.PreferredEnabled = value; }
+            get
+            {
+                return _model.PreferredEnabled;
+            }
+
+            set
+            {
+                _model.PreferredEnabled = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether TargetEnabled.
+        /// Target & After button enabled.
         /// </summary>
         public bool TargetEnabled
         {
-            get { return this._model.TargetEnabled; }
-            set { this._model.TargetEnabled = value; }
+            get
+            {
+                return _model.TargetEnabled;
+            }
+
+            set
+            {
+                _model.TargetEnabled = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether TrayEnabled.
+        /// Tray Setting button enabled.
         /// </summary>
         public bool TrayEnabled
         {
-            get { return this._model.TrayEnabled; }
-            set { this._model.TrayEnabled = value; }
+            get
+            {
+                return _model.TrayEnabled;
+            }
+
+            set
+            {
+                _model.TrayEnabled = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets whether CalibFilePath.
+        /// Path.
         /// </summary>
         public string CalibFilePath
         {
@@ -885,7 +1060,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether SourceType.
+        /// client or server.
         /// </summary>
         public uint SourceType
         {
@@ -894,44 +1069,50 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets whether ColorimetryFilePath.
+        /// Colorimetry file path.
         /// </summary>
         public string ColorimetryFilePath
         {
             get { return this._colorimetryFilePath; }
             set
             {
-                // Setting this property starts a full server calculation through StartLUTFile,
-                // using the shared progressFactory. EyeOneReader_Exited sets it after a
-                // measurement file is uploaded, so assigning it anywhere else triggers the same
-                // calculation.
                 this._colorimetryFilePath = value;
                 this.OnPropertyChanged("ColorimetryFilePath");
-                this.StartLUTFile(value /** This argument is colorimetry file path. */,
-                false /** When after it is done, should not close the window. */, 
-                this.progressFactory /** Sets the progress factory object.if parameter is not empty irrespective of progress window creation, it gets set. */, 
-                (ret,name) =>
+                      
+                // Assigning this property starts the LUT calculation right away. The colour-reader
+                // upload sets it, so the measurement flow continues from here. The progress dialog
+                // stored in the field is reused.
+                StartLUTFile(value, false, this.progressFactory, (ret, name) =>
                 {
-                    this._isOpening = false;
-                    // ret is true both when a file name was saved and when the user left the
-                    // results or save dialog without saving (name null). In both cases the
-                    // creation dialog closes and the name, possibly null, goes to SetFactoryProps.
-                    if (ret)
+                    /// Close window.
+                    if (ret == true)
                     {
                         ((Window)this.Factory.DialogView).Close();
+                        // A null first argument together with the saved name is what this flow
+                        // hands back to the factory when the dialog closes on success.
                         this.Factory.SetFactoryProps(null, name);
                     }
                     else
                     {
                         Logger.Debug("Lut file calculation failed.");
                     }
-                });
+                }
+                );
             }
         }
-        #region
 
+        #endregion
+
+        #region InteropServices
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetActiveWindow();
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetActiveWindow(IntPtr window);
+        #endregion
+
+        #region Commands
         /// <summary>
-        /// Gets or sets whether PrintChartCommand.
+        /// PrintChartCommand.
         /// </summary>
         public CalibrationCommand<CalibCreationVM> PrintChartCommand
         {
@@ -942,109 +1123,1240 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Executes PrintChart process.
+        /// Print chart.
         /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
+        /// <param name="parameter">parameter</param>
         public void PrintChartExecute(object parameter)
         {
-            PropDict calibPropDict = new PropDict();
-            // The request starts from the model's modified values. Chart type, and the LUT name
-            // for user-defined runs, are then added under the keys the print service reads.
-            calibPropDict = this._model.GetModifiedDict();
-            // USER_DEFINED runs send LutName with the user chart type. Every other starter sends
-            // the save chart type and no name.
-            if (this.Starter == CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_DEFINED)
+            PropDict dict = new PropDict();
+            // The empty dictionary is replaced immediately. The print request is built from the
+            // model's modified values.
+            dict = _model.GetModifiedDict();
+
+            /// Lut3D.
+            if (this.Starter == CEP_CALIB_CALIBMODE.CCm3Lu)
             {
-                calibPropDict.Set<string>("lutName", this.LutName);
-                calibPropDict.Set<uint>("chatType", (uint)CEPCalibSeqStructures.CEP_CALIB_CHARTTYPE.CEP_CALIB_CHARTTYPE_USER);
+                dict.Set("lutName", this.LutName);
+                // The 3D LUT mode sends the LUT name and the given chart type. Every other mode
+                // prints the simple calibration chart.
+                dict.Set("chatType", (uint)CmsChatType.CmsChatType_Given);
             }
             else
             {
-                calibPropDict.Set<uint>("chatType", (uint)CEPCalibSeqStructures.CEP_CALIB_CHARTTYPE.CEP_CALIB_CHARTTYPE_SAVE);
+                dict.Set("chatType", (uint)CmsChatType.CmsChatType_SimpleCalib);
             }
-            // Reads the TargetFile entry from the request dictionary, not the property. An empty
-            // entry stops the print before any progress window opens.
-            if (string.Empty.Equals(calibPropDict.Get<string>("TargetFile")))
+            
+            /// Check the selection of the target cube.
+            if (string.Empty.Equals(dict.Get<string>("TargetFile")))
             {
                 AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
                 return;
             }
-            // The progress window opens before the print request, so the print callback below can
-            // store the JobId on it or close it. Its result callback handles timeout, the cancel
-            // outcomes and errors.
-            CalibProgressFactory progressFactory = new CalibProgressFactory(this._model.IotId, PROGRESS_TYPE.CREATION_PRINT, 0, (int)CEPCalibSeqStructures.CEP_CALIB_WARNINGMSG_NUM.CEP_WARN_PRINTCANCEL_PRINT_SUCCESS);
-            progressFactory.ShowDialog((result, prop) =>
-            {
-                // OVERTIME is the only print outcome here that enables the Start command, through
-                // IsLoadEnabled.
-                if ((int)(PROGRESS_RESULT)prop == (int)PROGRESS_RESULT.OVERTIME)
-                {
-                    this.IsLoadEnabled = true;
-                    this._startCommand.RaiseCanExecuteChanged();
-                }
-                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
-                {
-                    AsyncMessage.ShowInformationMessage(null, "calib_printCancel_success");
-                    Logger.Info("Calib print cancel success.");
-                }
-                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
-                {
-                    AsyncMessage.ShowErrorMessage(null, "calib_printCancel_error");
-                    Logger.Error("Calib print cancel failed.");
-                }
-                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ERROR )
-                {
-                    AsyncMessage.ShowErrorMessage(null, "calibCreation_print_error");
-                    Logger.Error("Calib print chart failed.");
-                }
-                else
-                {
-                    Logger.Error("Calib print chart other failed.");
-                }
-            });
 
-            // On success the returned JobId is attached to the progress window. Each failure sets
-            // IsAutoWindowClose, closes the window, then shows its own message. A paper size that
-            // is too small also reports the required width and height.
-            ResourceProxy.CalibPrintChartStart(calibPropDict, (printResult, printDict) =>
+            Action<bool> callback = (retPrecheck) =>
             {
-                if (printResult == CmsResResult.Success)
+                if (retPrecheck == true)
                 {
-                    progressFactory.JobId = printDict.Get<uint>("JobId");
+                    CalibProgressFactory progressFactory = new CalibProgressFactory(this._model.IotId, PROGRESS_TYPE.CREATION_PRINT, 0, (int)DialogViewButtons.Cancel);
+                    progressFactory.ShowDialog((result, prop) =>
+                    {
+                        // Start becomes enabled only after the chart has printed successfully,
+                        // because there is nothing to measure before that.
+                        if ((int)prop == (int)PROGRESS_RESULT.OK)
+                        {
+                            this.IsLoadEnabled = true;
+                            this._startCommand.RaiseCanExecuteChanged();
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
+                        {
+                            AsyncMessage.ShowInformationMessage(null, "calib_printCancel_success");
+                            Logger.Info("Calib print cancel success.");
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "calib_printCancel_error");
+                            Logger.Error("Calib print cancel failed.");
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ERROR)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "calibCreation_print_error");
+                            Logger.Error("Calib print chart failed.");
+                        }
+                        else
+                        {
+                            Logger.Error("Calib print chart other failed.");
+                        }
+                    });
+                    // The console log entry is written before the print request, whatever the
+                    // outcome.
+                    TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PRINT,new string[]{});
+                    ResourceProxy.CalibPrintChartStart(dict, (printResult, printDict) =>
+                    {
+                        string messageKey = "calibCreation_print_error";
+                        if (printResult == CmsResResult.OK)
+                        {
+                            // The job ID is stored so that the open progress dialog can follow or
+                            // cancel this print job.
+                            progressFactory.JobId = printDict.Get<uint>("JobId");
+                            return;
+                        }
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooSmall)
+                        {
+                            Logger.Error("Calib print chart paper size too small.");
+
+                            Action<bool> completed = (e) =>
+                            {
+                                // Paper-size errors close the progress dialog only after the
+                                // operator has dismissed the message.
+                                progressFactory.IsAutoWindowClose = true;
+                                ((Window)progressFactory.DialogView).Close();
+                            };
+
+                            this.ShowPapSizeTooSmallError(completed);
+                            return;
+                        }
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooLarge)
+                        {
+                            Logger.Error("Calib print chart paper size too large.");
+
+                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e)
+                            {
+                                progressFactory.IsAutoWindowClose = true;
+                                ((Window)progressFactory.DialogView).Close();
+                            };
+
+                            AsyncMessage.ShowErrorMessage(closeWindowAction, "calib_maxPaperSizeInval_error", CmsCommonUtils.GetCurrentUnitCepValue(276662), InternationalPreference.Current.CurrentUnit);
+                            return;
+                        }
+                        else if (printResult == CmsResResult.CalibPrtInvalidPaper)
+                        {
+                            Logger.Error("Calib print chart paper size invalid.");
+                            messageKey = "calib_notUse_selectOtherTray";
+                        }
+                        else if (printResult == CmsResResult.TimeOut)
+                        {
+                            Logger.Error("Calib print chart timeout.");
+                            messageKey = "calib_printTimeOut_error";
+                        }
+                        else
+                        {
+                            Logger.Error("Calib Print Chart failed.");
+                        }
+
+                        AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs ev)
+                        {
+                            progressFactory.IsAutoWindowClose = true;
+                            ((Window)progressFactory.DialogView).Close();
+                        }, messageKey);
+                    });
                 }
-                else if (printResult == CmsResResult.PrintPapSizeLess)
+            };
+
+            // The precheck runs first, and the print starts only when it reports true.
+            this.CalcUICalibLutPreCheck(callback);
+        }
+ 
+        /// <summary>
+        /// PrintChart can execute.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <returns>true: can execute; false: can not execute.</returns>
+        public bool PrintChartCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Print size Cue.
+        /// </summary>
+        /// <param name="completed">completed task after the dialog is closed.</param>
+        private void ShowPapSizeTooSmallError(Action<bool> completed)
+        {
+            /// Unit Conversion.
+            string width = string.Empty;
+            string height = string.Empty;
+
+            // Any unit other than inch or pt falls back to mm, the same as mm itself.
+            if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
+            {
+                // Values are converted with two decimals for the message.
+                width = InternationalPreference.Current.ConvertCepToMm(this.Width, 2);
+                height = InternationalPreference.Current.ConvertCepToMm(this.Height, 2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
+            {
+                width = InternationalPreference.Current.ConvertCepToInch(this.Width, 2);
+                height = InternationalPreference.Current.ConvertCepToInch(this.Height, 2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
+            {
+                width = InternationalPreference.Current.ConvertCepToPt(this.Width, 2);
+                height = InternationalPreference.Current.ConvertCepToPt(this.Height, 2);
+            }
+            else
+            {
+                width = InternationalPreference.Current.ConvertCepToMm(this.Width, 2);
+                height = InternationalPreference.Current.ConvertCepToMm(this.Height, 2);
+            }
+
+            AsyncMessage.ShowErrorMessage(delegate(object s, AsyncMessageNotifyEventArgs e)
+            {
+                completed.Invoke(true);
+            }
+            , "calib_prtPapsizeTooSmall_error", width, InternationalPreference.Current.CurrentUnit, height);
+        }
+        #endregion
+                #region File selection.
+        /// <summary>
+        /// FileSelectCommand.
+        /// </summary>
+        public CalibrationCommand<CalibCreationVM> FileSelectCommand
+        {
+            get
+            {
+                return this._fileSelectCommand;
+            }
+         }
+
+        /// <summary>
+        /// File selction.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        public void FileSelectExecute(object parameter)
+        {
+            CalibCreationFileSelectFactory factory = new CalibCreationFileSelectFactory();
+            factory.ShowDialog((result, dict) =>
+            {
+                if (dict != null)
                 {
-                    Logger.Error("Calib print chart paper size too small.");
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close();
-		            ShowPapSizeTooSmallError();
-                }
-                else if (printResult == CmsResResult.PrintPapSizeNG)
-                {
-                    Logger.Error("Calib print chart paper size invalid.");
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close();
-                    AsyncMessage.ShowErrorMessage(null, "calib_notUse_selectOtherTray");
+                    this.colorimetryFileName = ((PropDict)dict).Get<string>("Name");
+                    // The name is kept because the upload stores the file under this name.
+                    this.SourceType = ((PropDict)dict).Get<uint>("SourceType");
+
+                    if (this.SourceType == (uint)CALIB_FILE_SOURCE.CALIB_UI_TEMP)
+                    {
+                        // The server prefix and a space are placed in front of the path so that
+                        // StartExecute can tell a server file from a local one and strip the
+                        // prefix again.
+                        StringBuilder tmpPath = new StringBuilder();
+                        tmpPath.Append(ComboStrings.fileSelection_source_server);
+                        tmpPath.Append(" ");
+                        tmpPath.Append(((PropDict)dict).Get<string>("Path"));
+                        this.CalibFilePath = tmpPath.ToString();
+                    }
+                    else
+                    {
+                        this.CalibFilePath = ((PropDict)dict).Get<string>("Path");
+                    }
                 }
                 else
                 {
-                    Logger.Error("Calib Print Chart failed.");
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close();
-                    AsyncMessage.ShowErrorMessage(null, "calibCreation_print_error");
+                    // Closing the chooser without a choice leaves the previous path in place and
+                    // only shows a message.
+                    AsyncMessage.ShowErrorMessage(null, "calib_mesFile_not_specified");
                 }
             });
         }
 
         /// <summary>
-        /// Determines whether print chart can execute.
+        /// FileSelect can execute.
         /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        /// <returns><c>true</c> if the command can be executed.</returns>
-        public bool PrintChartCanExecute(object parameter)
+        /// <param name="parameter">parameter</param>
+        /// <returns>true: can execute; false: can not execute.</returns>
+        public bool FileSelectCanExecute(object parameter)
         {
+            return this.IsFileSelected;
+        }
+        #endregion
+
+        #region Target select.
+        /// <summary>
+        /// TargetSelectCommand.
+        /// </summary>
+        public CalibrationCommand<CalibCreationVM> TargetSelectCommand
+        {
+            get
+            {
+                return this._targetSelectCommand;
+            }
+        }
+
+        /// <summary>
+        /// File selction.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        public void TargetSelectExecute(object parameter)
+        {
+            CalibSettingListFactory factory = new CalibSettingListFactory(this._model.IotId, (uint)CalibSettingListFactory.LIST_TYPE.TARGET);
+            factory.ShowDialog((result, dict) =>
+            {
+                if (result != null)
+                {
+                    this.TargetFile = result;
+                    // The original name is kept for the existence check at Start and for filtering
+                    // the scan adjust list.
+                    this.OrgTargetFileName = ((CalibFileItemModel)dict).FileName;
+                }
+            }, this.OrgTargetFileName);
+        }
+
+        /// <summary>
+        /// Target select can execute.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <returns>true: can execute; false: can not execute.</returns>
+        public bool TargetSelectCanExecute(object parameter)
+        {
+            if (this.TargetEnabled == false)
+            {
+                return false;
+            }
+
             return true;
         }
+
+        #endregion
+
+        #region Scan file select.
+        /// <summary>
+        /// ScanSelectCommand.
+        /// </summary>
+        public CalibrationCommand<CalibCreationVM> ScanSelectCommand
+        {
+            get
+            {
+                return this._scanSelectCommand;
+            }
+        }
+
+        /// <summary>
+        /// File selction.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        public void ScanSelectExecute(object parameter)
+        {
+            /// Check the selection of the target cube.
+            if (string.Empty.Equals(this.TargetFile))
+            {
+                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
+                return;
+            }
+
+            CalibSettingListFactory factory = new CalibSettingListFactory(this._model.IotId, (uint)CalibSettingListFactory.LIST_TYPE.SCAN);
+            // Scan adjust files are listed only for the selected target.
+            factory.TargetFileName = this.OrgTargetFileName;
+            factory.ShowDialog((result, dict) =>
+            {
+                if (result != null)
+                {
+                    this.ScanAdjustFile = result;
+                }
+            });
+        }
+       
+        /// <summary>
+        /// Scan select can execute.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <returns>true: can execute; false: can not execute.</returns>
+        public bool ScanSelectCanExecute(object parameter)
+        {
+            // This uses the same rule as IsSelectEnabled, so the button state and the command
+            // agree.
+            if (this.Starter == CEP_CALIB_CALIBMODE.CCm2Scn && 
+                NONE.Equals(this.SelectedScanValue) == false)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        #endregion
+
+        #region Start measurement.
+        /// <summary>
+        /// StartCommand.
+        /// </summary>
+        public CalibrationCommand<CalibCreationVM> StartCommand
+        {
+            get
+            {
+                return this._startCommand;
+            }
+        }
+
+        /// <summary>
+        /// Start measurement.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        public void StartExecute(object parameter)
+        {
+            // This is reset on every attempt, so a match found in an earlier run cannot let a
+            // target that has since been deleted on the server pass the existence check.
+            this._model.isConTargetFile = false;
+
+            // This blocks a second Start press while the target-list query or the precheck of an
+            // earlier press is still pending; without it, two progress dialogs could be opened.
+            if (this._isOpening == true)
+            {
+                Logger.Warn("another dialog opening is progress");
+                return;
+            }
+
+            if (string.Empty.Equals(this.TargetFile))
+            {
+                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
+                return;
+            }
+
+            // This is set only after both early exits, so a missing target selection never leaves
+            // the flag stuck at true.
+            this._isOpening = true;
+
+            {
+                PropDict targetDict = new PropDict();
+                targetDict.Add("IotId", this.IotId);
+                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_START,new string[]{});
+
+                /// Target file existence check.
+                ServiceLocator.Cms.GetCalTargetList(targetDict, (resultTarget, arry) =>
+                {
+                    if (resultTarget == ResourceResult.OK)
+                    {
+                        // A null item list is treated as having no targets, so the existence check
+                        // below fails.
+                        if (arry.item != null)
+                        {
+                            foreach (PropDict dictTarget in arry.item)
+                            {
+                                // The target is matched by its original file name, not by the
+                                // display name.
+                                if (this.OrgTargetFileName == dictTarget.Get<string>("FileName"))
+                                {
+                                    this._model.isConTargetFile = true;
+                                    break;
+                                }
+                            }
+                        }
+
+                        /// Prompt a message if the target file is not present.
+                        if (this._model.isConTargetFile == false)
+                        {
+                            // Target selection is enabled again, because a repeat may have
+                            // disabled it and the operator now has to pick an existing target.
+                            this.TargetEnabled = true;
+                            this._targetSelectCommand.RaiseCanExecuteChanged();
+                            AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
+                            this._isOpening = false;
+                            return;
+                        }
+                        else
+                        {
+                            Action<bool> callback = (retPrecheck) =>
+                            {
+                                if (retPrecheck == true)
+                                {
+                                    // The device ID is parsed as uint to choose the progress type
+                                    // shown, so it must be numeric.
+                                    this.progressFactory = new CalibProgressFactory(this.IotId, PROGRESS_TYPE.CREATION_START, uint.Parse(this.DeviceId), 0);
+                                    this.progressFactory.ShowDialog((result, filePath) =>
+                                    {
+                                        // Cancel is recognised by comparing the returned object's
+                                        // text with the enum name.
+                                        if (filePath != null && filePath.ToString().Equals(PROGRESS_RESULT.CANCEL.ToString()))
+                                        {
+                                            Logger.Warn("Calib start calc cancel.");
+                                            this._isOpening = false;
+                                            return;
+                                        }
+
+                                        // CALIB_UNNECESSARY means live measurement with the
+                                        // reader, and no file is needed. Any other device ID takes
+                                        // the measurement file path.
+                                        if (this.DeviceId.Equals(((uint)CALIB_DEVICE.CALIB_UNNECESSARY).ToString()))
+                                        {
+                                            this.progressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_colorimetric_txt);
+                                            // The parameters start from the default value and are
+                                            // filled in only after the chart type is known. A new
+                                            // adapter is then built, because the first one existed
+                                            // only to query the chart type.
+                                            ColorReaderParamater colorParamater = default(ColorReaderParamater);
+                                            ColorReaderAdapter colorReader = new ColorReaderAdapter(colorParamater);
+
+                                            colorReader.GetChartType(this._model.IotId, uint.Parse(this.MesDevice), uint.Parse(this.Algorithm), (ret, chartType) =>
+                                            {
+                                                if (ret == true)
+                                                {
+                                                    colorParamater.autoNegotiation = ColorInfo.No.ToString();
+                                                    colorParamater.meterType = this.MesDevice;
+                                                    colorParamater.outputType = colorReader.GetOutputType(this.MesDevice);
+                                                    colorParamater.strip = ColorStrip.Spot.ToString();
+                                                    colorParamater.lab = ColorInfo.Yes.ToString();
+                                                    colorParamater.density = ColorDensity.T.ToString();
+                                                    colorParamater.spectrum = ColorInfo.No.ToString();
+                                                    colorParamater.chart = chartType;
+                                                    colorParamater.saveAndExit = ColorInfo.Yes.ToString();
+                                                    colorParamater.measuredValues = ColorInfo.Yes.ToString();
+
+                                                    // This replaces the adapter used for the chart-type
+                                                    // query with one built from the completed
+                                                    // parameters.
+                                                    colorReader = new ColorReaderAdapter(colorParamater);
+                                                    // The dialog's dispatcher is handed over so that the
+                                                    // Exited event can reach the UI thread.
+                                                    colorReader.DispatcherObject = (System.Windows.Threading.DispatcherObject)this.Factory.DialogView;
+                                                    colorReader.ColorReaderExited += this.ColorReader_Exited;
+                                                    colorReader.colorReaderStart();
+                                                }
+                                                else
+                                                {
+                                                    // If the chart type cannot be got, measurement is
+                                                    // abandoned. The progress dialog closes and Start
+                                                    // becomes available again.
+                                                    this.progressFactory.IsAutoWindowClose = true;
+                                                    ((Window)this.progressFactory.DialogView).Close();
+                                                    this._isOpening = false;
+                                                }
+                                            });
+                                        }
+                                        else
+                                        {
+                                            // The file path is checked only now, after the
+                                            // progress dialog has opened. The error closes the
+                                            // dialog and frees the guard.
+                                            if (string.IsNullOrEmpty(this.CalibFilePath))
+                                            {
+                                                AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
+                                                {
+                                                    this.progressFactory.IsAutoWindowClose = true;
+                                                    ((Window)this.progressFactory.DialogView).Close();
+                                                    this._isOpening = false;
+                                                };
+        
+                                                AsyncMessage.ShowErrorMessage(closeWindowAction, "calib_mesFile_not_specified");
+                                            }
+                                            else
+                                            {
+                                                /// Client side
+                                                if (this.CalibFilePath.Contains(ComboStrings.fileSelection_source_server))
+                                                {
+                                                    /// Server side
+                                                    this.SourceType = (uint)CALIB_FILE_SOURCE.CALIB_UI_TEMP;
+                                                }
+                                                else
+                                                {
+                                                    this.SourceType = (uint)CALIB_FILE_SOURCE.CALIB_CLIENT;
+                                                }
+
+                                                if (this.SourceType == (uint)CALIB_FILE_SOURCE.CALIB_CLIENT)
+                                                {
+                                                    string localPath = this.CalibFilePath;
+                                                    Action<string, bool, COLOR_CEP_FSTREAM_EXCEPTION, string> callbackUpload = (uploadPath, uploadResult, resultType, fullName) =>
+                                                    {
+                                                        if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLOROK)
+                                                        {
+                                                            string path = uploadPath;
+                                                            Action<bool, string> callbackStart = (ret, name) =>
+                                                            {
+                                                                /// Close window.
+                                                                if (ret == true)
+                                                                {
+                                                                    ((Window)this.Factory.DialogView).Close();
+                                                                    this.Factory.SetFactoryProps(null, name);
+                                                                }
+                                                                else
+                                                                {
+                                                                    Logger.Debug("Lut file calculation failed.");
+                                                                }
+                                                                
+                                                                // The uploaded copy is removed once the calculation
+                                                                // has finished, whatever the result. The removal
+                                                                // result is ignored.
+                                                                if(!this.tempPath.Equals(string.Empty))
+                                                                {
+                                                                    ServiceLocator.File.RemoveTempFolder(this.tempPath,
+                                                                                                         (removeResult) => { });
+                                                                }
+                                                            };
+
+                                                            // The path passed here is the server-side path built
+                                                            // by UpLoadLocalFile, not the local file path.
+                                                            this.StartLUTFile(path, false, this.progressFactory, callbackStart);
+                                                        }
+                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLORNOTEXIST)
+                                                        {
+                                                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
+                                                            {
+                                                                this.progressFactory.IsAutoWindowClose = true;
+                                                                ((Window)this.progressFactory.DialogView).Close();
+                                                                this._isOpening = false;
+                                                            };
+
+                                                            AsyncMessage.ShowErrorMessage(closeWindowAction, "calib_mesFile_notExists");
+                                                        }
+                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION)
+                                                        {
+                                                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
+                                                            {
+                                                                this.progressFactory.IsAutoWindowClose = true;
+                                                                ((Window)this.progressFactory.DialogView).Close();
+                                                                this._isOpening = false;
+                                                            };
+
+                                                            AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_unauthorizedAccess", fullName);
+                                                        }
+                                                        else if (resultType == COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION)
+                                                        {
+                                                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
+                                                            {
+                                                                this.progressFactory.IsAutoWindowClose = true;
+                                                                ((Window)this.progressFactory.DialogView).Close();
+                                                                this._isOpening = false;
+                                                            };
+
+                                                            AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_generalException", fullName);
+                                                        }
+                                                        else
+                                                        {
+                                                            Logger.Error("Upload failed.");
+
+                                                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object send, AsyncMessageNotifyEventArgs ret)
+                                                            {
+                                                                this.progressFactory.IsAutoWindowClose = true;
+                                                                ((Window)this.progressFactory.DialogView).Close();
+                                                                this._isOpening = false;
+                                                            };
+
+                                                            AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_upload_network_error", fullName);
+                                                        }
+                                                    };
+
+                                                    UpLoadLocalFile(localPath, callbackUpload);
+                                                }
+                                                else
+                                                {
+                                                    // The server path is recovered by skipping the
+                                                    // source prefix plus the single space that
+                                                    // FileSelectExecute put after it. For example, with
+                                                    // a three-character prefix "Srv", "Srv /a/b.txt"
+                                                    // skips four characters and gives "/a/b.txt".
+                                                    int docuWorkPath = ComboStrings.fileSelection_source_server.Length + 1;
+                                                    string serverPath = this.CalibFilePath.Substring(docuWorkPath, this.CalibFilePath.Length - docuWorkPath);
+
+                                                    string path = serverPath;
+
+                                                    Action<bool, string> callbackStart = (ret, name) =>
+                                                    {
+                                                        /// Close window.
+                                                        if (ret == true)
+                                                        {
+                                                            ((Window)this.Factory.DialogView).Close();
+                                                            this.Factory.SetFactoryProps(null, name);
+                                                        }
+                                                    };
+
+                                                    this.StartLUTFile(path, false, this.progressFactory, callbackStart);
+                                                }
+                                            }
+                                        }
+                                    });
+                                }
+
+                                // The flag is cleared once the precheck callback returns, whether
+                                // the answer was yes or no. The guard therefore covers only the
+                                // target-list query and the precheck, not the progress dialog or
+                                // the calculation that follows.
+                                this._isOpening = false;
+                            };
+
+                            this.CalcUICalibLutPreCheck(callback);
+                        }
+                    }
+                    else
+                    {
+                        Logger.Error("Calibration get target file list failed.");
+                        AsyncMessage.ShowErrorMessage(null, "calibTarget_getList_error");
+                        this._isOpening = false;
+                        return;
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// Start can execute.
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <returns>true: can execute; false: can not execute.</returns>
+        public bool StartCanExecute(object parameter)
+        {
+            return this.IsLoadEnabled;
+        }
+
+        /// <summary>
+        /// Overridden. The cancel button handler.
+        /// </summary>
+        /// <param name="completed">completed task after the dialog is closed.</param>
+        public override void Cancel(Action<bool> completed)
+        {
+            // Clearing the factory props after the base cancel means the caller sees no LUT file
+            // from this dialog.
+            base.Cancel(completed);
+            /// Clear CalibLutFile.
+            _model.Factory.SetFactoryProps(null, null);
+        }
+
+        /// <summary>
+        /// Precheck of calculation.
+        /// </summary>
+        /// <param name="callback">callback.</param>
+        public void CalcUICalibLutPreCheck(Action<bool> callback)
+        {
+            PropDict modifiedDict = new PropDict();
+            modifiedDict = _model.GetModifiedDict();
+            
+            ResourceProxy.CalcUICalibLutPreCheck(modifiedDict, (preChecktResult, dict) =>
+            {
+                if (preChecktResult == ResourceResult.OK)
+                {
+                    // Warnings do not stop the flow. The operator sees every mismatch in one
+                    // message and chooses whether to continue.
+                    if (dict.Contains("WarnList") &&
+                        dict.Get<PropArray>("WarnList").Length > 0)
+                    {
+                        PropArray array = dict.Get<PropArray>("WarnList");
+                        // Warning IDs arrive as boxed uint values and are cast back to the
+                        // mismatch enum only to get their display text.
+                        var list = from x in array.item select (uint)x;
+                        StringBuilder builder = new StringBuilder();
+                        int index = 0;
+
+                        foreach (var warningID in list)
+                        {
+                            builder.Append(EnumUtility.GetString<CalibCalcMismatchType>((CalibCalcMismatchType)(int)warningID));
+                            // The separator is skipped only after the element in the last
+                            // position.
+                            if (++index < array.Length)
+                            {
+                                builder.Append(ApplicationStrings.punctuation_Comma);
+                            }
+                        }
+
+                        AsyncMessageViewBase.NotifyEventHandler laterThanM10Action = delegate(object send, AsyncMessageNotifyEventArgs ret)
+                        {
+                            AsyncMessageResult result = ret.result;
+
+                            // Only YES continues. Any other answer reports false, and the caller
+                            // then does nothing further.
+                            if (AsyncMessageResult.Yes == result)
+                            {
+                                callback.Invoke(true);
+                            }
+                            else
+                            {
+                                Logger.Warn("Calculation LUT settings again.");
+                                callback.Invoke(false);
+                            }
+                        };
+
+                        AsyncMessage.ShowWarningMessage(laterThanM10Action, 0x0c, @"calibCreation_TargetFile_Matching_warning", builder.ToString());
+                    }
+                    else
+                    {
+                        callback.Invoke(true);
+                    }
+                }
+                else if (preChecktResult == ResourceResult.CalibResReadTagetFile)
+                {
+                    Logger.Error("Calculation LUT precheck failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_readTargetFileFailed_error");
+                    callback.Invoke(false);
+                }
+                else if (preChecktResult == ResourceResult.CalibCalcIotInfoInvalid)
+                {
+                    Logger.Error("Calculation LUT precheck failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
+                    callback.Invoke(false);
+                }
+                else if (preChecktResult == ResourceResult.CalibCalcMesdeviceInvalid)
+                {
+                    Logger.Error("Calculation LUT precheck failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
+                    callback.Invoke(false);
+                }
+                else if (preChecktResult == ResourceResult.CalibResReadScanAdjustFile)
+                {
+                    Logger.Error("Calculation LUT precheck failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_scanAdjustFileFailed_error");
+                    callback.Invoke(false);
+                }
+                else if (preChecktResult == ResourceResult.CalibCalcTargetMismatch)
+                {
+                    Logger.Error("Calculation LUT CalibCalcTargetMismatch failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_targetMismatch_error");
+                    callback.Invoke(false);
+                }
+                else if (preChecktResult == ResourceResult.CalibMesAlgoMidmatchScanadj)
+                {
+                    Logger.Error("Calculation LUT CalibMesAlgoMidmatchScanadj failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_mesAlgoMismatchScanadj_error");
+                    callback.Invoke(false);
+                }
+                else if (preChecktResult == ResourceResult.CalibResReadScannerFile)
+                {
+                    Logger.Error("Calculation LUT CalibResReadScannerFile failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_readScannerfileFailed_error");
+                    callback.Invoke(false);
+                }
+                else
+                {
+                    Logger.Error("Calculation LUT precheck failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calib_precheck_error");
+                    callback.Invoke(false);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Start LUT file calculation.
+        /// </summary>
+        /// <param name="path">colorimetry path.</param>
+        /// <param name="isReturn">isReturn.</param>
+        /// <param name="progressFactory">progressFactory.</param>
+        /// <param name="callback">callback</param>
+        public void StartLUTFile(string path, bool isReturn, CalibProgressFactory progressFactory, Action<bool, string> callback)
+        {
+            // The progress text changes only on the first calculation. A Return re-run has no
+            // progress dialog to update.
+            if (isReturn == false && progressFactory != null)
+            {
+                /// Calibration
+                progressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl,
+                                                            ApplicationStrings.calibProgress_calculation_txt);
+            }
+            PropDict modifiedDict = new PropDict();
+            modifiedDict = _model.GetModifiedDict();
+            // The calculation reads the measurement from this path, added on top of the current
+            // modified settings.
+            modifiedDict.Set<String>("ColorimetryFilePath", path);
+            /// Calc.
+
+            ResourceProxy.CalibStartCalc(modifiedDict, (startResult, dict) =>
+            {
+                if (startResult == ResourceResult.OK)
+                {
+                    if (progressFactory != null)
+                    {
+                        // Setting IsAutoWindowClose before Close lets the progress dialog close
+                        // without its own close handling getting in the way. The same pair is used
+                        // everywhere.
+                        progressFactory.IsAutoWindowClose = true;
+                        ((Window)progressFactory.DialogView).Close();
+                    }
+                    
+                    CalibViewResultsFactory viewFactory = new CalibViewResultsFactory(this.IotId, dict, this.FBNum, this.CalibModeId);
+                    // The results dialog returns a button name and, for a repeat, the next field
+                    // number. Cancel ends the flow with success but no file name.
+                    viewFactory.ShowDialog((resultRet, RepeatFbNum) =>
+                    {
+                        if (BUTTON_TYPE.CANCEL.ToString().Equals(resultRet))
+                        {
+                            callback.Invoke(true, null);
+                        }
+                        else
+                        {
+                            if (BUTTON_TYPE.PREVSAVE.ToString().Equals(resultRet))
+                            {
+                                /// Create is end.
+                                IsPrevSave = true;
+                            }
+                            else if (BUTTON_TYPE.SAVE.ToString().Equals(resultRet))
+                            {
+                                /// Save is end.
+                                IsPrevSave = false;
+                            }
+
+                            // A repeat locks the device, screen, preferred and target choices to
+                            // this run. It enables only tray selection, returns to step 1, and
+                            // reports false, so the dialog stays open.
+                            if (RepeatFbNum != null)
+                            {
+                                /// Create is end.
+                                this.FBNum = (uint)RepeatFbNum;
+                                // These settings must match the earlier pass, so the repeat
+                                // disables their controls.
+                                this.DeviceEnabled = false;
+                                this.ScreenEnabled = false;
+                                this.PreferredEnabled = false;
+                                this.TargetEnabled = false;
+                                this.TargetSelectCommand.RaiseCanExecuteChanged();
+                                this.TrayEnabled = true;
+                                this.CurrentStep = 1;
+                                Logger.Debug("Calib start repeat.");
+                                callback.Invoke(false, null);
+                            }
+                            else
+                            {
+                                // MesDevice, ScreenType and Algorithm are parsed as uint, so a
+                                // value that is not numeric throws here.
+                                String calibType = EnumUtility.GetString<CEP_MEASURETOOL>((CEP_MEASURETOOL)uint.Parse(this.MesDevice));
+                                string trans = EnumUtility.GetString<COMM_SCREEN_TYPE>((COMM_SCREEN_TYPE)uint.Parse(this.ScreenType));
+                                string algorithm = EnumUtility.GetString<CEP_CALIB_CALIBALGO>((CEP_CALIB_CALIBALGO)uint.Parse(this.Algorithm));
+                                string paper = EnumUtility.GetString<COMM_TRAY>((COMM_TRAY)this.SelectedTrayNum);
+                                CalibSaveAssignFactory save = new CalibSaveAssignFactory(this.IotId, this.Printer, trans,
+                                                                                         algorithm, this.DisplayTargetFileName, paper,
+                                                                                         this.SelectedTrayNum, this.CalibModeId, this.FBNum,
+                                                                                         this.IsPrevSave, calibType, string.Empty,
+                                                                                         this.MesDevice,
+                                                                                         SetCalibUIParams(), this.LutName, this.Comment);
+                                // The active window is captured before the save dialog opens and
+                                // restored when it closes, so focus goes back to the calibration
+                                // dialog.
+                                IntPtr activeDialog = GetActiveWindow();
+                                save.ShowDialog((saveRet, fileName) =>
+                                {
+                                    SetActiveWindow(activeDialog);
+                                    if (fileName != null)
+                                    {
+                                        callback.Invoke(true, (string)fileName);
+                                    }
+                                    else if (BUTTON_TYPE.RETURN.ToString().Equals(saveRet))
+                                    {
+                                        // Return re-runs the calculation with isReturn set and no
+                                        // progress dialog, then shows the results again. The
+                                        // outcome is forwarded to the original callback.
+                                        StartLUTFile(path, true, null, (ret, name) =>
+                                        {
+                                            callback.Invoke(ret, name);
+                                        });
+                                    }
+                                    else
+                                    {
+                                        // Closing the save dialog without a name and without
+                                        // Return still reports success with no file name.
+                                        callback.Invoke(true, null);
+                                    }
+                                });
+                                
+                            }
+                        }
+                    });
+                }
+                else
+                {
+                    Logger.Error("Calib start calc failed.");
+                    // The target-mismatch text is the initial value, and the final else replaces
+                    // it. When no known code matches, the generic calculation error is shown.
+                    string errorMessage = "calibCreation_Target_Mismatch_error";
+                    // Target_Mismatch is checked before calcResult, so a mismatch takes priority
+                    // over any calculation code.
+                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
+                    {
+                        errorMessage = "calibCreation_Target_Mismatch_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == DIFF_PAPER_WHITE)
+                    {
+                        errorMessage = "calibCreation_diffPaperWhite_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_MEASUREDATA_WHITEDIFF)
+                    {
+                            errorMessage = "calibCreation_measureDataWhiteDiff_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_TIFF_REGIMARK)
+                    {
+                            errorMessage = "calibCreation_tiffRegiMark_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_OUTOFRANGE_LAB)
+                    {
+                            errorMessage = "calibCreation_outOfRangeLab_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_OUTOFRANGE_HUE)
+                    {
+                            errorMessage = "calibCreation_outOfRangeHue_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_3D_TARGET_FILE)
+                    {
+                            errorMessage = "calibCreation_3dTargetFile_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_3D_MEASURE_FILE_READ)
+                    {
+                            errorMessage = "calibCreation_3dMeasureFileRead_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && dict.Get<int>("calcResult") == ERROR_3D_MEASURE_IOT)
+                    {
+                            errorMessage = "calibCreation_3dMeasureIot_error";
+                    }
+                    else
+                    {
+                        errorMessage = "calibCreation_calcUICalibLut_error";
+                    }
+
+                    AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e)
+                    {
+                        // This closes the progress dialog held in the field, not the one passed
+                        // in. On the Return path the passed one is null.
+                        if(this.progressFactory != null)
+                        {
+                            this.progressFactory.IsAutoWindowClose = true;
+                            ((Window)this.progressFactory.DialogView).Close();
+                        }
+                        callback.Invoke(false, null);
+                    };
+
+                    AsyncMessage.ShowErrorMessage(closeWindowAction, errorMessage);
+                }
+            }
+            );
+        }
+
+        /// <summary>
+        /// Colorimetry file is read from USB memory.(i1 produduct)
+        /// </summary>
+        /// <param name="sender">sender.</param>
+        /// <param name="e">Arguments</param>
+        private void ColorReader_Exited(object sender, ColorReaderEventArgs e)
+        {
+            ColorReaderAdapter colorReader = (ColorReaderAdapter)sender;
+            // Any non-success result closes the progress dialog and frees the Start guard before
+            // the case-specific handling. Some cases only log.
+            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Finished)
+            {
+                this.progressFactory.IsAutoWindowClose = true;
+                ((Window)this.progressFactory.DialogView).Close();
+                this._isOpening = false;
+            }
+            switch (e.ColorReaderReturnValue)
+            {
+                case ColorReaderReturnValue.Finished:
+                    // Upload
+                    ColorReaderAdapter obj = colorReader;
+                    string filePath = colorReader.ClientColorimetryFile;
+                    Action<string, COLOR_CEP_FSTREAM_EXCEPTION, string> callback = (path, result, FullName) =>
+                    {
+                        if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOROK)
+                        {
+                            // Setting this property uploads nothing itself. It starts the
+                            // calculation with the server-side copy of the measurement file.
+                            this.ColorimetryFilePath = colorReader.ServerColorimetryFile;
+                        }
+                        else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION)
+                        {
+                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e1)
+                            {
+                                this.progressFactory.IsAutoWindowClose = true;
+                                ((Window)this.progressFactory.DialogView).Close();
+                            };
+
+                            AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_unauthorizedAccess", FullName);
+                        }
+                        else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION)
+                        {
+                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e1)
+                            {
+                                this.progressFactory.IsAutoWindowClose = true;
+                                ((Window)this.progressFactory.DialogView).Close();
+                            };
+
+                            AsyncMessage.ShowErrorMessage(closeWindowAction, "common_file_generalException", FullName);
+                        }
+                        else
+                        {
+                            AsyncMessageViewBase.NotifyEventHandler closeWindowAction = delegate(object s, AsyncMessageNotifyEventArgs e1)
+                            {
+                                this.progressFactory.IsAutoWindowClose = true;
+                                ((Window)this.progressFactory.DialogView).Close();
+                            };
+
+                            AsyncMessage.ShowErrorMessage(closeWindowAction, "calibEyeOne_File_UpLoadError");
+                        }
+                    };
+ 
+                    obj.UploadFile(filePath, callback);
+                    break;
+
+                case ColorReaderReturnValue.Interrupted:
+                    Logger.Error("Interrupted.");
+                    break;
+
+                case ColorReaderReturnValue.BadUserSetting:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Parameter setting is incorrect.");
+                    break;
+
+                case ColorReaderReturnValue.RfileWritingF:
+                    Logger.Error("Failed to write the result file.");
+                    break;
+
+                case ColorReaderReturnValue.DeviceRemoved:
+                    Logger.Error("i1 device has been removed.");
+                    break;
+
+                case ColorReaderReturnValue.Failure:
+                    AsyncMessage.ShowErrorMessage(null, "calib_ilsMeasureFailed_error");
+                    Logger.Error("Failed to Colorimetric.");
+                    break;
+
+                case ColorReaderReturnValue.DeviceNotFound:
+                    Logger.Error("i1 device not found. Or conneting failed.");
+                    break;
+
+                case ColorReaderReturnValue.UnknownError:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Unexpected problems occurred.");
+                    break;
+
+                default:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Should not be reached.");
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// MSesureDevice Icon.
+        /// </summary>
+        [DependentProperty("MesDevice")]
+        public BitmapImage MesDeviceIcon
+        {
+            get
+            {
+                if (MesDevice.Equals(((uint)PropConst.CEP_MEASURETOOL_LIS2).ToString()))
+                {
+                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_IOTwo"]; ;
+                }
+                else if (MesDevice.Equals(((uint)PropConst.CEP_MEASURETOOL_LISns).ToString()))
+                {
+                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_IOTwo"]; ;
+                }
+                else if (MesDevice.Equals(((uint)PropConst.CEP_MEASURETOOL_LIS310).ToString()))
+                {
+                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_IOTwo"]; ;
+                }
+                else if (MesDevice.Equals(((uint)PropConst.CEP_MEASURETOOL_IS310TR).ToString()))
+                {
+                    // The three listed tools share one icon, IS310TR has its own, and any other
+                    // value uses the default icon.
+                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_ISis"]; ;
+                }
+                else
+                {
+
+                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_ProTwo"]; ;
+                }
+            }
+        }
+
+        /// <summary>
+        /// UpLoadLocalFile.
+        /// </summary>
+        /// <param name="fullPath">fullPath.</param>
+        /// <param name="uploadResult">uploadResult.</param>
+        private void UpLoadLocalFile(string fullPath, Action<string, bool, COLOR_CEP_FSTREAM_EXCEPTION, string> uploadResult)
+        {
+            /// Verify local file exists.
+            if (!File.Exists(fullPath))
+            {
+                // The result is reported with a null full name. The NOT_EXISTS branch in the
+                // caller does not format a file name into its message.
+                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLORNOTEXIST, null);
+                return;
+            }
+
+            FileInfo fi = new FileInfo(fullPath);
+            try
+            {
+                FileStream inputStream = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
+                StringBuilder path = new StringBuilder();
+                path.Append("/UI/");
+                path.Append(SystemConfiguration.Current.ClientUniqueID.ToString());
+                // The remembered temp path stops at the client folder, before the upload directory
+                // is added. Removing it after the calculation therefore deletes the whole
+                // per-client upload folder.
+                this.tempPath = path.ToString();
+                path.Append(UPLOAD_DIR_PATH);
+                path.Append(this.colorimetryFileName);
+
+                ServiceLocator.File.Upload(path.ToString(),
+                                           inputStream,
+                                           (progress, curr, total) => { },
+                                           (result) =>
+                                           {
+                                               // The stream is disposed inside the completion
+                                               // callback, because the upload is asynchronous and
+                                               // still reads from it after Upload returns.
+                                               inputStream.Dispose();
+                                               if (result == ServiceResult.OK)
+                                               {
+                                                   Logger.Debug("Upload completed {0} into {1}", fi.FullName, path.ToString());
+                                                   // This server-side path, not the upload path, is
+                                                   // what the calculation receives as the colorimetry
+                                                   // file path.
+                                                   StringBuilder tempPath = new StringBuilder();
+                                                   tempPath.Append(SystemConfiguration.Current.UiTempDirOnServer);
+                                                   tempPath.Append("/");
+                                                   tempPath.Append(SystemConfiguration.Current.ClientUniqueID);
+                                                   tempPath.Append(UPLOAD_DIR_PATH);
+                                                   tempPath.Append(this.colorimetryFileName);
+                                                   uploadResult.Invoke(tempPath.ToString(), true, COLOR_CEP_FSTREAM_EXCEPTION.COLOROK, null);
+                                               }
+                                               else
+                                               {
+                                                   Logger.Error("Upload failed {0} into {1}", this.colorimetryFileName, UPLOAD_DIR_PATH);
+                                                   // UPLOAD_NG has no branch of its own in the caller,
+                                                   // so it ends in the network-error message.
+                                                   uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLORERROR, fi.FullName);
+                                               }
+                                           },
+                                           HIDEBUTTON);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                // Opening the file can throw here. These catches turn that into a result code so
+                // that the caller's callback always runs and can close the progress dialog.
+                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION, fi.FullName);
+            }
+            catch (Exception e)
+            {
+                Logger.Error(e.StackTrace);
+                uploadResult.Invoke(string.Empty, false, COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION, fi.FullName);
+            }
+        }
+
+        /// <summary>
+        /// CalibUIParams.
+        /// </summary>
+        private PropDict SetCalibUIParams()
+        {
+            PropDict CalibUIParams = new PropDict();
+            CalibUIParams.Set<uint>("CalibAlgoId", uint.Parse(this.Algorithm));
+            CalibUIParams.Set<uint>("MesDeviceId", uint.Parse(this.MesDevice));
+            CalibUIParams.Set<uint>("ScreenId", uint.Parse(this.ScreenType));
+            CalibUIParams.Set<uint>("TrayId", this.SelectedTrayNum);
+            CalibUIParams.Set<uint>("OutputTypeId", (uint)(this.SelectedOutputTrayValue));
+            CalibUIParams.Set<string>("ScanAdjustName", this.ScanAdjustFile);
+            CalibUIParams.Set<string>("TargetName", this.OrgTargetFileName);
+            CalibUIParams.Set<uint>("DensityType", (uint)(AppSettings.Current.CurrentStatMode));
+            // The reader is recorded as used whenever the measurement did not come from a file.
+            CalibUIParams.Set<bool>("IsEyeOneReaderUse", !this.IsFileSelected);
+            CalibUIParams.Set<uint>("CalibType", 0);
+
+            // The chosen copy count is saved as both the default and the user value for the
+            // current algorithm, so it is offered again next time.
+            if (this.Algorithm.Equals(((uint)CEP_CALIB_CALIBALGO.CBm1Di3Pro).ToString()))
+            {
+                CalibUIParams.Set<uint>("Lut3Di1Pro2PrintDef", (uint)this.CopyCount);
+                CalibUIParams.Set<uint>("Lut3Di1Pro2PrintUser", (uint)this.CopyCount);
+            }
+            else
+            {
+                CalibUIParams.Set<uint>("Lut1Di1Pro2PrintDef", (uint)this.CopyCount);
+                CalibUIParams.Set<uint>("Lut1Di1Pro2PrintUser", (uint)this.CopyCount);
+            }
+
+            return CalibUIParams;
+        }
+        #endregion
 
         /// <summary>
         /// Shows the pap size too small error
@@ -1079,730 +2391,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // The message arguments are, in order: width, current unit name, height.
             AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", strWidth, InternationalPreference.Current.CurrentUnit, strHeight);       
 		}
-        /// <summary>
-        /// Gets or sets whether FileSelectCommand.
-        /// </summary>
-        public CalibrationCommand<CalibCreationVM> FileSelectCommand
-        {
-            get
-            {
-                return this._fileSelectCommand;
-            }
-        }
-
-        /// <summary>
-        /// Executes FileSelect process.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        public void FileSelectExecute(object parameter)
-        {
-            CalibCreationFileSelectFactory localFileSelectFactory = new CalibCreationFileSelectFactory();
-            // A null dictionary means no file was chosen, and only an error is shown. The previous
-            // CalibFilePath is left as it was.
-            localFileSelectFactory.ShowDialog((result,dict) =>
-            {
-                if (dict != null)
-                {
-                    // Recorded for UpLoadLocalFile, which names the uploaded file with this value.
-                    this.colorimetryFileName = ((PropDict)dict).Get<string>("Name");
-                    this.SourceType = ((PropDict)dict).Get<uint>("SourceType");
-                    // Server files are stored as the server label, a space, then the path.
-                    // StartExecute later detects the label with Contains and strips the label
-                    // length plus one character. Local files keep the plain path and are uploaded
-                    // before the calculation.
-                    if (this.SourceType == (uint)CEPCalibSeqStructures.CEP_SOURCETYPE.SERVER)
-                    {
-                        StringBuilder fileSelectPath = new StringBuilder();
-                        fileSelectPath.Append(ComboStrings.fileSelection_source_server);
-                        fileSelectPath.Append(" ");
-                        fileSelectPath.Append(((PropDict)dict).Get<string>("Path"));
-                        this.CalibFilePath = fileSelectPath.ToString();
-                    }
-                    else
-                    {
-                        this.CalibFilePath = ((PropDict)dict).Get<string>("Path");
-                    }      
-                }
-                else
-                {
-                    AsyncMessage.ShowErrorMessage(null, "calib_mesFile_not_specified");
-                }
-            });       
-        }
-
-        /// <summary>
-        /// Determines whether file select button can execute.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        /// <returns><c>true</c> if the command can be executed.</returns>
-        public bool FileSelectCanExecute(object parameter)
-        {
-            return IsFileSelected;
-        }
-        #endregion
-
-        #region
-
-        /// <summary>
-        /// Gets or sets whether TargetSelectCommand.
-        /// </summary>
-        public CalibrationCommand<CalibCreationVM> TargetSelectCommand
-        {
-            get
-            {
-                return this._targetSelectCommand;
-            }
-        }
-
-        /// <summary>
-        /// Executes TargetSelect process.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>        
-        public void TargetSelectExecute(object parameter)
-        {
-            // Lists the colour chart data files for this IotId and passes the current TargetFile
-            // along. A null result leaves the target unchanged.
-            CalibSettingListFactory localTargetSelectFactory = new CalibSettingListFactory(this._model.IotId, (uint)CEPCalibSeqStructures.CEP_CALIB_FILELIST.CEP_CALIB_COLCHATDATA);
-            localTargetSelectFactory.ShowDialog((result, dict) =>
-                {
-                    if (result != null)
-                    {
-                        this.TargetFile = result;
-                    }
-                }, this.TargetFile);
-        }
-
-        /// <summary>
-        /// Determines whether target select can execute.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        /// <returns><c>true</c> if the command can be executed.</returns>
-        public bool TargetSelectCanExecute(object parameter)
-        {
-            // StartLUTFile turns TargetEnabled off during a repeat pass. StartExecute turns it
-            // back on when the chosen target no longer exists on the device.
-            if (!this.TargetEnabled)
-            {
-                return false;
-            }
-            return true;
-        }
-        #endregion
-
-        #region
-
-        /// <summary>
-        /// Gets or sets whether ScanSelectCommand.
-        /// </summary>
-        public CalibrationCommand<CalibCreationVM> ScanSelectCommand
-        {
-            get
-            {
-                return this._scanSelectCommand;
-            }
-        }
-
-        /// <summary>
-        /// Executes ScanSelect process.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        public void ScanSelectExecute(object parameter)
-        {
-            // A target is required, because the adjustment list is restricted to files for
-            // TargetFileName.
-            if (string.Empty.Equals(this.TargetFile))
-            {
-                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
-                return;
-            }
-            CalibSettingListFactory localScanSelectFactory = new CalibSettingListFactory(this._model.IotId, (uint)CEPCalibSeqStructures.CEP_CALIB_FILELIST.CEP_CALIB_SCANADJSMENT)
-            {
-                TargetFileName = this.TargetFile
-            };
-
-            localScanSelectFactory.ShowDialog((result, dict) =>
-            {
-                if (result != null)
-                {
-                    this.ScanAdjustFile = result;
-                }
-            });
-        }
-
-        /// <summary>
-        /// Determines whether scan select can execute.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        /// <returns><c>true</c> if the command can be executed.</returns>
-        public bool ScanSelectCanExecute(object parameter)
-        {
-            if (this.Starter == CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_SELECTED
-                && !NONE.Equals(this.SelectedScanValue))
-            {
-                return true;
-            }
-            return false;
-        }
-        #endregion
-
-        #region
-
-        /// <summary>
-        /// Gets or sets whether StartCommand.
-        /// </summary>
-        public CalibrationCommand<CalibCreationVM> StartCommand
-        {
-            get
-            {
-                return this._startCommand;
-            }
-        }
-
-        /// <summary>
-        /// Executes Start process.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        public void StartExecute(object parameter)
-        {
-            // Reset before any check, so a true value left by an earlier run cannot pass the
-            // target-existence test of this run.
-            base.Model.isConTargetFile = false;
-            if (this._isOpening)
-            {
-                Logger.Warn("another dialog opening is progress");
-                return;
-            }
-
-            if (string.Empty.Equals(this.TargetFile))
-            {
-                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
-                return;
-            }
-
-            // Set only after the cheap checks, so their early returns never leave the guard set.
-            this._isOpening = true;
-            PropDict prop = new PropDict();
-            prop.Add<uint>("IotId", this.IotId);
-            // The device's target list for this IotId is compared by exact string equality against
-            // each entry's FileName. The loop stops at the first match.
-            ServiceLocator.Cms.GetCalTargetList(prop, (resultTarget, arry) =>
-            {
-                if (resultTarget == ResourceResult.Success)
-                {
-                    if (arry.item != null)
-                    {
-                        foreach (PropDict data in (object[])arry.item)
-                        {
-                            if (this.TargetFile == data.Get<string>("FileName"))
-                            {
-                                base.Model.isConTargetFile = true;
-                                break;
-                            }
-                        }
-                    }
-                    // The chosen target is no longer on the device. Target selection is
-                    // re-enabled, since a repeat pass may have disabled it, and the guard is
-                    // cleared so Start can be used again.
-                    if (!base.Model.isConTargetFile)
-                    {
-                        this.TargetEnabled = true;
-                        this._targetSelectCommand.RaiseCanExecuteChanged();
-                        AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
-                        this._isOpening = false;
-                        return;
-                    }
-                    // The pre-check runs before any progress window exists. A false result shows
-                    // no window and starts nothing further.
-                    this.CalcUICalibLutPreCheck(retPrecheck =>
-                    {
-                        if (retPrecheck)
-                        {
-                            // DeviceId must be a numeric string here, because it is parsed as
-                            // uint. The window is stored in the field so the later callbacks and
-                            // EyeOneReader_Exited can reach it.
-                            this.progressFactory = new CalibProgressFactory(this.IotId, PROGRESS_TYPE.CREATION_START, uint.Parse(this.DeviceId), 0);
-                            this.progressFactory.ShowDialog((result, filePath) =>
-                            {
-                                // Cancellation is detected by the callback's second argument,
-                                // whose text equals the name of PROGRESS_RESULT.CANCEL.
-                                if ((filePath != null) && filePath.ToString().Equals(PROGRESS_RESULT.CANCEL.ToString()))
-                                {
-                                    Logger.Warn("Calib start calc cancel.");
-                                    this._isOpening = false;
-                                    return;
-                                }
-                                // Follows the DeviceId last written by IsEyeOneRadioEnable:
-                                // EYEONE_REFLECT measures with the reader, anything else uses the
-                                // file in CalibFilePath.
-                                if (this.DeviceId.Equals(((int)CEP_COLORIMETRIC.EYEONE_REFLECT).ToString()))
-                                {
-                                    //***********USE MES(i1Control)**********
-                                    this.progressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl,
-                                            ApplicationStrings.calibProgress_colorimetric_txt);
-
-                                    // The first adapter only calls GetChartType, with MesDevice
-                                    // and Algorithm parsed as uint. It is replaced once the
-                                    // parameters are filled in.
-                                    EyeOneReaderParamater eyeOneParamater = new EyeOneReaderParamater();
-                                    EyeOneReaderAdapter eoa = new EyeOneReaderAdapter(eyeOneParamater);
-                                    
-                                    eoa.GetChartType(this._model.IotId, uint.Parse(this.MesDevice), uint.Parse(this.Algorithm), (ret,chartType) => 
-                                    {
-                                        if (ret)
-                                        {
-                                            eyeOneParamater.colorChart = chartType;
-                                            eyeOneParamater.measuremantMode = EyeOneMeasurementMode.Spot;
-                                            eyeOneParamater.IsCIELab = false;
-                                            eyeOneParamater.IsDensityStatusT = false;
-                                            eyeOneParamater.IsDenstyStatusA = false;
-                                            eyeOneParamater.IsSpectrum = true;
-                                            // IO3 measures under Standard_A and every other tool
-                                            // under Standard_D50. All runs use spot mode with
-                                            // spectrum output only.
-                                            if (this.MesDevice.Equals(((int)CEPCalibSeqStructures.CEP_MEASURETOOL.IO3).ToString()))
-                                            {
-                                                eyeOneParamater.illuminationConditions = EyeOneIlluminationConditions.Standard_A;
-                                            }
-                                            else
-                                            {
-                                                eyeOneParamater.illuminationConditions = EyeOneIlluminationConditions.Standard_D50;
-                                            }
-
-                                            // A new adapter is built so it receives the filled
-                                            // parameters. Its dispatcher is the creation dialog
-                                            // view, and EyeOneReader_Exited is subscribed before
-                                            // eyeOneReaderStart is called.
-                                            eoa = new EyeOneReaderAdapter(eyeOneParamater);
-                                            eoa.DispatcherObject = (System.Windows.Threading.DispatcherObject)this.Factory.DialogView;
-                                            eoa.EyeOneReaderExited += (eo, eor) => this.EyeOneReader_Exited(eo, eor);
-                                            eoa.eyeOneReaderStart();
-                                        }
-                                        else
-                                        {
-                                            ((Window)this.progressFactory.DialogView).Close();
-                                            this._isOpening = false;
-                                        }
-                                    });
-                                }
-                                else
-                                {
-                                    // File mode needs a path. The error message's callback closes
-                                    // the progress window and clears the guard.
-                                    if (string.IsNullOrEmpty(this.CalibFilePath))
-                                    {
-                                        AsyncMessage.ShowErrorMessage((ret, name) => 
-                                        { 
-                                            ((Window)this.progressFactory.DialogView).Close();
-                                            this._isOpening = false;
-                                        }, "calib_mesFile_not_specified");
-                                        return;
-                                    }
-
-                                    // The source is decided again from the stored text, which
-                                    // overrides the SourceType set by the file dialog. Any path
-                                    // containing the server label counts as a server file.
-                                    if (this.CalibFilePath.Contains(ComboStrings.fileSelection_source_server))
-                                    {
-                                        this.SourceType = (uint)CEPCalibSeqStructures.CEP_SOURCETYPE.SERVER;
-                                    }
-                                    else
-                                    {
-                                        this.SourceType = (uint)CEPCalibSeqStructures.CEP_SOURCETYPE.UI_LOCAL;
-                                    }
-                                    if (this.SourceType == (uint)CEPCalibSeqStructures.CEP_SOURCETYPE.UI_LOCAL)
-                                    {
-                                        // A local file is uploaded first. The server path returned
-                                        // by UpLoadLocalFile is what StartLUTFile sends to the
-                                        // calculation.
-                                        string uploadFilePath = this.CalibFilePath;
-                                        UpLoadLocalFile(uploadFilePath, (uploadPath, uploadResult, resultType, fullName) =>
-                                        {
-                                            if (resultType == CEP_FSTREAM_EXCEPTION.SUCCESS)
-                                            {
-                                                string colorimetryFilePath = uploadPath;
-                                                bool isReturn = false;
-                                                this.StartLUTFile(colorimetryFilePath, isReturn, this.progressFactory, (ret, name) =>
-                                                {
-                                                    this._isOpening = false;
-                                                    if (ret)
-                                                    {
-                                                        ((Window)this.Factory.DialogView).Close();
-                                                        this.Factory.SetFactoryProps(null, name);
-                                                    }
-                                                    else
-                                                    {
-                                                        Logger.Debug("Lut file calculation failed.");
-                                                    }
-                                                });
-                                            }
-                                            else if (resultType == CEP_FSTREAM_EXCEPTION.FILE_NOT_FOUND)
-                                            {
-                                                // Each upload failure closes the progress window and
-                                                // clears the guard only after the user dismisses its
-                                                // message.
-                                                AsyncMessage.ShowErrorMessage((ret,name) =>
-                                                {
-                                                    ((Window)this.progressFactory.DialogView).Close();
-                                                    this._isOpening = false;
-                                                }, "calib_mesFile_notExists");
-                                            }
-                                            else if (resultType == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
-                                            {
-                                                AsyncMessage.ShowErrorMessage((ret, name) =>
-                                                {
-                                                    ((Window)this.progressFactory.DialogView).Close();
-                                                    this._isOpening = false;
-                                                }, "common_file_unauthorizedAccess", fullName);
-                                            }
-                                            else if (resultType == CEP_FSTREAM_EXCEPTION.GENERIC)
-                                            {
-                                                AsyncMessage.ShowErrorMessage((ret, name) =>
-                                                {
-                                                    ((Window)this.progressFactory.DialogView).Close();
-                                                    this._isOpening = false;
-                                                }, "common_file_generalException", fullName);
-                                            }
-                                            else
-                                            {
-                                                Logger.Error("Upload failed.");
-                                                AsyncMessage.ShowErrorMessage((ret, name) =>
-                                                {
-                                                    ((Window)this.progressFactory.DialogView).Close();
-                                                    this._isOpening = false;
-                                                }, "profile_import_upload_fail", ApplicationStrings.cmykInputProfile_mgr_title, fullName);
-                                            }
-                                        });
-                                    }
-                                    else
-                                    {
-                                        // Strips the label and the following space. For example,
-                                        // with a six-character label, "Label /d/m.txt" gives
-                                        // remVal 7 and leaves "/d/m.txt".
-                                        int remVal = ComboStrings.fileSelection_source_server.Length + 1;
-                                        string colorimetryFilePath = this.CalibFilePath.Substring(remVal, this.CalibFilePath.Length - remVal);
-                                        string filePath = colorimetryFilePath;
-                                        bool isReturn = false;
-                                        // Here a failed or repeated calculation leaves the
-                                        // creation dialog open, and only a true result closes it.
-                                        this.StartLUTFile(filePath, isReturn, this.progressFactory, (ret, name) =>
-                                        {
-                                            this._isOpening = false;
-                                            if (ret)
-                                            {
-                                                ((Window)this.Factory.DialogView).Close();
-                                                this.Factory.SetFactoryProps(null, name);
-                                            }
-                                        });
-                                    }
-                                }
-                            });
-                        }
-                        else
-                        {
-                            this._isOpening = false;
-                        }
-                    });
-                }
-                else
-                {
-                    // Without the target list the run cannot continue, so the guard is cleared
-                    // right after the error.
-                    Logger.Error("Calibration get target file list failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calibTarget_getList_error");
-                    this._isOpening = false;
-                }
-            });
-        }
-
-        /// <summary>
-        /// Determines whether start can execute.
-        /// </summary>
-        /// <param name="parameter">The parameter from XAML.</param>
-        /// <returns><c>true</c> if the command can be executed.</returns>
-        public bool StartCanExecute(object parameter)
-        {
-            // Start stays disabled until IsLoadEnabled is set, which happens when the print
-            // progress reports OVERTIME.
-            return this.IsLoadEnabled;
-        }
-        #endregion
-
-        /// <summary>
-        /// Processes the cancel.
-        /// </summary>
-        /// <param name="completed">The callback object of factory method closing.
-        /// When you have a cancellation process, set the value to true, 
-        /// and if you want to stay, please set to false.</param>
-        public override void Cancel(Action<bool> completed)
-        {
-            base.Cancel(completed);
-            // Runs after the base cancel, so the factory receives null props and no calibration
-            // name.
-            this._model.Factory.SetFactoryProps(null, null);
-        }
-
-        /// <summary>
-        /// Calculations the U ICalib lut pre check.
-        /// </summary>
-        public void CalcUICalibLutPreCheck(Action<bool> callback)
-        {
-            PropDict calibPropDict = new PropDict();
-            // The request is the model's modified values plus fbNum and the current density
-            // statistics mode from AppSettings.
-            calibPropDict = this._model.GetModifiedDict();
-            calibPropDict.Set<uint>("fbNum", this.FBNum);
-            // A non-zero FBNum marks a repeat pass set by StartLUTFile. USER_DEFINED becomes
-            // CHECK, and USER_SELECTED becomes LINEARIZE_TARGET. Other modes, and any mode with
-            // FBNum 0, stay unchanged.
-            if (this.FBNum > 0 && this.CalibModeId == (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_DEFINED)
-            {
-                this.CalibModeId = (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CHECK;
-            }
-            else if (this.FBNum > 0 && this.CalibModeId == (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_SELECTED)
-            {
-                this.CalibModeId = (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.LINEARIZE_TARGET;
-            }
-            calibPropDict.Set<uint>("StatMode", (uint)AppSettings.Current.CurrentStatMode);
-            ResourceProxy.CalcUICalibLutPreCheck(calibPropDict, (preChecktResult, dict) =>
-            {
-                if (preChecktResult == ResourceResult.Success)
-                {
-                    // On success with a non-empty WarnList, the mismatch names are joined and the
-                    // user is asked Yes or Cancel. Only Yes lets the start continue; an empty or
-                    // missing list continues at once.
-                    if (dict.Contains("WarnList") && dict.Get<PropArray>("WarnList").Length > 0)
-                    {
-                            var array = dict.Get<PropArray>("WarnList");
-
-                            //Convert array to collection and cast to uint
-                            var types = ((IEnumerable<object>)((object[])array.item)).Select(x => (uint)x);
-
-                            var code = new StringBuilder();
-                            int index = 0;
-
-                            foreach (var type in types)
-                            {
-                                code.Append(EnumUtility.GetString((CalibCalcMismatchType)type, null));
-
-                                //Checking for last item to avoid comma
-                                if (++index < array.Length)
-                                {
-                                    code.Append(ApplicationStrings.punctuation_Comma);
-                                }
-                            }
-
-                            AsyncMessage.ShowWarningMessage(
-                                (object send, AsyncMessageNotifyEventArgs f) =>
-                                {
-                                    // The callback receives true for Yes and false for any other
-                                    // button, including closing the message.
-                                    switch (f.result)
-                                    {
-                                        case AsyncMessageResult.Yes:
-                                            callback(true);                                        
-                                            break;
-                                        default:
-                                            Logger.Warn("Calculation LUT settings again.");
-                                            callback(false);
-                                            break;
-                                    }
-                                }, (int)AsyncMessageType.YesCancel, "calibCreation_TargetFile_Matching_warning", code.ToString());
-                    }
-                    else
-                    {
-                        callback(true);
-                    }
-                }
-                else if (preChecktResult == ResourceResult.WarnPreCheck06)
-                {
-                    // Each listed precheck warning maps to its own message, and any other failure
-                    // shows the generic precheck error. All of them report false, so no progress
-                    // window opens.
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_fileNotExist_error");
-                    callback(false);
-                }
-                else if (preChecktResult == ResourceResult.WarnPreCheck07)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_gettingInfoFailed_error");
-                    callback(false);
-                }
-                else if (preChecktResult == ResourceResult.WarnPreCheck08)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_colorMeasurementNotClear");
-                    callback(false);
-                }
-                else if (preChecktResult == ResourceResult.WarnPreCheck09)
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_scanFileNotExist");
-                    callback(false);
-                }
-                else
-                {
-                    Logger.Error("Calculation LUT precheck failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calib_precheck_error");
-                    callback(false);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Starts the LUT file.
-        /// </summary>
-        /// <param name="path">The path.</param>
-        /// <param name="isReturn">boolean value.</param>
-        /// <param name="progressFactory">The progress factory.</param>
-        public void StartLUTFile(string path, bool isReturn, CalibProgressFactory progressFactory, Action<bool, string> callback)
-        {
-            // isReturn is true when the calculation re-runs after RETURN in the save dialog. That
-            // pass has no window, so the progress message is updated only on the first pass.
-            if (!isReturn)
-            {
-                if (progressFactory != null)
-                {
-                    progressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl,
-                            ApplicationStrings.calibProgress_calculation_txt);
-                }
-            }
-
-            PropDict calibPropDict = new PropDict();
-            calibPropDict = this._model.GetModifiedDict();
-            calibPropDict.Set<uint>("fbNum", this.FBNum);
-            // Carries the server-side path, either from the upload or from the stripped server
-            // path.
-            calibPropDict.Set<string>("ColorimetryFilePath", path);
-            // Applies the same repeat-pass mode rewrite as CalcUICalibLutPreCheck, so both
-            // requests in one run agree.
-            if (this.FBNum > 0 && this.CalibModeId == (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_DEFINED)
-            {
-                this.CalibModeId = (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CHECK;
-            }
-            else if (this.FBNum > 0 && this.CalibModeId == (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.USER_SELECTED)
-            {
-                this.CalibModeId = (uint)CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.LINEARIZE_TARGET;
-            }
-            calibPropDict.Set<uint>("StatMode", (uint)AppSettings.Current.CurrentStatMode);
-            
-            ResourceProxy.CalibStartCalc(calibPropDict, (startResult, dict) =>
-            {
-                // The progress window closes before the outcome is examined, so the results dialog
-                // or the error appears without it. On the return pass no window is passed.
-                if (progressFactory != null)
-                {
-                    ((Window)progressFactory.DialogView).Close();
-                }
-                if (startResult == ResourceResult.Success)
-                {
-                    // The results dialog receives the calculation response together with the
-                    // current FBNum and mode.
-                    CalibViewResultsFactory localResultsFactory = new CalibViewResultsFactory(this.IotId, dict, this.FBNum, this.CalibModeId);
-                    localResultsFactory.ShowDialog((resultRet, RepeatFbNum) =>
-                    {
-                        // The dialog reports button names as strings compared with BUTTON_TYPE
-                        // names. CANCEL goes to callback(true, null), which closes the creation
-                        // dialog without a name.
-                        if (!BUTTON_TYPE.CANCEL.ToString().Equals(resultRet))
-                        {
-                            // Only PREVSAVE and SAVE change IsPrevSave. Any other non-cancel
-                            // button keeps the previous value.
-                            if (BUTTON_TYPE.PREVSAVE.ToString().Equals(resultRet))
-                            {
-                                this.IsPrevSave = true;
-                            }
-                            else if (BUTTON_TYPE.SAVE.ToString().Equals(resultRet))
-                            {
-                                this.IsPrevSave = false;
-                            }
-                            // A non-null RepeatFbNum starts another pass. Device, screen,
-                            // preferred and target inputs are locked, tray choice is opened, the
-                            // view moves to step 1, and callback(false, null) keeps the creation
-                            // dialog open for the next print and measurement.
-                            if (RepeatFbNum != null)
-                            {
-                                this.FBNum = (uint)RepeatFbNum;
-                                this.DeviceEnabled = false;
-                                this.ScreenEnabled = false;
-                                this.PreferredEnabled = false;
-                                this.TargetEnabled = false;
-                                this.TargetSelectCommand.RaiseCanExecuteChanged();
-                                this.TrayEnabled = true;
-                                this.CurrentStep = 1;
-                                Logger.Debug("Calib start repeat.");
-                                callback(false, null);
-                            }
-                            else
-                            {
-                                // Display names come from parsing MesDevice, ScreenType and
-                                // Algorithm as uint and casting them to their enums, so all three
-                                // must hold numeric strings.
-                                string mesDevice = EnumUtility.GetString(
-                                    (CEPCalibSeqStructures.CEP_MEASURETOOL)uint.Parse(this.MesDevice),null);
-                                string screenType = EnumUtility.GetString(
-                                    (CommonInfoEnum.COMM_SCREEN_TYPE)uint.Parse(this.ScreenType),null);
-                                string algorithm = EnumUtility.GetString(
-                                    (CEPCalibSeqStructures.CEP_CALIB_CALIBALGO)uint.Parse(this.Algorithm), null);
-                                string tray = EnumUtility.GetString(
-                                    (CommonInfoEnum.COMM_TRAY)this.SelectedTrayNum, null);
-
-                                CalibSaveAssignFactory localSaveAssignFactory;
-                                // SetCalibUIParams is built at this moment, so the saved settings
-                                // reflect the values as they are when the save dialog opens.
-                                localSaveAssignFactory = new CalibSaveAssignFactory(this.IotId, this.Printer,
-                                    screenType, algorithm,
-                                    this.TargetFile, tray, this.SelectedTrayNum, this.CalibModeId, this.FBNum, 
-                                    this.IsPrevSave, mesDevice, string.Empty,
-                                    this.MesDevice, this.SetCalibUIParams(), this.LutName, this.Comment);
-                                localSaveAssignFactory.ShowDialog((saveRet, fileName) =>
-                                {
-                                    // A returned file name means the calibration was saved. RETURN
-                                    // recalculates from the same path and shows the results again,
-                                    // passing that run's outcome on. Anything else closes without
-                                    // a name.
-                                    if (fileName != null)
-                                    {
-                                        callback(true, (string)fileName);
-                                    }
-                                    else if (BUTTON_TYPE.RETURN.ToString().Equals(saveRet))
-                                    {
-                                        this.StartLUTFile(path/*colorimetryFilePath*/, true/*is return*/, null, 
-                                        (ret,filename)=>
-                                        {
-                                            callback(ret, filename);
-                                        });
-                                    }
-                                    else
-                                    {
-                                        callback(true, null);
-                                    }
-                                 });
-                            }
-                        }
-                        else
-                        {
-                            callback(true, null);
-                        }
-                    });
-                }
-                else
-                {
-                    Logger.Error("Calib start calc failed.");
-                    // The specific mismatch message needs both the key and the matching code.
-                    // callback(false, null) then leaves the creation dialog open.
-                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
-                    {
-                        AsyncMessage.ShowErrorMessage(null, "calibCreation_Target_Mismatch_error");
-                    }
-               	    else
-		            {
-                        AsyncMessage.ShowErrorMessage(null, "calibCreation_calcUICalibLut_error");
-                    }
-                    callback(false, null);
-                }
-            });
-        }
 
         /// <summary>
         /// Events the eye one reader_ exited.
@@ -1814,67 +2402,63 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             EyeOneReaderAdapter eoa = (EyeOneReaderAdapter)sender;
             // Every non-success outcome closes the progress window and clears the guard before its
             // own message is shown.
-            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Success)
+            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Finished)
             {
                 ((Window)this.progressFactory.DialogView).Close();
                 this._isOpening = false;
             }
             switch (e.EyeOneReaderReturnValue)
             {
-                case EyeOneReaderReturnValue.Success:
+                case EyeOneReaderReturnValue.Finished:
                     EyeOneReaderAdapter ea = eoa;
                     string clientUrl = eoa.ClientFilePath;
                     // The reader's output file is uploaded. On success, the server path is taken
                     // from eoa.FilePath, and assigning ColorimetryFilePath starts the calculation.
                     ea.UploadFile(clientUrl, (path,result,FullName) =>
                     {
-                        if (result == CEP_FSTREAM_EXCEPTION.SUCCESS)
+                        if (result == CEP_FSTREAM_EXCEPTION.OK)
                         {
                             this.ColorimetryFilePath = eoa.FilePath;
                         }
+                        else if (result == CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION)
+                        {
+                            ((Window)this.progressFactory.DialogView).Close();
+                            AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
+                        }
+                        else if (result == CEP_FSTREAM_EXCEPTION.EXCEPTION)
+                        {
+                            ((Window)this.progressFactory.DialogView).Close();
+                            AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
+                        }
                         else
                         {
-                            // A failed upload closes the progress window and clears the guard
-                            // before its own message is shown.
                             ((Window)this.progressFactory.DialogView).Close();
-                            this._isOpening = false;
-                            if (result == CEP_FSTREAM_EXCEPTION.ACCESS_DENIED)
-                            {
-                                AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", FullName);
-                            }
-                            else if (result == CEP_FSTREAM_EXCEPTION.GENERIC)
-                            {
-                                AsyncMessage.ShowErrorMessage(null, "common_file_generalException", FullName);
-                            }
-                            else
-                            {
-                                AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
-                            }
+                            AsyncMessage.ShowErrorMessage(null, "calibEyeOne_File_UpLoadError");
                         }
                     });
                     break;
                 // Cancellation only logs. The window was already closed and the guard cleared
                 // above.
-                case EyeOneReaderReturnValue.Cancelled:
+                case EyeOneReaderReturnValue.Interrupted:
                     Logger.Error("Interrupted.");
                     break;
-                case EyeOneReaderReturnValue.BadArguments:
+                case EyeOneReaderReturnValue.BadCommandLine:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     break;
-                case EyeOneReaderReturnValue.OutputFileOpenFailure:
+                case EyeOneReaderReturnValue.BadFileName:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Path of color measurement file specified is incorrect.");
                     break;
-                case EyeOneReaderReturnValue.BadApplicationPath:
+                case EyeOneReaderReturnValue.BadAppPath:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_badAppPath_error");
                     Logger.Error("Please check i1Reader is whether the module has been installed correctly.");
                     break;
-                case EyeOneReaderReturnValue.Unsupported:
+                case EyeOneReaderReturnValue.UnSupported:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unSupported_error");
                     Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
                     break;
-                case EyeOneReaderReturnValue.Unexpected:
+                case EyeOneReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     break;
@@ -1882,28 +2466,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Should not be reached.");
                     break;
-            }
-        }
-
-        [DependentProperty("MesDevice")]
-        public BitmapImage MesDeviceIcon
-        {
-            get
-            {
-                // Selects the icon resource by MesDevice. IOS and INLINE have their own icons, and
-                // any other tool shows the ProTwo icon.
-                if (MesDevice.Equals(((int)CEPCalibSeqStructures.CEP_MEASURETOOL.IOS).ToString()))
-                {
-                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_IOTwo"];
-                }
-                else if (MesDevice.Equals(((int)CEPCalibSeqStructures.CEP_MEASURETOOL.INLINE).ToString()))
-                {
-                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_ISis"];
-                }
-                else
-                {
-                    return (BitmapImage)Application.Current.Resources["Icon_Calib_MesDevice_ProTwo"];
-                }
             }
         }
 
@@ -1916,7 +2478,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 uploadResult(string.Empty,
                 false/**upload error*/,
-                CEP_FSTREAM_EXCEPTION.FILE_NOT_FOUND/**file is not exsits*/,
+                CEP_FSTREAM_EXCEPTION.NOTEXIST/**file is not exsits*/,
                 null /** full name dose not need when file not exsits*/);
                 return;
             }
@@ -1954,7 +2516,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     // The upload is asynchronous and reads from the stream until it finishes, so
                     // the stream is disposed only in the completion callback.
                     inputStream.Dispose();
-                    if (result == ServiceResult.Success)
+                    if (result == ServiceResult.OK)
                     {
                         Logger.Debug("Upload completed {0} into {1}",
                             new object[] { fi.FullName, path.ToString() });
@@ -1969,7 +2531,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         uploadPath.Append(this.colorimetryFileName);
                         uploadResult(uploadPath.ToString(),//return server path
                         true/**upload Success*/,
-                        CEP_FSTREAM_EXCEPTION.SUCCESS/**Success*/,
+                        CEP_FSTREAM_EXCEPTION.OK/**Success*/,
                         null /** full name dose not need when Success*/);
                     }
                     else
@@ -1981,7 +2543,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                         uploadResult(string.Empty,//return server path
                         false/**upload fail*/,
-                        CEP_FSTREAM_EXCEPTION.FAILURE/**upload fail*/,
+                        CEP_FSTREAM_EXCEPTION.ERROR/**upload fail*/,
                         fi.FullName/**Pass full name to error screen*/);
                     }
                 }, 0, 0);
@@ -1990,7 +2552,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 uploadResult(string.Empty,
                 false/**upload fail*/,
-                CEP_FSTREAM_EXCEPTION.ACCESS_DENIED/**access denied*/,
+                CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION/**access denied*/,
                 fi.FullName/**Pass full name to error screen*/);
             }
             catch (System.Exception ex)//sometimes appear in forbidden folder
@@ -1998,45 +2560,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 Logger.Error(ex.StackTrace);
                 uploadResult(string.Empty,
                 false/**upload fail*/,
-                CEP_FSTREAM_EXCEPTION.GENERIC/**Generic error*/,
+                CEP_FSTREAM_EXCEPTION.EXCEPTION/**Generic error*/,
                 fi.FullName/**Pass full name to error screen*/);
             }
-        }
-
-        private PropDict SetCalibUIParams()
-        {
-            // Snapshot of the dialog choices for CalibSaveAssignFactory. Algorithm, MesDevice and
-            // ScreenType are parsed with uint.Parse, so a non-numeric value throws
-            // FormatException.
-            PropDict uiCalibDict = new PropDict();
-            uiCalibDict.Set<uint>("CalibAlgoId", uint.Parse(this.Algorithm));
-            uiCalibDict.Set<uint>("MesDeviceId", uint.Parse(this.MesDevice));
-            uiCalibDict.Set<uint>("ScreenId", uint.Parse(this.ScreenType));
-            uiCalibDict.Set<uint>("TrayId", this.SelectedTrayNum);
-            uiCalibDict.Set<uint>("OutputTypeId", (uint)this.SelectedOutputTrayValue);
-            uiCalibDict.Set<string>("ScanAdjustName", this.ScanAdjustFile);
-            uiCalibDict.Set<string>("TargetName", this.TargetFile);
-            uiCalibDict.Set<uint>("DensityType", (uint)AppSettings.Current.CurrentStatMode);
-            // Stored as the inverse of IsFileSelected, so it is true whenever DeviceId is anything
-            // other than FILE_SELECT.
-            uiCalibDict.Set<bool>("IsEyeOneReaderUse", !this.IsFileSelected);
-            uiCalibDict.Set<uint>("CalibType", 0);
-
-            // The copy count is written as both the default and the user count, but only under the
-            // keys of the active algorithm family; the other family's counts are not sent.
-            if (this.Algorithm.Equals(((int)CEPCalibSeqStructures.CEP_CALIB_CALIBALGO.LUT_3D_I1_NONE).ToString()))
-            {
-                uiCalibDict.Set<uint>("Lut3Di1Pro2PrintDef", (uint)this.CopyCount);
-                uiCalibDict.Set<uint>("Lut3Di1Pro2PrintUser", (uint)this.CopyCount);
-            }
-            else
-            {
-                uiCalibDict.Set<uint>("Lut1Di1Pro2PrintDef", (uint)this.CopyCount);
-                uiCalibDict.Set<uint>("Lut1Di1Pro2PrintUser", (uint)this.CopyCount);
-            }
-
-            return uiCalibDict;
-
         }
     }
 }

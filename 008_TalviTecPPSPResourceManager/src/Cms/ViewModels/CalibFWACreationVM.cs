@@ -1,232 +1,221 @@
-/*
- * Drives the dialog that prints a whitening-agent calibration chart. Most properties pass straight
- * through to a CalibFWACreationModel for binding, and three commands pick a target file, pick a
- * scan-adjust file and start printing. Printing runs as a chain of callbacks: the target list
- * lookup, then an optional scan-adjust list lookup, then the model's pre-check, then the progress
- * window and finally the print request. The _isOpening flag and the model's isConTargetFile and
- * isConScan flags are shared across that chain. A target must be chosen before a scan-adjust file,
- * and changing the target clears the scan-adjust choice.
- */
+using System;
+using System.Collections.ObjectModel;
+using System.Windows;
+
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
 using TalviTec.ResourceManager.PPSP.Cms;
-using System;
-using System.Collections.ObjectModel;
-using System.Windows;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    /// <summary>
-    /// Computed members (visibility, print range, enablement) are refreshed through the
-    /// DependentProperty attributes wired in the constructor, while the plain properties only read
-    /// or write the model.
-    /// </summary>
     public class CalibFWACreationVM : PropsDialogViewModel<CalibFWACreationModel>
     {
-        /// <summary>
-        /// 未选择选
-        /// </summary>
+        CalibFWACreationModel _model;
+        bool _isOpening;
+        CalibrationCommand<CalibFWACreationVM> _printChartCommand;
+        CalibrationCommand<CalibFWACreationVM> _targetSelectCommand;
+        CalibrationCommand<CalibFWACreationVM> _scanSelectCommand;
         private const string NONE = "1";
+        private const int NODRP = 0;
 
-        /// <summary>
-        /// The same model instance that is handed to the base class, kept with its concrete type so
-        /// members can reach it directly.
-        /// </summary>
-        private CalibFWACreationModel _model = null;
-
-        /// <summary>
-        /// Set once a print request has passed the empty-target check, and cleared on every exit
-        /// path of the lookup callbacks. A second click while the lookups are pending is only
-        /// logged.
-        /// </summary>
-        private bool _isOpening = false;
-
-        #region RelayCommand
-
-        /// <summary>
-        /// Created once in the constructor and exposed read-only. The scan command is re-queried
-        /// whenever SelectedScanValue changes or a missing scan file re-enables scanning.
-        /// </summary>
-        private CalibrationCommand<CalibFWACreationVM> _printChartCommand = null;
-        private CalibrationCommand<CalibFWACreationVM> _targetSelectCommand = null;
-        private CalibrationCommand<CalibFWACreationVM> _scanSelectCommand = null;
-
-        #endregion
-
-        /// <summary>
-        /// Constructor
-        /// </summary>
-        /// <param name="model"></param>
-        public CalibFWACreationVM(CalibFWACreationModel model) : base(model)
+        public CalibFWACreationVM(CalibFWACreationModel model)
+            : base(model)
         {
             _model = model;
+            _printChartCommand = new CalibrationCommand<CalibFWACreationVM>(this.PrintChartExecute, this.PrintChartCanExecute);
+            _targetSelectCommand = new CalibrationCommand<CalibFWACreationVM>(this.TargetSelectExecute, this.TargetSelectCanExecute);
+            _scanSelectCommand = new CalibrationCommand<CalibFWACreationVM>(this.ScanSelectExecute, this.ScanSelectCanExecute);
 
-            #region RelayCommand
-
-            _printChartCommand = new CalibrationCommand<CalibFWACreationVM>(PrintChartExecute, PrintChartCanExecute);
-            _targetSelectCommand = new CalibrationCommand<CalibFWACreationVM>(TargetSelectExecute, TargetSelectCanExecute);
-            _scanSelectCommand = new CalibrationCommand<CalibFWACreationVM>(ScanSelectExecute, ScanSelectCanExecute);
-
-            #endregion
-
-            // Initializes the DependentProperty attributes declared below against this view model
-            // and the model, then forwards each PropertyChanged from the returned object through
-            // DependentPropertyChanged.
-            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += this.DependentPropertyChanged;
+            // This forwards change notices from model properties to the dependent view-model
+            // properties declared with DependentProperty.
+            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.DependentPropertyChanged);
         }
+		#region Property
 
-        /// <summary>
-        /// PropertyChanged event to the dependent property.
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         private void DependentPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Re-raises the name unchanged, so the reported property must exist here under the
-            // same name for bindings to update.
             this.OnPropertyChanged(e.PropertyName);
         }
-
-        #region Props
-
-        /// <summary>
-        /// 纸张宽度
+		/// <summary>
+        /// 用紙幅
         /// </summary>
         public int Width
         {
-            // Truncates the model's width to int; ShowPapSizeTooSmallError passes it to the unit
-            // converters.
-            get { return (int)base.Model.Width; }
+            get
+            {
+                return (int)Model.Width;
+            }
         }
 
         /// <summary>
-        /// 纸张高度
+        /// 用紙高さ
         /// </summary>
         public int Height
         {
-            get { return (int)base.Model.Height; }
+            get
+            {
+                return (int)Model.Height;
+            }
         }
 
         /// <summary>
-        /// LUT Name
+        /// Lut名
         /// </summary>
         public string LutName
         {
-            // Only sent with the print request when Starter is the FWA LUT mode.
-            get { return _model.LutName; }
-            set { _model.LutName = value; }
+            get
+            {
+                return _model.LutName;
+            }
+            set
+            {
+                _model.LutName = value;
+            }
         }
-
         /// <summary>
-        /// 是否为target单击
+        /// ターゲットフラグ
         /// </summary>
-        public bool IsTarget
+        public Boolean IsTarget
         {
-            get { return _model.IsTarget; }
-            set { _model.IsTarget = value; }
+            get
+            {
+                return _model.IsTarget;
+            }
+            set
+            {
+                _model.IsTarget = value;
+            }
         }
-
         /// <summary>
-        /// 启动模式
+        /// 測定モード
         /// </summary>
         public CEP_CALIB_CALIBMODE Starter
         {
-            // Decides the chart type sent in PreCheckPrint and, together with SelectedScanValue,
-            // gates IsSelectEnabled.
-            get { return _model.Starter; }
-            set { _model.Starter = value; }
+            get
+            {
+                return _model.Starter;
+            }
+            set
+            {
+                _model.Starter = value;
+            }
         }
-
         /// <summary>
-        /// target可见性
+        /// ターゲット上段表示
         /// </summary>
         public Visibility TargetVisibility
         {
-            get 
+            get
             {
-                // Shown when IsTarget is false and collapsed when it is true.
-                if (IsTarget == false)
+                if (IsTarget)
                 {
-                    return Visibility.Visible;
+                    return Visibility.Collapsed;
                 }
                 else
                 {
-                    return Visibility.Collapsed;
+                    return Visibility.Visible;
                 }
             }
         }
 
         /// <summary>
-        /// Measurement device
+        /// 性能調整デバイス
         /// </summary>
         public string MesDevice
         {
-            get { return _model.MesDevice; }
-            set { _model.MesDevice = value; }
+            get
+            {
+                return _model.MesDevice;
+            }
+            set
+            {
+                _model.MesDevice = value;
+            }
         }
 
         /// <summary>
-        /// Visibility of the measurement device
+        /// 性能調整デバイス表示
         /// </summary>
         public Visibility IsMesDeviceShow
         {
-            get { return Visibility.Visible; }
+            get
+            {
+                return Visibility.Collapsed;
+            }
         }
 
         /// <summary>
-        /// Visibility of the measurement device label
+        /// 性能調整デバイスラベル表示
         /// </summary>
         public Visibility IsMesDeviceLabelShow
         {
-            get { return Visibility.Visible; }
+            get
+            {
+                return Visibility.Collapsed;
+            }
         }
 
         /// <summary>
-        /// 测量ID
+        /// su測定デバイス
         /// </summary>
         public string FWAMeasureID
         {
-            get { return base.Model.FWAMeasureID; }
-            set { base.Model.FWAMeasureID = value; }
+            get
+            {
+                return Model.FWAMeasureID;
+            }
+            set
+            {
+                Model.FWAMeasureID = value;
+            }
         }
 
         /// <summary>
-        /// スクリーン
+        /// su網点種
         /// </summary>
         public string ScreenType
         {
-            get { return _model.ScreenType; }
-            set { _model.ScreenType = value; }
+            get
+            {
+                return _model.ScreenType;
+            }
+            set
+            {
+                _model.ScreenType = value;
+            }
         }
 
         /// <summary>
-        /// Algorithm
+        /// su調整アルゴリズム
         /// </summary>
         public string Algorithm
         {
-            get { return _model.Algorithm; }
-            set 
+            get
+            {
+                return _model.Algorithm;
+            }
+            set
             {
                 _model.Algorithm = value;
 
-                // Algorithm holds the mode's numeric value as a string. A match with the 3D LUT
-                // mode takes the 3D limits; every other value takes the 1D ones. value must not be
-                // null.
-                if (value.Equals(((uint)CEP_CALIB_FWA_LUT_MODE.CEP_CALIB_FWA_3DLUT).ToString()))
+                // Algorithm "3" uses the 3D LUT limits and every other value uses the 1D limits.
+                // Maximum, Minimum and DefalutValue branch the same way, so this test must stay in
+                // step with them.
+                if (value.Equals(3u.ToString()))
                 {
-                    // A stored user count of zero counts as unset, so the default applies. With
-                    // Lut3DFwaPrintUser 0 and Lut3DFwaPrintDef 3, CopyCount becomes 3; with a user
-                    // count of 5 it becomes 5.
-                    if (_model.Lut3DFwaPrintUser == 0)
+                    // A user copy count of 0 means "not set" and falls back to the default. For
+                    // example, a user value of 0 with a default of 5 gives CopyCount 5.
+                    if (_model.Lut3DFwaPrintUser == 0u)
                     {
                         CopyCount = (int)_model.Lut3DFwaPrintDef;
                     }
@@ -235,13 +224,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         CopyCount = (int)_model.Lut3DFwaPrintUser;
                     }
 
-                    // InputValue is always reset to the chosen mode's scan default, which drops
-                    // any earlier entry.
+                    // InputValue is always reset to the scan default, unlike CopyCount, which
+                    // keeps a non-zero user value.
                     InputValue = (int)_model.Lut3DFwaFwaScanDef;
                 }
                 else
                 {
-                    if (_model.Lut1DFwaPrintUser == 0)
+                    if (_model.Lut1DFwaPrintUser == 0u)
                     {
                         CopyCount = (int)_model.Lut1DFwaPrintDef;
                     }
@@ -252,19 +241,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
                     InputValue = (int)_model.Lut1DFwaFwaScanDef;
                 }
+              
             }
         }
 
         /// <summary>
-        /// Algorithm
+        /// su調整アルゴリズム表示
         /// </summary>
         public Visibility IsAlgorithmShow
         {
-            get 
+            get
             {
-                // Collapsed only for an SBP engine that reports zero DiaNumDevice. It reads the
-                // first device entry, so DeviceInfo.Items must not be empty.
-                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_SBP && DeviceInfo.Items[0].DiaNumDevice == 0)
+                // The algorithm combo and its label are hidden only for a Citrus engine with no
+                // Dia device. This reads only the first device entry, so DeviceInfo.Items must not
+                // be empty.
+                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_CITRUS_ENGINE && DeviceInfo.Items[0].DiaNumDevice == 0)
                 {
                     return Visibility.Collapsed;
                 }
@@ -276,15 +267,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Algorithm
+        /// su調整アルゴリズムラベル表示
         /// </summary>
         public Visibility IsAlgorithmLabelShow
         {
-            get 
+            get
             {
-                // Same rule as IsAlgorithmShow, so the label and its control appear and disappear
-                // together.
-                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_SBP && DeviceInfo.Items[0].DiaNumDevice == 0)
+                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_CITRUS_ENGINE && DeviceInfo.Items[0].DiaNumDevice == 0)
                 {
                     return Visibility.Collapsed;
                 }
@@ -296,34 +285,60 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 印刷したチャートのファイルパス
+        /// Targetファイル名
         /// </summary>
         public string TargetFile
         {
-            get { return _model.TargetFile; }
+            get
+            {
+                return _model.TargetFile;
+            }
             set
             {
-                // Compared with the old value before the store below. Picking the same file keeps
-                // the scan-adjust choice; a different file or an empty string clears it and resets
-                // the scan selection to NONE. For example, old A and new B clears it, while old A
-                // and new A keeps it.
-                if (string.Empty.Equals(value) || (this.TargetFile != value))
+                // An empty value always clears the scan selection, even when the target was
+                // already empty. A repeat of the same non-empty name keeps it.
+                if (string.Empty.Equals(value) || this.TargetFile != value)
                 {
                     this.ScanAdjustFile = string.Empty;
                     this.SelectedScanValue = NONE;
                     this.OnPropertyChanged("ScanAdjustFile");
                 }
-
                 _model.TargetFile = value;
             }
         }
 
         /// <summary>
-        /// 选择的Target ID对应的Target文件所需的纸张信息
+        /// Targetファイル名（オリジナル）
+        /// </summary>
+        public string OrgTargetFileName
+        {
+            get
+            {
+                return _model.OrgTargetFileName;
+            }
+            set
+            {
+                _model.OrgTargetFileName = value;
+                // The model is written before the comparison here, so OrgTargetFileName != value
+                // is always false. Only an empty value clears the scan selection on this path.
+                if (string.Empty.Equals(value) || this.OrgTargetFileName != value)
+                {
+                    this.ScanAdjustFile = string.Empty;
+                    this.SelectedScanValue = NONE;
+                    this.OnPropertyChanged("ScanAdjustFile");
+                }
+            }
+        }
+
+        /// <summary>
+        /// TrayMSIProps
         /// </summary>
         public PropDict TrayMSIProps
         {
-            get { return _model.TrayMSIProps; }
+            get
+            {
+                return _model.TrayMSIProps;
+            }
             set
             {
                 _model.TrayMSIProps = value;
@@ -331,92 +346,110 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// 説明
+		/// <summary>
+        /// 説明ラベル
         /// </summary>
         public string Explain
         {
-            get { return ApplicationStrings.calibFWACreation_explain_lbl; }
-
+            get
+            {
+                return ApplicationStrings.calibFWACreation_explain_lbl;
+            }
         }
 
         /// <summary>
-        /// 出力枚数label
+        /// 出力枚数ラベル
         /// </summary>
         public string OutputNumLab
         {
-            get { return ApplicationStrings.calibFWACreation_outputNum_lbl; }
+            get
+            {
+                return ApplicationStrings.calibFWACreation_outputNum_lbl;
+            }
         }
 
         /// <summary>
-        /// 下限と上限
+        /// 出力枚数範囲
         /// </summary>
         [DependentProperty("Algorithm")]
         public string OutputRange
         {
             get
             {
-                // Formats the active mode's Minimum and Maximum into the localized range label, so
-                // the text follows whichever mode Algorithm selects.
-                return string.Format(ApplicationStrings.calibNote_printRange_lbl, this.Minimum, this.Maximum);
+                return string.Format(ApplicationStrings.calib_printRange_lbl, Minimum, Maximum, DefalutValue);
+            }
+        }
+        /// <summary>
+        /// 出力トレイ表示
+        /// </summary>
+        public Visibility IsOutputShow
+        {
+            get
+            {
+                return Visibility.Collapsed;
+            }
+        }
+        /// <summary>
+        /// SCAN設定リストボックス表示
+        /// </summary>
+        public Visibility IsScanShow
+        {
+            get
+            {
+                return Visibility.Visible;
+            }
+        }
+
+		/// <summary>
+        /// 出力トレイ
+        /// </summary>
+        public PaperDestinationListModel OutputModeItems
+        {
+            get
+            {
+                return DeviceInfo.Items[0].CalibOutputTrays;
             }
         }
 
         /// <summary>
-        /// 受箱
-        /// </summary>
-        public Visibility IsOutputShow
-        {
-            get { return Visibility.Collapsed; }
-        }
-
-        /// <summary>
-        /// スキャン
-        /// </summary>
-        public Visibility IsScanShow
-        {
-            get { return Visibility.Visible; }
-        }
-
-        /// <summary>
-        /// 出力モードの選択リスト
-        /// </summary>
-        public PaperDestinationListModel OutputModeItems
-        {
-            // Comes from the first device entry, like the algorithm visibility checks.
-            get { return DeviceInfo.Items[0].PaperDestinations; }
-        }
-
-        /// <summary>
-        /// 受箱の選択結果
+        /// 出力トレイ値
         /// </summary>
         public int SelectedOutputTrayValue
         {
-            // Converts between int for binding and the model's uint.
-            get { return (int)_model.SelectedOutputTrayValue; }
-            set { _model.SelectedOutputTrayValue = (uint)value; }
+            get
+            {
+                return (int)_model.SelectedOutputTrayValue;
+            }
+            set
+            {
+                _model.SelectedOutputTrayValue = (uint)value;
+            }
         }
 
         /// <summary>
-        /// 印刷枚数
+        /// 出力枚数
         /// </summary>
         public int CopyCount
         {
-            get { return _model.CopyCount; }
-            set { _model.CopyCount = value; }
+            get
+            {
+                return _model.CopyCount;
+            }
+            set
+            {
+                _model.CopyCount = value;
+            }
         }
 
         /// <summary>
-        /// 印刷の上限
+        /// 出力枚数Max
         /// </summary>
         [DependentProperty("Algorithm")]
         public int Maximum
         {
             get
             {
-                // Uses the same string comparison as the Algorithm setter, so the limit pair
-                // always matches the mode that set CopyCount. Algorithm must be non-null.
-                if (Algorithm.Equals(((uint)CEP_CALIB_FWA_LUT_MODE.CEP_CALIB_FWA_3DLUT).ToString()))
+                if (Algorithm.Equals(3u.ToString()))
                 {
                     return (int)_model.Lut3DFwaPrintMax;
                 }
@@ -428,14 +461,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 印刷の下限
+        /// 出力枚数Min
         /// </summary>
         [DependentProperty("Algorithm")]
         public int Minimum
         {
             get
             {
-                if (Algorithm.Equals(((uint)CEP_CALIB_FWA_LUT_MODE.CEP_CALIB_FWA_3DLUT).ToString()))
+                if (Algorithm.Equals(3u.ToString()))
                 {
                     return (int)_model.Lut3DFwaPrintMin;
                 }
@@ -447,157 +480,240 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// サンプリングステップ
+        /// Def値
         /// </summary>
-        public int InputValue
+        [DependentProperty("Algorithm")]
+        public int DefalutValue
         {
-            get { return _model.InputValue; }
-            set { _model.InputValue = value; }
+            get
+            {
+                if (Algorithm.Equals(3u.ToString()))
+                {
+                    return (int)_model.Lut3DFwaPrintDef;
+                }
+                else
+                {
+                    return (int)_model.Lut1DFwaPrintDef;
+                }
+            }
         }
 
         /// <summary>
-        /// スキャン
+        /// 枚数
+        /// </summary>
+        public int InputValue
+        {
+            get
+            {
+                return _model.InputValue;
+            }
+            set
+            {
+                _model.InputValue = value;
+            }
+        }
+
+        /// <summary>
+        /// Scansu調整ファイル名
         /// </summary>
         public string ScanAdjustFile
         {
-            get { return _model.ScanAdjustFile; }
+            get
+            {
+                return _model.ScanAdjustFile;
+            }
             set
             {
                 _model.ScanAdjustFile = value;
-
                 this.OnPropertyChanged("ScanAdjustFile");
             }
         }
 
         /// <summary>
-        /// 入力方式
+        /// SCAN設定リストボックスの選択
         /// </summary>
         public string SelectedScanValue
         {
-            get { return _model.SelectedScanValue; }
-            set 
+            get
+            {
+                return _model.SelectedScanValue;
+            }
+            set
             {
                 _model.SelectedScanValue = value;
-                // ScanSelectCanExecute depends on this value, so the scan button's enabled state
-                // is re-queried on every change.
-                _scanSelectCommand.RaiseCanExecuteChanged();
+                // ScanSelectCanExecute depends on SelectedScanValue, so the scan button must
+                // re-query whenever the selection changes.
+                this._scanSelectCommand.RaiseCanExecuteChanged();
             }
         }
 
         /// <summary>
-        /// SelectedScanValueとStarterの連動性
+        /// Enabled only when a scan file is wanted (selection is not NONE) and the mode is
+        /// ILSCALIB_START. DependentProperty raises change notices when either input changes.
         /// </summary>
-        [DependentProperty("SelectedScanValue")]
         [DependentProperty("Starter")]
+        [DependentProperty("SelectedScanValue")]
         public bool IsSelectEnabled
         {
             get
             {
-                // True only when a scan input other than NONE is chosen and the dialog was started
-                // in FWA insertion mode; any other starter keeps selection disabled.
-                return !NONE.Equals(this.SelectedScanValue) && (this.Starter == CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_FWAINSERTION);
+                return !(NONE.Equals(SelectedScanValue)) && Starter == CEP_CALIB_CALIBMODE.ILSCALIB_START;
             }
         }
 
         /// <summary>
-        /// 出力位置
+        /// 出力排出場所表示
         /// </summary>
         public Visibility IsOutputLocationShow
         {
-            get { return Visibility.Collapsed; }
+            get
+            {
+                return Visibility.Collapsed;
+            }
         }
 
         /// <summary>
-        /// IsScanEnabled
+        /// SCAN設定リストボックスの活性
         /// </summary>
         public bool IsScanEnabled
         {
-            get { return _model.IsScanEnabled; }
-            set { _model.IsScanEnabled = value; }
+            get
+            {
+                return _model.IsScanEnabled;
+            }
+            set
+            {
+                _model.IsScanEnabled = value;
+            }
         }
 
         /// <summary>
-        /// Measurement device items
+        /// 性能調整デバイスアイテム
         /// </summary>
         public ObservableCollection<CalibComboboxItemModel> MesDeviceItems
         {
-            get { return _model.MesDeviceItems; }
-            set { _model.MesDeviceItems = value; }
+            get
+            {
+                return _model.MesDeviceItems;
+            }
+            set
+            {
+                _model.MesDeviceItems = value;
+            }
         }
 
         /// <summary>
-        /// Algorithm
+        /// 調整アルゴリズムアイテム
         /// </summary>
         public ObservableCollection<CalibComboboxItemModel> AlgorithmItems
         {
-            get { return _model.AlgorithmItems; }
-            set { _model.AlgorithmItems = value; }
-        }
-
-        public FeederTrayListModel FeederTray
-        {
-            get { return _model.FeederTray; }
-            set { _model.FeederTray = value; }
+            get
+            {
+                return _model.AlgorithmItems;
+            }
+            set
+            {
+                _model.AlgorithmItems = value;
+            }
         }
 
         /// <summary>
-        /// 纸盘列表
+        /// 用紙トレイモデル
+        /// </summary>
+        public FeederTrayListModel FeederTray
+        {
+            get
+            {
+                return _model.FeederTray;
+            }
+            set
+            {
+                _model.FeederTray = value;
+            }
+        }
+
+        /// <summary>
+        /// 用紙トレイ
         /// </summary>
         public ObservableCollection<FeederTrayItemModel> TrayCollection
         {
-            get { return _model.TrayCollection; }
-            set { _model.TrayCollection = value; }
+            get
+            {
+                return _model.TrayCollection;
+            }
+            set
+            {
+                _model.TrayCollection = value;
+            }
         }
 
         /// <summary>
-        /// 纸盘NUMBER
+        /// 用紙トレイ選択番号
         /// </summary>
         public uint SelectedTrayNum
         {
-            get { return _model.SelectedTrayNum; }
-            set { _model.SelectedTrayNum = value; }
+            get
+            {
+                return _model.SelectedTrayNum;
+            }
+            set
+            {
+                _model.SelectedTrayNum = value;
+            }
         }
 
         /// <summary>
-        /// Device enabled
+        /// 性能調整デバイスの活性を制御
         /// </summary>
         public bool DeviceEnabled
         {
-            get { return _model.DeviceEnabled; }
+            get
+            {
+                return _model.DeviceEnabled;
+            }
             set
             {
                 _model.DeviceEnabled = value;
             }
         }
+
         /// <summary>
-        /// Screen enabled
+        /// 調整アルゴリズムの活性を制御
         /// </summary>
         public bool ScreenEnabled
         {
-            get { return _model.ScreenEnabled; }
+            get
+            {
+                return _model.ScreenEnabled;
+            }
             set
             {
                 _model.ScreenEnabled = value;
             }
         }
         /// <summary>
-        /// Preferred enabled
+        /// 出力枚数の活性を制御
         /// </summary>
         public bool PreferredEnabled
         {
-            get { return _model.PreferredEnabled; }
+            get
+            {
+                return _model.PreferredEnabled;
+            }
             set
             {
                 _model.PreferredEnabled = value;
             }
         }
-
         /// <summary>
-        /// Target enabled
+        /// Targetファイル名の活性を制御
         /// </summary>
         public bool TargetEnabled
         {
-            get { return _model.TargetEnabled; }
+            get
+            {
+                return _model.TargetEnabled;
+            }
             set
             {
                 _model.TargetEnabled = value;
@@ -605,11 +721,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// PaperTray enabled
+        /// 用紙トレイの活性を制御
         /// </summary>
         public bool TrayEnabled
         {
-            get { return _model.TrayEnabled; }
+            get
+            {
+                return _model.TrayEnabled;
+            }
             set
             {
                 _model.TrayEnabled = value;
@@ -618,305 +737,514 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         #endregion
 
-        #region RelayCommands
+        #region Command
 
         /// <summary>
-        /// Print chart button.
+        /// PrintChartCommand
         /// </summary>
         public CalibrationCommand<CalibFWACreationVM> PrintChartCommand
         {
-            get { return _printChartCommand; }
+            get
+            {
+                return _printChartCommand;
+            }
         }
 
         /// <summary>
-        /// PrintChartCommand Executed method
+        /// チャート印刷を実行する
         /// </summary>
-        /// <param name="parameter">Command parameter(not used)</param>
+        /// <param name="parameter"></param>
         public void PrintChartExecute(object parameter)
         {
-            // Existence flags from an earlier run are cleared first, so only the lookups below can
-            // set them.
+            // Both existence flags are cleared first so that a result from an earlier run can
+            // never let this run pass.
             this.Model.isConTargetFile = false;
             this.Model.isConScan = false;
-            // A request still waiting on its lookups blocks a new one.
-            if (_isOpening)
+            
+            // _isOpening guards against a second click while the asynchronous list calls are still
+            // pending. Every exit path after it is set must reset it, or the button stays dead.
+            if (this._isOpening)
             {
                 Logger.Warn("another dialog opening is progress");
                 return;
             }
 
-            // Checked before the flag is set, so an empty target shows its message without locking
-            // out later clicks.
-            if (string.Empty.Equals(this.TargetFile))
+            // 入力値チェック
+            if (string.Empty.Equals(TargetFile))
             {
                 AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
                 return;
             }
-            else
-            {
-                _isOpening = true;
-            }
-
-            PropDict paramTarget = new PropDict();
-            paramTarget.Add<uint>("IotId", this.Model.IotId);
+            // The flag is set only after the synchronous empty-target check, so that early return
+            // does not need to clear it.
+            this._isOpening = true;
+            PropDict reqInfo = new PropDict();
+            reqInfo.Add<uint>("IotId", Model.IotId);
 
             PropDict reqScanInfo = new PropDict();
 
-            // Fetches the device's target list by IotId and looks for an entry whose FileName
-            // equals the chosen target. A null item array counts as no match.
-            ServiceLocator.Cms.GetCalTargetList(paramTarget, (resultTarget, arry) =>
-            {
-                //Get target file list succeed.
-                if (ResourceResult.Succeed == resultTarget)
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TARGET_START);
+            ServiceLocator.Cms.GetCalTargetList(
+                reqInfo,
+                (ResourceResult resultTarget, PropArray arry) =>
                 {
-                    if (((object[])arry.item) != null)
+                    if (resultTarget == ResourceResult.OK)
                     {
-                        foreach (PropDict prop in (object[])arry.item)
+                        if (arry.item != null)
                         {
-                            if (this.TargetFile == prop.Get<string>("FileName"))
+                            // The chosen target must still exist on the server. The match is on
+                            // OrgTargetFileName, not on the display name held in TargetFile.
+                            foreach (PropDict itemDt in arry.item)
                             {
-                                this.Model.isConTargetFile = true;
-                                break;
+                                if (OrgTargetFileName == itemDt.Get<string>("FileName"))
+                                {
+                                    this.Model.isConTargetFile = true;
+                                    break;
+                                }
                             }
                         }
-                    }
-                    // The file is no longer on the device, so target selection is re-enabled for
-                    // another pick, the error names the target file, and the flag is released.
-                    if (!this.Model.isConTargetFile)
-                    {
-                        this.TargetEnabled = true;
-                        this._targetSelectCommand.RaiseCanExecuteChanged();
-                        AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
-                        _isOpening = false;
-                        return;
-                    }
 
-                    PropertyValidator validator = new PropertyValidator();
-
-                    //Fwa Inserttion time scan needed
-                    if (!SelectedScanValue.Equals(NONE))
-                    {
-                        validator.ValidateMandatory(this.ScanAdjustFile, "calibSettingList_scan_notSelect");
-                        if (ValidationResult.Failed == validator.ShowResult())
+                        if (!this.Model.isConTargetFile)
                         {
-                            _isOpening = false;
+                            // Target selection is re-enabled so the user can pick a replacement
+                            // file.
+                            this.TargetEnabled = true;
+                            this._targetSelectCommand.RaiseCanExecuteChanged();
+                            AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
+                            this._isOpening = false;
                             return;
                         }
-                        // The scan-adjust list is requested for this device and target, with the
-                        // starter type fixed to starting from the target.
-                        reqScanInfo.Add<uint>("IotId", this.Model.IotId);
-                        reqScanInfo.Add<string>("TargetFileName", this.TargetFile);
-                        reqScanInfo.Add<uint>("StarterType", (uint)CEP_CALIB_FWA_START_FROM.CEP_CALIB_FWA_TARGET);
+                        PropertyValidator validator = new PropertyValidator();
 
-                        ServiceLocator.Cms.GetCalScanAdjustList(reqScanInfo, (resultScan, arryScan) =>
+                        // The scan adjustment file is checked only when a scan option other than
+                        // NONE is chosen. Otherwise printing goes straight to the pre-check.
+                        if (!NONE.Equals(SelectedScanValue))
                         {
-                            //Get scanAdjust file list succeed.
-                            if (ResourceResult.Succeed == resultScan)
-                            {
-                                if (((object[])arryScan.item) != null)
-                                {
-                                    foreach (PropDict prop in (object[])arryScan.item)
-                                    {
-                                        if (this.ScanAdjustFile == prop.Get<string>("FileName"))
-                                        {
-                                            this.Model.isConScan = true;
-                                            break;
-                                        }
-                                    }
-                                }
-                                // The scan-adjust file is missing, so scanning is re-enabled and
-                                // the command re-queried, which lets the scan button be used
-                                // again.
-                                if (!this.Model.isConScan)
-                                {
-                                    this.IsScanEnabled = true;
-                                    _scanSelectCommand.RaiseCanExecuteChanged();
-                                    AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.calibFWACreation_scanAdjustFile_lbl, ApplicationStrings.create);
-                                    _isOpening = false;
-                                    return;
-                                }
 
-                                // PreCheckPrint returns before its callbacks run, so the flag is
-                                // released while the pre-check and print may still be in progress.
-                                PreCheckPrint();
-                                _isOpening = false;
-                            }
-                            else
+                            validator.ValidateMandatory(ScanAdjustFile, "calibSettingList_scan_notSelect");
+
+                            if (validator.ShowResult() == ValidationResult.Error)
                             {
-                                // A failed list call counts as a service error, which is separate
-                                // from the file being absent.
-                                Logger.Error("Calibration get calScanAdjust file list failed.");
-                                AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                                _isOpening = false;
+                                this._isOpening = false;
+                                return;
                             }
-                        });
+
+                            reqScanInfo.Add<uint>("IotId", Model.IotId);
+                            reqScanInfo.Add<string>("TargetFileName", OrgTargetFileName);
+                            // The scan list is requested for the chosen target with StarterType 1.
+                            reqScanInfo.Add<uint>("StarterType", 1u);
+
+                            ServiceLocator.Cms.GetCalScanAdjustList(
+                                reqScanInfo,
+                                (ResourceResult resultScan, PropArray arryScan) =>
+                                {
+                                    if (resultScan == ResourceResult.OK)
+                                    {
+                                        if (arryScan.item != null)
+                                        {
+                                            foreach (PropDict itemDt in arryScan.item)
+                                            {
+                                                if (ScanAdjustFile == itemDt.Get<string>("FileName"))
+                                                {
+                                                    this.Model.isConScan = true;
+                                                    break;
+                                                }
+                                            }
+                                        }
+                                        if (!this.Model.isConScan)
+                                        {
+                                            this.IsScanEnabled = true;
+                                            this._scanSelectCommand.RaiseCanExecuteChanged();
+                                            AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.calibFWACreation_scanAdjustFile_lbl, ApplicationStrings.create);
+                                            this._isOpening = false;
+                                            return;
+                                        }
+                                        // PreCheckPrint is asynchronous. _isOpening is cleared as
+                                        // soon as it is started, not when printing finishes.
+                                        PreCheckPrint();
+                                        this._isOpening = false;
+                                    }
+                                    else
+                                    {
+                                        Logger.Error("Calibration get calScanAdjust file list failed.");
+                                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                                        this._isOpening = false;
+                                    }
+                                });
+                            // This return stops the outer callback from also running
+                            // PreCheckPrint. The inner callback runs it after the scan file has
+                            // been confirmed.
+                            return;
+                        }
+                        PreCheckPrint();
+                        this._isOpening = false;
                     }
-                    //Fwa verification time no need scan
                     else
                     {
-                        PreCheckPrint();
-                        _isOpening = false;
+                        Logger.Error("Calibration get target file list failed.");
+                        AsyncMessage.ShowErrorMessage(null, "calibTarget_getList_error");
+                        this._isOpening = false;
                     }
-                }
-                else
-                {
-                    // A failed target list call gets its own message key.
-                    Logger.Error("Calibration get target file list failed.");
-                    AsyncMessage.ShowErrorMessage(null, "calibTarget_getList_error");
-                    _isOpening = false;
-                }
-            });
+                });
         }
 
         /// <summary>
-        /// Print pre check, makes sure the print parameter is correct
+        /// chart印刷の事前チェック
         /// </summary>
         private void PreCheckPrint()
         {
-            // When the pre-check reports false, nothing further happens in this method.
-            _model.CalcUICalibLutPreCheck((retPrecheck) =>
+            // The print request is sent only when the pre-check passes. On false, nothing happens
+            // here and no message is shown.
+            _model.CalcUICalibLutPreCheck((bool retPrecheck) =>
             {
-                if (retPrecheck)
+                if (retPrecheck == true)
                 {
-                    PropDict propPrint = new PropDict();
-                    // Starts from the model's modified values, which replace the empty dictionary
-                    // just created, and then sets the chart type.
-                    propPrint = _model.GetModifiedDict();
-                    // WEB FWA print
-                    if (Starter == CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_FWALUT) 
+                    // 印刷要求発行                        
+                    PropDict reqInfo = new PropDict();
+                    // The request starts from the model's modified properties and then gets the
+                    // mode-specific chart type: 2 for LUT measurement (with the LUT name) and 6
+                    // otherwise.
+                    reqInfo = _model.GetModifiedDict();
+                    if (Starter == CEP_CALIB_CALIBMODE.ILSLUT_START)
                     {
-                        propPrint.Set<string>("lutName", this.LutName);
-                        propPrint.Set<uint>("chatType", (uint)CEP_CALIB_FWA_OPT_DIRECT.CEP_CALIB_FWA_OPT_DIRECT_LUT);
+                        // LUT測定の場合
+                        reqInfo.Set<string>("lutName", LutName);
+                        reqInfo.Set<uint>("chatType", 2);
                     }
-                    // TargetV1
                     else
                     {
-                        propPrint.Set<uint>("chatType", (uint)CEP_CALIB_FWA_OPT_DIRECT.CEP_CALIB_FWA_OPT_DIRECT_FOR_TARGET);
+                        // チャート印刷の場合、6
+                        reqInfo.Set<uint>("chatType", 6);
                     }
-                    // Progress dialog
-                    _model.progressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.FWACREATION_PRINT, 0, 8);
+
+                    // 進捗状況ダイアログ表示
+                    _model.progressFactory = new CalibProgressFactory(this._model.IotId, PROGRESS_TYPE.FWACREATION_PRINT, 0, 8);
+                    // The progress dialog is opened before the print request is sent, so results
+                    // from the print call can close it.
                     _model.progressFactory.ShowDialog((path, prop) =>
                     {
-                        // Process end notify
-                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ENDOK)
+                        // The generic error message is the fallback. Branches that only set
+                        // errorMsg fall through to the shared message at the end.
+                        string errorMsg = "calibCreation_print_error";
+                        // 印刷失敗、キャンセル、印刷中止中の場合はファイルパスがブランクが返却される。
+                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
                         {
-                            // On a normal end, the path is stored and passed to StartLUTFile. If
-                            // that succeeds, the creation dialog is closed and the returned name
-                            // is handed to the factory; otherwise only a debug line is logged.
+                            // パス格納
                             _model.CalibFilePath = path;
+                            // Only SUCCESS continues. The returned path is stored, and the LUT
+                            // file processing is started. When it succeeds, this dialog closes and
+                            // hands the name back to its factory.
                             _model.StartLUTFile(path, (ret, name) =>
                             {
                                 if (ret)
                                 {
+                                    //API実行
                                     ((Window)_model.Factory.DialogView).Close();
-                                    _model.Factory.SetFactoryProps(null, name);
+                                    _model.Factory.SetFactoryProps(null, (object)name);
                                 }
                                 else
                                 {
+                                    // On failure the dialog stays open and the target command
+                                    // re-queries so the user can retry.
+                                    _targetSelectCommand.RaiseCanExecuteChanged();
                                     Logger.Debug("Repetitive processing or failed.");
                                 }
                             });
+                            return;
                         }
-                        // Cancel end notify
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
                         {
+                            // This branch returns, so only the cancel message is shown.
                             AsyncMessage.ShowInformationMessage(null, "calib_printCancel_success");
                             Logger.Info("Calib print cancel success.");
+                            return;
                         }
-                        // Cancel error
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
                         {
                             AsyncMessage.ShowErrorMessage(null, "calib_printCancel_error");
                             Logger.Error("Calib print cancel failed.");
                         }
-                        // CEP_RESULT_LUT_PAPSIZE_INVAL 
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.PAPSIZE_INVAL)
                         {
-                            // Paper too small: the message shows the model's paper width and
-                            // height in the user's unit.
-                            ShowPapSizeTooSmallError();
+                            // This branch returns, so only its own message is shown.
+                            ShowPapSizeTooSmallError((e) =>
+                            {
+                                _model.progressFactory.IsAutoWindowClose = true;
+                                (_model.progressFactory.DialogView as Window).Close();
+                            });
                             Logger.Error("CalibFWA print Papsize Too Small.");
+                            return;
                         }
-                        // CEP_RESULT_CALIB_ALREADY
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ALREADY)
                         {
-                            AsyncMessage.ShowWarningMessage(null, MessageType.OK, "calibFWA_already_warning");
                             Logger.Warn("Calib print chart is already.");
+                            // This branch returns, so only its own message is shown.
+                            AsyncMessage.ShowWarningMessage((s, e) =>
+                           {
+                               _model.progressFactory.IsAutoWindowClose = true;
+                               (_model.progressFactory.DialogView as Window).Close();
+                           }, 1, "calibFWA_already_warning");
+                            return;
                         }
-                        // CEP_RESULT_LUT_DEV_ERROR 
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
                         {
-                            AsyncMessage.ShowErrorMessage(null, "calibFWA_dev_error");
+                            errorMsg = "calibFWA_dev_error";
                             Logger.Error("Calib print chart is dev error.");
                         }
-                        // CEP_RESULT_LUT_DEV_FTP_CON
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_CON)
                         {
-                            AsyncMessage.ShowErrorMessage(null, "calibFWA_dev_ftp_con_error");
+                            errorMsg = "calibFWA_dev_ftp_con_error";
                             Logger.Error("Error has occurred in the Printer Connect.");
                         }
-                        // CEP_RESULT_LUT_DEV_FTP_PROC
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_PROC)
                         {
-                            AsyncMessage.ShowErrorMessage(null, "calibFWA_dev_ftp_proc_error");
+                            errorMsg = "calibFWA_dev_ftp_proc_error";
                             Logger.Error("Error has occurred in the Printer Proc.");
                         }
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_CONTROL)
                         {
-                            // Reuses the FTP processing message key, but logs its own text.
-                            AsyncMessage.ShowErrorMessage(null, "calibFWA_dev_ftp_proc_error");
+                            // DEV_CONTROL reuses the FTP process error message.
+                            errorMsg = "calibFWA_dev_ftp_proc_error";
                             Logger.Error("Error has occurred in the Printer Control.");
                         }
-                        // CEP_RESULT_INVAL_MEDIA
                         else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.PAPTYPE_INVAL)
                         {
-                            AsyncMessage.ShowErrorMessage(null, "calib_notUse_selectOtherTray");
+                            errorMsg = "calib_notUse_selectOtherTray";
                             Logger.Error("Calib confirm print paper type invalid.");
                         }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.MAXPAPSIZE_INVAL)
+                        {
+                            Logger.Error("Calib max paper size inval.");
+                            // This branch returns, so it shows only its own message. The limit is
+                            // shown in the user's current unit.
+                            AsyncMessage.ShowErrorMessage((s, e) =>
+                            {
+                                _model.progressFactory.IsAutoWindowClose = true;
+                                (_model.progressFactory.DialogView as Window).Close();
+                            }, "calib_maxPaperSizeInval_error",
+                                           CmsCommonUtils.GetCurrentUnitCepValue(276662),
+                                           InternationalPreference.Current.CurrentUnit);
+                            // The return skips the shared error message at the end of the
+                            // callback.
+                            return;
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ILS_NOT_CONNECTED)
+                        {
+                            errorMsg = "calib_ilsNotConnected_error";
+                            Logger.Error("ILS is not connected.");
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ILS_MEASURE_FAILED)
+                        {
+                            errorMsg = "calib_ilsMeasureFailed_error";
+                            Logger.Error("Failed to measure with ILS.");
+                        }
                         else
                         {
-                            // Any result code not listed above falls back to the generic print
-                            // error.
-                            AsyncMessage.ShowErrorMessage(null, "calibCreation_print_error");
+                            errorMsg = "calibCreation_print_error";
                             Logger.Error("Calib Print Chart failed.");
                         }
-                    });
-
-                    // The start reply only says whether the job was accepted; the final outcome
-                    // arrives through the progress callback above.
-                    var param = propPrint;
-                    // Calib Print Chart Start
-                    ResourceProxy.CalibFWAPrintChartStart(param, (printResult, printDict) =>
-                    {
-                        // On acceptance, the progress window gets a fixed ILS type value. On
-                        // rejection, the window is set to close on its own and is closed at once,
-                        // because it was opened before the request.
-                        if (CmsResResult.Succeed == printResult)
+                        // The shared error path closes the progress dialog when the message is
+                        // dismissed. IsAutoWindowClose is set before Close on every such path.
+                        AsyncMessage.ShowErrorMessage((s, e) =>
                         {
-                            // Start print progress setting
+                            _model.progressFactory.IsAutoWindowClose = true;
+                            (_model.progressFactory.DialogView as Window).Close();
+                        }, errorMsg);
+                    });
+                    // 印刷要求発行
+                    ResourceProxy.CalibFWAPrintChartStart(reqInfo, (printResult, printDict) =>
+                    {
+                        if (printResult == CmsResResult.OK)
+                        {
+                            // On a successful start, only the progress ILS type is set. The
+                            // outcome arrives through the progress dialog callback.
                             _model.progressFactory.ILSType = 52690945u;
                         }
+                        else if (printResult == CmsResResult.TimeOut)
+                        {
+                            Logger.Error("Calib FWA print chart timeout.");
+                            AsyncMessage.ShowErrorMessage((s, e) =>
+                            {
+                                _model.progressFactory.IsAutoWindowClose = true;
+                                (_model.progressFactory.DialogView as Window).Close();
+                            }, "calib_printTimeOut_error");
+                            return;
+                        }
                         else
                         {
                             Logger.Error("Calib Print Chart failed.");
-                            _model.progressFactory.IsAutoWindowClose = true;
-                            ((Window)_model.progressFactory.DialogView).Close();
-                            AsyncMessage.ShowErrorMessage(null, "calibCreation_print_error");
+                            AsyncMessage.ShowErrorMessage((s, e) =>
+                            {
+                                _model.progressFactory.IsAutoWindowClose = true;
+                                (_model.progressFactory.DialogView as Window).Close();
+                            }, "calibCreation_print_error");
                         }
-                    }
-                    );
+                    });
                 }
             });
         }
 
         /// <summary>
-        /// PrintChartCommand CanExecute
+        /// チャート印刷実行可否確認
         /// </summary>
-        /// <param name="parameter">Command parameter(not used)</param>
+        /// <returns>true：実行する、false：実行しない</returns> 
         public bool PrintChartCanExecute(object parameter)
         {
-            // Always enabled; repeated clicks are held off by _isOpening in PrintChartExecute.
             return true;
+        }
+
+        /// <summary>
+        /// 用紙サイズが小さすぎるのでメッセージ
+        /// </summary>
+        /// <param name="completed">コールバック</param>
+        private void ShowPapSizeTooSmallError(Action<bool> completed)
+        {
+            string tWidth = string.Empty;
+            string tHeight = string.Empty;
+
+            // Paper size is shown in the current unit, with mm as the fallback for any other
+            // setting. Values are formatted to two decimals.
+            if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
+            {
+                tWidth = InternationalPreference.Current.ConvertCepToMm(this.Width, 2);
+                tHeight = InternationalPreference.Current.ConvertCepToMm(this.Height, 2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
+            {
+                tWidth = InternationalPreference.Current.ConvertCepToInch(this.Width, 2);
+                tHeight = InternationalPreference.Current.ConvertCepToInch(this.Height, 2);
+
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
+            {
+                tWidth = InternationalPreference.Current.ConvertCepToPt(this.Width, 2);
+                tHeight = InternationalPreference.Current.ConvertCepToPt(this.Height, 2);
+
+            }
+            else
+            {
+                tWidth = InternationalPreference.Current.ConvertCepToMm(this.Width, 2);
+                tHeight = InternationalPreference.Current.ConvertCepToMm(this.Height, 2);
+            }
+
+            AsyncMessage.ShowErrorMessage(
+                    (s, e) =>
+                    {
+                        completed(true);
+                    },
+                    "calib_prtPapsizeTooSmall_error", tWidth, InternationalPreference.Current.CurrentUnit, tHeight);
+
+        }
+
+        /// <summary>
+        /// TargetSelectCommand
+        /// </summary>
+        public CalibrationCommand<CalibFWACreationVM> TargetSelectCommand
+        {
+            get
+            {
+                return _targetSelectCommand;
+            }
+        }
+
+        /// <summary>
+        /// ターゲット選択を実行する
+        /// </summary>
+        /// <param name="parameter"></param>
+        public void TargetSelectExecute(object parameter)
+        {
+            // Mode 0u opens the target file list. The current original name is passed in so it can
+            // be preselected.
+            CalibSettingListFactory factory = new CalibSettingListFactory(_model.IotId, 0u);
+            factory.ShowDialog((result, dict) =>
+            {
+                if (result != null)
+                {
+                    TargetFile = result;
+                    // TargetFile must be set before OrgTargetFileName. The TargetFile setter
+                    // clears the scan file when the name changes.
+                    OrgTargetFileName = ((CalibFileItemModel)dict).FileName;
+                }
+            }, this.OrgTargetFileName);
+        }
+
+        /// <summary>
+        /// ターゲット選択実行可否確認
+        /// </summary>
+        /// <returns>true：実行する、false：実行しない</returns> 
+        public bool TargetSelectCanExecute(object parameter)
+        {
+            if (!this.TargetEnabled)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// scanSelectCommand
+        /// </summary>
+        public CalibrationCommand<CalibFWACreationVM> ScanSelectCommand
+        {
+            get
+            {
+                return _scanSelectCommand;
+            }
+        }
+
+        /// <summary>
+        /// スキャン調整ファイル選択を実行する
+        /// </summary>
+        /// <param name="parameter"></param>
+        public void ScanSelectExecute(object parameter)
+        {
+            // Scan files are listed per target, so a target must be chosen before the scan list
+            // can be opened.
+            if (string.Empty.Equals(this.TargetFile))
+            {
+                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
+                return;
+            }
+
+            // Mode 1u opens the scan adjustment list, filtered by the original target file name.
+            CalibSettingListFactory factory = new CalibSettingListFactory(_model.IotId, 1u);
+            factory.TargetFileName = this.OrgTargetFileName;
+            factory.ShowDialog((result, dict) => 
+            {
+                if (result != null)
+                {
+                    ScanAdjustFile = result;
+                }
+            }, this.ScanAdjustFile);
+        }
+
+        /// <summary>
+        /// スキャン調整ファイル選択実行可否確認
+        /// </summary>
+        /// <returns>true：実行する、false：実行しない</returns> 
+        public bool ScanSelectCanExecute(object parameter)
+        {
+            // Enabled only when scanning is allowed and a scan option other than NONE is selected.
+            if (!IsScanEnabled)
+            {
+                return false;
+            }
+            if (!(NONE == (SelectedScanValue)))
+            {
+                return true;
+            }
+            return false;
+        }
+
+
+
+        #endregion
+
+        public override void Cancel(Action<bool> completed)
+        {
+            base.Cancel(completed);
+            // The factory's result is cleared so the caller sees the cancel as no result.
+            _model.Factory.SetFactoryProps(null, null);
         }
 
         /// <summary>
@@ -930,132 +1258,26 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // millimetres, while the message still shows the preference's unit text.
             if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToMm((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToMm((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToMm(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToMm(Height, 2);
             }
             else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToInch((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToInch((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToInch(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToInch(Height, 2);
             }
             else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToPt((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToPt((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToPt(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToPt(Height, 2);
             }
             else
             {
-                pageWidth = InternationalPreference.Current.ConvertCepToMm((int)Width, 2);
-                pageHeight = InternationalPreference.Current.ConvertCepToMm((int)Height, 2);
+                pageWidth = InternationalPreference.Current.ConvertCepToMm(Width, 2);
+                pageHeight = InternationalPreference.Current.ConvertCepToMm(Height, 2);
             }
 
             AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", pageWidth, InternationalPreference.Current.CurrentUnit, pageHeight);
-        }
-
-        /// <summary>
-        /// Target button.
-        /// </summary>
-        public CalibrationCommand<CalibFWACreationVM> TargetSelectCommand
-        {
-            get { return _targetSelectCommand; }
-        }
-
-        /// <summary>
-        /// TargetSelectCommand Executed method
-        /// </summary>
-        /// <param name="parameter">Command parameter(not used)</param>
-        public void TargetSelectExecute(object parameter)
-        {
-            // Lists the device's target images with the current target preselected. A null result
-            // leaves the target untouched; a choice goes through the TargetFile setter and may
-            // clear the scan-adjust file.
-            CalibSettingListFactory InsertionTargetList = new CalibSettingListFactory(this.Model.IotId, (uint)CEP_CALIB_LIST_TYPE.CEP_TARGET_IMAGE);
-            InsertionTargetList.ShowDialog((result, dict) =>
-            {
-                if (result != null)
-                {
-                    this.TargetFile = result;
-                }
-            },
-            this.TargetFile);
-        }
-
-        /// <summary>
-        /// TargetSelectCommand CanExecute
-        /// </summary>
-        /// <param name="parameter">Command parameter(not used)</param>
-        public bool TargetSelectCanExecute(object parameter)
-        {
-            // Follows TargetEnabled, which the print flow sets back to true when the chosen target
-            // has disappeared.
-            if (TargetEnabled == false) return false;
-            return true;
-        }
-
-        /// <summary>
-        /// Scan button
-        /// </summary>
-        public CalibrationCommand<CalibFWACreationVM> ScanSelectCommand
-        {
-            get { return _scanSelectCommand; }
-        }
-
-        /// <summary>
-        /// ScanSelectCommand Executed method
-        /// </summary>
-        /// <param name="parameter">Command parameter(not used)</param>
-        public void ScanSelectExecute(object parameter)
-        {
-            // The scan-adjust list is filtered by target, so a target must be chosen first.
-            if (string.Empty.Equals(this.TargetFile))
-            {
-                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
-            }
-            else
-            {
-                // The list is limited to scan-adjust files for the current target, with the
-                // current file preselected.
-                CalibSettingListFactory InsertionTargetList = new CalibSettingListFactory(this.Model.IotId, (uint)CEP_CALIB_LIST_TYPE.CEP_SCAN_ADJUST) { TargetFileName = this.TargetFile };
-                InsertionTargetList.ShowDialog((result, dict) =>
-                {
-                    if (result != null)
-                    {
-                        // Stored through ScanAdjustFile so bindings are notified; a null result
-                        // leaves the previous file in place.
-                        this.ScanAdjustFile = result;
-                    }
-                },
-                this.ScanAdjustFile);
-            }
-        }
-
-        /// <summary>
-        /// ScanSelectCommand CanExecute
-        /// </summary>
-        /// <param name="parameter">Command parameter(not used)</param>
-        public bool ScanSelectCanExecute(object parameter)
-        {
-            // Enabled only when scanning is allowed and a scan input other than NONE is selected.
-            if (IsScanEnabled == false) return false;
-
-            if (!NONE.Equals(this.SelectedScanValue))
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
-        }
-
-        #endregion
-
-        public override void Cancel(Action<bool> completed)
-        {
-            // After the base cancel, both factory props are set to null, whereas the success path
-            // in PreCheckPrint passes the created name.
-            base.Cancel(completed);
-            _model.Factory.SetFactoryProps(null, null);
         }
     }
 }

@@ -1,206 +1,137 @@
-/*
- * Backs the platen calibration creation dialog, where every bindable property reads or writes the
- * CalibPlatenCreationModel passed in. The model therefore holds all shared state, and this class
- * adds derived values and refreshes commands when their conditions change. Start runs as a chain
- * of asynchronous callbacks. It first confirms that TargetFile is still in the target list, and
- * the scanner adjustment in the scanner list when SelectedScanValue is not NONE. It then runs the
- * model's precheck, opens a scan progress dialog and sends CalibPlatenPrintChartStart, and the
- * path the progress dialog returns feeds StartLUTFile. StartLUTFile runs the calculation, shows
- * the results and save dialogs, and reports back through a callback whose first argument tells the
- * caller whether to close the dialog. The _isOpening flag blocks a second Start while the chain
- * runs, and the error and cancel exits clear it.
- */
 using System;
-using System.Diagnostics.CodeAnalysis;
-using System.Linq;
-using System.Text;
 using System.Collections.ObjectModel;
-
+using System.Diagnostics;
+using System.Linq;
+using System.Resources;
+using System.Runtime.InteropServices;
+using System.Windows;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Localizability;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.Views;
-using System.Windows;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Services;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using static TalviTec.PPSP.Services.CommonInfoEnum;
 using TalviTec.ResourceManager.PPSP.Cms;
-using System.Diagnostics;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.Resources.PrinterInformation;
+using System.Diagnostics.CodeAnalysis;
+using System.Text;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    /// <summary>
-    /// CalibPlatenCreationVM
-    /// <summary>
-    [SuppressMessage("Microsoft.StyleCop.CSharp.ReadabilityRules", "SA1650:ElementDocumentationMustBeSpelledCorrectly", Justification = "Reviewed.")]
     public class CalibPlatenCreationVM : PropsDialogViewModel<CalibPlatenCreationModel>
     {
-        #region Constant
-
-        /// <summary>Maximum const</summary>
+        #region Fields
+        private CalibPlatenCreationModel _model;
         private const int MAXIMUM_99 = 99;
-
-        /// <summary>Minimum const</summary>
         private const int MINIMUM_1 = 1;
-
-        /// <summary> Image Width</summary>
         private const uint IMAGEWIDTH_150 = 150;
-
-        /// <summary> Image Height</summary>
         private const uint IMAGEHEIGHT_100 = 100;
-
-        /// <summary>No select</summary>
+        /// <summary>
+        /// This is the SelectedScanValue that means no scanner adjustment; it turns off scanner
+        /// selection and skips the scanner-file check on Start.
+        /// </summary>
         private const string NONE = "1";
 
-        /// <summary>Target mismatch Error No</summary>
-        private const int TARGET_MISMATCH = 6017;
+        // Cancel reason by calibration calculation
+        private const int ERROR_MEASUREDATA_WHITEDIFF = 5031;    // measure data of the white reference position and patch white position does not match
+        private const int ERROR_TIFF_REGIMARK = 5203; // the tiff file of the 3D curve manufacturing is illegal
+        private const int DIFF_PAPER_WHITE = 5501; // the paper white of the measure data by MeasureTool and Scanner differ largely
+        private const int ERROR_3D_TARGET_FILE = 5502; // the 3D measure file and target file differ
+        private const int ERROR_3D_MEASURE_FILE_READ = 5503; // the 3D measure file can not be read
+        private const int ERROR_3D_MEASURE_IOT = 5504; // 3D curve manufacture combination changed
+        private const int ERROR_OUTOFRANGE_HUE = 5992; // the measure value of color patch is 0,0,0 and the L* value is 5 or less
+        private const int ERROR_OUTOFRANGE_LAB = 5995; // the measure value of color patch is 0,0,0
+        private const int TARGET_MISMATCH = 6017; // the selected target file does not match the measurement postscript
+        private CalibProgressFactory startProgressFactory;
         #endregion
 
-        /// <summary>CalibPlatenCreationModel</summary>
-        private CalibPlatenCreationModel _model = null;
+        #region Constructors
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        public static extern nint GetActiveWindow();
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        public static extern nint SetActiveWindow(nint window);
 
-        /// <summary>CalibProgressFactory</summary>
-        private CalibProgressFactory startProgressFactory = null;
-
-        /// <summary>Is Opening Flag</summary>
-        private bool _isOpening;
-
-        /// <summary>PrintChart Command</summary>
-        private CalibrationCommand<CalibPlatenCreationVM> _printChartCommand;
-
-        /// <summary>TargetSelect Command</summary>
-        private CalibrationCommand<CalibPlatenCreationVM> _targetSelectCommand;
-
-        /// <summary>ScanSelect Command</summary>
-        private CalibrationCommand<CalibPlatenCreationVM> _scanSelectCommand;
-
-        /// <summary>Start Command</summary>
-        private CalibrationCommand<CalibPlatenCreationVM> _startCommand;
-
-        #region Constructor
-
-        /// <summary>
-        /// Constructor of CalibPlatenCreationVM class.
-        /// </summary>
-        /// <param name="model">CalibPlatenCreationModel class's object.</param>
-        public CalibPlatenCreationVM(CalibPlatenCreationModel model) : base(model)
+        public CalibPlatenCreationVM(CalibPlatenCreationModel model)
+            : base(model)
         {
-            // Kept as a typed reference. The base class receives the same model, and Width and
-            // Height read it through the inherited Model property instead.
+            // ViewModel側で管理する項目の初期化
             this._model = model;
-            // Each command pairs an Execute method with a CanExecute method below. The CanExecute
-            // results change at run time, so setters, StartExecute and StartLUTFile call
-            // RaiseCanExecuteChanged on these fields to make the view query them again.
-            this._printChartCommand = new CalibrationCommand<CalibPlatenCreationVM>(
-                this.PrintChartExecute,
-                this.PrintChartCanExecute);
+            this._printChartCommand = new CalibrationCommand<CalibPlatenCreationVM>(PrintChartExecute, PrintChartCanExecute);
+            this._startCommand = new CalibrationCommand<CalibPlatenCreationVM>(StartExecute, StartCanExecute);
+            this._targetSelectCommand = new CalibrationCommand<CalibPlatenCreationVM>(TargetSelectExecute, TargetSelectCanExecute);
+            this._scanSelectCommand = new CalibrationCommand<CalibPlatenCreationVM>(ScanSelectExecute, ScanSelectCanExecute);
 
-            this._startCommand = new CalibrationCommand<CalibPlatenCreationVM>(
-                this.StartExecute,
-                this.StartCanExecute);
+            // Relays change notifications for the [DependentProperty] members, such as
+            // IsSelectEnabled, whenever Starter or SelectedScanValue changes.
+            var dependentPropertyHelper = Framework.ViewModels.DependentPropertyAttribute.Initialize(this, model);
+            dependentPropertyHelper.PropertyChanged += DependentPropertyChanged;
+        }
 
-            this._targetSelectCommand = new CalibrationCommand<CalibPlatenCreationVM>(
-                this.TargetSelectExecute,
-                this.TargetSelectCanExecute);
-
-            // Created last, but the TargetFile and SelectedScanValue setters call
-            // ScanSelectCommand, so those setters rely on construction having finished.
-            this._scanSelectCommand = new CalibrationCommand<CalibPlatenCreationVM>(
-                this.ScanSelectExecute,
-                this.ScanSelectCanExecute);
-
-            var vo = DependentPropertyAttribute.Initialize(this, model);
-            // Change notifications from the object returned by Initialize are raised again on this
-            // view model under the same property name. IsSelectEnabled, for example, declares
-            // SelectedScanValue and Starter as its dependencies.
-            vo.PropertyChanged += (sender, e) => { this.OnPropertyChanged(e.PropertyName); };
+        private void DependentPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            this.OnPropertyChanged(e.PropertyName);
         }
 
         #endregion
 
         #region Properties
-
-        /// <summary>
-        /// Gets Width
-        /// </summary>
         public int Width
         {
-            // Converted from the model's values to int. ShowPapSizeTooSmallError turns these into
-            // display units when the chart paper is too small.
-            get { return (int)this.Model.Width; }
+            get
+            {
+                return (int)base.Model.Width;
+            }
         }
 
-        /// <summary>
-        /// Gets Height
-        /// </summary>
         public int Height
         {
-            get { return (int)this.Model.Height; }
+            get
+            {
+                return (int)base.Model.Height;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets IsTarget
-        /// </summary>
         public bool IsTarget
         {
             get { return this._model.IsTarget; }
             set { this._model.IsTarget = value; }
         }
 
-        /// <summary>
-        /// Gets or sets Starter
-        /// </summary>
         public CEP_CALIB_CALIBMODE Starter
         {
-            // The mode drives two decisions. PrintChartExecute branches on SPOT, and
-            // IsSelectEnabled is true only for SCAN.
             get { return this._model.Starter; }
             set { this._model.Starter = value; }
         }
 
-        /// <summary>
-        /// Gets TargetVisibility
-        /// </summary>
         public Visibility TargetVisibility
         {
-            // Inverted from IsTarget: the target area is visible only while IsTarget is false. For
-            // example, IsTarget true gives Collapsed.
-            get { return !IsTarget ? Visibility.Visible : Visibility.Collapsed; }
+            get
+            {
+                return IsTarget ? Visibility.Collapsed : Visibility.Visible;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets MesDevice
-        /// </summary>
         public string MesDevice
         {
-            get { return _model.MesDevice; }
-            set { _model.MesDevice = value; }
+            get { return this._model.MesDevice; }
+            set { this._model.MesDevice = value; }
         }
 
-        /// <summary>
-        /// Gets IsMesDeviceShow visible of the popup.<br/>
-        /// Made available for localization.
-        /// </summary>
         public Visibility IsMesDeviceShow
         {
             get
             {
-                // Fixed value, like the other constant Visibility getters in this class. They
-                // carry no state and never change while the dialog is open.
                 return Visibility.Collapsed;
             }
         }
 
-        /// <summary>
-        /// Gets IsMesDeviceLabelShow visible of the popup.<br/>
-        /// Made available for localization.
-        /// </summary>
         public Visibility IsMesDeviceLabelShow
         {
             get
@@ -209,28 +140,18 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// Gets or sets ScreenType
-        /// </summary>
         public string ScreenType
         {
-            get { return _model.ScreenType; }
-            set { _model.ScreenType = value; }
+            get { return this._model.ScreenType; }
+            set { this._model.ScreenType = value; }
         }
 
-        /// <summary>
-        /// Gets or sets Algorithm
-        /// </summary>
         public string Algorithm
         {
-            get { return _model.Algorithm; }
-            set { _model.Algorithm = value; }
+            get { return this._model.Algorithm; }
+            set { this._model.Algorithm = value; }
         }
 
-        /// <summary>
-        /// Gets Algorithm visible of the popup.<br/>
-        /// Made available for localization.
-        /// </summary>
         public Visibility IsAlgorithmShow
         {
             get
@@ -239,10 +160,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// Gets IsAlgorithmLabelShow visible of the popup.<br/>
-        /// Made available for localization.
-        /// </summary>
         public Visibility IsAlgorithmLabelShow
         {
             get
@@ -251,88 +168,87 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// Gets or sets TargetFile
-        /// </summary>
         public string TargetFile
         {
             get
             {
-                return _model.TargetFile;
+                return this._model.TargetFile;
             }
-
             set
             {
-                // A scanner adjustment is chosen for one particular target. Clearing the target or
-                // picking a different one therefore resets ScanAdjustFile to empty and
-                // SelectedScanValue to NONE. Re-selecting the same non-empty target keeps both.
-                // The comparison reads the old value through the getter, so this check must run
-                // before the model is updated.
-                if (string.Empty.Equals(value) || TargetFile != value)
+                // Any change of target, or clearing it, drops the chosen scanner-adjustment file
+                // and sets the combo back to NONE, because that file is chosen against the
+                // target's name.
+                if (string.Empty.Equals(value) || this.TargetFile != value)
                 {
-                    ScanAdjustFile = string.Empty;
-                    // Going through the property rather than the model also refreshes
-                    // ScanSelectCommand, which reads this value.
-                    SelectedScanValue = NONE;
-                    // Raised here explicitly because the ScanAdjustFile setter only writes to the
-                    // model.
-                    OnPropertyChanged("ScanAdjustFile");
+                    this.ScanAdjustFile = string.Empty;
+                    this.SelectedScanValue = NONE;
+                    this.OnPropertyChanged("ScanAdjustFile");
                 }
-
-                _model.TargetFile = value;
+                this._model.TargetFile = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets TrayMSIProps
-        /// </summary>
+        public string OrgTargetFileName
+        {
+            get
+            {
+                return this._model.OrgTargetFileName;
+            }
+            set
+            {
+                this._model.OrgTargetFileName = value;
+                // The model is written before this check, so the inequality is always false and
+                // only an empty value resets the scanner selection.
+                if (string.Empty.Equals(value) || this.OrgTargetFileName != value)
+                {
+                    this.ScanAdjustFile = string.Empty;
+                    this.SelectedScanValue = NONE;
+                    this.OnPropertyChanged("ScanAdjustFile");
+                }
+            }
+        }
+
+        public string DisplayTargetFileName
+        {
+            get { return this._model.DisplayTargetFileName; }
+            set { this._model.DisplayTargetFileName = value; }
+        }
+
         public PropDict TrayMSIProps
         {
-            get { return _model.TrayMSIProps; }
+            get { return this._model.TrayMSIProps; }
             set
             {
-                // The model is updated first, so listeners reading TrayMSIProps after the
-                // notification see the new dictionary.
-                _model.TrayMSIProps = value;
-                OnPropertyChanged("TrayMSIProps");
+                this._model.TrayMSIProps = value;
+                this.OnPropertyChanged("TrayMSIProps");
             }
         }
 
-        /// <summary>
-        /// Gets PlatenPrint Chart Explain
-        /// </summary>
         public string Explain
         {
-            // Localized label text, read on every access, so no field caches it.
-            get { return ApplicationStrings.calibCreation_chart_lbl; }
+            get
+            {
+                return ApplicationStrings.calibCreation_chart_lbl;
+            }
         }
 
-        /// <summary>
-        /// Gets OutputNum Lab
-        /// </summary>
         public string OutputNumLab
         {
-            get { return ApplicationStrings.calibCreation_copies_lbl; }
+            get
+            {
+                return ApplicationStrings.calibCreation_copies_lbl;
+            }
         }
 
-        /// <summary>
-        /// Gets OutputRange
-        /// </summary>
         public string OutputRange
         {
             get
             {
-                // Fills the range label with Minimum first, then Maximum. Both come from the
-                // model's Lut1DPlatenPrint limits. For example, with limits 1 and 99 the two
-                // placeholders receive 1 and 99.
-                return string.Format(ApplicationStrings.calibNote_printRange_lbl, Minimum, Maximum);
+                return string.Format(ApplicationStrings.calib_printRange_lbl, this.Minimum, this.Maximum, this.DefalutValue);
             }
         }
 
-        /// <summary>
-        /// Gets Output visible of the popup.<br/>
-        /// Made available for localization.
-        /// </summary>
         public Visibility IsOutputShow
         {
             get
@@ -341,10 +257,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// Gets Scan visible of the popup.<br/>
-        /// Made available for localization.
-        /// </summary>
         public Visibility IsScanShow
         {
             get
@@ -353,124 +265,119 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>
-        /// Gets Output items.
-        /// </summary>
         public PaperDestinationListModel OutputModeItems
         {
             get
             {
-                // Only the first entry of DeviceInfo.Items supplies the output destinations
-                // offered to the user.
-                return DeviceInfo.Items[0].PaperDestinations;
+                return DeviceInfo.Items[0].CalibOutputTrays;
             }
         }
 
-        /// <summary>
-        /// Gets or sets SelectedOutputTray value.
-        /// </summary>
         public int SelectedOutputTrayValue
         {
-            // Bound as int but stored as uint. In an unchecked context the casts wrap, so -1 would
-            // be stored as 4294967295 and read back as -1.
-            get { return (int)this._model.SelectedOutputTrayValue; }
-            set { this._model.SelectedOutputTrayValue = (uint)value; }
+            get
+            {
+                return (int)(this._model.SelectedOutputTrayValue);
+            }
+            set
+            {
+                this._model.SelectedOutputTrayValue = (uint)value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets CopyCount
-        /// </summary>
         public int CopyCount
         {
-            // Goes into both print-count entries that SetCalibUIParams builds for the save dialog.
-            get { return this._model.CopyCount; }
-            set { this._model.CopyCount = value; }
+            get
+            {
+                return this._model.CopyCount;
+            }
+            set
+            {
+                this._model.CopyCount = value;
+            }
         }
 
-        /// <summary>
-        /// Gets Maximum
-        /// </summary>
         public int Maximum
         {
-            // The copy limits come from the model, not from fixed values. OutputRange shows the
-            // same two numbers to the user.
-            get { return (int)this._model.Lut1DPlatenPrintMax; }
+            get
+            {
+                return (int)(this._model.Lut1DPlatenPrintMax);
+            }
         }
 
-        /// <summary>
-        /// Gets Minimum
-        /// </summary>
         public int Minimum
         {
-            get { return (int)this._model.Lut1DPlatenPrintMin; }
+            get
+            {
+                return (int)(this._model.Lut1DPlatenPrintMin);
+            }
         }
 
-        /// <summary>
-        /// Gets or sets ScanAdjustFiles
-        /// </summary>
+        public int DefalutValue
+        {
+            get
+            {
+                return (int)(this._model.Lut1DPlatenPrintDef);
+            }
+        }
+        
         public ObservableCollection<string> ScanAdjustFiles
         {
-            get { return this._model.ScanAdjustFiles; }
-            set { this._model.ScanAdjustFiles = value; }
+            get
+            {
+                return this._model.ScanAdjustFiles;
+            }
+            set
+            {
+                this._model.ScanAdjustFiles = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets ScanAdjustFile
-        /// </summary>
         public string ScanAdjustFile
         {
-            // Name of the chosen scanner adjustment, empty when there is none. StartExecute treats
-            // it as mandatory whenever SelectedScanValue is not NONE.
             get { return this._model.ScanAdjustFile; }
             set { this._model.ScanAdjustFile = value; }
         }
 
-        /// <summary>
-        /// Gets or sets SelectedScanValue
-        /// </summary>
         public string SelectedScanValue
         {
-            get { return this._model.SelectedScanValue; }
+            get
+            {
+                return this._model.SelectedScanValue;
+            }
             set
             {
-                // ScanSelectCanExecute depends on this value, so the command is told to query
-                // again after every change.
                 this._model.SelectedScanValue = value;
-                this.ScanSelectCommand.RaiseCanExecuteChanged();
+                // CanExecute of the scanner command depends on SelectedScanValue, so WPF has to be
+                // told to query it again.
+                ScanSelectCommand.RaiseCanExecuteChanged();
             }
         }
 
-        /// <summary>
-        /// Gets IsSelectEnabled
-        /// </summary>
-        [Framework.ViewModels.DependentProperty("SelectedScanValue")]
-        [Framework.ViewModels.DependentProperty("Starter")]
+        [DependentProperty("Starter")]
+        [DependentProperty("SelectedScanValue")]
         public bool IsSelectEnabled
         {
             get
             {
-                // True only when a scanner adjustment is wanted (any value other than NONE) and
-                // Starter is SCAN. For example, the value NONE, or Starter SPOT with any value,
-                // gives false.
-                return !NONE.Equals(SelectedScanValue) && Starter == CEP_CALIB_CALIBMODE.SCAN;
+                // Selecting a scanner file is allowed only in 3D create-new mode and only when the
+                // scan combo is not on NONE.
+                return !NONE.Equals(this.SelectedScanValue) && this.Starter == CEP_CALIB_CALIBMODE.CEP_CALIB_CALIB_CREATENEW_3D;
             }
         }
 
-        /// <summary>
-        /// Gets or sets IsScanEnabled
-        /// </summary>
         public bool IsScanEnabled
         {
-            // Gate for ScanSelectCommand. StartExecute turns it back on when the chosen adjustment
-            // no longer exists, so the user can pick another one.
-            get { return this._model.IsScanEnabled; }
-            set { this._model.IsScanEnabled = value; }
+            get
+            {
+                return this._model.IsScanEnabled;
+            }
+            set
+            {
+                this._model.IsScanEnabled = value;
+            }
         }
 
-        /// <summary> 
-        /// Gets OutputLocation visible of the popup.<br/> 
-        /// Made available for localization. 
-        /// </summary> 
         public Visibility IsOutputLocationShow
         {
             get
@@ -479,284 +386,1060 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary> 
-        /// Gets ImageWidth. 
-        /// </summary> 
         public uint ImageWidth
         {
-            // Fixed preview size of 150 by 100, with no link to the chart's Width and Height.
-            get { return IMAGEWIDTH_150; }
+            get
+            {
+                return IMAGEWIDTH_150;
+            }
         }
-
-        /// <summary> 
-        /// Gets ImageHeight. 
-        /// </summary> 
         public uint ImageHeight
         {
-            get { return IMAGEHEIGHT_100; }
+            get
+            {
+                return IMAGEHEIGHT_100;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets CurrentStep
-        /// </summary>
         public int CurrentStep
         {
-            // StartLUTFile sets this back to 1 when the results dialog asks for a repeat.
             get { return this._model.CurrentStep; }
             set { this._model.CurrentStep = value; }
         }
 
-        /// <summary>
-        /// Gets or sets FbNum
-        /// </summary>
         public uint FbNum
         {
-            // Sent as fbNum with the calculation request. A value above zero makes StartLUTFile
-            // remap CalibModeId, and the results dialog can replace it when it asks for a repeat.
             get { return this._model.FbNum; }
             set { this._model.FbNum = value; }
         }
 
-        /// <summary>
-        /// Gets or sets CalibModeId
-        /// </summary>
+
         public uint CalibModeId
         {
-            // May be changed by StartLUTFile from 4 to 5 or from 6 to 7. The changed value stays
-            // in the model.
             get { return this._model.CalibModeId; }
             set { this._model.CalibModeId = value; }
         }
 
-        /// <summary>
-        /// Gets or sets MesDevice Items ObservableCollection
-        /// </summary>
+        public Visibility IsShowScannerAdjustment
+        {
+            get
+            {
+                // The scanner-adjustment controls and the load wording depend on the NA market
+                // region.
+                return SystemConfiguration.Current.MarketRegion == MarketRegionType.US ? Visibility.Visible : Visibility.Collapsed;
+            }
+        }
+        public string ScannerReadMessage
+        {
+            get
+            {
+                return SystemConfiguration.Current.MarketRegion == MarketRegionType.US ? ApplicationStrings.calibPlatenCreation_load_lbl : ApplicationStrings.calibPlatenCreation_load_start_lbl;
+            }
+        }
         public ObservableCollection<CalibComboboxItemModel> MesDeviceItems
         {
-            get { return this._model.MesDeviceItems; }
-            set { this._model.MesDeviceItems = value; }
+            get
+            {
+                return this._model.MesDeviceItems;
+            }
+            set
+            {
+                this._model.MesDeviceItems = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets Algorithm Items ObservableCollection
-        /// </summary>
         public ObservableCollection<CalibComboboxItemModel> AlgorithmItems
         {
-            get { return this._model.AlgorithmItems; }
-            set { this._model.AlgorithmItems = value; }
+            get
+            {
+                return this._model.AlgorithmItems;
+            }
+            set
+            {
+                this._model.AlgorithmItems = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets FeederTray
-        /// </summary>
         public FeederTrayListModel FeederTray
         {
-            get { return this._model.FeederTray; }
-            set { this._model.FeederTray = value; }
+            get
+            {
+                return this._model.FeederTray;
+            }
+            set
+            {
+                this._model.FeederTray = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets Print Tray ObservableCollection
-        /// </summary>
         public ObservableCollection<FeederTrayItemModel> TrayCollection
         {
-            get { return this._model.TrayCollection; }
-            set { this._model.TrayCollection = value; }
+            get
+            {
+                return this._model.TrayCollection;
+            }
+            set
+            {
+                this._model.TrayCollection = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets Print SelectedTrayNum
-        /// </summary>
         public uint SelectedTrayNum
         {
-            get { return this._model.SelectedTrayNum; }
-            set { this._model.SelectedTrayNum = value; }
+            get
+            {
+                return this._model.SelectedTrayNum;
+            }
+            set
+            {
+                this._model.SelectedTrayNum = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets DeviceEnabled
-        /// </summary>
         public bool DeviceEnabled
         {
-            // DeviceEnabled, ScreenEnabled, PreferredEnabled and TargetEnabled are cleared, and
-            // TrayEnabled is set, when a repeat begins in StartLUTFile.
-            get { return this._model.DeviceEnabled; }
-            set { this._model.DeviceEnabled = value; }
+            get
+            {
+                return this._model.DeviceEnabled;
+            }
+            set
+            {
+                this._model.DeviceEnabled = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets ScreenEnabled
-        /// </summary>
         public bool ScreenEnabled
         {
-            get { return this._model.ScreenEnabled; }
-            set { this._model.ScreenEnabled = value; }
+            get
+            {
+                return this._model.ScreenEnabled;
+            }
+            set
+            {
+                this._model.ScreenEnabled = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets PreferredEnabled
-        /// </summary>
         public bool PreferredEnabled
         {
-            get { return this._model.PreferredEnabled; }
-            set { this._model.PreferredEnabled = value; }
+            get
+            {
+                return this._model.PreferredEnabled;
+            }
+            set
+            {
+                this._model.PreferredEnabled = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets TargetEnabled
-        /// </summary>
         public bool TargetEnabled
         {
-            // Read by TargetSelectCanExecute, so every writer must also refresh
-            // _targetSelectCommand. StartExecute does this when it re-enables selection for a
-            // missing target.
-            get { return this._model.TargetEnabled; }
-            set { this._model.TargetEnabled = value; }
+            get
+            {
+                return this._model.TargetEnabled;
+            }
+            set
+            {
+                this._model.TargetEnabled = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets TrayEnabled
-        /// </summary>
         public bool TrayEnabled
         {
-            get { return this._model.TrayEnabled; }
-            set { this._model.TrayEnabled = value; }
+            get
+            {
+                return this._model.TrayEnabled;
+            }
+            set
+            {
+                this._model.TrayEnabled = value;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets IsLoadEnabled
-        /// </summary>
         public bool IsLoadEnabled
         {
             get
             {
                 return this._model.IsLoadEnabled;
             }
-
             set
             {
-                // StartCanExecute returns this flag. The Start command is refreshed after the
-                // change notification so its enabled state follows the new value.
                 this._model.IsLoadEnabled = value;
                 this.OnPropertyChanged("IsLoadEnabled");
+                // Start's CanExecute reads IsLoadEnabled, so the command must be told to query it
+                // again after every change.
                 this._startCommand.RaiseCanExecuteChanged();
             }
         }
-
         #endregion
 
-        #region Commands
-
-        /// <summary>
-        /// Gets PrintChartCommand
-        /// </summary>
+        #region Methods
+        #region Command
+        private CalibrationCommand<CalibPlatenCreationVM> _printChartCommand;
         public CalibrationCommand<CalibPlatenCreationVM> PrintChartCommand
         {
-            get { return this._printChartCommand; }
+            get
+            {
+                return _printChartCommand;
+            }
         }
-
-        /// <summary>
-        /// Executes a PrintChart command.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command..</param>
         public void PrintChartExecute(object parameter)
         {
-            PropDict inDict = new PropDict();
-            // Starts from the settings the user has changed in the model. Only the chart type
-            // depends on Starter, and only SPOT mode also sends the model's LutName.
-            inDict = _model.GetModifiedDict();
-            if (Starter == CEP_CALIB_CALIBMODE.SPOT)
+            PropDict PrintChartDict = new PropDict();
+            PrintChartDict = this._model.GetModifiedDict();
+            // The LUT mode sends the LUT name with chart type 2; every other mode uses chart type
+            // 6.
+            if (this.Starter == CEP_CALIB_CALIBMODE.CEP_CALIB_CALIB_CREATENEW_LUT)
             {
-                inDict.Set<string>("lutName", _model.LutName);
-                inDict.Set<uint>("chatType", 2);
+                PrintChartDict.Set<string>("lutName", this._model.LutName);
+                PrintChartDict.Set<uint>("chatType", 2);
             }
             else
             {
-                inDict.Set<uint>("chatType", 6);
+                PrintChartDict.Set<uint>("chatType", 6);
             }
-            // Printing needs a target. An empty TargetFile shows the not-selected error and
-            // nothing is sent.
+            // The dictionary is built before the target check, but nothing is sent when no target
+            // is chosen.
+            if (string.Empty.Equals(this.TargetFile))
+            {
+                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
+                return;
+            }
+            _model.CalcUICalibLutPreCheck((retPrecheck) =>
+            {
+                if (retPrecheck)
+                {
+                    // The progress dialog opens before the print request, so the print callback
+                    // can attach the JobId or close the dialog on failure.
+                    CalibProgressFactory progressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.CREATION_PRINT, 0, 8);
+                    progressFactory.ShowDialog((result, prop) =>
+                    {
+                        if ((int)((PROGRESS_RESULT)prop) == (int)(PROGRESS_RESULT.OK))
+                        {
+                            Logger.Info("Calib print success.");
+                            return;
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
+                        {
+                            AsyncMessage.ShowInformationMessage(null, "calib_printCancel_success");
+                            Logger.Info("Calib print cancel success.");
+                            return;
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "calib_printCancel_error");
+                            Logger.Error("Calib print cancel failed.");
+                            return;
+                        }
+                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ERROR)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "calibCreation_print_error");
+                            Logger.Error("Calib print chart failed.");
+                            return;
+                        }
+                        Logger.Error("Calib print chart other failed.");
+                        return;
+
+                    });
+                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CALIB_PRINT);
+                    ResourceProxy.CalibPrintChartStart(PrintChartDict, ((printResult, printDict) =>
+                    {
+                        string errorMesId = "calibCreation_print_error";
+                        if (printResult == CmsResResult.OK)
+                        {
+                            progressFactory.JobId = printDict.Get<uint>("JobId");
+                            return;
+                        }
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooSmall)
+                        {
+                            Logger.Error("Calib print chart paper size too small.");
+                            // Too-small paper shows the chart's Width and Height in the user's
+                            // unit; closing the message also closes the progress dialog.
+                            ShowPapSizeTooSmallError((retBool) =>
+                            {
+                                progressFactory.IsAutoWindowClose = true;
+                                ((Window)(progressFactory.DialogView)).Close();
+                            });
+                            return;
+                        }
+                        else if (printResult == CmsResResult.CalibPrtPapsizeTooLarge)
+                        {
+                            Logger.Error("Calib print chart paper size too large.");
+                            AsyncMessage.ShowErrorMessage((obj, e) =>
+                            {
+                                progressFactory.IsAutoWindowClose = true;
+                                ((Window)(progressFactory.DialogView)).Close();
+                            },
+                            "calib_maxPaperSizeInval_error",
+                            CmsCommonUtils.GetCurrentUnitCepValue(276662),
+                            InternationalPreference.Current.CurrentUnit);
+                            return;
+                        }
+                        else if (printResult == CmsResResult.CalibPrtInvalidPaper)
+                        {
+                            Logger.Error("Calib print chart paper type invalid.");
+                            errorMesId = "calib_notUse_selectOtherTray";
+                        }
+                        else if (printResult == CmsResResult.TimeOut)
+                        {
+                            Logger.Error("Calib print chart timeout.");
+                            errorMesId = "calib_printTimeOut_error";
+                        }
+                        else
+                        {
+                            Logger.Error("Calib Print Chart failed.");
+                            errorMesId = "calibCreation_print_error";
+                        }
+                        AsyncMessage.ShowErrorMessage((s, ev) =>
+                        {
+                            progressFactory.IsAutoWindowClose = true;
+                            ((Window)(progressFactory.DialogView)).Close();
+
+                        }, errorMesId);
+                    }));
+                }
+
+            });
+        }
+        public bool PrintChartCanExecute(object parameter){
+            return true;
+        }
+
+        private void ShowPapSizeTooSmallError(Action<bool> completed)
+        {
+            string widthStr = string.Empty;
+            string heightStr = string.Empty;
+            // Any unit other than mm, inch or pt falls back to millimetres.
+            if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_mm)
+            {
+                widthStr = InternationalPreference.Current.ConvertCepToMm(Width, CmsCommonUtils.CEP_DEC_2);
+                heightStr = InternationalPreference.Current.ConvertCepToMm(Height, CmsCommonUtils.CEP_DEC_2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_inch)
+            {
+                widthStr = InternationalPreference.Current.ConvertCepToInch(Width, CmsCommonUtils.CEP_DEC_2);
+                heightStr = InternationalPreference.Current.ConvertCepToInch(Height, CmsCommonUtils.CEP_DEC_2);
+            }
+            else if (InternationalPreference.Current.CurrentUnit == ComboStrings.international_Unit_pt)
+            {
+                widthStr = InternationalPreference.Current.ConvertCepToPt(Width, CmsCommonUtils.CEP_DEC_2);
+                heightStr = InternationalPreference.Current.ConvertCepToPt(Height, CmsCommonUtils.CEP_DEC_2);
+            }
+            else
+            {
+                widthStr = InternationalPreference.Current.ConvertCepToMm(Width, CmsCommonUtils.CEP_DEC_2);
+                heightStr = InternationalPreference.Current.ConvertCepToMm(Height, CmsCommonUtils.CEP_DEC_2);
+            }
+            AsyncMessage.ShowErrorMessage((s, e) =>
+            {
+                completed(true);
+            },
+            "calib_prtPapsizeTooSmall_error",
+            widthStr,
+            InternationalPreference.Current.CurrentUnit,
+            heightStr);
+        }
+
+
+        private CalibrationCommand<CalibPlatenCreationVM> _targetSelectCommand;
+        public CalibrationCommand<CalibPlatenCreationVM> TargetSelectCommand
+        {
+            get
+            {
+                return _targetSelectCommand;
+            }
+        }
+        public void TargetSelectExecute(object parameter)
+        {
+            CalibSettingListFactory factory = new CalibSettingListFactory(_model.IotId, 0);
+            factory.ShowDialog((result, dict) =>
+            {
+                if (result != null)
+                {
+                    this.TargetFile = result;
+                    // The dict is assumed to be a CalibFileItemModel whenever result is non-null.
+                    // The cast throws otherwise.
+                    this.OrgTargetFileName = ((CalibFileItemModel)dict).FileName;
+                }
+            });
+        }
+        public bool TargetSelectCanExecute(object parameter)
+        {
+            if (!TargetEnabled)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        private CalibrationCommand<CalibPlatenCreationVM> _scanSelectCommand;
+        public CalibrationCommand<CalibPlatenCreationVM> ScanSelectCommand
+        {
+            get
+            {
+                return _scanSelectCommand;
+            }
+        }
+        public void ScanSelectExecute(object parameter)
+        {
+            // Scanner-adjustment files belong to a target, so one has to be chosen first.
             if (string.Empty.Equals(TargetFile))
             {
-                AsyncMessage.ShowErrorMessage("calibSettingList_target_notSelect");
+                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
+                return;
+            }
+            // Mode 2 lists scanner-adjustment files, filtered by the original target file name.
+            CalibSettingListFactory factory = new CalibSettingListFactory(_model.IotId, 2);
+            factory.TargetFileName = this.OrgTargetFileName;
+            factory.ShowDialog((result, dict) =>
+            {
+                if (result != null)
+                {
+                    this.ScanAdjustFile = result;
+                }
+            });
+        }
+        public bool ScanSelectCanExecute(object parameter)
+        {
+            if (!IsScanEnabled)
+            {
+                return false;
+            }
+            if (!NONE.Equals(this.SelectedScanValue))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        private CalibrationCommand<CalibPlatenCreationVM> _startCommand;
+        public CalibrationCommand<CalibPlatenCreationVM> StartCommand
+        {
+            get
+            {
+                return _startCommand;
+            }
+        }
+        private bool _isOpening;
+        public void StartExecute(object parameter)
+        {
+            // Both flags are reset before each run so a match left over from an earlier run cannot
+            // pass the existence checks below.
+            base.Model.isConTargetFile = false;
+            base.Model.isConScanner = false;
+            // _isOpening makes a second Start a no-op while an earlier run is still going; every
+            // early return and every end of the run below resets it, or Start would stay disabled
+            // for good.
+            if (_isOpening)
+            {
+                Logger.Warn("another dialog opening is progress");
                 return;
             }
 
-            // The progress dialog opens before the print request, so the request's callback can
-            // give it the JobId or close it. The dialog's own callback reports how the job ended:
-            // finished, cancelled, cancel failed, or error.
-            CalibProgressFactory progressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.CREATION_PRINT);
-            progressFactory.ShowDialog((string result, object prop) =>
+            if (string.Empty.Equals(this.TargetFile))
             {
-                if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
+
+                AsyncMessage.ShowErrorMessage(null, "calibSettingList_target_notSelect");
+                return;
+            }
+            _isOpening = true;
+            PropDict paraDict = new PropDict();
+            paraDict.Add<uint>("IotId", base.Model.IotId);
+            PropDict reqScannerInfo = new PropDict();
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_TARGET_START);
+            ServiceLocator.Cms.GetCalTargetList(paraDict,
+            (resultTarget, arry) =>
+            {
+                if (resultTarget == ResourceResult.OK)
                 {
-                    Logger.Info("Calib print success.");
-                }
-                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
-                {
-                    AsyncMessage.ShowInformationMessage("calib_printCancel_success");
-                    Logger.Info("Calib print cancel success.");
-                }
-                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
-                {
-                    AsyncMessage.ShowErrorMessage("calib_printCancel_error");
-                    Logger.Error("Calib print cancel failed.");
-                }
-                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ERROR)
-                {
-                    AsyncMessage.ShowErrorMessage("calibCreation_print_error");
-                    Logger.Error("Calib print chart failed.");
+                    if (arry.item != null)
+                    {
+                        foreach (PropDict fileDict in arry.item)
+                        {
+                            if (this.OrgTargetFileName == fileDict.Get<string>("FileName"))
+                            {
+                                base.Model.isConTargetFile = true;
+                                break;
+                            }
+                        }
+                    }
+                    if (!base.Model.isConTargetFile)
+                    {
+                        this.TargetEnabled = true;
+                        this._targetSelectCommand.RaiseCanExecuteChanged();
+                        AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.create);
+                       
+                        _isOpening = false;
+                        return;
+                    }
+                    PropertyValidator validator = new PropertyValidator();
+                    // A scanner-adjustment file is checked only when the scan combo is not on
+                    // NONE; otherwise the flow skips straight to the precheck without a scanner
+                    // lookup.
+                    if (!NONE.Equals(this.SelectedScanValue))
+                    {
+                        validator.ValidateMandatory(this.ScanAdjustFile, "calibSettingList_scanner_notSelect");
+                        if (validator.ShowResult() == ValidationResult.Error)
+                        {
+                            _isOpening = false;
+                            return;
+                        }
+                        reqScannerInfo.Add<uint>("IotId", base.Model.IotId);
+                        ResourceProxy.GetCalScannerAdjustList(reqScannerInfo, (resultScanner, arryScanner) =>
+                        {
+                            if (resultScanner == ResourceResult.OK)
+                            {
+                                if (arryScanner.item != null)
+                                {
+                                    foreach (PropDict fileDict in arryScanner.item)
+                                    {
+                                        if (this.ScanAdjustFile == fileDict.Get<string>("FileName"))
+                                        {
+                                            base.Model.isConScanner = true;
+                                            break;
+                                        }
+                                    }
+                                }
+                                // isConTargetFile is always true here, because the target check
+                                // above already returned when it was false, so only the
+                                // scanner-missing branch below can take effect.
+                                if (!base.Model.isConTargetFile && !base.Model.isConScanner)
+                                {
+                                    this.TargetEnabled = true;
+                                    this.IsScanEnabled = true;
+                                    this._targetSelectCommand.RaiseCanExecuteChanged();
+                                    this._scanSelectCommand.RaiseCanExecuteChanged();
+                                    AsyncMessage.ShowErrorMessage(null, "calib_twoInfoNotExist_run_error", ApplicationStrings.targetFile, ApplicationStrings.calibPlatenCreation_scanner_lbl, ApplicationStrings.create);
+                                    
+                                    _isOpening = false;
+                                    return;
+                                }
+                                if (!base.Model.isConScanner)
+                                {
+                                    this.IsScanEnabled = true;
+                                    this._scanSelectCommand.RaiseCanExecuteChanged();
+                                    AsyncMessage.ShowErrorMessage(null, "calib_oneInfoNotExist_run_error", ApplicationStrings.calibPlatenCreation_scanner_lbl, ApplicationStrings.create);
+                                   
+                                    _isOpening = false;
+                                    return;
+                                }
+                                _model.CalcUICalibLutPreCheck((retPrecheck) =>
+                                {
+                                    if (retPrecheck)
+                                    {
+                                        startProgressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.PLATENCREATION_CREATRESULT, 0, 8);
+                                        // The progress dialog is opened before the platen print
+                                        // request is sent, so the print callback can set ILSType
+                                        // or close a dialog that already exists.
+                                        startProgressFactory.ShowDialog((path, prop) =>
+                                        {
+                                            string errorMesId = "calibCreation_print_error";
+                                            if ((int)((PROGRESS_RESULT)prop) == (int)(PROGRESS_RESULT.OK))
+                                            {
+                                                // The path returned by the progress dialog is the
+                                                // colorimetry file passed to the calculation as
+                                                // ColorimetryFilePath.
+                                                _model.CalibFilePath = path;
+                                                startProgressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_calculation_txt);
+                                                string colorPath = _model.CalibFilePath;
+                                                StartLUTFile(colorPath, (ret, name) =>
+                                                {
+                                                    // ret true means the round finished, by save, cancel
+                                                    // or a plain close, so the parent dialog is closed
+                                                    // and given the saved name, which may be null.
+                                                    if (ret)
+                                                    {
+                                                        ((Window)_model.Factory.DialogView).Close();
+                                                        _model.Factory.SetFactoryProps(null, name);
+                                                    }
+                                                    else
+                                                    {
+                                                        // ret false covers both a calculation error and a
+                                                        // user-requested repeat; in either case the dialog
+                                                        // stays open and Start becomes usable again.
+                                                        Logger.Debug("Repetitive processing or failed.");
+                                                        _isOpening = false;
+                                                    }
+                                                });
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
+                                            {
+                                                AsyncMessage.ShowInformationMessage(null, "calib_scanCancel_success");
+                                                Logger.Info("Calib scan cancel success.");
+                                                _isOpening = false;
+                                                return;
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
+                                            {
+                                                AsyncMessage.ShowErrorMessage(null, "calib_scanCancel_error");
+                                                Logger.Error("Calib scan cancel failed.");
+                                                _isOpening = false;
+                                                return;
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ALREADY)
+                                            {
+                                                Logger.Warn("Calib print chart is already.");
+                                                AsyncMessage.ShowWarningMessage((s, e) =>
+                                                {
+                                                    startProgressFactory.IsAutoWindowClose = true;
+                                                    ((Window)(startProgressFactory.DialogView)).Close();
+                                                    _isOpening = false;
+                                                }, (int)ASyncMessageButtons.OK, "calibScanner_already_warning");
+                                                return;
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
+                                            {
+                                                errorMesId = "calibFWA_dev_error";
+                                                Logger.Error("Calib print chart is dev error.");
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_CON)
+                                            {
+                                                errorMesId = "calibFWA_dev_ftp_con_error";
+                                                Logger.Error("Error has occurred in the Printer Connect.");
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_PROC)
+                                            {
+                                                errorMesId = "calibFWA_dev_ftp_proc_error";
+                                                Logger.Error("Error has occurred in the Printer Proc.");
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_CONTROL)
+                                            {
+                                                errorMesId = "calibFWA_dev_ftp_proc_error";
+                                                Logger.Error("Error has occurred in the Printer Control.");
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.IN_GETIMAGE)
+                                            {
+                                                errorMesId = "calibScanner_in_getimage_error";
+                                                Logger.Error("Calib Scanner is getting image.");
+                                            }
+                                            else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.AUTHENTIC)
+                                            {
+                                                errorMesId = "calibScanner_authentic_error";
+                                                Logger.Error("Error has occurred in the Scanner Authentic.");
+                                            }
+                                            else
+                                            {
+                                                errorMesId = "calibScannerCreation_read_error";
+                                                Logger.Error("Calib Scanner excute failed.");
+                                            }
+                                            AsyncMessage.ShowErrorMessage((s, e) =>
+                                            {
+                                                startProgressFactory.IsAutoWindowClose = true;
+                                                ((Window)(startProgressFactory.DialogView)).Close();
+                                                _isOpening = false;
+                                            }, errorMesId);
+                                        });
+                                        PropDict startPlatenDict = new PropDict();
+                                        startPlatenDict = this._model.GetModifiedDict();
+                                        startPlatenDict.Set<string>("Category", "Calibration");
+                                        ResourceProxy.CalibPlatenPrintChartStart(startPlatenDict, ((printResult, platenDict) =>
+                                        {
+                                            if (printResult == CmsResResult.OK)
+                                            {
+                                                // On success the progress dialog's ILSType is set,
+                                                // and StartLUTFile later changes it to a second
+                                                // value once the calculation replies.
+                                                startProgressFactory.ILSType = 52690961u;
+                                            }
+                                            else if (printResult == CmsResResult.TimeOut)
+                                            {
+                                                Logger.Error("Calib Platen print chart timeout.");
+                                                AsyncMessage.ShowErrorMessage((s, e) =>
+                                                {
+                                                    startProgressFactory.IsAutoWindowClose = true;
+                                                    ((Window)(startProgressFactory.DialogView)).Close();
+                                                    _isOpening = false;
+                                                }, "calib_printTimeOut_error");
+                                            }
+                                            else
+                                            {
+                                                Logger.Error("Calib Scanner excute failed.");
+                                                AsyncMessage.ShowErrorMessage((s, e) =>
+                                                {
+                                                    startProgressFactory.IsAutoWindowClose = true;
+                                                    ((Window)(startProgressFactory.DialogView)).Close();
+                                                    _isOpening = false;
+                                                }, "calibScannerCreation_read_error");
+                                            }
+                                        }));
+                                    }
+                                    else
+                                    {
+                                        _isOpening = false;
+                                    }
+                                });
+                            }
+                            else
+                            {
+                                Logger.Error("Calibration get calScanAdjust file list failed.");
+
+                                AsyncMessage.ShowErrorMessage(null, "calibAdjustScan_getList_error");
+                                _isOpening = false;
+                                return;
+                            }
+                        });
+                        // Returns here so the non-scanner path below does not also start, since
+                        // the scanner path continues inside the list callback.
+                        return;
+                    }
+                    this._model.CalcUICalibLutPreCheck((retPrecheck) =>
+                    {
+                        if (retPrecheck)
+                        {
+                            startProgressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.PLATENCREATION_CREATRESULT, 0, 8);
+                            startProgressFactory.ShowDialog((path, prop) =>
+                            {
+                                string errorMesId = "calibCreation_print_error";
+                                if ((int)((PROGRESS_RESULT)prop) == (int)(PROGRESS_RESULT.OK))
+                                {
+                                    _model.CalibFilePath = path;
+                                    startProgressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_calculation_txt);
+                                    string colorPath = _model.CalibFilePath;
+                                    StartLUTFile(colorPath, (ret, name) =>
+                                    {
+                                        if (ret)
+                                        {
+                                            ((Window)_model.Factory.DialogView).Close();
+                                            _model.Factory.SetFactoryProps(null, name);
+                                        }
+                                        else
+                                        {
+                                            Logger.Debug("Repetitive processing or failed.");
+                                            _isOpening = false;
+                                        }
+                                    });
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
+                                {
+                                    AsyncMessage.ShowInformationMessage(null, "calib_scanCancel_success");
+                                    Logger.Info("Calib scan cancel success.");
+                                    _isOpening = false;
+                                    return;
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
+                                {
+                                    AsyncMessage.ShowErrorMessage(null, "calib_scanCancel_error");
+                                    Logger.Error("Calib scan cancel failed.");
+                                    _isOpening = false;
+                                    return;
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ALREADY)
+                                {
+                                    Logger.Warn("Calib print chart is already.");
+                                    AsyncMessage.ShowWarningMessage((s, e) =>
+                                    {
+                                        startProgressFactory.IsAutoWindowClose = true;
+                                        ((Window)(startProgressFactory.DialogView)).Close();
+                                        _isOpening = false;
+                                    }, (int)ASyncMessageButtons.OK, "calibScanner_already_warning");
+                                    return;
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
+                                {
+                                    errorMesId = "calibFWA_dev_error";
+                                    Logger.Error("Calib print chart is dev error.");
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_CON)
+                                {
+                                    errorMesId = "calibFWA_dev_ftp_con_error";
+                                    Logger.Error("Error has occurred in the Printer Connect.");
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_PROC)
+                                {
+                                    errorMesId = "calibFWA_dev_ftp_proc_error";
+                                    Logger.Error("Error has occurred in the Printer Proc.");
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_CONTROL)
+                                {
+                                    errorMesId = "calibFWA_dev_ftp_proc_error";
+                                    Logger.Error("Error has occurred in the Printer Control.");
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.IN_GETIMAGE)
+                                {
+                                    errorMesId = "calibScanner_in_getimage_error";
+                                    Logger.Error("Calib Scanner is getting image.");
+                                }
+                                else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.AUTHENTIC)
+                                {
+                                    errorMesId = "calibScanner_authentic_error";
+                                    Logger.Error("Error has occurred in the Scanner Authentic.");
+                                }
+                                else
+                                {
+                                    errorMesId = "calibScannerCreation_read_error";
+                                    Logger.Error("Calib Scanner excute failed.");
+                                }
+                                AsyncMessage.ShowErrorMessage((s, e) =>
+                                {
+                                    startProgressFactory.IsAutoWindowClose = true;
+                                    ((Window)(startProgressFactory.DialogView)).Close();
+                                    _isOpening = false;
+                                }, errorMesId);
+                            });
+                            PropDict startPlatenDict = new PropDict();
+                            startPlatenDict = this._model.GetModifiedDict();
+                            startPlatenDict.Set<string>("Category", "Calibration");
+                            ResourceProxy.CalibPlatenPrintChartStart(startPlatenDict, ((printResult, platenDict) =>
+                            {
+                                if (printResult == CmsResResult.OK)
+                                {
+                                    startProgressFactory.ILSType = 52690961u;
+                                }
+                                else if (printResult == CmsResResult.TimeOut)
+                                {
+                                    Logger.Error("Calib Platen print chart timeout.");
+                                    AsyncMessage.ShowErrorMessage((s, e) =>
+                                    {
+                                        startProgressFactory.IsAutoWindowClose = true;
+                                        ((Window)(startProgressFactory.DialogView)).Close();
+                                        _isOpening = false;
+                                    }, "calib_printTimeOut_error");
+                                }
+                                else
+                                {
+                                    Logger.Error("Calib Scanner excute failed.");
+                                    AsyncMessage.ShowErrorMessage((s, e) =>
+                                    {
+                                        startProgressFactory.IsAutoWindowClose = true;
+                                        ((Window)(startProgressFactory.DialogView)).Close();
+                                        _isOpening = false;
+                                    }, "calibScannerCreation_read_error");
+                                }
+                            }));
+                        }
+                        else
+                        {
+                            _isOpening = false;
+                        }
+                    });
                 }
                 else
                 {
-                    Logger.Error("Calib print chart other failed.");
+                    Logger.Error("Calibration get target file list failed.");
+                    AsyncMessage.ShowErrorMessage(null, "calibTarget_getList_error");
+                    _isOpening = false;
+                    return;
                 }
             });
-            // On OK the returned JobId goes to the progress dialog, which then tracks that job.
-            // Each failure marks the progress dialog as auto-closed and then closes it. The error
-            // shown depends on the result: LACK_CAL (paper too small), LACK_TYPE (paper type not
-            // usable), or a general print error.
-            ResourceProxy.CalibPrintChartStart(inDict, ((printResult, printDict) =>
+        }
+        public bool StartCanExecute(object parameter)
+        {
+            if (!IsLoadEnabled)
             {
-                if (printResult == CmsResResult.OK)
-                {
-                    progressFactory.JobId = printDict.Get<uint>("JobId");
-                }
-                else if (printResult == CmsResResult.LACK_CAL)
-                {
-                    Logger.Error("Calib print chart paper size too small.");
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close();
-                    // Shows the required chart size in the user's current unit.
-                    ShowPapSizeTooSmallError();
-                }
-                else if (printResult == CmsResResult.LACK_TYPE)
-                {
-                    Logger.Error("Calib print chart paper type invalid.");
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close();
-                    AsyncMessage.ShowErrorMessage("calib_notUse_selectOtherTray");
-                }
-                else
-                {
-                    Logger.Error("Calib Print Chart failed.");
-                    progressFactory.IsAutoWindowClose = true;
-                    ((Window)progressFactory.DialogView).Close();
-                    AsyncMessage.ShowErrorMessage("calibCreation_print_error");
-                }
-            }));
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
-        /// Determines whether PrintChart command is executable.
+        /// Sends the current model settings plus the colorimetry path to the calculation, then
+        /// shows the results. The callback gets (true, name) when the round ends and (false, null)
+        /// when it fails or a repeat round is requested.
         /// </summary>
-        /// <param name="parameter">Parameter for the command.</param>
-        /// <returns>Executable(true) or not(false).</returns>
-        [SuppressMessage("Microsoft.Style", "CA1822:MarkMembersAsStatic", Justification = "Reviewed.")]
-        public bool PrintChartCanExecute(object parameter)
+        public void StartLUTFile(string path, Action<bool, string> callback)
         {
-            return true;
+            PropDict LUTDict = new PropDict();
+            LUTDict = this._model.GetModifiedDict();
+            LUTDict.Set("ColorimetryFilePath", path);
+            ResourceProxy.CalibStartCalc(LUTDict, ((startResult, dict) =>
+            {
+                // The progress dialog's ILSType is updated whether or not the calculation
+                // succeeded, before the result is looked at.
+                if (this.startProgressFactory != null)
+                {
+                    this.startProgressFactory.ILSType = 52690962u;
+                    Logger.Info("Calib platen Set PlatenEndEvent.");
+                }
+                if (startResult == ResourceResult.OK)
+                {
+                    if (this.startProgressFactory != null)
+                    {
+                        this.startProgressFactory.IsAutoWindowClose = true;
+                        ((Window)(this.startProgressFactory.DialogView)).Close();
+
+                    }
+                    CalibViewResultsFactory factory = new CalibViewResultsFactory(this._model.IotId, dict, this.FbNum, this.CalibModeId);
+
+                    factory.ShowDialog((resultRet, RepeatFbNum) =>
+                    {
+                        // A result other than CANCEL means the user went on from the results view;
+                        // PREVSAVE or SAVE decides the IsPrevSave flag passed to the save dialog.
+                        if (!BUTTON_TYPE.CANCEL.ToString().Equals(resultRet))
+                        {
+                            if (BUTTON_TYPE.PREVSAVE.ToString().Equals(resultRet))
+                            {
+                                this._model.IsPrevSave = true;
+                            }
+                            else if (BUTTON_TYPE.SAVE.ToString().Equals(resultRet))
+                            {
+                                this._model.IsPrevSave = false;
+                            }
+                            // A non-null RepeatFbNum starts another round: most settings are
+                            // locked, tray selection stays open, the step goes back to 1, and the
+                            // caller is told not to close.
+                            if (RepeatFbNum != null)
+                            {
+                                this.FbNum = (uint)RepeatFbNum;
+
+                                this.DeviceEnabled = false;
+                                this.ScreenEnabled = false;
+                                this.PreferredEnabled = false;
+                                this.TargetEnabled = false;
+                                this.TrayEnabled = true;
+                                this._targetSelectCommand.RaiseCanExecuteChanged();
+                                this._scanSelectCommand.RaiseCanExecuteChanged();
+                                this.CurrentStep = 1;
+                                Logger.Debug("Calib start repeat.");
+                                callback(false, null);
+                            }
+                            else
+                            {
+                                // ScreenType, Algorithm and MesDevice hold numeric ids as strings;
+                                // uint.Parse throws a FormatException if any of them is empty or
+                                // not a number.
+                                string screenType = EnumUtility.GetString((COMM_SCREEN_TYPE)uint.Parse(this.ScreenType), null);
+                                string algorithmType = EnumUtility.GetString((CEP_CALIB_CALIBALGO)uint.Parse(this.Algorithm), null);
+                                string resultTrayName = EnumUtility.GetString((COMM_TRAY)this.SelectedTrayNum, null);
+                                string mesDevice = EnumUtility.GetString((CEP_MEASURETOOL)uint.Parse(this.MesDevice), null);
+                                CalibSaveAssignFactory saveAssignFactory = new CalibSaveAssignFactory(this._model.IotId, this._model.Printer, screenType, algorithmType, this.DisplayTargetFileName, resultTrayName, this.SelectedTrayNum, this.CalibModeId, this.FbNum, this._model.IsPrevSave,
+                                    mesDevice, this.ScanAdjustFile, this.MesDevice, SetCalibUIParams(), this._model.LutName, "");
+                                // The owner window is captured before the save dialog opens and
+                                // reactivated when it closes, so focus goes back to the window
+                                // that was active.
+                                var hWndOwner = GetActiveWindow();
+                                saveAssignFactory.ShowDialog((saveRet, fileName) =>
+                                {
+                                    SetActiveWindow(hWndOwner);
+                                    if (fileName != null)
+                                    {
+                                        callback(true, (string)fileName);
+                                    }
+                                    else if (BUTTON_TYPE.RETURN.ToString().Equals(saveRet))
+                                    {
+                                        string colorPath = path;
+                                        StartLUTFile(colorPath, (ret, name) =>
+                                        {
+                                            callback(ret, name);
+                                        });
+                                    }
+                                    else
+                                    {
+                                        callback(true, null);
+                                    }
+                                });
+                            }
+                        }
+                        else
+                        {
+                            callback(true, null);
+                        }
+                    });
+
+                }
+                else
+                {
+
+                    Logger.Error("Calib start calc failed.");
+                    string errorMesId = "calibCreation_Target_Mismatch_error";
+                    
+                    // The result codes are checked in order, and only the first match picks the
+                    // message. A null dict, or an unknown code, falls through to the generic
+                    // calculation error.
+                    if (dict != null && dict.Contains("Target_Mismatch") && (dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH))
+                    {
+                        errorMesId = "calibCreation_Target_Mismatch_error";
+                                                                                                       
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == DIFF_PAPER_WHITE))
+                    {
+                        errorMesId = "calibCreation_diffPaperWhite_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_MEASUREDATA_WHITEDIFF))
+                    {
+                        errorMesId = "calibCreation_measureDataWhiteDiff_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_TIFF_REGIMARK))
+                    {
+                        errorMesId = "calibCreation_tiffRegiMark_error";
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_OUTOFRANGE_LAB))
+                    {
+                        errorMesId = "calibCreation_outOfRangeLab_error";
+
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_OUTOFRANGE_HUE))
+                    {
+                        errorMesId = "calibCreation_outOfRangeHue_error";
+
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_3D_TARGET_FILE))
+                    {
+                        errorMesId = "calibCreation_3dTargetFile_error";
+
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_3D_MEASURE_FILE_READ))
+                    {
+                        errorMesId = "calibCreation_3dMeasureFileRead_error";
+
+                    }
+                    else if (dict != null && dict.Contains("calcResult") && (dict.Get<int>("calcResult") == ERROR_3D_MEASURE_IOT))
+                    {
+                        errorMesId = "calibCreation_3dMeasureIot_error";
+
+                    }
+                    else
+                    {
+                        errorMesId = "calibCreation_calcUICalibLut_error";
+                    }
+                    AsyncMessage.ShowErrorMessage((s, e) =>
+                    {
+                        if (this.startProgressFactory != null)
+                        {
+                            this.startProgressFactory.IsAutoWindowClose = true;
+                            ((Window)(this.startProgressFactory.DialogView)).Close();
+                        }
+                        callback(false, null);
+                    }, errorMesId);
+                }
+            }
+            ));
         }
+
+        /// <summary>
+        /// These are the UI settings stored with the saved calibration. CopyCount is written as
+        /// both the default and the user print count.
+        /// </summary>
+        private PropDict SetCalibUIParams()
+        {
+            PropDict calibUIParamsDict = new PropDict();
+            // uint.Parse throws here as well if Algorithm or ScreenType is not numeric.
+            calibUIParamsDict.Set<uint>("CalibAlgoId", uint.Parse(this.Algorithm));
+            calibUIParamsDict.Set<uint>("MesDeviceId", this._model.OrgMesDevice);
+            calibUIParamsDict.Set<uint>("ScreenId", uint.Parse(this.ScreenType));
+            calibUIParamsDict.Set<uint>("TrayId", this.SelectedTrayNum);
+            calibUIParamsDict.Set<uint>("OutputTypeId", (uint)this.SelectedOutputTrayValue);
+            calibUIParamsDict.Set<string>("ScanAdjustName", this.ScanAdjustFile);
+            calibUIParamsDict.Set<string>("TargetName", this.OrgTargetFileName);
+            calibUIParamsDict.Set<uint>("DensityType", (uint)AppSettings.Current.CurrentStatMode);
+            calibUIParamsDict.Set<bool>("IsEyeOneReaderUse", false);
+            calibUIParamsDict.Set<uint>("CalibType", 2);
+            calibUIParamsDict.Set<uint>("Lut1DPlatenPrintDef", (uint)this.CopyCount);
+            calibUIParamsDict.Set<uint>("Lut1DPlatenPrintUser", (uint)this.CopyCount);
+            return calibUIParamsDict;
+        }
+
+        /// <summary>
+        /// Clearing the factory props after base cancel tells the opener that no calibration was
+        /// created.
+        /// </summary>
+        public override void Cancel(Action<bool> completed)
+        {
+            base.Cancel(completed);
+            _model.Factory.SetFactoryProps(null, null);
+        }
+
+        #endregion
+        #endregion
 
         /// <summary>
         /// Show error message pape size too small.
@@ -790,739 +1473,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
 
             // The values are passed in the order width, unit name, height.
-            AsyncMessage.ShowErrorMessage("calib_prtPapsizeTooSmall_error", new object[] { wStr, InternationalPreference.Current.CurrentUnit, hStr });
-        }
-
-        /// <summary>
-        /// Gets TargetSelect Command
-        /// </summary>
-        public CalibrationCommand<CalibPlatenCreationVM> TargetSelectCommand
-        {
-            get { return this._targetSelectCommand; }
-        }
-
-        /// <summary>
-        /// Executes a TargetSelect command.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command..</param>
-        public void TargetSelectExecute(object parameter)
-        {
-            // Opens the settings list with 0u. A null result means nothing was chosen, and
-            // TargetFile stays as it was. Any other result goes through the TargetFile setter,
-            // which may clear the scanner adjustment.
-            CalibSettingListFactory factory = new CalibSettingListFactory(_model.IotId, 0u);
-            factory.ShowDialog((result, dict) =>
-            {
-                if (result != null)
-                {
-                    TargetFile = result;
-                }
-            });
-        }
-
-        /// <summary>
-        /// Determines whether TargetSelect command is executable.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command.</param>
-        /// <returns>Executable(true) or not(false).</returns>
-        [SuppressMessage("Microsoft.Style", "CA1822:MarkMembersAsStatic", Justification = "Reviewed.")]
-        public bool TargetSelectCanExecute(object parameter)
-        {
-            // Depends only on TargetEnabled. Whoever changes that flag must call
-            // RaiseCanExecuteChanged, as StartExecute and StartLUTFile do.
-            if (!TargetEnabled)
-            {
-                return false;
-            }
-
-            return true;
-        }
-
-        /// <summary>
-        /// Gets ScanSelect Command
-        /// </summary>
-        public CalibrationCommand<CalibPlatenCreationVM> ScanSelectCommand
-        {
-            get { return this._scanSelectCommand; }
-        }
-
-        /// <summary>
-        /// Executes a ScanSelect command.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command..</param>
-        public void ScanSelectExecute(object parameter)
-        {
-            // Adjustments are listed for a given target, so a target must be chosen before the
-            // list can open.
-            if (string.Empty.Equals(TargetFile))
-            {
-                AsyncMessage.ShowErrorMessage("calibSettingList_target_notSelect");
-                return;
-            }
-
-            // Opens the same list dialog with 2u and passes the current target name. The result is
-            // written straight to ScanAdjustFile, so SelectedScanValue keeps its value.
-            CalibSettingListFactory factory = new CalibSettingListFactory(_model.IotId, 2u);
-            factory.TargetFileName = TargetFile;
-            factory.ShowDialog((result, dict) =>
-            {
-                if (result != null)
-                {
-                    ScanAdjustFile = result;
-                }
-            });
-        }
-
-        /// <summary>
-        /// Determines whether ScanSelect command is executable.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command.</param>
-        /// <returns>Executable(true) or not(false).</returns>
-        [SuppressMessage("Microsoft.Style", "CA1822:MarkMembersAsStatic", Justification = "Reviewed.")]
-        public bool ScanSelectCanExecute(object parameter)
-        {
-            // Enabled only while IsScanEnabled is set and SelectedScanValue is something other
-            // than NONE.
-            if (!IsScanEnabled)
-            {
-                return false;
-            }
-
-            if (!NONE.Equals(SelectedScanValue))
-            {
-                return true;
-            }
-
-            return false;
-        }
-
-        /// <summary>
-        /// Gets Start Command
-        /// </summary>
-        public CalibrationCommand<CalibPlatenCreationVM> StartCommand
-        {
-            get { return this._startCommand; }
-        }
-
-        /// <summary>
-        /// Executes a Start command.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command..</param>
-        public void StartExecute(object parameter)
-        {
-            // The existence flags are reset on every press so a result from an earlier run cannot
-            // count. Only the list lookups below set them to true.
-            _model.isConTargetFile = false;
-            _model.isConScanner = false;
-
-            // Guard against running twice. While an earlier Start chain is still waiting on a
-            // callback, a new press is only logged.
-            if (this._isOpening)
-            {
-                Logger.Warn("another dialog opening is progress");
-                return;
-            }
-
-            if (string.Empty.Equals(TargetFile))
-            {
-                AsyncMessage.ShowErrorMessage("calibSettingList_target_notSelect");
-                return;
-            }
-            else
-            {
-                // Set before the first asynchronous call, so a second press that arrives before
-                // the reply is blocked.
-                this._isOpening = true;
-                PropDict targetListDict = new PropDict();
-                targetListDict.Add<uint>("IotId", _model.IotId);
-                PropDict reqScannerInfo = new PropDict();
-                // The chosen target must still exist. Each FileName in the returned list is
-                // compared with TargetFile as an exact string, stopping at the first match. A null
-                // item list counts as not found.
-                ServiceLocator.Cms.GetCalTargetList(targetListDict, (resultTarget, arry) =>
-                {
-                    if (resultTarget == ResourceResult.OK)
-                    {
-                        if (arry.item != null)
-                        {
-                            foreach (PropDict obj in arry.item)
-                            {
-                                if (TargetFile == obj.Get<string>("FileName"))
-                                {
-                                    this._model.isConTargetFile = true;
-                                    break;
-                                }
-                            }
-                        }
-
-                        // Target missing: target selection is enabled again and its command
-                        // refreshed so the user can choose another. The error is shown and the
-                        // guard released.
-                        if (!this._model.isConTargetFile)
-                        {
-                            TargetEnabled = true;
-                            this._targetSelectCommand.RaiseCanExecuteChanged();
-                            AsyncMessage.ShowErrorMessage("calib_oneInfoNotExist_run_error", new object[] { ApplicationStrings.targetFile, ApplicationStrings.create });
-                            this._isOpening = false;
-                            return;
-                        }
-
-                        // Runs only when an adjustment was requested. An empty ScanAdjustFile then
-                        // fails the mandatory check, the validator shows the error, and the run
-                        // stops before any request is sent.
-                        PropertyValidator validator = new PropertyValidator();
-                        if (!NONE.Equals(SelectedScanValue))
-                        {
-                            validator.ValidateMandatory(ScanAdjustFile, "calibSettingList_scanner_notSelect");
-                            if (validator.ShowResult() == ValidationResult.Error)
-                            {
-                                this._isOpening = false;
-                                return;
-                            }
-                            // The same exact-name check, made for ScanAdjustFile against the
-                            // scanner adjustment list.
-                            reqScannerInfo.Add<uint>("IotId", _model.IotId);
-                            ResourceProxy.GetCalScannerAdjustList(reqScannerInfo, (resultScanner, arryScanner) =>
-                            {
-                                if (resultScanner == ResourceResult.OK)
-                                {
-                                    if (arryScanner.item != null)
-                                    {
-                                        foreach (PropDict obj in arryScanner.item)
-                                        {
-                                            if (ScanAdjustFile == obj.Get<string>("FileName"))
-                                            {
-                                                this._model.isConScanner = true;
-                                                break;
-                                            }
-                                        }
-                                    }
-
-                                    if (!this._model.isConTargetFile && !this._model.isConScanner)
-                                    {
-                                        TargetEnabled = true;
-                                        IsScanEnabled = true;
-                                        this._targetSelectCommand.RaiseCanExecuteChanged();
-                                        this._scanSelectCommand.RaiseCanExecuteChanged();
-                                        AsyncMessage.ShowErrorMessage("calib_twoInfoNotExist_run_error", new object[] { ApplicationStrings.targetFile, ApplicationStrings.calibPlatenCreation_scanner_lbl, ApplicationStrings.create });
-                                        this._isOpening = false;
-                                        return;
-                                    }
-
-                                    // Adjustment missing: its selection is enabled again and
-                                    // reported. Otherwise the chain continues to the precheck.
-                                    if (!this._model.isConScanner)
-                                    {
-                                        IsScanEnabled = true;
-                                        this._scanSelectCommand.RaiseCanExecuteChanged();
-                                        AsyncMessage.ShowErrorMessage("calib_oneInfoNotExist_run_error", new object[] { ApplicationStrings.calibPlatenCreation_scanner_lbl, ApplicationStrings.create });
-                                        this._isOpening = false;
-                                        return;
-                                    }
-                                    else
-                                    {
-                                        // The model's precheck decides whether the scan and
-                                        // calculation may start. On false only the guard is
-                                        // released.
-                                        this._model.CalcUICalibLutPreCheck((retPrecheck) =>
-                                        {
-                                            if (retPrecheck)
-                                            {
-                                                // Stored in a field rather than a local, because
-                                                // StartLUTFile closes this progress dialog once the
-                                                // calculation responds.
-                                                this.startProgressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.PLATENCREATION_CREATRESULT);
-                                                // This callback runs when scanning ends. OK supplies
-                                                // the measurement file path. Every other result
-                                                // shows its own message and releases the guard.
-                                                this.startProgressFactory.ShowDialog((path, prop) =>
-                                                {
-                                                    if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
-                                                    {
-                                                        // The path is kept in the model and becomes the
-                                                        // colorimetry file for the calculation. The progress
-                                                        // text switches to the calculation stage while
-                                                        // StartLUTFile runs.
-                                                        this._model.CalibFilePath = path;
-                                                        this.startProgressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_calculation_txt);
-                                                        // True from StartLUTFile means the run is finished.
-                                                        // The creation dialog is closed and the file name is
-                                                        // handed to the factory; the name is null after a
-                                                        // cancel or a plain execute. False means a repeat or
-                                                        // a failure: the dialog stays open and the guard is
-                                                        // cleared so Start can be pressed again.
-                                                        this.StartLUTFile(this._model.CalibFilePath, (ret, name) =>
-                                                        {
-                                                            if (ret)
-                                                            {
-                                                                ((Window)this._model.Factory.DialogView).Close();
-                                                                this._model.Factory.SetFactoryProps(null, name);
-                                                            }
-                                                            else
-                                                            {
-                                                                Logger.Debug("Repetitive processing or failed.");
-                                                                this._isOpening = false;
-                                                            }
-                                                        }); // repeat  
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
-                                                    {
-                                                        // Each non-OK result pairs a user message with a log
-                                                        // entry and clears the guard, leaving the dialog
-                                                        // ready for another attempt.
-                                                        AsyncMessage.ShowInformationMessage("calib_scanCancel_success");
-                                                        Logger.Info("Calib scan cancel success.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calib_scanCancel_error");
-                                                        Logger.Error("Calib scan cancel failed.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ALREADY)
-                                                    {
-                                                        AsyncMessage.ShowWarningMessage(1, "calibScanner_already_warning");
-                                                        Logger.Warn("Calib print chart is already.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibFWA_dev_error");
-                                                        Logger.Error("Calib print chart is dev error.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_CON)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibFWA_dev_ftp_con_error");
-                                                        Logger.Error("Error has occurred in the Printer Connect.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_PROC)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibFWA_dev_ftp_proc_error");
-                                                        Logger.Error("Error has occurred in the Printer Proc.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_CONTROL)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibFWA_dev_ftp_proc_error");
-                                                        Logger.Error("Error has occurred in the Printer Control.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.IN_GETIMAGE)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibScanner_in_getimage_error");
-                                                        Logger.Error("Calib Scanner is getting image.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.AUTHENTIC)
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibScanner_authentic_error");
-                                                        Logger.Error("Error has occurred in the Scanner Authentic.");
-                                                        this._isOpening = false;
-                                                    }
-                                                    else
-                                                    {
-                                                        AsyncMessage.ShowErrorMessage("calibScannerCreation_read_error");
-                                                        Logger.Error("Calib Scanner excute failed.");
-                                                        this._isOpening = false;
-                                                    }
-                                                });
-                                                // Sent after the progress dialog is shown, so the
-                                                // dialog exists when the reply arrives. On OK the
-                                                // dialog receives ILSType 52690961u and keeps
-                                                // running. On failure it is marked auto-closed,
-                                                // closed, and the read error is shown.
-                                                PropDict dict = new PropDict();
-                                                dict = _model.GetModifiedDict();
-                                                ResourceProxy.CalibPlatenPrintChartStart(dict, (printResult, platenDict) =>
-                                                {
-                                                    if (printResult == CmsResResult.OK)
-                                                    {
-                                                        this.startProgressFactory.ILSType = 52690961u;
-                                                    }
-                                                    else
-                                                    {
-                                                        Logger.Error("Calib Scanner excute failed.");
-                                                        this.startProgressFactory.IsAutoWindowClose = true;
-                                                        ((Window)this.startProgressFactory.DialogView).Close();
-                                                        AsyncMessage.ShowErrorMessage("calibScannerCreation_read_error");
-                                                        this._isOpening = false;
-                                                    }
-                                                });   // ScanCtrl + create LUT
-                                            }
-                                            else
-                                            {
-                                                this._isOpening = false;
-                                            }
-                                        });
-                                    }
-                                }
-                                else
-                                {
-                                    Logger.Error("Calibration get calScanAdjust file list failed.");
-                                    AsyncMessage.ShowErrorMessage("calibAdjustScan_getList_error");
-                                    this._isOpening = false;
-                                }
-                            });
-                        }
-                        else
-                        {
-                            // Without a scanner adjustment the same precheck, scan and calculation
-                            // sequence runs directly, skipping the scanner list lookup.
-                            this._model.CalcUICalibLutPreCheck((retPrecheck) =>
-                            {
-                                if (retPrecheck)
-                                {
-                                    // Kept in the field for the same reason as in the scanner
-                                    // branch: StartLUTFile closes it later.
-                                    this.startProgressFactory = new CalibProgressFactory(_model.IotId, PROGRESS_TYPE.PLATENCREATION_CREATRESULT);
-                                    this.startProgressFactory.ShowDialog((path, prop) =>
-                                    {
-                                        if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.OK)
-                                        {
-                                            this._model.CalibFilePath = path;
-                                            this.startProgressFactory.ProgressMes = string.Format(ApplicationStrings.calibProgress_processing_lbl, ApplicationStrings.calibProgress_calculation_txt);
-                                            // Same handling as in the scanner branch. True closes
-                                            // the dialog and hands on the name, while false keeps
-                                            // the dialog open for a repeat or after a failure.
-                                            this.StartLUTFile(this._model.CalibFilePath, (ret, name) =>
-                                            {
-                                                if (ret)
-                                                {
-                                                    ((Window)this._model.Factory.DialogView).Close();
-                                                    this._model.Factory.SetFactoryProps(null, name);
-                                                }
-                                                else
-                                                {
-                                                    Logger.Debug("Repetitive processing or failed.");
-                                                    this._isOpening = false;
-                                                }
-                                            }); // repeat
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELOK)
-                                        {
-                                            // Non-OK scan results use the same messages as the
-                                            // scanner branch, and each one releases the guard.
-                                            AsyncMessage.ShowInformationMessage("calib_scanCancel_success");
-                                            Logger.Info("Calib scan cancel success.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.CANCELNG)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calib_scanCancel_error");
-                                            Logger.Error("Calib scan cancel failed.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.ALREADY)
-                                        {
-                                            AsyncMessage.ShowWarningMessage(1, "calibScanner_already_warning");
-                                            Logger.Warn("Calib print chart is already.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_ERROR)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibFWA_dev_error");
-                                            Logger.Error("Calib print chart is dev error.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_CON)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibFWA_dev_ftp_con_error");
-                                            Logger.Error("Error has occurred in the Printer Connect.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_FTP_PROC)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibFWA_dev_ftp_proc_error");
-                                            Logger.Error("Error has occurred in the Printer Proc.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.DEV_CONTROL)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibFWA_dev_ftp_proc_error");
-                                            Logger.Error("Error has occurred in the Printer Control.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.IN_GETIMAGE)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibScanner_in_getimage_error");
-                                            Logger.Error("Calib Scanner is getting image.");
-                                            this._isOpening = false;
-                                        }
-                                        else if ((PROGRESS_RESULT)prop == PROGRESS_RESULT.AUTHENTIC)
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibScanner_authentic_error");
-                                            Logger.Error("Error has occurred in the Scanner Authentic.");
-                                            this._isOpening = false;
-                                        }
-                                        else
-                                        {
-                                            AsyncMessage.ShowErrorMessage("calibScannerCreation_read_error");
-                                            Logger.Error("Calib Scanner excute failed.");
-                                            this._isOpening = false;
-                                        }
-                                    });
-                                    PropDict dict = new PropDict();
-                                    dict = _model.GetModifiedDict();
-                                    // Starts the scan. Only on failure is the progress dialog
-                                    // closed here; on success it waits for the scan result.
-                                    ResourceProxy.CalibPlatenPrintChartStart(dict, (printResult, platenDict) =>
-                                    {
-                                        if (printResult == CmsResResult.OK)
-                                        {
-                                            this.startProgressFactory.ILSType = 52690961u;
-                                        }
-                                        else
-                                        {
-                                            Logger.Error("Calib Scanner excute failed.");
-                                            this.startProgressFactory.IsAutoWindowClose = true;
-                                            ((Window)this.startProgressFactory.DialogView).Close();
-                                            AsyncMessage.ShowErrorMessage("calibScannerCreation_read_error");
-                                            this._isOpening = false;
-                                        }
-                                    });  // ScanCtrl + create LUT
-                                }
-                                else
-                                {
-                                    this._isOpening = false;
-                                }
-                            });
-                        }
-                    }
-                    else
-                    {
-                        // Without the target list the target cannot be checked, so the run stops
-                        // with an error and releases the guard.
-                        Logger.Error("Calibration get target file list failed.");
-                        AsyncMessage.ShowErrorMessage("calibTarget_getList_error");
-                        this._isOpening = false;
-                    }
-                });
-            }
-        }
-
-        /// <summary>
-        /// Determines whether Start command is executable.
-        /// </summary>
-        /// <param name="parameter">Parameter for the command.</param>
-        /// <returns>Executable(true) or not(false).</returns>
-        [SuppressMessage("Microsoft.Style", "CA1822:MarkMembersAsStatic", Justification = "Reviewed.")]
-        public bool StartCanExecute(object parameter)
-        {
-            // Depends only on IsLoadEnabled, whose setter refreshes this command.
-            return IsLoadEnabled;
-        }
-
-        /// <summary>
-        /// START LUT
-        /// </summary>
-        /// <param name="path">path.</param>
-        /// <param name="callback">callback.</param>
-        public void StartLUTFile(string path, Action<bool, string> callback)
-        {
-            PropDict inDict = new PropDict();
-            // Builds the calculation request from the model's changed settings plus the current
-            // FbNum, which may have been replaced by an earlier repeat.
-            inDict = _model.GetModifiedDict();
-            inDict.Set<uint>("fbNum", FbNum);
-            // With a nonzero FbNum, mode 4 becomes 5 and mode 6 becomes 7. For example, FbNum 1
-            // with CalibModeId 4 leaves CalibModeId at 5. The change is written to the model, so a
-            // later call sees 5 and leaves it unchanged. CalibModeId is not added to inDict; it
-            // only goes to the results and save dialogs.
-            if (FbNum > 0 && CalibModeId == 4u)
-            {
-                CalibModeId = 5u;
-            }
-            else if (FbNum > 0 && CalibModeId == 6u)
-            {
-                CalibModeId = 7u;
-            }
-
-            // Without an adjustment the request carries an empty ScanAdjustFile, replacing any
-            // name the changed settings held.
-            if (NONE.Equals(SelectedScanValue))
-            {
-                inDict.Set<string>("ScanAdjustFile", string.Empty);
-            }
-
-            inDict.Set<string>("ColorimetryFilePath", path);
-            // The statistics mode is read from application settings at call time, the same value
-            // SetCalibUIParams saves as DensityType.
-            inDict.Set<uint>("StatMode", (uint)AppSettings.Current.CurrentStatMode);
-
-            ResourceProxy.CalibStartCalc(inDict, (startResult, dict) =>
-            {
-                // Whatever the outcome, the scan progress dialog is done here. It gets ILSType
-                // 52690962u, is marked auto-closed and is then closed. The null check covers the
-                // case where no Start has created it.
-                if (this.startProgressFactory != null)
-                {
-                    this.startProgressFactory.ILSType = 52690962u;
-                    Logger.Info("Calib platen Set PlatenEndEvent.");
-                    this.startProgressFactory.IsAutoWindowClose = true;
-                    ((Window)this.startProgressFactory.DialogView).Close();
-                }
-
-                if (startResult == ResourceResult.OK)
-                {
-
-                    // The results dialog receives the response dictionary and the possibly
-                    // remapped FbNum and CalibModeId. Its callback returns the pressed button's
-                    // name and, for a repeat, a new FbNum.
-                    CalibViewResultsFactory factory = new CalibViewResultsFactory(_model.IotId, dict, FbNum, CalibModeId);
-                    factory.ShowDialog((resultRet, RepeatFbNum) =>
-                    {
-                        // Buttons are compared by name, using BUTTON_TYPE's ToString. PREVSAVE
-                        // sets IsPrevSave and SAVE clears it. Any other button except cancel
-                        // leaves IsPrevSave as it was, and that value then reaches the save
-                        // dialog.
-                        if (!((BUTTON_TYPE)BUTTON_TYPE.CANCEL).ToString().Equals(resultRet))
-                        {
-                            if (((BUTTON_TYPE)BUTTON_TYPE.PREVSAVE).ToString().Equals(resultRet))
-                            {
-                                this._model.IsPrevSave = true;
-                            }
-                            else if (((BUTTON_TYPE)BUTTON_TYPE.SAVE).ToString().Equals(resultRet))
-                            {
-                                this._model.IsPrevSave = false;
-                            }
-
-                            // Repeat: adopt the returned FbNum and lock device, screen, preferred
-                            // settings and target, but leave the tray choice open. The selection
-                            // commands are refreshed and the flow returns to step 1. Calling back
-                            // with false keeps the creation dialog open and clears the guard, so
-                            // the next run starts with Start.
-                            if (RepeatFbNum != null) // repeat
-                            {
-                                FbNum = (uint)RepeatFbNum;
-                                DeviceEnabled = false;
-                                ScreenEnabled = false;
-                                PreferredEnabled = false;
-                                TargetEnabled = false;
-                                TrayEnabled = true;
-                                this._targetSelectCommand.RaiseCanExecuteChanged();
-                                this._scanSelectCommand.RaiseCanExecuteChanged();
-                                CurrentStep = 1;
-                                Logger.Debug("Calib start repeat.");
-                                callback(false, null);
-                                return;
-                            }
-                            else // assign
-                            {
-                                // ScreenType, Algorithm and MesDevice must hold numeric strings.
-                                // uint.Parse throws on anything else, and each number is turned
-                                // into a display string through its enum type. SelectedTrayNum is
-                                // cast directly.
-                                string screenString = EnumUtility.GetString<CommonInfoEnum.COMM_SCREEN_TYPE>((CommonInfoEnum.COMM_SCREEN_TYPE)uint.Parse(ScreenType), null);
-                                string algorithmString = EnumUtility.GetString<CEP_CALIB_CALIBALGO>((CEP_CALIB_CALIBALGO)uint.Parse(Algorithm), null);
-                                string tempString = EnumUtility.GetString<CommonInfoEnum.COMM_TRAY>((CommonInfoEnum.COMM_TRAY)SelectedTrayNum, null);
-                                string mesToolString = EnumUtility.GetString<CEP_MEASURETOOL>((CEP_MEASURETOOL)uint.Parse(MesDevice), null);
-                                // The save and assign dialog receives the display strings together
-                                // with the raw ids, IsPrevSave, the UI parameters from
-                                // SetCalibUIParams and the model's LutName.
-                                CalibSaveAssignFactory factoryAssign = new CalibSaveAssignFactory(_model.IotId, _model.Printer, screenString, algorithmString, TargetFile, tempString, SelectedTrayNum, CalibModeId, FbNum, _model.IsPrevSave, mesToolString, ScanAdjustFile, MesDevice, SetCalibUIParams(), _model.LutName);
-                                factoryAssign.ShowDialog((saveRet, fileName) =>
-                                {
-                                    // A file name means the calibration was saved, and the run
-                                    // ends with that name. RETURN calls StartLUTFile again with
-                                    // the same measurement path, which recalculates, shows the
-                                    // results again and passes on its outcome. Any other button
-                                    // ends the run without a name.
-                                    if (fileName != null)
-                                    {
-                                        callback(true, (string)fileName); // save
-                                    }
-                                    else
-                                    {
-                                        if (((BUTTON_TYPE)BUTTON_TYPE.RETURN).ToString().Equals(saveRet))
-                                        {
-                                            StartLUTFile(path, (ret, name) =>
-                                            {
-                                                callback(ret, name);
-                                            }); // ondisplay
-                                        }
-                                        else
-                                        {
-                                            callback(true, null); // execute
-                                        }
-                                    }
-                                });
-                            }
-                        }
-                        else
-                        {
-                            // Cancel in the results dialog also ends the run, closing the creation
-                            // dialog with no file name.
-                            callback(true, null); // cancel
-                        }
-                    });
-                }
-                else
-                {
-                    Logger.Error("Calib start calc failed.");
-                    // A response whose Target_Mismatch entry equals TARGET_MISMATCH gets the
-                    // specific mismatch message. A null dictionary, a missing entry or any other
-                    // code gets the general calculation error. Either way, calling back with false
-                    // leaves the dialog open.
-                    if (dict != null && dict.Contains("Target_Mismatch") && dict.Get<int>("Target_Mismatch") == TARGET_MISMATCH)
-                    {
-                        AsyncMessage.ShowErrorMessage("calibCreation_Target_Mismatch_error");
-                    }
-                    else
-                    {
-                        AsyncMessage.ShowErrorMessage("calibCreation_calcUICalibLut_error");
-                    }
-
-                    callback(false, null);
-                }
-            });
-        }
-
-        #endregion
-
-        /// <summary>
-        /// SetCalibUIParams
-        /// </summary>
-        /// <returns>PropDict</returns>
-        private PropDict SetCalibUIParams()
-        {
-            // Collects the dialog's current choices for the save and assign step. ScreenType and
-            // Algorithm are parsed as numbers, as in the assign branch, so the same rule on
-            // numeric strings applies.
-            PropDict dict = new PropDict();
-            dict.Set<uint>("CalibAlgoId", uint.Parse(Algorithm));
-            // Uses the model's OrgMesDevice, not the current MesDevice that the assign branch
-            // parses.
-            dict.Set<uint>("MesDeviceId", _model.OrgMesDevice);
-            dict.Set<uint>("ScreenId", uint.Parse(ScreenType));
-            dict.Set<uint>("TrayId", SelectedTrayNum);
-            dict.Set<uint>("OutputTypeId", (uint)SelectedOutputTrayValue);
-            dict.Set<string>("ScanAdjustName", ScanAdjustFile);
-            dict.Set<string>("TargetName", TargetFile);
-            dict.Set<uint>("DensityType", (uint)AppSettings.Current.CurrentStatMode);
-            // Fixed entries that do not depend on any user choice.
-            dict.Set<bool>("IsEyeOneReaderUse", false);
-
-            dict.Set<uint>("CalibType", 2u);
-            // CopyCount fills both the default and the user print count. A negative count would
-            // wrap on the uint cast.
-            dict.Set<uint>("Lut1DPlatenPrintDef", (uint)CopyCount);
-            dict.Set<uint>("Lut1DPlatenPrintUser", (uint)CopyCount);
-            return dict;
-        }
-
-        /// <summary>
-        /// Cancel
-        /// </summary>
-        /// <param name="completed">completed</param>
-        public override void Cancel(Action<bool> completed)
-        {
-            // After the base cancel, the factory receives null for both values, the same no-name
-            // result a cancel in the results dialog leads to.
-            base.Cancel(completed);
-            _model.Factory.SetFactoryProps(null, null);
+            AsyncMessage.ShowErrorMessage(null, "calib_prtPapsizeTooSmall_error", new object[] { wStr, InternationalPreference.Current.CurrentUnit, hStr });
         }
     }
 }

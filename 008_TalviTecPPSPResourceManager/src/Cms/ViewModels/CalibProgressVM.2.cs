@@ -1,126 +1,126 @@
+/*
+ * Connects a calibration print progress model to its dialog and handles the two ways the dialog
+ * ends. Counts, IDs and the message pass straight through to the model, and only JobId raises a
+ * change notification. Cancel marks the close as automatic before cancelling the model.
+ * PrintWindowClose reads that mark, so the model is cancelled there only when the window closes
+ * some other way.
+ */
 using System;
-using System.Threading;
-
-using System.Windows;
-
-using Telerik.Windows.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using PortabilityHelper = TalviTec.PPSP.Portability.Helper;
-using TalviTec.PPSP.Services;
-using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
-using TalviTec.PPSP.Foundation;
 using System.Runtime.CompilerServices;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.ResourceManager.PPSP.Cms;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     public class CalibProgressVM : PropsDialogViewModel<CalibProgressModel>
     {
-        private CalibProgressModel _model ;
+        private CalibProgressModel _model;
+        private CalibProgressFactory _factory;
+        /// <summary>
+        /// Where the progress began; it defaults to CREATION_PRINT and decides whether
+        /// PrintWindowClose stops the model's timer.
+        /// </summary>
+        private PROGRESS_TYPE _startSource;
 
-        private TalviTec.ResourceManager.PPSP.Cms.CalibProgressFactory _factory;
-
-
-        private Models.PROGRESS_TYPE _startSource;
-
-        
-        public CalibProgressVM(CalibProgressModel model, TalviTec.ResourceManager.PPSP.Cms.CalibProgressFactory factory, TalviTec.PPSP.ResourceManager.Cms.Models.PROGRESS_TYPE startSource = Models.PROGRESS_TYPE.CREATION_PRINT)
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="model">CalibProgressModel</param>
+        /// <param name="factory">CalibProgressFactory</param>
+        /// <param name="startSource">PROGRESS_TYPE</param>
+        public CalibProgressVM(CalibProgressModel model,CalibProgressFactory factory,PROGRESS_TYPE startSource = PROGRESS_TYPE.CREATION_PRINT)
             : base(model)
         {
-            _model = model;
-            _factory = factory;
-            _startSource = startSource;
+            this._model = model;
+            this._factory = factory;
+            this._startSource = startSource;
         }
-        
 
-        #region プロパティ
-        // FWA生成（印刷）・ACS生成（印刷）工程進捗状態表示用プロパティ
+        /// <summary>
+        /// CurrentCount
+        /// </summary>
         public uint CurrentCount
         {
-            get { return _model.CurrentCount; }
-            set { _model.CurrentCount = value; }
+            get { return this._model.CurrentCount; }
+            set { this._model.CurrentCount = value; }
         }
 
+        /// <summary>
+        /// TotalCount
+        /// </summary>
         public uint TotalCount
         {
-            get { return _model.TotalCount; }
-            set { _model.TotalCount = value; }
-        }
-        public uint IotId
-        {
-            get { return _model.IotId; }
-            set { _model.IotId = value; }
+            get { return this._model.TotalCount; }
+            set { this._model.TotalCount = value; }
         }
 
-        // FWA生成結果、ACS生成結果工程進捗状態表示用プロパティ
+        /// <summary>
+        /// IOT ID
+        /// </summary>
+        public uint IotId
+        {
+            get { return this._model.IotId; }
+            set { this._model.IotId = value; }
+        }
+
+        /// <summary>
+        /// Job ID
+        /// </summary>
         public uint JobId
         {
-            get { return _model.JobId; }
+            get { return this._model.JobId; }
             set
             {
-                _model.JobId = value;
+                this._model.JobId = value;
                 OnPropertyChanged("JobId");
             }
         }
 
+        /// <summary>
+        /// ProgressMessage
+        /// </summary>
         public string ProgressMes
         {
-            get { return _model.ProgressMes; }
-            set { _model.ProgressMes = value; }
+            get { return this._model.ProgressMes; }
+            set { this._model.ProgressMes = value; }
         }
-        #endregion プロパティ
-
-        // 閉じるボタン押下時の動作
 
         /// <summary>
-        /// 進捗ウィンドウを閉じる処理
+        /// Print Window Close
         /// </summary>
+        /// <param name="sender">sender object</param>
+        /// <param name="e">EventArgs</param>
         public void PrintWindowClose(object sender, EventArgs e)
         {
-            // Only the two result-polling progress types own a running timer; it is stopped before
-            // any cancel.
-            switch (_startSource)
+            // Only FWACREATION_CREATRESULT stops the timer; other start sources leave it running
+            // as it is.
+            switch (this._startSource)
             {
-                case Models.PROGRESS_TYPE.FWACREATION_CREATRESULT:
-                    _model.Timer.Stop();
-                    break;
-
-                case Models.PROGRESS_TYPE.ACQSCREATION_CREATRESULT:
-                    _model.Timer.Stop();
+                case PROGRESS_TYPE.FWACREATION_CREATRESULT:
+                    this._model.Timer.Stop();
                     break;
             }
 
-            // Cancel sets IsAutoWindowClose first, so closing after Cancel does not send a second
-            // cancel request; the close-time result is ignored.
-            if(!_model.IsAutoWindowClose)
+            // When Cancel has already run, IsAutoWindowClose is true and the model is not
+            // cancelled a second time. Otherwise the model is cancelled and its result is ignored.
+            if (!this._model.IsAutoWindowClose)
             {
-                _model.Cancel((result) => { }); 
+                this._model.Cancel(r => {  });
             }
-
         }
 
         /// <summary>
-        /// Sets the flag before the model's cancel so that the window close which follows is not
-        /// treated as a user cancel.
+        /// Cancel
         /// </summary>
+        /// <param name="completed">Completed callback</param>
         public override void Cancel(Action<bool> completed)
         {
-            _model.IsAutoWindowClose = true;
-            _model.Cancel((bool Res) =>
-            {
-                completed(Res);
-                
-            }
-                );
-
+            // Set before the model call so that a later PrintWindowClose skips its own cancel.
+            this._model.IsAutoWindowClose = true;
+            this._model.Cancel(res => {completed(res); });
         }
     }
 }

@@ -1,42 +1,44 @@
-using System;
-
+/*
+ * View model of the calibration save dialog. It passes condition name, file name, comment, tray
+ * check flag, factory and file-name editability straight through to CalibSaveAssignModel.
+ * BoolClose records that Cancel has run. Cancel sets it, reports completion and then clears the
+ * factory's props. WindowClose clears the props only while BoolClose is still false, so a close
+ * that bypasses Cancel still resets the factory.
+ */
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using System.Windows;
-using System.Windows.Controls;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// キャリブレーションチャート保存アサインView Model class
+    /// CalibSaveAssignVMを定義します。
     /// </summary>
     public class CalibSaveAssignVM : PropsDialogViewModel<CalibSaveAssignModel>
     {
         /// <summary>
-        /// CalibrationChartSaveViewModel
+        /// The constructor replaces this initial instance with the passed model, so every property
+        /// acts on the caller's model.
         /// </summary>
-        /// <param name="model">Model</param>
-        public CalibSaveAssignVM(CalibSaveAssignModel model)
-            : base(model)
-        {
-            // This replaces the field's default instance with the model passed in.
-            _model = model;
-        }
-        /// <summary>
-        /// アサインモデル
-        /// </summary>
-        CalibSaveAssignModel _model = new CalibSaveAssignModel();
+        private CalibSaveAssignModel _model = new CalibSaveAssignModel();
 
         /// <summary>
-        /// 用紙トレイ名
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="model">モデル</param>
+        public CalibSaveAssignVM(CalibSaveAssignModel model) : base(model)
+        {
+            _model = model;
+        }
+		
+        /// <summary>
+        /// 条件名
         /// </summary>
         public string Condition
         {
             get { return _model.Condition; }
             set { _model.Condition = value; }
-
         }
+
         /// <summary>
         /// ファイル名
         /// </summary>
@@ -47,7 +49,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// コメント
+        /// ファイル説明
         /// </summary>
         public string FileComment
         {
@@ -56,7 +58,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 展開するかのチェック
+        /// トレーチェックの有無
         /// </summary>
         public bool TrayCheck
         {
@@ -65,7 +67,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// ファクトリー
+        /// 画面を表示するFactory
         /// </summary>
         public CalibSaveAssignFactory Factory
         {
@@ -74,7 +76,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 閉じる処理をスキップ
+        /// 画面を閉じる使われる判断変数
         /// </summary>
         public bool BoolClose
         {
@@ -83,55 +85,43 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// ラジオボタンが押されて(trueに)なった時にファイル名が入力できるかどうか
+        /// ファイル名を変更可能かどうか判断する
         /// </summary>
         public bool IsFileNameEnable
         {
             get { return _model.IsFileNameEnable; }
             set { _model.IsFileNameEnable = value; }
         }
-        /// <summary>
-        /// IsFileNameEnableが切り替わるときにDescript.XAMLに反映する
-        /// </summary>
-        [DependentProperty("IsFileNameEnable")]
-        public String SaveDescription
-        {
 
-            get
-            {
-                if (this.IsFileNameEnable)
-                {
-                    return ApplicationStrings.calibSaveAssignView_updateComment_lbl;
-                }
-                else
-                {
-                    return ApplicationStrings.calibSaveAssignView_fileNameClick_lbl;
-                }
-            }
 
-        }
         /// <summary>
-        /// キャンセル時に元の値に戻す
+        /// キャンセル時のイベント
         /// </summary>
-        /// <param name="completed"></param>
-        public override void Cancel(Action<bool> completed)
+        /// <param name="completed">キャンセル時のイベント</param>
+        public override void Cancel(System.Action<bool> completed)
         {
+            // Set before anything else, so a later WindowClose sees it and does not clear the
+            // factory props a second time.
             BoolClose = true;
-            completed.Invoke(true);
-            _model.Factory.SetFactoryProps(null, null);
+            completed(true);
+            // The props are cleared only after the completed callback has run.
+            _model.Factory.SetFactoryProps(null,null);
         }
+
+
         /// <summary>
-        /// 閉じる時赤枠を消す
+        /// ウィンドウを閉じるのイベント
         /// </summary>
-        /// <param name="sender">sender</param>
-        /// <param name="e">e</param>
-        public void WindowClose(object sender, EventArgs e)
+        /// <param name="sender">イベントの関係</param>
+        /// <param name="e">イベントの関係</param>
+        public void WindowClose(object sender,System.EventArgs e)
         {
+            // BoolClose is false when Cancel has not run and no other code has set it, so the
+            // factory props are cleared here instead.
             if (!BoolClose)
             {
-                _model.Factory.SetFactoryProps(null, null);
+                _model.Factory.SetFactoryProps(null,null);
             }
-
         }
     }
 }

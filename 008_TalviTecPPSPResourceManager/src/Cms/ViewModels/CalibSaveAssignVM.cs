@@ -1,44 +1,42 @@
-/*
- * View model of the calibration save dialog. It passes condition name, file name, comment, tray
- * check flag, factory and file-name editability straight through to CalibSaveAssignModel.
- * BoolClose records that Cancel has run. Cancel sets it, reports completion and then clears the
- * factory's props. WindowClose clears the props only while BoolClose is still false, so a close
- * that bypasses Cancel still resets the factory.
- */
+using System;
+
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using System.Windows;
+using System.Windows.Controls;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// CalibSaveAssignVMを定義します。
+    /// キャリブレーションチャート保存アサインView Model class
     /// </summary>
     public class CalibSaveAssignVM : PropsDialogViewModel<CalibSaveAssignModel>
     {
         /// <summary>
-        /// The constructor replaces this initial instance with the passed model, so every property
-        /// acts on the caller's model.
+        /// CalibrationChartSaveViewModel
         /// </summary>
-        private CalibSaveAssignModel _model = new CalibSaveAssignModel();
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="model">モデル</param>
-        public CalibSaveAssignVM(CalibSaveAssignModel model) : base(model)
+        /// <param name="model">Model</param>
+        public CalibSaveAssignVM(CalibSaveAssignModel model)
+            : base(model)
         {
+            // This replaces the field's default instance with the model passed in.
             _model = model;
         }
-		
         /// <summary>
-        /// 条件名
+        /// アサインモデル
+        /// </summary>
+        CalibSaveAssignModel _model = new CalibSaveAssignModel();
+
+        /// <summary>
+        /// 用紙トレイ名
         /// </summary>
         public string Condition
         {
             get { return _model.Condition; }
             set { _model.Condition = value; }
-        }
 
+        }
         /// <summary>
         /// ファイル名
         /// </summary>
@@ -49,7 +47,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// ファイル説明
+        /// コメント
         /// </summary>
         public string FileComment
         {
@@ -58,7 +56,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// トレーチェックの有無
+        /// 展開するかのチェック
         /// </summary>
         public bool TrayCheck
         {
@@ -67,7 +65,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 画面を表示するFactory
+        /// ファクトリー
         /// </summary>
         public CalibSaveAssignFactory Factory
         {
@@ -76,7 +74,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// 画面を閉じる使われる判断変数
+        /// 閉じる処理をスキップ
         /// </summary>
         public bool BoolClose
         {
@@ -85,43 +83,55 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// ファイル名を変更可能かどうか判断する
+        /// ラジオボタンが押されて(trueに)なった時にファイル名が入力できるかどうか
         /// </summary>
         public bool IsFileNameEnable
         {
             get { return _model.IsFileNameEnable; }
             set { _model.IsFileNameEnable = value; }
         }
-
-
         /// <summary>
-        /// キャンセル時のイベント
+        /// IsFileNameEnableが切り替わるときにDescript.XAMLに反映する
         /// </summary>
-        /// <param name="completed">キャンセル時のイベント</param>
-        public override void Cancel(System.Action<bool> completed)
+        [DependentProperty("IsFileNameEnable")]
+        public String SaveDescription
         {
-            // Set before anything else, so a later WindowClose sees it and does not clear the
-            // factory props a second time.
-            BoolClose = true;
-            completed(true);
-            // The props are cleared only after the completed callback has run.
-            _model.Factory.SetFactoryProps(null,null);
+
+            get
+            {
+                if (this.IsFileNameEnable)
+                {
+                    return ApplicationStrings.calibSaveAssignView_updateComment_lbl;
+                }
+                else
+                {
+                    return ApplicationStrings.calibSaveAssignView_fileNameClick_lbl;
+                }
+            }
+
         }
-
-
         /// <summary>
-        /// ウィンドウを閉じるのイベント
+        /// キャンセル時に元の値に戻す
         /// </summary>
-        /// <param name="sender">イベントの関係</param>
-        /// <param name="e">イベントの関係</param>
-        public void WindowClose(object sender,System.EventArgs e)
+        /// <param name="completed"></param>
+        public override void Cancel(Action<bool> completed)
         {
-            // BoolClose is false when Cancel has not run and no other code has set it, so the
-            // factory props are cleared here instead.
+            BoolClose = true;
+            completed.Invoke(true);
+            _model.Factory.SetFactoryProps(null, null);
+        }
+        /// <summary>
+        /// 閉じる時赤枠を消す
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
+        public void WindowClose(object sender, EventArgs e)
+        {
             if (!BoolClose)
             {
-                _model.Factory.SetFactoryProps(null,null);
+                _model.Factory.SetFactoryProps(null, null);
             }
+
         }
     }
 }

@@ -1,165 +1,173 @@
-/*
- * Drives the screen where the user picks how a calibration file will be measured. It offers three
- * creation flows, through CalibCreationFactory, CalibFWACreationFactory and
- * CalibPlatenCreationFactory, all started in CEP_CALIB_CALIBMODE_SCAN mode with the model's IotId
- * and Printer. The FWA and platen buttons are shown or collapsed according to the engine type of
- * the first entry in DeviceInfo.Items. When a creation dialog reports back, this screen's own
- * dialog, reached through _model.Factory.DialogView, is closed and the new file name is passed out
- * through _model.Factory.SetFactoryProps. Cancelling passes out null instead, so both exits set
- * the factory's result.
- */
 using System;
 using System.Windows;
 
-using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using static TalviTec.PPSP.Services.UPRTStructuresEnum;
+using static TalviTec.PPSP.Services.CEPCalibSeqStructures;
+using TalviTec.ResourceManager.PPSP.Cms;
+using TalviTec.PPSP.Framework.Printer;
+using Telerik.Windows.Controls;
+using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// キャリブレーションセットアップ画面処理クラス
+    /// ViewModel for calibration reader selection.
     /// </summary>
     public class CalibSelectReaderVM : PropsDialogViewModel<CalibSelectReaderModel>
     {
-        #region メンバ変数
-
         /// <summary>
-        /// キャリブレーションセットアップ画面モデルクラス
+        /// Field for model.
         /// </summary>
         private CalibSelectReaderModel _model;
 
         /// <summary>
-        /// 別スキャンEyeOne撮像コマンド
+        /// Field for EyeOneNew command.
         /// </summary>
         private CalibrationCommand<CalibSelectReaderVM> _eyeOneNewCommand;
-
         /// <summary>
-        /// FWA副走査撮像コマンド
+        /// Field for FWANew command.
         /// </summary>
         private CalibrationCommand<CalibSelectReaderVM> _fwaNewCommand;
-
         /// <summary>
-        /// プラテン撮像コマンド
+        /// Field for PlatenNew command.
         /// </summary>
         private CalibrationCommand<CalibSelectReaderVM> _platenNewCommand;
-
-        #endregion
-
-        #region プロパティ
+        /// <summary>
+        /// Field for ACQSNew command.
+        /// </summary>
+        private CalibrationCommand<CalibSelectReaderVM> _acqsNewCommand;
+        /// <summary>
+        /// Field for Close flag.
+        /// </summary>
+        private bool _boolClose;
 
         /// <summary>
-        /// Visible only when the first entry of DeviceInfo.Items reports the UPD_ENGINE_FWA_SJP
-        /// engine; every other engine collapses the button. Only that first entry is consulted.
+        ///  Constructor for CalibSelectReaderVM.
+        /// </summary>
+        /// <param name="model">Calibration reader selection model.</param>
+        public CalibSelectReaderVM(CalibSelectReaderModel model)
+            : base(model)
+        {
+            // Kept as the concrete model type so the commands can reach IotId, Printer and
+            // Factory.
+            _model = model;
+
+            // Each reader command opens its own creation factory; all four can always execute.
+            _eyeOneNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
+                new Action<object>(EyeOneNewExecute),
+                new Func<object, bool>(EyeOneNewCanExecute));
+            _fwaNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
+                new Action<object>(FWANewExecute),
+                new Func<object, bool>(FWANewCanExecute));
+            _platenNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
+                new Action<object>(PlatenNewExecute),
+                new Func<object, bool>(PlatenNewCanExecute));
+            _acqsNewCommand = new CalibrationCommand<CalibSelectReaderVM>(
+                new Action<object>(ACQSNewExecute),
+                new Func<object, bool>(ACQSNewCanExecute));
+        }
+
+        /// <summary>
+        /// Property for displaying fwa button.
         /// </summary>
         public Visibility IsFWAShow
         {
             get
             {
-                if (DeviceInfo.Items[0] .EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_FWA_SJP)
-                {
-                    return Visibility.Visible;
-                }
-                else
-                {
-                    return Visibility.Collapsed;
-                }
 
+                // Reads only the first device entry; throws if DeviceInfo.Items is empty. The FWA
+                // button shows only for an FWA engine.
+                if (DeviceInfo.Items[0].EngineType == UPD_ENGINE.FWA) return Visibility.Visible;
+                else return Visibility.Collapsed;
             }
         }
-
         /// <summary>
-        /// Uses the same first-entry check as IsFWAShow, but shows the platen button only for
-        /// UPD_ENGINE_PLATEN. Because the two engine values differ, the FWA and platen buttons are
-        /// never visible at the same time.
+        /// Property for displaying platen button.
         /// </summary>
         public Visibility IsPlatenShow
         {
             get
             {
-                if (DeviceInfo.Items[0] .EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_PLATEN)
-                {
-                    return Visibility.Visible;
-                }
-                else
-                {
-                    return Visibility.Collapsed;
-                }
-
+                // Same first-entry rule as the FWA button; visible only for a platen engine.
+                if (DeviceInfo.Items[0].EngineType == UPD_ENGINE.PLATEN) return Visibility.Visible;
+                else return Visibility.Collapsed;
+            }
+        }
+        /// <summary>
+        /// Property for displaying acqs button.
+        /// </summary>
+        public Visibility IsACQSShow
+        {
+            // ACQS visibility comes from the model rather than from the engine type.
+            get { return _model.IsACQSShow; }
+            set { base.Model.IsACQSShow = value; }
+        }
+        /// <summary>
+        /// Property for screen close.
+        /// </summary>
+        public bool BoolClose
+        {
+            get
+            {
+                // True once this dialog is closed by a command or by Cancel, so WindowClose does
+                // not notify the factory a second time.
+                return _boolClose;
+            }
+            set
+            {
+                _boolClose = value;
+                // Raises change notification so bindings on BoolClose update.
+                base.OnPropertyChanged("BoolClose");
             }
         }
 
-        #endregion
-
-        #region コンストラクタ
-
         /// <summary>
-        /// コンストラクタ
+        /// Property for EyeOneNew command.
         /// </summary>
-        /// <param name="model">キャリブレーションセットアップ画面モデルクラス</param>
-        public CalibSelectReaderVM(CalibSelectReaderModel model)
-            : base(model)
-        {
-            _model = model;
-
-            // Each command is built once here and handed out through a read-only property, so the
-            // view binds the same instance for as long as this view model lives.
-            _eyeOneNewCommand = new CalibrationCommand<CalibSelectReaderVM>(EyeOneNewExecute, EyeOneNewCanExecute);
-            _fwaNewCommand = new CalibrationCommand<CalibSelectReaderVM>(FWANewExecute, FWANewCanExecute);
-            _platenNewCommand = new CalibrationCommand<CalibSelectReaderVM>(PlatenNewExecute, PlatenNewCanExecute);
-        }
-
-        #endregion
-
-        #region キャリブレーション別スキャン EyeOne新規作成ボタン
-        /// <summary>
-        /// 別スキャンEyeOne撮像コマンド
-        /// </summary>
-        public CalibrationCommand<CalibSelectReaderVM> EyeOneNewCommand
-        {
-            get { return _eyeOneNewCommand; }
+        public CalibrationCommand<CalibSelectReaderVM> EyeOneNewCommand{
+            get{return _eyeOneNewCommand;}
         }
 
         /// <summary>
-        /// 別スキャンEyeOne撮像コマンド
+        /// Close and call new creation(Eye-one) screen.  
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
+        /// <param name="parameter">no use.</param>
         public void EyeOneNewExecute(object parameter)
         {
-            // キャリブレーションファイル作成-測定器選択画面へ遷移
-            CalibCreationFactory factory = new CalibCreationFactory(false, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_SCAN,
-                                                                    _model.IotId, _model.Printer, "", false);
-
-            // Runs when the creation dialog finishes. The result string is not inspected, so any
-            // completion closes this selection dialog and stores the reported file name as the
-            // factory's second value, with null as the first.
-            factory.ShowDialog(
-                (string result, object fileName) =>
-                {
-                    // 作成ダイアログ終了
-                    ((Window)_model.Factory.DialogView).Close();
-                    // 作成結果で作成したファイル名を格納
-                    _model.Factory.SetFactoryProps(null, fileName);
-                });
+            // Always starts a new calibration (NEW mode, not a LUT target) for the model's
+            // printer.
+            CalibCreationFactory factory = new CalibCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer);
+            factory.ShowDialog((result, fileName) =>
+            {
+                // Set before Close so the window-close handler sees it and skips its own null
+                // notification.
+                BoolClose = true;                
+                ((Window)_model.Factory.DialogView).Close();
+                // Passes the created file name back through this dialog's factory after it has
+                // closed.
+                _model.Factory.SetFactoryProps(null, fileName);
+            });
         }
 
         /// <summary>
-        /// 別スキャンEyeOne撮像コマンド
+        /// Determine if new creation(Eye-one) can be executed. 
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
-        /// <returns>実行可能判定結果(true:可能、false:不可)</returns>
-        public bool EyeOneNewCanExecute(object parameter)
+        /// <param name="parameter">no use.</param>
+        /// <returns>Return the result of determination.</returns>
+        public bool EyeOneNewCanExecute(object parameter) 
         {
-            // Always enabled; this button has no visibility check, unlike the FWA and platen
-            // buttons.
             return true;
         }
-        #endregion
-        #region FWA色換算新規作成ボタン
+
         /// <summary>
-        /// FWA副走査撮像コマンド
+        /// Property for FWANew command.
         /// </summary>
         public CalibrationCommand<CalibSelectReaderVM> FWANewCommand
         {
@@ -167,95 +175,122 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// FWA副走査撮像コマンド
+        ///Close and call new creation(FWA) screen.  
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
+        /// <param name="parameter">no use.</param>
         public void FWANewExecute(object parameter)
         {
-            // キャリブレーションファイル作成-測定器選択画面へ遷移
-            CalibFWACreationFactory factory = new CalibFWACreationFactory(false, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_SCAN,
-                _model.IotId, _model.Printer, CALIB_TYPE.FWA, "", false);
-
-            // Completion is handled exactly as in the first flow; only the factory type and
-            // CALIB_TYPE.FWA differ.
-            factory.ShowDialog(
-                (string result, object fileName) =>
-                {
-                    // 作成ダイアログ終了
-                    ((Window)_model.Factory.DialogView).Close();
-                    // 作成結果で作成したファイル名を格納
-                    _model.Factory.SetFactoryProps(null, fileName);
-                });
+            // FWA creation also passes CALIB_TYPE.FWA; the completion path matches the Eye-One
+            // command.
+            CalibFWACreationFactory factory = new CalibFWACreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer, CALIB_TYPE.FWA);
+            factory.ShowDialog((result, fileName) =>
+            {
+                BoolClose = true;
+                ((Window)_model.Factory.DialogView).Close();
+                _model.Factory.SetFactoryProps(null, fileName);
+            });
         }
 
         /// <summary>
-        /// FWA副走査撮像コマンド
+        /// Determine if new creation(FWA) can be executed. 
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
-        /// <returns>実行可能判定結果(true:可能、false:不可)</returns>
+        /// <param name="parameter">no use.</param>
+        /// <returns>Return the result of determination.</returns>
         public bool FWANewCanExecute(object parameter)
         {
-            // Always enabled; whether the user can reach this button depends only on IsFWAShow.
             return true;
         }
-        #endregion
 
-        #region プラテン撮像新規作成ボタン
         /// <summary>
-        /// プラテン撮像コマンド
+        /// Property for PlatenNew command.
         /// </summary>
         public CalibrationCommand<CalibSelectReaderVM> PlatenNewCommand
         {
             get { return _platenNewCommand; }
         }
-
         /// <summary>
-        /// プラテン撮像コマンド
+        /// Close and call new creation(Platen) screen. 
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
+        /// <param name="parameter">no use.</param>
         public void PlatenNewExecute(object parameter)
         {
-            // キャリブレーションファイル作成-測定器選択画面へ遷移
-            CalibPlatenCreationFactory factory = new CalibPlatenCreationFactory(false, CEPCalibSeqStructures.CEP_CALIB_CALIBMODE.CEP_CALIB_CALIBMODE_SCAN,
-                _model.IotId, _model.Printer, CALIB_TYPE.PLATEN, "", false);
-
-            // Completion is handled exactly as in the first flow; only the factory type and
-            // CALIB_TYPE.PLATEN differ.
-            factory.ShowDialog(
-                (string result, object fileName) =>
-                {
-                    // 作成ダイアログ終了
-                    ((Window)_model.Factory.DialogView).Close();
-                    // 作成結果で作成したファイル名を格納
-                    _model.Factory.SetFactoryProps(null, fileName);
-                });
+            // Platen creation passes CALIB_TYPE.PLATEN; same close-then-report order.
+            CalibPlatenCreationFactory factory = new CalibPlatenCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer, CALIB_TYPE.PLATEN);
+            factory.ShowDialog((result, fileName) =>
+            {
+                BoolClose = true;
+                ((Window)_model.Factory.DialogView).Close();
+                _model.Factory.SetFactoryProps(null, fileName);
+            });
         }
 
         /// <summary>
-        /// プラテン撮像コマンド
+        /// Determine if new creation(Platen) can be executed. 
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
-        /// <returns>実行可能判定結果(true:可能、false:不可)</returns>
+        /// <param name="parameter">no use.</param>
+        /// <returns>Return the result of determination.</returns>
         public bool PlatenNewCanExecute(object parameter)
         {
-            // Always enabled; whether the user can reach this button depends only on IsPlatenShow.
             return true;
         }
-        #endregion
-
-        #region キャンセル処理
-        /// <summary>
-        /// キャンセルボタン（OK/キャンセルボタン時）
+        
+                /// <summary>
+        /// Property for ACQSNew command.
         /// </summary>
-        /// <param name="completed">終了処理callback用action</param>
+        public CalibrationCommand<CalibSelectReaderVM> ACQSNewCommand
+        {
+            get { return _acqsNewCommand; }
+        }
+        /// <summary>
+        /// Close and call new creation(ACQS) screen. 
+        /// </summary>
+        /// <param name="parameter">no use.</param>
+        public void ACQSNewExecute(object parameter)
+        {
+            // ACQS creation passes CALIB_TYPE.ACQS; same close-then-report order.
+            CalibACQSCreationFactory factory = new CalibACQSCreationFactory(false, CEP_CALIB_CALIBMODE.CEP_SOLMOD_CREAT, this._model.IotId, this._model.Printer, CALIB_TYPE.ACQS);
+            factory.ShowDialog((result, fileName) =>
+            {
+                BoolClose = true;
+                ((Window)_model.Factory.DialogView).Close();
+                _model.Factory.SetFactoryProps(null, fileName);
+            });
+        }
+
+        /// <summary>
+        /// Determine if new creation(ACQS) can be executed. 
+        /// </summary>
+        /// <param name="parameter">no use.</param>
+        /// <returns>Return the result of determination.</returns>
+        public bool ACQSNewCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Called when the closing property sheet.
+        /// </summary>
+        /// <param name="completed">For completed</param>
         public override void Cancel(Action<bool> completed)
         {
-            // Runs the base cancel handling with the completion callback first, then stores null
-            // for both values, so the factory ends with no file name rather than a stale one.
+            // Marked closed first so the close-button handler does not report a second time.
+            BoolClose = true;
             base.Cancel(completed);
-            // 作成結果
+            // Cancel reports no file name to the factory.
             _model.Factory.SetFactoryProps(null, null);
         }
-        #endregion
+        /// <summary>        
+        /// Notify the factory when the window is closed by its close button.
+        /// </summary>
+        /// <param name="sender">Event send object.</param>
+        /// <param name="e">Event handler.</param>
+        public void WindowClose(object sender, EventArgs e)
+        {
+            // Reports null only when the window was closed without a command or Cancel.
+            if (!BoolClose)
+            {
+                _model.Factory.SetFactoryProps(null, null);
+            }            
+        }
     }
 }

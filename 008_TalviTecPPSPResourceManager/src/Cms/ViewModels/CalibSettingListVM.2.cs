@@ -1,62 +1,75 @@
-using TalviTec.PPSP.Common;
-using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
+/*
+ * Exposes a model's calibration file list and current selection to a view, forwarding every read
+ * and write straight to the CalibSettingListModel passed in. FileList returns the model's own
+ * collection, so the view sees any additions and removals made to it. SelectedItem writes to the
+ * model first and then raises its change notification.
+ */
 using System.Collections.ObjectModel;
+
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// キャリブレーションチャート保存一覧画面用 ViewModelクラス
+    /// キャリブ作成-ソース選択画面処理クラス
     /// </summary>
-    public class CalibSettingListVM : PropsDialogViewModel<Models.CalibSettingListModel>
+    public class CalibSettingListVM : PropsDialogViewModel<CalibSettingListModel>
     {
+        #region メンバ変数
 
         /// <summary>
-        /// コンストラクタ
+        /// キャリブ作成-作成条件-メッシュデバイス、スクリーン、階調変換アルゴリズム選択画面モデルクラス
         /// </summary>
-        /// <param name="model">キャリブレーションチャート保存一覧画面 Modelクラス</param>
-        public CalibSettingListVM(Models.CalibSettingListModel model)
-            : base(model)
-        {
-            // A typed reference to the model is kept for the list and selection properties.
-            _model = model;
+        private CalibSettingListModel _model;
 
+        #endregion
+
+        #region プロパティ
+
+        /// <summary>
+        /// キャリブレーションファイル一覧
+        /// </summary>
+        public ObservableCollection<CalibFileItemModel> FileList
+        {
+            get { return _model.FileList; }
         }
 
         /// <summary>
-        /// チャート登録の一覧表示用変数
+        /// 選択しているファイル
         /// </summary>
-        private Models.CalibSettingListModel _model;
-
-        /// <summary>
-        /// チャート登録の一覧表示用プロパティ
-        /// </summary>
-        public ObservableCollection<Models.CalibFileItemModel> FileList
-        {
-            get
-            {
-                return _model.FileList;
-            }
-        }
-
-        /// <summary>
-        /// 選択したアイテムを格納するプロパティ
-        /// </summary>
-        public Models.CalibFileItemModel SelectedItem
+        public CalibFileItemModel SelectedItem
         {
             get
             {
                 return _model.SelectedItem;
             }
-            // Raising the change notification lets the view follow selection changes made in code.
+
             set
             {
                 _model.SelectedItem = value;
-                OnPropertyChanged("SelectedItem");
+                // The notification is raised on every set, even when the same item is set again,
+                // so bindings refresh each time.
+                this.OnPropertyChanged("SelectedItem");
             }
         }
+
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="model">キャリブ作成-作成条件-メッシュデバイス、スクリーン、階調変換アルゴリズム選択画面モデルクラス</param>
+        public CalibSettingListVM(CalibSettingListModel model)
+            : base(model)
+        {
+            // Keeps a typed reference to the same model the base class receives; both properties
+            // read and write through this field.
+            _model = model;
+        }
+
+        #endregion
     }
 }

@@ -1,417 +1,475 @@
-/*
- * Backs the colour replacement properties dialog: Name, Comment, IsEdit and Replacements pass
- * straight through to the model, while the selection state is held here. New and Edit open a
- * definition dialog through ColorReplacePropDefinitionFactory. In that dialog's callback they
- * search Replacements for an entry with equal input values: a clash asks the user before
- * overwriting, and otherwise the entry is added or replaced and the dialog is closed. Delete asks
- * for confirmation, then removes every item in SelectedListItems. Changes to SelectedItem or
- * SelectedItemsCount call SetCommands, so Delete and Edit re-query whether they can run.
- */
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Services;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Telerik.Windows.Controls.GridView;
+using System.Linq;
+using System.Windows;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using System.Collections;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-	public class ColorReplacePropVM : PropsDialogViewModel<ColorReplacePropModel>
-	{
-		private ColorReplacementListItemModel _selectedItem;
-		private IList _selectedListItems;
-		private int _selectedItemsCount;
+    public class ColorReplacePropVM : PropsDialogViewModel<ColorReplacePropModel>
+    {
+        private ColorReplacementListItemModel _selectedItem;
+        private System.Collections.IList _selectedListItems;
+        private int _selectedItemsCount;
+
         private RelayCommand<ColorReplacePropVM> _deleteCommand;
         private RelayCommand<ColorReplacePropVM> _newCommand;
         private RelayCommand<ColorReplacePropVM> _editCommand;
-        /// <summary>
-        /// Starts at -1 before any row is selected; EditExecute uses this value as the position in
-        /// Replacements of the entry being edited.
-        /// </summary>
-        private int _selectedIndex = -1;
+
+        #region プロパティ宣言
 
         public bool IsEdit
-		{
-			get { return Model.IsEdit; }
-			set { Model.IsEdit = value; }
-		}
+        {
+            get { return Model.IsEdit; }
+            set
+            {
+                Model.IsEdit = value;
+            }
+        }
 
-		public string Name
-		{
-			get { return Model.Name; }
-			set { Model.Name = value; }
-		}
+        public String Name
+        {
+            get { return Model.Name; }
+            set
+            {
+                Model.Name = value;
+            }
+        }
 
-		public string Comment
-		{
-			get { return Model.Comment; }
-			set { Model.Comment = value; }
-		}
+        public String OriginalName
+        {
+            get { return Model.OriginalName; }
+            set
+            {
+                Model.OriginalName = value;
+            }
+        }
 
-		public ObservableCollection<ColorReplacementListItemModel> Replacements
-		{
-			get { return Model.Replacements; }
-			set { Model.Replacements = value; }
-		}
+        public String Comment
+        {
+            get { return Model.Comment; }
+            set
+            {
+                Model.Comment = value;
+            }
+        }
 
-		public ColorReplacementListItemModel SelectedItem
-		{
-			get
-			{
-				return _selectedItem;
-			}
-			set
-			{
-				if (_selectedItem != value)
-				{
-					_selectedItem = value;
-					OnPropertyChanged("SelectedItem");
+        /// <summary>
+        /// Name and comment are read-only only when editing an existing job property; a new entry
+        /// or a non-job property stays editable.
+        /// </summary>
+        [DependentProperty("IsEdit")]
+        [DependentProperty("IsJobProp")]
+        public bool IsNameReadOnly
+        {
+            get { return (IsEdit) && (Model.IsJobProp); }
+        }
 
-					SetCommands();
+        [DependentProperty("IsEdit")]
+        [DependentProperty("IsJobProp")]
+        public bool IsCommandReadOnly
+        {
+            get { return (IsEdit) && (Model.IsJobProp); }
+        }
+
+        /// <summary>
+        /// The New, Edit and Delete buttons are shown only if the logged-on user holds the matching
+        /// authority; otherwise they are collapsed.
+        /// </summary>
+        public System.Windows.Visibility IsNewVisible
+        {
+            get
+            {
+                if (SystemState.LogonState.HasAuthority(@"ColorReplacePropView_New") == false)
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
                 }
             }
         }
 
-		/// <summary>
-		/// The setter raises no change and refreshes no command. EditCanExecute reads its Count, so
-		/// Edit's enabled state updates only when SelectedItem or SelectedItemsCount changes.
-		/// </summary>
-		public IList SelectedListItems
-		{ 
-			get 
-			{ 
-				return _selectedListItems;
-			}
-			set
-			{
-				if (!(value == _selectedListItems)) {
-					_selectedListItems = value;
-				}
-			}
-		}
+        public System.Windows.Visibility IsEditVisible
+        {
+            get
+            {
+                if (SystemState.LogonState.HasAuthority(@"ColorReplacePropView_Edit") == false)
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
 
-		public int SelectedItemsCount 
-		{
-			get { return _selectedItemsCount; }
-			// Delete and Edit are refreshed before the change is announced, so a change in the
-			// number of selected rows alone can enable or disable Edit.
-			set
-			{
-				if(!_selectedItemsCount.Equals(value))
-				{
-					_selectedItemsCount = value;
+        public System.Windows.Visibility IsDeleteVisible
+        {
+            get
+            {
+                if (SystemState.LogonState.HasAuthority(@"ColorReplacePropView_Delete") == false)
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
 
-					SetCommands();
-					OnPropertyChanged("SelectedItemsCount");
-				}
-			}
-		}
+        public ObservableCollection<ColorReplacementListItemModel> Replacements
+        {
+            get { return Model.Replacements; }
+            set
+            {
+                Model.Replacements = value;
+            }
+        }
+
+        /// <summary>
+        /// Changing the selection re-evaluates whether Delete and Edit can run.
+        /// </summary>
+        public ColorReplacementListItemModel SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                if (_selectedItem != value)
+                {
+                    _selectedItem = value;
+                    OnPropertyChanged("SelectedItem");
+                    SetCommands();
+                }
+            }
+        }
+
+        public System.Collections.IList SelectedListItems
+        {
+            get
+            {
+                return _selectedListItems;
+            }
+            set
+            {
+                if (value != _selectedListItems)
+                    _selectedListItems = value;
+            }
+        }
+
+        /// <summary>
+        /// The count is compared before storing so commands are re-evaluated only on a real change.
+        /// </summary>
+        public int SelectedItemsCount
+        {
+            get
+            {
+                return _selectedItemsCount;
+            }
+            set
+            {
+                if (_selectedItemsCount.Equals(value) == false)
+                {
+                    _selectedItemsCount = value;
+                    SetCommands();
+                    OnPropertyChanged("SelectedItemsCount");
+                }
+            }
+        }
+
+        /// <summary>
+        /// -1 means no row is selected.
+        /// </summary>
+        private int _selectedIndex = -1;
 
         public int SelectedIndex
         {
-            get { return _selectedIndex;}
-            // The change is raised even when the value is the same.
-            set { _selectedIndex = value;
-                OnPropertyChanged("SelectedIndex");}
+            get
+            {
+                return _selectedIndex;
+            }
+            set
+            {
+                _selectedIndex = value;
+                OnPropertyChanged("SelectedIndex");
+            }
         }
+        #endregion
 
-		public  ColorReplacePropVM(ColorReplacePropModel model)
+        #region メソッド宣言
+
+        public ColorReplacePropVM(ColorReplacePropModel model)
             : base(model)
         {
-			_deleteCommand = new RelayCommand<ColorReplacePropVM>(DeleteExecute, DeleteCanExecute);
-			_newCommand = new RelayCommand<ColorReplacePropVM>(NewExecute, NewCanExecute);
-			_editCommand = new RelayCommand<ColorReplacePropVM>(EditExecute, EditCanExecute);
-		}
+            _deleteCommand = new RelayCommand<ColorReplacePropVM>(DeleteExecute, DeleteCanExecute);
+            _newCommand = new RelayCommand<ColorReplacePropVM>(NewExecute, NewCanExecute);
+            _editCommand = new RelayCommand<ColorReplacePropVM>(EditExecute, EditCanExecute);
+        }
 
+        #region DELETE
 
-		public RelayCommand<ColorReplacePropVM> DeleteCommand
-		{
-			get { return _deleteCommand; }
-		}
+        public RelayCommand<ColorReplacePropVM> DeleteCommand
+        {
+            get { return _deleteCommand; }
+        }
 
-		/// <summary>
-		/// _DeleteCommand management element
-		/// </summary>
-		/// <param name="parameter">command firing parameters</param>
-		public void DeleteExecute(object parameter)
-		{
-			// Nothing is removed until the user answers Yes; any other answer leaves the list as
-			// it is.
-			AsyncMessage.ShowWarningMessage((sender, e) =>
-			{
-				AsyncMessageResult result = e.result;
+        public void DeleteExecute(object parameter)
+        {
+            // Deletion runs only after the user answers YES to the warning.
+            AsyncMessage.ShowWarningMessage((sender, e) =>
+                                         {
+                                             if (e.result == AsyncMessageResult.Yes)
+                                             {
+                                                 DeleteSelectedReplacementItem();
+                                             }
+                                         }, 12, "colorReplaceProp_delete");
+        }
 
-				if (result == AsyncMessageResult.Yes)
-				{
-					DeleteSelectedReplacementItem();
-				}
-			}, AsyncMessageButton.YesNo, MessageIndex.colorReplaceProp_delete);
-		}
+        public bool DeleteCanExecute(object parameter)
+        {
+            if (SelectedItem == null)
+            {
+                return false;
+            }
+            return true;
+        }
 
-		/// <summary>
-		/// _DeleteCommand’ execution condition
-		/// </summary>
-		/// <param name="parameter">command firing parameters</param>
-		/// <returns>command executable: True; command not executable: False</returns>
-		public bool DeleteCanExecute(object parameter)
-		{
-			if (SelectedItem == null)
-			{
-				return false;
-			}
+        #endregion DELETE
 
-			return true;
-		}
+        #region NEW
 
-		public RelayCommand<ColorReplacePropVM> NewCommand
-		{
-			get { return _newCommand; }
-		}
+        public RelayCommand<ColorReplacePropVM> NewCommand
+        {
+            get { return _newCommand; }
+        }
 
-		/// <summary>
-		/// _NewCommand management element
-		/// </summary>
-		/// <param name="parameter">command firing parameters</param>
-		public void NewExecute(object parameter)
-		{
-			// false and null open the definition dialog in add mode, with no source entry.
-			var factory = new ColorReplacePropDefinitionFactory(false, null);
-			factory.ShowDialog((result, dict) =>
-			{
-				// When the dialog hands back no dictionary, the list and the selection stay
-				// unchanged.
-				if (dict == null)
-				{
-					return;
-				}
-				AsyncMessageViewBase.NotifyEventHandler eventHandler = null;
-				int iLoopCount = 0;
-				ColorReplacementListItemModel newItem = null;
-				if(((PropDict)dict).Contains("ColorReplacementListItemModel"))
-				{
-					newItem = ((PropDict)dict).Get<ColorReplacementListItemModel>("ColorReplacementListItemModel");
-				}
-				// The loop stops at the first entry whose input values match, so iLoopCount then
-				// holds that entry's index, and the handler captures it. For example, a match at
-				// the third entry leaves iLoopCount at 2, and Yes replaces Replacements[2].
-				foreach (var item in this.Replacements)
-				{
-					if (item.InValuesEquals(newItem))
-					{
-						if (eventHandler == null)
-						{
-							eventHandler = (sender, e) =>
-							{
-								AsyncMessageResult overwriteResult = e.result;
-								if (overwriteResult == AsyncMessageResult.Yes)
-								{
-									Replacements[iLoopCount] = newItem;
-									SelectedItem = newItem;
-									factory.DialogView.Close();
-								}
-							};
-						}
-						// The method returns at once. The definition dialog stays open and the
-						// list is untouched unless the answer is Yes.
-						AsyncMessage.ShowMessageQuestion(
-							eventHandler
-							//There is already a definition with the specified color values. Rewrite it
-							, MessageIndex.colorReplace_overwrite);
-						return;
-					}
-					iLoopCount++;
-				}
-				// With no clash the entry is appended (a null entry is skipped) and set as the
-				// selection.
-				this.AddReplacementItemToList(newItem);
-				factory.DialogView.Close();
-			});
-		}
+        /// <summary>
+        /// A new entry whose source colour values match an existing entry asks for confirmation
+        /// and, on YES, replaces that entry in place instead of adding a duplicate.
+        /// </summary>
+        public void NewExecute(object parameter)
+        {
+            var factory = new ColorReplacePropDefinitionFactory(false, null,Model.IsLocalDataMode);
+            factory.ShowDialog(delegate(string result, object dict)
+            {
+                if (dict != null)
+                {
+                    Framework.Views.AsyncMessageViewBase.NotifyEventHandler messageHandler = null;
+                    ColorReplacementListItemModel newItem = null;
 
-		/// <summary>
-		/// _NewCommand’ execution condition
-		/// </summary>
-		/// <param name="parameter">command firing parameters</param>
-		/// <returns>command executable: True; command not executable: False</returns>
-		public bool NewCanExecute(object parameter)
-		{
-			return true;
-		}
+                    if (((PrintService.PropDict)dict).Contains("ColorReplacementListItemModel"))
+                    {
+                        newItem = ((PrintService.PropDict)dict).Get<ColorReplacementListItemModel>("ColorReplacementListItemModel");
+                    }
 
-		/// <summary>
-		/// Picks the first entry whose InValue equals the given dictionary, clearing the selection
-		/// for each non-match before it. With no match the selection ends null, and an empty list
-		/// leaves it unchanged. Dictionary does not override Equals, so only the same dictionary
-		/// instance matches.
-		/// </summary>
-		public void SetSelectedItem(Dictionary<ColorTypeIndex, double> invalue)
-		{
-			foreach (ColorReplacementListItemModel item in this.Replacements)
-			{
-				if (item.InValue.Equals(invalue))
-				{
-					this.SelectedItem = item;
-					break;
-				}
-				else
-				{
-					this.SelectedItem = null;
-				}
-			}
-		}
+                    // 変換前色の値重複チェック
+                    int iLoopCount = 0;
+                    foreach (var item in Replacements)
+                    {
+                        if (item.InValuesEquals(newItem))
+                        {
+                            // overwrite confirm
+                            if (messageHandler == null)
+                            {
+                                messageHandler = (_Sender, _Arg) =>
+                                {
+                                    if (_Arg.result == AsyncMessageResult.Yes)
+                                    {
+                                        this.Replacements[iLoopCount] = newItem;
+                                        this.SelectedItem = newItem;
+                                        // The definition dialog stays open if the user answers NO
+                                        // to the overwrite question.
+                                        factory.DialogView.Close();
+                                    }
+                                };
+                            }
+                            AsyncMessage.ShowMessageQuestion(messageHandler, "colorReplace_overwrite");
+                            return;
+                        }
+                        iLoopCount++;
+                    }
 
-		public RelayCommand<ColorReplacePropVM> EditCommand
-		{
-			get { return _editCommand; }
-		}
+                    // If the dialog returned no item, newItem is null and AddDataToCollection
+                    // skips adding it, though it still becomes the selection.
+                    AddReplacementItemToList(newItem);
+                    factory.DialogView.Close();
+                }
+            });
+        }
 
-		/// <summary>
-		/// _EditCommand management element
-		/// </summary>
-		/// <param name="parameter">command firing parameters</param>
-		public void EditExecute(object parameter)
-		{
-			// Opens the definition dialog in edit mode on the current selection; the result goes
-			// into the slot at SelectedIndex.
-			var factory = new ColorReplacePropDefinitionFactory(true, this.SelectedItem);
-			factory.ShowDialog((result, dict) =>
-			{
-				if (dict == null)
-				{
-					return;
-				}
-				AsyncMessageViewBase.NotifyEventHandler eventHandler = null;
-				ColorReplacementListItemModel newItem = null;
-				if (((PropDict)dict).Contains("ColorReplacementListItemModel"))
-				{
-					newItem = ((PropDict)dict).Get<ColorReplacementListItemModel>("ColorReplacementListItemModel");
-				}
-				int iSelectedIndex = this.SelectedIndex;
-				int iLoopCount = 0;
-				foreach (var item in this.Replacements)
-				{
-					// The entry being edited is skipped, so keeping its own input values does not
-					// count as a clash.
-					if (iLoopCount != iSelectedIndex && item.InValuesEquals(newItem))
-					{
-						if (eventHandler == null)
-						{
-							eventHandler = (sender, e) =>
-							{
-								AsyncMessageResult overwriteResult = e.result;
-								if (overwriteResult == AsyncMessageResult.Yes)
-								{
-									// The clashing entry is overwritten first, then the edited one
-									// is dropped. For example, with [A,B,C], editing B at index 1
-									// with C's input values sets index 2 to the new entry, and
-									// RemoveAt(1) leaves [A,new].
-									Replacements[iLoopCount] = newItem;
-									SelectedItem = newItem;
-									Replacements.RemoveAt(iSelectedIndex);
-									factory.DialogView.Close();
-								}
-							};
-						}
-						AsyncMessage.ShowMessageQuestion(
-							eventHandler
-								// There is already a definition with the specified color values. Rewrite it
-								, MessageIndex.colorReplace_overwrite);
-						return;
-					}
-					iLoopCount++;
-				}
+        public bool NewCanExecute(object parameter)
+        {
+            return true;
+        }
 
-				// With no clash the edited slot is replaced in place, so editing B in [A,B,C]
-				// gives [A,new,C].
-				Replacements[iSelectedIndex] = newItem;
-				SelectedItem = newItem;
-				factory.DialogView.Close();
-			});
-		}
+        /// <summary>
+        /// Selects the first entry whose source values equal invalue; with no match, or an empty
+        /// list, the selection ends up null.
+        /// </summary>
+        public void SetSelectedItem(Dictionary<ColorTypeIndex, double> invalue)
+        {
+            foreach (ColorReplacementListItemModel crpm in Replacements)
+            {
+                if (crpm.InValue.Equals(invalue))
+                {
+                    SelectedItem = crpm;
+                    break;
+                }
+                else
+                {
+                    SelectedItem = null;
+                }
+            }
+        }
 
-		/// <summary>
-		/// _EditCommand’ execution condition
-		/// </summary>
-		/// <param name="parameter">command firing parameters</param>
-		/// <returns>command executable: True; command not executable: False</returns>
-		public bool EditCanExecute(object parameter)
-		{
-			// Edit is disabled when there is no command parameter, no selection, or more than one
-			// selected row.
-			if (parameter == null)
-			{
-				return false;
-			}
+        #endregion NEW
 
-			if (this.SelectedItem == null)
-			{
-				return false;
-			}
+        #region EDIT
 
-			if (SelectedListItems != null && SelectedListItems.Count > 1)// multiselected
-			{
-				return false;
-			}
+        public RelayCommand<ColorReplacePropVM> EditCommand
+        {
+            get { return _editCommand; }
+        }
 
-			return true;
-		}
+        public void EditExecute(object parameter)
+        {
+            // Edit is refused here as well as by button visibility when the user lacks the edit
+            // authority.
+            if (!SystemState.LogonState.HasAuthority("ColorReplacePropView_Edit"))
+            {
+                return;
+            }
 
-		private void AddReplacementItemToList(ColorReplacementListItemModel item)
-		{
-			AddDataToCollection(item);
+            var factory = new ColorReplacePropDefinitionFactory(true, SelectedItem,Model.IsLocalDataMode);
+            factory.ShowDialog(delegate(string result, object dict)
+            {
+                if (dict != null)
+                {
+                    Framework.Views.AsyncMessageViewBase.NotifyEventHandler messageHandler = null;
+                    ColorReplacementListItemModel newItem = null;
+
+                    if (((PrintService.PropDict)dict).Contains("ColorReplacementListItemModel"))
+                    {
+                        newItem = ((PrintService.PropDict)dict).Get<ColorReplacementListItemModel>("ColorReplacementListItemModel");
+                    }
+                    // 変換前色の値重複チェック
+                    var iSelectedIndex = this.SelectedIndex;
+                    int iLoopCount = 0;
+                    foreach (var item in Replacements)
+                    {
+                        if (iLoopCount != iSelectedIndex && item.InValuesEquals(newItem))
+                        {
+                            // overwrite confirm
+                            if (messageHandler == null)
+                            {
+                                // On YES the matching entry is overwritten and then the edited row
+                                // is removed, merging both into one.
+                                messageHandler = (_Sender, _Arg) =>
+                                {
+                                    if (_Arg.result == AsyncMessageResult.Yes)
+                                    {
+                                        this.Replacements[iLoopCount] = newItem;
+                                        this.SelectedItem = newItem;
+                                        this.Replacements.RemoveAt(iSelectedIndex);
+                                        factory.DialogView.Close();
+                                    }
+                                };
+                            }
+                            AsyncMessage.ShowMessageQuestion(messageHandler, "colorReplace_overwrite");
+                            return;
+                        }
+                        iLoopCount++;
+                    }
+                    // With no duplicate, the edited row is replaced in place at its original
+                    // index.
+                    this.Replacements[iSelectedIndex] = newItem;	// 選択されているアイテムを更新する
+                    this.SelectedItem = newItem;
+                    factory.DialogView.Close();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Edit needs a command parameter and exactly one selected item; a multi-selection disables
+        /// it.
+        /// </summary>
+        public bool EditCanExecute(object parameter)
+        {
+            if (parameter == null || SelectedItem == null)
+            {
+                return false;
+            }
+            if (SelectedListItems != null && SelectedListItems.Count > 1)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        #endregion EDIT
+
+        private void AddReplacementItemToList(ColorReplacementListItemModel item)
+        {
+            AddDataToCollection(item);
             SelectedItem = item;
-		}
+        }
 
-		private void AddDataToCollection(ColorReplacementListItemModel item)
-		{
-			if(item != null)
-			{
-				Replacements.Add(item);
-			}
-		}
+        private void AddDataToCollection(ColorReplacementListItemModel item)
+        {
+            if (item != null)
+            {
+                this.Replacements.Add(item);
+            }
+        }
 
+        private void DeleteSelectedReplacementItem()
+        {
+            // Items are removed from last to first so the loop still works if SelectedListItems is
+            // the live selection that shrinks on each Remove.
+            int iLoopCount = SelectedListItems.Count;
+            for (int iLoop = iLoopCount - 1; iLoop >= 0; iLoop--)
+            {
+                ColorReplacementListItemModel item = (ColorReplacementListItemModel)SelectedListItems[iLoop];
+                this.DeleteReplacementItem(item);
+            }
+        }
 
-		/// <summary>
-		/// Removes every selected row, not just SelectedItem. It walks from the last index down so
-		/// that, if removing an entry also drops it from SelectedListItems, the indices still to be
-		/// read stay valid.
-		/// </summary>
-		private void DeleteSelectedReplacementItem()
-		{
-			int iCount = SelectedListItems.Count;
-			for (int i = iCount - 1; i >= 0; i--)
-			{
-				ColorReplacementListItemModel item = (ColorReplacementListItemModel)SelectedListItems[i];
-				DeleteReplacementItem(item);
-			}
-		}
+        private void DeleteReplacementItem(ColorReplacementListItemModel item)
+        {
+            if (item != null)
+            {
+                DeleteItemData(item);
+            }
+        }
 
-		private void DeleteReplacementItem(ColorReplacementListItemModel item)
-		{
-			if (item != null)
-			{
-				DeleteItemData(item);
-			}
-		}
+        private void DeleteItemData(ColorReplacementListItemModel item)
+        {
+            this.Replacements.Remove(item);
+        }
 
-		private void DeleteItemData(ColorReplacementListItemModel item)
-		{
-			Replacements.Remove(item);
-		}
+        /// <summary>
+        /// Only Delete and Edit depend on the selection; New can always run, so it is not
+        /// refreshed.
+        /// </summary>
+        public void SetCommands()
+        {
+            _deleteCommand.RaiseCanExecuteChanged();
+            _editCommand.RaiseCanExecuteChanged();
+        }
 
-		/// <summary>
-		/// Delete and Edit depend on the selection state, so they must re-query CanExecute whenever
-		/// it changes. New is always enabled and needs no refresh.
-		/// </summary>
-		public void SetCommands()
-		{
-			_deleteCommand.RaiseCanExecuteChanged();
-			_editCommand.RaiseCanExecuteChanged();
-		}
+        #endregion メソッド宣言
     }
 }

@@ -1,1122 +1,87 @@
+/*
+ * Drives a list screen of colour substitution resources: the model supplies
+ * ColorReplaceCollection, selection changes pass through SelectedItem into the model and re-query
+ * command states, and each command either opens a dialog factory or calls ResourceProxy, then
+ * reloads the model and reselects results by name. Deleting and copying walk their item lists one
+ * asynchronous call at a time, with each callback starting the next step, so only one proxy
+ * request per batch is outstanding. When the screen is opened from the job property page only the
+ * refresh command is built. Copy naming shares the CopyName field and NameList across the naming
+ * helper, the copy chain and the final reselection.
+ */
+using System.Windows;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.Foundation.Collections;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Threading;
-using TalviTec.PPSP.PrintService;
 using System.Text;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
 
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// DataGrid
+    /// View model over ColorReplaceModel; property changes raised by the object
+    /// DependentPropertyAttribute.Initialize returns are re-raised here under the same name.
     /// </summary>
     public class ColorReplaceVM : PropsDialogViewModel<ColorReplaceModel>
     {
-
         private const int SELECTED_MAX_COUNT = 5;
-        private string CopyName = string.Empty;
-        private List<string> _nameList = new List<string>();
         private const int ONE_ITEM = 1;
 
-        #region  property
         /// <summary>
-        ///property for Datagriad rows
+        /// The setter mirrors this into Model.SelectedItem, so ExportCanExecute, which reads the
+        /// model, sees the same value.
         /// </summary>
-        public ObservableCollection<ProFileItemModel> ColorReplaceCollection
-        {
-            get { return Model.ColorReplaceCollection; }
-        }
-        
-
-        public FilteredCollection<ProFileItemModel> FilteredList { get; private set; }
-        /// <summary>
-        /// property for Number of Files
-        /// </summary>
-        [DependentProperty("ColorReplaceCollection")]
-        public string ColorReplaceFileCount
-        {
-            get { return string.Format(ApplicationStrings.qwert_name_nums, FilteredList.Count.ToString()); }
-        }
-
+        private ItemModel _selectedItem;           // selected item which will be going to apply;
 
         /// <summary>
-        /// active row selected
-        /// </summary>
-        private ItemModel _selectedItem;
-        /// <summary>
-        /// selected item for highlighted in the ui.
-        /// </summary>
-        public ItemModel SelectedItem
-        {
-            get { return _selectedItem; }
-            set
-            {
-                if (_selectedItem != value)
-                {
-                    _selectedItem = value;
-                    Model.SelectedItem = _selectedItem;
-                    SetAllCommands();
-                    OnPropertyChanged("SelectedItem");
-                }
-            }
-        }
-
-        /// <summary>
-        /// select row list
+        /// Bound list of every highlighted row; Delete, Copy and Export act on it, while Edit and
+        /// Copy refuse to run when it holds more than one item.
         /// </summary>
         private IList _selectedListItems;
-        /// <summary>
-        /// select item list
-        /// </summary>
-        public IList SelectedListItems
-        {
-            get { return _selectedListItems; }
-            set
-            {
-                if (_selectedListItems != value)
-                {
-                    _selectedListItems = value;
-                    OnPropertyChanged("SelectedListItems");
-                }
-            }
-        }
-
 
         /// <summary>
-        /// selected item count
+        /// Setting it only re-queries the commands; no command reads the count itself.
         /// </summary>
         private int _selectedItemsCount;
-        /// <summary>
-        /// selected item count
-        /// </summary>
-        public int SelectedItemsCount
-        {
-            get { return _selectedItemsCount; }
-            set
-            {
-                if (!_selectedItemsCount.Equals(value))
-                {
-                    _selectedItemsCount = value;
-                    SetAllCommands();
-                    OnPropertyChanged("SelectedItemsCount");
-                }
-            }
-        }
 
         /// <summary>
-        /// copy selected name list
+        /// Fixed at construction: OTHER enables the full command set and JOBPROPERTY collapses the
+        /// buttons.
         /// </summary>
-        public List<string> NameList
-        {
-            get { return _nameList; }
-            set { _nameList = value; }
-        }
-        #endregion
-
-        #region visibility
+        private CmsShowFromPage _fromPage { get; set; }
 
         /// <summary>
-        /// button area visibility
+        /// Result of FindName: the last unique copy name computed, read by CopySingleFile for the
+        /// ToName request and error messages, and appended to NameList on success.
         /// </summary>
-        public Visibility ButtonsVisibility
-        {
-            get
-            {
-                Visibility visibility;
-                visibility = Visibility.Visible;
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    visibility = Visibility.Collapsed;
-                }
-                return visibility;
-            }
-        }
-        
-        /// <summary>
-        /// SelectionMode
-        /// </summary>
-        public DataGridSelectionMode SelectionMode
-        {
-            get
-            {
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    return DataGridSelectionMode.Single;
-                }
-                return DataGridSelectionMode.Extended;
-            }
-        }
+        private string CopyName = string.Empty;
 
         /// <summary>
-        /// from page
+        /// Names of the copies created during the current copy run; cleared at the start of
+        /// CopyExecute and consumed by PitchOnSelectedItems, which removes the names it matches.
         /// </summary>
-        private WHERE_FROM_ENUM _fromPage
-        { get; set; }
-        
+        private List<string> _nameList = new List<string>();
+
 
         /// <summary>
-        /// new button visibility
+        /// ColorReplaceViewModels
         /// </summary>
-        public Visibility NewVisibility
-        {
-            get
-            {
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_New"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        /// <summary>
-        /// edit button visibility
-        /// </summary>
-        public Visibility EditVisibility
-        {
-            get
-            {
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    return Visibility.Collapsed;
-                }
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_Edit"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        /// <summary>
-        /// delete button visibility
-        /// </summary>
-        public Visibility DeleteVisibility
-        {
-            get
-            {
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    return Visibility.Collapsed;
-                }
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_Delete"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        /// <summary>
-        /// copy button visibility
-        /// </summary>
-        public Visibility CopyVisibility
-        {
-            get
-            {
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    return Visibility.Collapsed;
-                }
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_Copy"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        /// <summary>
-        /// export button visibility
-        /// </summary>
-        public Visibility ExportVisibility
-        {
-            get
-            {
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    return Visibility.Collapsed;
-                }
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_Export"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        /// <summary>
-        /// import button visibility
-        /// </summary>
-        public Visibility ImportVisibility
-        {
-            get
-            {
-                if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-                {
-                    return Visibility.Collapsed;
-                }
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_Import"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        /// <summary>
-        /// reload button visibility
-        /// </summary>
-        public Visibility RefreshVisibility
-        {
-            get
-            {
-                if (!SystemState.LogonState.HasAuthority("ColorReplaceManagerView_ReLoad"))
-                {
-                    return Visibility.Collapsed;
-                }
-                return Visibility.Visible;
-            }
-        }
-
-        
-        #endregion
-
-        public bool IsLocalDataMode
-        {
-            get
-            {
-                return Model.IsLocalDataMode;
-            }
-            set
-            {
-                Model.IsLocalDataMode = value;
-            }
-        }
-
-        #region constructor
+        /// <param name="model"></param>
         public ColorReplaceVM(ColorReplaceModel model)
-            : this(model, WHERE_FROM_ENUM.OTHER)
+            : this(model, CmsShowFromPage.OTHER)
         {
-            ServiceLocator.Event.AddEventHandler("ColorReplace_SaveAs_Refresh", ColorReplaceListRefresh);
-        }
-        ///<summary>
-        ///ViewModel constructor
-        ///</summary>
-        ///<param name="model">database file list，source</param>
-        public ColorReplaceVM(ColorReplaceModel model, WHERE_FROM_ENUM fromPage)
-            : base(model)
-        {
-            _fromPage = fromPage;
-            _refreshCommand = new RelayCommand<ColorReplaceVM>(RefreshExecute, RefreshCanExecute);
-            if (_fromPage == WHERE_FROM_ENUM.OTHER)
-            {
-                _newCommand = new RelayCommand<ColorReplaceVM>(NewExecute, NewCanExecute);
-                _editCommand = new RelayCommand<ColorReplaceVM>(EditExecute, EditCanExecute);
-                _deleteCommand = new RelayCommand<ColorReplaceVM>(DeleteExecute, DeleteCanExecute);
-                _copyCommand = new RelayCommand<ColorReplaceVM>(CopyExecute, CopyCanExecute);
-                _importCommand = new RelayCommand<ColorReplaceVM>(ImportExecute, ImportCanExecute);
-                _exportCommand = new RelayCommand<ColorReplaceVM>(ExportExecute, ExportCanExecute);
-            }
-            else if (_fromPage == WHERE_FROM_ENUM.JOBPROPERTY)
-            {
-                _newCommand = new RelayCommand<ColorReplaceVM>(NewExecute, NewCanExecute);
-                
-            }
-            // The ViewModel need to notify the binding properties bound in the View.
-            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(ColorReplaceVM_PropertyChanged);
-            FilteredList = new FilteredCollection<ProFileItemModel>(ColorReplaceCollection);
-            this.FilteredList.FilterAction = (item, kwd) =>
-            {
-                return string.IsNullOrEmpty(kwd) ||
-               item.Name.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1 || item.Comment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1;
-            };
-            this.FilteredList.CollectionChanged += (sender, ev) =>
-            {
-                this.OnPropertyChanged("ColorReplaceFileCount");
-            };
-        }
 
-       
-
-        #endregion
-
-        #region Private Method
-
-        /// <summary>
-        /// property is bound
-        /// </summary>
-        /// <param name="sender">property</param>
-        /// <param name="e">eventhandler</param>
-        private void ColorReplaceVM_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
-        {
-            this.OnPropertyChanged(e.PropertyName);
-        }
-
-
-        #endregion
-
-
-        #region  Event
-
-        /// <summary>
-        /// List refresh
-        /// </summary>
-        /// <param name="e">list refresh</param>
-        public void ColorReplaceListRefresh(ServerEventArgs e)
-        {
-            Model.Load(delegate (bool completed) 
-            {
-
-            });
-        }
-        #endregion
-
-        #region NewCommand
-        private RelayCommand<ColorReplaceVM> _newCommand;
-        /// <summary>
-        /// new
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> NewCommand
-        {
-            get { return _newCommand; }
-        }
-
-        public void NewExecute(object parameter)
-        {
-            //new dialog
-            ColorReplacePropFactory frm = new ColorReplacePropFactory(false, null, IsLocalDataMode);
-            frm.ShowDialog(delegate (string result, object dict) 
-            {
-                Model.Load(delegate (bool completed)
-                {
-                    // save as to refresh
-                    if(dict!=null)
-                    {
-                        ServerEvent se = new ServerEvent { type = "ColorReplace_SaveAs_Refresh" };
-                        ServiceLocator.Event.DispatchEvent(se);
-                        SetSelectedItem((string)dict);
-                    }
-                });
-            });
-           
-        }
-
-        public bool NewCanExecute(object parameter)
-        {
-            return true;
-        }
-        #endregion  NewCommand
-
-        #region EditCommand
-        private RelayCommand<ColorReplaceVM> _editCommand;
-        /// <summary>
-        /// Edit
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> EditCommand
-        {
-            get { return _editCommand; }
-        }
-
-        public void EditExecute(object parameter)
-        {
-            ColorReplacePropFactory frm = new ColorReplacePropFactory(true, SelectedItem, Model.IsLocalDataMode);
-            frm.ShowDialog(delegate(string result, object dict) 
-            {
-                Model.Load(delegate(bool completed)
-                {
-                    if(dict!=null)
-                    {
-                        SetSelectedItem((string)dict);
-                    }
-                });
-            });
-        }
-
-
-        public bool EditCanExecute(object parameter)
-        {
-            if (parameter == null)
-            {
-                return false;
-            }
-            if (this.SelectedItem == null)
-            {
-                return false;
-            }
-            if (this.SelectedListItems != null && this.SelectedListItems.Count > 1)
-            {
-                return false;
-            }
-            return true;
-        }
-        #endregion EditCommand
-
-        #region DeleteCommand
-        private RelayCommand<ColorReplaceVM> _deleteCommand;
-        /// <summary>
-        /// Delete
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> DeleteCommand
-        {
-            get { return _deleteCommand; }
-        }
-
-        public void DeleteExecute(object parameter)
-        {
-            var args = (ColorReplaceVM)parameter;
-            IList selectedObjects = args.SelectedListItems;
-            int count = selectedObjects.Count;
-            if (count > 0)
-            {
-                List<string> names = new List<string>();
-                foreach (ProFileItemModel obj in selectedObjects)
-                {
-                    names.Add(obj.Name);
-                }
-                AsyncMessage.ShowWarningMessageForMultiSelection(
-                    delegate(object sender, AsyncMessageNotifyEventArgs e)
-                    {
-                        if (e.result == AsyncMessageResult.Yes)
-                        {
-                            args.IsBusyState = true;
-                            var NameList = CmsCommonUtils.SetConsoleLogNames(names);
-
-                            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_DEL, new string[] { NameList });
-
-                            args.DeleteColorReplaces(names, false, false, false, false);
-                        }
-                    },
-                    "colorResource_delete", "profileManager_colorResource_delete_more", names, count);
-            }
-        }
-
-        /// <summary>
-        /// collection delete
-        /// </summary>
-        /// <param name="names">Name ordering column</param>
-        /// <param name="force">forced removal between</param>
-        /// <param name="unShowAskUsing">skip the in-use question</param>
-        /// <param name="unShowAskLock">skip the locked message</param>
-        /// <param name="unShowError">display deletion of an error message between</param>
-        /// <param name="IsDelete">delete items that are in use</param>
-
-        public void DeleteColorReplaces(List<string> names, bool force, bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete = false)
-        {
-            if (names.Count > 0)
-            {
-                //get one
-                var paramDict = new PropDict();
-                paramDict.Add<bool>("bForce", force);
-                paramDict.Add<string>("Name", names[0]);
-                ResourceProxy.DeleteColorSubstData(paramDict,
-                    delegate (ResourceResult result)
-                    {
-                        if (result == ResourceResult.OK)
-                        {
-                            names.RemoveAt(0);
-                            this.DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
-                        }
-                        else
-                        {
-                            StringBuilder sb = new StringBuilder();
-                            sb.Append("\n" + paramDict.Get<string>("Name"));
-                            if (!force && result == ResourceResult.RscUsing)
-                            {
-                                if (unShowAskUsing)
-                                {
-                                    if (IsDelete)
-                                    {
-                                        this.DeleteColorReplaces(names, true, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
-                                    }
-                                    else
-                                    {
-                                        names.RemoveAt(0);
-                                        this.DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
-                                    }
-                                }
-                                else
-                                {
-                                    if (names.Count > 1)
-                                    {
-                                        AsyncMessage.ShowWarningMessageWithOption(
-                                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                            {
-                                                bool sameway = e.sameway;
-                                                if (e.result == AsyncMessageResult.Yes)
-                                                {
-                                                    this.DeleteColorReplaces(names, true, sameway, unShowAskLock, unShowError, true);
-                                                }
-                                                else if (e.result == AsyncMessageResult.No)
-                                                {
-                                                    names.RemoveAt(0);
-                                                    this.DeleteColorReplaces(names, false, sameway, unShowAskLock, unShowError);
-                                                }
-                                                else
-                                                {
-                                                    this.Load(delegate(bool completed)
-                                                    {
-                                                        this.IsBusyState = false;
-                                                    });
-                                                }
-                                            }, "file_delete_using", sb.ToString());
-                                    }
-                                    else
-                                    {
-                                        AsyncMessage.ShowWarningMessage(
-                                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                            {
-                                                bool sameway = e.sameway;
-                                                if (e.result == AsyncMessageResult.Yes)
-                                                {
-                                                    this.DeleteColorReplaces(names, true, sameway, unShowAskLock, unShowError, true);
-                                                }
-                                                else
-                                                {
-                                                    this.Load(delegate(bool completed)
-                                                    {
-                                                        this.IsBusyState = false;
-                                                    });
-                                                }
-                                            }, 12, "file_delete_using", sb.ToString());
-                                    }
-                                }
-                            }
-                            else if (!force && result == ResourceResult.RscLocked)
-                            {
-                                if (unShowAskLock)
-                                {
-                                    names.RemoveAt(0);
-                                    this.DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
-                                }
-                                else
-                                {
-                                    if (names.Count > 1)
-                                    {
-                                        AsyncMessage.ShowErrorMessageWithOption(
-                                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                            {
-                                                bool sameway = e.sameway;
-                                                if (e.result == AsyncMessageResult.OK)
-                                                {
-                                                    names.RemoveAt(0);
-                                                    this.DeleteColorReplaces(names, false, unShowAskUsing, sameway, unShowError, IsDelete);
-                                                }
-                                                else
-                                                {
-                                                    this.Load(delegate(bool completed)
-                                                    {
-                                                        this.IsBusyState = false;
-                                                    });
-                                                }
-                                            }, "file_delete_locked_more", sb.ToString());
-                                    }
-                                    else
-                                    {
-                                        AsyncMessage.ShowErrorMessage(null, "file_delete_locked", sb.ToString());
-                                        this.Load(delegate(bool completed)
-                                            {
-                                                this.IsBusyState = false;
-                                            });
-                                    }
-                                }
-                            }
-                            else
-                            {
-                                if (unShowError)
-                                {
-                                    names.RemoveAt(0);
-                                    this.DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
-                                }
-                                else
-                                {
-                                    if (names.Count > 1)
-                                    {
-                                        AsyncMessage.ShowErrorMessageWithOption(
-                                            delegate(object sender, AsyncMessageNotifyEventArgs e)
-                                            {
-                                                bool sameway = e.sameway;
-                                                if (e.result == AsyncMessageResult.OK)
-                                                {
-                                                    names.RemoveAt(0);
-                                                    this.DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, sameway, IsDelete);
-                                                }
-                                                else
-                                                {
-                                                    this.Load(delegate(bool completed)
-                                                    {
-                                                        this.IsBusyState = false;
-                                                    });
-                                                }
-                                            }, "file_delete_error_more", sb.ToString());
-                                    }
-                                    else
-                                    {
-                                        AsyncMessage.ShowErrorMessage(null, "profile_delete_error", sb.ToString());
-                                        this.Load(delegate(bool completed)
-                                            {
-                                                this.IsBusyState = false;
-                                            });
-                                    }
-                                }
-                            }
-                        }
-                    });
-            }
-            else
-            {  //complete
-                this.Load(delegate(bool completed)
-                  {
-                      this.IsBusyState = false;
-                  });
-
-            }
-        }
-
-      
-        public bool DeleteCanExecute(object parameter)
-        {
-            bool return_b = true;
-            if (parameter == null)
-            {
-                return_b = false;
-            }
-            else
-            {
-                if (((ColorReplaceVM)parameter).SelectedItem == null)
-                {
-                    return_b = false;
-                }
-            }
-            return return_b;
-        }
-        #endregion DeleteCommand
-
-        #region CopyCommand
-        private RelayCommand<ColorReplaceVM> _copyCommand;
-        /// <summary>
-        /// Copy
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> CopyCommand
-        {
-            get { return _copyCommand; }
-        }
-        
-        public void CopyExecute(object parameter)
-        {
-            List<string> selectedNameList = new List<string>();
-            List<ProFileItemModel> copyList = new List<ProFileItemModel>();
-            for (int i = 0; i < SelectedListItems.Count; i++)
-            {
-                copyList.Add((ProFileItemModel)this.SelectedListItems[i]);
-                selectedNameList.Add(((ProFileItemModel)this.SelectedListItems[i]).DisplayName);
-            }
-            var logNames = CmsCommonUtils.SetConsoleLogNames(selectedNameList);
-
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_CLRREPLACE_COPY, new string[] { logNames });
-
-            NameList.Clear();
-            CopyFiles(copyList, delegate(ServiceResult result)
-            {
-                if (result == ServiceResult.OK)
-                {
-                    Model.Load(delegate(bool completed)
-                    {
-                        PitchOnSelectedItems(NameList);
-                    });
-                }
-            });
-        }
-
-        private void CreateCopyName(string selectedItemName)
-        {
-            //Copy of XXX
-            string _copyName = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
-            //same name search
-            FindName(this.ColorReplaceCollection, selectedItemName, _copyName);
-        }
-
-        private void FindName(ObservableCollection<ProFileItemModel> list, string _nameKey, string _copyName)
-        {
-            bool bFindSameName = false;
-            int copyCount = 1;
-
-            do
-            {
-                bFindSameName = false;
-                for (int i = 0; i < list.Count; i++)
-                {
-                    //same name
-                    if (_copyName.Equals(list[i].Name))
-                    {
-                        //Copy of XXX (1)
-                        _copyName = string.Format(ApplicationStrings.jobRes_copyName2, _nameKey, copyCount);
-                        copyCount++;
-                        bFindSameName = true;
-                        break;
-                    }
-                }
-            } while (bFindSameName);
-
-            this.CopyName = _copyName;
-        }
-
-        /// <summary>
-        /// Batch copy file
-        /// </summary>
-        private void CopyFiles(List<ProFileItemModel> copyList, Action<ServiceResult> completeCallback)
-        {
-            var enumerator = copyList.GetEnumerator();
-
-            CopySingleFile(enumerator, completeCallback);
-        }
-
-        /// <summary>
-        /// single copy file
-        /// </summary>
-        private void CopySingleFile(IEnumerator<ProFileItemModel> enumerator, Action<ServiceResult> completeCallback)
-        {
-            if (enumerator.MoveNext())
-            {
-                var copyTarget = enumerator.Current;
-
-                CreateCopyName(copyTarget.Name);
-
-                var props = new PropDict();
-                props.Add<string>("FrmName", copyTarget.Name);
-                props.Add<string>("ToName", this.CopyName);
-                props.Add<string>("Comment", copyTarget.Comment);
-                props.Add<bool>("bForce", false);
-                DateTime now = System.TimeZone.CurrentTimeZone.ToLocalTime(System.DateTime.Now);
-                string strValue = InternationalPreference.Current.ConvertShortDateTimeString(now);
-                props.Add<string>("Updated", strValue);
-
-                CmsCommonUtils.IsValidForCopy(this.CopyName, delegate(bool result_data)
-                {
-                    if (!result_data)                    {
-                        completeCallback(ServiceResult.Error);
-                        return;
-                    }
-                    ResourceProxy.CopyColorSubstData(props, delegate(ResourceResult result)
-                    {
-                        switch (result)
-                        {
-                            case ResourceResult.OK:
-                                //Save name list
-                                this.NameList.Add(this.CopyName);
-                                //copy once
-                                this.CopySingleFile(enumerator, completeCallback);
-                                break;
-                            case ResourceResult.RetryError:
-                                props.Set<bool>("bForce", true);
-                                ResourceProxy.CopyColorSubstData(props, delegate(ResourceResult result1)
-                                {
-                                    switch (result1)
-                                    {
-                                        case ResourceResult.OK:
-                                            Logger.Debug("ColorSubst copy succeeded from {0}", result1);
-                                            //Save name list
-                                            this.NameList.Add(this.CopyName);
-                                            //copy once
-                                            this.CopySingleFile(enumerator, completeCallback);
-                                            break;
-                                        case ResourceResult.RscModifyNG:
-                                            Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
-                                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error",
-                                                    this.CopyName);
-                                            completeCallback(ServiceResult.Error);
-                                            break;
-                                        case ResourceResult.DiskFull:
-                                            Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
-                                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error",
-                                                this.CopyName);
-                                            completeCallback(ServiceResult.Error);
-                                            break;
-                                        default:
-                                            Logger.Error("ColorSubst copy failed by Other from {0}", result1);
-                                            //Error message
-                                            AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                            completeCallback(ServiceResult.Error);
-                                            break;
-                                    }
-                                });
-
-                                break;
-                            case ResourceResult.RscModifyNG:
-                                Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error",
-                                        this.CopyName);
-                                completeCallback(ServiceResult.Error);
-                                break;
-                            case ResourceResult.DiskFull:
-                                Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error",
-                                        this.CopyName);
-                                completeCallback(ServiceResult.Error);
-                                break;
-                            case ResourceResult.RscMaxEntry:
-                                Logger.Error("ColorSubst copy failed by Other from {0}", result);
-                                //ColorSubst object limit value was exceeded.
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error",
-                                        this.CopyName);
-                                completeCallback(ServiceResult.Error);
-                                break;
-                            default:
-                                Logger.Error("ColorSubst copy failed by Other from {0}", result);
-                                //Error message
-                                AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                completeCallback(ServiceResult.Error);
-                                break;
-                        }
-                    });
-                });
-            }
-            else
-            {
-                Logger.Debug("all copy completed");
-                completeCallback(ServiceResult.OK);
-
-            }
-        }
-
-        public bool CopyCanExecute(object parameter)
-        {
-            if (parameter == null)
-            {
-                return false;
-            }
-            if (this.SelectedItem == null)
-            {
-                return false;
-            }
-            if (this.SelectedListItems != null && this.SelectedListItems.Count > 1)
-            {
-                return false;
-            }
-            return true;
-        }
-        #endregion CopyCommand
-
-        #region ImportCommand
-        private RelayCommand<ColorReplaceVM> _importCommand;
-        /// <summary>
-        ///Import
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> ImportCommand
-        {
-            get { return _importCommand; }
-        }
-
-        public void ImportExecute(object parameter)
-        {
-            ColorReplaceProfImportFactory frm = new ColorReplaceProfImportFactory();
-            frm.ShowDialog(delegate (string result, object nameList)
-            {
-                this.Load(delegate (bool completed)
-                {
-                    if (nameList != null)
-                    {
-                        List<string> selectedName = (List<string>)nameList;
-
-                        if (selectedName.Count == 1)
-                        {
-                            PitchOnSelectedItem(selectedName[0]);
-                        }
-                        else if (selectedName.Count > 1)
-                        {
-                            PitchOnSelectedItems(selectedName);
-                        }
-                    }
-                });
-            });
-
-        }
-
-        public bool ImportCanExecute(object parameter)
-        {
-            return true;
-        }
-       
-        #endregion ImportCommand
-
-
-        #region ExportCommand
-        private RelayCommand<ColorReplaceVM> _exportCommand;
-        /// <summary>
-        /// Export
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> ExportCommand
-        {
-            get { return _exportCommand; }
-        }
-
-       
-        public void ExportExecute(object parameter)
-        {
-            ColorReplaceVM vm = (ColorReplaceVM)parameter;
-            var selectItemList = this.SelectedListItems.OfType<ProFileItemModel>().ToList<ProFileItemModel>();
-            ColorReplaceProfExportFactory frm = new ColorReplaceProfExportFactory(selectItemList, DeviceInfo.Items[0].Id);
-            frm.ShowDialog(delegate (string result, object dict)
-            {
-                Model.Load(delegate (bool completed)
-                {
-                });
-            });
-        }
-
-        public bool ExportCanExecute(object parameter)
-        {
-            if (parameter == null)
-            {
-                return false;
-            }
-            if (this.Model.SelectedItem == null)
-            {
-                return false;
-            }
-
-            return true;
-        }
-        #endregion ExportCommand
-
-        #region ReloadCommand
-        RelayCommand<ColorReplaceVM> _refreshCommand;
-        /// <summary>
-        /// reload
-        /// </summary>
-        public RelayCommand<ColorReplaceVM> RefreshCommand
-        {
-            get { return _refreshCommand; }
-        }
-
-        public void RefreshExecute(object parameter)
-        {
-            Model.Load(delegate (bool completed)
-            {
-                
-            });
-        }
-
-        public bool RefreshCanExecute(object parameter)
-        {
-            return true;
-        }
-
-       
-        #endregion ReloadCommand
-
-        /// <summary>
-        /// Highlighted line checkbox
-        /// </summary>
-        /// <param name="name">name</param>
-        public void SetSelectedItem(string name)
-        {
-            foreach (ProFileItemModel model in this.ColorReplaceCollection)
-            {
-                if (name.ToUpper().Equals(model.Name.ToUpper()))
-                {
-                    SelectedItem = model;
-                    this.SetAllCommands();
-                    break;
-                }
-                else
-                {
-                    this.SelectedItem = null;
-                }
-            }
-        }
-
-        public void PitchOnSelectedItem(string name)
-        {
-            foreach (ProFileItemModel model in this.ColorReplaceCollection)
-            {
-                if (name.Equals(model.Name))
-                {
-                    SelectedItem = model;
-                    break;
-                }
-            }
-        }
-
-        public void PitchOnSelectedItems(List<string> nameList)
-        {
-            List<ProFileItemModel> ns = new List<ProFileItemModel>();
-            foreach (ProFileItemModel model in this.ColorReplaceCollection)
-            {
-                if (nameList.Count == 0)
-                {
-                    break;
-                }
-                foreach (string name in nameList)
-                {
-                    if (model.Name.Equals(name))
-                    {
-                        ns.Add(model);
-                        nameList.Remove(name);
-                        break;
-                    }
-                }
-            }
-            SelectedItem = ns[ns.Count - 1];
-            OnSelectedItemsChanged(this, new Job.Imposition.LayoutItemOrderChangedEventArgs() { MovedItemd = ns });
-        }
-
-        public event EventHandler<Job.Imposition.LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = new EventHandler<Job.Imposition.LayoutItemOrderChangedEventArgs>(delegate { });
-
-       /// <summary>
-       /// SetAllCommands
-       /// </summary>
-        private void SetAllCommands()
-        {
-            if (_editCommand != null)
-            {
-                _editCommand.RaiseCanExecuteChanged();
-            }
-            if (_deleteCommand != null)
-            {
-                _deleteCommand.RaiseCanExecuteChanged();
-            }
-            if (_copyCommand != null)
-            {
-                _copyCommand.RaiseCanExecuteChanged();
-            }
-            if (_exportCommand != null)
-            {
-                _exportCommand.RaiseCanExecuteChanged();
-            }
-        }
-
-        public void ShowPropDialog()
-        {
-            //new dialog
-            ColorReplacePropFactory frm = new ColorReplacePropFactory(true, SelectedItem, Model.IsLocalDataMode);
-            frm.ShowDialog(delegate (string result, object dict)
-            {
-                Model.Load(delegate (bool completed)
-                {
-                    if (dict != null)
-                    {
-                        SetSelectedItem((string)dict);
-                    }
-                });
-            });
         }
 
         /// <summary>
@@ -1126,13 +91,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         public ColorReplaceVM(ColorReplaceModel model, CmsShowFromPage fromPage)
             : base(model)
         {
-            this._fromPage = (WHERE_FROM_ENUM)fromPage;
+            this._fromPage = fromPage;
 
             _refreshCommand = new RelayCommand<ColorReplaceVM>(
                RefreshExecute,
                RefreshCanExecute);
 
-            if (_fromPage == WHERE_FROM_ENUM.OTHER)
+            if (_fromPage == CmsShowFromPage.OTHER)
             {
                 _newCommand = new RelayCommand<ColorReplaceVM>(
                     NewExecute,
@@ -1163,6 +128,921 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             // model reports a change.
             DependentPropertyAttribute.Initialize(this, model).PropertyChanged +=
                 new System.ComponentModel.PropertyChangedEventHandler(ColorReplaceVM_PropertyChanged);
+        }
+
+        #region Properties
+
+        public ObservableCollection<ProFileItemModel> ColorReplaceCollection
+        {
+            get { return Model.ColorReplaceCollection; }
+        }
+
+        /// <summary>
+        /// Recomputed on every get from the live collection count; the attribute names
+        /// ColorReplaceCollection as the property it depends on.
+        /// </summary>
+        [DependentPropertyAttribute("ColorReplaceCollection")]
+        public string ColorReplaceFileCount
+        {
+            get
+            {
+                // The count is passed as a string into the qwert_name_nums format; for example,
+                // three items supply "3" as the first argument.
+                return string.Format(ApplicationStrings.qwert_name_nums, ColorReplaceCollection.Count.ToString());
+            }
+        }
+
+        public ItemModel SelectedItem
+        {
+            get { return _selectedItem; }
+            set
+            {
+                // The reference comparison keeps a reassignment of the same item from re-querying
+                // commands and raising a redundant notification.
+                if (_selectedItem != value)
+                {
+                    _selectedItem = value;
+                    Model.SelectedItem = _selectedItem;
+
+                    // Edit, Delete, Copy and Export all decide on SelectedItem, so their enabled
+                    // state must be re-queried after every change.
+                    SetAllCommands();
+
+                    OnPropertyChanged("SelectedItem");
+                }
+            }
+        }
+
+        public IList SelectedListItems
+        {
+            get { return this._selectedListItems; }
+            set
+            {
+                if (this._selectedListItems != value)
+                {
+                    this._selectedListItems = value;
+                    OnPropertyChanged("SelectedListItems");
+                }
+            }
+        }
+
+        public int SelectedItemsCount
+        {
+            get { return this._selectedItemsCount; }
+            set
+            {
+                if (!this._selectedItemsCount.Equals(value))
+                {
+                    this._selectedItemsCount = value;
+
+                    SetAllCommands();
+
+                    OnPropertyChanged("SelectedItemsCount");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The setter replaces the list outright; the copy chain and PitchOnSelectedItems work on
+        /// whatever instance is held at the time.
+        /// </summary>
+        public List<string> NameList
+        {
+            get { return this._nameList; }
+            set { this._nameList = value; }
+        }
+
+        /// <summary>
+        /// Derived only from the fixed page value: Collapsed for JOBPROPERTY and Visible for OTHER
+        /// or any other value.
+        /// </summary>
+        public Visibility ButtonsVisibility
+        {
+            get
+            {
+                Visibility viscibility = Visibility.Visible;
+
+                if (this._fromPage == CmsShowFromPage.JOBPROPERTY)
+                {
+                    viscibility = Visibility.Collapsed;
+                }
+
+                return viscibility;
+            }
+        }
+
+        #endregion
+
+        #region Commands
+        private RelayCommand<ColorReplaceVM> _newCommand;
+
+        public RelayCommand<ColorReplaceVM> NewCommand
+        {
+            get { return _newCommand; }
+        }
+
+        /// <summary>
+        /// Opens the property dialog in create mode with no item. When it closes, the model is
+        /// reloaded whatever the result, and a non-null returned value is cast to string and
+        /// treated as the name to select.
+        /// </summary>
+        public void NewExecute(object parameter)
+        {
+            ColorReplacePropFactory factory = new ColorReplacePropFactory(false, null);
+            factory.ShowDialog((result, dict) =>
+            {
+                Model.Load((completed) =>
+                {
+                    if (dict != null)
+                    {
+                        // Selection waits for the reload callback so that the new name is already
+                        // in ColorReplaceCollection when it is searched.
+                        SetSelectedItem(((string)dict));
+                    }
+                });
+            });
+        }
+
+        public bool NewCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        private RelayCommand<ColorReplaceVM> _editCommand;
+
+        public RelayCommand<ColorReplaceVM> EditCommand
+        {
+            get { return _editCommand; }
+        }
+
+        /// <summary>
+        /// Opens the same dialog in edit mode for the current item, then reloads and reselects by
+        /// the returned name, as NewExecute does.
+        /// </summary>
+        public void EditExecute(object parameter)
+        {
+            ColorReplacePropFactory factory = new ColorReplacePropFactory(true, SelectedItem);
+            factory.ShowDialog((result, dict) =>
+            {
+                Model.Load((completed) =>
+                {
+                    if (dict != null)
+                    {
+                        SetSelectedItem(((string)dict));
+                    }
+                });
+            });
+        }
+
+        /// <summary>
+        /// The parameter is the view model passed by the binding. The command is enabled only when
+        /// an item is selected and SelectedListItems is null or holds at most one row; for example,
+        /// two highlighted rows return false.
+        /// </summary>
+        public bool EditCanExecute(object parameter)
+        {
+            if (parameter == null || SelectedItem == null)
+                return false;
+            else if (SelectedListItems != null && SelectedListItems.Count > 1)
+                return false;
+
+            else
+                return true;
+        }
+
+        private RelayCommand<ColorReplaceVM> _deleteCommand;
+
+        public RelayCommand<ColorReplaceVM> DeleteCommand
+        {
+            get { return _deleteCommand; }
+        }
+
+        /// <summary>
+        /// Collects the names of the highlighted rows into a new list before confirming, so later
+        /// selection changes do not alter the batch. When the user confirms with OK, the delete
+        /// chain starts with every force and remember flag off.
+        /// </summary>
+        public void DeleteExecute(object parameter)
+        {
+            ColorReplaceVM colorReplaceVM = (ColorReplaceVM)parameter;
+            IList selectedItems = colorReplaceVM.SelectedListItems;
+            int selectedItemsCount = selectedItems.Count;
+
+            if (selectedItemsCount > 0)
+            {
+                List<string> names = new List<string>();
+                // Each highlighted row must be a ProFileItemModel, because the foreach casts every
+                // element to that type.
+                foreach (ProFileItemModel item in selectedItems)
+                {
+                    names.Add(item.Name);
+                }
+
+                AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
+                {
+                    if (e.result == AsyncMessageResult.OK)
+                    {
+                        colorReplaceVM.DeleteColorReplaces(names, false, false, false, false);
+                    }
+                }, "colorResource_delete", "profileManager_colorResource_delete_more", names, selectedItemsCount);
+            }
+        }
+
+        /// <summary>
+        /// Deletes names one at a time by recursion: the head is sent, removed from the list after
+        /// success or a skip, and the method calls itself on the rest, consuming the caller's list.
+        /// The force flag applies only to the current head. The unShowAsk and unShowError flags
+        /// hold the dialog's sameway answer, so later items of the same kind are handled without
+        /// asking. IsDelete records that the remembered answer for in-use items was to force. For
+        /// example, with [A,B,C], A succeeds; B is in use and the user forces it with sameway; then
+        /// C, also in use, is forced without a prompt.
+        /// </summary>
+        public void DeleteColorReplaces(List<string> names,bool force, bool unShowAskUsing, bool unShowAskLock, bool unShowError, bool IsDelete = false)
+        {
+            if (names.Count > 0)
+            {
+                PropDict paramDict = new PropDict();
+                paramDict.Add<bool>("bForce", force);
+                // Only the head name is sent, and paramDict keeps it so the failure branches can
+                // show it in their messages.
+                paramDict.Add<string>("Name", names[0]);
+
+                ResourceProxy.DeleteColorSubstData(paramDict, result =>
+                {
+                    if (result == ResourceResult.OK)
+                    {
+                        // Deleted successfully, then try next item.
+                        names.RemoveAt(0);
+                        // Force is reset so the next item first gets an ordinary attempt.
+                        DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                    }
+                    else
+                    {
+                        StringBuilder namesBuilder = new StringBuilder();
+                        namesBuilder.Append("\n");
+                        namesBuilder.Append(paramDict.Get<string>("Name"));
+
+                        // Once force is set, an in-use or lock result falls through to the generic
+                        // error branch, so a forced retry never asks the in-use question again.
+                        if (!force && result == ResourceResult.InUseError)         // in using
+                        {
+                            if (unShowAskUsing)
+                            {
+
+                                // A remembered force answer retries the same head with force; a
+                                // remembered skip answer drops it and moves on.
+                                if (IsDelete)
+                                {
+                                    DeleteColorReplaces(names, true, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                                }
+                                else
+                                {
+                                    // ignore the rest.
+                                    names.RemoveAt(0);
+                                    DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                                }
+                            }
+                            else
+                            {
+                                // When more items remain, the dialog offers force, skip or stop;
+                                // for the last item it offers only OK, which forces, or Cancel.
+                                if (names.Count > 1)
+                                {
+                                    AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
+                                    {
+                                        // skip using error to show.
+                                        bool sameway = e.sameway;
+                                        // Warning1 forces the current head, remembers the sameway
+                                        // choice and sets IsDelete so later in-use items are also
+                                        // forced.
+                                        if (e.result == AsyncMessageResult.Warning1)            // force and edit.
+                                        {
+                                            DeleteColorReplaces(names, true, sameway, unShowAskLock, unShowError, true);
+                                        }
+                                        else if (e.result == AsyncMessageResult.Warning2)         // next one
+                                        {
+                                            // Warning2 skips this item; IsDelete is not passed, so
+                                            // it takes its default of false.
+                                            names.RemoveAt(0);
+                                            DeleteColorReplaces(names, false, sameway, unShowAskLock, unShowError);
+                                        }
+                                        else
+                                        {
+                                            // Any other answer ends the chain, and the reload
+                                            // shows whatever has already been deleted.
+                                            this.Load((completed) =>
+                                            {
+                                            });
+                                        }
+                                    }, "file_delete_using", namesBuilder.ToString());
+                                }
+                                else
+                                {
+                                    AsyncMessage.ShowWarningMessage((sender, e) =>
+                                    {
+                                        // skip using error to show.
+                                        bool sameway = e.sameway;
+                                        if (e.result == AsyncMessageResult.OK)
+                                        {
+                                            DeleteColorReplaces(names, true, sameway, unShowAskLock, unShowError, true);
+                                        }
+                                        else
+                                        {
+                                            this.Load((completed) =>
+                                            {
+                                            });
+                                        }
+                                    }, AsyncMessageButton.OKCancel, "file_delete_using", namesBuilder.ToString());
+                                }
+                            }
+                        }
+                        else if (!force && result == ResourceResult.RscLockError)
+                        {
+                            // Locked items are never retried with force; the only remembered
+                            // choice is to skip them.
+                            if (unShowAskLock)
+                            {
+                                // ignore the rest.
+                                names.RemoveAt(0);
+                                DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                            else
+                            {
+                                // With more items left the user may skip and continue; any other
+                                // answer ends the chain with a reload.
+                                if (names.Count > 1)
+                                {
+                                    AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
+                                    {
+                                        // skip lock error to show.
+                                        bool sameway = e.sameway;
+                                        if (e.result == AsyncMessageResult.Error1)
+                                        {
+
+                                            // ignore locked, continue on delete
+                                            names.RemoveAt(0);
+                                            DeleteColorReplaces(names, false, unShowAskUsing, sameway, unShowError, IsDelete);
+                                        }
+                                        else
+                                        {
+                                            this.Load((completed) =>
+                                            {
+                                            });
+                                        }
+                                    }, "file_delete_locked_more", namesBuilder.ToString());
+                                }
+                                else
+                                {
+                                    // For the last item the error is shown with no callback and
+                                    // the list is reloaded at once, ending the chain.
+                                    AsyncMessage.ShowErrorMessage(null, "file_delete_locked", namesBuilder.ToString());
+                                    this.Load((completed) =>
+                                    {
+                                    });
+                                }
+                            }
+                        }
+                        else
+                        {
+                            // Any other result lands here, including every failure of a forced
+                            // attempt, and a remembered answer skips it.
+                            if (unShowError)
+                            {
+                                // ignore the rest.
+                                names.RemoveAt(0);
+                                DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, unShowError, IsDelete);
+                            }
+                            else
+                            {
+                                if (names.Count > 1)
+                                {
+                                    // Error1 skips the failed item and continues, remembering
+                                    // sameway as the new unShowError.
+                                    AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
+                                    {
+                                        // ignore error to show.
+                                        bool sameway = e.sameway;
+                                        if (e.result == AsyncMessageResult.Error1)
+                                        {
+                                            // continue to delete rest files
+                                            names.RemoveAt(0);
+                                            DeleteColorReplaces(names, false, unShowAskUsing, unShowAskLock, sameway, IsDelete);
+                                        }
+                                        else
+                                        {
+                                            this.Load((completed) =>
+                                            {
+                                            });
+                                        }
+                                    }, "file_delete_error_more", namesBuilder.ToString());
+                                }
+                                else
+                                {
+                                    // The last item's failure ends the chain after showing the
+                                    // error and reloading.
+                                    AsyncMessage.ShowErrorMessage(null, "profile_delete_error", namesBuilder.ToString());
+                                    this.Load((completed) =>
+                                    {
+                                    });
+                                }
+                            }
+                        }
+                    }
+                });
+            }
+            else
+            {
+                // all files has been deleted successfully.
+                this.Load((completed) =>
+                {
+                });
+            }
+        }
+
+        /// <summary>
+        /// Needs only a selected item on the passed view model; unlike Edit and Copy it puts no
+        /// limit on how many rows are highlighted.
+        /// </summary>
+        public bool DeleteCanExecute(object parameter)
+        {
+            bool returnValue = true;
+
+            if (parameter == null)
+            {
+                returnValue = false;
+            }
+            else
+            {
+                returnValue = (((ColorReplaceVM)parameter).SelectedItem == null) ? false : true;
+            }
+
+            return returnValue;
+        }
+
+        private RelayCommand<ColorReplaceVM> _copyCommand;
+        public RelayCommand<ColorReplaceVM> CopyCommand
+        {
+            get { return _copyCommand; }
+        }
+
+        /// <summary>
+        /// execute copy action
+        /// </summary>
+        /// <param name="parameter"></param>
+        public void CopyExecute(object parameter)
+        {
+
+            // Copies the highlighted rows into a separate list so the chain walks a fixed set even
+            // if the bound selection changes while requests are pending.
+            List<ProFileItemModel> copyList = new List<ProFileItemModel>();
+            for (int i = 0; i < SelectedListItems.Count; i++)
+            {
+                copyList.Add((ProFileItemModel)SelectedListItems[i]);
+            }
+
+            // Cleared here so the reselection after this run sees only the copies made now.
+            NameList.Clear();
+
+            CopyFiles(copyList, (result) =>
+            {
+                // On success the model is reloaded first, so the new copies exist in the
+                // collection before they are reselected by name.
+                if (result == ServiceResult.OK)
+                {
+                    Model.Load((completed) =>
+                    {
+                        PitchOnSelectedItems(NameList);
+                    });
+                }
+                else if (result == ServiceResult.MaxEntries)
+                {
+                    // CopyName still holds the name of the copy that hit the entry limit, so the
+                    // message names that one.
+                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", CopyName);
+                }
+                else
+                {
+                    // PathError, which CopySingleFile also returns for disk-full and other
+                    // failures, ends here with the general copy error.
+                    AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
+                }
+            });
+        }
+
+        /// <summary>
+        /// Builds the first candidate from jobRes_copyName and the source name; FindName then makes
+        /// it unique and stores it in CopyName.
+        /// </summary>
+        private void CreateCopyName(string selectedItemName)
+        {
+            string copyName = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
+            FindName(ColorReplaceCollection, selectedItemName, copyName);
+        }
+
+        /// <summary>
+        /// Scans the list for an item with exactly the candidate name, using a case-sensitive
+        /// comparison. On a hit, the candidate becomes jobRes_copyName2 formatted with the source
+        /// name and the counter, the counter rises, and the scan restarts from the top. The loop
+        /// ends after a full pass finds no match. For example, if the first candidate and the
+        /// candidate built with 1 both exist, the result is the candidate built with 2.
+        /// </summary>
+        private void FindName(ObservableCollection<ProFileItemModel> list, string _nameKey, string _copyName)
+        {
+            bool isFind = false;
+            int findCount = 1;
+            do
+            {
+                isFind = false;
+                for (int i = 0; i < list.Count; i++)
+                {
+                    if (_copyName.Equals(list[i].Name))
+                    {
+                        _copyName = string.Format(ApplicationStrings.jobRes_copyName2, _nameKey, findCount);
+                        findCount++;
+                        isFind = true;
+                        break;
+                    }
+                }
+            } while (isFind);
+
+            CopyName = _copyName;
+        }
+
+        /// <summary>
+        /// The enumerator is shared by every callback in the chain, so each successful copy
+        /// advances the same position.
+        /// </summary>
+        private void CopyFiles(List<ProFileItemModel> copyList, System.Action<ServiceResult> completeCallback)
+        {
+            IEnumerator<ProFileItemModel> enumerator = copyList.GetEnumerator();
+            CopySingleFile(enumerator, completeCallback);
+        }
+
+        /// <summary>
+        /// Copies the next item under a fresh unique name and calls itself from the result callback
+        /// until the enumerator runs out. FileExist causes one retry with bForce set. Path,
+        /// disk-full and other errors all report PathError, and MaxEntries reports MaxEntries.
+        /// </summary>
+        private void CopySingleFile(IEnumerator<ProFileItemModel> enumerator, System.Action<ServiceResult> completeCallback)
+        {
+            if (enumerator.MoveNext())
+            {
+                ProFileItemModel item = enumerator.Current;
+                // CopyName must be set before props is built, since it feeds ToName and every
+                // message in the callbacks below.
+                CreateCopyName(item.Name);
+                PropDict props = new PropDict();
+                props.Add<string>("FrmName", item.Name);
+                props.Add<string>("ToName", CopyName);
+                props.Add<string>("Comment", item.Comment);
+                props.Add<bool>("bForce", false);
+                // Updated carries the current local time formatted by the user's short date-time
+                // preference.
+                props.Add<string>("Updated", InternationalPreference.Current.ConvertShortDateTimeString(TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneInfo.Local)));
+
+                ResourceProxy.CopyColorSubstData(props, result =>
+                {
+                    switch (result)
+                    {
+                        case ResourceResult.OK:
+                            // Recording the name here is what lets PitchOnSelectedItems find the
+                            // copy after the reload.
+                            this.NameList.Add(CopyName);
+                            CopySingleFile(enumerator, completeCallback);
+                            break;
+
+                        case ResourceResult.FileExist:
+                            // Reuses the same props with only bForce changed, so the retry targets
+                            // the same ToName.
+                            props.Set<bool>("bForce", true);
+                            ResourceProxy.CopyColorSubstData(props, result1 =>
+                            {
+                                switch (result1)
+                                {
+                                    case ResourceResult.OK:
+                                        TalviTec.PPSP.Foundation.Logger.Debug("ColorSubst copy succeeded from {0}", result1);
+                                        this.NameList.Add(CopyName);
+                                        CopySingleFile(enumerator, completeCallback);
+                                        break;
+
+                                    case ResourceResult.PathError:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                                        // DiskFull is also reported as PathError, so CopyExecute
+                                        // tells apart only OK, MaxEntries and everything else.
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
+
+                                    case ResourceResult.DiskFull:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
+                                        AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
+
+                                    case ResourceResult.Error:
+                                    default:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
+                                        completeCallback(ServiceResult.PathError);
+                                        break;
+
+                                    case ResourceResult.MaxEntries:
+                                        TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by Other from {0}", result1);
+                                        completeCallback(ServiceResult.MaxEntries);
+                                        break;
+                                }
+                            });
+                            break;
+
+                        case ResourceResult.PathError:
+                            TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by RscModifyNG from {0}", result);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                            completeCallback(ServiceResult.PathError);
+                            break;
+
+                        case ResourceResult.DiskFull:
+                            TalviTec.PPSP.Foundation.Logger.Error("ColorSubst copy failed by DiskFull from {0}", result);
+                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                            completeCallback(ServiceResult.PathError);
+                            break;
+
+                        case ResourceResult.Error:
+                        default:
+                            Logger.Error("ColorSubst copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.PathError);
+                            break;
+
+                        case ResourceResult.MaxEntries:
+                            Logger.Error("ColorSubst copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.MaxEntries);
+                            break;
+                    }
+                });
+            }
+            else
+            {
+                // Reached after the last item succeeds, or at once for an empty list, which also
+                // reports OK.
+                Logger.Debug("all copy completed");
+                completeCallback(ServiceResult.OK);
+            }
+        }
+
+        /// <summary>
+        /// Same rule as EditCanExecute: a selected item and at most one highlighted row.
+        /// </summary>
+        public bool CopyCanExecute(object parameter)
+        {
+            if (parameter == null || SelectedItem == null)
+            {
+                return false;
+            }
+            else if (SelectedListItems != null && SelectedListItems.Count > 1)
+            {
+                return false;
+            }
+            else
+            {
+                return true;
+            }
+        }
+        #endregion
+
+        #region RelayCommand
+
+        private RelayCommand<ColorReplaceVM> _importCommand;
+
+        public RelayCommand<ColorReplaceVM> ImportCommand
+        {
+            get { return _importCommand; }
+        }
+
+        /// <summary>
+        /// The import dialog returns a list of names. After the reload, one name is selected
+        /// directly, several are all highlighted through PitchOnSelectedItems, and an empty list
+        /// changes nothing.
+        /// </summary>
+        public void ImportExecute(object parameter)
+        {
+            ColorReplaceProfImportFactory factory = new ColorReplaceProfImportFactory();
+            factory.ShowDialog((result, nameList) =>
+            {
+                this.Load((completed) =>
+                {
+                    if (nameList != null)
+                    {
+                        List<string> nameList1 = (List<string>)nameList;
+                        if (nameList1.Count == 1)
+                        {
+                            PitchOnSelectedItem(nameList1[0]);
+                        }
+                        else if (nameList1.Count > 1)
+                        {
+                            PitchOnSelectedItems(nameList1);
+                        }
+                    }
+                });
+            });
+        }
+
+        public bool ImportCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        private RelayCommand<ColorReplaceVM> _exportCommand;
+
+        public RelayCommand<ColorReplaceVM> ExportCommand
+        {
+            get { return _exportCommand; }
+        }
+
+        public void ExportExecute(object parameter)
+        {
+            // OfType keeps only the ProFileItemModel rows from the selection; the device passed is
+            // the first entry of DeviceInfo.Items.
+            ColorReplaceProfExportFactory factory = new ColorReplaceProfExportFactory(SelectedListItems.OfType<ProFileItemModel>().ToList<ProFileItemModel>(), DeviceInfo.Items[0].Id);
+            factory.ShowDialog((result, dict) =>
+            {
+                Model.Load((completed) =>
+                {
+                });
+            });
+        }
+
+        /// <summary>
+        /// Reads Model.SelectedItem instead of the view model's property; the SelectedItem setter
+        /// keeps the two equal.
+        /// </summary>
+        public bool ExportCanExecute(object parameter)
+        {
+            if (parameter == null || Model.SelectedItem == null)
+            {
+                return false;
+            }
+            return true;
+        }
+        #endregion
+
+        #region Refresh Button
+
+        RelayCommand<ColorReplaceVM> _refreshCommand;
+
+        public RelayCommand<ColorReplaceVM> RefreshCommand
+        {
+            get { return _refreshCommand; }
+        }
+
+        /// <summary>
+        /// Reloads with an empty callback, so the current selection is not restored afterwards.
+        /// </summary>
+        public void RefreshExecute(object parameter)
+        {
+            Model.Load((completed) =>
+            {
+            });
+        }
+
+        public bool RefreshCanExecute(object parameter)
+        {
+            return true;
+        }
+        #endregion
+
+        /// <summary>
+        /// Starts with an empty handler, so it can be raised without a null check;
+        /// PitchOnSelectedItems raises it with the matched items in MovedItemd.
+        /// </summary>
+        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = (_, __) => { };
+
+        /// <summary>
+        /// Matches names case-insensitively by comparing upper-case forms. Every non-matching item
+        /// before the match clears SelectedItem, and the loop stops at the first match. For
+        /// example, with [A,B] and "b", A clears the selection and B is selected; with no match the
+        /// selection ends up null, and with an empty collection it is left unchanged.
+        /// </summary>
+        public void SetSelectedItem(string name)
+        {
+            foreach (var pfm in ColorReplaceCollection)
+            {
+                if (name.ToUpper().Equals(pfm.Name.ToUpper()))
+                {
+                    SelectedItem = pfm;
+                    // Runs even when the setter saw no change, so command states are refreshed
+                    // after a reload that kept the same item.
+                    SetAllCommands();
+                    break;
+                }
+                else
+                {
+                    SelectedItem = null;
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Exact, case-sensitive match; when nothing matches, the previous selection stays.
+        /// </summary>
+        public void PitchOnSelectedItem(string name)
+        {
+            foreach (var pfm in ColorReplaceCollection)
+            {
+                if (name.Equals(pfm.Name))
+                {
+                    SelectedItem = pfm;
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Walks the collection in display order, pairing each row with the first list name equal
+        /// to it and stopping early once every name is used. The last matched row in display order
+        /// becomes SelectedItem, and the event carries every match so the view can highlight them
+        /// all. For example, collection [A,B,C] with names [C,A] gives the matches [A,C] with C
+        /// selected.
+        /// </summary>
+        public void PitchOnSelectedItems(List<string> nameList)
+        {
+            List<ProFileItemModel> pfx = new List<ProFileItemModel>();
+            foreach (var pfm in ColorReplaceCollection)
+            {
+                if (nameList.Count == 0)
+                {
+                    break;
+                }
+
+                foreach (string name in nameList)
+                {
+                    if (pfm.Name.Equals(name))
+                    {
+                        pfx.Add(pfm);
+                        // Removing from the list being enumerated works only because the break
+                        // follows at once, so that enumerator is never advanced again; this also
+                        // empties the caller's list.
+                        nameList.Remove(name);
+                        break;
+                    }
+                }
+            }
+            SelectedItem = pfx[pfx.Count - 1];
+            this.OnSelectedItemsChanged(this, new LayoutItemOrderChangedEventArgs { MovedItemd = pfx });
+
+        }
+
+        /// <summary>
+        /// Re-raises each forwarded change under its own name, so bindings to this view model
+        /// update.
+        /// </summary>
+        private void ColorReplaceVM_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            this.OnPropertyChanged(e.PropertyName);
+        }
+
+        /// <summary>
+        /// The null checks cover pages where only Refresh exists. New, Import and Refresh always
+        /// return true, so they are never re-queried.
+        /// </summary>
+        private void SetAllCommands()
+        {
+            if (_editCommand != null)
+            {
+                this._editCommand.RaiseCanExecuteChanged();
+            }
+
+            if (_deleteCommand != null)
+            {
+                this._deleteCommand.RaiseCanExecuteChanged();
+            }
+
+            if (_copyCommand != null)
+            {
+                this._copyCommand.RaiseCanExecuteChanged();
+            }
+
+            if (_exportCommand != null)
+            {
+                this._exportCommand.RaiseCanExecuteChanged();
+            }
+        }
+
+        /// <summary>
+        /// Same flow as EditExecute but without the EditCanExecute check, so it runs with whatever
+        /// SelectedItem holds, including when several rows are highlighted.
+        /// </summary>
+        public void ShowPropDialog()
+        {
+            ColorReplacePropFactory factory = new ColorReplacePropFactory(true, SelectedItem);
+            factory.ShowDialog((result, dict) =>
+            {
+                Model.Load((completed) =>
+                {
+                    if (dict != null)
+                    {
+                        SetSelectedItem(((string)dict));
+                    }
+                });
+            });
         }
     }
 }

@@ -1,192 +1,95 @@
+/*
+ * Drives the density-adjustment profile list screen. Each Create*Command override wires a
+ * RelayCommand to a paired Execute/CanExecute method. The Execute methods open a dialog factory,
+ * reload the list when the dialog reports back, then reselect the affected entries by name from
+ * Files. Copying runs as a chain of asynchronous calls over an enumerator, where each
+ * ResourceProxy callback starts the next item. The shared CopyName field carries the generated
+ * target name from FindName through the proxy request to the selection made after reload. Edit,
+ * copy and export are refused for default-flagged items when the first device's engine type is
+ * 102.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using System.Linq.Expressions;
+using System.Diagnostics;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-    using System.Collections.ObjectModel;
-    using TalviTec.PPSP.ResourceManager.Cms.Models;
-    using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.ResourceManager.Job.Imposition;
-    using System.Windows.Controls;
-    using System.Windows;
-    using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Foundation.Collections;
-    using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
-    using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.Framework.Printer;
-    using TalviTec.PPSP.Framework.ViewModels;
-    using TalviTec.PPSP.ResourceManager.Cms.DensityAdjust;
-    using System.Linq.Expressions;
-    using System.Diagnostics;
-    using TalviTec.PPSP.Framework.Views;
-    /// <summary>
-    /// ViewModel of densityAdjust list.
-    /// </summary>
     public class DensityAdjustVM : ColorResourceManagerVM
     {
         /// <summary>
-        /// key of name
+        /// Keys for the PropDict of the copy request and property names raised through
+        /// OnPropertyChanged; FROMNAME, TONAME, COMMENT, UPDATED and BFORCE together form the copy
+        /// request.
         /// </summary>
-        private const string NAME = "Name";
-
-        /// <summary>
-        /// key of force flag
-        /// </summary>
-        private const string BFORCE = "bForce";
-
-        /// <summary>
-        /// key of comment
-        /// </summary>
-        private const string COMMENT = "Comment";
-
-        /// <summary>
-        /// key of updated time
-        /// </summary>
-        private const string UPDATED = "Updated";
-
-        /// <summary>
-        /// key of source name
-        /// </summary>
-        private const string FROMNAME = "FromName";
-
-        /// <summary>
-        /// key of destination name
-        /// </summary>
-        private const string TONAME = "ToName";
-
-        /// <summary>
-        /// key of show page kind
-        /// </summary>
+        private const string NAME       = "Name";
+        private const string BFORCE     = "bForce";
+        private const string COMMENT    = "Comment";
+        private const string UPDATED    = "Updated";
+        private const string FROMNAME   = "FromName";
+        private const string TONAME     = "ToName";
         private const string SHOWPAGEKIND = "ShowPageKind";
-
-        /// <summary>
-        /// selected item property name
-        /// </summary>
         private const string SELECTEDITEM = "SelectedItem";
-
-        /// <summary>
-        /// selected items property name
-        /// </summary>
         private const string SELECTEDITEMS = "SelectedItems";
-
-        /// <summary>
-        /// five files
-        /// </summary>
         private const int FIVEFILES = 5;
 
         /// <summary>
-        /// one item
+        /// Threshold in ImportExecute that separates selecting a single imported name from
+        /// selecting several.
         /// </summary>
-        private const int ONE_ITEM = 1;
+        private const int ONE_ITEM   = 1;
 
-        /// <summary>
-        /// user trc model
-        /// </summary>
         public DensityAdjustModel model;
-
         /// <summary>
-        /// filtered list
-        /// </summary>
-        private FilteredCollection<ColorResourceListItemModel> _filteredList = null;
-
-        /// <summary>
-        /// name of the copy
+        /// Target name of the copy in progress. FindName writes it for each item, and it is read
+        /// afterwards by the proxy request, the error messages and the selection after reload. With
+        /// several items it ends up holding the last item's name.
         /// </summary>
         private string CopyName = string.Empty;
-
-        /// <summary>
-        /// key name
-        /// </summary>
         private string _KeyName = "DensityAdjustManagerView";
 
-        /// <summary>
-        /// error list
-        /// </summary>
         private List<string> errorList = new List<string>();
 
         /// <summary>
-        /// Initializes a new instance of the DensityAdjustVM class.
+        /// Keeps the typed model for the model.Load calls and sets KeyName to the view key used by
+        /// this screen.
         /// </summary>
-        /// <param name="model">Model of density adjust profile.</param>
-        public DensityAdjustVM(DensityAdjustModel model) : base(model)
-        {
-            // Both constructors keep the typed model and register the same refresh handler, so
-            // each instance reacts to "ColorResourceListRefresh" events from the moment it is
-            // built.
-            this.model = model;
-            this.KeyName = _KeyName;
-            ServiceLocator.Event.AddEventHandler("ColorResourceListRefresh", ColorResourceRefreshEventReceived);
-        }
-
-        /// <summary>
-        /// Initializes a new instance of the DensityAdjustVM class.
-        /// </summary>
-        /// <param name="model">Model of density adjust profile.</param>
-        /// <param name="buttons">manu buttons</param>
-        public DensityAdjustVM(DensityAdjustModel model, int buttons) : base(model, buttons, false)
+        public DensityAdjustVM(DensityAdjustModel model)
+            : base(model)
         {
             this.model = model;
-            this.KeyName = _KeyName;
-            ServiceLocator.Event.AddEventHandler("ColorResourceListRefresh", ColorResourceRefreshEventReceived);
+            KeyName = _KeyName;
         }
 
-        /// <summary>
-        /// filtered list
-        /// </summary>
-        public FilteredCollection<ColorResourceListItemModel> FilteredList
+        public DensityAdjustVM(DensityAdjustModel model, int buttons)
+            : base(model, buttons, false)
         {
-            get
-            {
-                // The filtered view is created once, on first access, and wraps Files. The
-                // handlers below are attached only at that time.
-                if (_filteredList == null)
-                {
-                    this._filteredList = new FilteredCollection<ColorResourceListItemModel>(Files);
-                    this._filteredList.CollectionChanged += (sender, ev) =>
-                    {
-                        // Any change in the filtered view also raises the count text, because
-                        // ColorResourceFileCount counts the filtered items rather than all files.
-                        this.OnPropertyChanged("FilteredList");
-                        this.OnPropertyChanged("ColorResourceFileCount");
-                    };
-                    this._filteredList.FilterAction = (item, kwd) =>
-                    {
-                        // An empty or null keyword shows everything. Otherwise an item is shown
-                        // when its name or comment contains the keyword, ignoring case under the
-                        // current culture.
-                        return string.IsNullOrEmpty(kwd) ||
-                               item.Name.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1 ||
-                               item.Comment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1;
-                    };
-                }
-                return _filteredList;
-            }
+            this.model = model;
+            KeyName = _KeyName;
         }
 
         /// <summary>
-        /// Gets file count.
+        /// Selects the first Files entry whose name equals name exactly (case-sensitive) and raises
+        /// the SelectedItem change explicitly. If no entry matches, the selection is left
+        /// unchanged. A null name throws on the Equals call.
         /// </summary>
-        [DependentProperty("FileList")]
-        public string ColorResourceFileCount
-        {
-            get
-            {
-                // Shows the number of visible items after filtering, not the total.
-                return string.Format(ApplicationStrings.qwert_name_nums, FilteredList.Count.ToString());
-            }
-        }
-
-        /// <summary>
-        /// set selected item by name
-        /// </summary>
-        /// <param name="name">selected item name</param>
         public void PitchOnSelectedItem(string name)
         {
-            foreach (var item in Files)
+            foreach (ColorResourceListItemModel item in Files)
             {
-                // This comparison is exact and case-sensitive, unlike SetSelectedItem.
                 if (name.Equals(item.Name))
                 {
                     this.SelectedItem = item;
@@ -197,148 +100,93 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// set selected item by name
+        /// Collects the Files entries named in nameList, in Files order, then makes the last one
+        /// SelectedItem and reports all of them through OnSelectedItemsChanged. nameList is
+        /// consumed: each matched name is removed, so the caller's list shrinks and the scan stops
+        /// once it is empty. Example: names [b, a] over Files [a, b, c] yields items [a, b],
+        /// SelectedItem b, and an emptied nameList.
         /// </summary>
-        /// <param name="nameList">selected item name</param>
         public void PitchOnSelectedItems(List<string> nameList)
         {
-            List<ColorResourceListItemModel> list = new List<ColorResourceListItemModel>();
-            foreach (var item in Files)
+            // 选中插入文件
+            List<ColorResourceListItemModel> items = new List<ColorResourceListItemModel>();
+            foreach (ColorResourceListItemModel item in Files)
             {
                 if (nameList.Count == 0)
                 {
                     break;
                 }
-
                 foreach (string name in nameList)
                 {
                     if (item.Name.Equals(name))
                     {
-                        list.Add(item);
-                        // Each matched name is removed so it can match only once, and the outer
-                        // loop can stop as soon as every name is found. Removing is allowed here
-                        // because the inner loop breaks straight after. The caller's list is
-                        // emptied as names are matched.
+                        items.Add(item);
+                        // Removing inside the foreach works only because break follows at once;
+                        // continuing to enumerate the modified list would throw.
                         nameList.Remove(name);
                         break;
                     }
                 }
             }
-
-            // The last match in Files order becomes the current item, so at least one name must be
-            // found. Every match is then passed to the listeners of OnSelectedItemsChanged.
-            this.SelectedItem = list[list.Count - 1];
-            this.OnSelectedItemsChanged(this, new LayoutItemOrderChangedEventArgs { MovedItemd = list });
+            SelectedItem = items[items.Count - 1];
+            OnSelectedItemsChanged(this, new LayoutItemOrderChangedEventArgs() { MovedItemd = items });
         }
 
         /// <summary>
-        /// the handler when selected files is changed.
+        /// Initialized with an empty delegate so it can be raised without a null check even when no
+        /// handler is attached.
         /// </summary>
-        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = (a, b) =>
-        {
-        };
+        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = delegate { };
 
         /// <summary>
-        /// get/set current page.
-        /// </summary>
-        public WHERE_FROM_ENUM PageFrom
-        {
-            get
-            {
-                return this.model.PageFrom;
-            }
-
-            set
-            {
-                this.model.PageFrom = value;
-            }
-        }
-
-        /// <summary>
-        /// Gets datagrid selection mode.
-        /// </summary>
-        public DataGridSelectionMode SelectionMode
-        {
-            get
-            {
-                // Multiple selection is only allowed when the page is opened from print.
-                // Everywhere else the grid selects a single row.
-                if (this.PageFrom == WHERE_FROM_ENUM.FORM_PRINT)
-                {
-                    return DataGridSelectionMode.Extended;
-                }
-                else
-                {
-                    return DataGridSelectionMode.Single;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Create new command.
+        /// CreateNewCommand
         /// </summary>
         public override void CreateNewCommand()
         {
-            this._newCommand = new RelayCommand<ColorResourceManagerVM>(this.NewExecute, this.NewCanExecute);
+            _newCommand = new RelayCommand<ColorResourceManagerVM>(NewExecute, NewCanExecute);
         }
 
         /// <summary>
-        /// New command execute.
+        /// Opens the property dialog in NEW mode. When the dialog closes, the model list is
+        /// reloaded. If the dialog returned a value, that value is cast to the new profile's name
+        /// and selected.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
         public void NewExecute(object parameter)
         {
-            PropDict propDict = new PropDict();
-            propDict.Add(SHOWPAGEKIND, ShowPageKind.NEW);
-            DensityAdjustPropFactory dialogFactory = new DensityAdjustPropFactory(ShowPageKind.NEW, string.Empty, null, UserTRC.Models.PageFrom.DENSITYADJUST);
-            dialogFactory.ShowDialog((result, dict) =>
+            PropDict props = new PropDict();
+            props.Add(SHOWPAGEKIND, DensityAdjust.Models.DensityAdjustPropModel.ShowPageKind.NEW);
+            DensityAdjustPropFactory propFactory = new DensityAdjustPropFactory(DensityAdjust.Models.DensityAdjustPropModel.ShowPageKind.NEW, string.Empty, null);
+            propFactory.ShowDialog((result, dict) =>
             {
-                // The list is reloaded before selecting, so the saved profile exists in Files when
-                // it is looked up by name.
-                this.model.Load((completed) =>
+                model.Load((completed) =>
                 {
-                    // dict carries the saved profile name. When it is null, nothing is selected
-                    // and no event is sent.
                     if (dict != null)
                     {
                         PitchOnSelectedItem((string)dict);
-                        // Only the NEW path broadcasts "UTRC_SaveAs_Refresh". Edit does not.
-                        ServerEvent serverEvent = new TalviTec.PPSP.PrintService.ServerEvent();
-                        serverEvent.type = "UTRC_SaveAs_Refresh";
-                        ServiceLocator.Event.DispatchEvent(serverEvent);
                     }
                 });
             });
         }
 
-        /// <summary>
-        /// Indicate whether new command is executable.
-        /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
-        /// <returns>True or false.</returns>
         public bool NewCanExecute(object parameter)
         {
             return true;
         }
 
         /// <summary>
-        /// Create save command.
+        /// CreateEditCommand
         /// </summary>
         public override void CreateEditCommand()
         {
-            this._editCommand = new RelayCommand<ColorResourceManagerVM>(this.EditExecute, this.EditCanExecute);
+            _editCommand = new RelayCommand<ColorResourceManagerVM>(EditExecute, EditCanExecute);
         }
 
-        /// <summary>
-        /// Edit command execute.
-        /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
         public void EditExecute(object parameter)
         {
-            DensityAdjustPropFactory dialogFactory = new DensityAdjustPropFactory(ShowPageKind.EDIT, ((ColorResourceListItemModel)this.SelectedItem).Name, (ColorResourceListItemModel)this.SelectedItem, UserTRC.Models.PageFrom.DENSITYADJUST);
-            dialogFactory.ShowDialog((result, dict) =>
+            DensityAdjustPropFactory propFactory = new DensityAdjustPropFactory(DensityAdjust.Models.DensityAdjustPropModel.ShowPageKind.EDIT, (((ColorResourceListItemModel)SelectedItem).Name), (ColorResourceListItemModel)SelectedItem);
+            propFactory.ShowDialog((result, dict) =>
             {
-                this.model.Load((completed) =>
+                model.Load((completed) =>
                 {
                     if (dict != null)
                     {
@@ -349,27 +197,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Indicate whether edit command is executable.
+        /// Enables editing only for one selected non-default item. The parameter and SelectedItem
+        /// must be non-null, a default-flagged item is refused when the first device's engine type
+        /// is 102, and a selection of more than one item is refused.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
-        /// <returns>True or false.</returns>
         public bool EditCanExecute(object parameter)
         {
-            // Edit needs both a command parameter and a current item.
-            if (null == parameter || null == this.SelectedItem)
+            if (null == parameter || this.SelectedItem == null)
             {
                 return false;
             }
 
-            // On engine type 102, default profiles cannot be edited. The check uses the engine of
-            // the first device only, and it casts the current item to DensityAdjustListItemModel.
-            if ((TalviTec.PPSP.Services.UPRTStructuresEnum.UPD_ENGINE)102 == DeviceInfo.Items[0].EngineType && ((DensityAdjustListItemModel)this.SelectedItem).DefaultFlag)
+            if ((UPRTStructuresEnum.UPD_ENGINE)102 == DeviceInfo.Items[0].EngineType
+                && ((DensityAdjustListItemModel)this.SelectedItem).DefaultFlag == true)
             {
                 return false;
             }
 
-            // Edit is disabled when more than one row is selected.
-            if (null != this.SelectedItems && this.SelectedItems.Count > 1)
+            if (this.SelectedItems != null && SelectedItems.Count > 1)
             {
                 return false;
             }
@@ -378,87 +223,82 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Create copy command.
+        /// CreateCopyCommand
         /// </summary>
         public override void CreateCopyCommand()
         {
-            this._copyCommand = new RelayCommand<ColorResourceManagerVM>(this.CopyExecute, this.CopyCanExecute);
+            _copyCommand = new RelayCommand<ColorResourceManagerVM>(CopyExecute, CopyCanExecute);
         }
 
         /// <summary>
-        /// Copy command execute.
+        /// Copies every item in SelectedItems, or just SelectedItem when SelectedItems is null;
+        /// CopyCanExecute allows at most one selected item, so the list normally holds one entry.
+        /// On SS_SUCCESS the list is reloaded and the item named by CopyName is selected.
+        /// SS_ENTRY_MAXOVER shows the entry-limit message with CopyName, and any other result shows
+        /// the generic copy error.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
         public void CopyExecute(object parameter)
         {
-            List<string> nameList = new List<string>();
-
-            List<ColorResourceListItemModel> _copyList = new List<ColorResourceListItemModel>();
-
-            // When SelectedItems is set, it takes precedence and SelectedItem is ignored.
-            if (this.SelectedItems != null)
+            List<ColorResourceListItemModel> copyModels = new List<ColorResourceListItemModel>();
+            if (SelectedItems != null)
             {
-                for (int i = 0; i < this.SelectedItems.Count; i++)
+                for (int i = 0; i < SelectedItems.Count; i++)
                 {
-                    _copyList.Add((ColorResourceListItemModel)this.SelectedItems[i]);
-                    nameList.Add(((ColorResourceListItemModel)this.SelectedItems[i]).DisplayName);
+                    copyModels.Add((ColorResourceListItemModel)SelectedItems[i]);
                 }
             }
             else
             {
-                _copyList.Add((ColorResourceListItemModel)this.SelectedItem);
-                nameList.Add(((ColorResourceListItemModel)this.SelectedItem).DisplayName);
+                copyModels.Add((ColorResourceListItemModel)this.SelectedItem);
             }
-
-            // Cleared before each copy run.
-            this.errorList.Clear();
-
-            string targetNames = CmsCommonUtils.SetConsoleLogNames(nameList);
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_COPY, targetNames);
-            
-            this.CopyFiles(_copyList, (ServiceResult result) =>
+            errorList.Clear();
+            CopyFiles(copyModels, (result) =>
             {
-                if (ServiceResult.OK == result)
+                switch (result)
                 {
-                    this.Model.Load((completed) =>
-                    {
-                        foreach (var item in Files)
+                    case ServiceResult.SS_SUCCESS:      // 0k
+                        // Selection after reload depends on CopyName still holding the name
+                        // generated for the last copied item.
+                        model.Load((completed) =>
                         {
-                            // CopyName holds the name of the last copy made, so after a multi-item
-                            // copy the last copy becomes selected. The list is reloaded first so
-                            // the new item is present in Files.
-                            if (CopyName.Equals(item.Name))
+                            foreach (ColorResourceListItemModel item in Files)
                             {
-                                this.SelectedItem = item;
-                                break;
+                                if (this.CopyName.Equals(item.Name))
+                                {
+                                    this.SelectedItem = item;
+                                    break;
+                                }
                             }
-                        }
-                    });
+                        });
+                        break;
+                    case ServiceResult.SS_ENTRY_MAXOVER:    // maxover
+                        AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_MaxEntry_Copy_Error", CopyName);
+                        break;
+                    default:    // error
+                        AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "colorReplace_Copy_error");
+                        break;
                 }
             });
         }
 
         /// <summary>
-        /// Indicate whether copy command is executable.
+        /// Applies the same three guards as EditCanExecute, checked in a different order, and all
+        /// of them must pass.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
-        /// <returns>True or false.</returns>
         public bool CopyCanExecute(object parameter)
         {
-            if (null == parameter || null == this.SelectedItem)
+            if (null == parameter || this.SelectedItem == null)
             {
                 return false;
             }
 
-            // Copy is also limited to a single selected row, even though CopyExecute can loop over
-            // several.
-            if (null != this.SelectedItems && this.SelectedItems.Count > 1)
+            if (this.SelectedItems != null && SelectedItems.Count > 1)
             {
                 return false;
             }
 
-            // On engine type 102, default profiles cannot be copied either.
-            if ((TalviTec.PPSP.Services.UPRTStructuresEnum.UPD_ENGINE)102 == DeviceInfo.Items[0].EngineType && ((DensityAdjustListItemModel)this.SelectedItem).DefaultFlag)
+            if ((UPRTStructuresEnum.UPD_ENGINE)102 == DeviceInfo.Items[0].EngineType
+                            && ((DensityAdjustListItemModel)this.SelectedItem).DefaultFlag == true)
             {
                 return false;
             }
@@ -467,228 +307,187 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Copy Files.
+        /// Starts the copy chain by handing the enumerator to _CopySingleFile, which advances it
+        /// once per completed copy, so copies run one at a time in list order.
         /// </summary>
-        /// <param name="_copyList">copy items list</param>
-        /// <param name="completeCallback">callback handler</param>        
         private void CopyFiles(List<ColorResourceListItemModel> _copyList, Action<ServiceResult> completeCallback)
         {
-            IEnumerable<ColorResourceListItemModel> enumerable = _copyList;
-            IEnumerator<ColorResourceListItemModel> enumerator = enumerable.GetEnumerator();
-            this._CopySingleFile(enumerator, completeCallback);
+            var copyItems = _copyList;
+            var copyEnumerator = copyItems.GetEnumerator();
+            _CopySingleFile(copyEnumerator, completeCallback);
         }
 
         /// <summary>
-        /// Copy single file.
+        /// Copies one item per call and recurses from the proxy callback, so the next copy starts
+        /// only after the previous result arrives. Each item gets a fresh unique name from
+        /// CreateCopyName before its request is built. When MoveNext returns false, every item has
+        /// succeeded and SS_SUCCESS is reported. A failure reports a failure result at once, and
+        /// the remaining items are not copied.
         /// </summary>
-        /// <param name="enumerator">enumerate List</param>
-        /// <param name="completeCallback">callback handler</param>        
         private void _CopySingleFile(IEnumerator<ColorResourceListItemModel> enumerator, Action<ServiceResult> completeCallback)
         {
-            // Copies run one at a time: each item starts only after the server has answered for
-            // the one before it, and the same enumerator is passed through every callback. The
-            // first failure stops the chain, so any later items are never copied.
-            ColorResourceListItemModel item;
-            // When the enumerator is exhausted, including for an empty list, the chain ends with
-            // Success.
             if (enumerator.MoveNext())
             {
-                item = enumerator.Current;
-                // CreateCopyName stores its result in the CopyName field, so it must run before
-                // TONAME is read below and before the validity check uses CopyName.
+                ColorResourceListItemModel item = enumerator.Current;
+
                 CreateCopyName(item.Name);
- 
+
                 PropDict props = new PropDict();
-                props.Add(FROMNAME, item.Name);
-                props.Add(TONAME, this.CopyName);
-                props.Add(COMMENT, item.Comment);
-                props.Add(UPDATED, DateTime.Now.ToString());
-                // The first attempt never overwrites. BFORCE is only raised after the server
-                // reports that the target exists.
-                props.Add(BFORCE, false);
+                props.Add<string>(DensityAdjustVM.FROMNAME, item.Name);
+                props.Add<string>(DensityAdjustVM.TONAME, this.CopyName);
+                props.Add<string>(DensityAdjustVM.COMMENT, item.Comment);
+                // Stamps the copy with the local current time, formatted by the current culture's
+                // default DateTime format.
+                props.Add<string>(DensityAdjustVM.UPDATED, DateTime.Now.ToString());
+                // The first attempt never overwrites; BFORCE becomes true only after the service
+                // answers that the target already exists.
+                props.Add<bool>(DensityAdjustVM.BFORCE, false);
 
-                // The name is checked before any server call. A rejected name ends the whole chain
-                // with Fail.
-                CmsCommonUtils.IsValidForCopy(CopyName, (bool result_data) =>
+                ResourceProxy.CopyDensityAdjustProfile(props, (result) =>
                 {
-                    if (!result_data)
+                    switch (result)
                     {
-                        completeCallback.Invoke(ServiceResult.Error);
-                        return;
-                    }
-
-                    ResourceProxy.CopyDensityAdjustProfile(props, (result) =>
-                    {
-                        switch (result)
-                        {
-                            case ResourceResult.OK:
-                                // On success, the same method is called again to move on to the
-                                // next item.
-                                this._CopySingleFile(enumerator, completeCallback);
-                                break;
-
-                            // If the target already exists, the same request is sent again with
-                            // BFORCE set to true, so the existing profile is overwritten instead
-                            // of the copy failing.
-                            case ResourceResult.RscExist:
-                                props.Set(BFORCE, true);
-                                ResourceProxy.CopyDensityAdjustProfile(props, result1 =>
+                        case ResourceResult.RSC_SUCCESS:
+                            _CopySingleFile(enumerator, completeCallback);
+                            break;
+                        // The target can exist on the service side even though FindName found no
+                        // such name in Files. The same request is therefore resent once with
+                        // BFORCE true to overwrite it.
+                        case ResourceResult.RSC_ALREADY_EXISTS:
+                            props.Set<bool>(DensityAdjustVM.BFORCE, true);
+                            ResourceProxy.CopyDensityAdjustProfile(props, (result1) =>
+                            {
+                                switch (result1)
                                 {
-                                    switch (result1)
-                                    {
-                                        case ResourceResult.OK:
-                                            Logger.Debug("DensityAdjustProfile copy succeeded from {0}", result1);
-                                            this._CopySingleFile(enumerator, completeCallback);
-                                            break;
-
-                                        case ResourceResult.RscModifyNG:
-                                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.CopyName);
-                                            Logger.Error("Profile import failed by RscModifyNG from {0}", result1);
-                                            completeCallback.Invoke(ServiceResult.Error);
-                                            break;
-
-                                        case ResourceResult.DiskFull:
-                                            AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.CopyName);
-                                            Logger.Error("Profile import failed by DiskFull from {0}", result1);
-                                            completeCallback.Invoke(ServiceResult.Error);
-                                            break;
-
-                                        default:
-                                            Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result1);
-                                            AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                            completeCallback.Invoke(ServiceResult.Error);
-                                            break;
-                                    }
-                                });
-                                break;
-
-                            case ResourceResult.RscModifyNG:
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", this.CopyName);
-                                Logger.Error("DensityAdjustProfile copy failed by RscModifyNG from {0}", result);
-                                // Device-side refusals report NegativeDeviceResult rather than
-                                // Fail. CopyExecute only acts on Success, so it treats both the
-                                // same.
-                                completeCallback.Invoke(ServiceResult.Error);
-                                break;
-
-                            case ResourceResult.DiskFull:
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", this.CopyName);
-                                Logger.Error("DensityAdjustProfile copy failed by DiskFull from {0}", result);
-                                completeCallback.Invoke(ServiceResult.Error);
-                                break;
-
-                            case ResourceResult.RscMaxEntry:
-                                Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
-                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", this.CopyName);
-                                completeCallback.Invoke(ServiceResult.Error);
-                                break;
-                            default:
-                                Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
-                                AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                                completeCallback.Invoke(ServiceResult.Error);
-                                break;
-                        }
-                    });
+                                    case ResourceResult.RSC_SUCCESS:
+                                        Logger.Debug("DensityAdjustProfile copy succeeded from {0}", result1);
+                                        _CopySingleFile(enumerator, completeCallback);
+                                        break;
+                                    case ResourceResult.RSC_MODIFY_NG:
+                                        AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                                        Logger.Error("Profile import failed by RscModifyNG from {0}", result1);
+                                        completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                                        break;
+                                    case ResourceResult.RSC_DISK_FULL:
+                                        AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                                        Logger.Error("Profile import failed by DiskFull from {0}", result1);
+                                        completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                                        break;
+                                    case ResourceResult.RSC_FAILED:
+                                    default:
+                                        Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result1);
+                                        completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                                        break;
+                                }
+                            });
+                            break;
+                        case ResourceResult.RSC_FAILED:
+                            Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                            break;
+                        case ResourceResult.RSC_MODIFY_NG:
+                            AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                            Logger.Error("DensityAdjustProfile copy failed by RscModifyNG from {0}", result);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                            break;
+                        case ResourceResult.RSC_DISK_FULL:
+                            AsyncMessage.ShowErrorMessage((AsyncMessageViewBase.NotifyEventHandler)null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                            Logger.Error("DensityAdjustProfile copy failed by DiskFull from {0}", result);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                            break;
+                        case ResourceResult.RSC_ERROR:
+                        default:
+                            Logger.Error("DensityAdjustProfile copy failed by Other from {0}", result);
+                            completeCallback(ServiceResult.SS_RSC_MODIFY_NG);
+                            break;
+                    }
                 });
             }
             else
             {
                 Logger.Debug("all copy completed");
-                completeCallback.Invoke(ServiceResult.OK);
+                completeCallback(ServiceResult.SS_SUCCESS);
             }
         }
 
         /// <summary>
-        /// Create non-duplicating copy name.
+        /// Builds the first candidate from the jobRes_copyName format and the source name, then
+        /// lets FindName make it unique against Files and store it in CopyName.
         /// </summary>
-        /// <param name="selectedItemName">selectedItemName.</param>
         private void CreateCopyName(string selectedItemName)
         {
-            string _nameKey = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
-            string _copyName = _nameKey;
+            string _copyName = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
+            FindName(Files, selectedItemName, _copyName);
 
-            FindName(this.Files, selectedItemName, _copyName);
         }
 
         /// <summary>
-        /// Find whether _copyName duplicating.
+        /// Rescans the whole list each time the candidate collides, switching to the
+        /// jobRes_copyName2 format with the source name and a counter starting at 1. Example: if
+        /// the first candidate and the counter-1 name both exist but the counter-2 name does not,
+        /// two collisions occur and CopyName receives the counter-2 name. Comparison is
+        /// case-sensitive, and with an empty list the first candidate is kept unchanged.
         /// </summary>
-        /// <param name="list">list.</param>
-        /// <param name="_nameKey">_nameKey.</param>
-        /// <param name="_copyName">_copyName.</param>
         private void FindName(ObservableCollection<ColorResourceListItemModel> list, string _nameKey, string _copyName)
         {
-            // After every rename the scan starts again from the first item, because the new
-            // candidate may match an entry earlier in the list. If the first candidate and the
-            // numbered candidates 1 and 2 all exist, the loop ends with number 3.
-            bool isExist = false;
+            bool bFind = false;
             int i = 1;
             do
             {
-                isExist = false;
-                for (int j = 0; j < list.Count; j++)
+                bFind = false;
+                for (int index = 0; index < list.Count; index++)
                 {
-                    if (_copyName.Equals(list[j].Name))
+                    ColorResourceListItemModel item = list[index];
+                    if (_copyName.Equals(item.Name))
                     {
-                        // Numbered candidates are built from the name passed in as _nameKey, with
-                        // i counting up from 1.
                         _copyName = string.Format(ApplicationStrings.jobRes_copyName2, _nameKey, i);
                         i++;
-                        isExist = true;
+                        bFind = true;
                         break;
                     }
                 }
-            }
-            while (isExist);
-
-            // The result goes to the field rather than being returned, so the copy code reads it
-            // from CopyName.
-            this.CopyName = _copyName;
+            } while (bFind);
+            CopyName = _copyName;
         }
 
-        /// <summary>
-        /// Create refresh command.
-        /// </summary>
+        /**
+         * Create Refresh Command
+         */
         public override void CreateRefreshCommand()
         {
-            this._refreshCommand = new RelayCommand<ColorResourceManagerVM>(this.RefreshExecute, this.RefreshCanExecute);
+            _refreshCommand = new RelayCommand<ColorResourceManagerVM>(RefreshExecute, RefreshCanExecute);
         }
 
         /// <summary>
-        /// Refresh command execute.
+        /// Reloads through the base class, then raises a Files change so bindings pick up the
+        /// reloaded collection.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
         public void RefreshExecute(object parameter)
         {
-            // Reloads the list and then raises "Files" so bound views re-read it.
-            this.Load((result) =>
+            base.Load((result) => 
             {
                 this.OnPropertyChanged("Files");
             });
         }
 
-        /// <summary>
-        /// Indicate whether refresh command is executable.
-        /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
-        /// <returns>True or false.</returns>
         public bool RefreshCanExecute(object parameter)
         {
             return true;
         }
 
-        /// <summary>
-        /// Create import command.
-        /// </summary>
+        /**
+         * Create Import Command
+         */
         public override void CreateImportCommand()
         {
-            this._importCommand = new RelayCommand<ColorResourceManagerVM>(this.ImportExecute, this.ImportCanExecute);
+            _importCommand = new RelayCommand<ColorResourceManagerVM>(ImportExecute, ImportCanExecute);
         }
 
         /// <summary>
-        /// Import command execute.
+        /// After the import dialog closes, the list is reloaded and the returned names, when
+        /// non-null, are reselected. One name goes through PitchOnSelectedItem and several go
+        /// through PitchOnSelectedItems, while an empty list selects nothing.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
         public void ImportExecute(object parameter)
         {
             DensityAdjustImportFactory dialogFactory = new DensityAdjustImportFactory();
@@ -696,71 +495,64 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 this.Load((completed) =>
                 {
-                    if (nameList != null)
+                    if (null != nameList)
                     {
-                        List<string> name = (List<string>)nameList;
-                        // A single name uses the plain selection path. Several names go through
-                        // the multi-select path. An empty list leaves the selection unchanged.
-                        if (name.Count == 1)
+                        // The callback object is cast directly, so when it is non-null the dialog
+                        // must hand back a List<string>.
+                        List<string> _nameList = (List<string>)nameList;
+                        if (_nameList.Count == ONE_ITEM)
                         {
-                            this.PitchOnSelectedItem(name[0]);
+                            PitchOnSelectedItem(_nameList[0]);
                         }
-                        else if (name.Count > 1)
+                        else if (_nameList.Count > ONE_ITEM)
                         {
-                            this.PitchOnSelectedItems(name);
+                            PitchOnSelectedItems(_nameList);
                         }
                     }
                 });
             });
         }
 
-        /// <summary>
-        /// Indicate whether import command is executable.
-        /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
-        /// <returns>True or false.</returns>
         public bool ImportCanExecute(object parameter)
         {
             return true;
         }
 
-        /// <summary>
-        /// Create export command.
-        /// </summary>
+        /**
+         * Create Export Command
+         */
         public override void CreateExportCommand()
         {
-            this._exportCommand = new RelayCommand<ColorResourceManagerVM>(this.ExportExecute, this.ExportCanExecute);
+            _exportCommand = new RelayCommand<ColorResourceManagerVM>(ExportExecute, ExportCanExecute);
         }
 
         /// <summary>
-        /// Export command execute.
+        /// Passes only the DensityAdjustListItemModel entries of SelectedItems, together with the
+        /// first device's Id, to the export dialog. ResultCallback reloads the list when the dialog
+        /// finishes.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
         public void ExportExecute(object parameter)
         {
-            DensityAdjustVM dummyVM = (DensityAdjustVM)parameter;
-            // Every selected density-adjust item is exported, together with the id of the first
-            // device. Items of any other type are dropped by OfType.
-            DensityAdjustExportFactory dialogFactory = new DensityAdjustExportFactory(this.SelectedItems.OfType<DensityAdjustListItemModel>().ToList(), DeviceInfo.Items[0].Id);
-            dialogFactory.ShowDialog(this.ExportCallback);
+            DensityAdjustVM currentVM = (DensityAdjustVM)parameter;
+            DensityAdjustExportFactory dialogFactory = new DensityAdjustExportFactory(SelectedItems.OfType<DensityAdjustListItemModel>().ToList<DensityAdjustListItemModel>(), DeviceInfo.Items[0].Id);
+            dialogFactory.ShowDialog(ResultCallback);
         }
 
         /// <summary>
-        /// Indicate whether export command is executable.
+        /// Checks the default-flag rule first, testing SelectedItem for null before the cast.
+        /// Otherwise it needs a non-null parameter and a non-null model.SelectedItem.
         /// </summary>
-        /// <param name="parameter">Package VM instance.</param>
-        /// <returns>True or false.</returns>
         public bool ExportCanExecute(object parameter)
         {
-            // SelectedItem is checked for null before the cast here, because this test runs before
-            // the parameter check.
-            if ((TalviTec.PPSP.Services.UPRTStructuresEnum.UPD_ENGINE)102 == DeviceInfo.Items[0].EngineType && null != SelectedItem && ((DensityAdjustListItemModel)this.SelectedItem).DefaultFlag)
+            // 100系 设备主陲&不能编辑删除Default密度校正表
+            if ((UPRTStructuresEnum.UPD_ENGINE)102 == DeviceInfo.Items[0].EngineType
+                && this.SelectedItem != null
+                && ((DensityAdjustListItemModel)this.SelectedItem).DefaultFlag == true)
             {
                 return false;
             }
 
-            // This condition reads the model's SelectedItem, not the view model's.
-            if (null == parameter || null == this.model.SelectedItem)
+            if (null == parameter || model.SelectedItem == null)
             {
                 return false;
             }
@@ -769,15 +561,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// set selected item by name
+        /// Unlike PitchOnSelectedItem, this matches names case-insensitively by upper-casing both
+        /// sides and raises no explicit property change. Each visited Files entry is cast to
+        /// DensityAdjustListItemModel.
         /// </summary>
-        /// <param name="name">selected item name</param>
         public void SetSelectedItem(string name)
         {
             foreach (DensityAdjustListItemModel item in Files)
             {
-                // Matching ignores case by comparing upper-cased names. Every entry in Files is
-                // cast to DensityAdjustListItemModel.
                 if (name.ToUpper().Equals(item.Name.ToUpper()))
                 {
                     this.SelectedItem = item;
@@ -787,51 +578,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// show properties dialog
+        /// Opens the same EDIT dialog as EditExecute but without the EditCanExecute guards, so
+        /// callers must ensure SelectedItem is a non-null ColorResourceListItemModel.
         /// </summary>
         public void ShowPropDialog()
         {
-            // Opens the same edit dialog as EditExecute, but without the checks in EditCanExecute,
-            // so a current item must already be set.
-            DensityAdjustPropFactory dialogFactory = new DensityAdjustPropFactory(ShowPageKind.EDIT, ((ColorResourceListItemModel)this.SelectedItem).Name, (ColorResourceListItemModel)this.SelectedItem, UserTRC.Models.PageFrom.DENSITYADJUST);
-            dialogFactory.ShowDialog((result, dict) =>
+            DensityAdjustPropFactory propFactory = new DensityAdjustPropFactory(DensityAdjust.Models.DensityAdjustPropModel.ShowPageKind.EDIT, (((ColorResourceListItemModel)SelectedItem).Name), (ColorResourceListItemModel)SelectedItem);
+            propFactory.ShowDialog((result, dict) =>
             {
-                this.model.Load((completed) =>
+                model.Load((completed) =>
                 {
                     if (dict != null)
                     {
                         PitchOnSelectedItem((string)dict);
                     }
                 });
-            });
-        }
-
-        /// <summary>
-        /// dispatch file refresh event received
-        /// </summary>
-        /// <param name="e">event</param>
-        public void ColorResourceRefreshEventReceived(ServerEventArgs e)
-        {
-            // Only events with id 2 cause a reload. Other ids are ignored.
-            if (e.id == 2)
-            {
-                this.Load((result) =>
-                {
-                    this.OnPropertyChanged("Files");
-                });
-            }
-        }
-
-        /// <summary>
-        /// export callback
-        /// </summary>
-        /// <param name="result">result of export</param>
-        /// <param name="nameList">paramater list</param>
-        private void ExportCallback(string result, object nameList)
-        {
-            // The list is reloaded after every export, whatever the result.
-            this.Load((completed) =>
-            {
             });
         }
 

@@ -1,175 +1,81 @@
-/*
- * Backs the feedback profile dialog, where one command picks a feedback profile and a second picks
- * colour measurement data for it; the properties read the results back from the shared model.
- * Picking a profile stores its name and patch count, then signals the data command, whose
- * CanExecute allows a run only once a profile name is set. The data command passes the model's
- * IotId, the profile name and the patch count to its picker. It then fills in the data file, the
- * three colour differences formatted to two decimals, the paths and the source type, and has the
- * model build the difference message. A cancelled pick clears those fields.
- */
 using System;
 using System.Windows.Input;
-using System.Windows;
-
+using System.Windows.Threading;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-
-using PrintService = TalviTec.PPSP.PrintService;
+using Telerik.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// フィードバックプロファイルダイアログ用ViewModel
+    /// DeviceLinkLinearFBtoPROF画面VM
     /// </summary>
     public class DeviceLinkProfFeedBackVM : PropsDialogViewModel<DeviceLinkProfFeedBackModel>
     {
-
-        #region メンバー変数
-
-        /// <summary>
-        /// 色記録紙番号 Height
-        /// </summary>
         private const int COLOR_DATA_FILE_MSG_HEIGHT_MOUSE = 50;
-
-        /// <summary>
-        /// 色記録紙番号 Height
-        /// </summary>
         private const int COLOR_DATA_FILE_MSG_HEIGHT_TOUCH = 80;
 
         private DeviceLinkProfFeedBackModel _model;
 
-        private SelectFeedBackProfileCommand _selectFeedBackProfileCmd;
+        public string TotalPatches { get { return Model.TotalPatches; } }
+        public string ColorDataFileName { get { return Model.ColorDataFileName; } }
+        public string ColorDifferenceThisTime { get { return Model.ColorDifferenceThisTime; } }
+        public string ColorDifferenceLastTime { get { return Model.ColorDifferenceLastTime; } }
+        public string ColorDifferenceTimeBeforeLast { get { return Model.ColorDifferenceTimeBeforeLast; } }
+        public string ColorDataFileMsg { get { return Model.ColorDataFileMsg; } }
 
-        private SelectColorDataProfileCommand _selectColorDataProfileCmd;
-        #endregion
-
-
-        #region Constructors
-
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="model">フィードバックプロファイルModel</param>
-        public DeviceLinkProfFeedBackVM(DeviceLinkProfFeedBackModel model)
-            : base(model)
-        {
-            _model = model;
-            // Both commands are created here with a true flag and kept in these fields, which the
-            // two command getters return on each read.
-            _selectFeedBackProfileCmd = new SelectFeedBackProfileCommand(true);
-            _selectColorDataProfileCmd = new SelectColorDataProfileCommand(true);
-
-        }
-        #endregion
-
-        #region properties
-
-        /// <summary>
-        /// 総パッチ数
-        /// </summary>
-        public string TotalPatches
-        {
-            get { return Model.TotalPatches; }
-        }
-
-        /// <summary>
-        /// 色記録紙番号入力枠
-        /// </summary>
-        public string ColorDataFileName
-        {
-            get { return Model.ColorDataFileName; }
-        }
-
-        /// <summary>
-        /// 今回の色差
-        /// </summary>
-        public string ColorDifferenceThisTime
-        {
-            get { return Model.ColorDifferenceThisTime; }
-        }
-
-        /// <summary>
-        /// 前回の色差
-        /// </summary>
-        public string ColorDifferenceLastTime
-        {
-            get { return Model.ColorDifferenceLastTime; }
-        }
-
-        /// <summary>
-        /// 前々回の色差
-        /// </summary>
-        public string ColorDifferenceTimeBeforeLast
-        {
-            get { return Model.ColorDifferenceTimeBeforeLast; }
-        }
-
-        /// <summary>
-        /// 色記録紙番号警告メッセージ
-        /// </summary>
-        public string ColorDataFileMsg
-        {
-            get { return Model.ColorDataFileMsg; }
-        }
-
-        /// <summary>
-        /// 色記録紙番号警告メッセージ用高さ
-        /// </summary>
         public int TextHeight
         {
             get
             {
-                // Touch input gets the taller height of 80 for the warning text; any other
-                // pointing device gets 50.
+                // Touch input gets a taller message area than mouse input: 80 against 50.
                 if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
                 {
                     return COLOR_DATA_FILE_MSG_HEIGHT_TOUCH;
                 }
-
-                return COLOR_DATA_FILE_MSG_HEIGHT_MOUSE;
+                else
+                {
+                    return COLOR_DATA_FILE_MSG_HEIGHT_MOUSE;
+                }
             }
         }
 
-        /// <summary>
-        /// フィードバックプロファイル設定ボタン
-        /// </summary>
+        #region Commands
+
+        private SelectFeedBackProfileCommand _selectFeedBackProfileCmd;
         public SelectFeedBackProfileCommand SelectFeedBackProfileCmd
         {
-            get
-            {
-                return _selectFeedBackProfileCmd = _selectFeedBackProfileCmd ?? new SelectFeedBackProfileCommand();
-            }
+            // Lazily creates a command with the flag false if none exists yet. The constructor has
+            // already created one with the flag true, so this path runs only if the field is
+            // cleared.
+            get { return _selectFeedBackProfileCmd = _selectFeedBackProfileCmd ?? new SelectFeedBackProfileCommand(); }
         }
 
-        /// <summary>
-        /// 色記録設定ボタン
-        /// </summary>
+        private SelectColorDataProfileCommand _selectColorDataProfileCmd;
         public SelectColorDataProfileCommand SelectColorDataProfileCmd
         {
-            get
-            {
-                return _selectColorDataProfileCmd = _selectColorDataProfileCmd ?? new SelectColorDataProfileCommand();
-            }
+            get { return _selectColorDataProfileCmd = _selectColorDataProfileCmd ?? new SelectColorDataProfileCommand(); }
         }
 
-        [DependentProperty("FeedBackName")]
-        [DependentProperty("ColorDataFileName")]
-        public override bool Modified
-        {
-            // Reports a change as soon as any feedback profile name is set, whether or not colour
-            // data has been chosen.
-            get
-            {
-                return !string.IsNullOrEmpty(FeedBackName);
-            }
-        }
+        #endregion
+
+        #region Properties
 
         /// <summary>
-        /// フィードバックプロファイル名
+        /// Re-evaluated whenever either property changes, although the result depends only on
+        /// FeedBackName.
         /// </summary>
+        [DependentProperty("ColorDataFileName")]
+        [DependentProperty("FeedBackName")]
+        public override bool Modified
+        {
+            // The dialog counts as modified once a feedback profile has been chosen. A colour data
+            // file alone does not count.
+            get { return !string.IsNullOrEmpty(FeedBackName); }
+        }
+
         public string FeedBackName
         {
             get { return Model.FeedBackName; }
@@ -178,19 +84,29 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         #endregion
 
+        public DeviceLinkProfFeedBackVM(DeviceLinkProfFeedBackModel model)
+            : base(model)
+        {
+            _model = model;
 
-        #region Commands
+            // Both commands are created up front with their flags set to true, so the getters
+            // return these instances.
+            _selectFeedBackProfileCmd = new SelectFeedBackProfileCommand(true);
+            _selectColorDataProfileCmd = new SelectColorDataProfileCommand(true);
+        }
 
+        /// <summary>
+        /// Command to select feedback profile
+        /// </summary>
         public class SelectFeedBackProfileCommand : ICommand
         {
             private bool isSelectFeedBackProfileFlag;
 
-            public event EventHandler CanExecuteChanged;
+            #region ICommand Members
 
-            public SelectFeedBackProfileCommand()
-                : this(false)
-            {
-            }
+            public event EventHandler CanExecuteChanged = delegate { };
+
+            public SelectFeedBackProfileCommand() : this(false) { }
 
             public SelectFeedBackProfileCommand(bool isSelectFeedBackProfileFlag)
             {
@@ -199,10 +115,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             public void RaiseCanExecuteChanged()
             {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
+                CanExecuteChanged(this, EventArgs.Empty);
             }
 
             public bool CanExecute(object parameter)
@@ -210,61 +123,74 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return true;
             }
 
-
-            /// <summary>
-            /// The parameter must be this dialog's view model. The picker receives the current
-            /// feedback name, and its callback runs when the picker closes.
-            /// </summary>
             public void Execute(object parameter)
             {
+                // Opens the device-link dialog in feedback-profile selection mode. The other three
+                // flags are off.
+                DeviceLinkProfileFactory fac = new DeviceLinkProfileFactory(
+                    isFromJobProps: false,
+                    isFromPrintChart: false,
+                    isFromFeedBack: true,
+                    isRasterImageView: false);
 
-                var deviceLinkProfileFactory = new DeviceLinkProfileFactory(false, false, true);
-                var vm = (DeviceLinkProfFeedBackVM)parameter;
+                // The command parameter must be this dialog's view model. Any other type throws
+                // InvalidCastException.
+                DeviceLinkProfFeedBackVM vm = (DeviceLinkProfFeedBackVM)parameter;
 
-
-
-                deviceLinkProfileFactory.ShowDialog(
-                    (string str, dynamic result) =>
+                // The current FeedBackName is passed as the dialog's starting selection. A null
+                // result leaves every field unchanged.
+                fac.ShowDialog((str, result) =>
+                {
+                    if (result != null)
                     {
-                        // A null result leaves the existing name and patch count untouched.
-                        if (result != null)
+                        PropDict props = (PropDict)result;
+
+                        // feedback profile name
+                        vm.FeedBackName = props.Get<string>("FeedBackProfileName");
+
+                        // パッチ数
+                        vm.Model.TotalPatches = props.Get<ulong>("NumOfPatch").ToString();
+
+                        // 使用パッチデータ
+                        vm.SelectColorDataProfileCmd.RaiseCanExecuteChanged();
+
+                        // Re-checks the source type only when a colour data file is already
+                        // selected, because a new feedback profile can change what that file is
+                        // checked against.
+                        if (!string.IsNullOrEmpty(vm.Model.ColorDataFileName))
                         {
+                            // Sets the busy state before the asynchronous check starts. The
+                            // callback clears it whatever checkResult holds.
+                            vm.IsBusyState = true;
 
-                            vm.FeedBackName = result.Get<string>("FeedBackProfileName");
-                            // The patch count arrives as an unsigned 64-bit number and is stored
-                            // as text; the data command later hands this text to its own picker.
-                            vm.Model.TotalPatches = result.Get<UInt64>("NumOfPatch").ToString();
-
-                            // Raising CanExecuteChanged makes the data button query CanExecute
-                            // again, which now sees a non-empty name and enables the button.
-                            vm.SelectColorDataProfileCmd.RaiseCanExecuteChanged();  //色記録紙選択ボタンの制御
+                            vm.Model.CheckSourceType((checkResult) =>
+                            {
+                                vm.IsBusyState = false;
+                            },
+                            false);
                         }
-                        return;
-                    },
-                    vm.FeedBackName
-                );
-
+                    }
+                },
+                 vm.FeedBackName);
             }
+
+            #endregion
         }
 
         /// <summary>
-        /// 色記録 -> 変更
+        /// Command to select .rdf 
         /// </summary>
         public class SelectColorDataProfileCommand : ICommand
         {
-            /// <summary>
-            /// 小数点以下フォーマット
-            /// </summary>
             private const string DOUBLE_FORMAT = "0.00";
 
             private bool isSelectColorDataProfileFlag;
 
-            public event EventHandler CanExecuteChanged;
+            #region ICommand Members
 
-            public SelectColorDataProfileCommand()
-                : this(false)
-            {
-            }
+            public event EventHandler CanExecuteChanged = delegate { };
+
+            public SelectColorDataProfileCommand() : this(false) { }
 
             public SelectColorDataProfileCommand(bool isSelectColorDataProfileFlag)
             {
@@ -273,86 +199,104 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             public void RaiseCanExecuteChanged()
             {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
+                CanExecuteChanged(this, EventArgs.Empty);
             }
 
             public bool CanExecute(object parameter)
             {
-                // A null parameter disables the button. A parameter of any other type makes the
-                // cast throw.
-                return (parameter != null && !String.IsNullOrEmpty(((DeviceLinkProfFeedBackVM)parameter).FeedBackName));
-
+                return true;
             }
-
 
             public void Execute(object parameter)
             {
-                DeviceLinkFileSelectFactory deviceLinkFileSelectFactory;
-
-                // A null parameter does nothing: no picker is opened and the model is unchanged.
+                // A null parameter does nothing: no dialog is opened.
                 if (parameter != null)
                 {
-                    var vm = (DeviceLinkProfFeedBackVM)parameter;
+                    DeviceLinkProfFeedBackVM vm = (DeviceLinkProfFeedBackVM)parameter;
 
-                    deviceLinkFileSelectFactory = new DeviceLinkFileSelectFactory(vm.Model.IotId, vm.FeedBackName, vm.TotalPatches);
+                    // The selected feedback profile and its patch count are passed so the file
+                    // dialog can work with them.
+                    DeviceLinkFileSelectFactory fac = new DeviceLinkFileSelectFactory(vm.Model.IotId, vm.FeedBackName, vm.TotalPatches);
 
-                    deviceLinkFileSelectFactory.ShowDialog(
-                        (string str, dynamic result) =>
+                    fac.ShowDialog((str, result) =>
+                    {
+                        if (result != null)
                         {
-                            if (result != null)
-                            {
-                                // The selected path is what the dialog shows, while the full path
-                                // read below is kept in the model's separate service field.
-                                vm.Model.ColorDataFileName = result.Get<string>("SelectedDeviceLinkFilePath");
-                                // Each difference is formatted with two decimals in the current
-                                // culture, so 1.456 becomes 1.46 and 2 becomes 2.00.
-                                vm.Model.ColorDifferenceThisTime = result.Get<double>("m_now").ToString(DOUBLE_FORMAT);
-                                vm.Model.ColorDifferenceLastTime = result.Get<double>("m_old").ToString(DOUBLE_FORMAT);
-                                vm.Model.ColorDifferenceTimeBeforeLast = result.Get<double>("m_older").ToString(DOUBLE_FORMAT);
-                                vm.Model._colorDataFullPathForService = result.Get<string>("ColorDataFullPath");
-                                // SourceType comes from the picker here and is reset to the
-                                // printer type when the pick is cancelled.
-                                vm.Model.SourceType = result.Get<uint>("SourceType");
+                            PropDict props = (PropDict)result;
 
-                                // The profile number is the text after the last underscore with FB
-                                // removed: a name ending in _FB03 gives FB03, then 03, then 3.
-                                // Without an underscore, the whole name is used. Any text that is
-                                // not numeric once FB is removed, including a lowercase fb, sets
-                                // no diagnosis message.
-                                string tmpFBNo = vm.FeedBackName.Substring(vm.FeedBackName.LastIndexOf("_") + 1, vm.FeedBackName.Length - vm.FeedBackName.LastIndexOf("_") - 1);//fb0X
-                                int selectFeedbackProfileNo;
-                                /* 色差量差分メッセージ */
-                                if (int.TryParse(tmpFBNo.Replace("FB", string.Empty), out selectFeedbackProfileNo))
-                                {
-                                    vm.Model.ShowMessage(selectFeedbackProfileNo,
-                                        result.Get<double>("m_comp_now"),
-                                        result.Get<double>("m_comp_old"),
-                                        result.Get<double>("m_comp_older"));
-                                }
+                            vm.Model.ColorDataFileName = props.Get<string>("SelectedDeviceLinkFilePath");
+
+                            if (props.Contains("m_now"))
+                            {
+                                // Colour differences are shown with two decimals, e.g. 1.234
+                                // becomes "1.23". A missing key clears the matching field.
+                                vm.Model.ColorDifferenceThisTime = props.Get<double>("m_now").ToString(DOUBLE_FORMAT);
                             }
                             else
                             {
-                                // A cancelled pick clears every displayed colour-data field and
-                                // the warning message, and resets SourceType to the printer source
-                                // type.
-                                vm.Model.ColorDataFileName = string.Empty;
                                 vm.Model.ColorDifferenceThisTime = string.Empty;
-                                vm.Model.ColorDifferenceLastTime = string.Empty;
-                                vm.Model.ColorDifferenceTimeBeforeLast = string.Empty;
-                                vm.Model.ColorDataFileMsg = string.Empty;
-                                vm.Model.SourceType = (uint)TalviTec.PPSP.PrintService.CMS_SOURCETYPE_DPC.CMS_SOURCETYPE_PRINTER;
                             }
-                            return;
+
+                            if (props.Contains("m_old"))
+                            {
+                                vm.Model.ColorDifferenceLastTime = props.Get<double>("m_old").ToString(DOUBLE_FORMAT);
+                            }
+                            else
+                            {
+                                vm.Model.ColorDifferenceLastTime = string.Empty;
+                            }
+
+                            if (props.Contains("m_older"))
+                            {
+                                vm.Model.ColorDifferenceTimeBeforeLast = props.Get<double>("m_older").ToString(DOUBLE_FORMAT);
+                            }
+                            else
+                            {
+                                vm.Model.ColorDifferenceTimeBeforeLast = string.Empty;
+                            }
+
+                            // Stored on the model for the later service call. ColorDataFileName,
+                            // by contrast, is the value the dialog displays.
+                            vm.Model._colorDataFullPathForService = props.Get<string>("ColorDataFullPath");
+
+                            vm.Model.SourceType = props.Get<uint>("SourceType");
+
+                            if (!string.IsNullOrEmpty(vm.FeedBackName))
+                            {
+                                // Takes the text after the last underscore, so a name ending in
+                                // "_FB3" yields "FB3". With no underscore, LastIndexOf returns -1
+                                // and the whole name is taken.
+                                string strNum = vm.FeedBackName.Substring(vm.FeedBackName.LastIndexOf("_") + 1, vm.FeedBackName.Length - vm.FeedBackName.LastIndexOf("_") - 1);
+
+                                // Strips "FB" and converts the rest, e.g. "FB3" becomes 3. A
+                                // remainder that is not a number sets no diagnosis message.
+                                int intNum;
+
+                                // Only "m_comp_now" is checked. "m_comp_old" and "m_comp_older"
+                                // are read as if they are present whenever it is.
+                                if (int.TryParse(strNum.Replace("FB", string.Empty), out intNum) && props.Contains("m_comp_now"))
+                                {
+                                    vm.Model.ShowMessage(intNum,
+                                        props.Get<double>("m_comp_now"),
+                                        props.Get<double>("m_comp_old"),
+                                        props.Get<double>("m_comp_older"));
+                                }
+                            }
                         }
-                    );
+                        else
+                        {
+                            vm.Model.ColorDataFileName = string.Empty;
+                            vm.Model.ColorDifferenceThisTime = string.Empty;
+                            vm.Model.ColorDifferenceLastTime = string.Empty;
+                            vm.Model.ColorDifferenceTimeBeforeLast = string.Empty;
+                            vm.Model.ColorDataFileMsg = string.Empty;
+                            vm.Model.SourceType = 1u;
+                        }
+                    });
                 }
             }
+
+            #endregion
         }
-
-        #endregion Commands
-
     }
 }

@@ -1,59 +1,34 @@
-/*
- * Drives the high-precision device link profile workflow, in which each step button opens another
- * dialog through a factory. Step 1 opens the device link property dialog. Step 2 opens a print
- * chart dialog keyed by the model's IotId and reloads the model when it reports back. Step 4 opens
- * a feedback dialog keyed by the IotId of the view model passed as the command parameter. Steps 1
- * and 4 store the name their dialog reports in LastCreatedProfileName, and the close handler
- * passes that name to the model.
- */
-using System;
-using System.Windows.Input;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Client.Ctrl.Operations;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.MenuManager;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Views;
-
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    /// <summary>
-    /// デバイスLINKプロファイル作成(高精度)：ビューモデルクラス
-    /// </summary>
+    using System;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Input;
+
+    using TalviTec.PPSP.Framework.ViewModels;
+    using System.Runtime.InteropServices;
+    using System.Windows.Interop;
+    using TalviTec.PPSP.ResourceManager.Cms.Models;
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.PrintService;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Controls;
+    using TalviTec.PPSP.Framework.Views;
+
     public class DeviceLinkProfHighDefinitionVM : PropsDialogViewModel<DeviceLinkProfHighDefinitionModel>
     {
         /// <summary>
-        /// モデル
+        /// _model
         /// </summary>
         private DeviceLinkProfHighDefinitionModel _model;
 
-        /// <summary>ＰＳロードボタンの説明ボタンクリックコマンド</summary>
+        /// <summary>
+        /// Step commands 1 and 4 are exposed as ICommand. Step 3 keeps its concrete type because
+        /// its CanExecute must be raised again after printing.
+        /// </summary>
         private ICommand _step1RunCommand;
 
-        /// <summary>ステップ１実行の説明ボタンクリック実行コマンド</summary>
-        private ICommand _step4RunCommand;
-
-        /// <summary>
-        /// 作成した、デバイスLINKプロファイルの名前
-        /// </summary>
-        string LastCreatedProfileName;
-
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ＰＳロードボタンの説明ボタンクリック実行コマンドを取得
-        /// 
-        /// </summary>
-        /// <return>ＰＳロードボタンの説明ボタンクリックコマンド</return>
-        ///
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
         public ICommand Step1RunCommand
         {
             get
@@ -62,19 +37,13 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        /// <summary>****************************************************************************</summary>
-        ///
+        private RelayCommand<DeviceLinkProfHighDefinitionVM> _step3RunCommand;
+
+        private ICommand _step4RunCommand;
+
         /// <summary>
-        /// ステップ１実行の説明ボタンクリック実行コマンドを取得
-        /// 
+        /// Step4RunCommand
         /// </summary>
-        /// <return>ステップ１実行の説明ボタンクリックコマンド</return>
-        ///
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
         public ICommand Step4RunCommand
         {
             get
@@ -83,209 +52,269 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-
-        /// <summary>****************************************************************************</summary>
-        /// 
         /// <summary>
-        /// コンストラクタ
+        /// Step3RunCommand
         /// </summary>
-        /// <param name="model">
-        /// デバイスLINKプロファイル作成(高精度)：ビューモデル</param>
-        ///
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
+        public RelayCommand<DeviceLinkProfHighDefinitionVM> Step3RunCommand
+        {
+            get
+            {
+                return _step3RunCommand;
+            }
+        }
+
+        /// <summary>
+        /// LastCreatedProfileName
+        /// </summary>
+        string LastCreatedProfileName;
+
+        /// <summary>
+        /// IsPrintButtonClicked
+        /// </summary>
+        public bool IsPrintButtonClicked
+        {
+            get
+            {
+                return this.Model.IsPrintButtonClicked;
+            }
+            set
+            {
+                this.Model.IsPrintButtonClicked = value;
+            }
+        }
+
+        /// <summary>
+        /// IsStartButtonClicked
+        /// </summary>
+        public bool IsStartButtonClicked
+        {
+            get
+            {
+                return this.Model.IsStartButtonClicked;
+            }
+            set
+            {
+                this.Model.IsStartButtonClicked = value;
+            }
+        }
+
+        /// <summary>
+        /// DeviceLinkProfHighDefinitionVM
+        /// </summary>
+        /// <param name="model">model</param>
         public DeviceLinkProfHighDefinitionVM(DeviceLinkProfHighDefinitionModel model)
             : base(model)
         {
-            // Step 2 reads this _model field, while the close handler goes through base.Model.
             this._model = model;
-
-            // The commands are built once here: steps 1 and 4 use RelayCommand and step 2 uses
-            // DelegateCommand, each pairing an execute method with a can-execute method.
-            _step1RunCommand = new RelayCommand<DeviceLinkProfHighDefinitionVM>(Step1RunExecute, Step1RunCanExecute);
-            _step4RunCommand = new RelayCommand<DeviceLinkProfHighDefinitionVM>(Step4RunExecute, Step4RunCanExecute);
-            _stepTwoRunCommand = new DelegateCommand<DeviceLinkProfHighDefinitionVM>(StepTwoRunExecute, StepTwoRunCanExecute);
+            this._step1RunCommand = new RelayCommand<DeviceLinkProfHighDefinitionVM>(Step1RunExecute, Step1RunCanExecute);
+            this._step4RunCommand = new RelayCommand<DeviceLinkProfHighDefinitionVM>(Step4RunExecute, Step4RunCanExecute);
+            this._stepTwoRunCommand = new DelegateCommand<DeviceLinkProfHighDefinitionVM>(StepTwoRunExecute, StepTwoRunCanExecute);
+            this._step3RunCommand = new RelayCommand<DeviceLinkProfHighDefinitionVM>(Step3RunExecute, Step3RunCanExecute);
         }
 
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ステップ１ 実行ﾎﾞﾀﾝ「Execute」が可能かチェックする
-        /// </summary>
-        /// <parameters>なし</parameters>
-        /// 
-        /// <return>ｺﾏﾝﾄﾞ可否　true:可  false:否</return>
-        ///
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
 
+        /// <summary>
+        /// Step1RunCanExecute
+        /// </summary>  
+        /// <param name="param">param</param>   
+        /// <returns>RUN or NOT RUN</returns>
         public bool Step1RunCanExecute(object param)
         {
-            // Returns true without looking at the parameter or the model, so the step 1 button
-            // stays enabled in every state.
             return true;
         }
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ステップ１ 実行ﾎﾞﾀﾝ実行イベント
-        /// </summary>
-        /// <parameters>param(使用しません)</parameters>
-        /// 
-        /// <return>なし</return>
-        ///
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
 
+        /// <summary>
+        /// Step1RunExecute
+        /// </summary>
+        /// <param name="param">param</param>   
         private void Step1RunExecute(object param)
         {
-            // Each click creates a new factory and dialog; the callback's string becomes the
-            // profile name and its result object is ignored.
-            DeviceLinkProfPropsFactory _deviceLinkPropsFactory = new DeviceLinkProfPropsFactory(false);
-            _deviceLinkPropsFactory.ShowDialog(delegate(string str, object result)
+            DeviceLinkProfPropsFactory factory = new DeviceLinkProfPropsFactory(false);
+            IntPtr activeDialog = GetActiveWindow();
+            factory.ShowDialog((str, result) =>
             {
-                // Overwrites any earlier name, so after several step 1 dialogs only the last
-                // reported name reaches the close handler.
-                LastCreatedProfileName = str;
+                // Re-activate the window captured before the profile dialog opened, so focus
+                // returns to this dialog once the child dialog reports back.
+                SetActiveWindow(activeDialog);
+                this.LastCreatedProfileName = str;
+                // The new profile name goes into the shared settings as well as this view model,
+                // so later steps and other dialogs can pick it up.
+                AppSettings.Current.HighDefinitionReturnProFile = this.LastCreatedProfileName;
             });
         }
 
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ステップ４ 実行ﾎﾞﾀﾝ「Execute」が可能かチェックする
-        /// </summary>
-        /// <parameters>param(使用しません)</parameters>
-        /// 
-        /// <return>なし</return>
-        ///
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
+        [DllImport("user32.dll")]
+        public static extern IntPtr GetActiveWindow();
 
-        public bool Step4RunCanExecute(object param)
+        [DllImport("user32.dll")]
+        public static extern IntPtr SetActiveWindow(IntPtr window);
+
+        /// <summary>
+        /// Step3RunCanExecute
+        /// </summary>  
+        /// <param name="param">param</param>   
+        /// <returns>RUN or NOT RUN</returns>
+        public bool Step3RunCanExecute(object param)
         {
-            return true;
+            return AppSettings.Current.HighDefinitionStep3ButtonEnable;
         }
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ステップ４ 実行ﾎﾞﾀﾝ実行イベント
-        /// </summary>
-        /// <parameters>param(型：DeviceLinkProfHighDefinitionVM)</parameters>
-        /// 
-        /// <return>なし</return>
-        ///
-        /// 
-        /// <history>
-        /// 2014/04/01 新規作成
-        /// </history>
-        /// ***************************************************************************************
-        /// 
 
-        private void Step4RunExecute(object param)
+        /// <summary>
+        /// Step3RunExecute
+        /// </summary>
+        /// <param name="param">param</param>  
+        private void Step3RunExecute(object param)
         {
-            // The IotId comes from the command parameter, not from this instance's model, so the
-            // view must pass a DeviceLinkProfHighDefinitionVM as the parameter; any other object
-            // fails this cast.
-            DeviceLinkProfHighDefinitionVM _DeviceLinkProfHighDefinitionVM = (DeviceLinkProfHighDefinitionVM)param;
-            DeviceLinkProfFeedBackFactory _DeviceLinkProfFeedBackFactory = new DeviceLinkProfFeedBackFactory(_DeviceLinkProfHighDefinitionVM.Model.IotId);
-            _DeviceLinkProfFeedBackFactory.ShowDialog(delegate(string str, object result)
+            ColorMeasurementFactory factory = new ColorMeasurementFactory((uint)this.Model.IotId);
+            factory.WhereFrom = WHERE_FROM_ENUM.DEVICELINKPROFILE;
+            factory.ShowDialog((result, dict) =>
             {
-                // Step 4 writes the same field as step 1, so whichever of the two dialogs reported
-                // last decides the name passed on close.
-                LastCreatedProfileName = str;
-            });
-        }
-
-        private DelegateCommand<DeviceLinkProfHighDefinitionVM> _stepTwoRunCommand;
-
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ステップ2の実行イベント生成
-        /// </summary>
-        /// <parameters>なし</parameters>
-        /// 
-        /// <return>なし</return>
-        ///
-        /// <history>
-        /// 2014/08/11 パラメータ値変更
-        /// </history>
-        /// ***************************************************************************************
-        public DelegateCommand<DeviceLinkProfHighDefinitionVM> StepTwoRunCommand
-        {
-            get {return _stepTwoRunCommand;}
-        }
-
-        /// <summary>****************************************************************************</summary>
-        ///
-        /// <summary>
-        /// ステップ2の実行イベント
-        /// </summary>
-        /// <parameters>parameter (使用しません)</parameters>
-        /// 
-        /// <return>なし</return>
-        ///
-        /// <history>
-        /// </history>
-        /// ***************************************************************************************
-        public void StepTwoRunExecute(object parameter)
-        {
-            // IotId is cast to uint for this factory, whereas step 4 passes IotId without a cast.
-            DeviceLinkPrintChartFactory deviceLinkPrintChartFactory = new DeviceLinkPrintChartFactory((uint)_model.IotId);
-            // Neither callback argument is used; the dialog calling back is only the signal to
-            // reload.
-            deviceLinkPrintChartFactory.ShowDialog(delegate(string result, object fileName)
-            {
-                // The empty completion callback means this handler does not act on whether the
-                // reload succeeded.
-                _model.Load(delegate(bool completed)
+                PropDict propDict = (PropDict)dict;
+                AppSettings.Current.HighDefinitionMesDevice = propDict.Get<string>("MesDeviceValue");
+                AppSettings.Current.HighDefinitionMesDeviceName = propDict.Get<string>("MesDeviceName");
+                AppSettings.Current.SaveHighDefinitionFile = propDict.Get<string>("SaveOutputFile");
+                AppSettings.Current.SaveHighDefinitionFolderPath = propDict.Get<string>("SaveOutputFolderPath");
+                // A result without this key counts as a started measurement, so the flag is set
+                // true.
+                if (propDict.Contains("IsStartButtonClicked"))
                 {
+                    this.IsStartButtonClicked = propDict.Get<bool>("IsStartButtonClicked");
+                }
+                else
+                {
+                    this.IsStartButtonClicked = true;
+                }
+
+                ((DialogModel)this._model).Load(completed =>
+                {
+
                 });
             });
         }
 
-        /// <summary>****************************************************************************</summary>
-        ///
         /// <summary>
-        /// ステップ２の実行ボタンの活性状態
-        /// </summary>
-        /// <parameters>parameter (使用しません)</parameters>
-        /// 
-        /// <return>活性状態</return>
-        ///
-        /// <history>
-        /// </history>
-        /// ***************************************************************************************
-        public bool StepTwoRunCanExecute(object parameter)
+        /// Step4RunCanExecute
+        /// </summary>  
+        /// <param name="param">param</param>   
+        /// <returns>RUN or NOT RUN</returns>
+        public bool Step4RunCanExecute(object param)
         {
-            // Step 2 can be rerun at any time, and each run reloads the model again once its
-            // dialog reports back.
             return true;
         }
 
         /// <summary>
-        /// デバイスLINKプロファイル作成画面が閉じた時の処理
+        /// Step4RunExecute
         /// </summary>
-        /// <param name="sender">イベントソース</param>
-        /// <param name="e">イベントデータ</param>
+        /// <param name="param">param</param>  
+        private void Step4RunExecute(object param)
+        {
+            // The command parameter must be this view model type; any other parameter makes the
+            // cast throw.
+            DeviceLinkProfHighDefinitionVM devDialog = (DeviceLinkProfHighDefinitionVM)param;
+
+            DeviceLinkProfFeedBackFactory factory = new DeviceLinkProfFeedBackFactory(devDialog.Model.IotId);
+
+            UInt32 sourceTypeValue = UInt32.Parse(AppSettings.Current.DeviceLinkSourceType);
+
+            // Parse the setting once; UInt32.Parse throws if DeviceLinkSourceType is null, empty,
+            // negative or not a number, so the feedback dialog is never shown then.
+            if (0 == sourceTypeValue)
+            {//profile
+                // Value 0 means a profile source: the measured file becomes the client-side colour
+                // data. This happens only when both file and folder were saved by the measurement
+                // step, otherwise the earlier client settings are kept.
+                if (!String.IsNullOrEmpty(AppSettings.Current.SaveHighDefinitionFile)
+                         && !String.IsNullOrEmpty(AppSettings.Current.SaveHighDefinitionFolderPath))
+                {
+                    AppSettings.Current.DeviceLinkColorClientPath = AppSettings.Current.SaveHighDefinitionFolderPath;
+                    AppSettings.Current.DeviceLinkColorDataClientName =AppSettings.Current.SaveHighDefinitionFile;
+                }
+            }
+            else
+                if (1 == UInt32.Parse(AppSettings.Current.DeviceLinkSourceType))
+                {//working colorspace
+                    if (!String.IsNullOrEmpty(AppSettings.Current.SaveHighDefinitionFile)
+                        && !String.IsNullOrEmpty(AppSettings.Current.SaveHighDefinitionFolderPath))
+                    {
+                        AppSettings.Current.DeviceLinkColorServerPath = AppSettings.Current.SaveHighDefinitionFolderPath;
+                        AppSettings.Current.DeviceLinkColorDataServerName =AppSettings.Current.SaveHighDefinitionFile;
+                    }
+                }
+            // Pass the print and measure flags on to the feedback dialog so it knows which of the
+            // chart and measurement steps ran in this session.
+            factory.IsPrintButtonClicked = this.IsPrintButtonClicked;
+            factory.IsStartButtonClicked = this.IsStartButtonClicked;
+            factory.ShowDialog((str, result) =>
+            {
+                this.LastCreatedProfileName = str;
+                // Once feedback has run, both flags are cleared, so the next feedback run needs a
+                // fresh print and measurement.
+                this.IsPrintButtonClicked = false;
+                this.IsStartButtonClicked = false;
+            });
+        }
+
+        /// <summary>
+        /// _stepTwoRunCommand
+        /// </summary>
+        private DelegateCommand<DeviceLinkProfHighDefinitionVM> _stepTwoRunCommand;
+        /// <summary>
+        /// StepTwoRunCommand
+        /// </summary>
+        public DelegateCommand<DeviceLinkProfHighDefinitionVM> StepTwoRunCommand
+        {
+            get
+            {
+                return _stepTwoRunCommand;
+            }
+        }
+        /// <summary>
+        /// StepTwoRunExecute
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        public void StepTwoRunExecute(object parameter)
+        {
+            DeviceLinkPrintChartFactory factory = new DeviceLinkPrintChartFactory((uint)this._model.IotId);
+            factory.ShowDialog((result, buttonEnable) =>
+            {
+                // buttonEnable arrives as an object; it is checked for null before unboxing, and
+                // only a true value enables the measurement step.
+                if (buttonEnable != null && ((bool)buttonEnable))
+                {
+                    // Step 3 is enabled only through this shared setting, so it stays enabled
+                    // after the chart is printed once. CanExecute is raised so bound buttons
+                    // update at once.
+                    AppSettings.Current.HighDefinitionStep3ButtonEnable = true;
+                    this._step3RunCommand.RaiseCanExecuteChanged();
+                    // This records that a chart was printed, and the feedback step later reads the
+                    // flag.
+                    this.IsPrintButtonClicked = true;
+                }
+
+                ((DialogModel)this._model).Load(completed =>
+                {
+                });
+            });
+        }
+        /// <summary>
+        /// StepTwoRunCanExecute
+        /// </summary>
+        /// <param name="parameter">parameter</param>
+        /// <returns>bool</returns>
+        public bool StepTwoRunCanExecute(object parameter)
+        {
+            return true;
+        }
+        /// <summary>
+        /// DeviceLinkProfHighDefinitionClose
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">e</param>
         public void DeviceLinkProfHighDefinitionClose(object sender, EventArgs e)
         {
-            // Passes the last name recorded by step 1 or step 4, or null if neither dialog ever
-            // reported one, since the field starts unset.
-            base.Model.DeviceLinkProfHighDefinitionClose(LastCreatedProfileName);
+            // Hand over the name of the last profile created or refined; it stays null if neither
+            // step 1 nor step 4 completed.
+            this.Model.DeviceLinkProfHighDefinitionClose(this.LastCreatedProfileName);
         }
     }
 }

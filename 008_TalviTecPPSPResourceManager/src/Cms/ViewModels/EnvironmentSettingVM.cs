@@ -1,52 +1,80 @@
-/*
- * Gives the settings dialog's bindings the model's three selected values and its two colour option
- * lists. Every read and write goes straight to the model handed to the constructor, so the view
- * model keeps no fields of its own, and each edit lands in the model at once.
- */
-using System.Collections.ObjectModel;
+using System;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-
+using System.Collections.ObjectModel;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     public class EnvironmentSettingVM : PropsDialogViewModel<EnvironmentSettingModel>
     {
+        /// <summary>
+        /// Passes straight through to the model, so the value is kept only in the model.
+        /// </summary>
         public int SelectedImageResolutionIndex
         {
             get { return Model.SelectedImageResolutionIndex; }
             set { Model.SelectedImageResolutionIndex = value; }
         }
 
-        public int SelectedBackgroundColor
+        /// <summary>
+        /// Resolution choice is enabled only on a 64-bit operating system, checked each time it is
+        /// read whatever the process bitness.
+        /// </summary>
+        public bool IsImageResolutionEnable
+        {
+            get
+            {
+                if (Environment.Is64BitOperatingSystem == true)
+                {
+                    return true;
+                }
+
+                return false; 
+            }
+        }
+
+        /// <summary>
+        /// Index into BackgroundColorCollection, held by the model.
+        /// </summary>
+        public int SelectedBackgroundColor   
         {
             get { return Model.SelectedBackgroundColor; }
             set { Model.SelectedBackgroundColor = value; }
         }
-
-        public int SelectedNavigatorColor
+        
+        /// <summary>
+        /// Index into NavigatorColorCollection, held by the model.
+        /// </summary>
+        public int SelectedNavigatorColor 
         {
             get { return Model.SelectedNavigatorColor; }
             set { Model.SelectedNavigatorColor = value; }
         }
 
         /// <summary>
-        /// Getter only: the dialog binds the model's own collection instance, so items the model
-        /// adds or removes show up in the list.
+        /// Getter of BackgroundColorCollection
         /// </summary>
         public ObservableCollection<EnvironmentSettingItemModel<EnvironmentSettingModel.PreviewBgcolorKind>> BackgroundColorCollection
         {
-            get { return Model.BackgroundColorCollection; }
+            get
+            {
+                return Model.BackgroundColorCollection;
+            }
         }
 
+        /// <summary>
+        /// Returns the model's collection itself, so changes to it in the model show in the bound
+        /// list.
+        /// </summary>
         public ObservableCollection<EnvironmentSettingItemModel<EnvironmentSettingModel.NaviBorderColorKind>> NavigatorColorCollection
         {
-            get { return Model.NavigatorColorCollection; }
+            get
+            {
+                return Model.NavigatorColorCollection;
+            }
         }
-
-       public EnvironmentSettingVM(EnvironmentSettingModel model)
-            : base(model)
-        {
-        }
+        #region [Constructor]
+        public EnvironmentSettingVM(EnvironmentSettingModel model) : base(model) { }
+        #endregion
     }
 }

@@ -1,205 +1,251 @@
-/*
- * File-selection view model for uploading profiles from local storage. When exactly one file is
- * picked, it fills in a profile name taken from the file name and cut to the resource-name byte
- * limit, and an upload name that is the full file name. Picking several files clears the name and
- * locks it. Reloading the file list resets all entered values first. Byte counts use Shift_JIS
- * when that encoding is available and UTF-8 otherwise.
- */
-using TalviTec.PPSP.Common.Presentation.Localization;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Portability.IO;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
-using System;
-using System.IO;
-using System.Text;
-using System.Windows;
-
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.Framework.ViewModels;
+    using TalviTec.PPSP.PrintService;
+    using TalviTec.PPSP.Services;
+    using System;
+    using System.IO;
+    using System.Text;
+
+    /// <summary>
+    /// Viewmodel for file pickup.
+    /// </summary>
+    [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
     public class FileSelectionExVM : OpenFileSelectionViewModel
     {
+        /// <summary>
+        /// エンコーディング
+        /// </summary>
+        private Encoding _encoding;
+
+        /// <summary>
+        /// ファイルが選択されたか、未選択かの判定用フラグ.
+        /// </summary>
+        private bool _isProfileNameReadOnly;
+
+        /// <summary>
+        /// ファイル名(プロファイル名).
+        /// </summary>
         private string _profileName = string.Empty;
+
+        /// <summary>
+        /// コメント.
+        /// </summary>
         private string _comment = string.Empty;
+
+        /// <summary>
+        /// アップロード先のファイル名.
+        /// </summary>
         private string _uploadProfileName = string.Empty;
 
         /// <summary>
-        /// Gets or sets the profile name.
+        /// Initializes a new instance of the FileSelectionExVM class.
         /// </summary>
-        /// <value>
-        /// The profile name.
-        /// </value>
+        /// <param name="filter">
+        /// ファイル選択ダイアログのフィルタ.
+        /// </param>
+        /// <param name="multiSelect">
+        /// ファイルの複数選択を許可する場合はtrue、そうでなければfalse.
+        /// </param>
+        public FileSelectionExVM(string filter, bool multiSelect = false)
+            : base(filter, multiSelect)
+        {
+        }
+
+        /// <summary>
+        ///  プロファイル名.
+        /// </summary>
         public string ProfileName
         {
-            get { return _profileName; }
+            get
+            {
+                return this._profileName;
+            }
+
             set
             {
-                // A null or empty value is always stored and announced, even when unchanged, so
-                // the name can always be cleared.
-                if (String.IsNullOrEmpty(value))
+                // An empty or null value bypasses truncation and clears the name, and it raises
+                // the change notification even if the name was already empty.
+                if (string.IsNullOrEmpty(value))
                 {
-                    _profileName = value;
-                    OnPropertyChanged("ProfileName");
+                    this._profileName = value;
+                    this.OnPropertyChanged("ProfileName");
                     return;
                 }
-                if (_profileName.Equals(value)) return;  // not changed.
 
-                // A non-empty value is stored after being cut to the resource-name byte limit.
-                string filename = value;
-                int nByte = 0;
-                int byte_length = 0;
-                for (int i = 0; i < filename.Length; i++)
+                // Setting the same value again does nothing, which avoids a notification loop with
+                // the bound text box.
+                if (this._profileName.Equals(value))
                 {
-                    byte_length += Encoding.GetByteCount(filename.Substring(i, 1));
-                    if (byte_length <= ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH)
+                    return;
+                }
+
+                // プロファイル名修正
+                string fullname = value;
+                int index = 0;
+                int byteCount = 0;
+                // This cuts the name to the longest prefix whose bytes in the server encoding fit
+                // RESOURCE_NAME_BYTE_LENGTH. For example, with a 4-byte limit in UTF-8, "abあ"
+                // counts 1, 2, 5 bytes, so index becomes 2 and the result is "ab". After the first
+                // overflow the index stops growing, because the byte count only goes up.
+                for (int i = 0; i < fullname.Length; i++)
+                {
+                    byteCount = byteCount + Encoding.GetByteCount(fullname.Substring(i, 1));
+
+                    // 選択ファイル名がプロファイル名MAXバイト長を超えた場合にオーバした先頭文字のインデックスをindexへ格納する
+                    if (byteCount <= ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH)
                     {
-                        nByte++;
+                        index++;
                     }
                 }
-                // nByte counts the longest prefix whose encoded byte total stays within the limit.
-                // Since the total only grows, later characters never add to nByte. For example,
-                // with a limit of 4 in Shift_JIS, "abあい" totals 1, 2, 4 and 6 bytes, so the result
-                // is "abあ".
-                _profileName = filename.Substring(0, nByte);
-                OnPropertyChanged("ProfileName");
-                // Once a file name is selected, the upload name is reset to the full file name
-                // with extension, regardless of the profile name just stored.
-                if (!string.IsNullOrEmpty(SelectedFileName))
+
+                this._profileName = fullname.Substring(0, index);
+
+                this.OnPropertyChanged("ProfileName");
+                if (!string.IsNullOrEmpty(this.SelectedFileName))
                 {
-                    UploadProfileName = System.IO.Path.GetFileName(SelectedFileItem.FullName);
+                    // Whenever a file is selected, the upload name stays as the file's real name
+                    // with its extension, whatever profile name the user edits to.
+                    this.UploadProfileName = Path.GetFileName(this.SelectedFileItem.FullName);
                 }
             }
         }
 
         /// <summary>
-        /// Gets or sets the comment.
+        /// Gets or sets 備考.
         /// </summary>
-        /// <value>
-        /// The comment.
-        /// </value>
         public string Comment
         {
-            get { return _comment; }
+            get
+            {
+                return this._comment;
+            }
+
             set
             {
-                _comment = value;
-                OnPropertyChanged("Comment");
+                this._comment = value;
+                this.OnPropertyChanged("Comment");
             }
         }
 
         /// <summary>
-        /// Gets アップロード先 the name of the resource.
+        /// Gets or sets アップロード先のファイル名.
         /// </summary>
-        /// <value>
-        /// The upload file name.
-        /// </value>
         public string UploadProfileName
         {
             get
             {
-                // An empty upload name is filled on read: first from ProfileName, then replaced by
-                // the selected file's full name when a file name is selected. Clearing it
-                // therefore makes the next read compute it again.
-                if (string.IsNullOrEmpty(_uploadProfileName))
+                // An empty upload name is filled lazily, first from the profile name and then from
+                // the selected file's name, when one exists.
+                if (string.IsNullOrEmpty(this._uploadProfileName))
                 {
-                    this._uploadProfileName = ProfileName;
-                    if (!string.IsNullOrEmpty(SelectedFileName))
+                    this._uploadProfileName = this.ProfileName;
+                    if (!string.IsNullOrEmpty(this.SelectedFileName))
                     {
-                        UploadProfileName = System.IO.Path.GetFileName(SelectedFileItem.FullName);
+                        this.UploadProfileName = Path.GetFileName(this.SelectedFileItem.FullName);
                     }
                 }
+
                 return this._uploadProfileName;
             }
-            set { this._uploadProfileName = value; }
+
+            set
+            {
+                this._uploadProfileName = value;
+            }
         }
 
-        private System.Text.Encoding _encoding;
-
-        public System.Text.Encoding Encoding
+        /// <summary>
+        /// Gets エンコーディング取得
+        /// </summary>
+        public Encoding Encoding
         {
             get
             {
-                // The encoding is looked up once and cached. If Shift_JIS cannot be obtained,
-                // GetEncoding throws and UTF-8 is used instead, which changes the byte counts the
-                // profile name is cut to.
-                if (_encoding != null) return _encoding;
+                // The encoding is resolved once and then cached.
+                if (this._encoding != null)
+                {
+                    return this._encoding;
+                }
+
                 try
                 {
-                    _encoding = System.Text.Encoding.GetEncoding("shift_jis");
+                    this._encoding = SystemConfiguration.Current.ServerEncoding;
                 }
                 catch (Exception)
                 {
-                    _encoding = System.Text.Encoding.GetEncoding("utf-8");
+                    // If the server configuration cannot be read, UTF-8 is used, so byte counts
+                    // still work.
+                    this._encoding = Encoding.GetEncoding("utf-8");
                 }
-                return _encoding;
+
+                return this._encoding;
             }
         }
 
         /// <summary>
-        /// プロファイル名入力Is readonly property.
+        /// Gets or sets ファイルが選択されたか、未選択かの判定用フラグ.
         /// </summary>
-        private bool _isProfileNameReadOnly = false;
-
-        /// <summary>
-        /// Gets a value indicating whether プロファイル名入力Is readonly.
-        /// </summary>
-        /// <value><c>true</c> if プロファイル名入力Is readonly; otherwise, <c>false</c>.</value>
         public bool IsProfileNameReadOnly
         {
             get
             {
-                return _isProfileNameReadOnly;
+                return this._isProfileNameReadOnly;
             }
+
             set
             {
-                _isProfileNameReadOnly = value;
-                OnPropertyChanged("IsProfileNameReadOnly");
+                this._isProfileNameReadOnly = value;
+                this.OnPropertyChanged("IsProfileNameReadOnly");
             }
-        }
-
-        public FileSelectionExVM(string filter, bool multiSelect = false)
-            : base(filter, multiSelect, SelectableSourceType.LocalStorage, false)
-        {
         }
 
         /// <summary>
-        /// Called when [file selection changed].
+        /// ファイルの選択状態が変化したときに呼び出される（FileSelectionViewModel・基底クラス）.
         /// </summary>
         protected override void OnFileSelectionChanged()
         {
-            // Does nothing, and skips the base handler, when no file item is selected.
-            if (SelectedFileItem != null)
+            // A cleared selection leaves the profile name and read-only state as they were.
+            if (this.SelectedFileItem != null)
             {
                 base.OnFileSelectionChanged();
-                // One file makes the name editable and fills both names. Several files clear the
-                // profile name and make it read-only, so a single name is never applied to many
-                // files.
-                if (SelectedFileItems.Count == 1)
+                // Only a single selected file gives a profile name; a multi-file selection blanks
+                // the name and locks it.
+                if (this.SelectedFileItems.Count == 1)
                 {
-                    ProfileName = System.IO.Path.GetFileNameWithoutExtension(SelectedFileItem.FullName);
-                    UploadProfileName = System.IO.Path.GetFileName(SelectedFileItem.FullName);
-                    IsProfileNameReadOnly = false;
+                    this.ProfileName = Path.GetFileNameWithoutExtension(this.SelectedFileItem.FullName);
+                    this.UploadProfileName = Path.GetFileName(this.SelectedFileItem.FullName);
+                    this.IsProfileNameReadOnly = false;
                 }
                 else
                 {
-                    ProfileName = String.Empty;
-                    IsProfileNameReadOnly = true;
+                    this.ProfileName = string.Empty;
+                    this.IsProfileNameReadOnly = true;
                 }
             }
         }
 
         /// <summary>
-        /// Reloads the files.
+        /// ファイル一覧の再読み込み.
         /// </summary>
+        /// <param name="completed">読み込み完了処理</param>
         protected override void ReloadFiles(Action<bool> completed)
         {
-            // The entered values are cleared before the base reload, so no name or comment from
-            // the old list carries over to the new one.
-            ProfileName = string.Empty;
-            Comment = string.Empty;
-            SelectedFileName = string.Empty;
-            UploadProfileName = string.Empty;
+            // プロファイル名を初期化.
+            this.ProfileName = string.Empty;
+
+            // コメントを初期化.
+            this.Comment = string.Empty;
+
+            // 選択表示もクリア.
+            this.SelectedFileName = string.Empty;
+
+            // アップロードファイル名を初期化.
+            this.UploadProfileName = string.Empty;
+
+            // 基底クラスから呼びされる.
             base.ReloadFiles(completed);
         }
     }

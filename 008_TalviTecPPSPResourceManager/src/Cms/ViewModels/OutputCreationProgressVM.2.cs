@@ -1,129 +1,138 @@
+/*
+ * Exposes the progress of an output profile creation: the profile name, step and overall progress
+ * with their maximums, and display texts. Every property passes straight through to the model, and
+ * the setters raise no change notification themselves. Cancel asks the resource service to stop
+ * the creation identified by the model's IotId and TickedId, then reports the outcome to the
+ * model's factory as a status.
+ */
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.Services;
-using System;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    // -----------------------------------------------------------------------
-    /// <summary>
-    /// 動的出力プロファイル作成 - 進捗状況表示ダイアログの VM
-    /// </summary>
-    // -----------------------------------------------------------------------
     public class OutputCreationProgressVM : PropsDialogViewModel<OutputCreationProgressModel>
     {
-        // -------------------------------------------------------------------
-        #region - Properties -
-        // -------------------------------------------------------------------
-
+        #region property
+        /// <summary>
+        /// Kept alongside base.Model because Cancel needs the model's IotId, TickedId and _factory.
+        /// </summary>
         private OutputCreationProgressModel _model;
-        /// <summary>プロファイル名</summary>
+
         public string ProfileName
         {
-            get { return Model.ProfileName; }
-            set { Model.ProfileName = value; }
+            get
+            {
+                return base.Model.ProfileName;
+            }
+            set
+            {
+                base.Model.ProfileName = value;
+            }
         }
 
-        /// <summary>進捗ステータス文字列</summary>
         public string StepValueView
         {
-            get { return Model.StepValueView; }
-            set { Model.StepValueView = value; }
+            get
+            {
+                return base.Model.StepValueView;
+            }
+            set
+            {
+                base.Model.StepValueView = value;
+            }
         }
 
-        /// <summary>進捗ステータスの値</summary>
         public uint StepValue
         {
-            get { return Model.StepValue; }
-            set { Model.StepValue = value; }
+            get
+            {
+                return base.Model.StepValue;
+            }
+            set
+            {
+                base.Model.StepValue = value;
+            }
         }
 
-        /// <summary>進捗ステ―タスの最大値</summary>
         public uint MaxStepValue
         {
-            get { return Model.MaxStepValue; }
-            set { Model.MaxStepValue = value; }
+            get
+            {
+                return base.Model.MaxStepValue;
+            }
+            set
+            {
+                base.Model.MaxStepValue = value;
+            }
         }
 
-        /// <summary>プログレスバー文字列</summary>
         public string ProgressValueView
         {
-            get { return Model.ProgressValueView; }
-            set { Model.ProgressValueView = value; }
+            get
+            {
+                return base.Model.ProgressValueView;
+            }
+            set
+            {
+                base.Model.ProgressValueView = value;
+            }
         }
 
-        /// <summary>プログレスバーの値</summary>
         public uint ProgressValue
         {
-            get { return Model.ProgressValue; }
-            set { Model.ProgressValue = value; }
+            get
+            {
+                return base.Model.ProgressValue;
+            }
+            set
+            {
+                base.Model.ProgressValue = value;
+            }
         }
 
-        /// <summary>プログレスバーの最大値</summary>
         public uint MaxProgressValue
         {
-            get { return Model.MaxProgressValue; }
-            set { Model.MaxProgressValue = value; }
+            get
+            {
+                return base.Model.MaxProgressValue;
+            }
+            set
+            {
+                base.Model.MaxProgressValue = value;
+            }
         }
-
         #endregion
 
-        // -------------------------------------------------------------------
-        #region - Constructor -
-        // -------------------------------------------------------------------
-
-        /// <summary>
-        /// Constructor
-        /// </summary>
-        /// <param name="model">
-        /// 進捗情報
-        /// </param>
         public OutputCreationProgressVM(OutputCreationProgressModel model)
             : base(model)
         {
-            // The same model instance is kept here and also given to the base class, because
-            // Cancel needs the IDs and factory that live on it.
             _model = model;
         }
 
-        #endregion
-
-        // -------------------------------------------------------------------
-        // -------------------------------------------------------------------
-
-        /// <summary>
-        /// 動的出力プロファイル作成処理中止
-        /// </summary>
-        /// <param name="completed">処理完了通知のコールバック</param>
-        public override void Cancel(Action<bool> completed)
+        public override void Cancel(System.Action<bool> completed)
         {
-            // 処理中止Prop生成
-            PropDict ps_req = new PropDict();
-            // The cancel request names the job by IotId and TicketId, both taken from the model.
-            ps_req.Add<uint>("IotId", _model.IotId);
-            ps_req.Add<uint>("TicketId", _model.TickedId);
+            // The service call receives the creation's identifiers under the keys "IotId" and
+            // "TicketId".
+            PropDict props = new PropDict();
+            props.Add("IotId", _model.IotId);
+            props.Add("TicketId", _model.TickedId);
 
-            // V-API処理中止要求
-            ResourceProxy.CancelCreateOutputProfile(ps_req, (result) =>
+            ResourceProxy.CancelCreateOutputProfile(props, (result) =>
             {
-                // The dialog is told it has finished with true whatever the cancel result, so it
-                // closes even when the cancellation fails. The outcome is then reported only
-                // through the factory status.
-                completed.Invoke(true);
-                PROGRESS_STATUS status;
-                if (result == ResourceResult.OK)
+                // The caller is told true before the result is checked, so cancelling completes
+                // whatever the service returns.
+                completed(true);
+                // Success reports CEP_PROFILE_CREATE_CANCEL to the factory; any other result
+                // reports CEP_PROFILE_CREATE_CANCEL_FAIL. Both pass an empty string.
+                if (result == ResourceResult.Success)
                 {
-                    // 動的出力プロファイル作成処理のキャンセル完了
-                    status = PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL;
+                    _model._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL);
                 }
                 else
                 {
-                    // 動的出力プロファイル作成処理のキャンセル失敗
-                    status = PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL_FAIL;
+                    _model._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_PROFILE_CREATE_CANCEL_FAIL);
                 }
-                // The final cancel status is passed to the factory together with an empty string.
-                _model._factory.SetFactoryProps(string.Empty, status);
             });
         }
     }

@@ -1,51 +1,53 @@
+/*
+ * Adapts a RasterImagePrintModel for a print dialog. Copies, page range, page-range mode and
+ * duplex pass straight through to the model given to the base constructor and read back through
+ * Model. The view model's only state of its own is IsPagesChoosed, which the page-range-mode
+ * setter keeps in step with the chosen mode; IsAvailable is recomputed from the model on every
+ * read.
+ */
 using System;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Foundation;
-using System.Windows.Controls;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Framework.Localization;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    /// <summary>
-    /// Page range, copies and duplex settings for printing a raster image, mostly forwarded to the
-    /// model.
-    /// </summary>
     public class RasterImagePrintVM : PropsDialogViewModel<RasterImagePrintModel>
     {
+        /// <summary>
+        /// These bounds are only exposed through MinCopies and MaxCopies, and the NumOfCopies
+        /// setter passes values through unchanged.
+        /// </summary>
         private const int COPIES_MIN = 1;
         private const int COPIES_MAX = 9999;
         /// <summary>
-        /// Page range mode value meaning explicit pages; compared as its string form "3".
+        /// Compared as text, so a mode string of "3" sets IsPagesChoosed and any other string
+        /// clears it.
         /// </summary>
         private const byte PAGERANGE_PAGES = 3;
-
-        private RasterImagePrintModel _model = null;
-
-        private bool _isPagesChoosed;
-
-        #region Property
+        private RasterImagePrintModel _model;
 
         public int PageNo
         {
-            get { return Model.PageNo; }
-        }
-        public int PageCount
-        {
-            get { return Model.PageCount; }
+            get { return this.Model.PageNo; }
         }
 
-        public ushort NumOfCopies
+        public int PageCount
         {
-            get { return Model.NumOfCopies; }
-            set { Model.NumOfCopies = value; }
+            get { return this.Model.PageCount; }
         }
+
+        public UInt16 NumOfCopies
+        {
+            get { return this.Model.NumOfCopies; }
+            set { this.Model.NumOfCopies = value; }
+        }
+
         public int MinCopies
         {
             get { return COPIES_MIN; }
         }
+
         public int MaxCopies
         {
             get { return COPIES_MAX; }
@@ -53,45 +55,66 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
         public string PhysicalPageRangeMode
         {
-            get { return Model.PhysicalPageRangeMode; }
-            // Null is ignored so the mode and IsPagesChoosed keep their last values.
-            set { if (value != null)
+            get { return this.Model.PhysicalPageRangeMode; }
+            set
             {
-               Model.PhysicalPageRangeMode = value;
-
-                // IsPagesChoosed is true only when the mode is "3", which lets the view enable
-                // page entry.
-                this.IsPagesChoosed = value == PAGERANGE_PAGES.ToString() ? true : false;
-            }
+                // A null mode is ignored, leaving both the model's mode and IsPagesChoosed as they
+                // were.
+                if (value != null)
+                {
+                    this.Model.PhysicalPageRangeMode = value;
+                    IsPagesChoosed = (value == PAGERANGE_PAGES.ToString());
+                }
             }
         }
+
         public bool IsAvailable
         {
-            // True only when PageRangeMode is 0 and no nonzero Record is specified; any other
-            // range mode gives false.
-            get { return Model.PageRangeMode == 0 ? (Model.Record != 0 && Model.RecordSpecified == true ? false:true) : false ; }
+            get
+            {
+                // True only when PageRangeMode is 0 and the model does not hold a specified
+                // nonzero record; mode 0 with Record 5 and RecordSpecified true gives false, while
+                // Record 0 gives true.
+                if (this.Model.PageRangeMode == 0)
+                {
+                    if (this.Model.Record != 0
+                        && this.Model.RecordSpecified == true)
+                    {
+                        return false;
+                    }
+
+                    return true;
+                }
+                return false;
+            }
         }
+
+        public bool IsPagesChoosed { 
+                        get
+                        {
+                return _isPagesChoosed;
+                        }
+                        set
+                        {
+                _isPagesChoosed = value;
+                            OnPropertyChanged("IsPagesChoosed");
+                        }
+        }
+        private bool _isPagesChoosed = false;
+        
+
         public string PhysicalPageRange
         {
-            get { return Model.PhysicalPageRange; }
-            set { Model.PhysicalPageRange = value; }
+            get { return this.Model.PhysicalPageRange; }
+            set { this.Model.PhysicalPageRange = value; }
         }
-        
-        public bool IsPagesChoosed
+
+
+        public byte DuplexMode
         {
-            get { return _isPagesChoosed; }
-            // Raises change notification each set, even when the value is unchanged.
-            set { _isPagesChoosed = value; OnPropertyChanged("IsPagesChoosed"); }
+            get { return this.Model.DuplexMode; }
+            set { this.Model.DuplexMode = value; }
         }
-
-        public Byte DuplexMode
-        {
-            get { return Model.DuplexMode; }
-            set { Model.DuplexMode = value; }
-        }
-
-
-        #endregion
 
 
         public RasterImagePrintVM(RasterImagePrintModel model)
@@ -99,6 +122,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             _model = model;
         }
-
     }
 }

@@ -1,192 +1,219 @@
-/*
- * Backs the spot colour edit dialog. Its properties mirror a SpotColorEditModel. Each Lab change
- * is sent to the print server, which returns a CMYK string for the preview swatch, while CMYK
- * edits build that string locally. Lab snapshots wait in labValueList so that only one conversion
- * request runs at a time. Each reply drops the snapshots superseded during that request and starts
- * the next. A copy of the model taken in the constructor drives the restore command and
- * IsRestoreEnable. The spectrophotometer path runs a progress dialog, the reader, a file upload
- * and a server read, then writes L, a and b back through the normal setters.
- */
 using System;
 using System.Collections.Generic;
 using System.Linq;
-
-using System.Windows.Input;
-
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
+using System.ComponentModel;
 using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Services.Client;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.ResourceManager.PPSP.Cms;
-
-using TalviTec.Services.ResourceManager;
-using TalviTec.Services.ResourceManager.Cms;
+using TalviTec.PPSP.Framework.ViewModels;
+using System.Windows.Input;
 using System.Windows;
-
+using System.Windows.Media;
+using System.Windows.Threading;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.ResourceManager.PPSP.Cms;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation.Resources;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    /// <summary>
-    /// Nested command classes and private helpers reach model-only members such as IsLabChanging,
-    /// IsApplyRun and tintTargetInfo through the model field, not through public properties.
-    /// </summary>
     public class SpotColorEditVM : PropsDialogViewModel<SpotColorEditModel>
     {
-        /// <summary>
-        /// Exposed through SpotColorNameMaxLength so the view can cap the name input at 127
-        /// characters.
-        /// </summary>
-        const int SPOT_COLOR_NAME_MAX_LENGTH = 127;
-        /// <summary>
-        /// These ranges are exposed through the Min/Max properties for the numeric inputs: L from 0
-        /// to 100, a and b from -128 to 127, and each of C, M, Y and K from 0 to 100. The value
-        /// setters store whatever they receive without clamping.
-        /// </summary>
-        const double SPOT_COLOR_L_MIN_VALUE = 0;
-        const double SPOT_COLOR_L_MAX_VALUE = 100;
-        const double SPOT_COLOR_A_MIN_VALUE = -128;
-        const double SPOT_COLOR_A_MAX_VALUE = 127;
-        const double SPOT_COLOR_B_MIN_VALUE = -128;
-        const double SPOT_COLOR_B_MAX_VALUE = 127;
-        const double SPOT_COLOR_C_MIN_VALUE = 0;
-        const double SPOT_COLOR_C_MAX_VALUE = 100;
-        const double SPOT_COLOR_M_MIN_VALUE = 0;
-        const double SPOT_COLOR_M_MAX_VALUE = 100;
-        const double SPOT_COLOR_Y_MIN_VALUE = 0;
-        const double SPOT_COLOR_Y_MAX_VALUE = 100;
-        const double SPOT_COLOR_K_MIN_VALUE = 0;
-        const double SPOT_COLOR_K_MAX_VALUE = 100;
-        const char COMMA = ',';
-        /// <summary>
-        /// Codes held in the model's SelectedLabOrCMYKValue: "1" means Lab entry and "2" means CMYK
-        /// entry. They are compared as strings throughout and parsed to int when sent to the
-        /// server.
-        /// </summary>
-        const string SELECTED_LAB = "1";
-        const string SELECTED_CMYK = "2";
-        /// <summary>
-        /// Codes for DotGainCurveOrTarget. They share the values "1" and "2" with the mode codes
-        /// but belong to a separate choice, so each set is only compared against its own property.
-        /// </summary>
-        const string SELECTED_DOTGAINCURVE = "1";
-        const string SELECTED_TARGET = "2";
+        #region SpotColor Const
 
-        const int HIDEBUTTON = 0;
-        /// <summary>
-        /// Width handed to the view through NumericUpDownWidth.
-        /// </summary>
-        const int NUMERICUPDOWNWIDTH = 87;
+        private const int SPOT_COLOR_NAME_MAX_LENGTH = 127;
+
+        private const double SPOT_COLOR_L_MIN_VALUE = 0.0;
+
+        private const double SPOT_COLOR_L_MAX_VALUE = 100.0;
+
+        private const double SPOT_COLOR_A_MIN_VALUE = -128.0;
+
+        private const double SPOT_COLOR_A_MAX_VALUE = 127.0;
+
+        private const double SPOT_COLOR_B_MIN_VALUE = -128.0;
+
+        private const double SPOT_COLOR_B_MAX_VALUE = 127.0;
+
+        private const double SPOT_COLOR_C_MIN_VALUE = 0.0;
+
+        private const double SPOT_COLOR_C_MAX_VALUE = 100.0;
+
+        private const double SPOT_COLOR_M_MIN_VALUE = 0.0;
+
+        private const double SPOT_COLOR_M_MAX_VALUE = 100.0;
+
+        private const double SPOT_COLOR_Y_MIN_VALUE = 0.0;
+
+        private const double SPOT_COLOR_Y_MAX_VALUE = 100.0;
+
+        private const double SPOT_COLOR_K_MIN_VALUE = 0.0;
+
+        private const double SPOT_COLOR_K_MAX_VALUE = 100.0;
+
+        private const char COMMA = ',';
+
+        private const string SELECTED_LAB = "1";
+
+        private const string SELECTED_CMYK = "2";
+
+        private const string SELECTED_DOTGAINCURVE = "1";
+
+        private const string SELECTED_TARGET = "2";
 
         /// <summary>
-        /// These fields hold the model values copied by GetOriginData in the constructor.
-        /// CancelEditExecute writes them back, and IsRestoreEnable compares the current values
-        /// against them. The string initializers are always overwritten by that copy.
+        /// Hide buttons.
         /// </summary>
-        private string spotColorOriginName = string.Empty;
-        private double spotColorOriginLValue;
-        private double spotColorOriginAValue;
-        private double spotColorOriginBValue;
-        private double spotColorOriginCValue;
-        private double spotColorOriginMValue;
-        private double spotColorOriginYValue;
-        private double spotColorOriginKValue;
-        private string spotColorOriginSelectedLabOrCmyk = string.Empty;
-        private bool spotColorOriginHalftoneQuota;
-        private string spotColorOriginDotGainCurveOrTarget = string.Empty;
-        private string spotColorOriginDotGainCurveTextValue = string.Empty;
-        private string spotColorOriginTargetTextValue = string.Empty;
-        private string spotColorOriginSpotColorCMYK = string.Empty;
+        private const int HIDEBUTTON = 0;
+
         /// <summary>
-        /// Queue of Lab snapshots waiting for server conversion. Its count doubles as the in-flight
-        /// signal: a new snapshot starts a request only when it is the sole entry. Each reply trims
-        /// the queue before starting the next request.
+        /// UpDown control's width.
         /// </summary>
-        private System.Collections.Generic.List<SpotColorValue> labValueList = new System.Collections.Generic.List<SpotColorValue>();
-        // Interface to EyeOne
-        private EyeOneReaderAdapter eoa;
+        private const int NUMERICUPDOWNWIDTH = 87;
+
+        #endregion SpotColor Const
+
         /// <summary>
-        /// The same instance passed to the base constructor, held here so helpers and the nested
-        /// commands can read model-only state.
+        /// SpotColorEditModel.
         /// </summary>
         private SpotColorEditModel model;
+
         /// <summary>
-        /// Set by CancelEditExecute. The next successful Lab conversion that would change the
-        /// preview is then dropped once, so it does not overwrite the original CMYK string that the
-        /// restore writes directly.
+        /// Original LValue.
+        /// </summary>
+        private double spotColorOriginLValue;
+        /// <summary>
+        /// Original AValue.
+        /// </summary>
+        private double spotColorOriginAValue;
+        /// <summary>
+        /// Original BValue.
+        /// </summary>
+        private double spotColorOriginBValue;
+        /// <summary>
+        /// Original CValue.
+        /// </summary>
+        private double spotColorOriginCValue;
+        /// <summary>
+        /// Original MValue.
+        /// </summary>
+        private double spotColorOriginMValue;
+        /// <summary>
+        /// Original YValue.
+        /// </summary>
+        private double spotColorOriginYValue;
+        /// <summary>
+        /// Original KValue.
+        /// </summary>
+        private double spotColorOriginKValue;
+        /// <summary>
+        /// Original Name.
+        /// </summary>
+        private string spotColorOriginName = string.Empty;
+        /// <summary>
+        /// Original SelectedLabOrCmyk.
+        /// </summary>
+        private string spotColorOriginSelectedLabOrCmyk = string.Empty;
+        /// <summary>
+        /// Original HalftoneQuota.
+        /// </summary>
+        private bool spotColorOriginHalftoneQuota;
+        /// <summary>
+        /// Original DotGainCurveOrTarget.
+        /// </summary>
+        private string spotColorOriginDotGainCurveOrTarget = string.Empty;
+        /// <summary>
+        /// Original DotGainCurveTextValue.
+        /// </summary>
+        private string spotColorOriginDotGainCurveTextValue = string.Empty;
+        /// <summary>
+        /// Original TargetTextValue.
+        /// </summary>
+        private string spotColorOriginTargetTextValue = string.Empty;
+        /// <summary>
+        /// Original SpotColorCMYK.
+        /// </summary>
+        private string spotColorOriginSpotColorCMYK = string.Empty;
+
+        /// <summary>
+        /// Progress factory
+        /// </summary>
+        private CalibProgressFactory progressFactory = new CalibProgressFactory(
+            DeviceInfo.Items[0].Id,
+            PROGRESS_TYPE.SPOTREADCOLORIMETRYINFO,
+            0u,
+            8
+        );
+
+        /// <summary>
+        /// Colorimetry's decimal digits.
+        /// </summary>
+        private uint DECIMAL_DIGITS = 2;
+
+        /// <summary>
+        /// Colorimetry file path.
+        /// </summary>
+        private string _colorimetryFilePath = string.Empty;
+
+        /// <summary>
+        /// Color reader adapter.
+        /// </summary>
+        private ColorReaderAdapter eoa;
+
+        /// <summary>
+        /// Whether the reset operation is on its way.
         /// </summary>
         private bool isRestoring = false;
         /// <summary>
-        /// Set when the target dialog was requested while a Lab conversion was pending. The
-        /// conversion reply then runs the target command again.
+        /// Whether the target edit operation is on its way.
         /// </summary>
         private bool isTargetEditing = false;
-        /// <summary>
-        /// Server path of the uploaded measurement file. Assigning it through EyeOneRetPath starts
-        /// the colorimetry read.
-        /// </summary>
-        private string _eyeOneRetPath = string.Empty;
-        private ICommand _useSpectrophotometerCommand;
-        private ICommand _cancelEditCommand;
 
         /// <summary>
-        /// Progress dialog for the measurement flow. UseSpectrophotometerExecute replaces this
-        /// first instance on every run, and the read and upload callbacks close whichever instance
-        /// is current. It is built during field initialisation, so DeviceInfo.Items needs at least
-        /// one entry when the view model is created.
-        /// </summary>
-        private CalibProgressFactory progressFactory = new CalibProgressFactory(DeviceInfo.Items[0].Id, PROGRESS_TYPE.SPOTREADCOLORIMETRYINFO, 0, 8);
-
-        /// <summary>
-        /// Passes through to the model. EditVisibility and NewVisibility derive from it, so exactly
-        /// one of the two is Visible at a time.
+        /// Whether is edit state
         /// </summary>
         public bool IsEdit
         {
             get
             {
-                return this.model.IsEdit;
+                return model.IsEdit;
             }
             set
             {
-                this.model.IsEdit = value;
+                model.IsEdit = value;
             }
         }
 
-        /// <summary>
-        /// Always Visible; no state in this class hides the spectrophotometer button.
-        /// </summary>
         public Visibility UseSpecVisibility
         {
             get
             {
-                return Visibility.Visible;
+                return Visibility.Visible;//是否可见     
             }
         }
 
-
         /// <summary>
-        /// Visible only in edit mode. NewVisibility below is its exact complement.
+        /// Visible according to whether is edit state.
         /// </summary>
         public Visibility EditVisibility
         {
             get
-            {
-                return this.IsEdit ? Visibility.Visible : Visibility.Collapsed;
+            {              
+                return IsEdit ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
+        /// <summary>
+        /// Visible according to whether is edit state.
+        /// </summary>
         public Visibility NewVisibility
         {
             get
             {
-                return !this.IsEdit ? Visibility.Visible : Visibility.Collapsed;
+                return IsEdit ? Visibility.Collapsed : Visibility.Visible;
             }
         }
 
@@ -194,13 +221,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             get
             {
-                return this.model.IsOGVVisibility ? Visibility.Visible : Visibility.Collapsed;
+                return model.IsOGVVisibility ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
         /// <summary>
-        /// Writes the model and raises its own change notification. CancelEditExecute restores it
-        /// from the copied origin name.
+        /// SpotColorName.
         /// </summary>
         public string SpotColorName
         {
@@ -208,13 +234,33 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 return model.SpotColorName;
             }
+
             set
             {
-                this.model.SpotColorName = value;
-                this.OnPropertyChanged("SpotColorName");
+                model.SpotColorName = value;
+                OnPropertyChanged("SpotColorName");
             }
         }
 
+        /// <summary>
+        /// spot color type.
+        /// </summary>
+        public int Type
+        {
+            get
+            {
+                return model.Type;
+            }
+            set
+            {
+                model.Type = value;
+                OnPropertyChanged("Type");
+            }
+        }
+
+        /// <summary>
+        /// Spot Color Name MaxLength.
+        /// </summary>
         public int SpotColorNameMaxLength
         {
             get
@@ -223,9 +269,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        public int InkType
+        {
+            get
+            {
+                return model.InkType;
+            }
+            set
+            {
+                model.InkType = value;
+                OnPropertyChanged("InkType");
+            }
+        }
+
         /// <summary>
-        /// Reads and writes the model's own origin name. This is separate from the
-        /// spotColorOriginName field that CancelEditExecute uses.
+        /// SpotColorOriginName.
         /// </summary>
         public string SpotColorOriginName
         {
@@ -233,26 +291,15 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 return model.SpotColorOriginName;
             }
+
             set
             {
-                this.model.SpotColorOriginName = value;
+                model.SpotColorOriginName = value;
             }
         }
 
         /// <summary>
-        /// Number of decimals used when formatting C, M, Y and K into the preview string, both
-        /// locally and from the server reply.
-        /// </summary>
-        private uint DECIMAL_DIGITS = 2;
-
-
-
-        /// <summary>
-        /// A null value is ignored, so this setter never passes null into the model. Any other
-        /// value is stored first. Lab then queues a server conversion of the current L, a and b.
-        /// CMYK forces halftone off and selects the dot-gain-curve option, then builds the preview
-        /// from the CMYK values. Unknown codes are stored without further action. The target
-        /// command is refreshed last because its CanExecute reads the mode.
+        /// SelectedLab or CMYK.
         /// </summary>
         public string SelectedLabOrCMYKValue
         {
@@ -260,24 +307,36 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 return model.SelectedLabOrCMYKValue;
             }
+
+            // A null value is ignored, so the previous mode and preview stay as they were.
+            // Switching to CMYK turns off halftone quota and selects the dot gain curve option,
+            // because target settings apply only to Lab. The colour difference is then requested
+            // directly. Switching to Lab requests it only after the Lab-to-CMYK conversion
+            // succeeds.
             set
             {
                 if (value != null)
                 {
-                    this.model.SelectedLabOrCMYKValue = value;
-
+                    model.SelectedLabOrCMYKValue = value;
                     switch (value)
                     {
-                        //Lab
                         case SELECTED_LAB:
-                            LABValuetoRectColor();
+                            LABValuetoRectColor((res) => {
+                                if (res)
+                                {
+                                    GetCmsSpotColorDiff();
+                                }
+                            }
+                                );
                             break;
-
-                        // CMYK
                         case SELECTED_CMYK:
-                            this.HalftoneQuotaValue = false;
-                            this.DotGainCurveOrTarget = SELECTED_DOTGAINCURVE;
+                            // Color reproduction
+                            HalftoneQuotaValue = false;
+                            DotGainCurveOrTarget = SELECTED_DOTGAINCURVE;
                             CMYKtoRectColor();
+                            GetCmsSpotColorDiff();
+                            break;
+                        default:
                             break;
                     }
                     TargetEditCommand.RaiseCanExecuteChanged();
@@ -286,60 +345,114 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// True only for the Lab code. IsSpotColorCMYKEnable is its inverse, so a null or unknown
-        /// mode enables the CMYK inputs and disables the Lab ones.
+        /// Requests the colour difference for the current values. A failed request closes the whole
+        /// edit dialog, not only the preview.
+        /// </summary>
+        private void GetCmsSpotColorDiff()
+        {
+            model.getCmsSpotColorDiff((result) =>
+            {
+                if (result == false)
+                {
+                    (model._spotColorEditFactory.DialogView as Window).Close();
+                    return;
+                }
+            }
+            );
+        }
+
+        /// <summary>
+        /// IsSpotColorLabEnable.
         /// </summary>
         [DependentProperty("SelectedLabOrCMYKValue")]
         public bool IsSpotColorLabEnable
         {
             get
             {
-                if (SelectedLabOrCMYKValue == SELECTED_LAB)
+                if (this.SelectedLabOrCMYKValue == SELECTED_LAB)
                 {
                     return true;
                 }
-                else
-                {
-                    return false;
-                }
+
+                return false;
             }
         }
 
+        /// <summary>
+        /// IsSpotColorCMYKEnable.
+        /// </summary>
         [DependentProperty("SelectedLabOrCMYKValue")]
         public bool IsSpotColorCMYKEnable
         {
             get
             {
-                if (SelectedLabOrCMYKValue == SELECTED_LAB)
+                if (this.SelectedLabOrCMYKValue == SELECTED_LAB)
                 {
                     return false;
                 }
-                else
-                {
-                    return true;
-                }
+
+                return true;
             }
         }
 
+        public string ColorDifferances
+        {
+            get
+            {
+                return model.ColorDifferances;
+            }
+
+            set
+            {
+                model.ColorDifferances = value;
+                OnPropertyChanged("ColorDifferances");
+            }
+        }
+
+
+        public Visibility DeltaEVisiblity
+        {
+            get
+            {
+                return model.DeltaEVisiblity;
+            }
+            set
+            {
+                model.DeltaEVisiblity = value;
+            }
+        }
+
+        #region Colormetry Range
+
         /// <summary>
-        /// Each Lab setter stores the value, raises its change, then queues a conversion even while
-        /// CMYK is selected. The server reply only updates the preview in Lab mode.
+        /// LValue.
         /// </summary>
         public double SpotColorLValue
         {
             get
             {
-                return this.model.SpotColorLValue;
+                return model.SpotColorLValue;
             }
+
+            // Every Lab change goes through the coalescing queue. The colour difference is skipped
+            // while a restore is in progress, so restoring does not fire one request per field.
             set
             {
-                this.model.SpotColorLValue = value;
+                model.SpotColorLValue = value;
                 this.OnPropertyChanged("SpotColorLValue");
-
-                LABValuetoRectColor();
+                LABValuetoRectColor((res) => {
+                    if (res && !isRestoring)
+                    {
+                        GetCmsSpotColorDiff();
+                    }
+                }
+                    );
             }
         }
 
+        /// <summary>
+        /// LMinValue.
+        /// </summary>
         public double SpotColorLMinValue
         {
             get
@@ -348,6 +461,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// LMaxValue.
+        /// </summary>
         public double SpotColorLMaxValue
         {
             get
@@ -357,24 +473,32 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// Same store, notify and queue sequence as SpotColorLValue. Rapid edits of a and b pile up
-        /// in labValueList rather than firing parallel requests.
+        /// AValue.
         /// </summary>
         public double SpotColorAValue
         {
             get
             {
-                return this.model.SpotColorAValue;
+                return model.SpotColorAValue;
             }
+
             set
             {
-                this.model.SpotColorAValue = value;
-                this.OnPropertyChanged("SpotColorAValue");
-
-                LABValuetoRectColor();
+                model.SpotColorAValue = value;
+                OnPropertyChanged("SpotColorAValue");
+                LABValuetoRectColor((res) => {
+                    if (res && !isRestoring)
+                    {
+                        GetCmsSpotColorDiff();
+                    }
+                }
+                    );
             }
         }
 
+        /// <summary>
+        /// AMinValue.
+        /// </summary>
         public double SpotColorAMinValue
         {
             get
@@ -383,6 +507,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// AMaxValue.
+        /// </summary>
         public double SpotColorAMaxValue
         {
             get
@@ -391,21 +518,33 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// BValue.
+        /// </summary>
         public double SpotColorBValue
         {
             get
             {
-                return this.model.SpotColorBValue;
+                return model.SpotColorBValue;
             }
+
             set
             {
-                this.model.SpotColorBValue = value;
+                model.SpotColorBValue = value;
                 this.OnPropertyChanged("SpotColorBValue");
-
-                LABValuetoRectColor();
+                LABValuetoRectColor((res) => {
+                    if (res && !isRestoring)
+                    {
+                        GetCmsSpotColorDiff();
+                    }
+                }
+                    );
             }
         }
 
+        /// <summary>
+        /// BMinValue.
+        /// </summary>
         public double SpotColorBMinValue
         {
             get
@@ -414,6 +553,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// BMaxValue.
+        /// </summary>
         public double SpotColorBMaxValue
         {
             get
@@ -423,8 +565,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// The CMYK setters only store the value and rebuild the preview locally. CMYKtoRectColor
-        /// ignores the call unless CMYK is the selected mode.
+        /// CValue.
         /// </summary>
         public double SpotColorCValue
         {
@@ -432,13 +573,21 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             {
                 return model.SpotColorCValue;
             }
+
+            // CMYK values are shown directly, without a service round trip. Only the colour
+            // difference needs a request, and it is skipped during a restore.
             set
             {
-                this.model.SpotColorCValue = value;
+                model.SpotColorCValue = value;
                 CMYKtoRectColor();
+                if (!isRestoring)
+                    GetCmsSpotColorDiff();
             }
         }
 
+        /// <summary>
+        /// CMinValue.
+        /// </summary>
         public double SpotColorCMinValue
         {
             get
@@ -447,6 +596,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// CMaxValue.
+        /// </summary>
         public double SpotColorCMaxValue
         {
             get
@@ -455,19 +607,28 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// MValue.
+        /// </summary>
         public double SpotColorMValue
         {
             get
             {
-                return this.model.SpotColorMValue;
+                return model.SpotColorMValue;
             }
+
             set
             {
-                this.model.SpotColorMValue = value;
+                model.SpotColorMValue = value;
                 CMYKtoRectColor();
+                if (!isRestoring)
+                    GetCmsSpotColorDiff();
             }
         }
 
+        /// <summary>
+        /// MMinValue.
+        /// </summary>
         public double SpotColorMMinValue
         {
             get
@@ -476,6 +637,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// MMaxValue.
+        /// </summary>
         public double SpotColorMMaxValue
         {
             get
@@ -484,19 +648,28 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// YValue.
+        /// </summary>
         public double SpotColorYValue
         {
             get
             {
-                return this.model.SpotColorYValue;
+                return model.SpotColorYValue;
             }
+
             set
             {
-                this.model.SpotColorYValue = value;
+                model.SpotColorYValue = value;
                 CMYKtoRectColor();
+                if (!isRestoring)
+                    GetCmsSpotColorDiff();
             }
         }
 
+        /// <summary>
+        /// YMinValue.
+        /// </summary>
         public double SpotColorYMinValue
         {
             get
@@ -505,6 +678,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// YMaxValue.
+        /// </summary>
         public double SpotColorYMaxValue
         {
             get
@@ -513,19 +689,28 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// KValue.
+        /// </summary>
         public double SpotColorKValue
         {
             get
             {
-                return this.model.SpotColorKValue;
+                return model.SpotColorKValue;
             }
+
             set
             {
-                this.model.SpotColorKValue = value;
+                model.SpotColorKValue = value;
                 CMYKtoRectColor();
+                if (!isRestoring)
+                    GetCmsSpotColorDiff();
             }
         }
 
+        /// <summary>
+        /// KMinValue.
+        /// </summary>
         public double SpotColorKMinValue
         {
             get
@@ -534,6 +719,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// KMaxValue.
+        /// </summary>
         public double SpotColorKMaxValue
         {
             get
@@ -542,69 +730,71 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        #endregion Colormetry Range
+
+        #region Halftone Quota
+
         /// <summary>
-        /// Both edit commands read this flag from the model in CanExecute. The setter therefore
-        /// raises their CanExecuteChanged after writing it.
+        /// HalftoneQuotaValue.
         /// </summary>
         public bool HalftoneQuotaValue
         {
             get
             {
-                return this.model.HalftoneQuotaValue;
+                return model.HalftoneQuotaValue;
             }
 
             set
             {
-                this.model.HalftoneQuotaValue = value;
-
-                DotGainCurveEditCommand.RaiseCanExecuteChanged();
-                TargetEditCommand.RaiseCanExecuteChanged();
+                model.HalftoneQuotaValue = value;
+                this.DotGainCurveEditCommand.RaiseCanExecuteChanged();
+                this.TargetEditCommand.RaiseCanExecuteChanged();
             }
         }
 
         /// <summary>
-        /// False when no mode is set, or when every component of the selected mode matches the
-        /// origin copy; the other mode's values are ignored. Values are compared by their ToString
-        /// text, so 0.30000000000000004 and 0.3 count as equal because both print as 0.3. In Lab
-        /// mode with changed values the CMYK check does not apply and the result is true. Any
-        /// unknown mode code also yields true.
+        /// Whether is restore the data
         /// </summary>
-        [DependentProperty("SpotColorLValue")]
+        [DependentProperty("SpotColorAValue")]
+        [DependentProperty("SpotColorMValue")]
         [DependentProperty("SelectedLabOrCMYKValue")]
+        [DependentProperty("SpotColorLValue")]
         [DependentProperty("SpotColorBValue")]
         [DependentProperty("SpotColorCValue")]
-        [DependentProperty("SpotColorMValue")]
-        [DependentProperty("SpotColorYValue")]
+        [DependentProperty("HalftoneQuotaValue")]
+        [DependentProperty("TargetTextValue")]
         [DependentProperty("SpotColorKValue")]
-        [DependentProperty("SpotColorAValue")]
+        [DependentProperty("SpotColorYValue")]
+        [DependentProperty("DotGainCurveOrTarget")]
+        [DependentProperty("DotGainCurveTextValue")]
+        [DependentProperty("SpotColorName")]
         public bool IsRestoreEnable
         {
+            // The button is disabled while the mode or the curve/target choice is unset. Numbers
+            // are compared through ToString, so values that differ only beyond their string form
+            // count as unchanged.
             get
             {
-                if (string.IsNullOrEmpty(SelectedLabOrCMYKValue))
+                if (string.IsNullOrEmpty(SelectedLabOrCMYKValue) || string.IsNullOrEmpty(DotGainCurveOrTarget))
                 {
                     return false;
                 }
-                if (SelectedLabOrCMYKValue == SELECTED_LAB)
+
+                // SpotColorCMYK is not part of this comparison, so a change to it alone does not
+                // enable restore.
+                if (SpotColorName == spotColorOriginName && SelectedLabOrCMYKValue == spotColorOriginSelectedLabOrCmyk && SpotColorLValue.ToString() == spotColorOriginLValue.ToString() && SpotColorAValue.ToString() == spotColorOriginAValue.ToString() && SpotColorBValue.ToString() == spotColorOriginBValue.ToString() && SpotColorCValue.ToString() == spotColorOriginCValue.ToString() && SpotColorMValue.ToString() == spotColorOriginMValue.ToString() && SpotColorYValue.ToString() == spotColorOriginYValue.ToString() && SpotColorKValue.ToString() == spotColorOriginKValue.ToString() && DotGainCurveOrTarget == spotColorOriginDotGainCurveOrTarget && HalftoneQuotaValue == spotColorOriginHalftoneQuota && DotGainCurveTextValue == spotColorOriginDotGainCurveTextValue  && TargetTextValue == spotColorOriginTargetTextValue )
                 {
-                    if (SpotColorLValue.ToString() == spotColorOriginLValue.ToString() && SpotColorAValue.ToString() == spotColorOriginAValue.ToString() && SpotColorBValue.ToString() == spotColorOriginBValue.ToString())
-                    {
-                        return false;
-                    }
+                    return false;
                 }
-                if (SelectedLabOrCMYKValue == SELECTED_CMYK)
+                else
                 {
-                    if (SpotColorCValue.ToString() == spotColorOriginCValue.ToString() && SpotColorMValue.ToString() == spotColorOriginMValue.ToString() && SpotColorYValue.ToString() == spotColorOriginYValue.ToString() && SpotColorKValue.ToString() == spotColorOriginKValue.ToString())
-                    {
-                        return false;
-                    }
+                    return true;
                 }
-                return true;
             }
         }
 
         /// <summary>
-        /// The dot-gain curve option follows the halftone flag alone, in either mode.
+        /// IsDotGainCurveEnable.
         /// </summary>
         [DependentProperty("HalftoneQuotaValue")]
         public bool IsDotGainCurveEnable
@@ -616,34 +806,32 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         }
 
         /// <summary>
-        /// The curve text box and the curve edit command share the same two conditions: halftone on
-        /// and the curve option selected.
+        /// IsDotGainCurveTextEnable.
         /// </summary>
-        [DependentProperty("HalftoneQuotaValue")]
         [DependentProperty("DotGainCurveOrTarget")]
+        [DependentProperty("HalftoneQuotaValue")]
         public bool IsDotGainCurveTextEnable
         {
             get
             {
-                if (this.HalftoneQuotaValue && this.DotGainCurveOrTarget == SELECTED_DOTGAINCURVE)
+                if (this.HalftoneQuotaValue == true && this.DotGainCurveOrTarget == SELECTED_DOTGAINCURVE)
                 {
                     return true;
                 }
-                else
-                {
-                    return false;
-                }
+
+                return false;
             }
         }
 
         /// <summary>
-        /// The target option is never available in CMYK mode, and selecting CMYK also switches
-        /// halftone off. In Lab mode it follows the halftone flag.
+        /// IsTargetEnable.
         /// </summary>
         [DependentProperty("HalftoneQuotaValue")]
         [DependentProperty("SelectedLabOrCMYKValue")]
         public bool IsTargetEnable
         {
+            // Target settings exist only for Lab spot colours, so CMYK mode always disables them
+            // regardless of the quota.
             get
             {
                 if (this.SelectedLabOrCMYKValue == SELECTED_CMYK)
@@ -652,149 +840,996 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 }
                 else
                 {
-                    return HalftoneQuotaValue;
+                    return this.HalftoneQuotaValue;
                 }
             }
         }
 
         /// <summary>
-        /// Same three conditions as TargetEditCommandImpl.CanExecute: Lab mode, halftone on, and
-        /// the target option selected.
+        /// IsTargetTextEnable.
         /// </summary>
         [DependentProperty("DotGainCurveOrTarget")]
-        [DependentProperty("SelectedLabOrCMYKValue")]
         [DependentProperty("HalftoneQuotaValue")]
+        [DependentProperty("SelectedLabOrCMYKValue")]
         public bool IsTargetTextEnable
         {
             get
             {
-                if (this.SelectedLabOrCMYKValue == SELECTED_LAB
-                    && this.HalftoneQuotaValue && this.DotGainCurveOrTarget == SELECTED_TARGET)
+                if (this.SelectedLabOrCMYKValue == SELECTED_LAB && this.HalftoneQuotaValue == true && this.DotGainCurveOrTarget == SELECTED_TARGET)
                 {
                     return true;
                 }
-                else
-                {
-                    return false;
-                }
+
+                return false;
             }
         }
 
         /// <summary>
-        /// A null value is ignored. After storing, both command enablements are refreshed because
-        /// each CanExecute checks this option.
+        /// DotGainCurveOrTarget.
         /// </summary>
         public string DotGainCurveOrTarget
         {
             get
             {
-                return this.model.DotGainCurveOrTarget;
+                return model.DotGainCurveOrTarget;
             }
             set
             {
                 if (value != null)
                 {
-                    this.model.DotGainCurveOrTarget = value;
-
-                    this.OnPropertyChanged("DotGainCurveOrTarget");
-                    DotGainCurveEditCommand.RaiseCanExecuteChanged();
-                    TargetEditCommand.RaiseCanExecuteChanged();
+                    model.DotGainCurveOrTarget = value;
+                    OnPropertyChanged("DotGainCurveOrTarget");
+                    this.DotGainCurveEditCommand.RaiseCanExecuteChanged();
+                    this.TargetEditCommand.RaiseCanExecuteChanged();
                 }
             }
         }
 
         /// <summary>
-        /// Written by DotGainCurveEditCommandImpl.Execute from the halftone manager's result, and
-        /// restored by CancelEditExecute. It writes only the model.
+        /// DotGainCurveTextValue.
         /// </summary>
         [DependentProperty("HalftoneQuotaValue")]
         public string DotGainCurveTextValue
         {
             get
             {
-                return this.model.DotGainCurveTextValue;
+                return model.DotGainCurveTextValue;
             }
+
             set
             {
-                this.model.DotGainCurveTextValue = value;
+                model.DotGainCurveTextValue = value;
             }
         }
 
         /// <summary>
-        /// Written after the tint-target dialog returns, from the returned TintTargetInfo's
-        /// targetTextValue.
+        /// TargetTextValue.
         /// </summary>
         [DependentProperty("HalftoneQuotaValue")]
         public string TargetTextValue
         {
             get
             {
-                return this.model.TargetTextValue;
+                return model.TargetTextValue;
             }
+
             set
             {
-                this.model.TargetTextValue = value;
+                model.TargetTextValue = value;
             }
         }
 
+        #endregion Halftone Quota
+
         /// <summary>
-        /// CMYK string of the stored colour. CancelEditExecute restores it and also copies it into
-        /// RectChangedColor.
+        /// SpotColorCMYK.
         /// </summary>
         public string SpotColorCMYK
         {
             get
             {
-                return this.model.SpotColorCMYK;
+                return model.SpotColorCMYK;
             }
-            set
-            {
-                this.model.SpotColorCMYK = value;
-            }
-        }
 
-        public string SpotColorLab
-        {
-            get
-            {
-                return this.model.SpotColorLab;
-            }
             set
             {
-                this.model.SpotColorLab = value;
+                model.SpotColorCMYK = value;
             }
         }
 
         /// <summary>
-        /// Preview colour string bound to the swatch. It is written from three places:
-        /// CMYKtoRectColor in CMYK mode, the conversion reply in Lab mode, and the restore command.
+        /// SpotColorLab.
+        /// </summary>
+        public string SpotColorLab
+        {
+            get
+            {
+                return model.SpotColorLab;
+            }
+
+            set
+            {
+                model.SpotColorLab = value;
+            }
+        }
+
+        /// <summary>
+        /// RectChangedColor.
         /// </summary>
         public string RectChangedColor
         {
             get
             {
-                return this.model.RectChangedColor;
+                return model.RectChangedColor;
             }
+
             set
             {
-                this.model.RectChangedColor = value;
-                this.OnPropertyChanged("RectChangedColor");
+                model.RectChangedColor = value;
+                OnPropertyChanged("RectChangedColor");
             }
         }
 
-
+        /// <summary>
+        /// NameReadOnly.
+        /// </summary>
         public bool NameReadOnly
         {
             get
             {
-                return this.model.NameReadOnly;
+                return model.NameReadOnly;
+            }
 
+            set
+            {
+                model.NameReadOnly = value;
+            }
+        }
+
+        /// <summary>
+        /// Colorimetry file path.
+        /// </summary>
+        public string ColorimetryFilePath
+        {
+            // Setting the path starts reading the measurement file straight away. On success the
+            // progress dialog is closed before the Lab values are assigned, and each assignment
+            // triggers a conversion through its setter. Values are rounded to two decimals to
+            // match the displayed precision.
+            get
+            {
+                return _colorimetryFilePath;
             }
             set
             {
-                this.model.NameReadOnly = value;
+                _colorimetryFilePath = value;
+                OnPropertyChanged("ColorimetryFilePath");
+                PropDict dict = new PropDict();
+                dict.Add("FullPath", value);
+                ResourceProxy.ReadColorimetryInfo(dict, (readRet, dict1) =>
+                {
+                    if (readRet == ResourceResult.OK)
+                    {
+                        (progressFactory.DialogView as Window).Close();
+                        this.SpotColorLValue = Math.Round(dict1.Get<double>("LabData0"), 2);
+                        this.SpotColorAValue = Math.Round(dict1.Get<double>("LabData1"), 2);
+                        this.SpotColorBValue = Math.Round(dict1.Get<double>("LabData2"), 2);
+                        Logger.Debug("Read colorimetry info succeeded.");
+                    }
+                    else
+                    {
+                        Logger.Error("Failed to read colorimetry info.");
+                        AsyncMessage.ShowErrorMessage((s, e) =>
+                        {
+                            (progressFactory.DialogView as Window).Close();
+                        }
+                        , "spotColorimetryInfo_read_error");
+                    }
+                }
+                );
             }
         }
+
+        /// <summary>
+        /// NumericUpDownWidth.
+        /// </summary>
+        public int NumericUpDownWidth
+        {
+            get
+            {
+                return NUMERICUPDOWNWIDTH;
+            }
+        }
+
+        /// <summary>
+        /// SpotColorCorrectionProfileName.
+        /// </summary>
+        public string SpotColorCorrectionProfileName
+        {
+            get
+            {
+                return this.GetCorrectionProfileName();
+            }
+        }
+
+        /// <summary>
+        /// SpotColorIntentName.
+        /// </summary>
+        public string SpotColorIntentName
+        {
+            get
+            {
+                return this.GetIntentName();
+            }
+        }
+
+        #region Colormetry Command
+
+        // If necessary, it is processed at intervals and is determined by Execute or Complete
+        /// <summary>
+        /// A colorimetry structure is used to create a queue
+        /// </summary>
+        private List<SpotColorValue> labValueList = new List<SpotColorValue>();
+
+        /// <summary>
+        /// Struct
+        /// </summary>
+        public struct SpotColorValue
+        {
+            public DateTime startTime;
+            public float lValue;
+            public float aValue;
+            public float bValue;
+        }
+
+        /// <summary>
+        /// Viewmodel construct.
+        /// </summary>
+        /// <param name="model">The instance of SpotColorEditModel.</param>
+        public SpotColorEditVM(SpotColorEditModel model)
+            : base(model)
+        {
+            this.model = model;
+            this._useSpectrophotometerCommand = new RelayCommand<SpotColorEditVM>(UseSpectrophotometerExecute, UseSpectrophotometerCanExecute);
+            // Forwards model and dependent-property notifications through this view model, so that
+            // properties declared with DependentProperty refresh whenever their sources change.
+            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += SpotColorEditVM_PropertyChanged;
+            GetOriginData(model);
+            this._dotGainCurveEditCommand = new DotGainCurveEditCommandImpl(model);
+            this._targetEditCommand = new TargetEditCommandImpl(model);
+            this.DotGainCurveEditCommand.RaiseCanExecuteChanged();
+            this.TargetEditCommand.RaiseCanExecuteChanged();
+        }
+
+        /// <summary>
+        /// SpotColorEditVM_PropertyChanged
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">PropertyChangedEventArgs</param>
+        private void SpotColorEditVM_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            this.OnPropertyChanged(e.PropertyName);
+        }
+
+        /// <summary>
+        /// The original intent is to use the data.
+        /// </summary>
+        /// <param name="model"></param>
+        private void GetOriginData(SpotColorEditModel model)
+        {
+            this.spotColorOriginLValue = model.SpotColorLValue;
+            this.spotColorOriginAValue = model.SpotColorAValue;
+            this.spotColorOriginBValue = model.SpotColorBValue;
+            this.spotColorOriginCValue = model.SpotColorCValue;
+            this.spotColorOriginMValue = model.SpotColorMValue;
+            this.spotColorOriginYValue = model.SpotColorYValue;
+            this.spotColorOriginKValue = model.SpotColorKValue;
+            this.spotColorOriginName = model.SpotColorName;
+            this.spotColorOriginSelectedLabOrCmyk = model.SelectedLabOrCMYKValue;
+            this.spotColorOriginHalftoneQuota = model.HalftoneQuotaValue;
+            this.spotColorOriginDotGainCurveOrTarget = model.DotGainCurveOrTarget;
+            this.spotColorOriginDotGainCurveTextValue = model.DotGainCurveTextValue;
+            this.spotColorOriginTargetTextValue = model.TargetTextValue;
+            this.spotColorOriginSpotColorCMYK = model.SpotColorCMYK;
+        }
+
+        /// <summary>
+        /// CMYK value is displayed in CMYK color mode and rectangles are displayed.
+        /// </summary>
+        private void CMYKtoRectColor()
+        {
+            // Builds the same formatted string that the Lab conversion produces, so that comparing
+            // it with RectChangedColor avoids raising an update when nothing has changed.
+            string rectCMYKColor = string.Format(
+                ApplicationStrings.spotColorManager_CMYK_Value,
+                InternationalPreference.Current.ConvertNumFormat(this.SpotColorCValue, this.DECIMAL_DIGITS),
+                InternationalPreference.Current.ConvertNumFormat(this.SpotColorMValue, this.DECIMAL_DIGITS),
+                InternationalPreference.Current.ConvertNumFormat(this.SpotColorYValue, this.DECIMAL_DIGITS),
+                InternationalPreference.Current.ConvertNumFormat(this.SpotColorKValue, this.DECIMAL_DIGITS));
+            // The rectangle is updated from CMYK values only in CMYK mode. In Lab mode it comes
+            // from the conversion result.
+            if (this.SelectedLabOrCMYKValue == SELECTED_CMYK && this.RectChangedColor != rectCMYKColor)
+            {
+                this.RectChangedColor = rectCMYKColor;
+            }
+        }
+
+        /// <summary>
+        /// Coalesces rapid Lab edits. Each call queues the current Lab values, but only the call
+        /// that finds the queue holding exactly one entry starts a conversion request. Later calls
+        /// report success at once, and their values are picked up when the running request drains
+        /// the queue. Because of this, callers that receive true have not necessarily had their own
+        /// values converted yet.
+        /// </summary>
+        private void LABValuetoRectColor(Action<bool> completed)
+        {
+            // Record this time
+            SetLABValueList(DateTime.Now);
+
+            // A count other than one means a request is already running for an earlier entry. This
+            // call must not start a second request; it only leaves its entry in the queue.
+            if (labValueList.Count!= 1)
+            {
+                // Exit without executing recursive if the queue has more than one time
+                completed(true);
+                return;
+            }
+            SpotGetCMYKColorInfo((res) =>
+            {
+                if (res)
+                {
+                    completed(true);
+                }
+                else
+                {
+                    completed(false);
+                }
+            }
+            );
+        }
+
+        /// <summary>
+        /// Stores a timestamped snapshot of L, a and b as floats. SpotGetCMYKColorInfo always reads
+        /// the entry at index 0, so the snapshot taken at queue time is what gets sent, not the
+        /// value in the model when the request runs.
+        /// </summary>
+        private void SetLABValueList(DateTime time)
+        {
+            SpotColorValue spotColorValue = new SpotColorValue();
+            spotColorValue.startTime = time;
+            spotColorValue.lValue = (float)this.SpotColorLValue;
+            spotColorValue.aValue = (float)this.SpotColorAValue;
+            spotColorValue.bValue = (float)this.SpotColorBValue;
+            labValueList.Add(spotColorValue);
+        }
+
+        /// <summary>
+        /// SpotGetCMYKColorInfo.
+        /// </summary>
+        private void SpotGetCMYKColorInfo(Action<bool> completed)
+        {
+            DateTime startTime = DateTime.Now;
+            model.IsLabChanging = true;
+
+            PropDict dict = new PropDict();
+            dict.Add("Iotid", 1);
+            // Throws if SelectedLabOrCMYKValue is null or not numeric. The only values it is set
+            // to here are "1" and "2".
+            dict.Add("SelectedLabOrCMYKValue", int.Parse(this.SelectedLabOrCMYKValue));
+            dict.Add("SpotColorLValue", labValueList[0].lValue);
+            dict.Add("SpotColorAValue", labValueList[0].aValue);
+            dict.Add("SpotColorBValue", labValueList[0].bValue);
+
+            //Get the latest settings from preferences
+            dict.Add("Print", AppSettings.Current.PreferencesPrinter);
+            // The preferred colour mode is stored as a string and must parse as an integer,
+            // otherwise this throws.
+            dict.Add("ColorMode", int.Parse(AppSettings.Current.PreferencesColorMode));
+
+            string profileText = AppSettings.Current.PreferencesProfileText;
+            char separator = '-';
+            // Without a separator there is no type and name to split, so both are sent empty
+            // instead of failing.
+            if (string.IsNullOrEmpty(profileText) || profileText.Split(separator).Length < 2)
+            {
+                dict.Add("ProfileType", string.Empty);
+                dict.Add("ProfileName", string.Empty);
+            }
+            else
+            {
+                // Expects the form "type - name", with one character between the dash and the
+                // name. For example, "Std - Paper" gives index 4, so the type is "Std" and
+                // Substring(6) is "Paper". A dash inside the type part would split at that dash
+                // instead.
+                int index = profileText.IndexOf(separator);
+                dict.Add("ProfileType", profileText.Substring(0, index).Trim());
+                dict.Add("ProfileName", profileText.Substring(index + 2).Trim());
+            }
+
+            dict.Add("Intent", AppSettings.Current.SpotColorPreferencesIntent);
+            dict.Add("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
+
+            bool resultFlag = false;
+            // The callback runs asynchronously, so resultFlag is only meaningful inside it. That
+            // is why completed is always invoked from within the callback.
+            ResourceProxy.SpotGetCMYKColorInfo(dict, (result, resultDict) =>
+            {
+                // result flag is returned even if it is 0
+                if (result == ResourceResult.OK)
+                {
+                    resultFlag = true;
+                    double spotCMYKC = resultDict.Get<double>("SpotColorCValue");
+                    double spotCMYKM = resultDict.Get<double>("SpotColorMValue");
+                    double spotCMYKY = resultDict.Get<double>("SpotColorYValue");
+                    double spotCMYKK = resultDict.Get<double>("SpotColorKValue");
+                    string rectCMYKColor = string.Format(
+                        ApplicationStrings.spotColorManager_CMYK_Value,
+                        InternationalPreference.Current.ConvertNumFormat(spotCMYKC, this.DECIMAL_DIGITS),
+                        InternationalPreference.Current.ConvertNumFormat(spotCMYKM, this.DECIMAL_DIGITS),
+                        InternationalPreference.Current.ConvertNumFormat(spotCMYKY, this.DECIMAL_DIGITS),
+                        InternationalPreference.Current.ConvertNumFormat(spotCMYKK, this.DECIMAL_DIGITS));
+                    // Do not write the same color to LabValue
+                    if (this.SelectedLabOrCMYKValue == SELECTED_LAB && this.RectChangedColor != rectCMYKColor && isRestoring == false)
+                    {
+                        this.RectChangedColor = rectCMYKColor;
+                    }
+
+                    // The restore flag is cleared here, on the first successful conversion after
+                    // CancelEditExecute, not at the end of CancelEditExecute. This keeps the
+                    // colour-difference requests triggered by the restored property setters
+                    // suppressed until this point. If no conversion succeeds, the flag stays set.
+                    if (isRestoring)
+                    {
+                        isRestoring = false;
+                    }
+
+                    model.IsLabChanging = false;
+                    // A target edit that was requested while a conversion was in flight was parked
+                    // by TargetEditCommandImpl.Execute. It is resumed now that the CMYK for the
+                    // current Lab is known.
+                    if (isTargetEditing)
+                    {
+                        _targetEditCommand.Execute(this);
+                    }
+                    // An apply that was requested while Lab was still changing is completed here,
+                    // so it saves the freshly converted values. The dialog closes only when the
+                    // save reports success.
+                    if(model.IsApplyRun)
+                    {
+                        model.IsApplyRun = false;
+                        model.ApplyAddEditData((res)=> { 
+                            if(res)
+                            {
+                                (this.model._spotColorEditFactory.DialogView as Window).Close();
+                            }
+                        }
+                        );                      
+                    }
+                }
+                else if (result == ResourceResult.Error)
+                {
+                    Logger.Error("SpotGetCMYKColorInfo failed by Other from {0}", result);
+                    resultFlag = false;
+                    AsyncMessage.ShowErrorMessage((sender, erg) =>
+                   {
+
+                       completed(resultFlag);
+                       (this.model._spotColorEditFactory.DialogView as Window).Close();
+                   }
+                        , "spotColor_preference_notExist_notContinue_error");
+                    return;
+                }
+                else
+                {
+                    Logger.Error("SpotGetCMYKColorInfo faile.");
+                    resultFlag = false;
+                    model.IsLabChanging = false;
+                    model.IsApplyRun = false;
+                }
+
+                /*----------Time counting, Queue -----------------*/
+                DateTime endTime = DateTime.Now;
+                TimeSpan timeSpan = endTime - startTime;
+                double milliscds = timeSpan.TotalMilliseconds;
+
+                int Out = 0;
+                if (labValueList.Count > 1)
+                {
+                    // Each iteration drops entry i. The loop stops at the first gap between i and
+                    // i+1 that is longer than the request time. When it stops, entry i is removed
+                    // and i+1 becomes the head. For example, with a 200 ms request and entries at
+                    // 0, 50 and 400 ms, two entries are removed and the 400 ms entry is sent next.
+                    // If no gap is long enough, all but the last entry are removed, so the newest
+                    // value is always converted.
+                    for (int i = 0; i < labValueList.Count - 1; i++)
+                    {
+                        //Remove the colour value from the queue, before executing SpotGetCMYKColorInfo
+                        Out++;
+                        if ((labValueList[i + 1].startTime - labValueList[i].startTime).TotalMilliseconds > milliscds)
+                        {
+                            // Stop when the colour value for next time is changed
+                            break;
+                        }
+                    }
+                }
+                else if (labValueList.Count == 1)
+                {
+                    // A single entry is the one just sent, so the queue becomes empty.
+                    Out++; //Queue extinction
+                }
+                if (Out != 0)
+                {
+                    labValueList.RemoveRange(0, Out);
+                }
+                
+                // If entries remain, the next conversion runs before completed is called. The
+                // caller's result then reflects the last conversion in the chain, not the first.
+                if (labValueList.Count > 0)
+                {
+                    //though there is remained element in the queue, all the call back should be executed.
+                    SpotGetCMYKColorInfo((res) =>
+                    {
+                        if (res)
+                        {
+                            completed(true);
+                        }
+                        else
+                        {
+                            completed(false);
+                        }
+                    }
+                    );
+                }
+                else
+                {
+                    completed(resultFlag);
+                }
+                /*----------Time counting, Queue -----------------*/
+            });
+        }
+
+        /// <summary>
+        /// Get CorrectionProfileName
+        /// </summary>
+        /// <returns>CorrectionProfileName</returns>
+        private string GetCorrectionProfileName()
+        {
+            string profileValue = AppSettings.Current.PreferencesProfileValue;
+            switch (profileValue)
+            {
+                case "CUSTOM":
+                    return AppSettings.Current.PreferencesProfileText;
+                default:
+                    return ComboStrings.spotColorPreferences_spotColorCorrectionProfile_Standard;
+            }
+        }
+
+        /// <summary>
+        /// Get intent name.
+        /// </summary>
+        /// <returns>intent name.</returns>
+        private string GetIntentName()
+        {
+            switch (AppSettings.Current.SpotColorPreferencesIntent)
+            {
+                case 0:
+                    return ComboStrings.spotColorPreferences_intent_Perceptual;
+                case 1:
+                    return ComboStrings.spotColorPreferences_intent_Saturated;
+                case 2:
+                    return ComboStrings.spotColorPreferences_intent_RelativeColorimetric;
+                // Any value outside 0 to 3 is displayed as relative colorimetric, the same as 2.
+                case 3:
+                    return ComboStrings.spotColorPreferences_intent_AbsoluteColorimetric;
+                default:
+                    return ComboStrings.spotColorPreferences_intent_RelativeColorimetric;
+            }
+        }
+
+        // Reset 
+        public void CancelEditExecute()
+        {
+            isRestoring = true;           
+            this.SpotColorLValue = this.spotColorOriginLValue;
+            this.SpotColorAValue = this.spotColorOriginAValue;
+            this.SpotColorBValue = this.spotColorOriginBValue;
+            this.SpotColorCValue = this.spotColorOriginCValue;
+            this.SpotColorMValue = this.spotColorOriginMValue;
+            this.SpotColorYValue = this.spotColorOriginYValue;
+            this.SpotColorKValue = this.spotColorOriginKValue;
+            this.SpotColorName = this.spotColorOriginName;
+            // Restoring to CMYK mode also forces the halftone quota off and selects the dot gain
+            // curve option, through the mode setter. The two lines that follow then put back the
+            // saved quota and option.
+            this.SelectedLabOrCMYKValue = this.spotColorOriginSelectedLabOrCmyk;
+            this.HalftoneQuotaValue = this.spotColorOriginHalftoneQuota;
+            this.DotGainCurveOrTarget = this.spotColorOriginDotGainCurveOrTarget;
+            this.DotGainCurveTextValue = this.spotColorOriginDotGainCurveTextValue;
+            this.TargetTextValue = this.spotColorOriginTargetTextValue;
+            this.SpotColorCMYK = this.spotColorOriginSpotColorCMYK;
+            this.RectChangedColor = this.spotColorOriginSpotColorCMYK;           
+        }
+
+        #endregion Colormetry Command
+
+        #region Spectrocolorimetry Command
+
+        /// <summary>
+        /// UseSpectrophotometerCommand
+        /// </summary>
+        private ICommand _useSpectrophotometerCommand;
+
+        /// <summary>
+        /// UseSpectrophotometerCommand
+        /// </summary>
+        public ICommand UseSpectrophotometerCommand
+        {
+            get
+            {
+                return this._useSpectrophotometerCommand;
+            }
+        }
+
+        /// <summary>
+        /// UseSpectrophotometerExecute.
+        /// </summary>
+        /// <param name="parameter">The parameter.</param>
+        public void UseSpectrophotometerExecute(object parameter)
+        {
+            // A new progress factory is created for each measurement, with the buttons hidden. The
+            // cancel path returns before any reader is started.
+            this.progressFactory = new CalibProgressFactory(
+                DeviceInfo.Items[0].Id,
+                PROGRESS_TYPE.SPOTREADCOLORIMETRYINFO,
+                0u, HIDEBUTTON);
+            //Show progress bar.
+            progressFactory.ShowDialog((result, dict) =>
+            {
+                // Judge cancel flag in Progress's vm.
+                if (dict != null && dict.ToString().Equals(PROGRESS_RESULT.CANCEL.ToString()))
+                {
+                    Logger.Warn("Read colorimetry info cancel.");
+                    return;
+                }
+
+                ColorReaderParamater parameter1 = new ColorReaderParamater();
+                parameter1.autoNegotiation = ColorInfo.Yes.ToString();
+                parameter1.meterType = 5.ToString();
+                parameter1.outputType = ColorOutputType.M0.ToString();
+                parameter1.strip = ColorStrip.Spot.ToString();
+                parameter1.lab = ColorInfo.Yes.ToString();
+                parameter1.density = ColorDensity.T.ToString();
+                parameter1.spectrum = ColorInfo.No.ToString();
+                parameter1.chart = "Other, 1, 1, 1";
+                parameter1.saveAndExit = ColorInfo.No.ToString();
+                parameter1.measuredValues = ColorInfo.No.ToString();
+
+                // The reader is given the progress window as its dispatcher. Its exit event drives
+                // the rest of the measurement flow.
+                this.eoa = new ColorReaderAdapter(parameter1);
+                this.eoa.DispatcherObject = progressFactory.DialogView as Window;
+                this.eoa.ColorReaderExited += new ColorReaderEventHandler(this.colorReader_Exited);
+                this.eoa.colorReaderStart();
+            }
+            );
+        }
+
+        /// <summary>
+        /// UseSpectrophotometerCanExecute.
+        /// </summary>
+        /// <param name="parameter">The parameter.</param>
+        /// <returns>Judgment result.</returns>
+        public bool UseSpectrophotometerCanExecute(object parameter)
+        {
+            return true;
+        }
+        
+        /// <summary>
+        /// Converts the Shut off the event of exe.
+        /// </summary>
+        /// <param name="sender">Method of calling source.</param>
+        /// <param name="e">EventArgs.</param>
+        private void colorReader_Exited(object sender, ColorReaderEventArgs e)
+        {
+            // On upload failures the progress window is closed only after the user dismisses the
+            // error. IsAutoWindowClose is set just before that close.
+            Action<string, COLOR_CEP_FSTREAM_EXCEPTION, string> uploadFileCompleted = (path, result, FullName) =>
+            {
+                if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOROK)
+                {
+                    this.ColorimetryFilePath = eoa.ServerColorimetryFile;
+                }
+                else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLORUACCESSEXCEPTION)
+                {
+                    AsyncMessage.ShowErrorMessage((s, e1) =>
+                    {
+                        progressFactory.IsAutoWindowClose = true;
+                        (progressFactory.DialogView as Window).Close();
+                    }
+                        , "common_file_unauthorizedAccess"
+                        , FullName);
+                }
+                else if (result == COLOR_CEP_FSTREAM_EXCEPTION.COLOREXCEPTION)
+                {
+                    AsyncMessage.ShowErrorMessage((s, e1) =>
+                    {
+                        progressFactory.IsAutoWindowClose = true;
+                        (progressFactory.DialogView as Window).Close();
+                    }
+                        , "common_file_generalException"
+                        , FullName);
+                }
+                else
+                {
+                    AsyncMessage.ShowErrorMessage((s, e1) =>
+                    {
+                        progressFactory.IsAutoWindowClose = true;
+                        (progressFactory.DialogView as Window).Close();
+                    }
+                        , "calibEyeOne_File_UpLoadError");
+                }
+            };
+
+            // The progress window stays open on success, because the upload and the read that
+            // follow still report into it.
+            if (e.ColorReaderReturnValue != ColorReaderReturnValue.Finished)
+            {
+                progressFactory.IsAutoWindowClose = true;
+                (progressFactory.DialogView as Window).Close();
+            }
+            switch (e.ColorReaderReturnValue)
+            {
+                case ColorReaderReturnValue.Finished:
+                    this.eoa.UploadFile(this.eoa.ClientColorimetryFile, uploadFileCompleted);
+                    break;
+                case ColorReaderReturnValue.Interrupted:
+                    Logger.Error("Interrupted.");
+                    break;
+                case ColorReaderReturnValue.BadUserSetting:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Parameter setting is incorrect.");
+                    break;
+                case ColorReaderReturnValue.RfileWritingF:
+                    Logger.Error("Failed to write the result file.");
+                    break;
+                case ColorReaderReturnValue.DeviceRemoved:
+                    Logger.Error("i1 device has been removed.");
+                    break;
+                case ColorReaderReturnValue.Failure:
+                    AsyncMessage.ShowErrorMessage(null, "calib_ilsMeasureFailed_error");
+                    Logger.Error("Failed to Colorimetric.");
+                    break;
+                case ColorReaderReturnValue.DeviceNotFound:
+                    Logger.Error("i1 device not found. Or conneting failed.");
+                    break;
+                case ColorReaderReturnValue.UnknownError:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Unexpected problems occurred.");
+                    break;
+                default:
+                    AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
+                    Logger.Error("Unexpected problems occurred.");
+                    break;
+            }
+        }
+
+        #endregion Spectrocolorimetry Command
+
+        #region Halftone Quota Command
+
+        /// <summary>
+        /// DotGainCurveEditCommand.
+        /// </summary>
+        private DotGainCurveEditCommandImpl _dotGainCurveEditCommand;
+
+        /// <summary>
+        /// TargetEditCommand.
+        /// </summary>
+        private TargetEditCommandImpl _targetEditCommand;
+
+        /// <summary>
+        /// DotGainCurveEditCommand.
+        /// </summary>
+        public DotGainCurveEditCommandImpl DotGainCurveEditCommand
+        {
+            get
+            {
+                // The constructor assigns this field, so the lazy path only runs if the getter is
+                // reached before construction has finished.
+                return this._dotGainCurveEditCommand ?? (this._dotGainCurveEditCommand = new DotGainCurveEditCommandImpl(this.model));
+            }
+        }
+
+        /// <summary>
+        /// TargetEditCommand.
+        /// </summary>
+        public TargetEditCommandImpl TargetEditCommand
+        {
+            get
+            {
+                return this._targetEditCommand ?? (this._targetEditCommand = new TargetEditCommandImpl(this.model));
+            }
+        }
+
+        #endregion Halftone Quota Command
+
+        /// <summary>
+        /// Spot Color Edit Window Close.
+        /// </summary>
+        public void SpotColorEditWindowClose(object sender, EventArgs e)
+        {
+            PropDict dict = new PropDict();
+            dict.Add("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
+            ResourceProxy.SpotEnd(dict, (result, resultDict) =>
+            {
+                if (result != ResourceResult.OK)
+                {
+                    Logger.Error("SpotEnd failed.");
+                }
+            }
+                );
+        }
+
+
+        /// <summary>
+        /// Spot DotGainCurve Edit Command Impl.
+        /// </summary>
+        public class DotGainCurveEditCommandImpl : ICommand
+        {
+            /// <summary>
+            /// SpotColorEditModel.
+            /// </summary>
+            private SpotColorEditModel _model;
+
+            /// <summary>
+            /// Construct.
+            /// </summary>
+            /// <param name="model">The model.</param>
+            public DotGainCurveEditCommandImpl(SpotColorEditModel model)
+            {
+                this._model = model;
+            }
+
+            /// <summary>
+            /// Call if executable statss update.
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                var canExecuteChanged = this.CanExecuteChanged;
+
+                if (canExecuteChanged != null)
+                {
+                    canExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+
+            /// <summary>
+            /// Can Execute.
+            /// </summary>
+            /// <param name="parameter">Method parameter</param> 
+            /// <returns>Process whether implement.False is not implement and true is implement.</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this._model.HalftoneQuotaValue && SELECTED_DOTGAINCURVE.Equals(this._model.DotGainCurveOrTarget);
+            }
+
+            /// <summary>
+            /// Status update of executable.
+            /// </summary>
+            public event EventHandler CanExecuteChanged;
+
+            /// <summary>
+            /// Execute.
+            /// </summary>
+            /// <param name="parameter">Method parameter</param>
+            public void Execute(object parameter)
+            {
+                SpotColorHalftoneManagerFactory spotColorHalftoneManagerFactory = new SpotColorHalftoneManagerFactory(
+                    SpotColorHalftoneManagerModel.HalftoneManagerFrom.QUOTA, this._model.DotGainCurveTextValue);
+
+                SpotColorEditVM vm = (SpotColorEditVM)parameter;
+
+                // A null result leaves the current curve text unchanged, for example when the
+                // dialog is cancelled.
+                spotColorHalftoneManagerFactory.ShowDialog((result, dict) =>
+                {
+                    if (dict != null)
+                    {
+                        vm.DotGainCurveTextValue = (string)dict;
+                    }
+                },
+                vm.DotGainCurveTextValue);
+            }
+        }
+
+        /// <summary>
+        /// Spot Target Edit Command Impl.
+        /// </summary>
+        public class TargetEditCommandImpl : ICommand
+        {
+            /// <summary>
+            /// SpotColorEditModel.
+            /// </summary>
+            private SpotColorEditModel _model;
+
+            /// <summary>
+            /// Construct.
+            /// </summary>
+            /// <param name="model">The model.</param>
+            public TargetEditCommandImpl(SpotColorEditModel model)
+            {
+                this._model = model;
+            }
+
+            /// <summary>
+            /// Call if executable statss update.
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                var canExecuteChanged = this.CanExecuteChanged;
+
+                if (canExecuteChanged != null)
+                {
+                    canExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+
+            /// <summary>
+            /// Can Execute.
+            /// </summary>
+            /// <param name="parameter">Method parameter</param> 
+            /// <returns>Process whether implement.False is not implement and true is implement.</returns>
+            public bool CanExecute(object parameter)
+            {
+                return SELECTED_LAB.Equals(this._model.SelectedLabOrCMYKValue) && this._model.HalftoneQuotaValue && SELECTED_TARGET.Equals(this._model.DotGainCurveOrTarget);
+            }
+
+            /// <summary>
+            /// Status update of executable.
+            /// </summary>
+            public event EventHandler CanExecuteChanged;
+
+            /// <summary>
+            /// Execute.
+            /// </summary>
+            /// <param name="parameter">Method parameter</param>
+            public void Execute(object parameter)
+            {
+                SpotColorEditVM vm = (SpotColorEditVM)parameter;
+                if (vm.model.IsLabChanging)
+                {
+                    vm.isTargetEditing = true;
+                    return;
+                }
+                else
+                {
+                    vm.isTargetEditing = false;
+                }
+
+                SpotColorHalftoneTargetFactory spotColorHalftoneTargetFactory = new SpotColorHalftoneTargetFactory(vm.SpotColorName, vm.model.tintTargetInfo);
+                spotColorHalftoneTargetFactory.ShowDialog(
+                    (result, dict) =>
+                    {
+                        // A dialog result where both values are null is treated as a signal to
+                        // close the whole edit dialog.
+                        if (result == null && dict == null)
+                        {
+                            (vm.model._spotColorEditFactory.DialogView as Window).Close();
+                        }
+
+                        if (dict != null)
+                        {
+                            vm.model.tintTargetInfo = (TintTargetInfo)dict;
+                            vm.TargetTextValue = vm.model.tintTargetInfo.targetTextValue;
+                        }
+                    });
+            }
+        }
+        /// <summary>
+        /// Server path of the uploaded measurement file. Assigning it through EyeOneRetPath starts
+        /// the colorimetry read.
+        /// </summary>
+        private string _eyeOneRetPath = string.Empty;
+        private ICommand _cancelEditCommand;
         /// <summary>
         /// Assigned after a successful upload. Setting it starts a server read of that file. The
         /// reply closes the progress dialog and, on success, writes L, a and b rounded to two
@@ -822,7 +1857,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     dlg.Close();
 
 
-                    if (readRet == ResourceResult.Success)
+                    if (readRet == ResourceResult.OK)
                     {
                         SpotColorLValue = Math.Round(dict1.Get<double>("LabData0"), 2);
                         SpotColorAValue = Math.Round(dict1.Get<double>("LabData1"), 2);
@@ -841,83 +1876,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
-        public int NumericUpDownWidth
-        {
-            get
-            {
-                return NUMERICUPDOWNWIDTH;
-            }
-        }
-
-
-        /// <summary>
-        /// Order matters here. The origin copy must be taken before any setter touches the model.
-        /// The two edit commands are then created fresh and refreshed, so the buttons start with
-        /// the state read from the model.
-        /// </summary>
-        public SpotColorEditVM(SpotColorEditModel model)
-            : base(model)
-        {
-            this.model = model;
-            this._useSpectrophotometerCommand = new RelayCommand<SpotColorEditVM>(this.UseSpectrophotometerExecute, this.UseSpectrophotometerCanExecute);
-            this._cancelEditCommand = new RelayCommand<SpotColorEditVM>(this.CancelEditExecute, this.CancelEditCanExecute);
-
-            // Change notifications from the dependency helper are raised again on this view model,
-            // so bindings on dependent properties update.
-            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += this.SpotColorEditVM_PropertyChanged;
-            GetOriginData(model);
-            this._dotGainCurveEditCommand = new DotGainCurveEditCommandImpl(model);
-            this._targetEditCommand = new TargetEditCommandImpl(model);
-            DotGainCurveEditCommand.RaiseCanExecuteChanged();
-            TargetEditCommand.RaiseCanExecuteChanged();
-        }
-
-        private void SpotColorEditVM_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
-        {
-            this.OnPropertyChanged(e.PropertyName);
-        }
-
-        /// <summary>
-        /// Copies every editable value, including the mode and halftone settings. tintTargetInfo is
-        /// not part of this copy.
-        /// </summary>
-        private void GetOriginData(SpotColorEditModel model)
-        {
-            this.spotColorOriginLValue = model.SpotColorLValue;
-            this.spotColorOriginAValue = model.SpotColorAValue;
-            this.spotColorOriginBValue = model.SpotColorBValue;
-            this.spotColorOriginCValue = model.SpotColorCValue;
-            this.spotColorOriginMValue = model.SpotColorMValue;
-            this.spotColorOriginYValue = model.SpotColorYValue;
-            this.spotColorOriginKValue = model.SpotColorKValue;
-            this.spotColorOriginName = model.SpotColorName;
-            this.spotColorOriginSelectedLabOrCmyk = model.SelectedLabOrCMYKValue;
-            this.spotColorOriginHalftoneQuota = model.HalftoneQuotaValue;
-            this.spotColorOriginDotGainCurveOrTarget = model.DotGainCurveOrTarget;
-            this.spotColorOriginDotGainCurveTextValue = model.DotGainCurveTextValue;
-            this.spotColorOriginTargetTextValue = model.TargetTextValue;
-            this.spotColorOriginSpotColorCMYK = model.SpotColorCMYK;
-        }
-
-        /// <summary>
-        /// Formats C, M, Y and K with the current locale at two decimals into the localized CMYK
-        /// template. The result is assigned only in CMYK mode and only when it differs, so
-        /// repeating the same values raises no change.
-        /// </summary>
-        private void CMYKtoRectColor()
-        {
-            string colorname = string.Format(ApplicationStrings.spotColorManager_CMYK_Value,
-                 InternationalPreference.Current.ConvertNumFormat(SpotColorCValue, DECIMAL_DIGITS),
-                 InternationalPreference.Current.ConvertNumFormat(SpotColorMValue, DECIMAL_DIGITS),
-                 InternationalPreference.Current.ConvertNumFormat(SpotColorYValue, DECIMAL_DIGITS),
-                 InternationalPreference.Current.ConvertNumFormat(SpotColorKValue, DECIMAL_DIGITS));
-
-            if (SelectedLabOrCMYKValue == SELECTED_CMYK && RectChangedColor != colorname)
-            {
-                RectChangedColor = colorname;
-            }
-        }
-
         /// <summary>
         /// Appends a timestamped snapshot, then starts a request only if the queue holds exactly
         /// that one entry. While a request is running, the snapshot just waits and the reply
@@ -931,20 +1889,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return;
             }
             SpotGetCMYKColorInfo();
-        }
-
-        /// <summary>
-        /// Lab values are narrowed to float for the request, together with the time they were
-        /// queued.
-        /// </summary>
-        private void SetLABValueList(DateTime time)
-        {
-            SpotColorValue data = new SpotColorValue();
-            data.startTime = time;
-            data.lValue = (float)SpotColorLValue;
-            data.aValue = (float)SpotColorAValue;
-            data.bValue = (float)SpotColorBValue;
-            labValueList.Add(data);
         }
 
         /// <summary>
@@ -999,7 +1943,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 dict,
                 delegate(ResourceResult result, PropDict resultDict)
                 {
-                    if (result == ResourceResult.Success)
+                    if (result == ResourceResult.OK)
                     {
                         var tempCValue = resultDict.Get<double>("SpotColorCValue");
                         var tempMValue = resultDict.Get<double>("SpotColorMValue");
@@ -1070,7 +2014,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         {
                             deleteIndex++;
 
-                            var dedtTime = (TimeSpan)((labValueList[i + 1].startTime) - (labValueList[i].startTime));
+                            var dedtTime = (labValueList[i + 1].startTime) - (labValueList[i].startTime);
 
                             if (dedtTime.TotalMilliseconds > diffValue)
                                 break;
@@ -1095,74 +2039,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 });
         }
 
-        #region UseSpectrophotometerCommand
-
-        /// <summary>
-        /// Gets the UseSpectrophotometerCommand command.
-        /// </summary>
-        public ICommand UseSpectrophotometerCommand
-        {
-            get { return this._useSpectrophotometerCommand; }
-        }
-
-        /// <summary>
-        /// UseSpectrophotometerCommand execute function
-        /// </summary>
-        /// <param name="param"></param>
-        public void UseSpectrophotometerExecute(object parameter)
-        {
-            // A new progress dialog is created for every run. Its callback either stops on cancel
-            // or configures and starts the reader. The cancel test compares the returned value's
-            // text with the name of PROGRESS_RESULT.CANCEL.
-            progressFactory = new CalibProgressFactory(DeviceInfo.Items[0].Id, PROGRESS_TYPE.SPOTREADCOLORIMETRYINFO, 0, 0);
-            progressFactory.ShowDialog((result, filePath) =>
-            {
-                if ((filePath != null) && (filePath.ToString().Equals(PROGRESS_RESULT.CANCEL.ToString())))
-                {
-                    Logger.Warn("Read colorimetry info cancel.");
-                    return;
-                }
-
-                EyeOneReaderParamater eyeOneParamater = new EyeOneReaderParamater();
-
-                // [Constraint from WCF]Colorchart must appoint SYSTEM_COLOR_CHART_SINGLE_READER.
-                eyeOneParamater.colorChart = "Single";
-
-                // [Constraint from WCF]Measuremant mode must appoint SYSTEM_MEASUREMENT_SINGLE.
-                eyeOneParamater.measuremantMode = EyeOneMeasurementMode.SYSTEM_MEASUREMENT_SINGLE;
-
-                // [Constraint from WCF]ColorTarget CIELab only must be set to true.
-                eyeOneParamater.IsCIELab = true;
-                // Only CIELab output is requested; density and spectral outputs are switched off.
-                eyeOneParamater.IsDensityStatusT = false;
-                eyeOneParamater.IsDenstyStatusA = false;
-                eyeOneParamater.IsSpectrum = false;
-
-                // [Constraint from WCF]Illumination conditions must appoint M0.
-                eyeOneParamater.illuminationConditions = EyeOneIlluminationConditions.IlluminateM0;
-
-                // The adapter is given the progress dialog view as its DispatcherObject and
-                // reports its exit through eyeOneReader_Exited.
-                eoa = new EyeOneReaderAdapter(eyeOneParamater);
-
-                eoa.DispatcherObject = (System.Windows.Threading.DispatcherObject)progressFactory.DialogView;
-                eoa.EyeOneReaderExited += new EyeOneReaderEventHandler(eyeOneReader_Exited);
-
-                // Start I1-Reader
-                eoa.eyeOneReaderStart();
-            });
-        }
-
-        /// <summary>
-        /// UseSpectrophotometerCommand CanExecute function
-        /// </summary>
-        /// <param name="param"></param>
-        /// <returns></returns>
-        public bool UseSpectrophotometerCanExecute(object parameter)
-        {
-            return true;
-        }
-
         /// <summary>
         /// Callback function later when EyeOne closed 
         /// </summary>
@@ -1170,10 +2046,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         /// <param name="e"></param>
         private void eyeOneReader_Exited(object sender, EyeOneReaderEventArgs e)
         {
-            // Any result other than Ok closes the progress dialog at once. On Ok the dialog stays
+            // Any result other than Finished closes the progress dialog at once. On Finished it stays
             // open through the upload and the read, and is closed either by an upload error branch
             // or by the read callback in EyeOneRetPath.
-            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Ok)
+            var eyeOne = (EyeOneReaderAdapter)sender;
+            if (e.EyeOneReaderReturnValue != EyeOneReaderReturnValue.Finished)
             {
                 Window dlg = (Window)progressFactory.DialogView;
                 dlg.Close();
@@ -1181,24 +2058,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 
             switch (e.EyeOneReaderReturnValue)
             {
-                case EyeOneReaderReturnValue.Ok:
+                case EyeOneReaderReturnValue.Finished:
                     // Uploads the measured file from the client. On success the server path is
                     // handed to EyeOneRetPath, which starts the read.
-                    eoa.UploadFile(eoa.ClientFilePath,
+                    eyeOne.UploadFile(eyeOne.ClientFilePath,
                         (path, result, FullName) =>
                         {
-                            if (result == CEP_FSTREAM_EXCEPTION.CEP_SUFILE_NO_ERR)
+                            if (result == CEP_FSTREAM_EXCEPTION.OK)
                             {
-                                EyeOneRetPath = eoa.FilePath;
+                                EyeOneRetPath = eyeOne.FilePath;
                             }
-                            else if (result == CEP_FSTREAM_EXCEPTION.CEP_FILE_FORBIDDEN_ACCESS_ERR)
+                            else if (result == CEP_FSTREAM_EXCEPTION.UACCESSEXCEPTION)
                             {
                                 Window dlg = (Window)progressFactory.DialogView;
                                 dlg.Close();
 
                                 AsyncMessage.ShowErrorMessage(null, "common_file_unauthorizedAccess", new object[] { FullName });
                             }
-                            else if (result == CEP_FSTREAM_EXCEPTION.CEP_FUIFILE_OPEN_NG)
+                            else if (result == CEP_FSTREAM_EXCEPTION.EXCEPTION)
                             {
                                 Window dlg = (Window)progressFactory.DialogView;
                                 dlg.Close();
@@ -1215,16 +2092,16 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     break;
 
                 // Interrupt only logs; no message is shown to the user.
-                case EyeOneReaderReturnValue.Interrupt:
+                case EyeOneReaderReturnValue.Interrupted:
                     Logger.Error("Interrupted.");
                     break;
 
-                case EyeOneReaderReturnValue.BadOption:
+                case EyeOneReaderReturnValue.BadCommandLine:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Parameter setting is incorrect.");
                     break;
 
-                case EyeOneReaderReturnValue.BadPath:
+                case EyeOneReaderReturnValue.BadFileName:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Path of color measurement file specified is incorrect.");
                     break;
@@ -1239,7 +2116,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     Logger.Error("Colorimetric i1Reader in SilverLight is not supported yet.");
                     break;
 
-                case EyeOneReaderReturnValue.NotThrough:
+                case EyeOneReaderReturnValue.UnknownError:
                     AsyncMessage.ShowErrorMessage(null, "eyeOneReturnValue_unexpected_error");
                     Logger.Error("Unexpected problems occurred.");
                     break;
@@ -1250,9 +2127,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                     break;
             }
         }
-        #endregion
 
-        #region CancelEditCommand
 
         /// <summary>
         /// Gets the CancelEditCommand command.
@@ -1302,202 +2177,5 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             return true;
         }
-
-        #endregion
-
-        #region DotGainCurveEditCommand
-        /// <summary>
-        /// Gets the DotGainCurveEditCommand command.
-        /// </summary>
-        private DotGainCurveEditCommandImpl _dotGainCurveEditCommand;
-        /// <summary>
-        /// Created lazily so that setters running before the constructor finishes still find a
-        /// command. The constructor then assigns a new instance bound to the same model.
-        /// </summary>
-        public DotGainCurveEditCommandImpl DotGainCurveEditCommand
-        {
-            get
-            {
-                if (this._dotGainCurveEditCommand == null)
-                    this._dotGainCurveEditCommand = new DotGainCurveEditCommandImpl(this.model);
-
-                return this._dotGainCurveEditCommand;
-            }
-
-        }
-
-        /// <summary>
-        /// CanExecute reads the model directly, so the enabled state changes only when the owner
-        /// calls RaiseCanExecuteChanged after changing the halftone flag or the option.
-        /// </summary>
-        public class DotGainCurveEditCommandImpl : ICommand
-        {
-
-            private SpotColorEditModel _model;
-
-            public DotGainCurveEditCommandImpl(SpotColorEditModel model)
-            {
-                _model = model;
-            }
-
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged.Invoke(this, System.EventArgs.Empty);
-                }
-            }
-
-            /// <summary>
-            /// DotGainCurveEditCommand CanExecute function
-            /// </summary>
-            /// <param name="param"></param>
-            /// <returns></returns>
-            public bool CanExecute(object parameter)
-            {
-                return (_model.HalftoneQuotaValue && SELECTED_DOTGAINCURVE.Equals(_model.DotGainCurveOrTarget));
-            }
-
-            public event EventHandler CanExecuteChanged;
-
-            /// <summary>
-            /// DotGainCurveEditCommand execute function
-            /// </summary>
-            /// <param name="param"></param>
-            public void Execute(object parameter)
-            {
-                // Opens the halftone manager seeded with the current curve text. Execute expects
-                // the SpotColorEditVM as its parameter and casts it. A non-null result replaces
-                // the curve text; null leaves it unchanged.
-                SpotColorHalftoneManagerFactory spotManager = new SpotColorHalftoneManagerFactory(SpotColorHalftoneManagerModel.HalftoneManagerFrom.QUOTA, _model.DotGainCurveTextValue);
-
-                var vm = (SpotColorEditVM)parameter;
-                spotManager.ShowDialog((result, dict) =>
-                {
-                    if (dict != null)
-                     vm.DotGainCurveTextValue = (string)dict;
-
-                }, vm.DotGainCurveTextValue);
-                
-            }
-        }
-        #endregion
-
-        #region TargetEditCommand
-        /// <summary>
-        /// Gets the TargetEditCommand command.
-        /// </summary>
-        private TargetEditCommandImpl _targetEditCommand;
-
-        public TargetEditCommandImpl TargetEditCommand
-        {
-            get
-            {
-                if (this._targetEditCommand == null)
-                    this._targetEditCommand = new TargetEditCommandImpl(this.model);
-
-                return this._targetEditCommand;
-            }
-
-        }
-
-        /// <summary>
-        /// Enabled only in Lab mode with halftone on and the target option selected. Like the curve
-        /// command, it reads the model and depends on the owner raising CanExecuteChanged.
-        /// </summary>
-        public class TargetEditCommandImpl : ICommand
-        {
-            private SpotColorEditModel _model;
-
-            public TargetEditCommandImpl(SpotColorEditModel model)
-            {
-                _model = model;
-            }
-
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged.Invoke(this, System.EventArgs.Empty);
-                }
-            }
-
-            /// <summary>
-            /// TargetEditCommand CanExecute function
-            /// </summary>
-            /// <param name="param"></param>
-            /// <returns></returns>
-            public bool CanExecute(object parameter)
-            {
-                return (SELECTED_LAB.Equals(_model.SelectedLabOrCMYKValue) && _model.HalftoneQuotaValue && SELECTED_TARGET.Equals(_model.DotGainCurveOrTarget));
-            }
-
-            public event EventHandler CanExecuteChanged;
-
-            /// <summary>
-            /// TargetEditCommand execute function
-            /// </summary>
-            /// <param name="param"></param>
-            public void Execute(object parameter)
-            {
-                var vm = (SpotColorEditVM)parameter;
-                // While a Lab conversion is pending, the dialog is not opened. The flag makes the
-                // conversion reply call Execute again once the preview has been updated.
-                if (vm.model.IsLabChanging == true)
-                {
-                    vm.isTargetEditing = true;
-                    return;
-                }
-                else
-                {
-                    vm.isTargetEditing = false;
-                }
-                // Opens the tint-target dialog with the colour name and the current tint data. A
-                // non-null result replaces tintTargetInfo and copies its target text into
-                // TargetTextValue.
-                SpotColorHalftoneTargetFactory targetManager = new SpotColorHalftoneTargetFactory(vm.SpotColorName, vm.model.tintTargetInfo);
-                targetManager.ShowDialog((result, dict) =>
-                {
-                    if (dict != null)
-                    {
-                        vm.model.tintTargetInfo = (TintTargetInfo)dict;
-                        vm.TargetTextValue = vm.model.tintTargetInfo.targetTextValue;
-                    }
-                });
-            }
-        }
-        #endregion
-
-        /// <summary>
-        /// Sends SpotEnd with the same ClientUniqueID that accompanies every conversion request. A
-        /// failure is only logged.
-        /// </summary>
-        public void SpotColorEditWindowClose(object sender, EventArgs e)
-        {
-            PropDict dict = new PropDict();
-
-            dict.Add<int> ("ClientUniqueID", SystemConfiguration.Current.ClientUniqueID);
-
-            ResourceProxy.SpotEnd(dict, delegate(ResourceResult result, PropDict resultDict)
-            {
-                if (result != ResourceResult.Success)
-                {
-                    Logger.Error("SpotEnd failed.");
-                }
-            });
-        }
-
-        /// <summary>
-        /// Queue entry holding the Lab values at the time of a change plus the time it was queued.
-        /// The reply handler uses those times to measure the gaps between entries.
-        /// </summary>
-        public struct SpotColorValue
-        {
-            public DateTime startTime;
-            public float lValue;
-            public float aValue;
-            public float bValue;
-        }
     }
-
 }

@@ -1,569 +1,586 @@
+/*
+ * Drives the spot-colour palette dialog in two steps. Step one sends the entered Lab values, the
+ * colour-difference and brightness settings, the chosen tray, and the preferred profile and intent
+ * to the print service. The service returns a list of result colours plus a job id, and the print
+ * command stays disabled while that job runs. A JobStatus server event handler is subscribed when
+ * the job id is stored, and it is removed on a final status or on Cancel; a completed job enables
+ * step two. Step two shows the L, a and b values of the chosen palette entry, and the register
+ * command applies the model.
+ */
 using System;
-using System.Windows;
-using System.Windows.Threading;
 using System.Collections.ObjectModel;
-using TalviTec.PPSP.Foundation;
+using System.Diagnostics;
+using System.Windows;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework.Models;
-using Telerik.Windows.Controls;
-using System.Diagnostics;
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.SpotColor.ResourceProxys;
+using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
+using TalviTec.PPSP.Services;
 
-namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels {
-    /// <summary>
-    /// SpotColorPaletteVM
-    /// </summary>
-    public class SpotColorPaletteVM : PropsDialogViewModel<SpotColorPaletteModel> {
+namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
+{
+    public class SpotColorPaletteVM : PropsDialogViewModel<SpotColorPaletteModel>
+    {
+        /// <summary>
+        /// Number of decimals used when the step-two L, a and b values are formatted for display.
+        /// </summary>
+        private uint DECIMAL_DIGITS = 2;
 
+        /// <summary>
+        /// Palette number selected when a chart job completes; the 0 below is set when returning to
+        /// step one, and the PaletteRegistNo setter treats 0 as no selection.
+        /// </summary>
+        private const int REGISTNO_ENABLED_DEFAULT     = 1;
+        private const int REGISTNO_DISABLED_DEFAULT    = 0;
+
+        /// <summary>
+        /// Profile-type prefixes matched against the text before the first dash of the preferred
+        /// profile text; PROFILE_DEFAULT_VALUE is compared with the preferred profile value
+        /// instead.
+        /// </summary>
+        private const string COLORIMETRY = "Colorimetry";
+        private const string ICCTYPE = "ICC";
+        private const string PROFILE_DEFAULT_VALUE = "DEFAULT";
+
+        /// <summary>
+        /// Gates PrintCommand: false from the moment a chart is sent until the job ends or the
+        /// request fails, and Cancel reads it to know whether the JobStatus handler is still
+        /// subscribed.
+        /// </summary>
+        private bool IsPrintEnable = true;
+        /// <summary>
+        /// Typed reference to the model given to the constructor; most properties read and write
+        /// through it, while the tray and print-and-save properties go through the base Model
+        /// property.
+        /// </summary>
         private SpotColorPaletteModel model;
 
         /// <summary>
-        /// Constructor
+        /// Colour-difference setting sent as nColordiff, default 5; the min and max constants are
+        /// only exposed through read-only properties, and the setter does not clamp.
         /// </summary>
-        /// <param name="model">SpotPaletteModel</param>
-        public SpotColorPaletteVM(SpotColorPaletteModel model)
-            : base(model) {
-            this.model = model;
-
-            _printCommand = new RelayCommand<SpotColorPaletteVM>(this.PrintExecute, this.PrintCanExecute);
-            _nextCommand = new RelayCommand<SpotColorPaletteVM>(this.NextExecute, this.NextCanExecute);
-            _returnToStepOneCommand = new RelayCommand<SpotColorPaletteVM>(this.ReturnToStepOneExecute, this.ReturnToStepOneCanExecute);
-            _registCommand = new RelayCommand<SpotColorPaletteVM>(this.RegistExecute, this.RegistCanExecute);
-        }
-
-        #region SpotColorList
-
+        private int _specifyLab = 5;
+        private const int _specifyLabMin = 1;
+        private const int _specifyLabMax = 10;
         /// <summary>
-        /// L値
+        /// Brightness setting sent as nBrightness, default 3, with its 1 to 5 range exposed the
+        /// same way and likewise not clamped by the setter.
         /// </summary>
-        public string SpotColorListLValue {
+        private int _specifyBrightness = 3;
+        private const int _specifyBrightnessMin = 1;
+        private const int _specifyBrightnessMax = 5;
+        private bool _isNextStepEnable;
+        /// <summary>
+        /// Result colours from the last successful chart request, in the order the service returned
+        /// them; PaletteRegistNo reads entries from it by number.
+        /// </summary>
+        private ObservableCollection<SpotOutItemModel> _spotOutList = new ObservableCollection<SpotOutItemModel>();
+        private uint _jobId;
+        private int _printRequestNo;
+        /// <summary>
+        /// Range 1 to 26 exposed for the palette number input; the setter does not enforce it.
+        /// </summary>
+        private const int _paletteRegistNoMin = 1;
+        private const int _paletteRegistNoMax = 26;
+
+        private uint iotId = DeviceInfo.Items[0].Id;
+        public string SpotColorListLValue
+        {
             get { return model.SpotColorListLValue; }
             set { model.SpotColorListLValue = value; }
         }
 
-        /// <summary>
-        /// a値
-        /// </summary>
-        public string SpotColorListAValue {
+        public string SpotColorListAValue
+        {
             get { return model.SpotColorListAValue; }
             set { model.SpotColorListAValue = value; }
         }
 
-        /// <summary>
-        /// b値
-        /// </summary>
-        public string SpotColorListBValue {
+        public string SpotColorListBValue
+        {
             get { return model.SpotColorListBValue; }
             set { model.SpotColorListBValue = value; }
         }
 
-        /// <summary>
-        /// CMYK値
-        /// </summary>
-        public string SpotColorListCMYK {
+        public string SpotColorListCMYK
+        {
             get { return model.SpotColorListCMYK; }
             set { model.SpotColorListCMYK = value; }
         }
 
-        #endregion
-
-        #region AccuracyRegion
-
-        /// <summary>
-        /// 精度指定(色差)
-        /// </summary>
-        private int _specifyLab = 5;
-        public int SpecifyLab {
-            get {
-                return _specifyLab;
-            }
-            set {
-                _specifyLab = value;
-            }
+        public int SpecifyLab
+        {
+            get { return _specifyLab; }
+            set { _specifyLab = value; }
         }
 
-        private const int _specifyLabMin = 1;
-        public int SpecifyLabMin { get { return _specifyLabMin; } }
-
-        private const int _specifyLabMax = 10;
-        public int SpecifyLabMax { get { return _specifyLabMax; } }
-
-        /// <summary>
-        /// 精度指定(濃さ)
-        /// </summary>
-        private int _specifyBrightness = 3;
-        public int SpecifyBrightness {
-            get {
-                return _specifyBrightness;
-            }
-            set {
-                _specifyBrightness = value;
-            }
+        public int SpecifyLabMin
+        {
+            get { return _specifyLabMin; }
         }
 
-        private const int _specifyBrightnessMin = 1;
-        public int SpecifyBrightnessMin { get { return _specifyBrightnessMin; } }
+        public int SpecifyLabMax
+        {
+            get { return _specifyLabMax; }
+        }
 
-        private const int _specifyBrightnessMax = 5;
-        public int SpecifyBrightnessMax { get { return _specifyBrightnessMax; } }
+        public int SpecifyBrightness
+        {
+            get { return _specifyBrightness; }
+            set { _specifyBrightness = value; }
+        }
 
-        #endregion
+        public int SpecifyBrightnessMin
+        {
+            get { return _specifyBrightnessMin; }
+        }
 
-        #region NextCommand
+        public int SpecifyBrightnessMax
+        {
+            get { return _specifyBrightnessMax; }
+        }
 
-        private bool _isNextStepEnable;
-        public bool IsNextStepEnable {
-            get {
+        /// <summary>
+        /// True only after the chart job reports COMPLETED or WARNING; ReturnToStepOneExecute
+        /// resets it to false.
+        /// </summary>
+        public bool IsNextStepEnable
+        {
+            get
+            {
                 return _isNextStepEnable;
             }
-            set {
+
+            set
+            {
                 _isNextStepEnable = value;
                 OnPropertyChanged("IsNextStepEnable");
             }
         }
 
-        #endregion
-
-        #region SpotOut
-
-        private ObservableCollection<SpotOutItemModel> _spotOutList = new ObservableCollection<SpotOutItemModel>();
-
-        /// <summary>
-        /// SpotOut
-        /// </summary>
-        public ObservableCollection<SpotOutItemModel> SpotOutList {
-            get {
+        public ObservableCollection<SpotOutItemModel> SpotOutList
+        {
+            get
+            {
                 return _spotOutList;
             }
-            set {
+
+            set
+            {
                 _spotOutList = value;
                 OnPropertyChanged("SpotOutList");
             }
         }
 
-        #endregion
-
-        #region PrintScreen
-
-        #region Print Property
-
-        private uint DECIMAL_DIGITS = 2;
-
-        public FeederTrayListModel FeederTray {
-            get { return this.Model.FeederTray; }
-            set { this.Model.FeederTray = value; }
+        public FeederTrayListModel FeederTray
+        {
+            get { return Model.FeederTray; }
+            set { Model.FeederTray = value; }
         }
-        public ObservableCollection<FeederTrayItemModel> TrayCollection {
-            get { return this.Model.TrayCollection; }
-            set { this.Model.TrayCollection = value; }
-        }
-        public uint SelectedTrayNum {
-            get { return this.Model.SelectedTrayNum; }
-            set { this.Model.SelectedTrayNum = value; }
-        }
-        public FeederTrayItemModel SelectedTrayItem {
-            get { return this.Model.SelectedTrayItem; }
-            set { this.Model.SelectedTrayItem = value; }
-        }
-        public bool PrintAndSave {
-            get { return this.Model.PrintAndSave; }
-            set { this.Model.PrintAndSave = value; }
+        public ObservableCollection<FeederTrayItemModel> TrayCollection
+        {
+            get { return Model.TrayCollection; }
+            set { Model.TrayCollection = value; }
         }
 
-        private uint _jobId;
-        private int _printRequestNo;
-        public uint JobId {
-            get {
+        public uint SelectedTrayNum
+        {
+            get { return Model.SelectedTrayNum; }
+            set { Model.SelectedTrayNum = value; }
+        }
+
+        public FeederTrayItemModel SelectedTrayItem
+        {
+            get { return Model.SelectedTrayItem; }
+            set { Model.SelectedTrayItem = value; }
+        }
+
+        public bool PrintAndSave
+        {
+            get { return Model.PrintAndSave; }
+            set { Model.PrintAndSave = value; }
+        }
+
+        /// <summary>
+        /// Storing the job id also subscribes JobStatusEventReceived, so status handling starts
+        /// only after the print callback stores the id.
+        /// </summary>
+        public uint JobId
+        {
+            get
+            {
                 return _jobId;
             }
-            set {
+
+            set
+            {
                 _jobId = value;
-                // Each set adds another handler without removing an earlier one.
-                ServiceLocator.Event.AddEventHandler("JobStatus", this.JobStatusEventReceived);
+                ServiceLocator.Event.AddEventHandler("JobStatus", JobStatusEventReceived);
             }
         }
 
-        private const int REGISTNO_ENABLED_DEFAULT = 1;
-        private const int REGISTNO_DISABLED_DEFAULT = 0;
-
-        /// <summary>
-        /// This reads the first device when the object is created and throws if the device list is
-        /// empty.
-        /// </summary>
-        private uint iotId = DeviceInfo.Items[0].Id;
-
-        private const string COLORIMETRY = "Colorimetry";
-        private const string ICCTYPE = "ICC";
-        private const string PROFILE_DEFAULT_VALUE = "DEFAULT";
-
-        #endregion
-
-        #endregion
-
-        #region Step2NameRegion
-
-        public int Type {
-            get {
-                return this.model.Type;
-            }
-            set {
-                this.model.Type = value;
-            }
+        public string SpotColorStep2LValue
+        {
+            get { return model.SpotColorStep2LValue; }
+            set { model.SpotColorStep2LValue = value; }
         }
 
-        #endregion
-
-        #region PrintCommand
-
-        /// <summary>
-        /// Printボタン活性可否
-        /// </summary>
-        private bool IsPrintEnable = true;
-
-        /// <summary>
-        /// for Step1 Print command
-        /// </summary>
-        private RelayCommand<SpotColorPaletteVM> _printCommand;
-
-        public RelayCommand<SpotColorPaletteVM> PrintCommand {
-            get { return _printCommand; }
+        public string SpotColorStep2AValue
+        {
+            get { return model.SpotColorStep2AValue; }
+            set { model.SpotColorStep2AValue = value; }
         }
 
-        public void PrintExecute(object parameter) {
-
-            float spotInL, spotInA, spotInB;
-            if (!float.TryParse(SpotColorListLValue, out spotInL) || !float.TryParse(SpotColorListAValue, out spotInA) || !float.TryParse(SpotColorListBValue, out spotInB)) {
-                return;
-            }
-
-            // Print stays disabled until the service call fails or returns no chart, or the job
-            // reaches a final status, so one chart job runs at a time.
-            this.IsPrintEnable = false;
-            this.PrintCommand.RaiseCanExecuteChanged();
-            int requestNo = ++_printRequestNo;
-
-            PropDict request = new PropDict();
-            request.Add<uint>("iotId", DeviceInfo.Items[0].Id);
-            request.Add<uint>("trayId", SelectedTrayNum);
-            request.Add<string>("isPrintAndSave", PrintAndSave.ToString().ToUpper());
-            // float.TryParse uses the current culture; empty or non-numeric text returns above,
-            // before Print is disabled.
-            request.Add<float>("pSpotInL", spotInL);
-            request.Add<float>("pSpotInA", spotInA);
-            request.Add<float>("pSpotInB", spotInB);
-            request.Add<uint>("nColordiff", (uint)SpecifyLab);
-            request.Add<uint>("nBrightness", (uint)SpecifyBrightness);
-
-            String profileValue = AppSettings.Current.PreferencesProfileText;
-            String profileType = AppSettings.Current.PreferencesProfileValue;
-
-            if (profileType == PROFILE_DEFAULT_VALUE) {
-                request.Add<uint>("ProfileType", (uint)SpotColorUtility.SpotColorProfileType.DEFAULT);
-                request.Add<String>("pProfileName", String.Empty);
-            } else {
-                char splitMarker = '-';
-                // Text with no '-' falls back to the default profile type with an empty profile
-                // name.
-                if (String.IsNullOrEmpty(profileValue) || profileValue.Split(splitMarker).Length < 2) {
-                    request.Add<uint>("ProfileType", (uint)SpotColorUtility.SpotColorProfileType.DEFAULT);
-                    request.Add<String>("pProfileName", String.Empty);
-                } else {
-                    // The profile text is split at the first '-', with the type before it and the
-                    // name starting two characters after it. For example, "ICC - Sample" gives
-                    // type ICC and name "Sample".
-                    int findIndex = profileValue.IndexOf(splitMarker);
-                    // An unknown type keeps the parsed profile name but sends the default profile
-                    // type.
-                    switch (profileValue.Substring(0, findIndex).Trim()) {
-                        case ICCTYPE:
-                            request.Add<uint>("ProfileType", (uint)SpotColorUtility.SpotColorProfileType.ICC);
-                            break;
-                        case COLORIMETRY:
-                            request.Add<uint>("ProfileType", (uint)SpotColorUtility.SpotColorProfileType.COLORIMETRY);
-                            break;
-                        default:
-                            request.Add<uint>("ProfileType", (uint)SpotColorUtility.SpotColorProfileType.DEFAULT);
-                            break;
-                    }
-                    request.Add<String>("pProfileName", profileValue.Substring(findIndex + 2).Trim());
-                }
-            }
-            request.Add<uint>("Intent", (uint)AppSettings.Current.SpotColorPreferencesIntent);
-            request.Add<string>("SpotName", SpotColorName);
-            request.Add<int>("Type", Type);
-
-            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_SPOTCLR_NEW, SpotColorName);
-
-            // On success the last element of the result array is the job id and every element
-            // before it is one patch entry, so a result of n elements gives n - 1 patches.
-            ResourceProxy.SpotPrintValiationChart(request, (ServiceResult result, PropArray arySpotOut) => {
-                if (requestNo != _printRequestNo) {
-                    return;
-                }
-                if (result == ServiceResult.OK) {
-                    SpotOutList.Clear();
-
-                    if (arySpotOut.item != null) {
-                        /**Spot Create時のGetJobStatusのJobIDを格納*/
-                        JobId = arySpotOut.Get<uint>(arySpotOut.Length - 1);
-
-                        // The loop stops one short of the end so the job id element is never read
-                        // as a patch.
-                        for (int i = 0; i < arySpotOut.Length - 1; i++) {
-                            SpotOutItemModel itemModel = new SpotOutItemModel((PropDict)arySpotOut.item[i]);
-                            SpotOutList.Add(itemModel);
-                        }
-
-                        OnPropertyChanged("SpotOutList");
-                    } else {
-                        IsPrintEnable = true;
-                        PrintCommand.RaiseCanExecuteChanged();
-                    }
-                } else {
-                    IsPrintEnable =true;
-                    PrintCommand.RaiseCanExecuteChanged();
-                    AsyncMessage.ShowErrorMessage(null, "print_fail");
-                    Logger.Error("Print chart other failed.");
-                }
-            });
-        }
-
-        public bool PrintCanExecute(object parameter) {
-            return IsPrintEnable;
+        public string SpotColorStep2BValue
+        {
+            get { return model.SpotColorStep2BValue; }
+            set { model.SpotColorStep2BValue = value; }
         }
 
         /// <summary>
-        /// jobStatus
-        /// for Spot Create Wait
+        /// Selecting a palette number copies that entry's L, a and b values from SpotOutList into
+        /// the step-two strings, formatted to DECIMAL_DIGITS decimals through the current
+        /// international preference.
         /// </summary>
-        /// <param name="e"></param>
-        private void JobStatusEventReceived(ServerEventArgs e) {
-            uint jobId = e.args.Get<uint>("Id");
-            // Events for other job ids are only logged, because every JobStatus event reaches this
-            // handler.
-            if (jobId == JobId) {
-                JobStatus status = e.args.Get<JobStatus>("Status");
+        public int PaletteRegistNo
+        {
+            get
+            {
+                return model.PaletteRegistNo;
+            }
 
-                switch (status) {
-
-                    // These statuses leave the handler subscribed and Print disabled, so a later
-                    // status event for the same job can still finish the wait.
-                    case JobStatus.TimedOut:
-                    case JobStatus.ABORTED:
-                    case JobStatus.CANCELED:
-                    case JobStatus.PartiallyCompleted:
-                        break;
-
-                    // Completion unsubscribes, enables Next, selects patch 1 and re-enables Print.
-                    case JobStatus.Completed:
-                    case JobStatus.CompletedWithWarning:
-                        ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                        this.IsNextStepEnable = true;
-                        // Setting this also fills the Step 2 Lab values from the matching patch.
-                        this.PaletteRegistNo = 1;
-                        IsPrintEnable = true;
-                        PrintCommand.RaiseCanExecuteChanged();
-                        break;
-
-                    case JobStatus.Error:
-                        Logger.Error("Calib Print Error id={0}", jobId);
-                        ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                        AsyncMessage.ShowErrorMessage(null, "print_fail");
-                        IsPrintEnable = true;
-                        PrintCommand.RaiseCanExecuteChanged();
-                        break;
-
-                    case JobStatus.Held:
-                        Logger.Error("Calib Print Held id={0}", jobId);
-                        ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                        AsyncMessage.ShowErrorMessage(null, "print_fail");
-                        IsPrintEnable = true;
-                        PrintCommand.RaiseCanExecuteChanged();
-                        break;
-
-                    case JobStatus.Deleting:
-                        Logger.Error("Calib Print Deleting id={0}", jobId);
-                        ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
-                        AsyncMessage.ShowErrorMessage(null, "print_fail");
-                        IsPrintEnable = true;
-                        PrintCommand.RaiseCanExecuteChanged();
-                        break;
+            set
+            {
+                model.PaletteRegistNo = value;
+                // The lookup runs only for a positive number not above the list count; 0, as set
+                // by ReturnToStepOneExecute, leaves the strings untouched.
+                if (SpotOutList.Count >= value && value > 0)
+                {
+                    SpotColorStep2LValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value - 1].SpotLValue, DECIMAL_DIGITS);
+                    SpotColorStep2AValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value - 1].SpotAValue, DECIMAL_DIGITS);
+                    SpotColorStep2BValue = InternationalPreference.Current.ConvertNumFormat((double)SpotOutList[value - 1].SpotBValue, DECIMAL_DIGITS);
                 }
-                return;
-            } else {
-                Logger.Debug("Other job is in progress.");
-            }
-        }
-
-        #endregion
-
-        #region Confirm
-
-        #region Label
-
-        public string SpotColorStep2LValue {
-            get {
-                return this.model.SpotColorStep2LValue;
-            }
-            set {
-                this.model.SpotColorStep2LValue = value;
-            }
-        }
-
-        public string SpotColorStep2AValue {
-            get {
-                return this.model.SpotColorStep2AValue;
-            }
-            set {
-                this.model.SpotColorStep2AValue = value;
-            }
-        }
-
-        public string SpotColorStep2BValue {
-            get {
-                return this.model.SpotColorStep2BValue;
-            }
-            set {
-                this.model.SpotColorStep2BValue = value;
-            }
-        }
-
-        private const int _paletteRegistNoMin = 1;
-        private const int _paletteRegistNoMax = 26;
-        public int PaletteRegistNo {
-            get {
-                return this.model.PaletteRegistNo;
-            }
-            set {
-                this.model.PaletteRegistNo = value;
-
-                // Palette number n shows entry n - 1 of SpotOutList; values outside 1 to Count leave
-                // the labels as they are.
-                if (this.SpotOutList.Count >= value && value > 0) {
-                    // Each value is formatted to DECIMAL_DIGITS places, here 2, in the current
-                    // number format.
-                    this.SpotColorStep2LValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value - 1].SpotLValue, DECIMAL_DIGITS);
-                    this.SpotColorStep2AValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value - 1].SpotAValue, DECIMAL_DIGITS);
-                    this.SpotColorStep2BValue = InternationalPreference.Current.ConvertNumFormat(SpotOutList[value - 1].SpotBValue, DECIMAL_DIGITS);
-                }
-
-                // Change notifications go out even when the labels did not change, so bindings
-                // always refresh after a selection.
+                // The step-two setters write only to the model, so change notifications for all
+                // three values are raised here in every case.
                 OnPropertyChanged("SpotColorStep2LValue");
                 OnPropertyChanged("SpotColorStep2AValue");
                 OnPropertyChanged("SpotColorStep2BValue");
             }
         }
 
-        public int PaletteRegistNoMin { get { return _paletteRegistNoMin; } }
-        public int PaletteRegistNoMax { get { return _paletteRegistNoMax; } }
-
-        #endregion
-
-        #region ReturnToStepOne
-
-        /// <summary>
-        /// For Step2 Back button command
-        /// </summary>
-        private RelayCommand<SpotColorPaletteVM> _returnToStepOneCommand;
-
-        public RelayCommand<SpotColorPaletteVM> ReturnToStepOneCommand {
-            get { return _returnToStepOneCommand; }
+        public int PaletteRegistNoMin
+        {
+            get { return _paletteRegistNoMin; }
         }
 
-        public void ReturnToStepOneExecute(object parameter) {
-            // Setting 0 fails the range check, so the labels are cleared explicitly below.
-            PaletteRegistNo = 0;
+        public int PaletteRegistNoMax
+        {
+            get { return _paletteRegistNoMax; }
+        }
+
+        public string SpotColorName
+        {
+            get { return model.SpotColorName; }
+            set
+            {
+                model.SpotColorName = value;
+            }
+        }
+
+        public AsyncMessageResult OverwriteResult
+        {
+            get
+            {
+                return model.OverwriteResult;
+            }
+
+            set
+            {
+                model.OverwriteResult = value;
+            }
+        }
+
+        /// <summary>
+        /// Each command pairs an execute method with a can-execute check; only PrintCommand's check
+        /// varies, and it is re-evaluated through RaiseCanExecuteChanged whenever IsPrintEnable
+        /// changes.
+        /// </summary>
+        public SpotColorPaletteVM(SpotColorPaletteModel model)
+            : base(model)
+        {
+            this.model = model;
+            _printCommand = new RelayCommand<SpotColorPaletteVM>(PrintExecute, PrintCanExecute);
+            _nextCommand = new RelayCommand<SpotColorPaletteVM>(NextExecute, NextCanExecute);
+            _returnToStepOneCommand = new RelayCommand<SpotColorPaletteVM>(ReturnToStepOneExecute, ReturnToStepOneCanExecute);
+            _registCommand = new RelayCommand<SpotColorPaletteVM>(RegistExecute, RegistCanExecute);
+        }
+
+        private RelayCommand<SpotColorPaletteVM> _returnToStepOneCommand;
+        public RelayCommand<SpotColorPaletteVM> ReturnToStepOneCommand
+        {
+          get { return _returnToStepOneCommand; }
+        }
+
+        /// <summary>
+        /// go to modify
+        /// </summary>
+        /// <param name="parameter"></param>
+        public void ReturnToStepOneExecute(object parameter)
+        {
+            // Palette number 0 skips the list lookup; the three values are then cleared and step
+            // two is disabled, while SpotOutList and the job state stay as they are.
+            PaletteRegistNo = REGISTNO_DISABLED_DEFAULT;
             SpotColorStep2LValue = string.Empty;
             SpotColorStep2AValue = string.Empty;
             SpotColorStep2BValue = string.Empty;
-
             IsNextStepEnable = false;
         }
 
-        public bool ReturnToStepOneCanExecute(object parameter) {
+        public bool ReturnToStepOneCanExecute(object parameter)
+        {
             return true;
         }
 
-        #endregion
-
-        #region NextCommand
-
-        /// <summary>
-        /// for Step1 Next button command
-        /// </summary>
         private RelayCommand<SpotColorPaletteVM> _nextCommand;
-
-        public RelayCommand<SpotColorPaletteVM> NextCommand {
+        public RelayCommand<SpotColorPaletteVM> NextCommand
+        {
             get { return _nextCommand; }
         }
 
-        public void NextExecute(object parameter) {
+        public void NextExecute(object parameter)
+        {
         }
 
-        public bool NextCanExecute(object parameter) {
+        public bool NextCanExecute(object parameter)
+        {
             return true;
         }
 
-        #endregion
-
-        #endregion
-
-        #region Regist
-
-        /// <summary>
-        /// for Regist command
-        /// </summary>
-        private RelayCommand<SpotColorPaletteVM> _registCommand;
-
-        public RelayCommand<SpotColorPaletteVM> RegistCommand {
-            get { return _registCommand; }
+        private RelayCommand<SpotColorPaletteVM> _printCommand;
+        public RelayCommand<SpotColorPaletteVM> PrintCommand
+        {
+            get { return _printCommand; }
         }
 
-        public void RegistExecute(object parameter) {
+        public void PrintExecute(object parameter)
+        {
+            float spotInL, spotInA, spotInB;
+            if (!float.TryParse(SpotColorListLValue, out spotInL) || !float.TryParse(SpotColorListAValue, out spotInA) || !float.TryParse(SpotColorListBValue, out spotInB))
+            {
+                return;
+            }
+            // Print is disabled before the request, so the command cannot send another chart while
+            // this one is pending or printing.
+            IsPrintEnable = false;
+            PrintCommand.RaiseCanExecuteChanged();
+            int requestNo = ++_printRequestNo;
+            PropDict props = new PropDict();
+            props.Add<uint>("iotId", DeviceInfo.Items[0].Id);
+            props.Add<uint>("trayId", SelectedTrayNum);
+            // bool.ToString gives True or False, which is sent upper-cased as TRUE or FALSE.
+            props.Add<string>("isPrintAndSave", PrintAndSave.ToString().ToUpper());
+            // float.TryParse uses the current culture, so the entered L, a and b text must be a
+            // number in that culture's format.
+            props.Add<float>("pSpotInL", spotInL);
+            props.Add<float>("pSpotInA", spotInA);
+            props.Add<float>("pSpotInB", spotInB);
+            props.Add<uint>("nColordiff", (uint)SpecifyLab);
+            props.Add<uint>("nBrightness", (uint)SpecifyBrightness);
 
-            this.model.Apply((result) => {
+            String strProfileRawText = AppSettings.Current.PreferencesProfileText;
+            String strProfileInfo = AppSettings.Current.PreferencesProfileValue;
+            // A profile value of DEFAULT, or raw text that is empty or has no dash, sends the
+            // default profile type with an empty profile name.
+            if (strProfileInfo == PROFILE_DEFAULT_VALUE)
+            {
+                props.Add<uint>("ProfileType", (uint)ProfileTypeID.DEFAULT);
+                props.Add<String>("pProfileName", String.Empty);
+            }
+            else if (string.IsNullOrEmpty(strProfileRawText) || strProfileRawText.Split('-').Length < 2)
+            {
+                props.Add<uint>("ProfileType", (uint)ProfileTypeID.DEFAULT);
+                props.Add<String>("pProfileName", String.Empty);
+            }
+            else
+            {
+                char chars = '-';
+                int iProfileDegment;
+                String[] asProfile;
 
+                // The raw text is read as type, dash and name: for ICC - sRGB, the part before the
+                // first dash trims to ICC, the dash sits at index 4, and the name taken from index
+                // 6 trims to sRGB.
+                iProfileDegment = strProfileRawText.IndexOf(chars);
+                asProfile = strProfileRawText.Split(chars);
+                switch (asProfile[0].Trim())
+                {
+                    case ICCTYPE:
+                        props.Add<uint>("ProfileType", (uint)ProfileTypeID.ICC);
+                        break;
+                    case COLORIMETRY:
+                        props.Add<uint>("ProfileType", (uint)ProfileTypeID.COLORIMETRY);
+                        break;
+                    // An unrecognised prefix still sends the profile name, but with the default
+                    // type.
+                    default:
+                        props.Add<uint>("ProfileType", (uint)ProfileTypeID.DEFAULT);
+                        break;
+                }
+
+                props.Add<String>("pProfileName", strProfileRawText.Substring(iProfileDegment + 2).Trim());
+            }
+            
+            props.Add<uint>("Intent", (uint)AppSettings.Current.SpotColorPreferencesIntent);
+            // The callback runs when the service answers; after a successful answer with items
+            // print stays disabled, because only the job status events re-enable it.
+            ResourceProxy.SpotPrintValiationChart(props, (result, arySpotOut) =>
+            {
+                if (requestNo != _printRequestNo)
+                {
+                    return;
+                }
+                if (result == ServiceResult.SUCCESS)
+                {
+                    SpotOutList.Clear();
+                    if (arySpotOut.item != null)
+                    {
+                        // The last element of the returned array holds the job id and all earlier
+                        // ones are result colours: with a length of 4, index 3 is the job id and
+                        // indexes 0 to 2 become list entries.
+                        JobId = (uint)arySpotOut.Get<uint>((arySpotOut.Length - 1));
+                        for (int iLoop = 0; iLoop < (arySpotOut.Length - 1); iLoop++)
+                        {
+                            SpotOutItemModel temp = new SpotOutItemModel((PropDict)((object[])arySpotOut.item)[iLoop]);
+                            SpotOutList.Add(temp);
+                        }
+                        OnPropertyChanged("SpotOutList");
+                    }
+                    else
+                    {
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
+                    }
+                }
+                else
+                {
+                    // A failed request ends the attempt: no job id was stored, so no handler is
+                    // subscribed, and print is re-enabled here.
+                    IsPrintEnable = true;
+                    PrintCommand.RaiseCanExecuteChanged();
+                    AsyncMessage.ShowErrorMessage(null, ApplicationMessages.print_fail);
+                    Logger.Error("Print chart other failed.");
+                }
             });
         }
 
-        public bool RegistCanExecute(object parameter) {
+        public bool PrintCanExecute(object parameter)
+        {
+            return IsPrintEnable;
+        }
+
+        /// <summary>
+        /// Runs for every JobStatus server event while subscribed, but acts only on the event whose
+        /// Id matches JobId.
+        /// </summary>
+        private void JobStatusEventReceived(ServerEventArgs e)
+        {
+            uint jobStatus = e.args.Get<uint>("Id");
+            if (jobStatus == JobId)
+            {
+                JobStatus deviceState = e.args.Get<JobStatus>("Status");
+                switch (deviceState)
+                {
+                    // Stopped states keep the handler subscribed and wait for a later status.
+                    case JobStatus.PROCESSING_STOPPED:
+                    case JobStatus.PROCESSING_STOPPED_PAUSED:
+                    case JobStatus.PROCESSING_STOPPED_INTERVENTION_REQUIRED:
+                    case JobStatus.PROCESSING_STOPPED_PROOFING_COMPLETED:
+                        break;
+                    case JobStatus.COMPLETED:
+                    case JobStatus.WARNING:
+                        // A finished job unsubscribes, enables step two and selects palette number
+                        // 1, which fills the step-two values from the new list, then allows
+                        // another print.
+                        ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                        IsNextStepEnable = true;
+                        PaletteRegistNo = REGISTNO_ENABLED_DEFAULT;
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
+                        break;
+                    // Proof print errors, held jobs and deleting jobs all end the wait the same
+                    // way: unsubscribe, log, show the print failure message and allow another
+                    // print.
+                    case JobStatus.PROCESSING_STOPPED_PROOF_PRINT_ERROR:
+                        Logger.Error("Calib Print Error id={0}", jobStatus);
+                        ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                        AsyncMessage.ShowErrorMessage(null, ApplicationMessages.print_fail);
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
+                        break;
+                    case JobStatus.JOB_ON_HOLD:
+                        Logger.Error("Calib Print Held id={0}", jobStatus);
+                        ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                        AsyncMessage.ShowErrorMessage(null, ApplicationMessages.print_fail);
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
+                        break;
+                    case JobStatus.DELETING:
+                        Logger.Error("Calib Print Deleting id={0}", jobStatus);
+                        ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
+                        AsyncMessage.ShowErrorMessage(null, ApplicationMessages.print_fail);
+                        IsPrintEnable = true;
+                        PrintCommand.RaiseCanExecuteChanged();
+                        break;
+                    // Any other status is ignored and the handler stays subscribed.
+                    default:
+                        break;
+                }
+            }
+            else
+            {
+                Logger.Debug("Other job is in progress.");
+            }
+        }
+
+        private RelayCommand<SpotColorPaletteVM> _registCommand;
+        public RelayCommand<SpotColorPaletteVM> RegistCommand
+        {
+            get { return _registCommand; }
+        }
+
+        public void RegistExecute(object parameter)
+        {
+            // Applies the model and ignores the reported result.
+            model.Apply((result) =>
+            {
+                //do nothing
+            });
+        }
+
+        public bool RegistCanExecute(object parameter)
+        {
             return true;
         }
 
-        public string SpotColorName {
-            get { return this.model.SpotColorName; }
-            set { this.model.SpotColorName = value; }
-        }
-
-        public AsyncMessageResult OverwriteResult {
-            get { return this.model.OverwriteResult; }
-            set { this.model.OverwriteResult = value; }
-        }
-
-        #endregion
-
-        #region Cancel
-
-        public override void Cancel(Action<bool> completed) {
-
-            // Print is disabled only while a job is pending, so the handler is removed only then
-            // before the dialog closes.
-            if (!this.IsPrintEnable) {
+        public override void Cancel(Action<bool> completed)
+        {
+            // Print being disabled means a request or job is still being followed, so the handler
+            // is removed to stop events reaching the closed dialog; the close itself is always
+            // allowed.
+            if (!IsPrintEnable)
+            {
                 _printRequestNo++;
-                ServiceLocator.Event.RemoveEventHandler("JobStatus", this.JobStatusEventReceived);
+                ServiceLocator.Event.RemoveEventHandler("JobStatus", JobStatusEventReceived);
             }
-            completed(true);
-        }
 
-        #endregion
+            completed(true);           
+        }
     }
-} // namespace
+}

@@ -1,101 +1,92 @@
-using System.Windows;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.Framework;
-using System.Windows.Media;
-using System.Linq;
-using TalviTec.PPSP.PrintService;
+/*
+ * Backs the two-colour print simulation dialog. The output type, CMYK percentages and spot name
+ * pass straight through to the model, and OutColor is a preview derived from them. For spot output
+ * the preview comes from the model's _colorCMYKList, which SelectExecute fills from the spot
+ * picker's result. For any other output type it converts OutC..OutK to RGB. Model PropertyChanged
+ * events are re-raised here, and the DependentProperty attributes name the sources whose changes
+ * should refresh OutColor and the two enability flags. The select command can run only for spot
+ * output, and the OutType setter makes it re-check that.
+ */
 using System.ComponentModel;
+using System.Linq;
+using System.Windows.Media;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
     /// <summary>
-    /// TwoColorPrintSimulationDialogVM
+    /// ViewModel of TwoColorPrint Dialog.
     /// </summary>
     public class TwoColorPrintSimulationDialogVM : PropsDialogViewModel<TwoColorPrintSimulationDialogModel>
     {
-        #region 定数
+        private TwoColorPrintSimulationDialogModel _model;
+        private  RelayCommand<TwoColorPrintSimulationDialogVM> _selectCommand;
+
         /// <summary>
-        /// CMYKMaxLength
+        /// Bounds of a CMYK percentage, exposed to the view through CmykMax and CmykMin.
         /// </summary>
         private const int CMYK_MAX = 100;
-        /// <summary>
-        /// CMYKMinLength
-        /// </summary>
         private const int CMYK_MIN = 0;
         /// <summary>
-        /// 255
+        /// Alpha for the preview colour, so it is fully opaque.
         /// </summary>
         private const int COLOR_VALUE_255 = 255;
         /// <summary>
-        /// 右括號
+        /// Both bracket characters are only removed from the PreviewColor text before it is split
+        /// on COMMA, so which constant holds which bracket has no effect.
         /// </summary>
         private const string RIGHT_BRACKET = "(";
-
-        /// <summary>
-        /// 左括號
-        /// </summary>
         private const string LEFT_BRACKET = ")";
-
-        /// <summary>
-        /// ,
-        /// </summary>
         private const char COMMA = ',';
-        #endregion
-
-        #region フィールド
-        private TwoColorPrintSimulationDialogModel _model;
-
         /// <summary>
-        /// SelectCommand
-        /// </summary>
-        private RelayCommand<TwoColorPrintSimulationDialogVM> _selectCommand;
-        #endregion
-
-        #region プロパティ
-        /// <summary>
-        /// OutType
+        /// Device type
         /// </summary>
         public string OutType
         {
-            // Out type is compared as the decimal string of a ColorReplaceOutType value, e.g. "1"
-            // rather than the enum name.
-            get { return Model.OutType; }
+            get
+            {
+                return Model.OutType;
+            }
             set
             {
                 Model.OutType = value;
-                // Changing the out type changes whether spot selection is allowed, so the command
-                // must re-query SelectCanExecute.
-                this.SelectCommand.RaiseCanExecuteChanged();
+                // SelectCanExecute depends on OutType, so the command must re-query its state each
+                // time the type changes.
+                SelectCommand.RaiseCanExecuteChanged();
             }
         }
 
         /// <summary>
-        /// OutTypeCMYKEnable
+        /// Whether device is CMYK
         /// </summary>
         [DependentProperty("OutType")]
         public bool OutCmykEnability
         {
             get
             {
-                return OutType.Equals(((int)ColorReplaceOutType.OutTypeCmyk).ToString());
+                // OutType holds the numeric text of a SimulationEnableOutput value, so it is
+                // compared with that enum value converted to a string.
+                return OutType.Equals(((int)SimulationEnableOutput.Cmyk).ToString());
             }
         }
 
         /// <summary>
-        /// OutTypeSpotEnable
+        /// Whether device is Spot
         /// </summary>
         [DependentProperty("OutType")]
         public bool OutSpotEnability
         {
             get
             {
-                return OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString());
+                return OutType.Equals(((int)SimulationEnableOutput.Spot).ToString());
             }
         }
 
         /// <summary>
-        /// Bounds for the C, M, Y and K inputs, in percent from 0 to 100.
+        /// CMYK Max
         /// </summary>
         public int CmykMax
         {
@@ -104,7 +95,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 return CMYK_MAX;
             }
         }
-
+        
+        /// <summary>
+        /// CMYK Min
+        /// </summary>
         public int CmykMin
         {
             get
@@ -113,194 +107,197 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             }
         }
 
+        /// <summary>
+        /// Out put C of CMYK
+        /// </summary>
         public int OutC
         {
-            get { return Model.OutC; }
-            set { Model.OutC = value; }
+            get
+            {
+                return Model.OutC;
+            }
+            set
+            {
+                Model.OutC = value;
+            }
         }
-
+        
+        /// <summary>
+        /// Out put M of CMYK
+        /// </summary>
         public int OutM
         {
-            get { return Model.OutM; }
-            set { Model.OutM = value; }
+            get
+            {
+                return Model.OutM;
+            }
+            set
+            {
+                Model.OutM = value;
+            }
         }
-
+        
+        /// <summary>
+        /// Out put Y of CMYK
+        /// </summary>
         public int OutY
         {
-            get { return Model.OutY; }
-            set { Model.OutY = value; }
-        }
-
-        public int OutK
-        {
-            get { return Model.OutK; }
-            set { Model.OutK = value; }
-        }
-
-        public string SpotName
-        {
-            get { return Model.SpotName; }
-            set { Model.SpotName = value; }
+            get
+            {
+                return Model.OutY;
+            }
+            set
+            {
+                Model.OutY = value;
+            }
         }
 
         /// <summary>
-        /// Recomputed when any input or the out type changes so the preview swatch follows edits.
+        /// Out put K of CMYK
+        /// </summary>
+        public int OutK
+        {
+            get
+            {
+                return Model.OutK;
+            }
+            set
+            {
+                Model.OutK = value;
+            }
+        }
+
+        /// <summary>
+        /// Out put SpotName of Spot
+        /// </summary>
+        public string SpotName
+        {
+            get
+            {
+                return Model.SpotName;
+            }
+            set
+            {
+                Model.SpotName = value;
+            }
+        }
+
+        /// <summary>
+        /// Out put Color
         /// </summary>
         [DependentProperty("OutK")]
-        [DependentProperty("OutY")]
-        [DependentProperty("OutType")]
-        [DependentProperty("SpotName")]
-        [DependentProperty("OutC")]
         [DependentProperty("OutM")]
+        [DependentProperty("OutY")]
+        [DependentProperty("SpotName")]
+        [DependentProperty("OutType")]
+        [DependentProperty("OutC")]
         public Color OutColor
         {
             get
             {
-                if (OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString()))
+                // Spot output reads the four strings stored from the spot picker by SpotColorEnum
+                // index; every other type converts the numeric OutC..OutK inputs.
+                if (OutType.Equals(((int)SimulationEnableOutput.Spot).ToString()))
                 {
-                    // In local data mode there is no spot color data to convert, so the preview is
-                    // white.
-                    if (_model.IsLocalDataMode)
-                    {
-                        return Colors.White;
-                    }
-
-                    // CMYK色1～4をRGB色に変換して返す
-                    return this.Model.GetColorValue(this.Model._colorCMYKList[0], this.Model._colorCMYKList[1], this.Model._colorCMYKList[2], this.Model._colorCMYKList[3]);
+                    return Model.GetColorValue(Model._colorCMYKList[(int)SpotColorEnum.C],
+                                               Model._colorCMYKList[(int)SpotColorEnum.M],
+                                               Model._colorCMYKList[(int)SpotColorEnum.Y],
+                                               Model._colorCMYKList[(int)SpotColorEnum.K]);
                 }
                 else
                 {
                     return GetColorValue();
                 }
-            }
-        }
 
-        public Visibility IsSelectBtnVisible
-        {
-            get
-            {
-                if (_model.IsLocalDataMode)
-                {
-                    return Visibility.Collapsed;
-                }
-                else
-                {
-                    return Visibility.Visible;
-                }
             }
-        }
-
-        [DependentProperty("OutType")]
-        public bool IsSpotNameReadOnly
-        {
-            get
-            {
-                // Spot name is editable only for spot output in local data mode; otherwise it
-                // comes from the selection dialog.
-                return !OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString()) ||
-                       !_model.IsLocalDataMode;
-            }
-        }
-        #endregion
-
-        #region コンストラクタ
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="model"></param>
-        public TwoColorPrintSimulationDialogVM(TwoColorPrintSimulationDialogModel model)
-            : base(model)
-        {
-            this._model = model;
-            // Relays model changes to the DependentProperty-tagged properties so bound views
-            // refresh derived values.
-            var dependency = DependentPropertyAttribute.Initialize(this, model);
-            dependency.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this.ModelPropertyChanged);
-            this._selectCommand = new RelayCommand<TwoColorPrintSimulationDialogVM>(SelectExecute, SelectCanExecute);
         }
 
         /// <summary>
-        /// モデルプロパティー変更
+        /// Constructing Method of TwoColorPrintVM
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void ModelPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        /// <param name="model">model of modelview</param>
+        public TwoColorPrintSimulationDialogVM(TwoColorPrintSimulationDialogModel model) : base(model)
+        {
+            _model = model;
+            // Model change notifications are re-raised under the same name, so bindings to
+            // pass-through properties such as OutC update when the model changes.
+            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += ModelPropertyChanged;
+            _selectCommand = new RelayCommand<TwoColorPrintSimulationDialogVM>(SelectExecute, SelectCanExecute);
+        }
+
+        private void ModelPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             OnPropertyChanged(e.PropertyName);
         }
-        #endregion
 
-        #region プライベートメソッド
         /// <summary>
-        /// 取色値
+        /// get RGB values via CMYK.
         /// </summary>
-        /// <returns>値</returns>
-        private System.Windows.Media.Color GetColorValue()
+        private Color GetColorValue()
         {
-            System.Windows.Media.Color outValue = default(System.Windows.Media.Color);
-
-            // 変換結果<R>
-            int red = 0;
-            // 変換結果<G>
-            int green = 0;
-            // 変換結果<B>
-            int blue = 0;
-            ColorUtils.CMYKtoRGB(OutC, OutM, OutY, OutK, out red, out green, out blue);
-
-            // Alpha is forced to 255 so the swatch is fully opaque; each channel is narrowed to a
-            // byte.
-            outValue.A = COLOR_VALUE_255;
-            outValue.R = (byte)red;
-            outValue.G = (byte)green;
-            outValue.B = (byte)blue;
-
-            return outValue;
+            // get color
+            Color color = new Color();
+            int colorR = 0;
+            int colorG = 0;
+            int colorB = 0;
+            // The converted components are cast to byte below, so values outside 0..255 would
+            // wrap.
+            ColorUtils.CMYKtoRGB(OutC, OutM, OutY, OutK, out colorR, out colorG, out colorB);
+            // set a
+            color.A = (byte)COLOR_VALUE_255;
+            // set r
+            color.R = (byte)colorR;
+            // set g
+            color.G = (byte)colorG;
+            // set b
+            color.B = (byte)colorB;
+            return color;
         }
-        #endregion
 
-        #region SetupCommand
         /// <summary>
-        /// スポット色選択コマンド
+        /// Select Spot
         /// </summary>
         public RelayCommand<TwoColorPrintSimulationDialogVM> SelectCommand
         {
-            get { return _selectCommand; }
+            get
+            {
+                return _selectCommand;
+            }
         }
-        #endregion
 
-        #region スポット色選択押下
         /// <summary>
-        /// スポット色選択
+        /// SelectExecute
         /// </summary>
-        /// <param name="parameter">引数</param>
+        /// <param name="parameter">common parameter</param>
         public void SelectExecute(object parameter)
         {
-            ColorReplaceSelectSpotFactory f = new ColorReplaceSelectSpotFactory(true);
-            f.ShowDialog((string result, object dict) =>
-            {
-                // A null result means the selection dialog was closed without a choice, so nothing
-                // changes.
-                if (dict != null)
-                {
-                    var selectResult = ((PropDict)dict);
-                    var previewColor = selectResult.Get<string>("PreviewColor");
-                    // The constant names are swapped: LEFT_BRACKET holds ")" and RIGHT_BRACKET
-                    // "(". Both are stripped, e.g. "(10,20,30,40)" gives "10","20","30","40".
-                    Model._colorCMYKList = previewColor.Replace(LEFT_BRACKET, string.Empty).Replace(RIGHT_BRACKET, string.Empty).Split(COMMA).ToList();
-                    SpotName = selectResult.Get<string>("SpotName");
-                }
-            }, SpotName);
+            // The factory is created with true, and the current SpotName is handed to its
+            // ShowDialog together with the callback.
+            var dialog = new ColorReplaceSelectSpotFactory(true);
+            dialog.ShowDialog(((result, dict) =>
+              {
+                  // A null dict leaves both the stored colour list and SpotName unchanged.
+                  if (dict != null)
+                  {
+                      var previewColor = ((PropDict)dict).Get<string>("PreviewColor");
+                      // Example: a PreviewColor of "(10,20,30,40)" loses its brackets and splits
+                      // into "10", "20", "30", "40". The list is set before SpotName, so a refresh
+                      // of OutColor caused by the SpotName change already sees the new values.
+                      Model._colorCMYKList = previewColor.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
+                      SpotName = ((PropDict)dict).Get<string>("SpotName");
+                  }
+              }),
+              SpotName);
         }
-        #endregion
 
         /// <summary>
-        /// spotselectbutton彰埒忖
+        /// SelectCanExecute
         /// </summary>
-        /// <param name="parameter">引数</param>
-        /// <returns>スポット色出力時true</returns>
+        /// <param name="parameter">common parameter</param>
         public bool SelectCanExecute(object parameter)
         {
-            return OutType.Equals(((int)ColorReplaceOutType.OutTypeSpotColor).ToString());
+            // Same test as OutSpotEnability: spot selection is available only for spot output.
+            return OutType.Equals(((int)SimulationEnableOutput.Spot).ToString());
         }
     }
 }

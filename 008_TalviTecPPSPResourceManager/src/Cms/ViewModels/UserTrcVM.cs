@@ -1,111 +1,176 @@
-/*
- * Drives the list of user tone-curve profiles: each command opens a dialog factory or calls the
- * resource proxy, then reloads the list and reselects the affected profile by name. Copy walks the
- * selection one item at a time through asynchronous server calls. It writes a free name for each
- * item into the shared CopyName field, which the error messages and the final reselection read.
- * Several reselected items are pushed to the view through OnSelectedItemsChanged. The new-profile
- * path dispatches a server event, waits for UTRCListRefreshed, then selects the new profile again.
- */
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.ResourceManager.Cms;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Collections;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Common;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Portability.Controls;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using System.Collections.ObjectModel;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Configs;
-using AppMessages = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
-using TalviTec.PPSP.Ui.Utility;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.I18n;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
 {
-    /// <summary>
-    /// Every command is built by a Create*Command override that pairs an Execute method with a
-    /// CanExecute method. After any change the affected profile is reselected by the name that the
-    /// dialog or copy produced.
-    /// </summary>
     public class UserTrcVM : ColorResourceManagerVM
     {
-        /// <summary>
-        /// Name generated for the profile currently being copied; FindName writes it, the copy
-        /// error messages read it, and CopyExecute uses it to reselect the new copy after the
-        /// reload.
-        /// </summary>
-        string CopyName = string.Empty;
-        string _KeyName = "UserTrcManagerView";
-        /// <summary>
-        /// These constants are the keys of the PropDict sent with each copy request.
-        /// </summary>
-        const string NAME = "Name";
-        const string BFORCE = "bForce";
-        const string COMMENT = "Comment";
-        const string UPDATED = "Updated";
-        const string FROMNAME = "FromName";
-        const string TONAME = "ToName";
-        const string SHOWPAGEKIND = "ShowPageKind";
-        const string USERTRCMODEL = "UserTrcModel";
-        const string PAGEFROM = "PageFrom";
-        const string SELECTEDITEM = "SelectedItem";
-        const string SELECTEDITEMS = "SelectedItems";
+        // for Property
+        private const String NAME = "Name";
+        private const String BFORCE = "bForce";
+        private const String COMMENT = "Comment";
+        private const String UPDATED = "Updated";
+        private const String FROMNAME = "FromName";
+        private const String TONAME = "ToName";
+        private const String SHOWPAGEKIND = "ShowPageKind";
+        private const String USERTRCMODEL = "UserTrcModel";
+        private const String PAGEFROM = "PageFrom";
+        private const String SELECTEDITEM = "SelectedItem";
+        private const String SELECTEDITEMS = "SelectedItems";
+
         private const int FIVEFILES = 5;
         private const int ONE_ITEM = 1;
-        UserTrcModel _model;
-        List<string> errorList = new List<string>();
 
-        public UserTrcVM(UserTrcModel model)
-            : base(model)
+        private UserTrcModel _model;
+        private String CopyName = String.Empty;
+        private string _KeyName = "UserTrcManagerView";
+
+        private List<string> errorList = new List<string>();
+
+        // RasterImageViewerModPT
+        private RasterImageViewerModel _rivModel = null;
+        // RasterImageViewerModPT
+        private bool isApply = false;
+
+        private FilteredCollection<ColorResourceListItemModel> _filteredList = null;
+        public FilteredCollection<ColorResourceListItemModel> FilteredList
         {
-            this._model = model;
+            get
+            {
+                // The filtered view is created once, on first access, over Files; it raises change
+                // notifications for itself and for the count text.
+                if (_filteredList == null)
+                {
+                    _filteredList = new FilteredCollection<ColorResourceListItemModel>(Files);
+                    _filteredList.CollectionChanged += delegate(Object sender, NotifyCollectionChangedEventArgs ev)
+                    {
+                        OnPropertyChanged("FilteredList");
+                        OnPropertyChanged("ColorResourceFileCount");
+                    };
+                    _filteredList.FilterAction = (item, kwd) =>
+                    {
+                        // An empty keyword shows every item; otherwise the keyword matches the
+                        // name or comment anywhere, ignoring case in the current culture.
+                        return (string.IsNullOrEmpty(kwd)
+                            || item.Name.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                            || item.Comment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1);
+                    };
+                }
+                return _filteredList;
+            }
+        }
+
+        [DependentProperty("FileList")]
+        public String ColorResourceFileCount
+        {
+            get
+            {
+                return string.Format(ApplicationStrings.qwert_name_nums, FilteredList.Count.ToString());
+            }
+        }
+
+        string createdNew = string.Empty;// atode yobidasu yonimasuru tameni默認値は必要
+
+        private EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChangedEvent = (a, b) => { };
+        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged
+        {
+            add { OnSelectedItemsChangedEvent += value; }
+            remove { OnSelectedItemsChangedEvent -= value; }
+        }
+
+        private string _added_item = "";
+
+        public UserTrcVM(UserTrcModel model) : base(model)
+        {
+            _model = model;
             KeyName = _KeyName;
+            ServiceLocator.Event.AddEventHandler("ColorResourceListRefresh", ColorResourceRefreshEventReceived);
         }
 
         public UserTrcVM(UserTrcModel model, int buttons, bool bret)
             : base(model, buttons, bret)
         {
-            this._model = model;
+            _model = model;
             KeyName = _KeyName;
+            ServiceLocator.Event.AddEventHandler("ColorResourceListRefresh", ColorResourceRefreshEventReceived);
+        }
+
+        // RasterImageViewerModPT
+        public UserTrcVM(UserTrcModel model, int buttons, bool bret, RasterImageViewerModel rivModel)
+            : base(model, buttons, bret)
+        {
+            _model = model;
+            KeyName = _KeyName;
+            ServiceLocator.Event.AddEventHandler("ColorResourceListRefresh", ColorResourceRefreshEventReceived);
+            _rivModel = rivModel;
+        }
+        // RasterImageViewerModPT
+
+        public WHERE_FROM_ENUM StartFrom
+        {
+            get
+            {
+                return _model.StartFrom;
+            }
         }
 
         /// <summary>
-        /// Names are matched exactly and case-sensitively, the first hit is selected and
-        /// SelectedItem is announced as changed; a name not found in Files leaves the selection
-        /// unchanged.
+        /// Any opener other than the default one limits the grid to one selection so a single
+        /// profile can be reported back.
         /// </summary>
-        public void PitchOnSelectedItem(string name)
+        public System.Windows.Controls.DataGridSelectionMode SelectionMode
         {
-            foreach (ColorResourceListItemModel item in Files)
+            get
             {
-                if (name.Equals(item.Name))
+                if (default(WHERE_FROM_ENUM) != this.StartFrom)
                 {
-                    SelectedItem = item;
-                    OnPropertyChanged(SELECTEDITEM);
+                    return System.Windows.Controls.DataGridSelectionMode.Single;
+                }
+                return System.Windows.Controls.DataGridSelectionMode.Extended;
+            }
+        }
+
+        public void PitchOnSelectedItem(String name)
+        {
+            foreach (ColorResourceListItemModel currentItem in this.Files)
+            {
+                if (name.Equals(currentItem.Name))
+                {
+                    this.SelectedItem = currentItem;
+                    base.OnPropertyChanged(SELECTEDITEM);
                     break;
                 }
             }
         }
-        /// <summary>
-        /// Collects the items of Files whose names appear in nameList, in Files order, and removes
-        /// each matched name from the caller's list, so the scan stops once every name is found.
-        /// The last collected item becomes SelectedItem, and the whole set is raised through
-        /// OnSelectedItemsChanged for the view to mirror. Example: Files A,B,C with names C,A gives
-        /// items A,C, SelectedItem C, and the caller's list ends empty.
-        /// </summary>
+
         public void PitchOnSelectedItems(List<string> nameList)
         {
-            List<ColorResourceListItemModel> itemModels = new List<ColorResourceListItemModel>();
-            foreach (ColorResourceListItemModel item in Files)
+            List<ColorResourceListItemModel> result = new List<ColorResourceListItemModel>();
+            foreach (ColorResourceListItemModel currentItem in this.Files)
             {
                 if (nameList.Count == 0)
                 {
@@ -113,77 +178,106 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 }
                 foreach (string name in nameList)
                 {
-                    if (item.Name.Equals(name))
+                    if (currentItem.Name.Equals(name))
                     {
-                        itemModels.Add(item);
-                        // Removing the name while looping over the list is possible only because
-                        // the break below leaves the foreach before the list is enumerated again.
+                        result.Add(currentItem);
+                        // Removing the matched name shortens the search for later items and lets
+                        // the outer loop stop early once every name is found; the caller's list is
+                        // emptied as a side effect.
                         nameList.Remove(name);
                         break;
                     }
                 }
             }
-
-            SelectedItem = itemModels[itemModels.Count - 1];
-            OnSelectedItemsChanged(this, new LayoutItemOrderChangedEventArgs { MovedItemd = itemModels });
+            // result is never empty here only when at least one name matched; an empty result
+            // throws on the index, and the last matched item in list order becomes the current
+            // item.
+            this.SelectedItem = result[result.Count - 1];
+            this.OnSelectedItemsChangedEvent(this,
+                new LayoutItemOrderChangedEventArgs() { MovedItemd = result });
         }
 
-        /// <summary>
-        /// Starts with an empty handler so the event can be raised without a null check even when
-        /// no view has subscribed.
-        /// </summary>
-        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = delegate { };
-        #region command(NewCommand)
+        private bool _isModeless = false;
+
+        public bool IsModeless
+        {
+            get
+            { return this._isModeless; }
+            set
+            {
+                _isModeless = value;
+                OnPropertyChanged("IsModeless");
+            }
+        }
+
+        // For DialogViewModel
+        // New
         public override void CreateNewCommand()
         {
-            this._newCommand = new RelayCommand<ColorResourceManagerVM>(NewExecute, NewCanExecute);
+            _newCommand = new RelayCommand<ColorResourceManagerVM>(NewExecute, NewCanExecute);
         }
-        /// <summary>
-        /// Opens the property dialog in NEW mode from the user TRC page. After it closes the list
-        /// is reloaded, and a non-null result is taken as the new profile's name. That profile is
-        /// selected at once, and again when UTRCListRefreshed fires after the UTRC_SaveAs_Refresh
-        /// server event.
-        /// </summary>
+
         public void NewExecute(object parameter)
         {
-            UserTrcPropModel.ShowPageKind _pageKind = UserTrcPropModel.ShowPageKind.NEW;
-            UserTrcPropFactory _factory = null;
-            PageFrom _pageFrom = PageFrom.USERTRC;
-            _factory = new UserTrcPropFactory(_pageKind, _pageFrom);
-            _factory.TrcModel = _model;
-
-            _factory.ShowDialog((result, dict) =>
+            // RasterImageViewerModPT
+            if (this.StartFrom == WHERE_FROM_ENUM.RASTERIMAGEVIEWER)
             {
-                Load((completed) =>
+                ((System.Windows.Window)_model.UserTrcFactory.DialogView).Hide();
+                _rivModel.IsFromlUserTrcProp = true;
+                _rivModel.IsModeless = false;
+                this.IsModeless = false;
+            }
+            // RasterImageViewerModPT
+
+            ShowPageKind showPageKind = ShowPageKind.NEW;
+            UserTrcPropFactory propFactory = null;
+            // The opener value is cast directly to PageFrom, so the two enumerations must keep
+            // matching values.
+            PageFrom pageFrom = (PageFrom)this.StartFrom;
+            string jobpropRsName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+
+            // Job properties use their own resource set instead of the one selected in the list.
+            if (this._model.IsJobProp)
+            {
+                jobpropRsName = _model.JobPropResourceSet;
+            }
+            propFactory = new UserTrcPropFactory(showPageKind, pageFrom, string.Empty, null, this._rivModel, this.IsModeless);
+
+            propFactory.SetJobPropRecSetName(jobpropRsName);
+            propFactory.TrcModel = _model;
+
+            propFactory.ShowDialog((result, dict) =>
+            {
+                // RasterImageViewerModPT
+                if (this.StartFrom == WHERE_FROM_ENUM.RASTERIMAGEVIEWER)
                 {
-                    if (dict != null)
+                    ((ChildWindow)_model.UserTrcFactory.DialogView).Show(false);
+                }
+                // RasterImageViewerModPT
+
+                base.Load(
+                    completed =>
                     {
-                        PitchOnSelectedItem((string)dict);
-                        // Stored so the refresh handler can reselect this profile after the list
-                        // is rebuilt.
-                        _added_item = (string)dict;
-                        // Subscribed before the event is dispatched so that the refresh which
-                        // follows is not missed.
-                        UTRCListRefreshed += new EventHandler(OnUTRCListRefreshed);
-                        PrintService.ServerEvent evt = new PrintService.ServerEvent()
+                        if (dict != null)
                         {
-                            type = "UTRC_SaveAs_Refresh"
-                        };
-                        ServiceLocator.Event.DispatchEvent(evt);
-                    }
-                });
+                            PitchOnSelectedItem((String)dict);
+                            createdNew = "Created";
+                            _added_item = (string)dict;
+
+                            // The handler is attached only after a new profile is saved, so the
+                            // reselection waits for the server list refresh triggered by the event
+                            // below; it detaches itself after one call.
+                            UTRCListRefreshed += new EventHandler(OnUTRCListRefreshed);
+                            ServerEvent evt = new ServerEvent { type = "UTRC_SaveAs_Refresh" };
+                            ServiceLocator.Event.DispatchEvent(evt);
+                        }
+                    });
             });
         }
-
-        string _added_item = "";
-
-        /// <summary>
-        /// One-shot handler: it reselects the stored name and then detaches itself. The removal
-        /// works because delegates made from the same instance method on the same target compare
-        /// equal.
-        /// </summary>
-        void OnUTRCListRefreshed(object sender, EventArgs args)
+        private void OnUTRCListRefreshed(object sender,EventArgs args)
         {
+            // The refreshed list replaces the items, so the new profile must be selected again by
+            // name after the refresh arrives.
             PitchOnSelectedItem(_added_item);
             UTRCListRefreshed -= new EventHandler(OnUTRCListRefreshed);
             _added_item = "";
@@ -193,150 +287,481 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         {
             return true;
         }
-        #endregion
 
-        #region command(EditCommand)
+        // Edit
         public override void CreateEditCommand()
         {
-            this._editCommand = new RelayCommand<ColorResourceManagerVM>(EditExecute, EditCanExecute);
+            _editCommand = new RelayCommand<ColorResourceManagerVM>(EditExecute, EditCanExecute);
         }
-        /// <summary>
-        /// The profile name comes from the SelectedItem of the view model passed as parameter,
-        /// while the dialog receives this view model's SelectedItem. ShowPropDialog passes this, so
-        /// in that path both are the same.
-        /// </summary>
+
         public void EditExecute(object parameter)
         {
-            ColorResourceManagerVM vm = parameter as ColorResourceManagerVM;
-            string _CurrentFile = (vm.SelectedItem as ColorResourceListItemModel).Name;
-            UserTrcPropModel.ShowPageKind _pageKind = UserTrcPropModel.ShowPageKind.EDIT;
-            UserTrcPropFactory _factory = null;
-            // Opening from the raster image viewer changes only the PageFrom given to the dialog;
-            // the name and item are the same in both branches.
-            if (this._model.UserTrcFactory.PageFrom == CmsShowFromPage.RASTERIMAGEVIEWER)
+            ColorResourceManagerVM vm = ((ColorResourceManagerVM)parameter);
+
+            String colorResourceName = ((ColorResourceListItemModel)vm.SelectedItem).Name;
+
+            ShowPageKind showPageKind = ShowPageKind.EDIT;
+            UserTrcPropFactory propFactory = null;
+            // Opened from the raster image viewer or job properties, the property page uses the
+            // raster image view mode; otherwise the user TRC mode.
+            if (WHERE_FROM_ENUM.RASTERIMAGEVIEWER == _model.UserTrcFactory.PageFrom || WHERE_FROM_ENUM.JOBPROPERTY == _model.UserTrcFactory.PageFrom)
             {
-                PageFrom _pageFrom = PageFrom.RASTERIMAGEVIEW;
-                _factory = new UserTrcPropFactory(_pageKind, _pageFrom, _CurrentFile, this.SelectedItem as ColorResourceListItemModel);
+                PageFrom pageFrom = PageFrom.RASTERIMAGEVIEW;
+                propFactory = new UserTrcPropFactory(showPageKind, pageFrom, colorResourceName,(ColorResourceListItemModel)this.SelectedItem, null, false);
             }
             else
             {
-                PageFrom _pageFrom = PageFrom.USERTRC;
-                _factory = new UserTrcPropFactory(_pageKind, _pageFrom, _CurrentFile, this.SelectedItem as ColorResourceListItemModel);
+                PageFrom pageFrom = PageFrom.USERTRC;
+                propFactory = new UserTrcPropFactory(showPageKind, pageFrom, colorResourceName, (ColorResourceListItemModel)this.SelectedItem, null, false);
             }
-            _factory.TrcModel = _model;
-
-            // After the dialog closes the list is reloaded, and if the dialog returned a name,
-            // that profile is reselected.
-            _factory.ShowDialog((result, dict) =>
+            propFactory.TrcModel = _model;
+            propFactory.ShowDialog((result, dict) =>
             {
-                Load((completed) =>
-                {
-                    if (dict != null)
+                base.Load(
+                    completed =>
                     {
-                        PitchOnSelectedItem((string)dict);
+                        if (dict != null)
+                        {
+                            PitchOnSelectedItem((String)dict);
+                        }
+                    });
+            });
+        }
+
+        public bool EditCanExecute(object parameter)
+        {
+            if (parameter == null)
+            {
+                return false;
+            }
+            if (this.SelectedItem == null)
+            {
+                return false;
+            }
+            // Edit and copy act on one item only, so a multi-selection disables them.
+            if (this.SelectedItems != null && this.SelectedItems.Count > 1)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        // Copy
+        public override void CreateCopyCommand()
+        {
+            _copyCommand = new RelayCommand<ColorResourceManagerVM>(CopyExecute, CopyCanExecute);
+        }
+
+        public void CopyExecute(object parameter)
+        {
+            List<ColorResourceListItemModel> copyList = new List<ColorResourceListItemModel>();
+            List<string> nameList = new List<string>();
+
+            if (SelectedItems != null)
+            {
+                for (int i = 0; i < SelectedItems.Count; i++)
+                {
+                    copyList.Add((ColorResourceListItemModel)SelectedItems[i]);
+                    nameList.Add(((ColorResourceListItemModel)SelectedItems[i]).Name);
+                }
+                //ConsoleLog作成
+                string consoleLogName=CmsCommonUtils.SetConsoleLogNames(nameList);
+                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[]{consoleLogName});
+            }
+            else
+            {
+                copyList.Add((ColorResourceListItemModel)SelectedItem);
+                TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_COPY, new string[]{((ColorResourceListItemModel)SelectedItem).Name});
+            }
+
+            errorList.Clear();
+            _model.NameList.Clear();
+            CopyFiles(copyList,result =>
+            {
+                if (result == ServiceResult.OK)
+                {
+                    base.Model.Load(
+                        completed =>
+                        {
+                            // After reload the list items are new objects, so the copy is found
+                            // again by its name.
+                            foreach (ColorResourceListItemModel m in Files)
+                            {
+                                if (CopyName.Equals(m.Name))
+                                {
+                                    SelectedItem = m;
+                                    break;
+                                }
+                            }
+                        });
+                }
+            });
+
+        }
+
+        public bool CopyCanExecute(object parameter)
+        {
+            if (parameter == null)
+                return false;
+            if (SelectedItem == null)
+                return false;
+            if (SelectedItems != null && SelectedItems.Count > 1)
+                return false;
+            return true;
+        }
+        
+        private void CopyFiles(List<ColorResourceListItemModel> _copyList, Action<ServiceResult> completeCallback)
+        {
+            IEnumerable<ColorResourceListItemModel> files = _copyList;
+            // Continuous-sheet devices copy only the first selected item through a dialog;
+            // cut-sheet devices copy every selected item one after another.
+            if (DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                _CopySingleFile_Cont(_copyList[0], completeCallback);
+            }
+            else
+            {
+                IEnumerator<ColorResourceListItemModel> enumerator = files.GetEnumerator();
+                _CopySingleFile_Cut(enumerator, completeCallback);
+            }
+        }
+
+        private void _CopySingleFile_Cont(ColorResourceListItemModel e, Action<ServiceResult> completeCallback)
+        {
+            CreateCopyName(e.Name);
+            UserTrcCopyModel_Cont model = new UserTrcCopyModel_Cont();
+            model.SrcRscName = e.Name;
+            model.DstRscName = CopyName;
+            model.Comment = e.Comment;
+            ResourceCopyFactory factory = new ResourceCopyFactory();
+            factory.CloseHandler += (s, _e) =>
+            {
+                // A null dialog result means the window closed without a choice; only an explicit
+                // true reports success, and nothing is reported otherwise.
+                if (((ChildWindow)factory.DialogView).DialogResult != null)
+                {
+                    if (((ChildWindow)factory.DialogView).DialogResult == true)
+                    {
+                        completeCallback.Invoke(ServiceResult.OK);
+                    }
+                }
+            };
+
+            factory.ShowDialog(ApplicationStrings.userTrcProp_copy_title, model);
+        }
+
+        /// <summary>
+        /// Copies items recursively: each success starts the next item, and the callback reports
+        /// Success only after the enumerator is exhausted. Any failure stops the chain and reports
+        /// at once.
+        /// </summary>
+        private void _CopySingleFile_Cut(IEnumerator<ColorResourceListItemModel> enumerator, Action<ServiceResult> completeCallback)
+        {
+            if (enumerator.MoveNext())
+            {
+                ColorResourceListItemModel e = enumerator.Current;
+                CreateCopyName(e.Name);
+                PropDict props = new PropDict();
+                props.Add(FROMNAME, e.Name);
+                props.Add(TONAME, CopyName);
+                props.Add(COMMENT, e.Comment);
+                props.Add(UPDATED, DateTime.Now.ToString());
+                props.Add(BFORCE, false);
+                props.Add("RsName", ResourceSetInfo.Current.RscSetList.SelectedResourceSet);
+                CmsCommonUtils.IsValidForCopy (CopyName,result_data =>
+                {
+                    if (!result_data)
+                    {
+                        completeCallback.Invoke(ServiceResult.Error);
+                    }
+                    else
+                    {
+                        ResourceProxy.CopyUserTrcProfile(props, result =>
+                        {
+                            switch (result)
+                            {
+
+                                case ResourceResult.OK:
+                                    _CopySingleFile_Cut(enumerator, completeCallback);
+                                    break;
+
+                                // A same-name conflict is retried once with bForce set to true,
+                                // which asks for the existing profile to be overwritten.
+                                case ResourceResult.RscExist:
+                                    props.Set(BFORCE, true);
+                                    ResourceProxy.CopyUserTrcProfile(props, result1 =>
+                                    {
+                                        switch (result1)
+                                        {
+
+                                            case ResourceResult.OK:
+                                                Logger.Debug("UserTrcProfile copy succeeded from {0}", result1);
+                                                _CopySingleFile_Cut(enumerator, completeCallback);
+                                                break;
+                                            case ResourceResult.RscModifyNG:
+                                                Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
+                                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                                                completeCallback.Invoke(ServiceResult.Error);
+                                                break;
+                                            case ResourceResult.DiskFull:
+                                                Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
+                                                AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                                                completeCallback.Invoke(ServiceResult.Error);
+                                                break;
+                                            default:
+                                                Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
+                                                AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
+                                                completeCallback.Invoke(ServiceResult.Error);
+                                                break;
+                                        }
+                                    });
+                                    break;
+                                case ResourceResult.RscModifyNG:
+                                    Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
+                                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
+                                    completeCallback.Invoke(ServiceResult.Error);
+                                    break;
+                                case ResourceResult.DiskFull:
+                                    Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
+                                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
+                                    completeCallback.Invoke(ServiceResult.Error);
+                                    break;
+
+                                case ResourceResult.RscMaxEntry:
+                                    Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
+                                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", CopyName);
+                                    // A full profile table is reported as ProfileNumError rather
+                                    // than Failure so the caller can tell it apart.
+                                    completeCallback.Invoke(ServiceResult.ProfileNumError);
+                                    break;
+
+                                default:
+                                    Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
+                                    AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
+                                    completeCallback.Invoke(ServiceResult.Error);
+                                    break;
+                            }
+                        });
+                    }
+                });
+            }
+            else
+            {
+                Logger.Debug("all copy completed");
+                completeCallback.Invoke(ServiceResult.OK);
+            }
+        }
+       
+        // change names for copy
+        private void CreateCopyName(String selectedItemName)
+        {
+            String _nameKey = String.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
+            this.FindName(Files, selectedItemName, _nameKey);
+        }
+
+        /// <summary>
+        /// Tries the plain copy name first, then numbered names from 1 upward until none matches a
+        /// listed file; for example, if the plain name and number 1 exist, number 2 is used.
+        /// Matching is case-sensitive.
+        /// </summary>
+        private void FindName(ObservableCollection<ColorResourceListItemModel> list, String selectedItemName, String _copyName)
+        {
+            bool exists;
+            int _number = 1;
+            do
+            {
+                exists = false;
+                for (int i = 0; i < list.Count; i++)
+                    if (_copyName.Equals(list[i].Name))
+                    {
+                        _copyName = String.Format(ApplicationStrings.jobRes_copyName2, selectedItemName, _number);
+                        _number++;
+                        exists = true;
+                        break;
+                    }
+            }
+            while (exists);
+            // CopyName is shared state read by the copy request and by the reselection after
+            // reload, so a single copy in progress is assumed.
+            this.CopyName = _copyName;
+        }
+
+        // Refresh
+        public override void CreateRefreshCommand()
+        {
+            _refreshCommand = new RelayCommand<ColorResourceManagerVM>(RefreshExecute, RefreshCanExecute);
+        }
+
+        public void RefreshExecute(object parameter)
+        {
+            base.Load(
+                completed =>
+                {
+                    OnPropertyChanged("Files");
+                });
+        }
+
+        public void ColorResourceRefreshEventReceived(ServerEventArgs e)
+        {
+            // Only refresh events for this resource kind reload the list.
+            if (e.id == (int)CmsCommonDefines.COLOR_RESOURCE_ID.USERTRC)
+            {
+                base.Load(
+                completed =>
+                {
+                    OnPropertyChanged("Files");
+                });
+            }
+        }
+
+        public bool RefreshCanExecute(object parameter)
+        {
+            return true;
+        }
+
+        // Import
+        public override void CreateImportCommand()
+        {
+            _importCommand = new RelayCommand<ColorResourceManagerVM>(ImportExecute, ImportCanExecute);
+        }
+        public void ImportExecute(object parameter)
+        {
+            UserTrcImportFactory importFactory = new UserTrcImportFactory();
+            importFactory.ShowDialog((result, nameList) =>
+            {
+                base.Load(
+                completed =>
+                {
+                    if (nameList != null)
+                    {
+                        List<string> nameList2 = (List<string>)nameList;
+                        // One imported name selects a single item; several names select them all
+                        // through the multi-selection event.
+                        if (nameList2.Count == ONE_ITEM)
+                        {
+                            PitchOnSelectedItem(nameList2[0]);
+                        }
+                        else if (nameList2.Count > ONE_ITEM)
+                        {
+                            PitchOnSelectedItems(nameList2);
+                        }
                     }
                 });
             });
         }
 
-        /// <summary>
-        /// Enabled only when a parameter is given and exactly one profile is selected; selecting
-        /// several profiles disables editing.
-        /// </summary>
-        public bool EditCanExecute(object parameter)
+        public bool ImportCanExecute(object parameter)
         {
-            if (parameter == null || SelectedItem == null)
-            {
-                return false;
-            }
-            if (SelectedItems != null && SelectedItems.Count > 1)
-            {
-                return false;
-            }
             return true;
         }
-        #endregion
 
-        #region command(CopyCommand)
-        public override void CreateCopyCommand()
+        // Export
+        public override void CreateExportCommand()
         {
-            this._copyCommand = new RelayCommand<ColorResourceManagerVM>(CopyExecute, CopyCanExecute);
+            this._exportCommand = new RelayCommand<ColorResourceManagerVM>(ExportExecute, ExportCanExecute);
         }
-        /// <summary>
-        /// Copies every selected item when SelectedItems exists, otherwise only SelectedItem. On
-        /// success the list is reloaded and the last generated CopyName is selected. A max-entries
-        /// result names that copy in its error. Any other failure shows a general copy error, after
-        /// the specific message that _CopySingleFile already showed for modify-NG or disk-full
-        /// results.
-        /// </summary>
-        public void CopyExecute(object parameter)
+
+        public void ExportExecute(object parameter)
         {
-            List<ColorResourceListItemModel> copyList = new List<ColorResourceListItemModel>();
-            if (SelectedItems != null)
+            UserTrcVM _viewModel = ((UserTrcVM)parameter);
+
+            // Export uses the model's selection, so it may hold several profiles even though the
+            // command checks only SelectedItem.
+            List<UserTrcListItemModel> copyList = this._model.SelectedItems.OfType<UserTrcListItemModel>().ToList();
+            
+            UserTrcExportFactory exportFactory = new UserTrcExportFactory(copyList, DeviceInfo.Items[0].Id);
+            exportFactory.ShowDialog((result, dict) =>
             {
-                for (int i = 0; i < SelectedItems.Count; i++)
+                base.Load(
+                completed =>
                 {
-                    copyList.Add(SelectedItems[i] as ColorResourceListItemModel);
-                }
-            }
-            else
-            {
-                copyList.Add(SelectedItem as ColorResourceListItemModel);
-            }
-            errorList.Clear();
-            _model.NameList.Clear();
-            CopyFiles(copyList, result =>
-            {
-                if (result == PrintService.ServiceResult.Success)
-                {
-                    Model.Load((completed) =>
-                    {
-                        foreach(ColorResourceListItemModel item in Files)
-                        {
-                            if(CopyName.Equals(item.Name))
-                            {
-                                SelectedItem = item;
-                                break;
-                            }
-                        }
-                    });
-                }
-                else if (result == PrintService.ServiceResult.ControllerMaxEntries)
-                {
-                    AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_MaxEntry_Copy_Error", CopyName);
-                }
-                else
-                {
-                    AsyncMessage.ShowErrorMessage(null, "colorReplace_Copy_error");
-                }
+                });
             });
         }
 
-        /// <summary>
-        /// Same rule as editing: a parameter must be given and exactly one profile selected.
-        /// </summary>
-        public bool CopyCanExecute(object parameter)
+        public bool ExportCanExecute(object parameter)
         {
-            if (parameter == null || SelectedItem == null)
-            {
+            if (parameter == null)
                 return false;
-            }
-            if (SelectedItems != null && SelectedItems.Count > 1)
-            {
+            if (this.SelectedItem == null)
                 return false;
-            }
             return true;
         }
 
-        /// <summary>
-        /// Hands an enumerator over the list to _CopySingleFile, which advances it by one item per
-        /// completed server call, so the copies run strictly one after another.
-        /// </summary>
-        void CopyFiles(List<ColorResourceListItemModel> _copyList, Action<PrintService.ServiceResult> completeCallback)
+        public void SetSelectedItem(String name)
         {
-            IEnumerable<ColorResourceListItemModel> arrayCopy = _copyList;
-            IEnumerator<ColorResourceListItemModel> enumerator = arrayCopy.GetEnumerator();
-            _CopySingleFile(enumerator, completeCallback);
+            foreach (UserTrcListItemModel current in this.Files)
+            {
+                // Names are compared case-insensitively here, unlike the exact match in
+                // PitchOnSelectedItem.
+                if (name.ToUpper().Equals(current.Name.ToUpper()))
+                {
+                    this.SelectedItem = current;
+                    break;
+                }
+            }
+        }
+
+        public void ShowPropDialog()
+        {
+            // Double-click opens the property page only when the button setting is zero.
+            if (this.ButtonProperty == 0)
+            {
+                this.EditExecute(this);
+            }
+        }
+
+        public Visibility ExportImportVisibility
+        {
+            get
+            {
+                return Visibility.Visible;
+            }
+        }
+
+        public void UserTrcClose(object sender, EventArgs e)
+        {
+            // RasterImageViewerModPT
+            if (this.isApply)
+            {
+                if (this.SelectedItem != null && this._model.UserTrcFactory != null)
+                {
+                    this._model.UserTrcFactory.SetFactoryProps(null, ((UserTrcListItemModel)SelectedItem).Name);
+                }
+            }
+            else if (this._model.StartFrom == WHERE_FROM_ENUM.RASTERIMAGEVIEWER)
+            {
+                this._model.UserTrcFactory.SetFactoryProps(createdNew, null);
+            }
+
+            // RasterImageViewerModPT
+        }
+
+        public override void Apply(Action<bool> completed)
+        {
+            base.Apply(
+                ret =>
+                {
+                    // Apply's result is kept so closing the window knows whether a profile was
+                    // chosen.
+                    this.isApply = ret;
+                    completed.Invoke(ret);
+                });
+        }
+
+        public override void Cancel(Action<bool> completed)
+        {
+            base.Cancel(
+                ret =>
+                {
+                    completed.Invoke(ret);
+                    // RasterImageViewerModPT
+                    if (_model.StartFrom == TalviTec.PPSP.ResourceManager.Cms.Models.WHERE_FROM_ENUM.RASTERIMAGEVIEWER)
+                    {
+                        ((System.Windows.Window)_model.UserTrcFactory.DialogView).Close();
+                    }
+                    // RasterImageViewerModPT
+                });
         }
 
         /// <summary>
@@ -366,39 +791,35 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     switch (result)
                     {
-                        case PrintService.ResourceResult.Success:
+                        case PrintService.ResourceResult.OK:
                             _CopySingleFile(enumerator, completeCallback);
                             break;
                         // The server reports the target name as taken even though FindName found
                         // it free in Files, so the same request is sent again with bForce set to
                         // true.
-                        case PrintService.ResourceResult.SameName:
+                        case PrintService.ResourceResult.RscExist:
                             props.Set(BFORCE, true);
                             ResourceProxy.CopyUserTrcProfile(props, result1 => 
                             {
                                 switch (result1)
                                 {
-                                    case PrintService.ResourceResult.Success:
+                                    case PrintService.ResourceResult.OK:
                                         Logger.Debug("UserTrcProfile copy succeeded from {0}", result1);
                                         _CopySingleFile(enumerator, completeCallback);
                                         break;
                                     case PrintService.ResourceResult.RscModifyNG:
                                         Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
-                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        completeCallback(PrintService.ServiceResult.Error);
                                         break;
                                     case PrintService.ResourceResult.DiskFull:
                                         Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                                         AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
-                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                                        completeCallback(PrintService.ServiceResult.Error);
                                         break;
-                                    case PrintService.ResourceResult.Failed:
+                                    case PrintService.ResourceResult.Error:
                                         Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
-                                        completeCallback(PrintService.ServiceResult.CopyFilesFailed);
-                                        break;
-                                    case PrintService.ResourceResult.ControllerMaxEntries:
-                                        Logger.Error("UserTrcProfile copy failed by Other from {0}", result1);
-                                        completeCallback(PrintService.ServiceResult.ControllerMaxEntries);
+                                        completeCallback(PrintService.ServiceResult.Error);
                                         break;
                                 }
                             });
@@ -406,22 +827,22 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                         case PrintService.ResourceResult.RscModifyNG:
                             Logger.Error("UserTrcProfile copy failed by RscModifyNG from {0}", result);
                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", CopyName);
-                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            completeCallback(PrintService.ServiceResult.Error);
                             break;
                         case PrintService.ResourceResult.DiskFull:
                             Logger.Error("UserTrcProfile copy failed by DiskFull from {0}", result);
                             AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", CopyName);
-                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            completeCallback(PrintService.ServiceResult.Error);
                             break;
-                        case PrintService.ResourceResult.Failed:
+                        case PrintService.ResourceResult.Error:
                             Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
-                            completeCallback(PrintService.ServiceResult.CopyFilesFailed);
+                            completeCallback(PrintService.ServiceResult.Error);
                             break;
                         // Passed through unchanged so that CopyExecute can show the max-entries
                         // message naming CopyName.
-                        case PrintService.ResourceResult.ControllerMaxEntries:
+                        case PrintService.ResourceResult.RscMaxEntry:
                             Logger.Error("UserTrcProfile copy failed by Other from {0}", result);
-                            completeCallback(PrintService.ServiceResult.ControllerMaxEntries);
+                            completeCallback(PrintService.ServiceResult.ProfileNumError);
                             break;
                     }
                 });
@@ -429,169 +850,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
             else
             {
                 Logger.Debug("all copy completed");
-                completeCallback(PrintService.ServiceResult.Success);
-            }
-        }
-
-        /// <summary>
-        /// Builds the first candidate by formatting jobRes_copyName with the source name; FindName
-        /// then replaces the candidate until no item in Files has that name.
-        /// </summary>
-        void CreateCopyName(string selectedItemName)
-        {
-            string _nameKey = string.Format(ApplicationStrings.jobRes_copyName, selectedItemName);
-            FindName(Files, selectedItemName, _nameKey);
-        }
-        /// <summary>
-        /// Here _nameKey receives the source name and _copyName the first candidate. Each pass
-        /// scans the whole list with a case-sensitive compare. On a clash the candidate becomes
-        /// jobRes_copyName2, formatted with the source name and a counter starting at 1, and the
-        /// scan restarts. Example: if the first candidate and the counter-1 name both exist, the
-        /// result uses counter 2. The result is stored in CopyName.
-        /// </summary>
-        void FindName(ObservableCollection<ColorResourceListItemModel> list, string _nameKey, string _copyName)
-        {
-            bool bFind = false;
-            int add = 1;
-            do
-            {
-                bFind = false;
-                for (int i = 0; i < list.Count; i++)
-                {
-                    if (_copyName.Equals(list[i].Name))
-                    {
-                        _copyName = string.Format(ApplicationStrings.jobRes_copyName2, _nameKey, add);
-                        add ++;
-                        bFind = true;
-                        break;
-                    }
-                }
-            } while (bFind);
-            CopyName = _copyName;
-        }
-        #endregion
-
-        #region command(RefreshCommand)
-        public override void CreateRefreshCommand()
-        {
-            this._refreshCommand = new RelayCommand<ColorResourceManagerVM>(RefreshExecute, RefreshCanExecute);
-        }
-        /// <summary>
-        /// Reloads from the server, then raises Files changed so that bound views read the list
-        /// again.
-        /// </summary>
-        public void RefreshExecute(object parameter)
-        {
-            Load((completed) =>
-            {
-                OnPropertyChanged("Files");
-            });
-        }
-        public bool RefreshCanExecute(object parameter)
-        {
-            return true;
-        }
-        #endregion
-
-        #region command(ImportCommand)
-        public override void CreateImportCommand()
-        {
-            this._importCommand = new RelayCommand<ColorResourceManagerVM>(ImportExecute, ImportCanExecute);
-        }
-        /// <summary>
-        /// The import dialog returns the imported names. After the reload, a single name is
-        /// selected directly, and several names go through PitchOnSelectedItems so the view can
-        /// select them all. A null or empty list leaves the selection as it is.
-        /// </summary>
-        public void ImportExecute(object parameter)
-        {
-            var _factory = new UserTrcImportFactory();
-            _factory.ShowDialog((result, nameList) =>
-            {
-                Load((completed) =>
-                {
-                    if (nameList != null)
-                    {
-                        List<string> _list = nameList as List<string>;
-                        if (_list.Count == ONE_ITEM)
-                        {
-                            PitchOnSelectedItem(_list[0]);
-                        }
-                        else if (_list.Count > ONE_ITEM)
-                        {
-                            PitchOnSelectedItems(_list);
-                        }
-                    }
-                });
-            });
-        }
-        public bool ImportCanExecute(object parameter)
-        {
-            return true;
-        }
-        #endregion
-
-        #region command(ExportCommand)
-        public override void CreateExportCommand()
-        {
-            this._exportCommand = new RelayCommand<ColorResourceManagerVM>(ExportExecute, ExportCanExecute);
-        }
-        /// <summary>
-        /// Exports the model's selected items that are UserTrcListItemModel to the first device in
-        /// DeviceInfo.Items, then reloads the list without restoring the selection.
-        /// </summary>
-        public void ExportExecute(object parameter)
-        {
-            UserTrcVM vm = parameter as UserTrcVM;
-            List<UserTrcListItemModel> _selectedItems = _model.SelectedItems.OfType<UserTrcListItemModel>().ToList();
-
-            var _factory = new UserTrcExportFactory(_selectedItems, DeviceInfo.Items[0].Id);
-            _factory.ShowDialog((result, dict) =>
-            {
-                Load((completed) =>
-                {
-                });
-            });
-        }
-        /// <summary>
-        /// Unlike edit and copy, this allows several profiles to be selected.
-        /// </summary>
-        public bool ExportCanExecute(object parameter)
-        {
-            if (parameter == null || SelectedItem == null)
-            {
-                return false;
-            }
-            return true;
-        }
-        #endregion
-
-        /// <summary>
-        /// Unlike PitchOnSelectedItem, this compares names case-insensitively through ToUpper and
-        /// does not call OnPropertyChanged itself.
-        /// </summary>
-        public void SetSelectedItem(string name)
-        {
-            foreach (UserTrcListItemModel item in Files)
-            {
-                if (name.ToUpper().Equals(item.Name.ToUpper()))
-                {
-                    SelectedItem = item;
-                    break;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Opens the edit dialog for the current selection only when ButtonProperty is NoClick.
-        /// This view model is passed as the parameter, so EditExecute reads this view model's
-        /// SelectedItem.
-        /// </summary>
-        public void ShowPropDialog()
-        {
-            if (ButtonProperty == UserTrcPropModel.BtnIndicate.NoClick)
-            {
-                this.EditExecute(this);
+                completeCallback(PrintService.ServiceResult.OK);
             }
         }
     }

@@ -1,20 +1,30 @@
+/*
+ * Container view for calibration allocation. Its markup holds only an empty LayoutRoot grid, and
+ * its constructor does nothing but load that markup.
+ */
+using TalviTec.PPSP.Framework;
 using System.Windows;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Rsd.Misc;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class CalibAllocateView : UserControl
+    /// <summary>
+    /// CalibAllocateView container.
+    /// </summary>
+    public partial class CalibAllocateView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// Hosts the calibration allocation layout, whose root grid is empty in markup.
+        /// Initializes a new instance of the <see cref="CalibAllocateView" /> class.
         /// </summary>
         public CalibAllocateView()
         {
             InitializeComponent();
         }
+       
     }
 }

@@ -1,30 +1,20 @@
-/*
- * Container view for calibration allocation. Its markup holds only an empty LayoutRoot grid, and
- * its constructor does nothing but load that markup.
- */
-using TalviTec.PPSP.Framework;
 using System.Windows;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.ViewModels;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Rsd.Misc;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// CalibAllocateView container.
-    /// </summary>
-    public partial class CalibAllocateView : TalviTec.PPSP.Controls.UserControl
+    public partial class CalibAllocateView : UserControl
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="CalibAllocateView" /> class.
+        /// Hosts the calibration allocation layout, whose root grid is empty in markup.
         /// </summary>
         public CalibAllocateView()
         {
             InitializeComponent();
         }
-       
     }
 }

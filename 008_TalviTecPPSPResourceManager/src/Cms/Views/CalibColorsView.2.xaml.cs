@@ -1,19 +1,24 @@
+/*
+ * Code-behind for the calibration print screen; the constructor only loads its markup of C, M, Y
+ * and K line views plus the secondary, black and tertiary grids.
+ */
 using System.Windows;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     /// <summary>
-    /// Interaction logic for CalibColorsView.xaml
+    /// キャリブレーション印刷画面（OUI）
     /// </summary>
-    public partial class CalibColorsView
+    public partial class CalibColorsView : UserControl
     {
         /// <summary>
-        /// All layout is in the XAML.
+        /// コンストラクタ
         /// </summary>
         public CalibColorsView()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
     }
 }

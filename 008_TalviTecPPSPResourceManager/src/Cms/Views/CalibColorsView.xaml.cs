@@ -1,24 +1,19 @@
-/*
- * Code-behind for the calibration print screen; the constructor only loads its markup of C, M, Y
- * and K line views plus the secondary, black and tertiary grids.
- */
 using System.Windows;
-using System.Windows.Media.Animation;
-using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     /// <summary>
-    /// キャリブレーション印刷画面（OUI）
+    /// Interaction logic for CalibColorsView.2.xaml
     /// </summary>
-    public partial class CalibColorsView : UserControl
+    public partial class CalibColorsView
     {
         /// <summary>
-        /// コンストラクタ
+        /// All layout is in the XAML.
         /// </summary>
         public CalibColorsView()
         {
-            this.InitializeComponent();
+            InitializeComponent();
         }
     }
 }

@@ -1,30 +1,28 @@
-using System;
+/*
+ * Starts calibration processing as soon as the progress control is loaded, through the model of
+ * its data context.
+ */
 using System.Windows;
-using ApplicationStrings = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
+using System.Windows.Controls;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// Progress view for calibration 
-    /// </summary>
-    public partial class CalibProgressView : Controls.UserControl
+    public partial class CalibProgressView : TalviTec.PPSP.Controls.UserControl
     {
-        /// <summary>
-        /// Processing is started from the Loaded handler, not here, so it runs only once the view
-        /// is shown.
-        /// </summary>
         public CalibProgressView()
         {
             InitializeComponent();
         }
 
         /// <summary>
-        /// Call process function
+        /// DataContext must already be a CalibProgressVM whose Model is set, because Processing is
+        /// called on every Loaded event.
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         private void CalibProgress_Loaded(object sender, RoutedEventArgs e)
         {
-            ((ViewModels.CalibProgressVM)DataContext).Model.Processing();
+            // Ú­¿?Íè¼íð¢é?AIsBusyStatetrueÉ?Ýè
+            ((CalibProgressVM)DataContext).Model.Processing();
         }
     }
 }

@@ -1,28 +1,30 @@
-/*
- * Starts calibration processing as soon as the progress control is loaded, through the model of
- * its data context.
- */
+using System;
 using System.Windows;
-using System.Windows.Controls;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-
+using ApplicationStrings = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings;
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class CalibProgressView : TalviTec.PPSP.Controls.UserControl
+    /// <summary>
+    /// Progress view for calibration 
+    /// </summary>
+    public partial class CalibProgressView : Controls.UserControl
     {
+        /// <summary>
+        /// Processing is started from the Loaded handler, not here, so it runs only once the view
+        /// is shown.
+        /// </summary>
         public CalibProgressView()
         {
             InitializeComponent();
         }
 
         /// <summary>
-        /// DataContext must already be a CalibProgressVM whose Model is set, because Processing is
-        /// called on every Loaded event.
+        /// Call process function
         /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
         private void CalibProgress_Loaded(object sender, RoutedEventArgs e)
         {
-            // Ú­¿?Íè¼íð¢é?AIsBusyStatetrueÉ?Ýè
-            ((CalibProgressVM)DataContext).Model.Processing();
+            ((ViewModels.CalibProgressVM)DataContext).Model.Processing();
         }
     }
 }

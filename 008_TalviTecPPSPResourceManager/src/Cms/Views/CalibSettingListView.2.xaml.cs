@@ -1,20 +1,24 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
-using TalviTec.PPSP.Controls;
-
+/*
+ * Code-behind that only builds the view declared in its paired markup: a layout grid holding a
+ * data grid.
+ */
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class CalibSettingListView : TalviTec.PPSP.Controls.UserControl
+    using System.Windows;
+    using System.Windows.Controls;
+
+    using Telerik.Windows.Controls;
+
+    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+
+    public partial class CalibSettingListView
     {
-        /// <summary>
-        /// Its layout holds only an empty CalibSettingDataGrid; no columns or data are set here.
-        /// </summary>
         public CalibSettingListView()
         {
+            // Loads the markup; without it the layout grid and data grid are never created.
             InitializeComponent();
         }
+
     }
+
 }

@@ -1,24 +1,20 @@
-/*
- * Code-behind that only builds the view declared in its paired markup: a layout grid holding a
- * data grid.
- */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+using TalviTec.PPSP.Controls;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    using System.Windows;
-    using System.Windows.Controls;
-
-    using Telerik.Windows.Controls;
-
-    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-
-    public partial class CalibSettingListView
+    public partial class CalibSettingListView : TalviTec.PPSP.Controls.UserControl
     {
+        /// <summary>
+        /// Its layout holds only an empty CalibSettingDataGrid; no columns or data are set here.
+        /// </summary>
         public CalibSettingListView()
         {
-            // Loads the markup; without it the layout grid and data grid are never created.
             InitializeComponent();
         }
-
     }
-
 }

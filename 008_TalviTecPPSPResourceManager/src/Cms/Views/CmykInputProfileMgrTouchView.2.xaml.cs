@@ -1,20 +1,22 @@
-using System.Windows;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
+/*
+ * Code-behind for the CMYK input profile settings touch screen; its markup is one empty named
+ * grid, which the constructor loads.
+ */
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
+    /// <summary>
+    /// CMYKインポートプロファイル設定画面（OUI）
+    /// </summary>
     public partial class CmykInputProfileMgrTouchView : UserControl
     {
         /// <summary>
-        /// Hosts the CMYK input profile manager touch layout, whose root grid is empty in markup.
+        /// コンストラクタ
         /// </summary>
         public CmykInputProfileMgrTouchView()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
     }
 }

@@ -1,22 +1,20 @@
-/*
- * Code-behind for the CMYK input profile settings touch screen; its markup is one empty named
- * grid, which the constructor loads.
- */
+using System.Windows;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// CMYKインポートプロファイル設定画面（OUI）
-    /// </summary>
     public partial class CmykInputProfileMgrTouchView : UserControl
     {
         /// <summary>
-        /// コンストラクタ
+        /// Hosts the CMYK input profile manager touch layout, whose root grid is empty in markup.
         /// </summary>
         public CmykInputProfileMgrTouchView()
         {
-            this.InitializeComponent();
+            InitializeComponent();
         }
     }
 }

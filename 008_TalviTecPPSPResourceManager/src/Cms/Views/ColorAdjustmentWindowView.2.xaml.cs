@@ -1,21 +1,21 @@
-using TalviTec.PPSP.Controls;
+/*
+ * Brightness-adjustment window whose markup holds a single Telerik RadSlider named
+ * BrightNessSilder; the constructor only loads that markup.
+ */
 using System.Windows;
-using System.Windows.Controls.Primitives;
-using System.Windows.Interactivity;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     /// <summary>
-    /// ColorAdjustmentWindowView.xaml の相互作用ロジック
+    /// Interaction logic for ColorAdjustmentWindowView.2.xaml
     /// </summary>
-    public partial class ColorAdjustmentWindowView : UserControl
+    public partial class ColorAdjustmentWindowView : TalviTec.PPSP.Controls.UserControl
     {
-        #region [Constructor]
         public ColorAdjustmentWindowView()
         {
-            // Builds the layout with the brightness slider from the XAML.
             InitializeComponent();
         }
-        #endregion
     }
 }

@@ -1,21 +1,21 @@
-/*
- * Brightness-adjustment window whose markup holds a single Telerik RadSlider named
- * BrightNessSilder; the constructor only loads that markup.
- */
+using TalviTec.PPSP.Controls;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
+using System.Windows.Controls.Primitives;
+using System.Windows.Interactivity;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     /// <summary>
-    /// Interaction logic for ColorAdjustmentWindowView.xaml
+    /// ColorAdjustmentWindowView.2.xaml の相互作用ロジック
     /// </summary>
-    public partial class ColorAdjustmentWindowView : TalviTec.PPSP.Controls.UserControl
+    public partial class ColorAdjustmentWindowView : UserControl
     {
+        #region [Constructor]
         public ColorAdjustmentWindowView()
         {
+            // Builds the layout with the brightness slider from the XAML.
             InitializeComponent();
         }
+        #endregion
     }
 }

@@ -1,22 +1,31 @@
-/*
- * Code-behind for a view whose markup is one empty named grid; the constructor only loads that
- * markup.
- */
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// The View of ColorReplaceCopy
-    /// </summary>
-    public partial class ColorReplaceCopyView
+    public partial class ColorReplaceCopyView : TalviTec.PPSP.Controls.UserControl
     {
-        /// <summary>
-        /// Construction Method!
-        /// </summary>
         public ColorReplaceCopyView()
         {
-            this.InitializeComponent();
+            // Required to initialize variables
+            InitializeComponent();
+
+            // Define TextBox MaxByteLength Property
+            ProfileName.MaxByteLength = 48;
+
+            // Only the name box is filtered for characters; the comment box is limited by length
+            // alone.
+            ByteInputFilter filter = new ByteInputFilter();
+            filter.ProhibitWinDefaultChars();
+            filter.AddTextChangedEventHander(ProfileName);
+            // Comment length is counted in characters, while the name is limited in bytes.
+            CommentTextBox.MaxLength = Framework.InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
         }
     }
 }

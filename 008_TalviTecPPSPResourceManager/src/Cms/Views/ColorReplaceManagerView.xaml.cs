@@ -1,63 +1,81 @@
-/*
- * Code-behind for the colour replace list screen. It builds a ColorReplaceModel, starts its load
- * and sets a ColorReplaceVM over it as the data context. It then mirrors the view model's
- * selection events into the data grid. Double-clicking the grid opens the view model's property
- * dialog for the selected item.
- */
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Ink;
 using System.Windows.Input;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using System.Windows.Controls.Primitives;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-	/// <summary>
-	/// The View of Color Replace Manager
-	/// </summary>
-	public partial class ColorReplaceManagerView
-	{
-		/// <summary>
-		/// Construction Method!
-		/// </summary>
-		public ColorReplaceManagerView()
-		{
-			this.InitializeComponent();
+    public partial class ColorReplaceManagerView : TalviTec.PPSP.Controls.UserControl
+    {
+        ColorReplaceVM _vm;
 
-			var model = new ColorReplaceModel();
-			// The load callback ignores its result, so the view model is created even if the load
-			// fails.
-			model.Load(result => { });
+        public ColorReplaceManagerView()
+        {
+            // Required to initialize variables
+            InitializeComponent();
 
-			this.DataContext = new ColorReplaceVM(model);
-			ResourceSetLbl.Visibility = Visibility.Collapsed;
+            // Load is given an empty callback, so the view model is bound straight away and a load
+            // failure is not reported here.
+            var model = new ColorReplaceModel();
+            model.Load(result =>
+            {
+            });
 
-			var vm = this.DataContext as ColorReplaceVM;
-			vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
-		}
+            _vm = new ColorReplaceVM(model);
+            this.DataContext = _vm;
 
-		private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
-		{
-			// Clearing first makes the grid selection exactly the moved items instead of adding
-			// them to the old selection.
-			this.FilesDataGrid.SelectedItems.Clear();
+            this.ResourceSetLbl.Visibility = Visibility.Collapsed;
+            // This reads back the _vm just assigned through DataContext.
+            ColorReplaceVM vm = this.DataContext as ColorReplaceVM;
+            vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
 
-			foreach (var item in args.MovedItemd)
-			{
-				this.FilesDataGrid.SelectedItems.Add(item);
-			}
-		}
+        }
 
-		private void colorReplaceManagerDoubleClick(object sender, MouseButtonEventArgs e)
-		{
-			var viewModel = (ColorReplaceVM)DataContext;
-			// A double-click with no selected item does nothing.
-			if (viewModel.SelectedItem != null)
-			{
-				viewModel.ShowPropDialog();
-			}
-		}
+        //item selected ChilerView->listViwe
+        private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
+        {
+            // The grid selection is replaced with the view model's selection rather than merged
+            // with it.
+            FilesDataGrid.SelectedItems.Clear();
+            foreach (object s in args.MovedItemd)
+            {
+                FilesDataGrid.SelectedItems.Add(s);
+            }
+        }
 
-	}
+
+        private void colorReplaceManagerDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            ColorReplaceVM vm = (ColorReplaceVM)this.DataContext;
+
+            // A double-click with nothing selected does nothing, so no empty property dialog
+            // opens.
+            if ((vm.SelectedItem) != null)
+            {
+                vm.ShowPropDialog();
+            }
+        }
+
+        /// <summary>
+        /// 搜索筛选
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void searchTextBox_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            var searchKeyword = this.searchTextBox.Text;
+
+            // Each keystroke refilters the list at once; an empty box clears the keyword.
+            _vm.FilteredList.SearchKeyword = searchKeyword;
+        }
+
+    }
 }

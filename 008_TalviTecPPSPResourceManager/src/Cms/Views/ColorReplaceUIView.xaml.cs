@@ -1,22 +1,22 @@
-/*
- * A code-behind control that loads its XAML and collapses ResourceSetLbl, so the Auto-height top
- * row takes no space and the grid fills the view.
- */
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows.Controls.GridView;
-using TalviTec.PPSP.Framework.Models;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     public partial class ColorReplaceUIView : TalviTec.PPSP.Controls.UserControl
     {
+        /// <summary>
+        /// The resource-set label is always hidden in this view.
+        /// </summary>
         public ColorReplaceUIView()
         {
             InitializeComponent();
+            // Hidden after InitializeComponent, because the named element exists only once the
+            // XAML is loaded.
             ResourceSetLbl.Visibility = Visibility.Collapsed;
         }
     }

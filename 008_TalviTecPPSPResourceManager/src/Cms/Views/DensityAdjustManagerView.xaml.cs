@@ -1,25 +1,17 @@
-/*
- * Code-behind for the density-adjustment manager view; it only loads the XAML layout, whose root
- * is an empty grid.
- */
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using TalviTec.PPSP.ResourceManager.Cms;
-using TalviTec.PPSP.Framework.Controls.Behaviors;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-	public partial class DensityAdjustManagerView : TalviTec.PPSP.Controls.UserControl
+    public partial class DensityAdjustManagerView : UserControl
     {
-		public DensityAdjustManagerView()
-		{
-			this.InitializeComponent();
-            
-		}
-
+        /// <summary>
+        /// Code-behind for an empty grid layout; it only loads the XAML.
+        /// </summary>
+        public DensityAdjustManagerView()
+        {
+            InitializeComponent();
+        }
     }
 }

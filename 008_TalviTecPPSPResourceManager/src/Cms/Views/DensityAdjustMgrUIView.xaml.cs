@@ -1,70 +1,68 @@
-/*
- * Lists density adjustment entries in a data grid whose DataContext is a DensityAdjustVM built
- * over a newly loaded DensityAdjustModel. When the view model raises OnSelectedItemsChanged, the
- * grid selection is replaced by the items the event carries, and a double-click on the grid opens
- * the property dialog through the view model.
- */
-using System;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Input;
-using System.Windows.Media.Animation;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.ResourceManager.Job;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     public partial class DensityAdjustMgrUIView
     {
+        private DensityAdjustVM _vm;
+
         public DensityAdjustMgrUIView()
         {
-            this.InitializeComponent();
-            DensityAdjustModel model = new DensityAdjustModel();
-            // The load callback is empty, so no load result is acted on here.
-            model.Load(result => { });
-            this.DataContext = new DensityAdjustVM(model);
-            // Hides the resource set label in the grid's top row.
-            this.ResourceSetLbl.Visibility = Visibility.Collapsed;
+            InitializeComponent();
 
-            DensityAdjustVM viewmodel = this.DataContext as DensityAdjustVM;
-            viewmodel.OnSelectedItemsChanged += new EventHandler<LayoutItemOrderChangedEventArgs>(this.OnItemsSelectedChanged);
+            var m = new DensityAdjustModel();
+            // Load is given an empty callback, so the view model is built without waiting for the
+            // load result.
+            m.Load(delegate(bool result) { });
+
+            _vm = new DensityAdjustVM(m);
+            DataContext = _vm;
+
+            ResourceSetLbl.Visibility = Visibility.Collapsed;
+            // DataContext is the same object as _vm here; the handler keeps the grid's selection
+            // in step with selection changes made in the view model.
+            var resourceViewModel = DataContext as DensityAdjustVM;
+            resourceViewModel.OnSelectedItemsChanged += OnItemsSelectedChanged;
         }
 
-        /// <summary>
-        /// Synchronized selected items
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="args"></param>
         private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
         {
-            // Clearing first makes the selection exactly the event's MovedItemd items.
-            this.FilesDataGrid.SelectedItems.Clear();
-            foreach (object item in args.MovedItemd)
+            // The grid selection is cleared and rebuilt from the moved items so it matches them
+            // exactly.
+            FilesDataGrid.SelectedItems.Clear();
+            foreach (var selectedItem in args.MovedItemd)
             {
-                this.FilesDataGrid.SelectedItems.Add(item);
+                FilesDataGrid.SelectedItems.Add(selectedItem);
             }
         }
 
-        /// <summary>
-        /// Double Click On Item Event
-        /// </summary>
-        /// <param name="sender">
-        /// The Event sender
-        /// </param>
-        /// <param name="e">
-        /// The MouseButtonEventArgs
-        /// </param>
         private void densityAdjustManagerDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            DensityAdjustVM vm = (DensityAdjustVM)this.DataContext;
-            // With no selected item, a double-click does nothing.
-            if (vm.SelectedItem != null)
+            var vm = (DensityAdjustVM)DataContext;
+
+            // Double-click opens the property dialog only when a row is selected.
+            if (vm.SelectedItem != null )
             {
                 vm.ShowPropDialog();
             }
+        }
+
+        void searchTextBox_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            string searchMatchString = searchTextBox.Text;
+            // Each keystroke resets the filter keyword, and the list refilters from it.
+            _vm.FilteredList.SearchKeyword = searchMatchString;
         }
     }
 }

@@ -1,15 +1,27 @@
-using TalviTec.PPSP.Controls;
+/*
+ * Code-behind for the device-link file selection view. The constructor builds the XAML, which
+ * places a FileSelectionView named FileSelector inside the LayoutRoot grid.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class DeviceLinkFileSelectView : UserControl
+    /// <summary>
+    /// the class of DeviceLinkFileSelectView 
+    /// </summary>
+    public partial class DeviceLinkFileSelectView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// Hosts the shared FileSelectionView, which takes its data context.
+        /// the constructor for DeviceLinkFileSelectView
         /// </summary>
         public DeviceLinkFileSelectView()
         {
             InitializeComponent();
         }
+
+
     }
 }

@@ -1,27 +1,15 @@
-/*
- * Code-behind for the device-link file selection view. The constructor builds the XAML, which
- * places a FileSelectionView named FileSelector inside the LayoutRoot grid.
- */
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// the class of DeviceLinkFileSelectView 
-    /// </summary>
-    public partial class DeviceLinkFileSelectView : TalviTec.PPSP.Controls.UserControl
+    public partial class DeviceLinkFileSelectView : UserControl
     {
         /// <summary>
-        /// the constructor for DeviceLinkFileSelectView
+        /// Hosts the shared FileSelectionView, which takes its data context.
         /// </summary>
         public DeviceLinkFileSelectView()
         {
             InitializeComponent();
         }
-
-
     }
 }

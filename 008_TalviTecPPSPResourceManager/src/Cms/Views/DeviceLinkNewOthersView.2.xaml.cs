@@ -1,18 +1,18 @@
+/*
+ * Code-behind whose markup is one empty LayoutRoot grid, so building this control only loads the
+ * markup and displays nothing.
+ */
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Telerik.Windows.Controls;
-using TalviTec.PPSP.Framework;
-using Microsoft.Win32;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class DeviceLinkNewOthersView : TalviTec.PPSP.Controls.UserControl
+    public partial class DeviceLinkNewOthersView
     {
-        /// <summary>
-        /// Empty device-link view; the layout grid holds no content.
-        /// </summary>
         public DeviceLinkNewOthersView()
         {
             InitializeComponent();

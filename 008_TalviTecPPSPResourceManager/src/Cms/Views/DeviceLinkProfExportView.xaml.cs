@@ -1,22 +1,13 @@
-/*
- * Code-behind for the device link export view. Its only logic is InitializeComponent, which builds
- * the name and comment boxes and the folder selector.
- */
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Resources.Messages;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
+namespace TalviTec.PPSP.ResourceManager.Cms.Views {
+    using TalviTec.PPSP.Controls;
 
-namespace TalviTec.PPSP.ResourceManager.Cms.Views
-{
     /// <summary>
-    /// DeviceLinkProfExportView.xaml 的交互逻辑
+    /// DeviceLinkProfExportView
     /// </summary>
-    public partial class DeviceLinkProfExportView : UserControl
-    {
-        public DeviceLinkProfExportView()
-        {
+    public partial class DeviceLinkProfExportView : UserControl {
+        public DeviceLinkProfExportView() {
+            // InitializeComponent creates NameText, CommentText and FolderSelector from the XAML,
+            // so it must run before any code uses them.
             InitializeComponent();
         }
     }

@@ -1,22 +1,14 @@
-/*
- * Code-behind for the device-link profile import view. The constructor only builds the XAML, which
- * is an empty Grid named LayoutRoot, and no handlers or members are added.
- */
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
+using global::TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     /// <summary>
-    /// the class of DeviceLinkProfImportView
+    /// DeviceLinkProfImportView.2.xaml の相互作用ロジック
     /// </summary>
-    public partial class DeviceLinkProfImportView : TalviTec.PPSP.Controls.UserControl
+    public partial class DeviceLinkProfImportView : UserControl
     {
-        /// <summary>
-        /// the constructor for DeviceLinkProfImportView 
-        /// </summary>
         public DeviceLinkProfImportView()
         {
             InitializeComponent();

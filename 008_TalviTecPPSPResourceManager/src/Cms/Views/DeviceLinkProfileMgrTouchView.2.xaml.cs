@@ -1,21 +1,22 @@
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Portability;
+/*
+ * Code-behind for a user control whose markup holds a single DeviceLinkCmykProfileTouchView; the
+ * constructor only loads that markup and adds no logic.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-  /// <summary>
-  /// Interaction logic for DeviceLinkProfileMgrTouchView.xaml
-  /// </summary>
-  public partial class DeviceLinkProfileMgrTouchView : TalviTec.PPSP.Controls.UserControl
-  {
-    #region Constructor
-    /// <summary>
-    /// Builds the view whose only child is the device-link CMYK profile grid declared in the XAML.
-    /// </summary>
-    public DeviceLinkProfileMgrTouchView()
+    public partial class DeviceLinkProfileMgrTouchView
     {
-      this.InitializeComponent();
+        public DeviceLinkProfileMgrTouchView()
+        {
+            InitializeComponent();
+        }
     }
-    #endregion Constructor
-  }
 }

@@ -1,22 +1,21 @@
-/*
- * Code-behind for a user control whose markup holds a single DeviceLinkCmykProfileTouchView; the
- * constructor only loads that markup and adds no logic.
- */
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class DeviceLinkProfileMgrTouchView
+  /// <summary>
+  /// Interaction logic for DeviceLinkProfileMgrTouchView.2.xaml
+  /// </summary>
+  public partial class DeviceLinkProfileMgrTouchView : TalviTec.PPSP.Controls.UserControl
+  {
+    #region Constructor
+    /// <summary>
+    /// Builds the view whose only child is the device-link CMYK profile grid declared in the XAML.
+    /// </summary>
+    public DeviceLinkProfileMgrTouchView()
     {
-        public DeviceLinkProfileMgrTouchView()
-        {
-            InitializeComponent();
-        }
+      this.InitializeComponent();
     }
+    #endregion Constructor
+  }
 }

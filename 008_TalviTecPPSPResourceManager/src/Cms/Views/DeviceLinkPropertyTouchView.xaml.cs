@@ -1,50 +1,35 @@
-/*
- * Code-behind for the touch property screen. After loading markup with a name box, a comment box
- * and an embedded properties view, the constructor sizes the embedded grid for touch and limits
- * what each text box accepts.
- */
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Input;
-using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Internal.FXStyles.Messages;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    // Summary: DeviceLink profile property touch view class
+    /// <summary>
+    /// DeviceLinkPropertyTouchView.2.xaml の相互作用ロジック
+    /// </summary>
     public partial class DeviceLinkPropertyTouchView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// Initializes a new instance of the <see cref="DeviceLinkPropertyTouchView"/> class.
+        /// コンストラクター
         /// </summary>
         public DeviceLinkPropertyTouchView()
         {
-            // This call must come first, because ConfirmPropView, ProfileName and CommentTextBox
-            // are null until the markup is loaded.
             InitializeComponent();
-
-            // On touch systems the embedded confirm grid is fixed at 450 units high; on other
-            // systems it keeps the height it already has.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
+            // On touch (pen) devices the confirm grid gets a fixed 450 height so it fits the larger dialog
+            // the factory opens for pen input.
+            if (SystemConfiguration.Current.PointingDevice == Framework.PointingDeviceType.Touch)
             {
-                ConfirmPropView.ConfirmDataGrid.Height = 450d;
+                this.ConfirmPropView.ConfirmDataGrid.Height = 450;
             }
-
-            // set input limitation
+            // Same 48-byte name limit and filter as the UI view; keep the two in step.
             ProfileName.MaxByteLength = 48;
-            // The filter is configured first and then attached to the text-changed event of
-            // ProfileName, where it works alongside the 48-byte limit.
-            ByteInputFilter byteInput = new ByteInputFilter();
-
-            byteInput.ProhibitWinDefaultChars();
-            byteInput.AddTextChangedEventHander(ProfileName);
-
-            // set input limitation
-            CommentTextBox.MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+            ByteInputFilter objByteInputFilter = new ByteInputFilter();
+            objByteInputFilter.ProhibitWinDefaultChars();
+            objByteInputFilter.AddTextChangedEventHander(ProfileName);
+            // The comment uses a character count limit, not a byte limit.
+            this.CommentTextBox.MaxLength = Framework.InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
         }
     }
 }

@@ -1,20 +1,27 @@
+/*
+ * Code-behind for a user control whose markup is a single empty grid; constructing it only loads
+ * that markup.
+ */
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
     /// <summary>
-    /// DeviceLinkReferenceFileView.xaml の相互作用ロジック
+    /// device link reference file view class
     /// </summary>
-    public partial class DeviceLinkReferenceFileView : UserControl
+    public partial class DeviceLinkReferenceFileView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// コンストラクター
+        /// Initializes a new instance of the <see cref="DeviceLinkReferenceFileView"/> class.
         /// </summary>
         public DeviceLinkReferenceFileView()
         {
-            // Builds the empty LayoutRoot grid declared in the XAML; this view adds no behaviour
-            // of its own.
+            // Builds the element tree from the markup and sets the LayoutRoot field.
             InitializeComponent();
         }
     }

@@ -1,19 +1,17 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Media.Animation;
+/*
+ * An empty user control whose code-behind only loads its XAML.
+ */
+using TalviTec.PPSP.Controls;
 
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-
-namespace TalviTec.PPSP.ResourceManager.Cms.Views
-{
-	public partial class EnvironmentSettingView : TalviTec.PPSP.Controls.UserControl
-	{
+namespace TalviTec.PPSP.ResourceManager.Cms.Views {
+	/// <summary>
+	/// EnvironmentSettingView.2.xaml の相互作用ロジック
+	/// </summary>
+	public partial class EnvironmentSettingView : UserControl {
 		/// <summary>
-		/// The view holds no logic of its own; its XAML declares no elements.
+		/// 環境設定ビューコンストラクタ
 		/// </summary>
-		public EnvironmentSettingView()
-		{
+		public EnvironmentSettingView() {
 			InitializeComponent();
 		}
 	}

@@ -1,17 +1,19 @@
-/*
- * An empty user control whose code-behind only loads its XAML.
- */
-using TalviTec.PPSP.Controls;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media.Animation;
 
-namespace TalviTec.PPSP.ResourceManager.Cms.Views {
-	/// <summary>
-	/// EnvironmentSettingView.xaml の相互作用ロジック
-	/// </summary>
-	public partial class EnvironmentSettingView : UserControl {
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
+{
+	public partial class EnvironmentSettingView : TalviTec.PPSP.Controls.UserControl
+	{
 		/// <summary>
-		/// 環境設定ビューコンストラクタ
+		/// The view holds no logic of its own; its XAML declares no elements.
 		/// </summary>
-		public EnvironmentSettingView() {
+		public EnvironmentSettingView()
+		{
 			InitializeComponent();
 		}
 	}

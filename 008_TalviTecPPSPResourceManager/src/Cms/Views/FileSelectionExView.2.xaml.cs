@@ -1,23 +1,28 @@
+/*
+ * Sets input limits once the XAML tree exists: the profile name is capped in bytes and filtered
+ * for disallowed characters as text changes, and the comment is capped in letters.
+ */
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
+using TalviTec.PPSP.Framework;
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-  public partial class FileSelectionExView : TalviTec.PPSP.Controls.UserControl
-  {
-    public FileSelectionExView()
-    {
-      InitializeComponent();
-      // Profile names are limited by byte length, not character count, and characters Windows
-      // forbids in names are filtered as typed.
-      this.ProfileName.MaxByteLength = TalviTec.PPSP.Framework.ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
-      TalviTec.PPSP.Framework.ByteInputFilter filter = new TalviTec.PPSP.Framework.ByteInputFilter();
-      filter.ProhibitWinDefaultChars();
-      filter.AddTextChangedEventHander(this.ProfileName);
-      // The comment box is limited by letter count instead.
-      this.CommentTextBox.MaxLength = TalviTec.PPSP.Framework.InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
-    }
-  }
+	/// <summary>
+	/// FileSelectionExView.2.xaml 
+	/// </summary>
+	public partial class FileSelectionExView
+	{
+		/// <summary>
+		/// Set Properties 
+		/// </summary>
+		public FileSelectionExView()
+		{
+			InitializeComponent();
+			this.ProfileName.MaxByteLength = Framework.ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
+			var inputFilter = new Framework.ByteInputFilter();
+			inputFilter.ProhibitWinDefaultChars();
+			inputFilter.AddTextChangedEventHander(this.ProfileName);
+			this.CommentTextBox.MaxLength = Framework.InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+		}
+	}
 }

@@ -1,54 +1,46 @@
+/*
+ * Code-behind for the output ICC profile grid: once an OutputProfileVM is the DataContext, its
+ * selection-change events replace the grid's selected items.
+ */
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-    using Controls = TalviTec.PPSP.Controls;
-
     /// <summary>
-    /// OutputIccProfileTouchView
+    /// OutputIccProfileTouchView.2.xaml 的交互逻辑
     /// </summary>
-    public partial class OutputIccProfileTouchView : Controls.UserControl
+    public partial class OutputIccProfileTouchView
     {
-        /// <summary>
-        /// constructor
-        /// </summary>
         public OutputIccProfileTouchView()
         {
-            this.InitializeComponent();
-            // The handler is attached whenever the DataContext changes, since the view model comes
-            // from outside.
-            this.DataContextChanged += (s, e) =>
+            InitializeComponent();
+
+            // Any DataContext that is not an OutputProfileVM is ignored, and each new one is
+            // subscribed.
+            this.DataContextChanged += (s, e) => 
             {
-                var oldViewModel = e.OldValue as OutputProfileVM;
-                if (oldViewModel != null)
-                {
-                    oldViewModel.OnSelectedItemsChanged -= this.OnItemsSelectedChanged;
-                }
-                var ViewModel = this.DataContext as OutputProfileVM;
-                // A DataContext that is not an OutputProfileVM, or is null, is passed over without
-                // error.
-                if (ViewModel == null)
-                {
-                    return;
-                }
-                // The handler was removed from an earlier view model above.
-                ViewModel.OnSelectedItemsChanged += this.OnItemsSelectedChanged;
+               var vm = DataContext as OutputProfileVM;
+               if (null == vm)
+               {
+                   return;
+               }
+               vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
             };
         }
 
         /// <summary>
-        /// Handler for SelectedItemsChanged of ViewModel
+        /// Runs for every event raised by each OutputProfileVM subscribed above.
         /// </summary>
-        /// <param name="sender">Sender</param>
-        /// <param name="args">Events arg</param>
-        void OnItemsSelectedChanged(object sender, ResourceManager.Job.Imposition.LayoutItemOrderChangedEventArgs args)
+        private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
         {
-            // reset
+            //Clear selected items
             this.FilesDataGrid.SelectedItems.Clear();
 
-            // add items
-            foreach (var item in args.MovedItemd)
+            //Set newly selected items to 'Selected'
+            foreach (object faceVMObj in args.MovedItemd)
             {
-                this.FilesDataGrid.SelectedItems.Add(item);
+                this.FilesDataGrid.SelectedItems.Add(faceVMObj);
             }
         }
     }

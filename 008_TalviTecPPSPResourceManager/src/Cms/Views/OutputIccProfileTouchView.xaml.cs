@@ -1,46 +1,54 @@
-/*
- * Code-behind for the output ICC profile grid: once an OutputProfileVM is the DataContext, its
- * selection-change events replace the grid's selected items.
- */
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
-
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
+    using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+    using Controls = TalviTec.PPSP.Controls;
+
     /// <summary>
-    /// OutputIccProfileTouchView.xaml 的交互逻辑
+    /// OutputIccProfileTouchView
     /// </summary>
-    public partial class OutputIccProfileTouchView
+    public partial class OutputIccProfileTouchView : Controls.UserControl
     {
+        /// <summary>
+        /// constructor
+        /// </summary>
         public OutputIccProfileTouchView()
         {
-            InitializeComponent();
-
-            // Any DataContext that is not an OutputProfileVM is ignored, and each new one is
-            // subscribed.
-            this.DataContextChanged += (s, e) => 
+            this.InitializeComponent();
+            // The handler is attached whenever the DataContext changes, since the view model comes
+            // from outside.
+            this.DataContextChanged += (s, e) =>
             {
-               var vm = DataContext as OutputProfileVM;
-               if (null == vm)
-               {
-                   return;
-               }
-               vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
+                var oldViewModel = e.OldValue as OutputProfileVM;
+                if (oldViewModel != null)
+                {
+                    oldViewModel.OnSelectedItemsChanged -= this.OnItemsSelectedChanged;
+                }
+                var ViewModel = this.DataContext as OutputProfileVM;
+                // A DataContext that is not an OutputProfileVM, or is null, is passed over without
+                // error.
+                if (ViewModel == null)
+                {
+                    return;
+                }
+                // The handler was removed from an earlier view model above.
+                ViewModel.OnSelectedItemsChanged += this.OnItemsSelectedChanged;
             };
         }
 
         /// <summary>
-        /// Runs for every event raised by each OutputProfileVM subscribed above.
+        /// Handler for SelectedItemsChanged of ViewModel
         /// </summary>
-        private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
+        /// <param name="sender">Sender</param>
+        /// <param name="args">Events arg</param>
+        void OnItemsSelectedChanged(object sender, ResourceManager.Job.Imposition.LayoutItemOrderChangedEventArgs args)
         {
-            //Clear selected items
+            // reset
             this.FilesDataGrid.SelectedItems.Clear();
 
-            //Set newly selected items to 'Selected'
-            foreach (object faceVMObj in args.MovedItemd)
+            // add items
+            foreach (var item in args.MovedItemd)
             {
-                this.FilesDataGrid.SelectedItems.Add(faceVMObj);
+                this.FilesDataGrid.SelectedItems.Add(item);
             }
         }
     }

@@ -1,18 +1,14 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
+/*
+ * Creates the output profile manager view and loads its layout.
+ */
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class OutputProfileMgrUIView : TalviTec.PPSP.Controls.UserControl
+    public partial class OutputProfileMgrUIView
     {
-        /// <summary>
-        /// Loads the output profile manager layout, which is only an empty LayoutRoot grid.
-        /// </summary>
+        // 创建 OutputProfileMgrUIView 的新实例。
         public OutputProfileMgrUIView()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
     }
 }

@@ -1,14 +1,18 @@
-/*
- * Creates the output profile manager view and loads its layout.
- */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class OutputProfileMgrUIView
+    public partial class OutputProfileMgrUIView : TalviTec.PPSP.Controls.UserControl
     {
-        // 创建 OutputProfileMgrUIView 的新实例。
+        /// <summary>
+        /// Loads the output profile manager layout, which is only an empty LayoutRoot grid.
+        /// </summary>
         public OutputProfileMgrUIView()
         {
-            this.InitializeComponent();
+            InitializeComponent();
         }
     }
 }

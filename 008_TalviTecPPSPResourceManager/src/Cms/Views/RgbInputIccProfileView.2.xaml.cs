@@ -1,82 +1,65 @@
-#region Using
-using System.Windows;
+/*
+ * Code-behind for the RGB input ICC profile grid: it mirrors selection changes raised by the view
+ * model into the grid and opens the property dialog on double-click.
+ */
+using System;
+using System.Windows.Controls;
 using System.Windows.Input;
-using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.Permission;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
-using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
-#endregion Using
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// Interaction logic for RgbInputIccProfileView.
-    /// </summary>
-    public partial class RgbInputIccProfileView : UserControl
+    public partial class RgbInputIccProfileView
     {
-        #region Constructor
-        /// <summary>
-        /// Initializes a new instance of the <see cref="RgbInputIccProfileView" /> class.
-        /// </summary>
+       
         public RgbInputIccProfileView()
         {
             this.InitializeComponent();
-            // Subscribes whenever the DataContext becomes an RgbInputProfileVM, and unsubscribes
-            // the previous one.
-            DataContextChanged += (s, e) =>
-            {
-                RgbInputProfileVM oldVM = e.OldValue as RgbInputProfileVM;
-                if (oldVM != null)
-                {
-                    oldVM.OnSelectedItemsChanged -= new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
-                }
 
-                RgbInputProfileVM profileVM = DataContext as RgbInputProfileVM;
-                if (profileVM == null)
+            // Subscribes each time a RgbInputProfileVM becomes the DataContext; other data
+            // contexts are ignored.
+            this.DataContextChanged += (s, e) => 
+            {
+                var vm = DataContext as RgbInputProfileVM;
+                if (null == vm)
                 {
                     return;
                 }
-
-                profileVM.OnSelectedItemsChanged += new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
+                vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
             };
         }
-        #endregion Constructor
 
-        #region Event
-        #endregion Event
-
-        #region Private Method
-        /// <summary>
-        /// Change
-        /// </summary>
-        /// <param name="sender">sender</param>
-        /// <param name="args">LayoutItemOrderChangedEventArgs</param>
-        private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
+	    /// <summary>
+	    /// Replaces the grid's whole selection with the items carried in MovedItemd, in their
+	    /// order.
+	    /// </summary>
+	    private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
         {
-            // The grid selection is replaced rather than merged, so it ends up matching exactly
-            // the moved items.
+            //Clear selected items
             this.FilesDataGrid.SelectedItems.Clear();
-            foreach (object item in args.MovedItemd)
+
+            //Set newly selected items to 'Selected'
+            foreach (object faceVMObj in args.MovedItemd)
             {
-                this.FilesDataGrid.SelectedItems.Add(item);
+                this.FilesDataGrid.SelectedItems.Add(faceVMObj);
             }
         }
 
         /// <summary>
-        /// Rgb Input Profile DoubleClick
+        /// Double click on an item 
         /// </summary>
-        /// <param name="sender">sender</param>
-        /// <param name="e">MouseButtonEventArgs.</param>
         private void RgbInputProfileDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            var vm = (RgbInputProfileVM)this.DataContext;
-            // Double-clicking with no ICC profile selected does nothing. The cast assumes the
-            // DataContext is an RgbInputProfileVM.
-            if (vm.SelectedItemICC != null)
+            // The cast assumes the DataContext is a RgbInputProfileVM; the dialog opens only when
+            // an ICC item is selected.
+            RgbInputProfileVM vm = (RgbInputProfileVM)this.DataContext;
+            if (null != vm.SelectedItemICC) 
             {
                 vm.ShowPropDialog();
             }
         }
-        #endregion Private Method
     }
+
 }

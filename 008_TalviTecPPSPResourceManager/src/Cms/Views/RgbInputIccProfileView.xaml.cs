@@ -1,65 +1,82 @@
-/*
- * Code-behind for the RGB input ICC profile grid: it mirrors selection changes raised by the view
- * model into the grid and opens the property dialog on double-click.
- */
-using System;
-using System.Windows.Controls;
+#region Using
+using System.Windows;
 using System.Windows.Input;
-using TalviTec.PPSP.Framework.Permission;
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.Views;
 using TalviTec.PPSP.ResourceManager.Job.Imposition;
+#endregion Using
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class RgbInputIccProfileView
+    /// <summary>
+    /// Interaction logic for RgbInputIccProfileView.
+    /// </summary>
+    public partial class RgbInputIccProfileView : UserControl
     {
-       
+        #region Constructor
+        /// <summary>
+        /// Initializes a new instance of the <see cref="RgbInputIccProfileView" /> class.
+        /// </summary>
         public RgbInputIccProfileView()
         {
             this.InitializeComponent();
-
-            // Subscribes each time a RgbInputProfileVM becomes the DataContext; other data
-            // contexts are ignored.
-            this.DataContextChanged += (s, e) => 
+            // Subscribes whenever the DataContext becomes an RgbInputProfileVM, and unsubscribes
+            // the previous one.
+            DataContextChanged += (s, e) =>
             {
-                var vm = DataContext as RgbInputProfileVM;
-                if (null == vm)
+                RgbInputProfileVM oldVM = e.OldValue as RgbInputProfileVM;
+                if (oldVM != null)
+                {
+                    oldVM.OnSelectedItemsChanged -= new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
+                }
+
+                RgbInputProfileVM profileVM = DataContext as RgbInputProfileVM;
+                if (profileVM == null)
                 {
                     return;
                 }
-                vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
+
+                profileVM.OnSelectedItemsChanged += new System.EventHandler<LayoutItemOrderChangedEventArgs>(OnItemsSelectedChanged);
             };
         }
+        #endregion Constructor
 
-	    /// <summary>
-	    /// Replaces the grid's whole selection with the items carried in MovedItemd, in their
-	    /// order.
-	    /// </summary>
-	    private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
+        #region Event
+        #endregion Event
+
+        #region Private Method
+        /// <summary>
+        /// Change
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="args">LayoutItemOrderChangedEventArgs</param>
+        private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
         {
-            //Clear selected items
+            // The grid selection is replaced rather than merged, so it ends up matching exactly
+            // the moved items.
             this.FilesDataGrid.SelectedItems.Clear();
-
-            //Set newly selected items to 'Selected'
-            foreach (object faceVMObj in args.MovedItemd)
+            foreach (object item in args.MovedItemd)
             {
-                this.FilesDataGrid.SelectedItems.Add(faceVMObj);
+                this.FilesDataGrid.SelectedItems.Add(item);
             }
         }
 
         /// <summary>
-        /// Double click on an item 
+        /// Rgb Input Profile DoubleClick
         /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">MouseButtonEventArgs.</param>
         private void RgbInputProfileDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            // The cast assumes the DataContext is a RgbInputProfileVM; the dialog opens only when
-            // an ICC item is selected.
-            RgbInputProfileVM vm = (RgbInputProfileVM)this.DataContext;
-            if (null != vm.SelectedItemICC) 
+            var vm = (RgbInputProfileVM)this.DataContext;
+            // Double-clicking with no ICC profile selected does nothing. The cast assumes the
+            // DataContext is an RgbInputProfileVM.
+            if (vm.SelectedItemICC != null)
             {
                 vm.ShowPropDialog();
             }
         }
+        #endregion Private Method
     }
-
 }

@@ -1,51 +1,37 @@
+/*
+ * Hosts a grid of RGB input profiles with its own model and view model, and mirrors the view
+ * model's multi-selection events into the grid's selection. The model's Load starts with an empty
+ * callback, and the view model is created at once without waiting for loading to finish.
+ */
 using System.Windows.Controls;
-
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    using Controls = TalviTec.PPSP.Controls;
-
-    /// <summary>
-    /// RgbInputProfileTouchView
-    /// </summary>
-    public partial class RgbInputProfileTouchView : Controls.UserControl
+    public partial class RgbInputProfileTouchView : TalviTec.PPSP.Controls.UserControl
     {
-        /// <summary>
-        /// constructor
-        /// </summary>
         public RgbInputProfileTouchView()
         {
-            this.InitializeComponent();
-
-            //RgbInput check
-            var model = new RgbInputProfileModel();
-            // The load callback is empty, so the view model is made at once whether loading has
-            // finished or failed.
-            model.Load(result =>
+            InitializeComponent();
+            RgbInputProfileModel model = new RgbInputProfileModel();
+            model.Load((result) =>
             {
             });
             this.DataContext = new RgbInputProfileVM(model);
-            var ViewModel = this.DataContext as RgbInputProfileVM;
-            // The handler is attached in the constructor to this view's own view model; a
-            // DataContext set later is not followed.
-            ViewModel.OnSelectedItemsChanged += this.OnItemsSelectedChanged;
+            RgbInputProfileVM vm = this.DataContext as RgbInputProfileVM;
+            vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
         }
 
         /// <summary>
-        /// Handler for SelectedItemsChanged of ViewModel
+        /// Replaces the grid's selection, rather than adding to it, with the items carried in the
+        /// event's MovedItemd list.
         /// </summary>
-        /// <param name="sender">Sender</param>
-        /// <param name="args">Events arg</param>
-        void OnItemsSelectedChanged(object sender, TalviTec.PPSP.ResourceManager.Job.Imposition.LayoutItemOrderChangedEventArgs args)
+        private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
         {
-            // reset
             this.FilesDataGrid.SelectedItems.Clear();
-
-            // add items
             foreach (var item in args.MovedItemd)
             {
                 this.FilesDataGrid.SelectedItems.Add(item);

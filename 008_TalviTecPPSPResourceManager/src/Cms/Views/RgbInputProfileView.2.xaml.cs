@@ -1,17 +1,18 @@
+/*
+ * Code-behind for RgbInputProfileView; the constructor only loads the markup through
+ * InitializeComponent.
+ */
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    /// <summary>
-    /// RGB入力プロファイル編集View
-    /// </summary>
-    public partial class RgbInputProfileView
+    using TalviTec.PPSP.Controls;
+
+    public partial class RgbInputProfileView : UserControl
     {
-        /// <summary>
-        /// Initializes a new instance of the RgbInputProfileView class.
-        /// </summary>
+        #region Constructor
         public RgbInputProfileView()
         {
-            // Only the markup is set up here; the DataContext comes from whoever hosts this view.
             InitializeComponent();
         }
+        #endregion
     }
 }

@@ -1,46 +1,31 @@
+/*
+ * Hides the third column of the embedded colour-replacement grid once this dialog view has loaded,
+ * so the spot-colour simulation dialog shows that list without it.
+ */
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-    public partial class SpotColorPrintSimulationDialogView : TalviTec.PPSP.Controls.UserControl
+    public partial class SpotColorPrintSimulationDialogView
     {
         public SpotColorPrintSimulationDialogView()
         {
-            // Required to initialize variables
             InitializeComponent();
-            // The character limit and the 256-byte limit both apply, and whichever is reached
-            // first stops input.
-            OriginalName.MaxLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
-            //Define TextBox MaxByteLength Property
-            OriginalName.MaxByteLength = 256;
-
-
-            ByteInputFilter filter = new ByteInputFilter();
-            filter.ProhibitSpotChars();
-            filter.AddTextChangedEventHander(OriginalName);
-
-            this.Loaded += new RoutedEventHandler(SpotColorPrintSimulationDialogView_Loaded);
-
-
+            Loaded += SpotColorPrintSimulationDialogView_Loaded;
         }
 
-        /// <summary>
-        /// The inner grid exists only after loading, so the column is hidden here and not in the
-        /// constructor.
-        /// </summary>
-        void SpotColorPrintSimulationDialogView_Loaded(object sender, RoutedEventArgs e)
+        private void SpotColorPrintSimulationDialogView_Loaded(object sender, System.Windows.RoutedEventArgs e)
         {
-            var dg = (TalviTec.PPSP.Controls.DataGrid)((FrameworkElement)this.ColorList).FindName("ColorList");
-            // Hides the third column of the shared replacement list; this depends on that column
-            // order and on the inner grid being named "ColorList".
-            dg.Columns[2].Visibility = Visibility.Collapsed;
+            // FindName searches the embedded view's name scope; it needs an element named
+            // ColorList there that is a DataGrid with at least three columns, or the cast or index
+            // throws.
+            var list = ((TalviTec.PPSP.Controls.DataGrid)ColorList.FindName("ColorList"));
+            list.Columns[2].Visibility = System.Windows.Visibility.Collapsed;
         }
     }
 }

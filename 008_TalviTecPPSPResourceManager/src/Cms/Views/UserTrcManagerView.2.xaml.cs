@@ -1,22 +1,15 @@
+/*
+ * Code-behind that only loads the XAML layout hosting the bound content.
+ */
 using System.Windows;
-using System.Windows.Controls;
 
-namespace TalviTec.PPSP.ResourceManager.Cms.Views
+namespace TalviTec.PPSP.ResourceManager.Cms.Views {
+
+public partial class UserTrcManagerView
 {
-    /// <summary>
-    /// Interaction logic for UserTrcManagerView.xaml
-    /// </summary>
-    public partial class UserTrcManagerView : TalviTec.PPSP.Controls.UserControl
-    {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="UserTrcManagerView" /> class.
-        /// </summary>
-        public UserTrcManagerView()
-        {
-            // The view only hosts an empty grid; all content comes from its data context.
-            InitializeComponent();
-        }
-
-    }
+	public UserTrcManagerView() {
+		this.InitializeComponent();
+	}
+}
 
 }

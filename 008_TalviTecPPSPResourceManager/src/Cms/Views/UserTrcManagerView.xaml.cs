@@ -1,15 +1,22 @@
-/*
- * Code-behind that only loads the XAML layout hosting the bound content.
- */
 using System.Windows;
+using System.Windows.Controls;
 
-namespace TalviTec.PPSP.ResourceManager.Cms.Views {
-
-public partial class UserTrcManagerView
+namespace TalviTec.PPSP.ResourceManager.Cms.Views
 {
-	public UserTrcManagerView() {
-		this.InitializeComponent();
-	}
-}
+    /// <summary>
+    /// Interaction logic for UserTrcManagerView.2.xaml
+    /// </summary>
+    public partial class UserTrcManagerView : TalviTec.PPSP.Controls.UserControl
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="UserTrcManagerView" /> class.
+        /// </summary>
+        public UserTrcManagerView()
+        {
+            // The view only hosts an empty grid; all content comes from its data context.
+            InitializeComponent();
+        }
+
+    }
 
 }

@@ -1,454 +1,452 @@
+using System;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {
     /// <summary>
-    /// Imposition 項目を表す定数的クラスです。
+    /// Contains Print layout specific Enum definition library which uses in many parts of Print Layout
     /// </summary>
     public class CommonImpositionEnum
     {
         /// <summary>
-        /// bindテンプレートの値を表す列挙型メンバを定義します。
+        /// バインディングパネル displayed setting.
         /// </summary>
-        public enum BIND_TEMPLATE
+        public enum BIND_TEMPLATE : int
         {
             /// <summary>
-            ///  0 2x1ページ
+            /// 表示順序: 1
             /// </summary>
             LAYOUT_2X1,
 
             /// <summary>
-            /// 1 2x2ページ
+            /// 表示順序: 2
             /// </summary>
             LAYOUT_2X2,
 
             /// <summary>
-            /// 2 4x2ページ
+            /// 表示順序: 3
             /// </summary>
             LAYOUT_4X2,
 
             /// <summary>
-            /// 3 上下重ね2面付け
+            /// 表示順序: 4
             /// </summary>
             LAYOUT_2UP_UD,
 
             /// <summary>
-            /// 4 左右並べ2面付け
+            /// 表示順序: 5
             /// </summary>
             LAYOUT_2UP_LR,
 
             /// <summary>
-            /// 5 N上げ合紙ﾚｲｱｳﾄ
+            /// 表示順序: 6
             /// </summary>
             LAYOUT_4UP_N,
 
             /// <summary>
-            /// 6 Z上げ合紙ﾚｲｱｳﾄ
+            /// 表示順序: 7
             /// </summary>
             LAYOUT_4UP_Z,
-        };
+        }
 
         /// <summary>
-        /// 1面付け設定画面で扱うコンテキストヘルプコードの定義値を表す列挙型メンバを定義します。
-        /// サービス定義ファイルと比較すると'CONTEXTHELP_'接頭辞がないのは、
-        /// '_'が見栄え悪いので名称を変更した為です。
+        /// コンテキストヘルプのID
         /// </summary>
-        public enum CONTEXT_HELP
+        public enum CONTEXT_HELP : int
         {
             /// <summary>
-            /// ブックレット 利用不可 0
+            /// Book Bindingコントロールパネルの「なし」を選択した場合
             /// </summary>
             BOOKBIND_NOSETTING,
 
             /// <summary>
-            /// 通常設定 1
+            /// Book Bindingコントロールパネルの「ノーマル」を選択した場合
             /// </summary>
             BOOKBIND_NORMAL,
 
             /// <summary>
-            /// ブックレット設定 2
+            /// Book Bindingコントロールパネルの「ブックレット」を選択した場合
             /// </summary>
             BOOKBIND_BOOKLET,
 
             /// <summary>
-            /// 合紙付き設定 3
+            /// Book Bindingコントロールパネルの「ギャングアップ」を選択した場合
             /// </summary>
             BOOKBIND_GANGUP,
 
             /// <summary>
-            /// 特殊合紙 4
+            /// Book Bindingコントロールパネルの「スペシャル」を選択した場合
             /// </summary>
             BOOKBIND_SPECIAL,
 
             /// <summary>
-            /// カスタム設定 5 (リソースには存在しない。"合紙付き設定", "特殊合紙"を統合したもの)
+            /// Book Bindingコントロールパネルの「カスタム」を選択した場合
             /// </summary>
             BOOKBIND_CUSTOM,
 
             /// <summary>
-            /// 当該項目のヘルプトピック 6
+            /// Book Binding設定の「出力方向」コンボボックスを開いた場合
             /// </summary>
             BIND_ORIENTATION,
 
             /// <summary>
-            /// 同上 7
+            /// 「」コンポへ y箇所「片面/両面」を開いた場合
             /// </summary>
             DUPLEX,
 
             /// <summary>
-            /// 8
+            /// 「」コンポへ y箇所「偶数ページ回転」を開いた場合
             /// </summary>
             EVEN_ROTATE,
 
             /// <summary>
-            /// 9
+            /// 「」コンポへ y箇所「中綴じ」を開いた場合
             /// </summary>
             STITCHING,
 
             /// <summary>
-            /// 10
+            /// 「」コンポへ y箇所「何面付け」を開いた場合
             /// </summary>
             REPEAT_COUNT,
 
             /// <summary>
-            /// 11
+            /// Book Bindingコントロールパネルの「指定枚数分画像を配置する」を選択した場合
             /// </summary>
             PLACEMENT_PAGE_COUNT,
 
             /// <summary>
-            /// 12
+            /// Book Bindingコントロールパネルの「画像配置を印刷可能領域内で行う」の「何面付け」を選択した場合
             /// </summary>
             WITHIN_PRINTABLE_AREA_REPEAT,
 
             /// <summary>
-            /// 13
+            /// Book Bindingコントロールパネルの「画像配置を印刷可能領域内で行う」の「版面指定」を選択した場合
             /// </summary>
             WITHIN_PRINTABLE_AREA_PLACEMENT_PAGE,
 
             /// <summary>
-            /// 14
+            /// Book Bindingコントロールパネルの「指定枚数分画像を配置する」を選択した場合
             /// </summary>
             PRINTING_DIRECTION,
 
             /// <summary>
-            /// 15
+            /// Book Binding設定の「±90度」選択された場合
             /// </summary>
             FLIP_HALF,
 
             /// <summary>
-            /// 16
+            /// Book Binding設定の「何面付け」を自動計算する　選択された場合
             /// </summary>
             AUTO_CALC_REPEAT_COUNT,
 
             /// <summary>
-            /// 17
+            /// Book Binding設定の「版面に合わせて画像を回転する」選択された場合
             /// </summary>
             ALLOW_ROTATE_IMAGE,
 
             /// <summary>
-            /// 18
+            /// Book Binding設定の「版面が均等になるように余白を分配する」選択された場合
             /// </summary>
             LAYOUT_MARGIN_EVENLY,
 
             /// <summary>
-            /// 19
+            /// Book Binding設定の「元の版面の端からの余白」選択された場合
             /// </summary>
             MARGIN,
 
             /// <summary>
-            /// 20
+            /// Paper Controlの「正の相対ページ」
             /// </summary>
             NUMBER_OF_RELATIVE_PAGE,
 
             /// <summary>
-            /// 21
+            /// Paper Controlの「出力用紙サイズ」
             /// </summary>
             OUTPUT_PAPER_SIZE,
 
             /// <summary>
-            /// 22
+            /// Paper Controlの「ユーザ定義サイズ」
             /// </summary>
             OUTPUT_PAPER_SIZE_CUSTOM,
 
             /// <summary>
-            /// 23
+            /// Paper Controlの「印刷枚数」
             /// </summary>
             NUMBER_OF_CUSTOM_SHEET,
 
             /// <summary>
-            /// 24
+            /// Paper Controlの「向き」
             /// </summary>
             PREVIEW_ORIENTATION,
 
             /// <summary>
-            /// 25
+            /// Trim Binding Paper Controlの「紙サイズ」
             /// </summary>
             TRIM_SETTING_PAPER_SIZE,
 
             /// <summary>
-            /// 26
+            /// Trim Binding Paper Controlの「ユーザ定義サイズ」
             /// </summary>
             TRIM_SETTING_PAPER_SIZE_CUSTOM,
 
             /// <summary>
-            /// 27
+            /// Trim Binding Paper Controlの「向き」
             /// </summary>
             TRIM_ORIENTATION,
 
             /// <summary>
-            /// 28
+            /// Trim Binding Paper Controlの「書類を回転する」
             /// </summary>
             TRIM_SETTING_ROTATE_DOCUMENT,
 
             /// <summary>
-            /// 29
+            /// Trim Binding Paper Controlの「出力用紙に合った拡大縮小」
             /// </summary>
             TRIM_SETTING_SCALE_TO_FIT,
 
             /// <summary>
-            /// 30
+            /// Trim Binding Paper Controlの「イメージを90度回転する」
             /// </summary>
             TRIM_SETTING_ROTATE_IMAGE,
 
             /// <summary>
-            /// 31
+            /// Book Binding設定の「背面印刷」
             /// </summary>
             BACK_MARK,
 
             /// <summary>
-            /// 32
+            /// Book Binding設定の「背面サインを印刷する」
             /// </summary>
             BACK_SIGNATURE,
 
             /// <summary>
-            /// 33
+            /// Book Binding設定の「背面サインのフォントサイズ」
             /// </summary>
             FONT_SIZE_BACK_SIGNATURE,
 
             /// <summary>
-            /// 34
+            /// Book Binding設定の「前面サインを背面印刷を設定する」
             /// </summary>
             ALL_CROP_MARK_SIGNATURE,
 
             /// <summary>
-            /// 35
+            /// Cropマーク  Printオーバービュー displayed
             /// </summary>
             CROP_MARK,
 
             /// <summary>
-            /// 36
+            /// Cropマークの種類Printオーバービュー displayed
             /// </summary>
             CROP_MARK_TYPE,
 
             /// <summary>
-            /// 37
+            /// 折りCropマーク Printオーバービュー displayed
             /// </summary>
             FOLD_CROP_MARK,
 
             /// <summary>
-            /// 38
+            /// 穴位置調整Cropマーク Printオーバービュー displayed
             /// </summary>
             POSITIONING_CROP_MARK,
 
             /// <summary>
-            /// 39
+            /// 繰り返し印刷Cropマーク Printオーバービュー displayed
             /// </summary>
             REPEAT_CROP_MARK,
 
             /// <summary>
-            /// 40
+            /// ジョブ情報 Printオーバービュー displayed
             /// </summary>
             JOB_INFORMATION,
 
             /// <summary>
-            /// 41
+            /// ジョブ情報のフォントサイズ Printオーバービュー displayed
             /// </summary>
             FONT_SIZE_JOB_INFORMATION,
 
             /// <summary>
-            /// 42
+            /// カラーストリップ Printオーバービュー displayed
             /// </summary>
             COLOR_STRIP,
 
             /// <summary>
-            /// 43
+            /// トリムの外側にページ番号を印刷する Printオーバービュー displayed
             /// </summary>
             PRINT_PAGE_NO_OUTSIDE_TRIM,
 
             /// <summary>
-            /// 44
+            /// ユーザーマーク Printオーバービュー displayed
             /// </summary>
             USER_MARK,
 
             /// <summary>
-            /// 45
+            /// ユーザーマーク追加 Printオーバービュー displayed
             /// </summary>
             USER_MARK_ADDITION,
 
             /// <summary>
-            /// 46
+            /// ユーザーマークのファイル名 Printオーバービュー displayed
             /// </summary>
             USER_MARK_FILE,
 
             /// <summary>
-            /// 47
+            /// ユーザーマークの水平位置 Printオーバービュー displayed
             /// </summary>
             USER_MARK_POSITION_X,
 
             /// <summary>
-            /// 48
+            /// ユーザーマークの垂直位置 Printオーバービュー displayed
             /// </summary>
             USER_MARK_POSITION_Y,
 
             /// <summary>
-            /// 49
+            /// Book Binding設定の「断ち落とし」を選択された場合
             /// </summary>
             BLEED,
 
             /// <summary>
-            /// 50
+            /// Book Binding設定のSpine印刷」を選択された場合
             /// </summary>
             SPINE,
 
             /// <summary>
-            /// 51
+            /// Book Binding設定の「Spine領域まで断ち落とす」を選択された場合
             /// </summary>
             BLEEDOUT_TO_SPINE_AREA,
 
             /// <summary>
-            /// 52
+            /// Book Binding設定の「見開きマーカー印刷幅」を選択された場合
             /// </summary>
             GROOVE,
 
             /// <summary>
-            /// 53
+            /// Book Binding設定の「開き処理」を選択された場合
             /// </summary>
             GAP,
 
             /// <summary>
-            /// 54
+            /// Book Binding設定の「クリープ補正」を選択された場合
             /// </summary>
             CREEP_ADJUSTMENT,
 
             /// <summary>
-            /// 55
+            /// Book Binding設定の「クリープ補正総量」を選択された場合
             /// </summary>
             CREEP_ADJUSTMENT_TOTAL,
 
             /// <summary>
-            /// 56
+            /// Book Binding設定の「版面内の画像を分散する」を選択された場合
             /// </summary>
             IMAGE_SHIFT,
 
             /// <summary>
-            /// 57
+            /// Book Binding設定の「最低余白」を選択された場合
             /// </summary>
             LOWEST_MARGIN,
 
             /// <summary>
-            /// 58
+            /// Book Bindingの左を選択された場合
             /// </summary>
             LAYOUT_ORIENTATION,
 
             /// <summary>
-            /// 59
+            /// Book Binding設定の「オフセット量調整 - 表面」を選択された場合
             /// </summary>
             LAYOUT_ADJUST_OFFSET_FRONT,
 
             /// <summary>
-            /// 60
+            ///  Book Binding設定の「オフセット量調整 - 裏面」を選択された場合
             /// </summary>
             LAYOUT_ADJUST_OFFSET_BACK,
 
             /// <summary>
-            /// 61
+            ///  Book Binding設定の「面別出力」 displayed
             /// </summary>
             SUBSET,
 
             /// <summary>
-            /// 62
+            /// Book Binding設定の「面別枚数設定」の「最高積載」 displayed
             /// </summary>
             SUBSET_MAXIMUN_SHEET_COUNT,
 
             /// <summary>
-            /// 63
+            /// Book Binding設定の「面別枚数設定」の「印刷枚数」  displayed
             /// </summary>
             SUBSET_SHEET_COUNT,
 
             /// <summary>
-            /// 64
+            /// Book Binding設定の「ページを自動で空白ページにする」
             /// </summary>
             AUTO_INSERT_BLANK_PAGE,
 
             /// <summary>
-            /// 65
+            /// Book Binding設定の「ページを自動で空白ページにする」-「挿入する向き」
             /// </summary>
             AUTO_INSERT_BLANK_PAGE_POSITION,
 
             /// <summary>
-            /// 66
+            /// Book Binding設定の「Border印刷」
             /// </summary>
             PRINT_BORDER,
-
             /// <summary>
-            /// 67
+            /// Overflow for Pagemap data over 4MB
             /// </summary>
-            SIZE_OVER_ERROR,
-        };
+            SIZE_OVER_ERROR
+        }
 
         /// <summary>
-        /// 1面設定クラスが扱う設定の項目を表す列挙型メンバを定義します。
+        /// Information corresponding to Tabs
         /// </summary>
-        public enum SETTINGS
+        public enum SETTINGS : int
         {
             /// <summary>
-            /// ﾌﾞｯｸﾌﾞｲﾝﾄﾞ設定
+            /// Book Binding set item list
             /// </summary>
             BOOK_BIND,
-            
+
             /// <summary>
-            /// 面付けﾚｲｱｳﾄ設定
+            /// Print layout set item list
             /// </summary>
             LAYOUT,
-            
+
             /// <summary>
-            /// ｼｰﾄ設定
+            /// Sheet set item list
             /// </summary>
             SHEET,
-            
+
             /// <summary>
-            /// ﾄﾝﾎﾞ設定
+            /// Marks set item list
             /// </summary>
             MARK,
-            
+
             /// <summary>
-            /// 白紙挿入設定
+            /// Blank set item list
             /// </summary>
             BLANK,
-            
+
             /// <summary>
-            /// その他設定
+            /// Other setting set item list
             /// </summary>
             OTHERS,
-            
+
             /// <summary>
-            /// ﾌﾞｯｸﾌﾞｲﾝﾄﾞｻｲｽﾞ一覧
+            /// Setting list tab
             /// </summary>
-            SETTING_LIST,
-        };
+            SETTING_LIST
+        }
 
         /// <summary>
-        /// テンプレートの種類を表す列挙型メンバを定義します。
+        /// Other setting type
         /// </summary>
-        public enum TEMPLATE
+        public enum TEMPLATE : int
         {
             /// <summary>
-            /// カスタム設定
+            /// Custom template
             /// </summary>
             CUSTOM,
-
             /// <summary>
-            /// 合紙付き設定
+            /// Others
             /// </summary>
             OTHERS,
-        };
+        }
     }
 }

@@ -1,452 +1,454 @@
-using System;
-
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {
     /// <summary>
-    /// Contains Print layout specific Enum definition library which uses in many parts of Print Layout
+    /// Imposition 項目を表す定数的クラスです。
     /// </summary>
     public class CommonImpositionEnum
     {
         /// <summary>
-        /// バインディングパネル displayed setting.
+        /// bindテンプレートの値を表す列挙型メンバを定義します。
         /// </summary>
-        public enum BIND_TEMPLATE : int
+        public enum BIND_TEMPLATE
         {
             /// <summary>
-            /// 表示順序: 1
+            ///  0 2x1ページ
             /// </summary>
             LAYOUT_2X1,
 
             /// <summary>
-            /// 表示順序: 2
+            /// 1 2x2ページ
             /// </summary>
             LAYOUT_2X2,
 
             /// <summary>
-            /// 表示順序: 3
+            /// 2 4x2ページ
             /// </summary>
             LAYOUT_4X2,
 
             /// <summary>
-            /// 表示順序: 4
+            /// 3 上下重ね2面付け
             /// </summary>
             LAYOUT_2UP_UD,
 
             /// <summary>
-            /// 表示順序: 5
+            /// 4 左右並べ2面付け
             /// </summary>
             LAYOUT_2UP_LR,
 
             /// <summary>
-            /// 表示順序: 6
+            /// 5 N上げ合紙ﾚｲｱｳﾄ
             /// </summary>
             LAYOUT_4UP_N,
 
             /// <summary>
-            /// 表示順序: 7
+            /// 6 Z上げ合紙ﾚｲｱｳﾄ
             /// </summary>
             LAYOUT_4UP_Z,
-        }
+        };
 
         /// <summary>
-        /// コンテキストヘルプのID
+        /// 1面付け設定画面で扱うコンテキストヘルプコードの定義値を表す列挙型メンバを定義します。
+        /// サービス定義ファイルと比較すると'CONTEXTHELP_'接頭辞がないのは、
+        /// '_'が見栄え悪いので名称を変更した為です。
         /// </summary>
-        public enum CONTEXT_HELP : int
+        public enum CONTEXT_HELP
         {
             /// <summary>
-            /// Book Bindingコントロールパネルの「なし」を選択した場合
+            /// ブックレット 利用不可 0
             /// </summary>
             BOOKBIND_NOSETTING,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「ノーマル」を選択した場合
+            /// 通常設定 1
             /// </summary>
             BOOKBIND_NORMAL,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「ブックレット」を選択した場合
+            /// ブックレット設定 2
             /// </summary>
             BOOKBIND_BOOKLET,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「ギャングアップ」を選択した場合
+            /// 合紙付き設定 3
             /// </summary>
             BOOKBIND_GANGUP,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「スペシャル」を選択した場合
+            /// 特殊合紙 4
             /// </summary>
             BOOKBIND_SPECIAL,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「カスタム」を選択した場合
+            /// カスタム設定 5 (リソースには存在しない。"合紙付き設定", "特殊合紙"を統合したもの)
             /// </summary>
             BOOKBIND_CUSTOM,
 
             /// <summary>
-            /// Book Binding設定の「出力方向」コンボボックスを開いた場合
+            /// 当該項目のヘルプトピック 6
             /// </summary>
             BIND_ORIENTATION,
 
             /// <summary>
-            /// 「」コンポへ y箇所「片面/両面」を開いた場合
+            /// 同上 7
             /// </summary>
             DUPLEX,
 
             /// <summary>
-            /// 「」コンポへ y箇所「偶数ページ回転」を開いた場合
+            /// 8
             /// </summary>
             EVEN_ROTATE,
 
             /// <summary>
-            /// 「」コンポへ y箇所「中綴じ」を開いた場合
+            /// 9
             /// </summary>
             STITCHING,
 
             /// <summary>
-            /// 「」コンポへ y箇所「何面付け」を開いた場合
+            /// 10
             /// </summary>
             REPEAT_COUNT,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「指定枚数分画像を配置する」を選択した場合
+            /// 11
             /// </summary>
             PLACEMENT_PAGE_COUNT,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「画像配置を印刷可能領域内で行う」の「何面付け」を選択した場合
+            /// 12
             /// </summary>
             WITHIN_PRINTABLE_AREA_REPEAT,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「画像配置を印刷可能領域内で行う」の「版面指定」を選択した場合
+            /// 13
             /// </summary>
             WITHIN_PRINTABLE_AREA_PLACEMENT_PAGE,
 
             /// <summary>
-            /// Book Bindingコントロールパネルの「指定枚数分画像を配置する」を選択した場合
+            /// 14
             /// </summary>
             PRINTING_DIRECTION,
 
             /// <summary>
-            /// Book Binding設定の「±90度」選択された場合
+            /// 15
             /// </summary>
             FLIP_HALF,
 
             /// <summary>
-            /// Book Binding設定の「何面付け」を自動計算する　選択された場合
+            /// 16
             /// </summary>
             AUTO_CALC_REPEAT_COUNT,
 
             /// <summary>
-            /// Book Binding設定の「版面に合わせて画像を回転する」選択された場合
+            /// 17
             /// </summary>
             ALLOW_ROTATE_IMAGE,
 
             /// <summary>
-            /// Book Binding設定の「版面が均等になるように余白を分配する」選択された場合
+            /// 18
             /// </summary>
             LAYOUT_MARGIN_EVENLY,
 
             /// <summary>
-            /// Book Binding設定の「元の版面の端からの余白」選択された場合
+            /// 19
             /// </summary>
             MARGIN,
 
             /// <summary>
-            /// Paper Controlの「正の相対ページ」
+            /// 20
             /// </summary>
             NUMBER_OF_RELATIVE_PAGE,
 
             /// <summary>
-            /// Paper Controlの「出力用紙サイズ」
+            /// 21
             /// </summary>
             OUTPUT_PAPER_SIZE,
 
             /// <summary>
-            /// Paper Controlの「ユーザ定義サイズ」
+            /// 22
             /// </summary>
             OUTPUT_PAPER_SIZE_CUSTOM,
 
             /// <summary>
-            /// Paper Controlの「印刷枚数」
+            /// 23
             /// </summary>
             NUMBER_OF_CUSTOM_SHEET,
 
             /// <summary>
-            /// Paper Controlの「向き」
+            /// 24
             /// </summary>
             PREVIEW_ORIENTATION,
 
             /// <summary>
-            /// Trim Binding Paper Controlの「紙サイズ」
+            /// 25
             /// </summary>
             TRIM_SETTING_PAPER_SIZE,
 
             /// <summary>
-            /// Trim Binding Paper Controlの「ユーザ定義サイズ」
+            /// 26
             /// </summary>
             TRIM_SETTING_PAPER_SIZE_CUSTOM,
 
             /// <summary>
-            /// Trim Binding Paper Controlの「向き」
+            /// 27
             /// </summary>
             TRIM_ORIENTATION,
 
             /// <summary>
-            /// Trim Binding Paper Controlの「書類を回転する」
+            /// 28
             /// </summary>
             TRIM_SETTING_ROTATE_DOCUMENT,
 
             /// <summary>
-            /// Trim Binding Paper Controlの「出力用紙に合った拡大縮小」
+            /// 29
             /// </summary>
             TRIM_SETTING_SCALE_TO_FIT,
 
             /// <summary>
-            /// Trim Binding Paper Controlの「イメージを90度回転する」
+            /// 30
             /// </summary>
             TRIM_SETTING_ROTATE_IMAGE,
 
             /// <summary>
-            /// Book Binding設定の「背面印刷」
+            /// 31
             /// </summary>
             BACK_MARK,
 
             /// <summary>
-            /// Book Binding設定の「背面サインを印刷する」
+            /// 32
             /// </summary>
             BACK_SIGNATURE,
 
             /// <summary>
-            /// Book Binding設定の「背面サインのフォントサイズ」
+            /// 33
             /// </summary>
             FONT_SIZE_BACK_SIGNATURE,
 
             /// <summary>
-            /// Book Binding設定の「前面サインを背面印刷を設定する」
+            /// 34
             /// </summary>
             ALL_CROP_MARK_SIGNATURE,
 
             /// <summary>
-            /// Cropマーク  Printオーバービュー displayed
+            /// 35
             /// </summary>
             CROP_MARK,
 
             /// <summary>
-            /// Cropマークの種類Printオーバービュー displayed
+            /// 36
             /// </summary>
             CROP_MARK_TYPE,
 
             /// <summary>
-            /// 折りCropマーク Printオーバービュー displayed
+            /// 37
             /// </summary>
             FOLD_CROP_MARK,
 
             /// <summary>
-            /// 穴位置調整Cropマーク Printオーバービュー displayed
+            /// 38
             /// </summary>
             POSITIONING_CROP_MARK,
 
             /// <summary>
-            /// 繰り返し印刷Cropマーク Printオーバービュー displayed
+            /// 39
             /// </summary>
             REPEAT_CROP_MARK,
 
             /// <summary>
-            /// ジョブ情報 Printオーバービュー displayed
+            /// 40
             /// </summary>
             JOB_INFORMATION,
 
             /// <summary>
-            /// ジョブ情報のフォントサイズ Printオーバービュー displayed
+            /// 41
             /// </summary>
             FONT_SIZE_JOB_INFORMATION,
 
             /// <summary>
-            /// カラーストリップ Printオーバービュー displayed
+            /// 42
             /// </summary>
             COLOR_STRIP,
 
             /// <summary>
-            /// トリムの外側にページ番号を印刷する Printオーバービュー displayed
+            /// 43
             /// </summary>
             PRINT_PAGE_NO_OUTSIDE_TRIM,
 
             /// <summary>
-            /// ユーザーマーク Printオーバービュー displayed
+            /// 44
             /// </summary>
             USER_MARK,
 
             /// <summary>
-            /// ユーザーマーク追加 Printオーバービュー displayed
+            /// 45
             /// </summary>
             USER_MARK_ADDITION,
 
             /// <summary>
-            /// ユーザーマークのファイル名 Printオーバービュー displayed
+            /// 46
             /// </summary>
             USER_MARK_FILE,
 
             /// <summary>
-            /// ユーザーマークの水平位置 Printオーバービュー displayed
+            /// 47
             /// </summary>
             USER_MARK_POSITION_X,
 
             /// <summary>
-            /// ユーザーマークの垂直位置 Printオーバービュー displayed
+            /// 48
             /// </summary>
             USER_MARK_POSITION_Y,
 
             /// <summary>
-            /// Book Binding設定の「断ち落とし」を選択された場合
+            /// 49
             /// </summary>
             BLEED,
 
             /// <summary>
-            /// Book Binding設定のSpine印刷」を選択された場合
+            /// 50
             /// </summary>
             SPINE,
 
             /// <summary>
-            /// Book Binding設定の「Spine領域まで断ち落とす」を選択された場合
+            /// 51
             /// </summary>
             BLEEDOUT_TO_SPINE_AREA,
 
             /// <summary>
-            /// Book Binding設定の「見開きマーカー印刷幅」を選択された場合
+            /// 52
             /// </summary>
             GROOVE,
 
             /// <summary>
-            /// Book Binding設定の「開き処理」を選択された場合
+            /// 53
             /// </summary>
             GAP,
 
             /// <summary>
-            /// Book Binding設定の「クリープ補正」を選択された場合
+            /// 54
             /// </summary>
             CREEP_ADJUSTMENT,
 
             /// <summary>
-            /// Book Binding設定の「クリープ補正総量」を選択された場合
+            /// 55
             /// </summary>
             CREEP_ADJUSTMENT_TOTAL,
 
             /// <summary>
-            /// Book Binding設定の「版面内の画像を分散する」を選択された場合
+            /// 56
             /// </summary>
             IMAGE_SHIFT,
 
             /// <summary>
-            /// Book Binding設定の「最低余白」を選択された場合
+            /// 57
             /// </summary>
             LOWEST_MARGIN,
 
             /// <summary>
-            /// Book Bindingの左を選択された場合
+            /// 58
             /// </summary>
             LAYOUT_ORIENTATION,
 
             /// <summary>
-            /// Book Binding設定の「オフセット量調整 - 表面」を選択された場合
+            /// 59
             /// </summary>
             LAYOUT_ADJUST_OFFSET_FRONT,
 
             /// <summary>
-            ///  Book Binding設定の「オフセット量調整 - 裏面」を選択された場合
+            /// 60
             /// </summary>
             LAYOUT_ADJUST_OFFSET_BACK,
 
             /// <summary>
-            ///  Book Binding設定の「面別出力」 displayed
+            /// 61
             /// </summary>
             SUBSET,
 
             /// <summary>
-            /// Book Binding設定の「面別枚数設定」の「最高積載」 displayed
+            /// 62
             /// </summary>
             SUBSET_MAXIMUN_SHEET_COUNT,
 
             /// <summary>
-            /// Book Binding設定の「面別枚数設定」の「印刷枚数」  displayed
+            /// 63
             /// </summary>
             SUBSET_SHEET_COUNT,
 
             /// <summary>
-            /// Book Binding設定の「ページを自動で空白ページにする」
+            /// 64
             /// </summary>
             AUTO_INSERT_BLANK_PAGE,
 
             /// <summary>
-            /// Book Binding設定の「ページを自動で空白ページにする」-「挿入する向き」
+            /// 65
             /// </summary>
             AUTO_INSERT_BLANK_PAGE_POSITION,
 
             /// <summary>
-            /// Book Binding設定の「Border印刷」
+            /// 66
             /// </summary>
             PRINT_BORDER,
+
             /// <summary>
-            /// Overflow for Pagemap data over 4MB
+            /// 67
             /// </summary>
-            SIZE_OVER_ERROR
-        }
+            SIZE_OVER_ERROR,
+        };
 
         /// <summary>
-        /// Information corresponding to Tabs
+        /// 1面設定クラスが扱う設定の項目を表す列挙型メンバを定義します。
         /// </summary>
-        public enum SETTINGS : int
+        public enum SETTINGS
         {
             /// <summary>
-            /// Book Binding set item list
+            /// ﾌﾞｯｸﾌﾞｲﾝﾄﾞ設定
             /// </summary>
             BOOK_BIND,
-
+            
             /// <summary>
-            /// Print layout set item list
+            /// 面付けﾚｲｱｳﾄ設定
             /// </summary>
             LAYOUT,
-
+            
             /// <summary>
-            /// Sheet set item list
+            /// ｼｰﾄ設定
             /// </summary>
             SHEET,
-
+            
             /// <summary>
-            /// Marks set item list
+            /// ﾄﾝﾎﾞ設定
             /// </summary>
             MARK,
-
+            
             /// <summary>
-            /// Blank set item list
+            /// 白紙挿入設定
             /// </summary>
             BLANK,
-
+            
             /// <summary>
-            /// Other setting set item list
+            /// その他設定
             /// </summary>
             OTHERS,
-
+            
             /// <summary>
-            /// Setting list tab
+            /// ﾌﾞｯｸﾌﾞｲﾝﾄﾞｻｲｽﾞ一覧
             /// </summary>
-            SETTING_LIST
-        }
+            SETTING_LIST,
+        };
 
         /// <summary>
-        /// Other setting type
+        /// テンプレートの種類を表す列挙型メンバを定義します。
         /// </summary>
-        public enum TEMPLATE : int
+        public enum TEMPLATE
         {
             /// <summary>
-            /// Custom template
+            /// カスタム設定
             /// </summary>
             CUSTOM,
+
             /// <summary>
-            /// Others
+            /// 合紙付き設定
             /// </summary>
             OTHERS,
-        }
+        };
     }
 }

@@ -1,41 +1,33 @@
+/*
+ * Converts strings into enum values and other typed values.
+ */
 using System;
-
+using TalviTec.PPSP.Foundation;
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {
     public class ImpositionUtil
     {
-        /// <summary>
-        /// 列挙型へと変換
-        /// </summary>
-        /// <typeparam name="TEnum"></typeparam>
-        /// <param name="value"></param>
-        /// <returns></returns>
         public static TEnum ToEnum<TEnum>(string value) where TEnum : struct
         {
-            if (String.IsNullOrEmpty(value))
+            // Null, empty or unparsable input falls back to the first entry of Enum.GetValues,
+            // which is ordered by underlying value: for an enum {A = 0, B = 1}, "x" yields A.
+            if (string.IsNullOrEmpty(value))
             {
-                // 存在しない値の場合は先頭値の列挙子を返します。
                 return (TEnum)Enum.GetValues(typeof(TEnum)).GetValue(0);
             }
 
-            TEnum eValue;
-
-            if (Enum.TryParse<TEnum>(value, out eValue))
+            TEnum e;
+            if (Enum.TryParse(value, out e))
             {
-                return eValue;
+                return e;
             }
-
-            // 変換できない値の場合は先頭値の列挙子を返します。
             return (TEnum)Enum.GetValues(typeof(TEnum)).GetValue(0);
         }
 
-        /// <summary>
-        /// Enum型に対応する型に変換する
-        /// </summary>
         public static T GetValue<T>(string value)
         {
-            // Uses the current culture because no format provider is passed. It throws for values
-            // that cannot be converted, and it cannot produce enum types.
+            // Uses Convert.ChangeType with no format provider; bad input throws instead of falling
+            // back.
             return (T)Convert.ChangeType(value, typeof(T), null);
         }
     }

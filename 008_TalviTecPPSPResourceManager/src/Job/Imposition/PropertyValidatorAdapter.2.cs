@@ -1,47 +1,41 @@
+/*
+ * Collects validation failures. Each message key is looked up in the ValidationStrings resources,
+ * the text is appended, and Count is increased. Validate treats a true predicate as a failure.
+ */
 using System;
 using System.Text;
-
 using TalviTec.PPSP.Framework;
-using msg = TalviTec.PPSP.Foundation.Resources.Messages;
+using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {
     /// <summary>
-    /// 複数行エラー文をパッケージしたPropertyValidatorのアダプター.
-    /// 但し、PropertyValidatorはカンナ関連で使っているのでそのままにしておく。
+    /// PropertyValidatorのアダプタ
     /// </summary>
-    public class PropertyValidatorAdapter :PropertyValidator
+    public class PropertyValidatorAdapter : PropertyValidator
     {
         /// <summary>
-        /// 文字列一行ずつ追加する
+        /// エラーであるプロパティをリストアップする
         /// </summary>
-        /// <param name="err"></param>
+        /// <param name="err">エラー文字列</param>
         public override void AddErrorString(string err)
         {
-            // Entries after the first are set off by a blank line. The first entry gets no leading
-            // break.
-            if (this.ErrorString.Length > 0)
+            // Separates a new message from earlier ones with an extra line break.
+            if (base.ErrorString.Length > 0)
             {
-                this.ErrorString.AppendLine();
+                base.ErrorString.AppendLine();
             }
-            // The err argument is a resource key. The shown text is looked up in
-            // ValidationStrings, and Count tracks how many entries were added.
-            this.ErrorString.AppendLine(msg.ValidationStrings.ResourceManager.GetString(err));
-            Count++;
+            base.ErrorString.AppendLine(Messages.ValidationStrings.ResourceManager.GetString(err));
+            base.Count++;
         }
 
         /// <summary>
-        /// 置き換えながらエラーチェック
+        /// Example: Validate(() =&gt; width &lt; Min, key) records the message and returns false
+        /// when width is below Min.
         /// </summary>
-        /// <param name="predicate"></param>
-        /// <param name="msg"></param>
-        /// <returns></returns>
-        public Boolean Validate(Func<Boolean> predicate, String msg)
+        public bool Validate(Func<bool> predicate, string msg)
         {
-            // A predicate that returns true means the check failed. In that case the message key
-            // is recorded and false is returned. Otherwise nothing is recorded and true is
-            // returned.
-            if (predicate.Invoke() == true)
+            if (predicate())
             {
                 AddErrorString(msg);
                 return false;

@@ -1,41 +1,47 @@
-/*
- * Collects validation failures. Each message key is looked up in the ValidationStrings resources,
- * the text is appended, and Count is increased. Validate treats a true predicate as a failure.
- */
 using System;
 using System.Text;
+
 using TalviTec.PPSP.Framework;
-using Messages = TalviTec.PPSP.Foundation.Resources.Messages;
+using msg = TalviTec.PPSP.Foundation.Resources.Messages;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition
 {
     /// <summary>
-    /// PropertyValidatorのアダプタ
+    /// 複数行エラー文をパッケージしたPropertyValidatorのアダプター.
+    /// 但し、PropertyValidatorはカンナ関連で使っているのでそのままにしておく。
     /// </summary>
-    public class PropertyValidatorAdapter : PropertyValidator
+    public class PropertyValidatorAdapter :PropertyValidator
     {
         /// <summary>
-        /// エラーであるプロパティをリストアップする
+        /// 文字列一行ずつ追加する
         /// </summary>
-        /// <param name="err">エラー文字列</param>
+        /// <param name="err"></param>
         public override void AddErrorString(string err)
         {
-            // Separates a new message from earlier ones with an extra line break.
-            if (base.ErrorString.Length > 0)
+            // Entries after the first are set off by a blank line. The first entry gets no leading
+            // break.
+            if (this.ErrorString.Length > 0)
             {
-                base.ErrorString.AppendLine();
+                this.ErrorString.AppendLine();
             }
-            base.ErrorString.AppendLine(Messages.ValidationStrings.ResourceManager.GetString(err));
-            base.Count++;
+            // The err argument is a resource key. The shown text is looked up in
+            // ValidationStrings, and Count tracks how many entries were added.
+            this.ErrorString.AppendLine(msg.ValidationStrings.ResourceManager.GetString(err));
+            Count++;
         }
 
         /// <summary>
-        /// Example: Validate(() =&gt; width &lt; Min, key) records the message and returns false
-        /// when width is below Min.
+        /// 置き換えながらエラーチェック
         /// </summary>
-        public bool Validate(Func<bool> predicate, string msg)
+        /// <param name="predicate"></param>
+        /// <param name="msg"></param>
+        /// <returns></returns>
+        public Boolean Validate(Func<Boolean> predicate, String msg)
         {
-            if (predicate())
+            // A predicate that returns true means the check failed. In that case the message key
+            // is recorded and false is returned. Otherwise nothing is recorded and true is
+            // returned.
+            if (predicate.Invoke() == true)
             {
                 AddErrorString(msg);
                 return false;

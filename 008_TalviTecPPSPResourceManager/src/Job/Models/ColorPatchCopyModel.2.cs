@@ -1,202 +1,179 @@
+/*
+ * Copies colour-patch resources from the selected resource set into a destination set under names
+ * that do not clash with existing ones. The constructor takes the source set, index and selection
+ * from the shared ColorPatchModel, formats a default copy name from the item's name, and renames
+ * it until it differs from every entry in the model's loaded list. Apply then either copies one
+ * resource under that name or, when several are selected, loads the full colour-patch list first
+ * and derives a fresh name for each selected resource. The Src properties always read straight
+ * from the model, so its selections must be in place before construction and before Apply.
+ */
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows;
-using System.Windows.Controls;
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation.Resources.Messages;
 using System.Collections.ObjectModel;
+using TalviTec.PPSP.ResourceManager.Job.Common;
 using TalviTec.PPSP.Services;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using System.Windows;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    /// <summary>
-    /// カラーパッチシート保存モデルのデータ処理
-    /// </summary>
     public class ColorPatchCopyModel : SettingCommonModel
     {
-        #region private記述部
-
         /// <summary>
-        /// カラーパッチファイル設定情報のモデル
+        /// ColorPatch Item
         /// </summary>
-        ColorPatchItemModel _colorItem;
+        private ColorPatchItemModel _colorItem;
         /// <summary>
-        /// カラーパッチモデル
+        /// Refer ColorPatch Model
         /// </summary>
-        ColorPatchModel _colorModel;
+        private ColorPatchModel _colorModel;
         /// <summary>
-        /// Filled only when more than one resource is copied, to check for name clashes.
+        /// Copy Destination ColorPatch List
         /// </summary>
-        ColorPatchListModel _colorList;
-
-        private string _CopyJobRecListName_Dist = "";
-        #endregion
-
-        #region 宣言部
-
-        /// <summary>
-        /// カラーパッチ保存コンストラクタ
-        /// </summary>
-        /// <param name="item">カラーパッチファイル設定情報のモデル</param>
-        /// <param name="model">カラーパッチモデル</param>
-        public ColorPatchCopyModel(ColorPatchItemModel item, ColorPatchModel model)
-            : base()
-        {
-            _colorItem = item;
-            _colorModel = model;
-
-            if (_colorItem == null)
-            {
-                // バックアップ領域が空かどうか
-                _colorItem = new ColorPatchItemModel(new PropDict());
-                _colorItem.JobRecListName = "";
-                _colorItem.JobRecListComment = "";
-                _colorItem.JobRecListDateTime = "";
-            }
-
-            // The default copy name is built from the source name. If no item was given, it starts
-            // from an empty name.
-            _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName, _colorItem.JobRecListName);
-            // Makes the default name unique against the names that are already loaded.
-            CopyRscNameCheck();
-        }
-
-        /// <summary>
-        /// 初期化
-        /// </summary>
-        /// <param name="completed">完了通知ハンドラ</param>
-        public override void Load(Action<bool> completed)
-        {
-            completed(true);
-
-        }
-        #endregion
-
-        #region 関数記述部
-        public override void Apply(Action<bool> completed)
-        {
-            // The numeric value 17 is passed through as the resource type for the copy calls.
-            int type = 17;
-            List<string> nameSet, nameSet_Dist;
-
-            nameSet = new List<string>();
-            nameSet_Dist = new List<string>();
-            foreach (ColorPatchItemModel tep in _colorModel.JobRscListSelectedItems)
-            {
-                nameSet.Add(tep.JobRecListName);
-            }
-
-            string newName = "";
-            // Zero or one selected item takes the single-copy path. It uses the destination name,
-            // which the user may have edited.
-            if (nameSet.Count < 2)
-            {
-                nameSet_Dist.Add(_CopyJobRecListName_Dist);
-                CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false,
-                                    result =>
-                                        {
-                                            if (result)
-                                            {
-                                                completed(true);
-                                            }
-                                            else
-                                            {
-                                                completed(false);
-                                            }
-                                        });
-                return;
-            }
-
-            _colorList = new ColorPatchListModel(new ColorPatchModel());
-            // For multiple copies, the resource list is reloaded first so that each generated name
-            // can be checked against the current names.
-            _colorList.LoadAsync(result =>
-            {
-                if (!result)
-                {
-                    completed(false);
-                    return;
-                }
-                foreach (string oldName in nameSet)
-                {
-                    newName = MakeCopyName(oldName, _colorList.Select(tep => tep.JobRecListName));
-                    nameSet_Dist.Add(newName);
-                }
-                // Completion is reported as true immediately, without waiting for the copy's
-                // result.
-                CopyJobResource(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetName_Dist, nameSet_Dist, false);
-                completed(true);
-            });
-             
-        }
-
-        #region 補助メソッド
-
-        private void CopyRscNameCheck()
-        {
-            int i = 1;
-            int count = _colorModel.jobRecList.Count();
-            string newName = string.Empty;
-            for (int j = 0; j < count; j++)
-            {
-                newName = _colorModel.jobRecList[j].JobRecListName;
-                if (_CopyJobRecListName_Dist.Equals(newName))
-                {
-                    _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName2,
-                                                             CopyJobRecListName_Src, i);
-                    i++;
-                    // Setting j to -1 restarts the scan from the beginning after each rename, so
-                    // the final name matches no entry. The loop keeps going until a free numbered
-                    // name is found.
-                    j = -1;
-                }
-            }
-        }
-
-        #endregion
-
-        #region データ記録と読み取り
-        /// <summary>
-        /// データ バインディング用のプロパティ
-        /// </summary>
-        /// <value>The copy job rec set name_ SRC.</value>
-        public string CopyJobRecSetName_Src//コピー元リソースセット名
-        {
-            get { return ResourceSetInfo.Current.RscSetList.SelectedResourceSet; }
-            // Empty setter: the value always comes from the selected resource set.
-            set{}
-        }
-
-        public string CopyJobRecListName_Src//コピー元ユーザー定義用紙名
-        {
-            get { return _colorModel.JobRscListSelect.JobRecListName; }
-            // Empty setter: the value always comes from the currently selected item.
-            set {}
-        }
-
-        /// <summary>
-        /// データ バインディング用のプロパティ
-        /// </summary>
-        /// <value>The copy job rec set name_ dist.</value>
-        /// <remarks>User needs setting before copy operation happen.</remarks>
-        public string CopyJobRecListName_Dist //コピー先ユーザー定義用紙名
-        {
-            get { return _CopyJobRecListName_Dist; }
-            set{_CopyJobRecListName_Dist = value;}
-        }
-
-        #endregion
-        #endregion
+        private ColorPatchListModel _colorList;
 
         /// <summary>
         /// Copy destination Resource Set
         /// </summary>
         private JobResourceSetItemModel _CopyJobRecSetSelect;
+        /// <summary>
+        /// Copy Destination Resource Name
+        /// </summary>
+        private string _CopyJobRecListName_Dist = "";
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="item">ColorPatch Item</param>
+        /// <param name="model">Refer ColorPatch Model</param>
+        public ColorPatchCopyModel(ColorPatchItemModel item, ColorPatchModel model)
+        {
+            _colorItem = item;
+            _colorModel = model;
+
+            // Copy Initialize
+            if (_CopyJobRecSetSelect == null)
+            {
+                _CopyJobRecSetSelect = _colorModel.JobRecSetSelect;
+                JobRecSetIndex = _colorModel.JobRecSetIndex;
+            }
+            // A null item is replaced by an empty one so the name formatting below gets an empty
+            // name instead of failing on a null reference.
+            if (_colorItem == null)
+            {
+                _colorItem = new ColorPatchItemModel(new PrintService.PropDict());
+                _colorItem.JobRecListName = "";
+                _colorItem.JobRecListComment = "";
+                _colorItem.JobRecListDateTime = "";
+            }
+            _CopyJobRecListName_Dist = String.Format(ApplicationStrings.jobRes_copyName
+                                                    , _colorItem.JobRecListName);
+
+            // Must run after the default name is formatted, because it rewrites
+            // _CopyJobRecListName_Dist until no entry in the model's list carries that name.
+            CopyRscNameCheck();
+        }
+
+        /// <summary>
+        /// Load
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void Load(Action<bool> completed)
+        {
+            completed(true);
+        }
+
+        /// <summary>
+        /// Apply
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void Apply(Action<bool> completed)
+        {
+            int type = (int)SETTING_TYPE.COLOR_PATCH;
+            List<string> nameSet = new List<string>();
+            List<string> nameSet_Dist = new List<string>();
+            foreach (var item in _colorModel.JobRscListSelectedItems)
+            {
+                nameSet.Add(item.JobRecListName);
+            }
+            string newName = "";
+
+            // Zero or one selected resource takes the single-copy path with the name prepared in
+            // the constructor or set through CopyJobRecListName_Dist, and the callback's result is
+            // passed on to completed. With nothing selected, the source list is empty while the
+            // destination list still holds one name.
+            if (nameSet.Count < 2)
+            {
+                nameSet_Dist.Add(_CopyJobRecListName_Dist);
+                CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet,
+                    _CopyJobRecSetSelect.JobRecSetName, nameSet_Dist, false,
+                    (result) => {
+                        if (result)
+                        {
+                            completed(true);
+                        }
+                        else
+                        {
+                            completed(false);
+                        }
+                    });
+            }
+            else
+            {
+                // Several resources are checked against a newly loaded list rather than against
+                // the jobRecList held by _colorModel.
+                _colorList = new ColorPatchListModel(new ColorPatchModel());
+                _colorList.LoadAsync((result) =>
+                {
+                    if (!result)
+                    {
+                        completed(false);
+                        return;
+                    }
+                    foreach (string n in nameSet)
+                    {
+                        newName = MakeCopyName(n, _colorList.Select(item => item.JobRecListName));
+
+                        nameSet_Dist.Add(newName);
+                    }
+                    // Names are paired by position, so nameSet[k] is copied under nameSet_Dist[k]
+                    // into the destination set chosen through CopyJobRecSetSelect.
+                    CopyJobResource(type, CopyJobRecSetName_Src, nameSet,
+                        _CopyJobRecSetSelect.JobRecSetName, nameSet_Dist, false);
+                    completed(true);
+                });
+            }
+        }
+        /// <summary>
+        /// Copy Resource Naem Check
+        /// </summary>
+        private void CopyRscNameCheck()
+        {
+            int i = 1;
+            int colorCount = _colorModel.jobRecList.Count();
+            string colorPatchName = string.Empty;
+
+            // Each clash replaces the candidate with the numbered form of the source name and i,
+            // then sets j to -1 so the loop restarts at index 0 after j++ and the new candidate is
+            // checked against every entry again. Example: with the plain name and numbers 1 and 2
+            // all present, the candidate ends as number 3.
+            for (int j = 0; j < colorCount; j++)
+            {
+                colorPatchName = _colorModel.jobRecList[j].JobRecListName;
+                if (_CopyJobRecListName_Dist.Equals(colorPatchName))
+                {
+                    // There is the name of an overlap. 
+                    _CopyJobRecListName_Dist = String.Format(ApplicationStrings.jobRes_copyName2
+                                                            , CopyJobRecListName_Src, i);
+                    i++;
+                    j = -1;
+                }
+            }
+        }
 
         /// <summary>
         /// Data input check if copy
@@ -208,14 +185,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // INPUT_JOB_RESOURCE_NAME at once, without querying the resource list.
             int nRet = 0;       // OK:0, NG:Other
 
-            int type = (int)JobResourceType.TrpRsc;
+            int type = (int)SETTING_TYPE.TRAPPING;
             string recSetName = _colorModel.JobRecSetSelect.JobRecSetName;
 
             // 名称のチェック
             if (_CopyJobRecListName_Dist == "")
             {
                 // 入力されていないには「面付保存名」です。
-                nRet = (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.INPUT_JOB_RESOURCE_NAME;
+                nRet = (int)ERROR.INPUT_JOB_RESOURCE_NAME;
                 return nRet;
             }
 
@@ -243,7 +220,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // Compare the name of the Resource Set
                             if (item.JobRecListName.Equals(_CopyJobRecListName_Dist))
                             {
-                                nRet = (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.JOB_RESOURCE_ALREADY;
+                                nRet = (int)ERROR.JOB_RESOURCE_ALREADY;
                                 break;
                             }
                         }
@@ -273,7 +250,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             switch (code)
             {
                 //The same resource already exists in same set.
-                case (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.JOB_RESOURCE_ALREADY:
+                case (int)ERROR.JOB_RESOURCE_ALREADY:
                     message = "This resource name already exists.\nDo you Overwrite?";
                     result = MessageBox.Show(message, caption, MessageBoxButton.OKCancel);
                     if (result == MessageBoxResult.OK)
@@ -283,7 +260,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     break;
 
                 // It does not succeed because the required information is lacking.
-                case (int)ColorPatchItemModel.COLOR_PATCH_ERROR_ID.INPUT_JOB_RESOURCE_NAME:
+                case (int)ERROR.INPUT_JOB_RESOURCE_NAME:
                     message = "jobRes_trapping_name_error";
                     AsyncMessage.ShowErrorMessage(null, message, 1);
                     break;
@@ -304,6 +281,28 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             AsyncMessageResult result = e.result;
         }
 
+        #region Properties
+        /// <summary>
+        /// Copy Source of the resource set
+        /// </summary>
+        public string CopyJobRecSetName_Src
+        {
+            // The setter ignores its value; the source set is always whatever _colorModel has
+            // selected.
+            get { return _colorModel.JobRecSetSelect.JobRecSetName; }
+            set { }
+        }
+        /// <summary>
+        /// Copy Source of the resource name
+        /// </summary>
+        public string CopyJobRecListName_Src
+        {
+            // Likewise read-only in effect: the source name comes from the model's selected list
+            // item.
+            get { return _colorModel.JobRscListSelect.JobRecListName; }
+            set { }
+        }
+
         /// <summary>
         /// Copy list of the destination resource set
         /// </summary>
@@ -317,8 +316,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _colorModel.JobRecSetSelect; }
-            // The getter reports the model's selected set, while the setter stores the destination
+            get { return _CopyJobRecSetSelect; }
+            // The getter reports the stored destination, while the setter stores the destination
             // that Apply uses and clears _colorList.
             set 
             { 
@@ -327,5 +326,21 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 _colorList = null;
             }
         }
+        /// <summary>
+        /// Copy of the destination resource name
+        /// </summary>
+        public string CopyJobRecListName_Dist
+        {
+            get { return _CopyJobRecListName_Dist; }
+            set
+            {
+                // Assigning here replaces the de-duplicated default without checking it against
+                // existing names again.
+                _CopyJobRecListName_Dist = value;
+            }
+        }
+        #endregion
     }
+
+   
 }

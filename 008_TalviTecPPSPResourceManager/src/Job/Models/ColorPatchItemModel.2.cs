@@ -1,79 +1,71 @@
+/*
+ * Builds a color-patch resource entry from a communication PropDict by copying the name, comment,
+ * timestamp, file name and directory name by key, and defines the error codes for color-patch
+ * resource operations.
+ */
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.PrintService;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.Framework.Queue.Models;
-
     /// <summary>
-    /// カラーパッチリソースのデータ構造モデル
+    /// カラーパッチClass
     /// </summary>
     public class ColorPatchItemModel : JobResourceItemModel
     {
+
         /// <summary>
-        /// These error ids are numeric message codes, so each value must stay the same for its
-        /// message to resolve.
+        /// リソースセットファイル名
         /// </summary>
-        public enum COLOR_PATCH_ERROR_ID
-        {
-            /// <summary>ジョブリソース名が重複しているエラー</summary>
-            JOB_RESOURCE_ALREADY = 7080,
-
-            /// <summary>ジョブリソース名を入力してくださいメッセージ</summary>
-            INPUT_JOB_RESOURCE_NAME = 7081,
-
-            /// <summary>ファイルを選択してください</summary>
-            NOT_SELECT_FILE = 7082
-        }
-
-        /// <summary>ファイル名</summary>
         public string ColorPatchFileName { get; set; }
 
-        /// <summary>フォルダ名</summary>
+        /// <summary>
+        /// リソースセットディレクトリ名
+        /// </summary>
         public string ColorPatchDirName { get; set; }
 
         /// <summary>
-        /// カラーパッチのリソース情報モデル
+        /// 通信用プロパティオブジェクトから生成するコンストラクタ
         /// </summary>
-        /// <param name="props">リソース情報プロパティ</param>
         public ColorPatchItemModel(PropDict props)
         {
-            // A dictionary with no items leaves every field unset, and display names are not
-            // resolved either, so DisplayName and DisplayComment stay at their defaults.
+            // With no items, every property keeps the default set by the field initialisers or the
+            // base class.
             if (props.item == null)
             {
                 return;
             }
 
-            foreach (PropKeyValue list in props.item)
+            // Unknown keys are ignored, and a repeated key leaves its last value. A value of the
+            // wrong type for a known key makes the cast throw InvalidCastException.
+            foreach (var p in props.item)
             {
-                // Keys are matched exactly and unknown keys are ignored. A value of the wrong type
-                // makes the cast throw, so the date value must arrive as an int.
-                switch (list.key)
+                switch (p.key)
                 {
                     case "JobRecListName":
-                        JobRecListName = (string)list.val;
+                        JobRecListName = (string)p.val;
                         break;
                     case "JobRecListComment":
-                        JobRecListComment = (string)list.val;
+                        JobRecListComment = (string)p.val;
                         break;
                     case "JobRecListDateTimeValue":
-                        JobRecListDateTimeValue = (int)list.val;
+                        JobRecListDateTimeValue = (int)p.val;
                         break;
                     case "ColorPatchFileName":
-                        ColorPatchFileName = (string)list.val;
+                        ColorPatchFileName = (string)p.val;
                         break;
                     case "ColorPatchDirName":
-                        ColorPatchDirName = (string)list.val;
-                        break;
-                    default:
+                        ColorPatchDirName = (string)p.val;
                         break;
                 }
             }
-
-            // Runs after the loop because the locale lookup falls back on the JobRecListName and
-            // JobRecListComment values read above.
-            var templateItemModel = new TemplateItemModel();
-            DisplayName = templateItemModel.GetCurrentLocaleName(props, JobRecListName);
-            DisplayComment = templateItemModel.GetCurrentLocaleComment(props, JobRecListComment);
         }
+
+        public enum COLOR_PATCH_ERROR_ID
+        {
+            JOB_RESOURCE_ALREADY     = 7080 ,
+            INPUT_JOB_RESOURCE_NAME  = 7081 , 
+            NOT_SELECT_FILE          = 7082 , 
+        };
     }
 }

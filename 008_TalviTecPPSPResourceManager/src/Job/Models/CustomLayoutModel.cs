@@ -1,393 +1,454 @@
-/*
- * Holds the editable state of a custom page layout and keeps it in step with shared imposition
- * settings. The constructor builds a sheet list, page-number manager, paper preview and printable
- * area, registers the shared ones in ModelContainer.Current and subscribes to the setting
- * observer's subjects. Observer events cache the duplex, rotation, binding side and layout name,
- * grow or shrink the sheet list and refresh page numbers and mark usage. Sheet edits come back
- * through NotifyUdated, which sets Updated and raises OnCustomLayoutModified. Initialize loads
- * sheets from a PropDict, Validate reports error message keys, and ToPropDict writes the cached
- * values and sheets back out.
- */
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
+    /// <summary>
+    /// カスタムレイアウトダイアログのModel
+    /// </summary>
     public class CustomLayoutModel : DefaultDialogModel
     {
-        #region Event declarations
-
+        #region イベントハンドラ
+        /// <summary>
+        /// 設定が変更された
+        /// </summary>
         public event EventHandler OnCustomLayoutModified;
-
-        public event EventHandler OnDuplexChanged;
-
         #endregion
 
+        #region 画面項目
+
+        /// <summary>
+        /// Bookbindingオブザーバー
+        /// </summary>
+        public Imposition.BookBindingObserver BindingObserver { get; private set; }
+
+        /// <summary>
+        /// 面付け設定オブザーバー
+        /// </summary>
+        public Imposition.ImpositionSettingObserver SettingObserver { get; private set; }
+
+        /// <summary>
+        /// 印刷可能領域
+        /// </summary>
+        private PrintableAreaModel PrintableArea { get; set; }
+
+        /// <summary>
+        /// 相対ページ番号の管理
+        /// </summary>
+        private RelativePageNumberManager PageNumberManager { get; set; }
+
+        /// <summary>
+        /// ユーザー登録マークファイルの管理
+        /// </summary>
+        private UserMarkFileManager UserMarkManager { get; set; }
+
+        /// <summary>
+        /// シートリスト
+        /// </summary>
+        public SheetListModel SheetList { get; private set; }
+
+        /// <summary>
+        /// 用紙プレビュー
+        /// </summary>
+        public PaperPreviewModel PaperPreview { get; private set; }
+
+        /// <summary>
+        /// 更新したかどうか
+        /// </summary>
+        public bool Updated { get; set; }
+        #endregion
+
+        /// <summary>
+        /// 初期化
+        /// </summary>
+        /// <param name="manager">ユーザー登録マークファイル管理</param>
+        /// <param name="bindingObserver">バインディングオブザーバー</param>
+        /// <param name="impSettingObserver">設定オブザーバー</param>
         public CustomLayoutModel(UserMarkFileManager manager, Imposition.BookBindingObserver bindingObserver, Imposition.ImpositionSettingObserver impSettingObserver)
         {
-            this.UserMarkManager = manager;
-            this.BindingObserver = bindingObserver;
-            this.SettingObserver = impSettingObserver;
+            UserMarkManager = manager;
+            BindingObserver = bindingObserver;
+            SettingObserver = impSettingObserver;
 
-            // The invoker hands NotifyUdated to the sheet list, so sheet edits flow back into
-            // Updated and OnCustomLayoutModified.
-            TemplateMethodInvoker invoker = new TemplateMethodInvoker { NotifyChanged = this.NotifyUdated };
-            this.SheetList = new SheetListModel(invoker, this.SettingObserver);
-            // The mark manager pulls its mark files from the sheet list through this delegate, so
-            // it must be set after SheetList exists.
-            this.UserMarkManager.GetMarkFileList = this.SheetList.GetMarkFileList;
+            // Changes made in the sheet list are reported through NotifyUdated, which sets Updated
+            // and raises OnCustomLayoutModified.
+            var invoker = new TemplateMethodInvoker() { NotifyChanged = NotifyUdated };
+            SheetList = new SheetListModel(invoker, SettingObserver);
+            // The mark manager reads mark files through the sheet list, so this must follow the
+            // SheetList construction.
+            UserMarkManager.GetMarkFileList = SheetList.GetMarkFileList;
 
-            // The page-number manager reads used numbers through GetUsedRelativePageNoList on each
-            // update rather than holding its own copy.
-            this.PageNumberManager = new RelativePageNumberManager(GetUsedRelativePageNoList);
-
-            this.PaperPreview = new PaperPreviewModel();
-
-            this.PrintableArea = new PrintableAreaModel();
-
-            // Runs after the models above are built because it registers those instances.
+            // The page number manager pulls the used numbers through this delegate rather than
+            // holding a copy, so it sees the sheet list as it is at each update.
+            PageNumberManager = new RelativePageNumberManager(GetUsedRelativePageNoList);
+            PaperPreview = new PaperPreviewModel();
+            PrintableArea = new PrintableAreaModel();
             SetContainer();
-
             SetEventHandler();
         }
 
-        #region setup infrastructure
-
+        /// <summary>
+        /// コンテナに参照を登録します
+        /// </summary>
         private void SetContainer()
         {
-            // The container is shared through Current, so it is re-initialized before this model
-            // registers its instances under these string keys.
+            // Other models look these objects up by these key strings, so the keys must match
+            // those lookups; registration follows Initialize.
             ModelContainer.Current.Initialize();
-            ModelContainer.Current.Registor("PrintableArea", this.PrintableArea);
-            ModelContainer.Current.Registor("PageNumber", this.PageNumberManager);
-            ModelContainer.Current.Registor("UserRegistMark", this.UserMarkManager);
-            ModelContainer.Current.Registor("BindingObserver", this.BindingObserver);
-            ModelContainer.Current.Registor("SettingObserver", this.SettingObserver);
+            ModelContainer.Current.Registor("PrintableArea", PrintableArea);
+            ModelContainer.Current.Registor("PageNumber", PageNumberManager);
+            ModelContainer.Current.Registor("UserRegistMark", UserMarkManager);
+            ModelContainer.Current.Registor("BindingObserver", BindingObserver);
+            ModelContainer.Current.Registor("SettingObserver", SettingObserver);
         }
-
-
-        private void SetEventHandler()
-        {
-            // Every handler except the duplex one also checks the SubjectName it receives and
-            // ignores other subjects.
-            this.SettingObserver.BindOrientation.OnSubjectStateChanged += OnBindingSideStateChangeHandler;
-            this.SettingObserver.Duplex.OnSubjectStateChanged += OnDuplexStateChangeHandler;
-            this.SettingObserver.EvenRotate.OnSubjectStateChanged += OnEvenRotateStateChangeHandler;
-            this.SettingObserver.NumberOfCustomSheet.OnSubjectStateChanged += OnNumberOfCustomSheetStateChangeHandler;
-            this.SettingObserver.OutputPaperSize.OnSubjectStateChanged += OnOutputPaperSizeStateChangeHandler;
-            this.SettingObserver.TempalteName.OnSubjectStateChanged += OnTemplateNameStateChangeHandler;
-        }
-
-        #endregion
-
-        #region state initialization
 
         /// <summary>
-        /// Initialize ~Model state
+        /// 通知イベントハンドラを登録します
         /// </summary>
-        /// <param name="dict"></param>
-        public void Initialize(PropDict dict)
+        private void SetEventHandler()
         {
-            // Updated is cleared even when the dict has no Sheets; in that case nothing else is
-            // loaded and the sheet list is left as is.
-            this.Updated = false;
-
-            if (!dict.Contains("Sheets")) return;
-
-            PropArray sheetArray = dict.Get<PropArray>("Sheets");
-
-            this.SheetList.InitializeCollection(sheetArray);
-            this.PageNumberManager.UpdateNumber();
-            // The printable area is loaded from the sheets only when the binding method is Custom.
-            if (BindingObserver.BindingMethod.Is(Imposition.BookBindingEnum.Method.Custom))
-            {
-                SetPrintableArea(sheetArray);
-            }
+            SettingObserver.BindOrientation.OnSubjectStateChanged += OnBindingSideStateChangeHandler;
+            SettingObserver.Duplex.OnSubjectStateChanged += OnDuplexStateChangeHandler;
+            SettingObserver.EvenRotate.OnSubjectStateChanged += OnEvenRotateStateChangeHandler;
+            SettingObserver.NumberOfCustomSheet.OnSubjectStateChanged += OnNumberOfCustomSheetStateChangeHandler;
+            SettingObserver.OutputPaperSize.OnSubjectStateChanged += OnOutputPaperSizeStateChangeHandler;
+            SettingObserver.TempalteName.OnSubjectStateChanged += OnTemplateNameStateChangeHandler;
         }
 
+        /// <summary>
+        /// 画面項目の初期化
+        /// </summary>
+        /// <param name="dict">設定値</param>
+        public void Initialize(PropDict dict)
+        {
+            // 以下、変更通知による更新通知を抑止するための初期化処理
+            // 処理中で変更を検知している箇所があるため更新可能状態とした時点で未変更状態としている
+            Updated = false;
+
+            // Without a "Sheets" entry the sheet list and page numbers keep their current state
+            // and Updated stays false.
+            if (!dict.Contains("Sheets"))
+            {
+                return;
+            }
+
+            var props = dict.Get<PropArray>("Sheets");
+
+            // 現状、初期化方法が異なるのでモデル側で差異を吸収している
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                SetPrintableArea(props);
+            }
+
+            SheetList.InitializeCollection(props);
+            PageNumberManager.UpdateNumber();
+        }
+
+        /// <summary>
+        /// 連続紙の印刷可能範囲を編集領域の大きさに設定します
+        /// </summary>
+        /// <param name="props">設定値</param>
         public void SetPrintableArea(PropArray props)
         {
-            // props.item must be a non-empty object array; only its first element is read, and a
-            // non-PropDict first element leaves the printable area untouched.
-            var prop = ((object[])props.item)[0] as PropDict;
+            // Only the first sheet's front face supplies the clip; props.item must be an object
+            // array or the cast throws.
+            var dict = ((object[])props.item)[0] as PropDict;
 
-            if (prop == null)
-                return;
-
-            // FrontFace must be present; a Clip entry initializes the printable area from it,
-            // otherwise the area takes its defaults.
-            var front = prop.Get<PropDict>("FrontFace");
-            if (front.Contains("Clip"))
+            // A first element that is not a PropDict leaves the printable area unchanged.
+            if (dict == null)
             {
-                this.PrintableArea.Initialize(front.Get<PropDict>("Clip"));
+                return;
+            }
+
+            var onesideParam = dict.Get<PropDict>("FrontFace");
+            // Without a "Clip" entry the printable area falls back to its default.
+            if (onesideParam.Contains("Clip"))
+            {
+                PrintableArea.Initialize(onesideParam.Get<PropDict>("Clip"));
             }
             else
             {
-                this.PrintableArea.Initialize();
+                PrintableArea.Initialize();
             }
         }
-        #endregion
 
-        #region Validation
+        /// <summary>
+        /// マークの印刷可能領域を設定します
+        /// </summary>
+        /// <param name="props">設定値</param>
+        public void SetPrintableArea(PropDict props)
+        {
+            PrintableArea.Initialize(props);
+        }
 
+        /// <summary>
+        /// 検証結果に基づき、プロパティにエラーの有無を設定する
+        /// </summary>
+        /// <param name="validator">バリデーター</param>
         public void Validate(Imposition.PropertyValidatorAdapter validator)
         {
-            // Each predicate returns true when its error applies, paired with the message key for
-            // that error.
-            validator.Validate(() => this.SheetList.NoPageItemPlaced, "imposition_no_page_item_placed_invalid");
-            // Negated because the error is a missing page number, that is, a sequence with gaps.
-            validator.Validate(() => this.SheetList.IsPageNoSequencial == false, "imposition_missing_relative_page_number_invalid");
-            validator.Validate(() => this.SheetList.HasDuplicatePageNumber, "imposition_duplicated_relative_page_number_invalid");
-
-            validator.Validate(() => this.SheetList.IsOverMaxNumberOfPagesPerSheet, "imposition_max_add_page");
-            validator.Validate(() => this.SheetList.IsOverMaxNumberOfPagesOnTemplate, "imposition_max_count_of_pages_on_template_invalid");
-
-            validator.Validate(() => this.UserMarkManager.OverCapacity, "imposition_used_mark_item_total_count_invalid");
+            // Each condition that evaluates true flags the error with the given resource key.
+            validator.Validate(() => SheetList.NoPageItemPlaced, "imposition_no_page_item_placed_invalid");
+            // Negated because IsPageNoSequencial reports the valid state, while the validator
+            // expects true for an error.
+            validator.Validate(() => !SheetList.IsPageNoSequencial, "imposition_missing_relative_page_number_invalid");
+            validator.Validate(() => SheetList.HasDuplicatePageNumber, "imposition_duplicated_relative_page_number_invalid");
+            validator.Validate(() => SheetList.IsOverMaxNumberOfPagesPerSheet, "imposition_max_add_page");
+            validator.Validate(() => SheetList.IsOverMaxNumberOfPagesOnTemplate, "imposition_max_count_of_pages_on_template_invalid");
+            validator.Validate(() => UserMarkManager.OverCapacity, "imposition_used_mark_item_total_count_invalid");
         }
 
         /// <summary>
-        /// Returns an empty list instead of null when no sheet list is set, so callers can always
-        /// count or iterate the result.
+        /// 使用中(面付け定義で使用されている)の相対ページ番号リストを取得する
         /// </summary>
+        /// <returns>相対ページ番号リスト</returns>
         public IList<uint> GetUsedRelativePageNoList()
         {
-            if (this.SheetList == null)
+            // Returns an empty list when the sheet list is not assigned, so callers never receive
+            // null.
+            if (SheetList == null)
+            {
                 return new List<uint>();
-            return this.SheetList.GetUsedRelativePageNoList();
+            }
+
+            return SheetList.GetUsedRelativePageNoList();
         }
 
-        #endregion
-
-        #region payload
-
         /// <summary>
-        /// This will return the representation of Model
+        /// PropDictに変換します
         /// </summary>
-        /// <returns></returns>
+        /// <returns>PropDict</returns>
         public PropDict ToPropDict()
         {
-            PropDict dict = new PropDict();
-
-            dict.Add("LayoutName", this.LayoutName);
-            dict.Add("BindingSide", this.BindingSide);
-            dict.Add("Duplex", this.Duplex);
-            dict.Add("EvenRotate", EvenRotate);
-
-            // The highest used relative page number, or 1 when none are used; used pages 1, 4 and
-            // 2 give 4.
-            dict.Add("MinPageCount", (uint)((this.SheetList.GetUsedRelativePageNoList().Count > 0 ? this.SheetList.GetUsedRelativePageNoList().Max() : 1)));
-            // The sheet count at save time becomes the minimum sheet count.
-            dict.Add("MinSheetCount", this.SheetList.TotalSheetCount);
-
-            dict.Add("Sheets", this.SheetList.ToPropArray());
-
-            return dict;
-        }
-
-        #endregion
-
-        private PrintableAreaModel PrintableArea
-        {
-            get; set;
+            var props = new PropDict();
+            props.Add("LayoutName", LayoutName);
+            props.Add("BindingSide", BindingSide);
+            props.Add("Duplex", Duplex);
+            props.Add("EvenRotate", EvenRotate);
+            // MinPageCount is the highest relative page number in use, or 1 when no page is
+            // placed; for used pages {1, 2, 5} it is 5, not the count 3.
+            props.Add("MinPageCount", (uint)(SheetList.GetUsedRelativePageNoList().Count > 0 ? SheetList.GetUsedRelativePageNoList().Max() : 1));
+            props.Add("MinSheetCount", SheetList.TotalSheetCount);
+            props.Add("Sheets", SheetList.ToPropArray());
+            return props;
         }
 
         /// <summary>
-        /// Set by NotifyUdated from the sheet list and cleared by Initialize.
+        /// ドキュメントが更新されたことを通知します
         /// </summary>
-        public bool Updated
-        {
-            get;
-            set;
-        }
-
-        public Imposition.BookBindingObserver BindingObserver
-        {
-            get;
-            private set;
-        }
-
-        public Imposition.ImpositionSettingObserver SettingObserver
-        {
-            get;
-            private set;
-        }
-
-        private RelativePageNumberManager PageNumberManager
-        {
-            get;
-            set;
-        }
-
-        private UserMarkFileManager UserMarkManager
-        {
-            get;
-            set;
-        }
-
-        public SheetListModel SheetList
-        {
-            get;
-            private set;
-        }
-
-        public PaperPreviewModel PaperPreview
-        {
-            get;
-            private set;
-        }
-
-        /// <summary>
-        /// Changed only by OnDuplexStateChangeHandler; it holds the enum default until the first
-        /// duplex event arrives.
-        /// </summary>
-        public CustomLayoutEnum.DUPLEX_PRINT Duplex
-        {
-            get;
-            private set;
-        }
-
-        #region Event handlers
-
-        /// <summary>
-        /// Updated follows the flag both ways, but OnCustomLayoutModified is raised only when the
-        /// flag is true.
-        /// </summary>
+        /// <param name="modified">変更されているか</param>
         private void NotifyUdated(bool modified)
         {
-            this.Updated = modified;
-
+            // Updated follows every notification, including false, but listeners are told only
+            // about modifications.
+            Updated = modified;
             if (!modified)
-                return;
-
-            if (this.OnCustomLayoutModified != null)
             {
-                this.OnCustomLayoutModified(this, EventArgs.Empty);
+                return;
+            }
+
+            if (OnCustomLayoutModified != null)
+            {
+                OnCustomLayoutModified(this, EventArgs.Empty);
             }
         }
 
         /// <summary>
-        /// The callback gets false when the chosen name is empty or the result is not a non-empty
-        /// PropDict; the preview is updated only on success, before the callback runs.
+        /// プレビューエリア表示用用紙選択画面を表示する
         /// </summary>
+        /// <param name="callback">呼出元のコールバックメソッド</param>
         public void ShowPaperSelectionDialog(Action<bool, string> callback)
         {
-            PaperSelectFactory factory = new PaperSelectFactory();
-            factory.ShowDialog((string rscName, object obj) =>
-            {
-                PropDict dict = obj as PropDict;
+            var paperSelectFactory = new PaperSelectFactory();
 
-                if (string.IsNullOrEmpty(rscName) || (dict == null) || dict.Length == 0)
+            paperSelectFactory.ShowDialog((rscName, obj) =>
+            {
+                var printTicket = obj as PropDict;
+                // An empty resource name, or a ticket that is missing or empty, reports failure
+                // and leaves the preview unchanged.
+                if (string.IsNullOrEmpty(rscName) || printTicket == null || printTicket.Length == 0)
                 {
                     callback(false, rscName);
                     return;
                 }
 
-                this.PaperPreview.UpdateSource(dict);
+                PaperPreview.UpdateSource(printTicket);
                 callback(true, rscName);
             });
         }
 
+        #region ユーザ項目
+
         /// <summary>
-        /// The cached value is set before OnDuplexChanged fires, so listeners read the new Duplex;
-        /// page numbers and mark usage are refreshed afterwards.
+        /// 片面/両面印刷が変更されました
         /// </summary>
+        public event EventHandler OnDuplexChanged;
+
+        /// <summary>
+        /// 片面/両面印刷
+        /// </summary>
+        public CustomLayoutEnum.DUPLEX_PRINT Duplex { get; private set; }
+
+        /// <summary>
+        /// 片面/両面印刷の変更
+        /// </summary>
+        /// <param name="sender">通知した送信元</param>
+        /// <param name="args">変更状態</param>
         private void OnDuplexStateChangeHandler(object sender, Imposition.SubjectStateChangeEventArgs<int> args)
         {
-            this.Duplex = (CustomLayoutEnum.DUPLEX_PRINT)args.NewValue;
-
-            if (this.OnDuplexChanged != null)
+            // The observer's int is cast through uint, so its values must match the DUPLEX_PRINT
+            // members.
+            Duplex = (CustomLayoutEnum.DUPLEX_PRINT)(uint)args.NewValue;
+            if (OnDuplexChanged != null)
             {
-                this.OnDuplexChanged(this, EventArgs.Empty);
+                OnDuplexChanged(this, EventArgs.Empty);
             }
 
-            this.PageNumberManager.UpdateNumber();
-            this.UserMarkManager.UpdateMarkUsedState();
+            // Page numbering and mark usage depend on duplex, so both are recomputed after
+            // listeners are told.
+            PageNumberManager.UpdateNumber();
+            UserMarkManager.UpdateMarkUsedState();
         }
 
+        /// <summary>
+        /// カスタム用紙枚数の変更
+        /// </summary>
+        /// <param name="sender">通知した送信元</param>
+        /// <param name="args">変更状態</param>
         private void OnNumberOfCustomSheetStateChangeHandler(object sender, Imposition.SubjectStateChangeEventArgs<uint> args)
         {
+            // The handler ignores notifications raised under any other subject name.
             if (args.SubjectName != "NumberOfCustomSheet")
-                return;
-
-            var inputValue = args.NewValue;
-            var sheetMangerCount = this.SheetList.TotalSheetCount;
-
-            if (inputValue == sheetMangerCount)
-                return;
-
-            // Callers always pass the larger count first, so the uint subtraction never wraps
-            // below zero.
-            Func<uint, uint, int> diff = (larger, smaller) => (int)(larger - smaller);
-
-            // Input 5 with 3 sheets calls Increase(2) and returns at once; only shrinking
-            // refreshes page numbers and mark usage afterwards.
-            if (inputValue > sheetMangerCount)
             {
-                this.SheetList.Increase(diff(inputValue, sheetMangerCount));
                 return;
             }
 
-            // Input 2 with 5 sheets calls Decrease(3).
-            this.SheetList.Decrease(diff(sheetMangerCount, inputValue));
-            this.PageNumberManager.UpdateNumber();
-            this.UserMarkManager.UpdateMarkUsedState();
+            var requestCount = args.NewValue;
+            var oldCount = SheetList.TotalSheetCount;
+
+            // An unchanged sheet count leaves the sheet list, page numbers and mark usage as they
+            // are.
+            if (requestCount == oldCount)
+            {
+                return;
+            }
+
+            // The larger count is always passed first, so the unsigned difference cannot wrap; for
+            // a request of 3 sheets with 5 existing, Decrease receives 2.
+            Func<uint, uint, int> getRange = (a, b) => (int)(a - b);
+
+            if (requestCount > oldCount)
+            {
+                SheetList.Increase(getRange(requestCount, oldCount));
+                return;
+            }
+
+            // Page numbers and mark usage are recomputed after sheets are removed.
+            SheetList.Decrease(getRange(oldCount, requestCount));
+
+            PageNumberManager.UpdateNumber();
+            UserMarkManager.UpdateMarkUsedState();
         }
 
+        /// <summary>
+        /// 出力用紙サイズの変更
+        /// </summary>
+        /// <param name="sender">通知した送信元</param>
+        /// <param name="args">変更状態</param>
         private void OnOutputPaperSizeStateChangeHandler(object sender, Imposition.SubjectStateChangeEventArgs<SheetSizeModel> args)
         {
             if (args.SubjectName != "OutputPaperSize")
-                return;
-
-            // Only the Custom binding method resets the printable area; height is passed before
-            // width, each truncated to int.
-            if (BindingObserver.BindingMethod.Is(Imposition.BookBindingEnum.Method.Custom))
             {
-                this.PrintableArea.SetDefault((int)args.NewValue.Height,
-                                              (int)args.NewValue.Width);
+                return;
+            }
+
+            // Only continuous paper resets the printable area to the new paper size.
+            if (Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
+            {
+                // SetDefault takes height before width.
+                PrintableArea.SetDefault((int)args.NewValue.Height, (int)args.NewValue.Width);
             }
         }
 
+        /// <summary>
+        /// 偶数面回転を取得します
+        /// </summary>
         private CustomLayoutEnum.EVEN_ROTATE EvenRotate { get; set; }
 
+        /// <summary>
+        /// 偶数面回転の変更
+        /// </summary>
+        /// <param name="sender">通知した送信元</param>
+        /// <param name="args">変更状態</param>
         private void OnEvenRotateStateChangeHandler(object sender, Imposition.SubjectStateChangeEventArgs<bool> args)
         {
             if (args.SubjectName != "EvenRotate")
+            {
                 return;
+            }
 
-            // The observer's bool is stored as the ON or OFF value that ToPropDict writes.
-            this.EvenRotate = args.NewValue ? CustomLayoutEnum.EVEN_ROTATE.ON
-                                            : CustomLayoutEnum.EVEN_ROTATE.OFF
-                                            ;
-
+            // true maps to 1 and false to 0.
+            EvenRotate = (CustomLayoutEnum.EVEN_ROTATE)(uint)(args.NewValue ? 1 : 0);
         }
 
+        /// <summary>
+        /// 綴じ位置を取得します
+        /// </summary>
         private CustomLayoutEnum.BINDING_SIDE BindingSide { get; set; }
 
+        /// <summary>
+        /// バインドオリエンテーション状態をハンドルする
+        /// </summary>
+        /// <param name="sender">通知した送信元</param>
+        /// <param name="args">変更状態</param>
         private void OnBindingSideStateChangeHandler(object sender, Imposition.SubjectStateChangeEventArgs<int> args)
         {
             if (args.SubjectName != "BindOrientation")
+            {
                 return;
+            }
 
-            // The observer's int is cast directly to the enum, so its values must match
-            // BINDING_SIDE.
-            this.BindingSide = (CustomLayoutEnum.BINDING_SIDE)args.NewValue;
+            // The observer's int is cast through uint, so its values must match the BINDING_SIDE
+            // members.
+            BindingSide = (CustomLayoutEnum.BINDING_SIDE)(uint)args.NewValue;
         }
 
+        /// <summary>
+        /// レイアウト名を保持します
+        /// </summary>
         private string LayoutName { get; set; }
 
+        /// <summary>
+        /// テンプレート名状態をハンドルする
+        /// </summary>
+        /// <param name="sender">通知した送信元</param>
+        /// <param name="args">変更状態</param>
         private void OnTemplateNameStateChangeHandler(object sender, Imposition.SubjectStateChangeEventArgs<string> args)
         {
             if (args.SubjectName != "TemplateName")
+            {
                 return;
+            }
 
-            // An empty or null name is ignored, so LayoutName keeps its previous value.
-            if (string.IsNullOrEmpty(args.NewValue))
+            // An empty or null name keeps the previous layout name.
+            if (String.IsNullOrEmpty(args.NewValue))
+            {
                 return;
+            }
 
-            this.LayoutName = args.NewValue;
+            LayoutName = args.NewValue;
+        }
+
+        /// <summary>
+        /// プロパティ更新通知を要求します
+        /// </summary>
+        public void UpdateAllProperties()
+        {
+            // A null property name asks WPF bindings to refresh every property of this model.
+            OnPropertyChanged((string)null);
         }
         #endregion
     }

@@ -1,162 +1,181 @@
-/*
- * Copies one or more custom-note resources into a chosen job resource set under names that do not
- * clash with existing ones. The constructor sets the target to the set selected in the shared
- * CustomNoteModel and forms a destination name with the copy-name format. CopyRscNameCheck then
- * numbers that name until it is unique in the model's resource list. Apply either sends a single
- * copy under that name or, when several resources are selected, loads a fresh list and works out a
- * numbered name for each before copying them all.
- */
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Collections.ObjectModel;
-
-using TalviTec.PPSP.Services;
+using System.Windows.Markup;
+using System.Windows.Controls;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using System.Xml.Serialization;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Foundation;
 using System.Windows;
+
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
+    /// <summary>
+    /// Copies custom notes into the selected resource set under names not already used there.
+    /// </summary>
     public class CustomNoteCopyModel : SettingCommonModel
     {
-        CustomNoteItemModel _customItem;
-        CustomNoteModel _customModel;
-        CustomNoteListModel _customList;
-        
-        private JobResourceSetItemModel _CopyJobRecSetSelect;
+        private CustomNoteItemModel _customItem = null;
+        private CustomNoteModel _customModel = null;
+        private CustomNoteListModel _customList = null;
         private string _CopyJobRecListName_Dist = "";
 
-        public CustomNoteCopyModel(CustomNoteItemModel item, CustomNoteModel model)
+        public CustomNoteCopyModel(CustomNoteItemModel item,CustomNoteModel model)
         {
             _customItem = item;
             _customModel = model;
-
-            // The field has no initializer, so this branch always runs and the target defaults to
-            // the set selected in the shared model.
-            if (_CopyJobRecSetSelect == null)
-            {
-                _CopyJobRecSetSelect = _customModel.JobRecSetSelect;
-                JobRecSetIndex = _customModel.JobRecSetIndex;
-
-            }
-
-            // A missing item is replaced by a blank one, so the default destination becomes the
-            // copy format applied to an empty name.
             if (_customItem == null)
             {
-                _customItem = new CustomNoteItemModel(new TalviTec.PPSP.PrintService.PropDict());
+                _customItem = new CustomNoteItemModel(new PropDict());
                 _customItem.JobRecListName = "";
                 _customItem.JobRecListComment = "";
                 _customItem.JobRecListDateTime = "";
             }
 
-            _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName, _customItem.JobRecListName);
-
+            // The default target name is built from the copy format; with no item the source name
+            // is empty.
+            _CopyJobRecListName_Dist = String.Format(ApplicationStrings.jobRes_copyName, this._customItem.JobRecListName);
             CopyRscNameCheck();
         }
+        /// <summary>
+        /// 初期データ読み込み
+        /// </summary>
+        /// <param name="completed"></param>
         public override void Load(Action<bool> completed)
         {
             completed(true);
         }
 
+        /// <summary>
+        /// 適用
+        /// </summary>
+        /// <param name="completed"></param>
         public override void Apply(Action<bool> completed)
         {
-            Int32 type = (Int32)COMM_JOBRES_TYPE.COMM_JOBRES_TYPE_CUSTOMNOTE;
+            int type = (int)SettingCommonModel.JOB_RESOURCE_ID.CUSTOM_NOTE;
             List<string> nameSet = new List<string>();
             List<string> nameSet_Dist = new List<string>();
-
-            // The sources are all resources selected in the shared model, not just the item given
-            // to the constructor.
-            foreach(CustomNoteItemModel item in _customModel.JobRscListSelectedItems)
+            foreach (CustomNoteItemModel item in this._customModel.JobRscListSelectedItems)
             {
                 nameSet.Add(item.JobRecListName);
             }
-
             string newName = "";
 
-            // Zero or one selection copies under the stored destination name, which the
-            // CopyJobRecListName_Dist setter may have changed, and passes the copy result straight
-            // to completed.
+            // A single selection (or none) uses the name shown in the dialog and waits for the
+            // service result.
             if (nameSet.Count < 2)
             {
-                nameSet_Dist.Add(_CopyJobRecListName_Dist);
-
-                CopyJobResourceCall(type,
-                    CopyJobRecSetName_Src,
-                    nameSet,
-                    _CopyJobRecSetSelect.JobRecSetName,
-                    nameSet_Dist,
-                    false, //Three_way_flag
-                    result => {
-                        if (result)
-                        {
-                            completed(true);
-                        }
-                        else
-                        {
-                            completed(false);
-                        }
-                    });
+                nameSet_Dist.Add(this._CopyJobRecListName_Dist);
+                this.CopyJobResourceCall(type,this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false, (result) =>
+                {
+                    if (result)
+                    {
+                        completed(true);
+                    }
+                    else
+                    {
+                        completed(false);
+                    }
+                });
             }
             else
             {
-                // Two or more selections get new names, checked against a list loaded through a
-                // new CustomNoteModel.
-                _customList = new CustomNoteListModel(new CustomNoteModel());
-                _customList.LoadAsync(result =>
+                this._customList = new CustomNoteListModel(new CustomNoteModel());
+                this._customList.LoadAsync((result) =>
                 {
                     if (!result)
                     {
                         completed(false);
                         return;
                     }
-                    foreach(var name in nameSet)
+                    foreach (string name in nameSet)
                     {
-                        newName = MakeCopyName(name, _customList.Select(item => item.JobRecListName));
+                        newName = MakeCopyName(name, this._customList.Select(item => item.JobRecListName));
                         nameSet_Dist.Add(newName);
                     }
-
-                    // No callback is passed here, so completed(true) is signalled right after the
-                    // call is issued.
-                    CopyJobResource( type,
-                                CopyJobRecSetName_Src,
-                                nameSet,
-                                _CopyJobRecSetSelect.JobRecSetName,
-                                nameSet_Dist,
-                                false //Three_way_flag
-                    );
-
+                    // Success is reported without waiting for the copy result.
+                    this.CopyJobResource(type,this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false);
                     completed(true);
                 });
             }
         }
 
         /// <summary>
-        /// Setting i to -1 after a rename restarts the scan, so the loop ends only after a full
-        /// pass finds no match. Example: with the default name and the name numbered 1 both taken,
-        /// the scan moves to 1, then to 2. Numbered names use CopyJobRecListName_Src.
+        /// 名前をチェックし、複製時の初期名が存在した場合、β表記する
         /// </summary>
         private void CopyRscNameCheck()
         {
-            int nCopyIndex = 1;
-
-            int cnt = _customModel.jobRecList.Count();
-
-            string tmp_survivalName = string.Empty;
-            for (int i = 0; i < cnt; i++)
+            // Setting j to -1 restarts the scan after each rename, so a new numbered name is
+            // checked against every entry again.
+            int i = 1;
+            int count = this._customModel.jobRecList.Count();
+            string name = string.Empty;
+            for (int j = 0; j < count; j++)
             {
-                tmp_survivalName = _customModel.jobRecList[i].JobRecListName;
-                if (_CopyJobRecListName_Dist.Equals(tmp_survivalName))
+                name = this._customModel.jobRecList[j].JobRecListName;
+                if (this._CopyJobRecListName_Dist.Equals(name))
                 {
-                    _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, nCopyIndex);
-                    nCopyIndex++;
-                    i = -1;
+                    _CopyJobRecListName_Dist = String.Format(ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, i);
+                    i++;
+                    j = -1;
                 }
+
             }
         }
+
+        /// <summary>
+        /// 読み込み元リソースセット名
+        /// </summary>
+        public string CopyJobRecSetName_Src
+        {
+            get
+            {
+                return ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+            }
+            // Assignments are ignored; the value always comes from the selected resource set.
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// 読み込み元リソース名
+        /// </summary>
+        public string CopyJobRecListName_Src
+        {
+            get
+            {
+                return this._customModel.JobRscListSelect.JobRecListName;
+            }
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// 読み込み先リソース名
+        /// </summary>
+        public string CopyJobRecListName_Dist
+        {
+            get
+            {
+                return this._CopyJobRecListName_Dist;
+            }
+            set
+            {
+                this._CopyJobRecListName_Dist = value;
+            }
+        }
+        
+        private JobResourceSetItemModel _CopyJobRecSetSelect;
 
         /// <summary>
         /// Returns 7081 at once for an empty destination name. Otherwise it asks the job service
@@ -199,7 +218,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             return nRet;
         }
 
-        #region ErrMessage, Warn-Message
         /// <summary>
         /// Returns true only for OK on the 7080 overwrite prompt; 7081 shows an error and, like any
         /// other code, returns false.
@@ -229,48 +247,25 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
             return ret;
         }
-        #endregion
 
-        #region MessageHandler
         private void WarnMessageHandler(object sender, AsyncMessageNotifyEventArgs e)
         {
             AsyncMessageResult result = e.result;
         }
-        #endregion
-
-        #region Complete PROPERTIES
-        /// <summary>
-        /// The empty setters drop assigned values, so both names always follow the shared model's
-        /// current selections.
-        /// </summary>
-        public string CopyJobRecSetName_Src { get { return _customModel.JobRecSetSelect.JobRecSetName; } set { } }
-        public string CopyJobRecListName_Src { get { return _customModel.JobRscListSelect.JobRecListName; } set { } }
 
         public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll { get { return _customModel.jobRecSet; } set { } }
         /// <summary>
-        /// Reads give the copy target used by Apply; writes change it and drop the cached list.
+        /// Reads give the shared model's selected set, while writes change only the copy target
+        /// used by Apply and drop the cached list.
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
-            get { return _CopyJobRecSetSelect; }
+            get { return _customModel.JobRecSetSelect; }
             set
             {
                 _CopyJobRecSetSelect = value;
                 _customList = null;
             }
         }
-
-        public string CopyJobRecListName_Dist
-        {
-            get
-            {
-                return _CopyJobRecListName_Dist;
-            }
-            set
-            {
-                _CopyJobRecListName_Dist = value;
-            }
-        }
-        #endregion
     }
 }

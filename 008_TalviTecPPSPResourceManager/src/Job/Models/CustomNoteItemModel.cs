@@ -1,82 +1,89 @@
-/*
- * Builds a custom note resource entry from a property dictionary returned by the job service. The
- * constructor walks the key/value pairs once and copies the four recognized keys into the
- * inherited list fields and its own file name; any other key is ignored.
- */
-using System.Ppsp.Core.PrintServiceCommons;
+using System.IO.IsolatedStorage;
+using System.Windows;
 
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Services.EmbeddedFonts;
-using TalviTec.PPSP.Services.EmbeddedFonts.DataTypes;
-using TalviTec.PPSP.Services.QueueService;
-using TalviTec.PPSP.Services.QueueService.DataTypes;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.IO;
+using TalviTec.PPSP.Framework.Queue.Models;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.PrintService.Log;
-using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using UnifiedModel;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-/// <summary>
-/// Information model of user string
-/// </summary>	
-public class CustomNoteItemModel : JobResourceItemModel
-{
-		public enum CUSTOM_NOTE_ERROR_ID 
-		{
-			JOB_RESOURCE_ALREADY	= 7080,
-			INPUT_JOB_RESOURCE_NAME	= 7081,
-			NOT_SELECT_FILE			= 7082,
-		}
+    /// <summary>
+    /// Item model for one custom note resource, built from a printer or storage property
+    /// dictionary.
+    /// </summary>
+    public class CustomNoteItemModel : JobResourceItemModel
+    {
+        /// <summary>
+        /// カスタムノート リソースファイル名
+        /// </summary>
+        public string CustomNoteFileName { get; set; }
+       
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="props"></param>
+        public CustomNoteItemModel(PropDict props)
+        {
+            // A dictionary with no items leaves every field at its default and skips the display
+            // name and comment as well.
+            if (null == props.item)
+            {
+                return;
+            }
+            // 属性を格納
+            foreach (PropKeyValue prop in props.item)
+            {
+                // Keys not listed here are ignored, and a duplicate key overwrites the earlier
+                // value. Each value is cast directly, so a value of the wrong type throws.
+                switch (prop.key)
+                {
+                    case "JobRecListName":
+                        JobRecListName = (string)prop.val;
+                        break;
+                    case "JobRecListComment":
+                        this.JobRecListComment = (string)prop.val;
+                        break;
+                    case "JobRecListDateTimeValue":
+                        JobRecListDateTimeValue = (int)prop.val;
+                        break;
+                    case "CustomNoteFileName":
+                        CustomNoteFileName = (string)prop.val;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            // DisplayName, DisplayCommentを更新
+            {
+                // This runs after the loop because the locale lookup falls back on the
+                // JobRecListName and JobRecListComment read above.
+                var templateItemModel = new TemplateItemModel();
+                DisplayName = templateItemModel.GetCurrentLocaleName(props, JobRecListName);
+                DisplayComment = templateItemModel.GetCurrentLocaleComment(props, JobRecListComment);
+            }
+        }
 
-		/// <summary>
-		/// Gets or sets the custom note file name
-		/// </summary>
-		public string CustomNoteFileName
-		{
-			get;
-			set;
-		}
-
-		/// <summary>
-		/// Constructor
-		/// </summary>	
-		public CustomNoteItemModel(PropDict props)
-		{
-			// With no entries, the constructor leaves every property at whatever default the base
-			// class and the fields already hold.
-			if (props.item == null)
-			{
-				return;
-			}
-			foreach(var it in props.item)
-			{
-				switch(it.key)
-				{
-				case "JobRecListName":
-					JobRecListName = (string)it.val;
-					break;
-
-				case "JobRecListComment":
-					JobRecListComment = (string)it.val;
-					break;
-
-				// The value is unboxed as int, so a value of any other boxed type, such as a long,
-				// throws InvalidCastException.
-				case "JobRecListDateTimeValue":
-					JobRecListDateTimeValue = (int)it.val;
-					break;
-
-				case "CustomNoteFileName":
-					CustomNoteFileName = (string)it.val;
-					break;
-				}
-			}
-
-		}
-}
+        /// <summary>
+        /// The numeric values are message IDs, so do not renumber them.
+        /// </summary>
+        public enum CUSTOM_NOTE_ERROR_ID
+        {
+            /// <summary>
+            /// 同じジョブリソースファイルが存在します。
+            /// </summary>
+            JOB_RESOURCE_ALREADY = 7080,
+            /// <summary>
+            /// ジョブリソースファイル名を入力してください。
+            /// </summary>
+            INPUT_JOB_RESOURCE_NAME = 7081,
+            /// <summary>
+            /// ジョブリソースファイルを選択してください。
+            /// </summary>
+            NOT_SELECT_FILE = 7082
+        }
+    }
 }

@@ -1,22 +1,25 @@
+/*
+ * Carries the clip and sheet sizes into the printable area editor, with callbacks for writing back
+ * a new width and height and for announcing a change.
+ */
 using System;
-using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     public class EditPrintableAreaParameter
     {
-        public int ClipWidth { get; set; }
-
-        public int ClipHeight { get; set; }
-
-        public uint SheetWidth { get; set; }
-
-        public uint SheetHeight { get; set; }
-
         /// <summary>
-        /// Called with height first, then width, as EditPrintableAreaModel.Apply does.
+        /// Signed, unlike the sheet sizes.
         /// </summary>
-        public Action<int, int> UpdatePrintableArea { get; set; }
+        public Int32 ClipWidth { get; set; }
+
+        public Int32 ClipHeight { get; set; }
+
+        public UInt32 SheetWidth { get; set; }
+
+        public UInt32 SheetHeight { get; set; }
+
+        public Action<Int32, Int32> UpdatePrintableArea { get; set; }
 
         public Action NotifyChanged { get; set; }
     }

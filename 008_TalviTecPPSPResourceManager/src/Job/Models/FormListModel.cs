@@ -1,250 +1,257 @@
-/*
- * Keeps a numbered list of form entries for the job resource set named by the owning FormModel.
- * LoadAsync asks the job service for the set's forms and, in the callback, rebuilds the
- * collection. It gives each item a fresh FormInfo and writes one running number into three fields,
- * then dispatches a JobResourceListCountRefresh event and reports success. Refresh renumbers
- * entries to match their current positions while keeping any "*" marker in the display id.
- * JobRecFormItem is a separate blank item reset by JobRecFormItemInit, and CompareSort orders
- * items by name in the direction set by _nSort.
- */
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework.Adapters;
-using TalviTec.PPSP.ResourceManager.Job;
-using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Framework.ResourceSet;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     /// <summary>
-    /// Form ListModel
+    /// FORMの環境依存数値情報情報を行を管理するクラス
     /// </summary>
-    public class FormListModel : ListModel<FormItemModel> 
+    public class FormListModel : ListModel<FormItemModel>
     {
-        #region fields
-
-        /// <summary>
-        /// Owner model whose JobRecSetName chooses the set to load; when it is null, LoadAsync
-        /// sends no request.
-        /// </summary>
-        private FormModel _model;
-
-        /// <summary>
-        /// Separate working item, never a list entry; it is built over an empty PropDict and
-        /// blanked by JobRecFormItemInit.
-        /// </summary>
+        #region 変数
+        private FormModel _model = null;
         private FormItemModel _JobRecFormItem;
+        private int _nSort = 1;         //ソートフラグ 1:Asc 0:Desc
+        #endregion 変数
 
-        private int _nSort = 1;   //sort:1:up 2:down
-
-        #endregion
-
-        #region properties
+        #region コンストラクタ
 
         /// <summary>
-        /// API FormItem
+        /// FORMの環境依存のリスト情報モデルクラスのコンストラクタです。
+        /// </summary>
+        public FormListModel(FormModel model)
+        {
+            _model = model;
+            _JobRecFormItem = new FormItemModel(new PrintService.PropDict());
+            // A blank placeholder item is set up so that bindings to JobRecFormItem have values
+            // before any selection exists.
+            JobRecFormItemInit();
+        }
+        #endregion コンストラクタ
+
+        #region プロパティ
+        /// <summary>
+        /// リソースリスト項目選択アイテムです。
         /// </summary>
         public FormItemModel JobRecFormItem
         {
             get
             {
-                return this._JobRecFormItem;
+                return _JobRecFormItem;
             }
             set
             {
-                this._JobRecFormItem = value;
+                _JobRecFormItem = value;
             }
         }
+        #endregion プロパティ
+        #region メソッド
 
         /// <summary>
-        /// API FormItemInit
+        /// リソースリスト情報を初期化
         /// </summary>
         private void JobRecFormItemInit()
         {
-            // Blanks every field, including a zero timestamp, and replaces FormInfo with a new
-            // empty one rather than clearing the old object.
-            this._JobRecFormItem.JobRecListName = "";
-            this._JobRecFormItem.JobRecListComment = "";
-            this._JobRecFormItem.JobRecListDateTimeValue = 0;
-            this._JobRecFormItem.JobRecListDateTime = "";
-            this._JobRecFormItem.FormInfo = new FormInfoItemModel(new PropDict());
-        }
-        #endregion
-
-        #region consturctors
-        public FormListModel(FormModel model)
-            : base()
-        {
-            _model = model;
-            _JobRecFormItem = new FormItemModel(new PropDict());
-            JobRecFormItemInit();
+            _JobRecFormItem.JobRecListName = "";
+            _JobRecFormItem.JobRecListComment = "";
+            _JobRecFormItem.JobRecListDateTimeValue = 0;
+            _JobRecFormItem.JobRecListDateTime = "";
+            _JobRecFormItem.FormInfo = new FormInfoItemModel(new PrintService.PropDict());
         }
 
+        /// <summary>
+        /// リソース情報をマシンから取得し、リストに格納します。
+        /// </summary>
+        /// <param name="completed">読み込み完了後のイベント</param>
         public override void LoadAsync(Action<bool> completed)
         {
-            // A request is made only when a callback and an owner model are present and the set
-            // name differs from the empty string.
-            if (completed != null)
+            // The list loads only on cut-sheet devices and only when a callback is supplied; on a
+            // device of another feed type, or with no resource set, completed receives false.
+            if ((false != Framework.Printer.DeviceInfo.Items[0].IsCutSheet) && (null != completed))
             {
-                string sSelect = "";
+                string resSelect = "";
                 if (_model != null)
                 {
-                    sSelect = _model.JobRecSetName;
-                    if (sSelect != "")
+                    // A job-property context uses the job's own resource set.
+                    resSelect = _model.IsJobProp ? _model.JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                    if (resSelect != "")
                     {
-                        int type = 9; //get form
-                        ServiceLocator.Job.GetJobResourceList(type, sSelect, new Action<PropArray, bool>(
-                            delegate(PropArray result, bool bRes)
+                        int jobType = 9;
+                        ServiceLocator.Job.GetJobResourceList(jobType, resSelect, (result, bRes, nDetail) =>
+                        {
+                            if (bRes == false)
                             {
-                                // On a failed call the list keeps its previous entries, an error
-                                // is shown and completed receives false; no count event is
-                                // dispatched.
-                                if (!bRes)
-                                {
-                                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                                    completed(false);
-                                    return;
-                                }
+                                //応答の取得に失敗したらエラー表示
+                                AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                                // Returning false after the error message leaves the current rows
+                                // in place and lets the caller decide whether to retry.
+                                completed(false);
+                                return;
+                            }
 
-                                int nLen = result.Length;
-                                if (nLen != 0)
-                                {
-                                    IEnumerable<FormItemModel> modelList = result.item.Select(x => new FormItemModel((PropDict)x));
+                            //リソースリストを取得
+                            int iCount = result.Length;  //データ件数
+                            if (iCount > 0)
+                            {
+                                //１件づつ格納
+                                var resquery = from item in (object[])result.item  //選択アイテム格納したもの
+                                               select new FormItemModel((PropDict)item);
 
-                                    // Clearing first makes a reload replace the entries, and
-                                    // numbering restarts at 1.
-                                    base.Clear();
-                                    // One counter feeds three fields: the second item gets
-                                    // JobRecListId 2, JobRecListIdStr "2" and FormId 2.
-                                    uint s = 1;
-                                    foreach (var item in modelList)
-                                    {
-                                        // Each item gets a new empty FormInfo before its FormId is
-                                        // set, so FormInfo carries only the id assigned here.
-                                        item.FormInfo = new FormInfoItemModel(new PropDict());
-                                        item.JobRecListId = (int)s;
-                                        item.JobRecListIdStr = s.ToString();
-                                        item.FormInfo.FormId = s;
-                                        base.Add(item);
-                                        s++;
-                                    }
-                                }
-                                else
+                                //リストの全消去
+                                this.Clear();
+
+                                // Numbering starts at 1, and each entry gets the same number as
+                                // its list id, its id string and its FormId, so two entries give 1
+                                // and 2.
+                                uint uiNo = 1;
+                                foreach (var value in resquery)
                                 {
-                                    base.Clear();
+                                    // FormInfo is replaced by an empty model here, so any form
+                                    // details in the device record are not kept in FormInfo.
+                                    value.FormInfo = new FormInfoItemModel(new PropDict());
+                                    //JobRecListIdをインクリメントして付加
+                                    value.JobRecListId = (int)uiNo;
+                                    value.JobRecListIdStr = uiNo.ToString();
+                                    value.FormInfo.FormId = uiNo;
+
+                                    this.Add(value);
+
+                                    uiNo++;
                                 }
-                                // Sent on both the empty and the non-empty success path, before
-                                // completed(true).
-                                ServerEvent e = new ServerEvent() { type = ServerEventId.JobResourceListCountRefresh };
-                                ServiceLocator.Event.DispatchEvent(e);
-                                completed(true);
-                            }));
+                            }
+                            else
+                            {
+                                //リソースリストの全消去
+                                this.Clear();
+                            }
+
+                            //リソースリストの個数の変更
+                            ServerEvent evtArgs = new ServerEvent()
+                            {
+                                type = "JobResourceListCountRefresh",
+                            };
+                            // The count event is sent after the rows change, so listeners of
+                            // JobResourceListCountRefresh read the new count.
+                            ServiceLocator.Event.DispatchEvent(evtArgs);
+
+                            completed(true);
+                        });
                     }
-                    else completed(false);
+                    else
+                    {
+                        completed(false);
+                    }
                 }
-                else completed(false);
+            }
+            else if (null != completed)
+            {
+                completed(false);
             }
         }
 
         /// <summary>
-        /// Renumbers items by position starting at 1 and touches only items whose id differs. An
-        /// item whose display id contains "*" keeps a "* " prefix: at index 0, "* 3" becomes id 1
-        /// shown as "* 1", while a plain "3" becomes "1".
+        /// リソースリストNoの修正
         /// </summary>
         public void Refresh()
         {
-            int nCount = this.Count();
-            for (int i=0; i < nCount; i++)
+            //Idを振りなおし
+            int iCount = this.Count();
+
+            for (int i = 0; i < iCount; i++)
             {
-                if(this.Items[i].JobRecListIdStr.Contains("*"))
+                // An id string containing "*" keeps its "* " prefix when renumbered, so a marked
+                // item at index 2 becomes "* 3".
+                if (this.Items[i].JobRecListIdStr.Contains("*") == true)
                 {
-                    if (this.Items[i].JobRecListId != i + 1)
-                    {             
-                        this.Items[i].JobRecListId = i + 1;
+                    // Only entries whose position no longer matches their id are rewritten, which
+                    // avoids needless change notices.
+                    if (this.Items[i].JobRecListId != (i + 1))
+                    {
+                        this.Items[i].JobRecListId = (i + 1);
                         this.Items[i].JobRecListIdStr = "* " + this.Items[i].JobRecListId.ToString();
                     }
                 }
                 else
                 {
-                    if (this.Items[i].JobRecListId != i + 1)
+                    if (this.Items[i].JobRecListId != (i + 1))
                     {
-                        this.Items[i].JobRecListId = i + 1;
-                        this.Items[i].JobRecListIdStr = this.Items[i].JobRecListId.ToString();
+                        this.Items[i].JobRecListId = (i + 1);
+                        this.Items[i].JobRecListIdStr = "" + this.Items[i].JobRecListId.ToString();
                     }
                 }
-
             }
         }
 
         /// <summary>
-        /// Two nulls are equal; a null sorts first when _nSort is 1 and last otherwise. Two items
-        /// compare by JobRecListName with String.CompareTo, with the operands swapped for
-        /// descending order.
+        /// ソートの順序を更新
         /// </summary>
+        /// <param name="x">ソート順を決定する対象文字列</param>
+        /// <param name="y">ソート順を決定する対象文字列</param>
+        /// <returns></returns>
         private int CompareSort(FormItemModel x, FormItemModel y)
         {
-            int iRes = 0;
+            int iRtn = 0;
 
             if (x == null)
             {
+                // If x is null and y is null, they're
+                // equal. 
                 if (y == null)
                 {
-                    // If x is null and y is null, they're
-                    // equal.
-                    iRes = 0;
+                    iRtn = 0;
                 }
                 else
                 {
-                    // If x is null and y is not null, y
-                    // is greater.
-                    if (this._nSort == 1)
+                    // If x is null and y is not null, x
+                    // is less than y. --  1:ASC 0:Desc
+                    if (_nSort == 1)
                     {
-                        iRes = -1;
+                        iRtn = -1;
                     }
                     else
                     {
-                        iRes = 1;
+                        iRtn = 1;
                     }
                 }
             }
             else
             {
-                // If x is not null...
-                //
+                // If x is not null and y is null, x is
+                // greater. 
                 if (y == null)
-                // ...and y is null, x is greater.
                 {
-                    if (this._nSort == 1)
+                    if (_nSort == 1)
                     {
-                        iRes = 1;
+                        iRtn = 1;
                     }
                     else
                     {
-                        iRes = -1;
+                        iRtn = -1;
                     }
                 }
                 else
                 {
-                    // ...and y is not null, compare the 
-                    // names of the two items.
-                    //
-                    if (this._nSort == 1)
+                    // If x is not null and y is  not null.
+                    // --  1:ASC 0:Desc
+                    if (_nSort == 1)
                     {
-                        iRes = x.JobRecListName.CompareTo(y.JobRecListName);
+                        // Names are compared with string.CompareTo, which is culture-sensitive,
+                        // and a null JobRecListName on x throws here.
+                        iRtn = x.JobRecListName.CompareTo(y.JobRecListName);
                     }
                     else
                     {
-                        iRes = y.JobRecListName.CompareTo(x.JobRecListName);
+                        iRtn = y.JobRecListName.CompareTo(x.JobRecListName);
                     }
                 }
             }
-
-            return iRes;
+            return iRtn;
         }
-        #endregion
+        #endregion メソッド
     }
 }

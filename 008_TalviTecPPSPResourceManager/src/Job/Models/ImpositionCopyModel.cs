@@ -1,235 +1,282 @@
-/*
- * Builds the destination names for copying page-layout resources and sends the copy request, for
- * one selected resource or for several at once. The single-item constructor derives a default
- * "copy of" name and renames it until it no longer clashes with the manager's resource list. The
- * multi-item constructor only builds a preview text of the selected names. Apply then reads the
- * manager's current selection. For one name it copies under the prepared name and passes the
- * service result on to its callback. For several names it reloads the resource list, derives a
- * name for each source and sends the copy in one call. The source names, the resource set list and
- * the default destination set all come from the shared ImpositionManagerModel.
- */
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Services;
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.Framework.ResourceSet.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    /// <summary>
-    /// 刷り早組合せ登録Copyの共通Modelクラスです。
-    /// </summary>
     public class ImpositionCopyModel : SettingCommonModel
     {
-        #region Fields
+        private ImpositionListItemModel _impItem = null;
+        private IList _impItems = null;
+        private ImpositionManagerModel _impModel = null;
+        private ImpositionListModel _impList = null;
+        private String _CopyJobRecListName_Dist = ("");
+        int selectCount = 0;
 
         /// <summary>
-        /// Resource being copied in the single-item case; the constructor replaces a null item with
-        /// a blank one, so later code never sees null here.
+        /// The Contructor for ImpositionCopyModel class.
         /// </summary>
-        private ImpositionListItemModel _impItem;
-        private IList _impItems;
-        private ImpositionManagerModel _impModel;
-        private ImpositionListModel _impList;
+        /// <param name="item">ImpositionListItemModel</param>
+        /// <param name="model">ImpositionManagerModel</param>
+        public ImpositionCopyModel(ImpositionListItemModel item, ImpositionManagerModel model)
+        {
+            _impItem = item;
+            _impModel = model;
+
+            //
+            // Set the index of ResourceSet.
+            //
+            ResourceSetListModel rscSetList = ResourceSetInfo.Current.RscSetList;
+
+            // Looks up the row whose name equals the selected resource set; if none matches,
+            // IndexOf(null) gives -1 and CopyJobRecSetSelect then returns the first set.
+            var checkData = rscSetList.FirstOrDefault(x => x.ResourceSetName == rscSetList.SelectedResourceSet);
+            JobRecSetIndex = rscSetList.IndexOf(checkData);
+
+            // A null item is replaced by an empty placeholder so the copy-name format and the name
+            // check below still have a name to work with.
+            if (_impItem == null)
+            {
+                this._impItem = new ImpositionListItemModel(new PropDict());
+                this._impItem.JobRecListName = "";
+                this._impItem.JobRecListComment = "";
+                this._impItem.JobRecListDateTime = "";
+            }
+
+            // The proposed destination name is built from the source name and then made unique
+            // against the current list before the dialog shows it.
+            _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName, _impItem.JobRecListName);
+            CopyRscNameCheck();
+            // A single-item copy always counts as one selection, whatever the manager's selected
+            // items hold.
+            selectCount = 1;
+        }
+
+        /// <summary>
+        /// The Contructor for ImpositionCopyModel class.
+        /// </summary>
+        /// <param name="items">IList</param>
+        /// <param name="model">ImpositionManagerModel</param>
+        public ImpositionCopyModel(IList items, ImpositionManagerModel model)
+        {
+            _impItems = items;
+            _impModel = model;
+            // The source and destination name rows are shown only on a continuous-sheet device,
+            // judged from the first device entry alone.
+            IsVisibleCopyJobRecListName_Src = (DeviceInfo.Items[0].IsContinuousSheet) ? Visibility.Visible : Visibility.Collapsed;
+            IsVisibleMultiCopyJobRecListName_Src = Visibility.Visible;
+            IsVisibleCopyJobRecListName_Dist = (DeviceInfo.Items[0].IsContinuousSheet) ? Visibility.Visible : Visibility.Collapsed;
+
+            selectCount = _impModel.JobRscListSelectedItems.Count;
+
+            // At most five selected names are listed, one per line; past that, one summary line
+            // gives the remainder, for example 8 selected gives five names plus a count of 3.
+            for (int i = 0; i < selectCount; i++)
+            {
+                if (i < 5)
+                {
+                    ImpositionListItemModel item = (ImpositionListItemModel)_impModel.JobRscListSelectedItems[i];
+                    MultiCopyJobRecListName_Src = MultiCopyJobRecListName_Src + item.JobRecListName + "\n";
+                }
+                else
+                {
+                    MultiCopyJobRecListName_Src += string.Format(MessageStrings.jobRes_ResourceList_Other_File, selectCount - 5);
+                    break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Method for the event of load.
+        /// </summary>
+        /// <param name="completed">Action[bool]</param>
+        public override void Load(Action<bool> completed)
+        {
+            completed(true);
+        }
+
+        /// <summary>
+        /// Method for the event of clicking Apply button.
+        /// </summary>
+        /// <param name="completed">Action[bool]</param>
+        public override void Apply(Action<bool> completed)
+        {
+            int type = 2;
+            List<string> nameSet = new List<string>();
+            List<string> nameSet_Dist = new List<string>();
+            foreach (ImpositionListItemModel item in _impModel.JobRscListSelectedItems)
+            {
+                nameSet.Add(item.JobRecListName);
+            }
+            string newName = "";
+
+            // With zero or one selected item, the name prepared in the constructor is used as the
+            // destination; with two or more, fresh names are built from a reloaded list.
+            if (nameSet.Count < 2)
+            {
+                nameSet_Dist.Add(_CopyJobRecListName_Dist);
+                // The callback's result is passed straight on to the caller.
+                CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetSelect.ResourceSetName, nameSet_Dist, false, (result) =>
+                    {
+                        if (result)
+                        {
+                            completed(true);
+                        }
+                        else
+                        {
+                            completed(false);
+                        }
+                    });
+            }
+            else
+            {
+                // A fresh list model is loaded so that the uniqueness check sees the current
+                // contents of the resource set.
+                this._impList = new ImpositionListModel(new ImpositionManagerModel());
+                this._impList.LoadAsync((result) =>
+                    {
+                        if (!result)
+                        {
+                            completed(false);
+                            return;
+                        }
+                        foreach (string name in nameSet)
+                        {
+                            newName = MakeCopyName(name, _impList.Select(item => item.JobRecListName));
+                            nameSet_Dist.Add(newName);
+                        }
+                        // This copy is started after the names are built, and completion is
+                        // reported as success without waiting for any result from it.
+                        CopyJobResource(type, CopyJobRecSetName_Src, nameSet, CopyJobRecSetSelect.ResourceSetName, nameSet_Dist, false);
+                        completed(true);
+                    });
+            }
+        }
+
+        /// <summary>
+        /// Name的和号重复检查
+        /// </summary>
+        private void CopyRscNameCheck()
+        {
+            // Each clash moves to the next number; for example, if both the plain copy name and
+            // number 1 exist, the result is number 2.
+            int copyNumber = 1;
+            // 读取一览表
+            int listCount = _impModel.jobRecList.Count();
+            string titel = string.Empty;
+
+            for (int i = 0; i < listCount; i++)
+            {
+                titel = _impModel.jobRecList[i].JobRecListName;
+
+                // 只要存在同名文件就从头开始比较
+                if (_CopyJobRecListName_Dist.Equals(titel))
+                {
+                    _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, copyNumber);
+                    copyNumber++;
+                    // Setting the index to -1 restarts the scan from the first row, so a new
+                    // candidate is checked against every name again; the loop ends only once a
+                    // full pass finds no match.
+                    i = -1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Properties which Changing a Copy Source ResourceSetName
+        /// </summary>
+        public string CopyJobRecSetName_Src
+        {
+            // 读取JobResource选择的ResourceSetName 
+            get
+            {
+                return ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+            }
+
+            // The empty setter lets a two-way binding write without changing the source, which is
+            // always the selected set.
+            set { }
+        }
+
+        /// <summary>
+        /// Properties which Changing a Copy Source JobRecListName
+        /// </summary>
+        public string CopyJobRecListName_Src
+        {
+            // 读取JobResource选择的JobRecListName
+            get
+            {
+                return _impModel.JobRscListSelect.JobRecListName;
+            }
+
+            set { }
+        }
+
+        /// <summary>
+        /// Properties which Changing a Copy Destination ResourceSetAll
+        /// </summary>
+        public ObservableCollection<ResourceSetItemModel> CopyJobRecSetAll
+        {
+            // 读取一览表
+            get
+            {
+                return ResourceSetInfo.Current.RscSetList;
+            }
+
+            set { }
+        }
+
+        /// <summary>
+        /// Properties which Changing a Copy Destination ResourceSetName
+        /// </summary>
+        public ResourceSetItemModel CopyJobRecSetSelect
+        {
+            // 选择行的JobRecSetName
+            get
+            {
+                // A stored index past the end of the list falls back to the first set; an empty
+                // set list will throw here.
+                if (JobRecSetIndex >= 0 && JobRecSetIndex < CopyJobRecSetAll.Count)
+                {
+                    return CopyJobRecSetAll[JobRecSetIndex];
+                }
+
+                return CopyJobRecSetAll[0];
+            }
+        }
+
+        /// <summary>
+        /// Properties which Changing a Copy Destination JobRecListName
+        /// </summary>
+        public string CopyJobRecListName_Dist
+        {
+            get
+            {
+                return _CopyJobRecListName_Dist;
+            }
+            set
+            {
+                _CopyJobRecListName_Dist = value;
+            }
+        }
         /// <summary>
         /// Destination resource set passed to the copy call in Apply; both constructors seed it
         /// from the manager's current selection.
         /// </summary>
         private JobResourceSetItemModel _CopyJobRecSetSelect;
-        /// <summary>
-        /// Number of resources in this copy: 1 for the single-item constructor, the manager's
-        /// selection count for the multi-item one.
-        /// </summary>
-        private int selectCount;
-        /// <summary>
-        /// Destination name used for a single copy; starts as the default copy name and is then
-        /// made unique by CopyRscNameCheck.
-        /// </summary>
-        private string _CopyJobRecListName_Dist = "";
-
-        #endregion
-
-        #region Constructors
-
-        /// <summary>
-        /// コンストラクター
-        /// </summary>
-        /// <param name="item">刷り早組合せリソース情報</param>
-        /// <param name="model">Imposition 刷り早組合せ 模型</param>
-        public ImpositionCopyModel(ImpositionListItemModel item, ImpositionManagerModel model)
-        {
-            _impItem = item;
-            _impModel = model;
-            // The field has no initializer, so it is still null here and this branch always runs,
-            // taking both the set and its index from the manager.
-            if (_CopyJobRecSetSelect == null)
-            {
-                _CopyJobRecSetSelect = _impModel.JobRecSetSelect;
-                JobRecSetIndex = _impModel.JobRecSetIndex;
-            }
-
-            // A null item means there is no source resource, so a blank item with empty name,
-            // comment and date stands in and the default name is built from an empty name.
-            if (_impItem == null)
-            {
-                // 新規作成の場合
-                _impItem = new ImpositionListItemModel(new PropDict());
-                _impItem.JobRecListName = "";
-                _impItem.JobRecListComment = "";
-                _impItem.JobRecListDateTime = "";
-            }
-            // Copyデフォルト名作成(Copy of 【作成元リソース】)
-            _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName, _impItem.JobRecListName);
-            // Must run after the default name is built, because it compares that name against
-            // every entry in the manager's resource list.
-            CopyRscNameCheck();
-
-            selectCount = 1;
-        }
-
-        public ImpositionCopyModel(IList items, ImpositionManagerModel model)
-        {
-            _impItems = items;
-            _impModel = model;
-
-            // Multi-copy shows only the preview list of source names and hides the single source
-            // and destination name fields.
-            IsVisibleCopyJobRecListName_Src = Visibility.Collapsed;
-            IsVisibleMultiCopyJobRecListName_Src = Visibility.Visible;
-            IsVisibleCopyJobRecListName_Dist = Visibility.Collapsed;
-
-            if (_CopyJobRecSetSelect == null)
-            {
-                _CopyJobRecSetSelect = _impModel.JobRecSetSelect;
-            }
-
-            // The preview lists at most five names, one per line, then one summary line with the
-            // remaining count; with 8 selected, five names are followed by the summary formatted
-            // with 3.
-            selectCount = _impModel.JobRscListSelectedItems.Count;
-            for (var i = 0; i < selectCount; i++)
-            {
-                if (i < 5)
-                {
-                    var item = (ImpositionListItemModel)_impModel.JobRscListSelectedItems[i];
-                    MultiCopyJobRecListName_Src = MultiCopyJobRecListName_Src + item.JobRecListName + "\n";
-                }
-                else
-                {
-                    MultiCopyJobRecListName_Src = MultiCopyJobRecListName_Src + string.Format(MessageStrings.jobRes_ResourceList_Other_File, selectCount - 5);
-                    break;
-                }
-            }
-        }
-        #endregion
-
-        #region Main
-
-        /// <summary>
-        /// モデルを起動します。
-        /// </summary>
-        /// <param name="completed">起動終了まで処理</param>
-        public override void Load(System.Action<bool> completed)
-        {
-            // Nothing is loaded asynchronously here, so the caller is told at once that loading
-            // succeeded.
-            completed(true);
-        }
-
-        /// <summary>
-        /// 設定値を反映します。
-        /// </summary>
-        /// <param name="completed">反映終了まで処理</param>
-        public override void Apply(System.Action<bool> completed)
-        {
-            // Category code 2 is the same one ImpositionProps passes to the export and import
-            // models and DataCheck uses for the service lookup.
-            var type = 2; // 刷り早組合せ
-            var nameSet = new List<string>();
-            var nameSet_Dist = new List<string>();
-            foreach (ImpositionListItemModel impInfo in _impModel.JobRscListSelectedItems)
-            {
-                nameSet.Add(impInfo.JobRecListName);
-            }
-            var newName = "";
-            // Zero or one selected name takes the single path, which uses the prepared destination
-            // name rather than deriving a new one.
-            if (nameSet.Count < 2)
-            {
-                nameSet_Dist.Add(_CopyJobRecListName_Dist);
-                // 対象の刷り早組合せリソース情報のセット情報取得
-                this.CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName,
-                    nameSet_Dist, false, (result) =>
-                    {
-                        // The service result is passed on unchanged, so a failed copy reaches the
-                        // caller as false.
-                        if (result)
-                            completed(true);
-                        else
-                            completed(false);
-                    }
-                        );
-            }
-            else
-            {
-                // 複数コピー
-                _impList = new ImpositionListModel(new ImpositionManagerModel());
-                // A fresh list model is loaded so that names are checked against the current
-                // server contents, not the manager's cached list.
-                _impList.LoadAsync((result1) =>
-                {
-                    if (!result1)
-                    {
-                        completed(false);
-                        return;
-                    }
-                    foreach (string strName in nameSet)
-                    {
-                        newName = MakeCopyName(strName, _impList.Select(itemImp => itemImp.JobRecListName));
-                        nameSet_Dist.Add(newName);
-                    }
-                    CopyJobResource(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName,
-                        nameSet_Dist, false);
-                    // Completion is reported as true right after the request is sent, without
-                    // waiting for a copy result.
-                    completed(true);
-                });
-            }
-        }
-        #endregion 
-
-        #region Additional methods
-        /// <summary>
-        /// コピーを行う場合、コピー先のリソース名がすでに存在していないかをチェックする
-        /// </summary>
-        private void CopyRscNameCheck()
-        {
-            int cnt = 1;
-            int max = _impModel.jobRecList.Count();
-            string computare = string.Empty;
-            // Whenever a clash is found, the name takes the next counter value and i is reset to
-            // -1, so the whole list is scanned again from the start.
-            for (int i = 0; i < max; i++)
-            {
-                computare = _impModel.jobRecList[i].JobRecListName;
-                if (_CopyJobRecListName_Dist.Equals(computare))
-                {
-                    _CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, cnt);
-                    cnt++;
-                    // Example: if the list holds the default name and the name numbered 1, the
-                    // first scan moves to 1, the rescan finds that too and moves to 2, and a final
-                    // clean scan ends the loop.
-                    i = -1;
-                }
-            }
-        }
 
         /// <summary>
         /// データチェックを行います。
@@ -272,9 +319,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             });
             return nRet;
         }
-        #endregion Additional methods
 
-        #region Other
         /// <summary>
         /// メッセージを表示する。
         /// </summary>
@@ -308,64 +353,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             var res = e.result;
         }
-        #endregion
-
-        #region Property
-
-        /// <summary>
-        /// コピー元のリソースセット名を取得する
-        /// </summary>
-        public string CopyJobRecSetName_Src
-        {
-            // The setter is empty; the value always comes from the manager's selected set, so
-            // bound writes are ignored.
-            get { return _impModel.JobRecSetSelect.JobRecSetName; }
-            set { }
-        }
-
-        /// <summary>
-        /// コピー元のリソース名を取得する
-        /// </summary>
-        public string CopyJobRecListName_Src
-        {
-            // The setter is empty; the value is the name of the manager's selected resource.
-            get { return _impModel.JobRscListSelect.JobRecListName; }
-            set { }
-        }
-
-        /// <summary>
-        /// リソースセットリストを取得する
-        /// </summary>
-        public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll
-        {
-            get { return _impModel.jobRecSet; }
-            set { }
-        }
-
-        /// <summary>
-        /// コピー先のリソースセットを取得・設定する
-        /// </summary>
-        public JobResourceSetItemModel CopyJobRecSetSelect
-        {
-            get { return _CopyJobRecSetSelect; }
-            set
-            {
-                // The value is stored for the copy call and the cached list is dropped; the getter
-                // returns the stored value.
-                _CopyJobRecSetSelect = value;
-                _impList = null;
-            }
-        }
-
-        /// <summary>
-        /// コピー先のリソース名を取得・設定する
-        /// </summary>
-        public string CopyJobRecListName_Dist
-        {
-            get { return _CopyJobRecListName_Dist; }
-            set { _CopyJobRecListName_Dist = value; }
-        }
-
-        #endregion Property
     }
 }

@@ -1,233 +1,286 @@
-/*
- * Tracks one job-resource creation on the server through its ticket and reports each outcome to
- * the owning factory via SetFactoryProps. Setting TickedId subscribes to "JobResourceStatus"
- * server events, and the handler acts only on events carrying this ticket. Cancel sends a cancel
- * request and unsubscribes once the server answers. Setting AutoClose also unsubscribes, and
- * _bAddEventHandler keeps these paths from subscribing twice. The count properties raise change
- * notifications for ProgressCounter, CurrentValue and IsIndeterminate, which are not defined in
- * this class.
- */
 using System;
-using System.Xml.Serialization;
-using TalviTec.PPSP.ClientModules.MfmClientService;
-using TalviTec.PPSP.Framework;
+
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ViewModels;
+using System.Xml.Serialization;
+using TalviTec.PPSP.Framework;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    public class JobResourceProgressModel : PropsDialogModel
-    {
+	/// <summary>
+	/// Tracks one job-resource create request: listens for "JobResourceStatus" events matching its
+	/// ticket and reports each outcome to the factory.
+	/// </summary>
+	public class JobResourceProgressModel : PropsDialogModel
+	{
         /// <summary>
-        /// These values are compared with the integer "Status" field of server events. END through
-        /// ERROR take 0 to 4, and DISKFULL is explicitly 36.
+        /// Values mirror the status codes sent in server events; gaps such as 36, 55, 56 and 60 are
+        /// arrival codes, not sequential.
         /// </summary>
         enum PROGRESS_STATUS
         {
-            CEP_JOBRESOURCE_CREATE_END = 0, ///< ジョブリソース作成正常
-            CEP_JOBRESOURCE_CREATE_RUN,                                  ///< ジョブリソース作成中
-            CEP_JOBRESOURCE_CREATE_CANCEL,                               ///< ジョブリソースキャンセル正常
-            CEP_JOBRESOURCE_CREATE_CANCEL_FAIL,                          ///< ジョブリソースキャンセル失敗
-            CEP_JOBRESOURCE_CREATE_ERROR,                                ///< ジョブリソース作成失敗 
-            CEP_JOBRESOURCE_CREATE_DISKFULL = 36,                        ///< ジョブリソース保存先ディスク容量不足
-        };
+            CEP_JOBRESOURCE_CREATE_END = 0,				// 正常終了
+            CEP_JOBRESOURCE_CREATE_RUN,					// 処理中
+            CEP_JOBRESOURCE_CREATE_CANCEL,				// キャンセル中
+            CEP_JOBRESOURCE_CREATE_CANCEL_FAIL,			// キャンセル失敗
+            CEP_JOBRESOURCE_CREATE_ERROR,				// 異常終了
+            CEP_JOBRESOURCE_CREATE_DISKFULL = 36,		// ディスクフル
+            CEP_JOBRESOURCE_CREATE_OUT_OF_PAGE_RANGE = 55,	// ページ数が指定範囲より大きい
+            CEP_JOBRESOURCE_CREATE_NO_PAGE = 56,		// プリント可能なページが存在しない
+            CEP_JOBRESOURCE_CREATE_MAXIMUM_PAGES_OVER = 60,  // 最大ページ数超過
+        }
+
+        private JobResourceProgressFactory _factory = null;
         /// <summary>
-        /// Any assignment, including 0, subscribes on the first set only. Later sets just change
-        /// the ticket that the handler compares against.
+        /// Starts at 1 so a progress ratio never divides by zero before the constructor sets the
+        /// real count.
         /// </summary>
-        public uint TickedId 
-        { 
-            get { return _ticketId; } 
+        private int _totalCount = 1;
+        private uint _ticketId = 0;
+        /// <summary>
+        /// Guards against registering or removing the event handler twice; every add and remove
+        /// path checks and updates it.
+        /// </summary>
+        private bool _bAddEventHandler = false;
+        private bool _autoClose = false;
+        private string _JobRecName = string.Empty;
+        private int _currentCount = 0;
+        private bool _canceled = false;
+        /// <summary>
+        /// TickedId
+        /// </summary>
+        public uint TickedId
+        {
+            get { return _ticketId; }
             set 
-            {                
+            { 
+                // The ticket is stored before the handler is added, so the first event received
+                // can already be matched against it.
                 _ticketId = value;
-                if (!_bAddEventHandler)
+
+                // Only the first assignment registers; setting a new ticket later reuses the same
+                // handler.
+                if (_bAddEventHandler == false)
                 {
-                    ServiceLocator.Event.AddEventHandler("JobResourceStatus", ProgressStatusEventReceived);
+                    //進捗メッセージを受け取るため、イベントを登録する
+                    ServiceLocator.Event.AddEventHandler("JobResourceStatus", this.ProgressStatusEventReceived);
                     _bAddEventHandler = true;
                 }
-            } 
+            }
         }
-        /// <summary>
-        /// Any assignment, true or false, removes the subscription if one exists. After that, no
-        /// further status events reach this model.
-        /// </summary>
-        public bool AutoClose 
+
+        public bool AutoClose
         {
             get { return _autoClose; }
-            set 
-            {
-                if (_bAddEventHandler)
-                {
-                    ServiceLocator.Event.RemoveEventHandler("JobResourceStatus", ProgressStatusEventReceived);
-                    _bAddEventHandler = false;
-                }
-                _autoClose = value;  
-            } 
+			set
+			{
+				// Setting AutoClose, to any value, also stops listening for progress events.
+				if (_bAddEventHandler == true)
+				{
+					//進捗メッセージを受け取るためのイベントを解除する
+					ServiceLocator.Event.RemoveEventHandler("JobResourceStatus", this.ProgressStatusEventReceived);
+					_bAddEventHandler = false;
+				}
+				_autoClose = value;
+			}
         }
+
         /// <summary>
-        /// Raises both dependent notifications because a change in the total can alter the counter
-        /// text and whether the bar is indeterminate.
+        /// TotalCount
         /// </summary>
         public int TotalCount
         {
-            get{ return _totalCount;}
+            get
+            {
+                return _totalCount;
+            }
             set
             {
+                // Raises change notices for derived properties ProgressCounter and IsIndeterminate
+                // rather than for TotalCount itself.
                 _totalCount = value;
                 OnPropertyChanged("ProgressCounter");
                 OnPropertyChanged("IsIndeterminate");
             }
         }
+
+        /// <summary>
+        /// CurrentCount
+        /// </summary>
         public int CurrentCount
         {
-            get { return _currentCount; }
-            set 
-            { 
+            get
+            {
+                return _currentCount;
+            }
+            set
+            {
                 _currentCount = value;
                 OnPropertyChanged("CurrentValue");
                 OnPropertyChanged("ProgressCounter");
             }
         }
 
+        /// <summary>
+        /// Canceled
+        /// </summary>
         public bool Canceled
         {
-            get { return _canceled; }
-            set { _canceled = value; }
-        }
-
-
-        public int Type
-        {
-            get;
-            set;
-        }
-
-        public uint IotId
-        {
-            get;
-            set;
-        }
-        public string JobRecName
-        {
-            get { return _JobRecName; }
+            get
+            {
+                return _canceled;
+            }
             set
             {
-                _JobRecName = value;
-                OnPropertyChanged(() => JobRecName);
+                _canceled = value;
             }
         }
-        private JobResourceProgressFactory _factory;
-        private uint _ticketId;
-        private bool _bAddEventHandler = false;
-        private bool _autoClose = false;
-        /// <summary>
-        /// Starts at 1, although the constructor overwrites it immediately with the count it
-        /// receives.
+		
+		/// <summary>
+        /// Type
         /// </summary>
-        private int _totalCount = 1;
-        private int _currentCount = 0;
-        private bool _canceled;
-        private string _JobRecName = string.Empty;
-        
-        // コンストラクタ
-        public JobResourceProgressModel(JobResourceProgressFactory factory, int type, uint iotId, string JobRecName, int count)
-        {
-            _factory = factory;
+        public int Type { get; set; }
 
-            Type = type;
-            IotId = iotId;
-            this.JobRecName = JobRecName;
-            TotalCount = count;
-        }
+		/// <summary>
+        /// IotId
+        /// </summary>
+        public uint IotId { get; set; }
 
-        // ロード
-        public override void Load(Action<bool> completed)
-        {
-            completed(true);
-        }
+		public string JobRecName
+		{
+			get { return _JobRecName; }
+			set
+			{
+				_JobRecName = value;
+				OnPropertyChanged("JobRecName");
+			}
+		}
+		
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public JobResourceProgressModel(JobResourceProgressFactory factory, int type, uint iotId, string JobRecName, int count)
+		{
+			this._factory = factory;
+			this.Type = type;
+			this.IotId = iotId;
+			this.JobRecName = JobRecName;
+			this.TotalCount = count;
+		}
 
-        // 保存
-        public override void Apply(Action<bool> completed)
-        {
-            completed(true);
-        }
+		/// <summary>
+		/// Loads this model.
+		/// </summary>
+		public override void Load(Action<bool> completed)
+		{
+			completed(true);
+		}
+
+		/// <summary>
+		/// Applies this model.
+		/// </summary>
+		public override void Apply(Action<bool> completed)
+		{
+			completed(true);
+		}
 
         /// <summary>
-        /// Events for other tickets are ignored. Error, disk-full and unknown statuses write the
-        /// _autoClose field directly, not through the property, so the subscription stays in place.
+        /// ServiceManager＋EventManagerから受け取る　進捗メッセージイベント
         /// </summary>
-        private void ProgressStatusEventReceived(TalviTec.PPSP.Services.ServerEventArgs e)
+        private void ProgressStatusEventReceived(ServerEventArgs e)
         {
+            // Events for other tickets are ignored, so several progress dialogs can listen on the
+            // same event name.
             if (TickedId == e.args.Get<uint>("TicketID"))
             {
-                switch (e.args.Get<int>("Status"))
+                int CurrentStatus = e.args.Get<int>("Status");
+                switch (CurrentStatus)
                 {
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END:
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END);
+                    case ((int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END):
+						// 終了通知
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_END);
                         break;
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_RUN:
-                    // Running and both cancel statuses are not reported from events. Cancel
-                    // outcomes reach the factory from the Cancel callback instead.
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL:
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL:
+
+                    // In-progress and cancel states need no action here; Cancel reports its own
+                    // result through the callback.
+                    case ((int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_RUN):
+                    case ((int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL):
+                    case ((int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL):
                         break;
-                    case (int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR:
-                        _autoClose = true;
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
+						
+                    case ((int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR):
+						// 異常通知
+                        this._autoClose = true;
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
                         break;
-                    // This case matches a Status of -36. A Status of +36 matches no case and falls
-                    // through to the default error branch.
-                    case -(int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL:
-                        _autoClose = true;
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL);
+                    // These statuses arrive negated, e.g. disk full comes as -36, while the
+                    // factory receives the positive enum value.
+                    case (-(int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL):
+						// ディスクフル
+                        this._autoClose = true;
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_DISKFULL);
                         break;
+                    case (-(int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_OUT_OF_PAGE_RANGE):
+						// ページ数が指定範囲より大きい
+                        this._autoClose = true;
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_OUT_OF_PAGE_RANGE);
+                        break;
+                    case (-(int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_NO_PAGE):
+						// プリント可能なページが存在しない
+                        this._autoClose = true;
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_NO_PAGE);
+                        break;
+                    case (-(int)PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_MAXIMUM_PAGES_OVER):
+						// 最大ページ数超過
+						this._autoClose = true;
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_MAXIMUM_PAGES_OVER);
+						break;
+                    // Any unknown code, including positive values not listed, is reported as a
+                    // general error.
                     default:
-                        _autoClose = true;
-                        _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
+						// その他
+                        this._autoClose = true;
+                        this._factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_ERROR);
                         break;
                 }
             }
         }
+		
+		/// <summary>
+		/// キャンセルリクエストメソッド
+		/// </summary>
+		public void Cancel()
+		{
+			// Set before the request so callers see the cancel even when no ticket was issued yet.
+			this._canceled = true;
 
-        /// <summary>
-        /// _canceled is set even when no ticket is assigned. The server request and the unsubscribe
-        /// happen only when TickedId is nonzero.
-        /// </summary>
-        public void Cancel()
-        {
-            _canceled = true;
+            // A ticket of 0 means creation has not started, so there is nothing on the server to
+            // cancel and no request is sent.
             if (TickedId != 0)
             {
                 PropDict props = new PropDict();
                 props.Add<uint>("IotId", IotId);
                 props.Add<uint>("TicketId", TickedId);
-
-                ServiceLocator.Job.CancelCreateJobResource(Type, props, 
-                    (ResourceResult result) =>
+                ServiceLocator.Job.CancelCreateJobResource(Type, props, (result) => {
+                    if (result == ResourceResult.OK)
                     {
-                        if (result == ResourceResult.SUCCESS)
-                        {
-                            _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
-                        }
-                        else
-                        {
-                            _factory.SetFactoryProps("", PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
-                        }
-
-                        // 作成"完了"通知リスナ解除
-                        ServiceLocator.Event.RemoveEventHandler("JobResourceStatus", ProgressStatusEventReceived);
-
-                        // Clearing the flag allows a later TickedId assignment to subscribe again.
-                        if (_bAddEventHandler)
-                        {
-                            ServiceLocator.Event.RemoveEventHandler("JobResourceStatus", ProgressStatusEventReceived);
-                            _bAddEventHandler = false;
-                        }
-                    });
+                        _factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL);
+                    }
+                    else
+                    {
+                        _factory.SetFactoryProps(string.Empty, PROGRESS_STATUS.CEP_JOBRESOURCE_CREATE_CANCEL_FAIL);
+                    }
+                    // Runs whether the cancel succeeded or failed, so no further progress events
+                    // reach this model.
+                    ServiceLocator.Event.RemoveEventHandler("JobResourceStatus", this.ProgressStatusEventReceived);
+                    if (_bAddEventHandler == true)
+                    {
+                        ServiceLocator.Event.RemoveEventHandler("JobResourceStatus", this.ProgressStatusEventReceived);
+                        _bAddEventHandler = false;
+                    }
+                });
             }
-        }
-    }
+		}
+	}
 }

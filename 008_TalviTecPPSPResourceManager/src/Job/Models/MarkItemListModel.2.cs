@@ -1,319 +1,211 @@
-using TalviTec.PPSP.Framework.ResourceSet;
+/*
+ * Holds the marks placed on a sheet as an observable collection built from a PropArray of mark
+ * entries. Loading walks the array one entry at a time, and the next entry starts only from the
+ * previous entry's completion callback. Each mark gets its resource name from the user mark file
+ * manager's entry at index No - 1. Its size comes from an earlier mark with the same No, or else
+ * from an asynchronous GetPrintMarkProperty call. After the last entry, the manager's used state
+ * is updated. The list also renumbers its marks when the manager reports a number change, and
+ * serializes them back in IndexZ order.
+ */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Windows.Controls;
-using TalviTec.PPSP.Controls;
+
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Views;
 using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
 
-namespace TalviTec.PPSP.ResourceManager.Job.Models
-{
-    /// <summary>
-    /// 登録マーク設定情報のリストモデル
-    /// </summary>
-    public class MarkItemListModel : ObservableCollection<MarkItemModel>
-    {
+namespace TalviTec.PPSP.ResourceManager.Job.Models {
+    public class MarkItemListModel : ObservableCollection<MarkItemModel> {
+        #region Member
+
         /// <summary>
-        /// 登録マークの上限数
+        /// Read only by CanAddMore.
         /// </summary>
         private const int UPPER_LIMIT_MARK_COUNT = 8;
 
-        /// <summary>
-        /// 登録マーク管理クラス
-        /// </summary>
         private readonly UserMarkFileManager _manager;
 
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="array">登録マーク設定情報配列</param>
-        public MarkItemListModel(PropArray array, ClippingModel cliping)
-        {
-            // The manager is taken from the shared container under the key "UserRegistMark", so
-            // every list of this kind subscribes to the same instance.
+        #endregion
+
+        public MarkItemListModel(PropArray array, ClippingModel cliping) {
+            // The manager is shared and looked up under "UserRegistMark"; the finalizer removes
+            // the OnMarkNoChanged subscription made here.
             _manager = ModelContainer.Current.GetInstance<UserMarkFileManager>("UserRegistMark");
             _manager.OnMarkNoChanged += OnMarkNoChanged;
-
-            MarkSizeLoaded = true;
-            PrintableArea = cliping;
-
-            // PrintableArea must be set before this call, because mark offsets are computed
-            // against it while the collection loads.
+            this.PrintableArea = cliping;
             InitializeCollection(array);
         }
 
-        /// <summary>
-        /// デストラクタ
-        /// </summary>
-        ~MarkItemListModel()
-        {
-            // Unsubscribes in the finalizer, but the manager's event keeps this object reachable,
-            // so the finalizer does not run while the subscription is still in place.
+        ~MarkItemListModel() {
             _manager.OnMarkNoChanged -= OnMarkNoChanged;
         }
 
         /// <summary>
-        /// マーク登録番号変更 通知のハンドラ
+        /// Every mark whose No equals PrevNo gets NextNo, so duplicates all move. For example,
+        /// PrevNo 2 and NextNo 5 turn both marks numbered 2 into 5. Only item properties change, so
+        /// no collection change is raised.
         /// </summary>
-        /// <param name="sender">sender</param>
-        /// <param name="e">イベント引数</param>
-        private void OnMarkNoChanged(object sender, MarkNoChangedEventArgs e)
-        {
-            // Several marks can share one registration number, so every match is renumbered, not
-            // just the first.
-            var marks = this.Where(i => i.No == e.PrevNo);
-            if (!marks.Any())
-            {
-                return;
-            }
-
-            foreach (var mark in marks)
-            {
-                mark.No = e.NextNo;
+        private void OnMarkNoChanged(object sender, MarkNoChangedEventArgs e) {
+            var itemsToChange = this.Where(i => i.No == e.PrevNo);
+            if (!itemsToChange.Any()) return;
+            foreach (var item in itemsToChange) {
+                item.No = e.NextNo;
             }
         }
 
         /// <summary>
-        /// マーク登録番号配列からレコードを初期化
+        /// Any existing content is cleared first. With an empty array nothing is loaded and
+        /// UpdateMarkUsedState is not called.
         /// </summary>
-        public void InitializeCollection(PropArray array)
-        {
-            if (this.Any())
-            {
+        private void InitializeCollection(PropArray array) {
+            if (this.Any()) {
                 Clear();
             }
 
-            // With an empty array, MarkSizeLoaded stays as it was and AllMarkSizeLoaded is never
-            // raised.
-            if (array.Length == 0)
-            {
-                // 登録マーク設定情報の属性配列の要素数が0の場合は、
-                // コレクションの初期化をせずに即座に処理を終了する。
+            if (array.Length == 0) {
                 return;
             }
 
-            // Cleared here and set back to true only after the last mark finishes loading its
-            // size.
-            MarkSizeLoaded = false;
+            // The manager's array is read once and reused for every entry.
             AddMarkItem(array, _manager.ToPropArray(), 0);
         }
 
         /// <summary>
-        /// Adds marks one at a time in array order. Each step recurses from the completion
-        /// callback, so the next mark starts only after the previous one has its size.
+        /// Recursive step: while idx is below the length it builds one mark, and otherwise the walk
+        /// is done. No is 1-based into markFileAry, so No 3 reads entry 2. When that entry is past
+        /// the end or lacks a UserMarkFile key, the name stays as the mark was constructed.
         /// </summary>
-        private void AddMarkItem(PropArray array, PropArray markFileAry, int idx)
-        {
-            if (idx < array.Length)
-            {
+        private void AddMarkItem(PropArray array, PropArray markFileAry, int idx) {
+            if (idx < array.Length) {
                 var mark = new MarkItemModel(array.Get<PropDict>(idx));
-                // mark.No is 1-based into the mark-file array. For example, No 3 reads element 2,
-                // and a number past the end leaves ItemRscName unset.
-                if (mark.No - 1 < markFileAry.Length && markFileAry.Get<PropDict>((int)mark.No - 1).Contains("UserMarkFile"))
-                {
+                // メモリ上のユーザ登録情報から、リソース名を取得する
+                if (((mark.No - 1) < markFileAry.Length) &&
+                    markFileAry.Get<PropDict>((int)mark.No - 1).Contains("UserMarkFile")) {
                     mark.ItemRscName = markFileAry.Get<PropDict>((int)mark.No - 1).Get<string>("UserMarkFile");
                 }
-                // The result flag is ignored, so a mark whose size lookup failed is still added
-                // and loading continues.
-                SetMarkSize(mark, (bool res) =>
-                {
-                    this.Add(mark);
-                    AddMarkItem(array, markFileAry, ++idx);
-                });
+
+                // Add and the next step both happen inside the callback, so marks are appended in
+                // array order even when sizes arrive asynchronously. The bool is ignored, so a
+                // mark whose size lookup failed is still added.
+                SetMarkSize(mark, completed => {
+                                      Add(mark);
+                                      AddMarkItem(array, markFileAry, ++idx);
+                                  });
+
             }
-            else
-            {
-                // Runs only after every element has been added, so the used state and the event
-                // see the complete list.
+            else { 
+                // ここまで来たらすべてのマーク情報リストが設定されたので
+                // 現在使われているマーク情報を更新する
                 _manager.UpdateMarkUsedState();
-                if (AllMarkSizeLoaded != null)
-                {
-                    AllMarkSizeLoaded(this, EventArgs.Empty);
-                }
-                MarkSizeLoaded = true;
             }
         }
 
-        /// <summary>
-        /// マークのサイズを設定
-        /// </summary>
-        /// <param name="mark"></param>
-        private void SetMarkSize(MarkItemModel mark, Action<bool> completed)
-        {
-            // 登録リソース名が指定されていない場合は、
-            // サイズ取得処理をスキップ
-            if (string.IsNullOrEmpty(mark.ItemRscName))
-            {
-                // When this returns early, the completion callback reports failure so the
-                // recursive load continues with the later marks.
+        private void SetMarkSize(MarkItemModel mark, Action<bool> completed) {
+            if (string.IsNullOrEmpty(mark.ItemRscName)) {
                 Logger.Warn("UserMarkFileManager::GetResourceName({0}) return null.", mark.No);
                 completed(false);
-                return;//offset値計算対応修正
+                return;
             }
 
-            // A mark with the same number already in the list reuses its size, which avoids a
-            // service round trip for duplicates.
-            var sameMark = this.FirstOrDefault(x => x.No == mark.No);
-            if (sameMark != null)
-            {
-                mark.MarkWidth = sameMark.MarkWidth;
-                mark.MarkHeight = sameMark.MarkHeight;
-                // Position is always reset from the mark's default values before the offset is
-                // recalculated against the printable area.
+            // 一度参照したことが有れば、lisetから参照できるので取得
+            var reference = this.FirstOrDefault(x => x.No == mark.No);
+            if (reference != null) {
+                mark.MarkWidth = reference.MarkWidth;
+                mark.MarkHeight = reference.MarkHeight;
                 mark.MarkX = mark.Default.Get<int>("MarkX");
                 mark.MarkY = mark.Default.Get<int>("MarkY");
                 MarkItemHelper.UpdateOffset(mark, PrintableArea);
                 completed(true);
+                return;
             }
-            else
-                SetMarkSizeAsync(mark, completed);
+
+            SetMarkSizeAsync(mark, completed);
         }
-        private void SetMarkSizeAsync(MarkItemModel mark, Action<bool> completed)
-        {
+
+        private void SetMarkSizeAsync(MarkItemModel mark, Action<bool> completed) {
+            
+            // For any result other than OK, the size is not set here and completed(false) still
+            // lets the walk go on. Otherwise the pixel sizes are converted using each axis's
+            // resolution and truncated to uint.
             ServiceLocator.Job.GetPrintMarkProperty(_manager.ResourceSetName, mark.ItemRscName,
-                (res, props) =>
-                {
-                    // Only ServiceResult.None counts as success. Any other result reports false
-                    // and leaves the mark's size unchanged.
-                    if (res != ServiceResult.OK)
-                    {
-                        Logger.Warn("GetPrintMarkProperty({0}, {1}) can not get mark size.",
-                            _manager.ResourceSetName, mark.ItemRscName);
+                (res, props) => {
+                    if (res != ServiceResult.OK) {
+                        Logger.Warn("GetPrintMarkProperty({0}, {1}) can not get mark size.", _manager.ResourceSetName, mark.ItemRscName);
                         completed(false);
                         return;
                     }
-                    // Pixel sizes are converted per axis using that axis's resolution, then
-                    // truncated to uint.
-                    mark.MarkWidth = (uint)ConvertUnitUtility.PixelToCep(
-                        props.Get<uint>("Width"),
-                        props.Get<float>("Xresolution"));
-                    mark.MarkHeight = (uint)ConvertUnitUtility.PixelToCep(
-                        props.Get<uint>("Height"),
-                        props.Get<float>("Yresolution"));
+                    mark.MarkWidth = (uint)ConvertUnitUtility.PixelToCep(props.Get<uint>("Width"), props.Get<float>("Xresolution"));
+                    mark.MarkHeight = (uint)ConvertUnitUtility.PixelToCep(props.Get<uint>("Height"), props.Get<float>("Yresolution"));
+
                     mark.MarkX = mark.Default.Get<int>("MarkX");
                     mark.MarkY = mark.Default.Get<int>("MarkY");
                     MarkItemHelper.UpdateOffset(mark, PrintableArea);
+
                     completed(true);
                 });
         }
 
         private ClippingModel PrintableArea { get; set; }
 
-        /// <summary>
-        /// レコードの追加が可能かどうか設定
-        /// </summary>
-        public bool CanAddMore
-        {
-            // Allows at most 8 marks. With 8 marks already in the list, this returns false.
+        public bool CanAddMore {
+            // True with 7 marks and false with 8.
             get { return Count < UPPER_LIMIT_MARK_COUNT; }
         }
 
-        /// <summary>
-        /// 登録マーク情報追加
-        /// </summary>
-        /// <param name="mark">登録マーク情報</param>
-        public void AddMark(MarkItemModel mark)
-        {
-            if (mark == null)
-            {
-                return;
-            }
+        public void AddMark(MarkItemModel mark) {
+            if (mark == null) return;
             Add(mark);
         }
 
-        /// <summary>
-        /// 登録マーク情報取得
-        /// </summary>
-        /// <param name="zIndex">Zインデックス位置</param>
-        /// <returns>登録マーク情報</returns>
-        public MarkItemModel GetMark(uint zIndex)
-        {
-            // SingleOrDefault throws if two marks share the same IndexZ, so Z indices must be
-            // unique.
+        public MarkItemModel GetMark(uint zIndex) {
+            // Returns null when no mark has this IndexZ; SingleOrDefault throws if two marks share
+            // it.
             return this.SingleOrDefault(m => m.IndexZ == zIndex);
         }
 
-        /// <summary>
-        /// 指定のZ位置にある登録マークを置き換え
-        /// </summary>
-        /// <param name="zIndex">Zインデックス位置</param>
-        /// <param name="newMark">置き換え後の登録マーク</param>
-        public void Replace(uint zIndex, MarkItemModel newMark)
-        {
-            MarkItemModel currMark = GetMark(zIndex);
-            if (currMark == null)
-            {
-                return;
-            }
-            // Copies the field values into the existing item rather than swapping the instance, so
-            // any bindings to that item stay in place. IndexZ is left unchanged.
-            currMark.No = newMark.No;
-            currMark.ItemRscName = newMark.ItemRscName;
-            currMark.MarkX = newMark.MarkX;
-            currMark.MarkY = newMark.MarkY;
-            currMark.MarkWidth = newMark.MarkWidth;
-            currMark.MarkHeight = newMark.MarkHeight;
+        public void Replace(uint zIndex, MarkItemModel newMark) {
+            // Copies the new values onto the existing object, so the instance and its place in the
+            // list stay the same and no collection change is raised. IndexZ is not copied, and an
+            // unknown zIndex does nothing.
+            var mark = GetMark(zIndex);
+            if (mark == null) return;
+            mark.No = newMark.No;
+            mark.ItemRscName = newMark.ItemRscName;
+            mark.MarkX = newMark.MarkX;
+            mark.MarkY = newMark.MarkY;
+            mark.MarkWidth = newMark.MarkWidth;
+            mark.MarkHeight = newMark.MarkHeight;
         }
 
-        public void UpdateOffset(ClippingModel clip)
-        {
-            foreach (var mark in this)
-            {
-                MarkItemHelper.UpdateOffset(mark, clip);
+        public void UpdateOffset(ClippingModel clip) {
+            foreach (var m in this) {
+                MarkItemHelper.UpdateOffset(m, clip);
             }
         }
 
-        /// <summary>
-        /// 削除対象のマークを、リストから削除する
-        /// </summary>
-        public void DeleteMark()
-        {
-            // Iterates over a snapshot, because removing items from the collection while
-            // enumerating it would throw.
-            foreach (var mark in new List<MarkItemModel>(this))
-            {
-                if (mark.Deleted)
-                {
-                    this.Remove(mark);
+        public void DeleteMark() {
+            // Iterates over a copy so that Remove can change the collection during the loop.
+            foreach (var mark in new List<MarkItemModel>(this)) {
+                if (mark.Deleted) {
+                    Remove(mark);
                 }
             }
         }
 
-        /// <summary>
-        /// プロパティ配列に変換
-        /// </summary>
-        /// <returns>登録マーク設定情報プロパティ配列</returns>
-        public PropArray ToPropArray()
-        {
-            // Indexが小さい順にソートして追加する
-            PropArray result = new PropArray();
-            // The output is ordered by IndexZ, not by the list's own order.
-            foreach (var item in this.OrderBy(i => i.IndexZ))
-            {
-                result.Add(item.ToPropDict());
+        public PropArray ToPropArray() {
+            var array = new PropArray();
+            // Output follows ascending IndexZ, not the collection's order.
+            foreach (var item in this.OrderBy(i=>i.IndexZ)) {
+                array.Add(item.ToPropDict());
             }
-            return result;
+            return array;
         }
 
-        /// <summary>
-        /// 登録マーク設定情報リストに変換
-        /// </summary>
-        /// <returns>登録マーク設定情報リスト</returns>
-        public IList<UserMarkFile> ToUserMarkFileList()
-        {
+        public IList<UserMarkFile> ToUserMarkFileList() {
             return this.Select(i => i.ToUserMarkFile()).ToList();
         }
-
-        public bool MarkSizeLoaded { get; set; }
-
-        public event EventHandler AllMarkSizeLoaded;
     }
 }

@@ -1,169 +1,211 @@
-/*
- * Builds target names for copying selected note resources and starts the copy through the
- * inherited copy helpers. The constructor takes the note model's current resource set as the
- * target and precomputes one unique copy name, which Apply uses when at most one item is selected.
- * With several items, Apply loads a fresh note list asynchronously and derives each target name
- * inside that callback before copying. The codes 7080 and 7081 link DataCheck to the messages in
- * viewMessage.
- */
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Queue.Models;
+using System.Runtime.CompilerServices;
 using System.Collections.ObjectModel;
 using System.Windows;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Controller;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.ViewModels;
-using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.UI.ViewModels.Foundation.Settings;
 using TalviTec.PPSP.Foundation.Settings;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Job.Models;
 using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
+    /// <summary>
+    /// Model behind the copy dialog for job recipes; it derives a destination name that does not
+    /// collide with any recipe already listed in the source model.
+    /// </summary>
     public class NoteCopyModel : SettingCommonModel
     {
+        #region File Members
+
+        /// <summary>
+        /// 選択したジョブレシピ
+        /// </summary>
         private NoteItemModel _noteItem;
+
         private NoteModel _noteModel;
+
         private NoteListModel _noteList;
 
-        private JobResourceSetItemModel _CopyJobRecSetSelect;
-        /// <summary>
-        /// Target name for a single-item copy, kept unique against the note model's list by
-        /// CopyRscNameCheck.
-        /// </summary>
         private string _CopyJobRecListName_Dist = "";
 
-        public NoteCopyModel(NoteItemModel item, NoteModel model)
-        {
-            _noteItem = item;
-            _noteModel = model;
-
-            // The field is still null here, so the target set and its index are always taken from
-            // the note model.
-            if (_CopyJobRecSetSelect == null)
-            {
-                _CopyJobRecSetSelect = _noteModel.JobRecSetSelect;
-                JobRecSetIndex = _noteModel.JobRecSetIndex;
-            }
-
-            // A null item is replaced by an empty one so that the name formatting below has a name
-            // to read.
-            if (_noteItem == null)
-            {
-                _noteItem = new NoteItemModel(new PropDict());
-                _noteItem.JobRecListName = "";
-                _noteItem.JobRecListComment = "";
-                _noteItem.JobRecListDateTime = "";
-            }
-
-            //_CopyJobRecListName_DistはFormatで設定
-            _CopyJobRecListName_Dist = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, _noteItem.JobRecListName);
-            // Runs after the initial name is formatted, because it rewrites the name only when
-            // that exact value is already in the list.
-            CopyRscNameCheck();
-        }
+        #endregion
 
         /// <summary>
-        /// Nothing to load; reports success immediately.
+        /// フォームモデルを初期化します。
         /// </summary>
+        public NoteCopyModel(NoteItemModel item , NoteModel model)
+        {
+            this._noteItem = item;
+
+            this._noteModel = model;
+
+            // With no selected item a blank placeholder is used, so the copy name is built from an
+            // empty recipe name rather than failing on null.
+            if (this._noteItem == null)
+            {
+                this._noteItem = new NoteItemModel(new PropDict());
+
+                this._noteItem.JobRecListName = "";
+                this._noteItem.JobRecListComment = "";
+                this._noteItem.JobRecListDateTime = "";
+            }
+
+            // The initial destination name is the format string applied to the source name;
+            // CopyRscNameCheck then replaces it if that name is already taken.
+            this._CopyJobRecListName_Dist = string.Format(ApplicationStrings.jobRes_copyName, this._noteItem.JobRecListName);
+
+            // Must run after the default name is set, since the check compares against that value.
+            // It reads _noteModel.jobRecList, so the model passed in must not be null.
+            this.CopyRscNameCheck();
+
+        }
+        #region methods
+
         public override void Load(Action<bool> completed)
         {
-            completed(true);
+            completed( true );
+
         }
 
-        /// <summary>
-        /// Copies every selected note into the target set held in _CopyJobRecSetSelect. Source and
-        /// target names travel as two parallel lists that are matched by position.
-        /// </summary>
         public override void Apply(Action<bool> completed)
         {
-            // Resource type code, the same value DataCheck passes when listing resources.
+            // The same recipe type value of 16 that NoteModel assigns to JobRecType.
             int type = 16;
-            //NOTE
-            List<string> nameSet = new List<string>();              //コピーもとのリソース名のリスト
-            List<string> nameSet_Dist = new List<string>();         //コピー先のリソース名のリスト
-            foreach (NoteItemModel note in _noteModel.JobRscListSelectedItems)
+
+            List<string> nameSet = new List<string>();
+
+            List<string> nameSet_Dist = new List<string>();
+
+            foreach( NoteItemModel rscItem in this._noteModel.JobRscListSelectedItems )
             {
-                nameSet.Add(note.JobRecListName);
+                nameSet.Add( rscItem.JobRecListName );
             }
+
             string newName = "";
 
-            //1つのコピー
+            // Zero or one selected item uses the name already prepared by the constructor, which
+            // the user may have edited through CopyJobRecListName_Dist.
             if (nameSet.Count < 2)
             {
-                nameSet_Dist.Add(_CopyJobRecListName_Dist);
-                CopyJobResourceCall(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName, nameSet_Dist, false, (bool result) =>
-                {
-                    if (result)
+
+                nameSet_Dist.Add(this._CopyJobRecListName_Dist);
+
+                // The result is only relayed to the caller here; the multi-item branch below
+                // reports true once the copy has started.
+                CopyJobResourceCall(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false
+                    ,(bool result) =>
                     {
-                        completed(true);
-                    }
-                    else
-                    {
-                        completed(false);
-                    }
-                });
+                        if (result)
+                            completed( true );
+                        else
+                            completed( false );
+                    });
+
+                return;
             }
-            else
+
+
+            // For several items a fresh list is loaded from the server so each generated name is
+            // checked against current data. A failed load is reported as a failure.
+            _noteList = new NoteListModel( new NoteModel() );
+
+            _noteList.LoadAsync((bool result) =>
             {
-                // With several items, names are checked against a newly loaded note list. The
-                // naming, the copy and completed therefore all run inside the load callback.
-                _noteList = new NoteListModel(new NoteModel());
-                _noteList.LoadAsync((bool result) =>
+                if (!result)
                 {
-                    if (!result)
-                    {
-                        completed(false);
-                        return;
-                    }
-                    foreach (string list in nameSet)
-                    {
-                        //わざわざ「コピー_コピー」とか変な名前にすることを回避
-                        newName = MakeCopyName(list, _noteList.Select(note => note.JobRecListName));
-                        nameSet_Dist.Add(newName);
-                    }
-                    // Unlike the single-item path, completed(true) follows straight after
-                    // CopyJobResource without a result callback.
-                    CopyJobResource(type, CopyJobRecSetName_Src, nameSet, _CopyJobRecSetSelect.JobRecSetName, nameSet_Dist, false);     //コピー実行
-                    completed(true);
-                });
-            }
+                    completed( false );
+                    return;
+                }
+
+                foreach (string name in nameSet)
+                {
+                    newName = MakeCopyName(name, this._noteList.Select(itemModel => itemModel.JobRecListName));
+
+                    nameSet_Dist.Add(newName);
+                }
+
+                CopyJobResource(type, this.CopyJobRecSetName_Src, nameSet, this.CopyJobRecSetName_Dist, nameSet_Dist, false);
+
+                completed( true );
+            });
         }
 
         /// <summary>
-        /// コピー先の名前のチェック
-        /// __copyで終わるリソースは「__copy_n」となる処理(1から)
+        /// 新しいリソース名 
         /// </summary>
         private void CopyRscNameCheck()
         {
-            // Rewrites the target name until it matches no name in jobRecList. Setting j to -1
-            // restarts the scan after every change, so the loop ends only after a full pass with
-            // no match. Numbered names use CopyJobRecListName_Src as their base. Example: if
-            // copyName(X) and copyName2(X,1) both exist, the name ends as copyName2(X,2).
-            int i = 1;
-            int count = _noteModel.jobRecList.Count();                  //リストの件数
-            string txt = string.Empty;
+            // Candidate numbering starts at 1, giving the second format applied to source name and
+            // 1, then source name and 2, and so on.
+            int j = 1; 
+            int itemCount = this._noteModel.jobRecList.Count();
 
-            for (int j = 0; j < count; j++)
+            string itemName = string.Empty;
+            
+            for (int i = 0; i < itemCount; i++)
             {
-                txt = _noteModel.jobRecList[j].JobRecListName;
-                //試行していきいき「__copy_nが重複しない名前にする」
-                if (_CopyJobRecListName_Dist.Equals(txt))           //「__copy」が重複してたら
+                itemName = this._noteModel.jobRecList[i].JobRecListName;
+
+                if( this._CopyJobRecListName_Dist.Equals(itemName))
                 {
-                    _CopyJobRecListName_Dist = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, CopyJobRecListName_Src, i);    //"__copy_{0}"にフォーマット
-                    i++;
-                    j = -1;
+                    this._CopyJobRecListName_Dist = string.Format( ApplicationStrings.jobRes_copyName2 , this.CopyJobRecListName_Src , j );
+
+                    j++;
+                    // After a hit the scan restarts from the top so the new candidate is compared
+                    // with every entry. For example, with "A copy" and "A copy 1" both taken, the
+                    // result is "A copy 2". The loop only ends once a name is free.
+                    i = -1;
                 }
             }
         }
+
+        #endregion
+
+        #region public method
+
+        /// <summary>
+        /// コピー元情報取得(セット名)
+        /// </summary>
+        public string CopyJobRecSetName_Src
+        {
+            // The setters on these source properties ignore their value; they are computed from
+            // the current selection only.
+            get { return Framework.ResourceSet.ResourceSetInfo.Current.RscSetList.SelectedResourceSet; }
+            set { }
+        }
+
+        /// <summary>
+        /// コピー元情報取得(リソース名)
+        /// </summary>
+        public string CopyJobRecListName_Src
+        {
+            // Throws if nothing is selected in the source model and a collision occurs.
+            get { return this._noteModel.JobRscListSelect.JobRecListName; }
+            set { }
+        }
+
+        /// <summary>
+        /// コピー先情報取得(新しいリソース名)
+        /// </summary>
+        public string CopyJobRecListName_Dist
+        {
+            get { return this._CopyJobRecListName_Dist; }
+            set { this._CopyJobRecListName_Dist = value; }
+        }
+
+        #endregion
+
+        private JobResourceSetItemModel _CopyJobRecSetSelect;
 
         /// <summary>
         /// リソース名などのFormatチェック
@@ -254,28 +296,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             AsyncMessageResult result = e.result;
         }
 
-        public string CopyJobRecSetName_Src
-        {
-            get
-            {
-                return _noteModel.JobRecSetSelect.JobRecSetName;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// Base for numbered copy names, read live from the note model's selected list. Assignments
-        /// are discarded.
-        /// </summary>
-        public string CopyJobRecListName_Src
-        {
-            get
-            {
-                return _noteModel.JobRscListSelect.JobRecListName;
-            }
-            set { }
-        }
-
         public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll
         {
             get
@@ -286,33 +306,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// The getter and the setter both use the private field that Apply uses as the target set.
+        /// The getter reads the note model's selection, while the setter writes the private field
+        /// that Apply uses as the target set.
         /// </summary>
         public JobResourceSetItemModel CopyJobRecSetSelect
         {
             get
             {
-                return _CopyJobRecSetSelect;
+                return _noteModel.JobRecSetSelect;
             }
             set
             {
                 _CopyJobRecSetSelect = value;
-            }
-        }
-
-        /// <summary>
-        /// Editable single-copy target name. A value set here is used as is by Apply, with no
-        /// further uniqueness check.
-        /// </summary>
-        public string CopyJobRecListName_Dist
-        {
-            get
-            {
-                return _CopyJobRecListName_Dist;
-            }
-            set
-            {
-                _CopyJobRecListName_Dist = value;
             }
         }
     }

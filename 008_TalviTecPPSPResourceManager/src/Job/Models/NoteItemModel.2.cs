@@ -1,30 +1,309 @@
-using System;
-using System.ComponentModel;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Queue.Models;
-using TalviTec.PPSP.PrintService;
+/*
+ * Builds a saved job-note resource from a print-service property list. The constructor walks every
+ * key/value pair once and casts each value, by its key, to a string, int or bool. It stores the
+ * result on the matching member and leaves anything unmatched at its default. The name, comment
+ * and timestamp go to members inherited from JobResourceItemModel, since this class does not
+ * declare them. Each boolean records whether one job, colour or image-quality setting is included
+ * in the note. Two nested enums number the checkable setting items from 1 and the error codes from
+ * 7080.
+ */
+using PrintServiceNS = TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    //************************************************************************
     /// <summary>
-    /// プロパティのテンプレートアイテムモデル
+    /// Holds one saved note: the inherited record fields plus 43 on/off flags, one for each
+    /// NOTE_CHECK_ID item before MaxItem.
     /// </summary>
-    //************************************************************************
     public class NoteItemModel : JobResourceItemModel
     {
-        ///<summary>	
-        /// ITEM ID 一覧
+        /// <summary>
+        /// Every flag starts false and only becomes true when the property list carries its key
+        /// with a true value, so a missing key and an explicit false look the same afterwards.
         /// </summary>
-        public enum NOTE_CHECK_ID
+        public bool bJobName { get; set; }
+        public bool bLogicPrinterName { get; set; }
+        public bool bColorMode { get; set; }
+        public bool bPrinterMode { get; set; }
+        public bool bRGB_InputProfile { get; set; }
+        public bool bRGB_GammaCorrect { get; set; }
+        public bool bRGB_WhitePoint { get; set; }
+        public bool bOutputProfile { get; set; }
+        public bool bRGB_OutputIntent { get; set; }
+        public bool bsRGB_CombineSplitImages { get; set; }
+        public bool bsRGB_Brightness { get; set; }
+        public bool bsRGB_Contrast { get; set; }
+        public bool bsRGB_Saturation { get; set; }
+        public bool bsRGB_AutoWhiteBalance { get; set; }
+        public bool bsRGB_FleshColor { get; set; }
+        /// <summary>
+        /// This flag is filled from the key spelled "bCMYK_DevLinkPropfile", not from a key
+        /// matching the property name, so any change to either spelling must keep the two in step.
+        /// </summary>
+        public bool bCMYK_DevLinkProfile { get; set; }
+        public bool bSpotColor_CorrectProfile { get; set; }
+        public bool bSpotColor_CorrectIntent { get; set; }
+        public bool bUserAdjust_Photo { get; set; }
+        public bool bUserAdjust_Text { get; set; }
+        public bool bSpotColor_CorrectComposite { get; set; }
+        /// <summary>
+        /// The matching enum item is TwoColorPrintSim, because a C# identifier cannot begin with a
+        /// digit.
+        /// </summary>
+        public bool b2ColorPrintSim { get; set; }
+        public bool bImageEnhance { get; set; }
+        public bool bWhiteCharEmphasis { get; set; }
+        public bool bAutoTrapping { get; set; }
+        public bool bBrightnessAdjust { get; set; }
+        public bool bSharpnessAdjust { get; set; }
+        public bool bTonerQuantity_Adjust { get; set; }
+        public bool bColorReplace { get; set; }
+        public bool bImageQuality { get; set; }
+        public bool bAdjustStroke { get; set; }
+        public bool bIgnoreTrapping { get; set; }
+        public bool bComposite_Overprint { get; set; }
+        public bool bImageScreen { get; set; }
+        public bool bImageCalib { get; set; }
+        public bool bCharScreen { get; set; }
+        public bool bCharCalib { get; set; }
+        public bool bDensityAdjust_Photo { get; set; }
+        public bool bDensityAdjust_Text { get; set; }
+        public bool bSpotColor_Transparency { get; set; }
+        public bool bOverPrint_K { get; set; }
+        public bool bPrintJPEG_EPS { get; set; }
+        public bool bSpotColor_ApplyCMYK { get; set; }
+
+        /// <summary>
+        /// Dereferences props without a check, so a null props throws NullReferenceException before
+        /// anything is set; only a null item list is tolerated.
+        /// </summary>
+        public NoteItemModel(PrintServiceNS.PropDict props)
         {
-            /// <summary>
-            /// Values start at 1 and run in declaration order, so inserting or reordering a member
-            /// shifts the number of every member after it.
-            /// </summary>
+            if (props.item == null)
+            {
+                // Leaving here keeps every member at its type default: the inherited name and
+                // comment as left by the base constructor, and all flags false.
+                return;
+            }
+
+            // Keys are applied in list order, so when a key appears twice the later value
+            // overwrites the earlier one; for example, bJobName true then false ends as false.
+            foreach (PrintServiceNS.PropKeyValue li in props.item)
+            {
+                // The string switch compares keys exactly and case-sensitively, so "bjobname"
+                // would fall to the default branch and be ignored.
+                switch (li.key)
+                {
+                    case "JobRecListName":
+                        // A string cast on a null value yields null, but a value of any other type
+                        // throws InvalidCastException and aborts the rest of the loop.
+                        this.JobRecListName = (string)li.val;
+                        break;
+
+                    case "JobRecListComment":
+                        this.JobRecListComment = (string)li.val;
+                        break;
+
+                    case "JobRecListDateTimeValue":
+                        // The timestamp is kept as an int, and this unboxing cast needs a boxed
+                        // int exactly; a boxed long or a null value throws instead.
+                        this.JobRecListDateTimeValue = (int)li.val;
+                        break;
+
+                    case "bJobName":
+                        // Each flag cast is an unboxing to bool, so a null or non-bool value for
+                        // any flag key throws and leaves later keys unread.
+                        this.bJobName = (bool)li.val;
+                        break;
+
+                    case "bLogicPrinterName":
+                        this.bLogicPrinterName = (bool)li.val;
+                        break;
+
+                    case "bColorMode":
+                        this.bColorMode = (bool)li.val;
+                        break;
+
+                    case "bPrinterMode":
+                        this.bPrinterMode = (bool)li.val;
+                        break;
+
+                    case "bRGB_InputProfile":
+                        this.bRGB_InputProfile = (bool)li.val;
+                        break;
+
+                    case "bRGB_GammaCorrect":
+                        this.bRGB_GammaCorrect = (bool)li.val;
+                        break;
+
+                    case "bRGB_WhitePoint":
+                        this.bRGB_WhitePoint = (bool)li.val;
+                        break;
+
+                    case "bOutputProfile":
+                        this.bOutputProfile = (bool)li.val;
+                        break;
+
+                    case "bRGB_OutputIntent":
+                        this.bRGB_OutputIntent = (bool)li.val;
+                        break;
+
+                    case "bsRGB_CombineSplitImages":
+                        this.bsRGB_CombineSplitImages = (bool)li.val;
+                        break;
+
+                    case "bsRGB_Brightness":
+                        this.bsRGB_Brightness = (bool)li.val;
+                        break;
+
+                    case "bsRGB_Contrast":
+                        this.bsRGB_Contrast = (bool)li.val;
+                        break;
+
+                    case "bsRGB_Saturation":
+                        this.bsRGB_Saturation = (bool)li.val;
+                        break;
+
+                    case "bsRGB_AutoWhiteBalance":
+                        this.bsRGB_AutoWhiteBalance = (bool)li.val;
+                        break;
+
+                    case "bsRGB_FleshColor":
+                        this.bsRGB_FleshColor = (bool)li.val;
+                        break;
+
+                    // The key string here differs from the property name by the extra "p"; a list
+                    // carrying "bCMYK_DevLinkProfile" would be ignored by the default branch.
+                    case "bCMYK_DevLinkPropfile":
+                        this.bCMYK_DevLinkProfile = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_CorrectProfile":
+                        this.bSpotColor_CorrectProfile = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_CorrectIntent":
+                        this.bSpotColor_CorrectIntent = (bool)li.val;
+                        break;
+
+                    case "bUserAdjust_Photo":
+                        this.bUserAdjust_Photo = (bool)li.val;
+                        break;
+
+                    case "bUserAdjust_Text":
+                        this.bUserAdjust_Text = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_CorrectComposite":
+                        this.bSpotColor_CorrectComposite = (bool)li.val;
+                        break;
+
+                    case "b2ColorPrintSim":
+                        this.b2ColorPrintSim = (bool)li.val;
+                        break;
+
+                    case "bImageEnhance":
+                        this.bImageEnhance = (bool)li.val;
+                        break;
+
+                    case "bWhiteCharEmphasis":
+                        this.bWhiteCharEmphasis = (bool)li.val;
+                        break;
+
+                    case "bAutoTrapping":
+                        this.bAutoTrapping = (bool)li.val;
+                        break;
+
+                    case "bBrightnessAdjust":
+                        this.bBrightnessAdjust = (bool)li.val;
+                        break;
+
+                    case "bSharpnessAdjust":
+                        this.bSharpnessAdjust = (bool)li.val;
+                        break;
+
+                    case "bTonerQuantity_Adjust":
+                        this.bTonerQuantity_Adjust = (bool)li.val;
+                        break;
+
+                    case "bColorReplace":
+                        this.bColorReplace = (bool)li.val;
+                        break;
+
+                    case "bImageQuality":
+                        this.bImageQuality = (bool)li.val;
+                        break;
+
+                    case "bAdjustStroke":
+                        this.bAdjustStroke = (bool)li.val;
+                        break;
+
+                    case "bIgnoreTrapping":
+                        this.bIgnoreTrapping = (bool)li.val;
+                        break;
+
+                    case "bComposite_Overprint":
+                        this.bComposite_Overprint = (bool)li.val;
+                        break;
+
+                    case "bImageScreen":
+                        this.bImageScreen = (bool)li.val;
+                        break;
+
+                    case "bImageCalib":
+                        this.bImageCalib = (bool)li.val;
+                        break;
+
+                    case "bCharScreen":
+                        this.bCharScreen = (bool)li.val;
+                        break;
+
+                    case "bCharCalib":
+                        this.bCharCalib = (bool)li.val;
+                        break;
+
+                    case "bDensityAdjust_Photo":
+                        this.bDensityAdjust_Photo = (bool)li.val;
+                        break;
+
+                    case "bDensityAdjust_Text":
+                        this.bDensityAdjust_Text = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_Transparency":
+                        this.bSpotColor_Transparency = (bool)li.val;
+                        break;
+
+                    case "bOverPrint_K":
+                        this.bOverPrint_K = (bool)li.val;
+                        break;
+
+                    case "bPrintJPEG_EPS":
+                        this.bPrintJPEG_EPS = (bool)li.val;
+                        break;
+
+                    case "bSpotColor_ApplyCMYK":
+                        this.bSpotColor_ApplyCMYK = (bool)li.val;
+                        break;
+
+                    // Unknown keys are skipped silently, so a property list with extra settings
+                    // still loads, but those settings are dropped from the model.
+                    default:
+                        break;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Items are numbered by position: JobName is 1 and each following item is one higher, so
+        /// TwoColorPrintSim is 22 and SpotColor_ApplyCMYK is 43. The order mirrors the flag
+        /// properties above, and inserting an item in the middle renumbers every item after it.
+        /// </summary>
+        public enum NOTE_CHECK_ID : int
+        {
+            // Note Setting 項目チェック　単項目チェック
             JobName = 1,
             LogicPrinterName,
-            JobTemplateName,
             ColorMode,
             PrinterMode,
             RGB_InputProfile,
@@ -66,251 +345,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             OverPrint_K,
             PrintJPEG_EPS,
             SpotColor_ApplyCMYK,
-            /// <summary>
-            /// Not a setting: its value is the count of settings plus one (44 settings give 45), so
-            /// it can act as an upper bound when looping over ids.
-            /// </summary>
-            MaxItem,
-        }
 
-        ///<summary>
-        /// メッセージ ID 一覧
-        /// </summary>
-        public enum NOTE_ERROR_ID
+            /// <summary>
+            /// MaxItem falls one past the last real item, at 44, so a loop from 1 while below
+            /// MaxItem visits all 43 settings.
+            /// </summary>
+            MaxItem
+        };
+        // Error Code
+        public enum NOTE_ERROR_ID : int
         {
             /// <summary>
-            /// Message ids are consecutive, so INPUT_JOB_RESOURCE_NAME is 7081; inserting a member
-            /// between these two changes that number.
+            /// INPUT_JOB_RESOURCE_NAME takes the next value implicitly, 7081, so adding a member
+            /// between the two would shift that code.
             /// </summary>
             JOB_RESOURCE_ALREADY = 7080,
             INPUT_JOB_RESOURCE_NAME,
-        }
-
-        /// <summary>
-        /// Each flag matches the NOTE_CHECK_ID member of the same name and is loaded from the
-        /// property key of the same name.
-        /// </summary>
-        public bool bJobName { get; set; }
-        public bool bLogicPrinterName { get; set; }
-        public bool bJobTemplateName { get; set; }
-        public bool bColorMode { get; set; }
-        public bool bPrinterMode { get; set; }
-        public bool bRGB_InputProfile { get; set; }
-        public bool bRGB_GammaCorrect { get; set; }
-        public bool bRGB_WhitePoint { get; set; }
-        public bool bOutputProfile { get; set; }
-        public bool bRGB_OutputIntent { get; set; }
-        public bool bsRGB_CombineSplitImages { get; set; }
-        public bool bsRGB_Brightness { get; set; }
-        public bool bsRGB_Contrast { get; set; }
-        public bool bsRGB_Saturation { get; set; }
-        public bool bsRGB_AutoWhiteBalance { get; set; }
-        public bool bsRGB_FleshColor { get; set; }
-        public bool bCMYK_DevLinkProfile { get; set; }
-        public bool bSpotColor_CorrectProfile { get; set; }
-        public bool bSpotColor_CorrectIntent { get; set; }
-        public bool bUserAdjust_Photo { get; set; }
-        public bool bUserAdjust_Text { get; set; }
-        public bool bSpotColor_CorrectComposite { get; set; }
-        public bool b2ColorPrintSim { get; set; }
-        public bool bImageEnhance { get; set; }
-        public bool bWhiteCharEmphasis { get; set; }
-        public bool bAutoTrapping { get; set; }
-        public bool bBrightnessAdjust { get; set; }
-        public bool bSharpnessAdjust { get; set; }
-        public bool bTonerQuantity_Adjust { get; set; }
-        public bool bColorReplace { get; set; }
-        public bool bImageQuality { get; set; }
-        public bool bAdjustStroke { get; set; }
-        public bool bIgnoreTrapping { get; set; }
-        public bool bComposite_Overprint { get; set; }
-        public bool bImageScreen { get; set; }
-        public bool bImageCalib { get; set; }
-        public bool bCharScreen { get; set; }
-        public bool bCharCalib { get; set; }
-        public bool bDensityAdjust_Photo { get; set; }
-        public bool bDensityAdjust_Text { get; set; }
-        public bool bSpotColor_Transparency { get; set; }
-        public bool bOverPrint_K { get; set; }
-        public bool bPrintJPEG_EPS { get; set; }
-        public bool bSpotColor_ApplyCMYK { get; set; }
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        public NoteItemModel(PropDict props)
-        {
-            // With no item list, the constructor returns before DisplayName and DisplayComment are
-            // set, so both keep their defaults.
-            if (props.item == null)
-            {
-                return;
-            }
-
-            // Keys are matched exactly and case-sensitively. Unknown keys are ignored. A key that
-            // appears twice takes its last value.
-            foreach (PropKeyValue item in props.item)
-            {
-                switch (item.key)
-                {
-                    // Every cast is an unboxing cast, so a value stored under another type throws
-                    // InvalidCastException and stops the constructor.
-                    case "JobRecListName":
-                        JobRecListName = (string)item.val;
-                        break;
-                    case "JobRecListComment":
-                        JobRecListComment = (string)item.val;
-                        break;
-                    case "JobRecListDateTimeValue":
-                        // The unboxing cast needs a boxed Int32; a boxed long or a string here
-                        // throws.
-                        JobRecListDateTimeValue = (Int32)item.val;
-                        break;
-                    case "bJobName":
-                        bJobName = (bool)item.val;
-                        break;
-                    case "bLogicPrinterName":
-                        bLogicPrinterName = (bool)item.val;
-                        break;
-                    case "bJobTemplateName":
-                        bJobTemplateName = (bool)item.val;
-                        break;
-                    case "bColorMode":
-                        bColorMode = (bool)item.val;
-                        break;
-                    case "bPrinterMode":
-                        bPrinterMode = (bool)item.val;
-                        break;
-                    case "bRGB_InputProfile":
-                        bRGB_InputProfile = (bool)item.val;
-                        break;
-                    case "bRGB_GammaCorrect":
-                        bRGB_GammaCorrect = (bool)item.val;
-                        break;
-                    case "bRGB_WhitePoint":
-                        bRGB_WhitePoint = (bool)item.val;
-                        break;
-                    case "bOutputProfile":
-                        bOutputProfile = (bool)item.val;
-                        break;
-                    case "bRGB_OutputIntent":
-                        bRGB_OutputIntent = (bool)item.val;
-                        break;
-                    case "bsRGB_CombineSplitImages":
-                        bsRGB_CombineSplitImages = (bool)item.val;
-                        break;
-                    case "bsRGB_Brightness":
-                        bsRGB_Brightness = (bool)item.val;
-                        break;
-                    case "bsRGB_Contrast":
-                        bsRGB_Contrast = (bool)item.val;
-                        break;
-                    case "bsRGB_Saturation":
-                        bsRGB_Saturation = (bool)item.val;
-                        break;
-                    case "bsRGB_AutoWhiteBalance":
-                        bsRGB_AutoWhiteBalance = (bool)item.val;
-                        break;
-                    case "bsRGB_FleshColor":
-                        bsRGB_FleshColor = (bool)item.val;
-                        break;
-                    // The key is matched as spelled in this case label, not as the property name
-                    // is spelled. Changing either spelling stops this flag from loading.
-                    case "bCMYK_DevLinkPropfile":
-                        bCMYK_DevLinkProfile = (bool)item.val;
-                        break;
-                    case "bSpotColor_CorrectProfile":
-                        bSpotColor_CorrectProfile = (bool)item.val;
-                        break;
-                    case "bSpotColor_CorrectIntent":
-                        bSpotColor_CorrectIntent = (bool)item.val;
-                        break;
-                    case "bUserAdjust_Photo":
-                        bUserAdjust_Photo = (bool)item.val;
-                        break;
-                    case "bUserAdjust_Text":
-                        bUserAdjust_Text = (bool)item.val;
-                        break;
-                    case "bSpotColor_CorrectComposite":
-                        bSpotColor_CorrectComposite = (bool)item.val;
-                        break;
-                    // The property key begins with the digit 2, unlike the enum member
-                    // TwoColorPrintSim.
-                    case "b2ColorPrintSim":
-                        b2ColorPrintSim = (bool)item.val;
-                        break;
-                    case "bImageEnhance":
-                        bImageEnhance = (bool)item.val;
-                        break;
-                    case "bWhiteCharEmphasis":
-                        bWhiteCharEmphasis = (bool)item.val;
-                        break;
-                    case "bAutoTrapping":
-                        bAutoTrapping = (bool)item.val;
-                        break;
-                    case "bBrightnessAdjust":
-                        bBrightnessAdjust = (bool)item.val;
-                        break;
-                    case "bSharpnessAdjust":
-                        bSharpnessAdjust = (bool)item.val;
-                        break;
-                    case "bTonerQuantity_Adjust":
-                        bTonerQuantity_Adjust = (bool)item.val;
-                        break;
-                    case "bColorReplace":
-                        bColorReplace = (bool)item.val;
-                        break;
-                    case "bImageQuality":
-                        bImageQuality = (bool)item.val;
-                        break;
-                    case "bAdjustStroke":
-                        bAdjustStroke = (bool)item.val;
-                        break;
-                    case "bIgnoreTrapping":
-                        bIgnoreTrapping = (bool)item.val;
-                        break;
-                    case "bComposite_Overprint":
-                        bComposite_Overprint = (bool)item.val;
-                        break;
-                    case "bImageScreen":
-                        bImageScreen = (bool)item.val;
-                        break;
-                    case "bImageCalib":
-                        bImageCalib = (bool)item.val;
-                        break;
-                    case "bCharScreen":
-                        bCharScreen = (bool)item.val;
-                        break;
-                    case "bCharCalib":
-                        bCharCalib = (bool)item.val;
-                        break;
-                    case "bDensityAdjust_Photo":
-                        bDensityAdjust_Photo = (bool)item.val;
-                        break;
-                    case "bDensityAdjust_Text":
-                        bDensityAdjust_Text = (bool)item.val;
-                        break;
-                    case "bSpotColor_Transparency":
-                        bSpotColor_Transparency = (bool)item.val;
-                        break;
-                    case "bOverPrint_K":
-                        bOverPrint_K = (bool)item.val;
-                        break;
-                    case "bPrintJPEG_EPS":
-                        bPrintJPEG_EPS = (bool)item.val;
-                        break;
-                     case "bSpotColor_ApplyCMYK":
-                        bSpotColor_ApplyCMYK = (bool)item.val;
-                        break;
-
-                }
-            }
-
-            // This runs after the loop so that the locale lookups receive JobRecListName and
-            // JobRecListComment as read from props.
-            var model = new TemplateItemModel();
-            DisplayName = model.GetCurrentLocaleName(props, JobRecListName);
-            DisplayComment = model.GetCurrentLocaleComment(props, JobRecListComment);
         }
     }
 }

@@ -1,175 +1,134 @@
+/*
+ * Holds the note resources for the set named by a NoteModel and fills itself from the print server
+ * on request. LoadAsync asks the job service for that set's note list and replaces the whole
+ * contents with fresh items numbered from 1. It then broadcasts a resource-count refresh before
+ * reporting success. A private comparer orders items by JobRecListName in a direction chosen by
+ * _nSort.
+ */
+using System;
+using System.Linq;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-
-    using TalviTec.PPSP.Framework.Controls;
-    using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.Services;
-    using TalviTec.PPSP.Framework.ResourceSet;
-    using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Printer;
-    using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.Foundation;
-
-    /// <summary>
-    /// ノートリストクラス
-    /// </summary>
     public class NoteListModel : ListModel<NoteItemModel>
     {
+        private readonly NoteModel _model;
+        private NoteItemModel _JobRecNoteItem;
 
-        #region private メンバ
-		/// <summary>
-		/// NoteListModel only checks this for null before loading. A null model makes LoadAsync do
-		/// nothing.
-		/// </summary>
-		private NoteModel		_model   = null;
-        private NoteItemModel _JobRecNoteItem = null;
         /// <summary>
-        /// This is the sort direction used by CompareSort. 1 sorts ascending and any other value
-        /// sorts descending.
+        /// Sort direction for CompareSort: 1 means ascending with nulls first, and any other value
+        /// means descending with nulls last; nothing in this class reassigns it.
         /// </summary>
         private int _nSort = 1;
-        // 0:none 1:ascend 2:descend
-        #endregion
-        
-        /// <summary>
-        /// constructor
-        /// </summary>
+
         public NoteListModel(NoteModel model)
         {
-            this._model = model;
-            // The item starts with an empty property dictionary, so JobRecNoteItem is never null
-            // until a caller assigns it.
-            this._JobRecNoteItem = new NoteItemModel(new TalviTec.PPSP.PrintService.PropDict());
+            _model = model;
+            _JobRecNoteItem = new NoteItemModel(new PropDict());
         }
 
-        /// <summary>
-        /// ノート情報
-        /// </summary>
         public NoteItemModel JobRecNoteItem
         {
-            get
-            {
-                return this._JobRecNoteItem;
-            }
-            set
-            {
-                this._JobRecNoteItem = value;
-            }
+            get { return _JobRecNoteItem; }
+            set { _JobRecNoteItem = value; }
         }
 
-        /// <summary>
-        /// リスト取得処理。
-        /// </summary>
         public override void LoadAsync(Action<bool> completed)
         {
-            // The list loads only when the first device is cut-sheet and a callback is given.
-            // Otherwise the list is left as is and completed, if given, receives false.
-            if ((TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsCutSheet) && (completed != null))
+            // With no callback, no model or an empty set name, the method returns before any
+            // server call; in the last two cases the callback reports false.
+            if (completed == null)
             {
-                // reset
-                string selectName = "";
-                if (this._model != null)
-                {
-                    // A job-property context uses the job's own resource set.
-                    selectName = this._model.IsJobProp ? this._model.JobPropResourceSet : ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                    // With no resource set, no request is made and completed receives false.
-                    if (selectName != "")
-                    {
-                        int mediaType = 16;
-
-                        ServiceLocator.Job.GetJobResourceList(mediaType, selectName,
-                        (result, bRes, nDetail) =>
-                        {
-                            // On a failed call the list keeps its previous items.
-                            if (!bRes)
-                            {
-                                AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                                completed(false);
-                                return;
-                            }
-                            else
-                            {
-                                if (result.Length > 0)
-                                {
-                                    // set RecList Data
-                                    IEnumerable<NoteItemModel> tmpListData = result.item.Select<object, NoteItemModel>(x => new NoteItemModel((PropDict)x));
-                                    // Add
-                                    this.Clear();
-                                    // IDs are 1-based positions in server order and are reassigned
-                                    // on every load. For example, three results get 1, 2 and 3.
-                                    int index = 1;
-                                    foreach (NoteItemModel data in tmpListData)
-                                    {
-                                        data.JobRecListId = index;
-                                        this.Add(data);
-                                        index++;
-                                    }
-                                }
-                                else
-                                {
-                                    // An empty result still clears the list, so items from an
-                                    // earlier load do not remain.
-                                    this.Clear();
-                                }
-
-                                //record list count 更新を通知する。
-                                ServerEvent even = new ServerEvent();
-                                // This event is raised on every successful load, including an
-                                // empty one, so listeners can refresh their counts.
-                                even.type = "JobResourceListCountRefresh";
-                                ServiceLocator.Event.DispatchEvent(even);
-
-                                if (completed != null)
-                                {
-                                    completed(true);
-                                }
-                                return;
-
-                            }
-                        });//GetJobResourceList
-                    }//if (selectName != "")
-                    else
-                    {
-                        completed(false);
-                    }
-                }//if (this._model != null)
+                return;
             }
-            else if (completed != null)
+
+            var ResourceKind = "";
+            if (_model != null)
+            {
+                ResourceKind = _model.JobRecSetName;
+                if (ResourceKind == "") { completed(false); return; }
+            }
+            else
             {
                 completed(false);
+                return;
             }
+
+            ServiceLocator.Job.GetJobResourceList((int)JobRecSetHeader.Note, ResourceKind, (result, bRes) =>
+            {
+                // On failure the user sees an error and the callback gets false; the current items
+                // stay and no count event is sent.
+                if (bRes == false)
+                {
+                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                    completed(false);
+                    return;
+                }
+
+                var array = result as PropArray;
+                var count = array.Length;
+
+                if (count != 0)
+                {
+                    // The list is cleared before refilling and ids follow the server order, so
+                    // three results get JobRecListId 1, 2 and 3.
+                    var itemsSource = from x in (object[])array.item select new NoteItemModel((PropDict)x);
+
+                    this.Clear();
+                    int i = 1;
+                    foreach (var item in itemsSource)
+                    {
+                        item.JobRecListId = i++;
+                        this.Add(item);
+                    }
+                }
+                else
+                {
+                    this.Clear();
+                }
+
+                // PCC-192, リソース件数更新
+                ServerEvent evt = new ServerEvent();
+                evt.type = "JobResourceListCountRefresh";
+                ServiceLocator.Event.DispatchEvent(evt);
+
+                if (completed != null)
+                {
+                    completed(true);
+                }
+            });
         }
 
         /// <summary>
-        /// 比較ソート処理
+        /// Returns a negative value when x sorts first. With _nSort 1, x named B and y named A
+        /// gives B.CompareTo(A), which is positive, so A comes first; any other _nSort swaps the
+        /// operands.
         /// </summary>
-        /// <param name="x">左側オブジェクト</param>
-        /// <param name="y">右側オブジェクト</param>
-        /// <returns>比較結果</returns>
         private int CompareSort(NoteItemModel x, NoteItemModel y)
         {
-            int cmpRes = 0;
-            // Null items sort first when ascending and last when descending, so descending is the
-            // exact reverse of ascending.
+            int result = 0;
+
             if (x == null)
             {
                 if (y == null)
                 {
-                    cmpRes = 0;
+                    // If x is null and y is null, they're equal. 
+                    result = 0;
                 }
                 else
                 {
-                    if (this._nSort == 1)
+                    if (_nSort == 1)
                     {
-                        cmpRes = -1;
+                        result = -1;
                     }
                     else
                     {
-                        cmpRes = 1;
+                        result = 1;
                     }
                 }
             }
@@ -177,31 +136,30 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 if (y == null)
                 {
-                    if (this._nSort == 1)
+                    if (_nSort == 1)
                     {
-                        cmpRes = 1;
+                        result = 1;
                     }
                     else
                     {
-                        cmpRes = -1;
+                        result = -1;
                     }
                 }
                 else
+                // ...and y is not null, compare the names.
                 {
-                    if (this._nSort == 1)
+                    if (_nSort == 1)
                     {
-                        // Names are compared with culture-sensitive CompareTo. A null name on a
-                        // non-null item throws.
-                        cmpRes = x.JobRecListName.CompareTo(y.JobRecListName);
+                        result = x.JobRecListName.CompareTo(y.JobRecListName);
                     }
                     else
                     {
-                        cmpRes = y.JobRecListName.CompareTo(x.JobRecListName);
+                        result = y.JobRecListName.CompareTo(x.JobRecListName);
                     }
                 }
             }
 
-            return cmpRes;
+            return result;
         }
     }
 }

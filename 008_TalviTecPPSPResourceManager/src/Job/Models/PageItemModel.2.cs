@@ -1,3 +1,11 @@
+/*
+ * Page item of a layout that keeps its values in the dictionary-backed base model and exposes them
+ * through ILayer. The finished width and height are converted when the item is built and again
+ * when ToPropDict exports it. For a printer default layout the constructor swaps them and
+ * ToPropDict leaves them as stored. For other layouts both directions go through PageItemSize with
+ * the head-edge angle, and the angle's argument position differs between the two calls.
+ * ImpositionAngle is kept in a field, so ToPropDict does not export it.
+ */
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
@@ -5,222 +13,239 @@ using TalviTec.PPSP.Services;
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     /// <summary>
-    /// Wraps one page item's PropDict; finished sizes are held in display orientation and turned
-    /// back to stored orientation by ToPropDict.
+    /// ILayer members read and write dictionary keys of the same name. ImpositionAngle, ItemAngle
+    /// and Deleted are kept outside the dictionary.
     /// </summary>
     public class PageItemModel : PropsDialogModel, ILayer
     {
-        #region Constructer
+        /// <summary>
+        /// A value indicating whether this instance is printer default layout.
+        /// </summary>
+        bool _defaultLayout;
+
+        /// <summary>
+        /// 画像回転角度情報
+        /// </summary>
+        CommonInfoEnum.COMM_ROTATE _impositionAngle;
+
+
+        /// <summary>
+        /// Uses an empty dictionary and a non-default layout, so the size conversion is skipped
+        /// because its keys are missing.
+        /// </summary>
         public PageItemModel()
             : this(new PropDict(), false)
         {
         }
         /// <summary>
-        /// When defaultLayout is true, width and height are always swapped on load; otherwise the
-        /// swap follows the HeadEdge angle.
+        /// Initializes a new instance of the <see cref="PageItemModel"/> class.
         /// </summary>
+        /// <param name="dict">The dictionary.</param>
+        /// <param name="defaultLayout">Whether this instance is printer default layout.</param>
         public PageItemModel(PropDict dict, bool defaultLayout)
             : base(dict)
         {
             _defaultLayout = defaultLayout;
-
-            // ドキュメントに定義されていない場合は取得することもないので、いらない
-            // 標準レイアウトの置換回転を判定し表示形式を取る
-            if (dict.Contains("FinishedSizeWidth")   &&
-                dict.Contains("FinishedSizeHeight")  &&
-                dict.Contains("HeadEdge"))
+            // All three keys must be present. Otherwise the finished size is kept exactly as the
+            // dictionary gives it, or stays absent.
+            if (dict.Contains("FinishedSizeWidth") && dict.Contains("FinishedSizeHeight") && dict.Contains("HeadEdge"))
             {
-                // Both branches read from dict, not from the model, so the swap uses the original
-                // values even though the first SetValue already changed the width.
                 if (_defaultLayout)
                 {
+
+                    // The values are simply exchanged: width 210 and height 297 become width 297
+                    // and height 210.
                     SetValue("FinishedSizeWidth", dict.Get<uint>("FinishedSizeHeight"));
-                    SetValue<uint>("FinishedSizeHeight", dict.Get<uint>("FinishedSizeWidth"));
+                    SetValue("FinishedSizeHeight", dict.Get<uint>("FinishedSizeWidth"));
                 }
                 else
                 {
-                    // 仕上りサイズは、常に縦のサイズを返しているので、方向に合わせてW<→Hの入替えを行います
-                    PageItemSize size = new PageItemSize();
-                    // The stored size is portrait, so height is passed as width; HeadEdge angle
-                    // goes in the third argument here and in the fourth in ToPropDict, undoing
-                    // each other.
-                    size.SetSize(dict.Get<uint>("FinishedSizeHeight"), dict.Get<uint>("FinishedSizeWidth"), dict.Get<CustomLayoutEnum.HEAD_EDGE>("HeadEdge").GetAngle(), 0);
-                    SetValue<uint>("FinishedSizeWidth", size.Width);
-                    SetValue<uint>("FinishedSizeHeight", size.Height);
+                    // Height is passed first and width second. The head-edge angle goes in the
+                    // third argument and 0 in the fourth. The resulting Width and Height become
+                    // the item's size.
+                    var portrait = new PageItemSize();
+                    
+                    // CP-XPS画面の仕上がりサイズが反対になっている
+                    portrait.SetSize(
+                        dict.Get<uint>("FinishedSizeHeight"), 
+                        dict.Get<uint>("FinishedSizeWidth"),
+                        CustomLayoutEnumExtension.GetAngle(dict.Get<CustomLayoutEnum.HEAD_EDGE>("HeadEdge")),
+                        0);
+                    
+                    SetValue("FinishedSizeWidth", portrait.Width);
+                    SetValue("FinishedSizeHeight", portrait.Height);
                 }
             }
         }
-        #endregion
 
-        #region Properties
+        #region ILayer
+
         public uint LayoutPageNo
         {
             get { return Get<uint>("LayoutPageNo"); }
-            set { SetValue<uint>("LayoutPageNo", value); }
+            set { SetValue("LayoutPageNo", value); }
         }
-        // ブロックインデックス（X）
+
         public uint IndexX
         {
+            // IndexX and IndexY have private getters, so other code can set them but only this
+            // class can read them.
             private get { return Get<uint>("IndexX"); }
-            set { SetValue<uint>("IndexX", value); }
+            set { SetValue("IndexX", value); }
         }
-        // ブロックインデックス（Y）
+
         public uint IndexY
         {
             private get { return Get<uint>("IndexY"); }
-            set { SetValue<uint>("IndexY", value); }
+            set { SetValue("IndexY", value); }
         }
-        // ブロックインデックス（Z）
+
         public uint IndexZ
         {
             get { return Get<uint>("IndexZ"); }
-            set { SetValue<uint>("IndexZ", value); }
+            set { SetValue("IndexZ", value); }
         }
 
-        // 仕上がり用紙サイズ、または仕上がりサイズ
         public CommonInfoEnum.COMM_MEDIA_SIZE FinishFixedForm
         {
             get { return Get<CommonInfoEnum.COMM_MEDIA_SIZE>("FinishFixedForm"); }
-            set { SetValue<CommonInfoEnum.COMM_MEDIA_SIZE>("FinishFixedForm", value); }
+            set { SetValue("FinishFixedForm", value); }
         }
-        // 仕上りサイズの方向
+
         public CommonInfoEnum.COMM_SHEET_DIRECTION FinishSheetDirection
         {
             get { return Get<CommonInfoEnum.COMM_SHEET_DIRECTION>("FinishSheetDirection"); }
-            set { SetValue<CommonInfoEnum.COMM_SHEET_DIRECTION>("FinishSheetDirection", value); }
+            set { SetValue("FinishSheetDirection", value); }
         }
 
         public uint FinishedSizeWidth
         {
             get { return Get<uint>("FinishedSizeWidth"); }
-            set { SetValue<uint>("FinishedSizeWidth", value); }
+            set { SetValue("FinishedSizeWidth", value); }
         }
+
         public uint FinishedSizeHeight
         {
             get { return Get<uint>("FinishedSizeHeight"); }
-            set { SetValue<uint>("FinishedSizeHeight", value); }
+            set { SetValue("FinishedSizeHeight", value); }
         }
 
         public int OffsetX
         {
             get { return Get<int>("OffsetX"); }
-            set { SetValue<int>("OffsetX", value); }
+            set { SetValue("OffsetX", value); }
         }
+
         public int OffsetY
         {
             get { return Get<int>("OffsetY"); }
-            set { SetValue<int>("OffsetY", value); }
+            set { SetValue("OffsetY", value); }
         }
 
-        // 綴じ、印刷方向
         public CustomLayoutEnum.HEAD_EDGE HeadEdge
         {
             get { return Get<CustomLayoutEnum.HEAD_EDGE>("HeadEdge"); }
-            set { SetValue<CustomLayoutEnum.HEAD_EDGE>("HeadEdge", value); }
+            set { SetValue("HeadEdge", value); }
         }
-
         /// <summary>
-        /// Kept in a field, not in the PropDict, so it is never written out by ToPropDict.
+        /// Gets or sets the Image rotation angle
         /// </summary>
-        private CommonInfoEnum.COMM_ROTATE _impositionAngle;
-        // アイテムの置換回転
         public CommonInfoEnum.COMM_ROTATE ImpositionAngle
         {
             get { return _impositionAngle; }
-            set 
-            { 
+            // Kept in a field rather than the dictionary, so the value is lost when the item is
+            // rebuilt from a dictionary.
+            set
+            {
                 _impositionAngle = value;
                 OnPropertyChanged("ImpositionAngle");
             }
         }
 
         /// <summary>
-        /// 置換回転とHeadEdgeに基づいてアイテムの描画で利用する回転を返します。
+        /// Gets the Orientation angle.
         /// </summary>
         public uint ItemAngle
         {
-            get
-            {
-                return PageItemHelper.GetAngle(this.ImpositionAngle, this.HeadEdge);
-            }
+            // Worked out on every read from ImpositionAngle and HeadEdge. The ImpositionAngle
+            // setter raises a change only for its own name, not for ItemAngle.
+            get { return PageItemHelper.GetAngle(ImpositionAngle, HeadEdge); }
         }
 
-        // 裏面
+        /// <summary>
+        /// Gets or sets a value indicating whether this instance is page back.
+        /// </summary>
+        /// <value>
+        /// <c>true</c> if this instance is page back; otherwise, <c>false</c>.
+        /// </value>
         public bool IsBackPage
         {
             get { return Get<bool>("IsBackPage"); }
-            set { SetValue<bool>("IsBackPage", value); }                        
+            set { SetValue("IsBackPage", value); }
         }
 
-        // 削除後の内容
-        public bool Deleted
-        {
-            // Plain auto-property with no change notification and not stored in the dictionary.
-            get;
-            set;
-        }
-
-        private bool _defaultLayout;
-        #endregion
-
-        #region ToPropDict
         /// <summary>
-        /// Builds a new PropDict: original values first, then user-modified values, so modified
-        /// keys override.
+        /// Gets a value indicating whether this instance has deleted.
         /// </summary>
+        /// <value>
+        ///   <c>true</c> if this instance is deleted; otherwise, <c>false</c>.
+        /// </value>
+        public bool Deleted { get; set; }
+
+        #endregion ILayer
+
+        #region API
+
+        /// <summary>
+        /// Converts to propdict.
+        /// </summary>
+        /// <returns></returns>
         public PropDict ToPropDict()
         {
-            PropDict prop = new PropDict();
-            // 格納後に設定したものを反映する値
-            prop.Merge(_originalDict);
-            // ユーザでDirtyにした値
-            prop.Merge(_modifiedDict);
+            // Builds a new dictionary from the original values first and the modified values
+            // second. The model's own dictionaries are not changed here.
+            var dict = new PropDict(); 
+            dict.Merge(this._originalDict);
+            dict.Merge(this._modifiedDict);
 
-            // 標準レイアウトの場合は、用紙の向きに切り替えているだけで、HeadEdge値の最新を渡す
-            // カスタムの場合は、仕上がりサイズの向きを変更する部分を調整する
+            // Default layouts are exported with the size as stored, without undoing the swap made
+            // in the constructor.
             if (!_defaultLayout)
             {
-                // Reverses the constructor's rotation for custom layouts; default layouts pass the
-                // swapped sizes and the latest HeadEdge unchanged.
-                PageItemSize size = new PageItemSize();
-                size.SetSize(this.FinishedSizeHeight, this.FinishedSizeWidth, 0, this.HeadEdge.GetAngle());
-                prop.Set<uint>("FinishedSizeWidth", size.Width);
-                prop.Set<uint>("FinishedSizeHeight", size.Height);
+                // Height is still passed first, but now 0 is the third argument and the head-edge
+                // angle the fourth, the reverse of the constructor's call.
+                var landscape = new PageItemSize();
+                
+                // CP-XPS画面の仕上がりサイズが反対になっている
+                landscape.SetSize(FinishedSizeHeight, FinishedSizeWidth, 0, CustomLayoutEnumExtension.GetAngle(HeadEdge));
+
+                dict.Set("FinishedSizeWidth", landscape.Width);
+                dict.Set("FinishedSizeHeight", landscape.Height);
             }
-
-            return prop;
+            return dict;
         }
-        #endregion
 
-        // 変更がなければ更新しない
+        /// <summary>
+        /// Sets the Value.
+        /// </summary>
         private void SetValue<T>(string key, T val) where T : System.IComparable
         {
-            // A missing key is always set, even to a default value, so it exists afterwards.
-            if (Contains(key) == false)
+            // A missing key is always written. An existing key is written only when CompareTo
+            // reports a different value, so setting an equal value does not write.
+            if (!Contains(key))
             {
-                Set<T>(key, val);
+                Set(key, val);
                 return;
             }
 
-            // 数値、もしくはboolしか使ってない
             if (Get<T>(key).CompareTo(val) == 0)
             {
                 return;
             }
 
-            // Only reached when the value differs, which keeps unchanged keys from being marked
-            // modified.
-            Set<T>(key, val);
+            Set(key, val);
         }
 
-        public override void Load(System.Action<bool> completed)
-        {
-            throw new System.NotImplementedException();
-        }
-
-        public override void Apply(System.Action<bool> completed)
-        {
-            throw new System.NotImplementedException();
-        }
+        #endregion API
     }
 }

@@ -1,135 +1,203 @@
-/*
- * Loads a job's pagination resources from the job service into this list and numbers them from 1
- * in the order they arrive, replacing whatever the list held before. The resource set name comes
- * from the PaginationModel given to the constructor, and LoadAsync reads it only when called, so
- * that model must be filled first. The outcome is reported through the completed callback, with
- * false after a failed service call. After a successful load, a refresh event lets the resource
- * manager update its count. A private comparer orders items by name, ascending or descending
- * according to a sort flag.
- */
 using System;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation;
 using System.Linq;
 
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.PrintService;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
+    /// <summary>
+    /// ページ出力リストのモデルクラス
+    /// </summary>
     public class PaginationListModel : ListModel<PaginationItemModel>
     {
+        #region Private Fields
         private PaginationModel _model;
+
         private PaginationItemModel _JobRecPaginationItem;
+        #endregion
+
+        #region Protected Fields
         /// <summary>
-        /// Read by CompareSort: 1 means ascending and any other value descending.
+        /// 1 sorts ascending by name; any other value sorts descending.
         /// </summary>
-        private int _nSort = 1;          // 1:ASC, 0:DESC
-        //Constructor
+        private int _nSort = 1;
+        #endregion
+
+        #region Constructor
+
         public PaginationListModel(PaginationModel model)
         {
-            _model = model;
-            // Starts as an item backed by an empty property dictionary, so the property is not
-            // null unless the setter assigns null.
-            _JobRecPaginationItem = new PaginationItemModel(new PropDict());
-        }
-        public PaginationItemModel JobRecPaginationItem
-        {
-            get { return _JobRecPaginationItem; }
-            set { _JobRecPaginationItem = value; }
+            this._model = model;
+            this._JobRecPaginationItem = new PaginationItemModel(new PropDict());
+
         }
 
+        #endregion
+
+        #region Public Properties
+
+
+        public PaginationItemModel JobRecPaginationItem
+        {
+            get { return this._JobRecPaginationItem; }
+            set { this._JobRecPaginationItem = value; }
+        }
+
+
+        #endregion
+
+        #region Methods
+
+        /// <summary>
+        /// Init
+        /// </summary>
         public override void LoadAsync(Action<bool> completed)
         {
-            // Without a callback no request is made; when the model is null or its set name is
-            // empty, the callback reports false.
-            if (null != completed)
+            // Without a callback nothing is loaded at all.
+            if (completed == null)
             {
-                string JobRecSetName = "";
-                if (_model != null)
+                return;
+            }
+
+            // ページ出力リソースリストを取得
+            String strResourceSetName = "";
+            if (_model != null)
+            {
+                // A job-property context uses the job's own resource set; otherwise the set
+                // selected globally is used.
+                if (_model.IsJobProp) strResourceSetName = _model.JobPropResourceSet;
+                else strResourceSetName = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
+                // With no resource set name or no model, completed reports false.
+                if (strResourceSetName != "")
                 {
-                    JobRecSetName = _model.JobRecSetName;
-                    if (JobRecSetName != "")
+                    int nResType = 14;
+                    ServiceLocator.Job.GetJobResourceList(nResType, strResourceSetName, delegate(PropArray result, bool bRes, int nDetail)
                     {
-                        int nCount = 14;
-                        ServiceLocator.Job.GetJobResourceList(nCount, JobRecSetName, (result, bRes) =>
+                        if (!bRes)
                         {
-                            if (!bRes)
+                            // A failed service call shows an error and reports false; nDetail is
+                            // not looked at.
+                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                            completed(false);
+                            return;
+                        }
+
+                        // 処理成功
+                        if (nDetail == 0)
+                        {
+                            // Success needs both bRes and nDetail 0; any other nDetail is stored
+                            // on the model for the caller to examine.
+                            int count = result.Length;
+                            if (count != 0)
                             {
-                                AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                                completed(false);
-                                return;
-                            }
-                            // An empty result clears the list so that items from an earlier load
-                            // do not remain.
-                            int nLen = result.Length;
-                            if (0 == nLen)
-                            {
-                                Clear();
+                                var values = result.item.Cast<PropDict>().Select(x => new PaginationItemModel(x));
+                                this.Clear();
+                                // Ids are numbered from 1 in the order the server returns the
+                                // items, e.g. three results get ids 1, 2 and 3.
+                                int ListId = 1;
+                                foreach (var p in values)
+                                {
+                                    p.JobRecListId = ListId;
+
+                                    this.Add(p);
+                                    ListId++;
+                                }
                             }
                             else
                             {
-                                // The query is lazy, so each cast to PropDict runs only in the
-                                // loop below, after Clear.
-                                var list = from object x in (object[])result.item
-                                           select new PaginationItemModel((PropDict)x);
-                                Clear();
-                                // Ids follow server order and restart at 1 on every load: three
-                                // results get 1, 2 and 3.
-                                int jobRecListId = 1;
-                                foreach (var item in list)
+                                // An empty result still clears the list, so entries from an
+                                // earlier load do not remain.
+                                this.Clear();
+
+                            }
+                                // SettingSheetView-PageOutlistをリフレッシュする。
+                                ServerEvent serverEvent = new ServerEvent { type = "JobResourceListCountRefresh" };
+                                ServiceLocator.Event.DispatchEvent(serverEvent);
+                                if (completed != null)
                                 {
-                                    item.JobRecListId = jobRecListId;
-                                    Add(item);
-                                    jobRecListId++;
+                                    completed(true);
                                 }
-                            }
+                        }
+                        else
+                        {
+                            _model.nResultDetail = nDetail;
+                            completed(false);
+                        }
 
-                            // Refresh the list of the Resource manager
-                            var refreshEvent = new ServerEvent()
-                            {
-                                type = "JobResourceListCountRefresh"
-                            };
-                            // Sent after every successful load, including an empty one, and never
-                            // after a failed call.
-                            ServiceLocator.Event.DispatchEvent(refreshEvent);
-                            if (completed != null)
-                            {
-                                completed(true);
-                            }
-
-                        });
-                    }
-                    else completed(false);
+                    });
                 }
                 else completed(false);
             }
+            else completed(false);
+
         }
-        // Compares sort
+
+        /// <summary>
+        /// Nulls sort first in ascending order and last in descending; a null JobRecListName on x
+        /// throws.
+        /// </summary>
         private int CompareSort(PaginationItemModel x, PaginationItemModel y)
         {
-            // Two nulls are equal. A null item comes before a non-null one when ascending and
-            // after it when descending. Non-null items compare by JobRecListName, with the
-            // operands swapped for descending, so "A" against "B" gives a negative result when
-            // ascending and a positive one when descending.
-            int result = 0;
+            int item = 0;
+
             if (x == null)
-            {
-                if (y == null) result = 0;
-                else if (1 == _nSort) result = -1;
-                else result = 1;
-            }
-            else
             {
                 if (y == null)
                 {
-                    if (1 == _nSort) result = 1;
-                    else result = -1;
+                    // If x is null and y is null, they're equal.
+                    item = 0;
                 }
-                else if (1 == _nSort) result = x.JobRecListName.CompareTo(y.JobRecListName);
-                else result = y.JobRecListName.CompareTo(x.JobRecListName);
+                else
+                {
+                    // If x is null and y is not null, y is greater.
+                    if (_nSort == 1)
+                    {
+                        item = -1;
+                    }
+                    else
+                    {
+                        item = 1;
+                    }
+                }
             }
-            return result;
+            else
+            {
+                // If x is not null...
+
+                if (y == null)
+                {
+                    // ...and y is null, x is greater.
+                    if (_nSort == 1)
+                    {
+                        item = 1;
+                    }
+                    else
+                    {
+                        item = -1;
+                    }
+                }
+                else
+                {
+                    // ...and y is not null, compare the names.
+                    if (_nSort == 1)
+                    {
+                        item = x.JobRecListName.CompareTo(y.JobRecListName);
+                    }
+                    else
+                    {
+                        item = y.JobRecListName.CompareTo(x.JobRecListName);
+                    }
+                }
+            }
+
+            return item;
         }
+
+        #endregion
+
     }
 }

@@ -1,51 +1,88 @@
-using System;
+/*
+ * Backs a paper selection dialog: it holds a paper resource list and the chosen item, and on Apply
+ * hands the choice back to the PaperSelectFactory that created it. Reload fills the list
+ * asynchronously, and SelectedItem is set from outside. Apply either warns about a missing choice
+ * or passes the resource name and its property dictionary to the factory.
+ */
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     /// <summary>
-    /// 用紙選択モデルのデータ処理
+    /// The paper select model.
     /// </summary>
     public class PaperSelectModel : DefaultDialogModel
     {
+        /// <summary>
+        /// Instance of the factory that generate this model.
+        /// </summary>
         private PaperSelectFactory _factory;
+
+        /// <summary>
+        /// Null means nothing is selected, and Apply rejects that case.
+        /// </summary>
         private PaperResourceItem _selectedItem;
 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="PaperSelectModel"/> class.
+        /// </summary>
+        /// <param name="factory">
+        /// The factory.
+        /// </param>
         public PaperSelectModel(PaperSelectFactory factory)
         {
             _factory = factory;
-            PaperItems = new PaperResourceListModel();
-        }
-
-        public void Reload()
-        {
-            // Loading is started without waiting for it to finish, and the result is discarded.
-            PaperItems.LoadAsync((_) => { });
+            // The list is created here but not loaded; Reload starts the load.
+            this.PaperItems = new PaperResourceListModel();
         }
 
         /// <summary>
-        /// 適用する
+        /// Reloads this instance.
         /// </summary>
-        /// <param name="completed">完了通知ハンドラ</param>
-        public override void Apply(Action<bool> completed)
+        public void Reload()
         {
-            // Applying with no paper selected shows a warning and reports failure.
+            // The completion callback ignores its result, so a failed load is not reported from
+            // here.
+            this.PaperItems.LoadAsync((_) => { });
+        }
+
+        /// <summary>
+        /// Apply the changed into factory.
+        /// </summary>
+        /// <param name="completed">
+        /// The action should be invoked when this job completed.
+        /// </param>
+        public override void Apply(System.Action<bool> completed)
+        {
+            // With no selection, the user gets a warning with a Yes button, the factory is left
+            // untouched and completed receives false.
             if (SelectedItem == null)
             {
-                AsyncMessage.ShowWarningMessage(null, 1, "imposition_paper_notSelect");
+                AsyncMessage.ShowWarningMessage(null, MessageButtons.Yes, "imposition_paper_notSelect");
                 completed(false);
                 return;
             }
-            // Passes the selected paper's resource name and properties to the factory.
-            _factory.SetFactoryProps(SelectedItem.ResourceName, SelectedItem.ToPropDict());
+            _factory.SetFactoryProps(this.SelectedItem.ResourceName, this.SelectedItem.ToPropDict());
             completed(true);
         }
 
-        public PaperResourceListModel PaperItems { get; private set; }
+		/// <summary>
+        /// Gets the paper list.
+        /// </summary>
+        /// <value>The paper list.</value>
+        public PaperResourceListModel PaperItems
+        {
+            get;
+            private set;
+        }
 
+        /// <summary>
+        /// Gets or sets the selected item.
+        /// </summary>
+        /// <value>The selected item.</value>
         public PaperResourceItem SelectedItem
         {
             get
@@ -54,16 +91,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             }
             set
             {
-                // Reference equality: PropertyChanged is raised only when a different instance is
-                // selected.
+                // Setting the same item again raises no change notification.
                 if (_selectedItem == value)
                 {
-                    // 同じレコードが選択された場合は無視する
                     return;
                 }
                 _selectedItem = value;
                 OnPropertyChanged("SelectedItem");
             }
         }
-    }
+	}
 }

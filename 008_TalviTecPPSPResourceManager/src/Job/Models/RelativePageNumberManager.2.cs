@@ -1,39 +1,48 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
-
+/*
+ * Hands out relative page numbers by keeping a sorted, duplicate-free list of the numbers in use
+ * and returning the lowest free number from 1 upward. UpdateNumber() refills the list from the
+ * caller-supplied function, and each Generate call adds its result, so numbers stay unique until
+ * the next refill. Count, LastNumber and IsSequencial all read the same list.
+ */
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    /// <summary>
-    /// Hands out the smallest unused relative page number starting at 1, keeping the assigned list
-    /// sorted.
-    /// </summary>
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
     public class RelativePageNumberManager
     {
-        private System.Func<System.Collections.Generic.IList<uint>> _getCurrentUsedNumbes;
-        private System.Collections.Generic.IList<uint> _assignedNumbers = new System.Collections.Generic.List<uint>();
+        private IList<uint> _assignedNumbers = new List<uint>();
+        private Func<IList<uint>> _getCurrentUsedNumbes;
 
         public RelativePageNumberManager(Func<IList<uint>> func)
         {
-            this.GetCurrentUsedNumbers = func;
+            GetCurrentUsedNumbers = func;
         }
- 
-        private Func<IList<uint>> GetCurrentUsedNumbers 
+
+        private Func<IList<uint>> GetCurrentUsedNumbers
         {
-            get { return this._getCurrentUsedNumbes; }
-            // A null source becomes one that returns an empty list, so UpdateNumber() never calls
-            // null.
-            set { this._getCurrentUsedNumbes = value ?? new Func<IList<uint>>(() => new List<uint>()); }
+            get { return _getCurrentUsedNumbes; }
+            set
+            {
+                // A null function is replaced by one that returns an empty list, so UpdateNumber()
+                // then leaves nothing assigned.
+                if (value == null)
+                {
+                    _getCurrentUsedNumbes = () => new List<uint>();
+                    return;
+                }
+                _getCurrentUsedNumbes = value;
+            }
         }
 
         public uint Generate()
         {
             uint number = 1;
 
-            // Walks the sorted list until the first gap, e.g. with 1, 2, 4 assigned it returns 3;
-            // with none it returns 1.
-            foreach (var n in this._assignedNumbers)
+            // Relies on the ascending order kept by UpdateNumber. With 1, 2, 4 the walk stops at 4
+            // and returns 3; with 1, 2, 3 it returns 4; with 2, 3 or an empty list it returns 1.
+            foreach (var n in _assignedNumbers)
             {
                 if (number != n)
                 {
@@ -41,48 +50,57 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 number++;
             }
-            this.UpdateNumber(number);
+            UpdateNumber(number);
+
             return number;
         }
 
         private void UpdateNumber(uint number)
         {
-            var numbers = new List<uint>{ number };
-            this.UpdateNumber(numbers);
+            var numbers = new List<uint> { number };
+            UpdateNumber(numbers);
         }
 
         private void UpdateNumber(IList<uint> numbers)
         {
-            foreach (var n in numbers.OrderBy(n => n))
+            foreach (uint no in numbers.OrderBy(n => n))
             {
-                if (!this._assignedNumbers.Contains(n))
+                if (!_assignedNumbers.Contains(no))
                 {
-                    this._assignedNumbers.Add(n);
+                    _assignedNumbers.Add(no);
                 }
             }
-            // Kept sorted because Generate and IsOneBasedNumber rely on ascending order.
-            this._assignedNumbers = this._assignedNumbers.OrderBy(no => no).ToList();
+
+            // Re-sorting after each addition keeps the ascending order that Generate and
+            // IsOneBasedNumber depend on.
+            _assignedNumbers =
+                _assignedNumbers.OrderBy(no => no).ToList();
         }
 
-        /// <summary>
-        /// Rebuilds the assigned numbers from what is currently in use, dropping numbers no longer
-        /// used.
-        /// </summary>
         public void UpdateNumber()
         {
-            this._assignedNumbers.Clear();
-            this.UpdateNumber(this.GetCurrentUsedNumbers());
+            // Clearing first drops numbers handed out by Generate unless the function reports them
+            // again.
+            _assignedNumbers.Clear();
+            UpdateNumber(GetCurrentUsedNumbers());
         }
 
-        public int Count { get { return this._assignedNumbers.Count; } }
+        public int Count
+        {
+            get { return _assignedNumbers.Count; }
+        }
 
-        public uint LastNumber { get { return this._assignedNumbers.OrderBy(a => a).LastOrDefault(); } }
+        public uint LastNumber
+        {
+            // Returns 0 when nothing is assigned.
+            get { return _assignedNumbers.OrderBy(a => a).LastOrDefault(); }
+        }
 
         public bool IsSequencial
         {
             get
             {
-                return IsOneBasedNumber && ValidateUtility.IsSequencial(this._assignedNumbers);
+                return IsOneBasedNumber && Imposition.ValidateUtility.IsSequencial(_assignedNumbers);
             }
         }
 
@@ -90,10 +108,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                // An empty list counts as 1-based.
-                return this._assignedNumbers.Any() ? this._assignedNumbers.First() == 1 : true;
+                // An empty list counts as one-based.
+                return
+                    !_assignedNumbers.Any() ||
+                    _assignedNumbers.First() == 1;
             }
         }
- 
     }
 }

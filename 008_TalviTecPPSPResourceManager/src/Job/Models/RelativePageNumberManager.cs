@@ -1,48 +1,39 @@
-/*
- * Hands out relative page numbers by keeping a sorted, duplicate-free list of the numbers in use
- * and returning the lowest free number from 1 upward. UpdateNumber() refills the list from the
- * caller-supplied function, and each Generate call adds its result, so numbers stay unique until
- * the next refill. Count, LastNumber and IsSequencial all read the same list.
- */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Linq;
-
+    /// <summary>
+    /// Hands out the smallest unused relative page number starting at 1, keeping the assigned list
+    /// sorted.
+    /// </summary>
     public class RelativePageNumberManager
     {
-        private IList<uint> _assignedNumbers = new List<uint>();
-        private Func<IList<uint>> _getCurrentUsedNumbes;
+        private System.Func<System.Collections.Generic.IList<uint>> _getCurrentUsedNumbes;
+        private System.Collections.Generic.IList<uint> _assignedNumbers = new System.Collections.Generic.List<uint>();
 
         public RelativePageNumberManager(Func<IList<uint>> func)
         {
-            GetCurrentUsedNumbers = func;
+            this.GetCurrentUsedNumbers = func;
         }
-
-        private Func<IList<uint>> GetCurrentUsedNumbers
+ 
+        private Func<IList<uint>> GetCurrentUsedNumbers 
         {
-            get { return _getCurrentUsedNumbes; }
-            set
-            {
-                // A null function is replaced by one that returns an empty list, so UpdateNumber()
-                // then leaves nothing assigned.
-                if (value == null)
-                {
-                    _getCurrentUsedNumbes = () => new List<uint>();
-                    return;
-                }
-                _getCurrentUsedNumbes = value;
-            }
+            get { return this._getCurrentUsedNumbes; }
+            // A null source becomes one that returns an empty list, so UpdateNumber() never calls
+            // null.
+            set { this._getCurrentUsedNumbes = value ?? new Func<IList<uint>>(() => new List<uint>()); }
         }
 
         public uint Generate()
         {
             uint number = 1;
 
-            // Relies on the ascending order kept by UpdateNumber. With 1, 2, 4 the walk stops at 4
-            // and returns 3; with 1, 2, 3 it returns 4; with 2, 3 or an empty list it returns 1.
-            foreach (var n in _assignedNumbers)
+            // Walks the sorted list until the first gap, e.g. with 1, 2, 4 assigned it returns 3;
+            // with none it returns 1.
+            foreach (var n in this._assignedNumbers)
             {
                 if (number != n)
                 {
@@ -50,57 +41,48 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 number++;
             }
-            UpdateNumber(number);
-
+            this.UpdateNumber(number);
             return number;
         }
 
         private void UpdateNumber(uint number)
         {
-            var numbers = new List<uint> { number };
-            UpdateNumber(numbers);
+            var numbers = new List<uint>{ number };
+            this.UpdateNumber(numbers);
         }
 
         private void UpdateNumber(IList<uint> numbers)
         {
-            foreach (uint no in numbers.OrderBy(n => n))
+            foreach (var n in numbers.OrderBy(n => n))
             {
-                if (!_assignedNumbers.Contains(no))
+                if (!this._assignedNumbers.Contains(n))
                 {
-                    _assignedNumbers.Add(no);
+                    this._assignedNumbers.Add(n);
                 }
             }
-
-            // Re-sorting after each addition keeps the ascending order that Generate and
-            // IsOneBasedNumber depend on.
-            _assignedNumbers =
-                _assignedNumbers.OrderBy(no => no).ToList();
+            // Kept sorted because Generate and IsOneBasedNumber rely on ascending order.
+            this._assignedNumbers = this._assignedNumbers.OrderBy(no => no).ToList();
         }
 
+        /// <summary>
+        /// Rebuilds the assigned numbers from what is currently in use, dropping numbers no longer
+        /// used.
+        /// </summary>
         public void UpdateNumber()
         {
-            // Clearing first drops numbers handed out by Generate unless the function reports them
-            // again.
-            _assignedNumbers.Clear();
-            UpdateNumber(GetCurrentUsedNumbers());
+            this._assignedNumbers.Clear();
+            this.UpdateNumber(this.GetCurrentUsedNumbers());
         }
 
-        public int Count
-        {
-            get { return _assignedNumbers.Count; }
-        }
+        public int Count { get { return this._assignedNumbers.Count; } }
 
-        public uint LastNumber
-        {
-            // Returns 0 when nothing is assigned.
-            get { return _assignedNumbers.OrderBy(a => a).LastOrDefault(); }
-        }
+        public uint LastNumber { get { return this._assignedNumbers.OrderBy(a => a).LastOrDefault(); } }
 
         public bool IsSequencial
         {
             get
             {
-                return IsOneBasedNumber && Imposition.ValidateUtility.IsSequencial(_assignedNumbers);
+                return IsOneBasedNumber && ValidateUtility.IsSequencial(this._assignedNumbers);
             }
         }
 
@@ -108,11 +90,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             get
             {
-                // An empty list counts as one-based.
-                return
-                    !_assignedNumbers.Any() ||
-                    _assignedNumbers.First() == 1;
+                // An empty list counts as 1-based.
+                return this._assignedNumbers.Any() ? this._assignedNumbers.First() == 1 : true;
             }
         }
+ 
     }
 }

@@ -1,23 +1,20 @@
 using System;
 
-
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     /// <summary>
-    /// メソッドの依存性をなくす為にMethodInvokeを処理を作る.
-    /// (ViewからModel限定)
-    /// ※ViewModelはDispatcher対象外なのでViewからお願いします。
+    /// A class for invoking method.
     /// </summary>
     public class SheetMethodInvoker
     {
         /// <summary>
-        /// 最大枚数チェック
+        /// 最大ページ数を満たしているかのバリエーで返す
         /// </summary>
-        public Func<int, bool> IsOverMaxNumberOfPages { get; set; }
+        /// <remarks>NPuP迄は30000にしたがPS,MOは15000とする課題によりPrintPart側で設定する</remarks>
+        public Func<int,bool> IsOverMaxNumberOfPages { get; set; }
 
         /// <summary>
-        /// 内部でバリデートチェックするので
-        /// TemplateOccurrenceInfoをそのまま入れる
+        /// TemplateMethodInvoker
         /// </summary>
         public TemplateMethodInvoker Template { get; set; }
     }

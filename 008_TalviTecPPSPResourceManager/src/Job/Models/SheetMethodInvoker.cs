@@ -1,20 +1,23 @@
 using System;
 
+
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
     /// <summary>
-    /// A class for invoking method.
+    /// メソッドの依存性をなくす為にMethodInvokeを処理を作る.
+    /// (ViewからModel限定)
+    /// ※ViewModelはDispatcher対象外なのでViewからお願いします。
     /// </summary>
     public class SheetMethodInvoker
     {
         /// <summary>
-        /// 最大ページ数を満たしているかのバリエーで返す
+        /// 最大枚数チェック
         /// </summary>
-        /// <remarks>NPuP迄は30000にしたがPS,MOは15000とする課題によりPrintPart側で設定する</remarks>
-        public Func<int,bool> IsOverMaxNumberOfPages { get; set; }
+        public Func<int, bool> IsOverMaxNumberOfPages { get; set; }
 
         /// <summary>
-        /// TemplateMethodInvoker
+        /// 内部でバリデートチェックするので
+        /// TemplateOccurrenceInfoをそのまま入れる
         /// </summary>
         public TemplateMethodInvoker Template { get; set; }
     }

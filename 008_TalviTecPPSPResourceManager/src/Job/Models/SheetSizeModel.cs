@@ -1,16 +1,18 @@
-/*
- * Holds a sheet's width and height as unsigned integers, in units the caller chooses.
- */
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
-
     /// <summary>
-    /// サイズを示す整数ペア
+    /// Model class for form size
     /// </summary>
-    /// <remarks>単位は実装で決める</remarks>
     public class SheetSizeModel
     {
+        /// <summary>
+        /// Width
+        /// </summary>
         public uint Width { get; set; }
+
+        /// <summary>
+        /// Height
+        /// </summary>
         public uint Height { get; set; }
     }
 }

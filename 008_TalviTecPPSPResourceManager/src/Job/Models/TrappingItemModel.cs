@@ -1,202 +1,163 @@
-/*
- * Builds one trapping settings record from a property dictionary. The constructor walks each
- * key/value pair and copies the three list fields into the inherited JobResourceItemModel
- * properties and the trapping values into its own properties. Any key it does not know is ignored.
- * Width, image, style and threshold settings are plain ints and bools, while InkStyle_list holds
- * the PropArray value exactly as received. Nested enums give fixed numbers for the error ids and
- * for the style and distribution choices.
- */
-using TalviTec.PPSP.ResourceManager.Common.Models;
+using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Models
 {
+    /// <summary>
+    /// Modelクラス 
+    /// 一覧:中間色設定定型紙
+    /// </summary>
     public class TrappingItemModel : JobResourceItemModel
     {
-        /// <summary>
-        /// Auto-properties start at 0 and false, and a record keeps those values for any key that
-        /// is absent from props.
-        /// </summary>
-        public int TrapWidth_Default { get; set; }
-        public int TrapWidth_Black { get; set; }
+        #region プロパティ 
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapWidth_Default { get; set; }                       // デフォルト幅
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapWidth_Black { get; set; }                         // 黒版幅
 
-        public int TrapImage_Distribution { get; set; }
-        public bool TrapImage_IsObject { get; set; }
-        public bool TrapImage_IsBetweenImages { get; set; }
-        public bool TrapImage_IsInsideImages { get; set; }
-        public bool TrapImage_Is1bitImages { get; set; }
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapImage_Distribution { get; set; }                  // トラップ段差分配
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public bool TrapImage_IsObject { get; set; }                     // オブジェクトにも有効に
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public bool TrapImage_IsBetweenImages { get; set; }              // 画像間にも有効に
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public bool TrapImage_IsInsideImages { get; set; }               // 画像内部にも有効に
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public bool TrapImage_Is1bitImages { get; set; }                 // 1bit画像にも有効に
 
-        public int TrapStyle_Combine { get; set; }
-        public int TrapStyle_Edge { get; set; }
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapStyle_Combine { get; set; }                       // トラップ境界のつなげ方
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapStyle_Edge { get; set; }                          // エッジ部の形状
 
-        public int TrapThreshold_ColorDiff { get; set; }
-        public int TrapThreshold_BlackColorLimit { get; set; }
-        public int TrapThreshold_BlackDensityLimit { get; set; }
-        public int TrapThreshold_TrapLimitSlide { get; set; }
-        public int TrapThreshold_TrapReducedColor { get; set; }
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapThreshold_ColorDiff { get; set; }                 // 色差しきい値
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapThreshold_BlackColorLimit { get; set; }           // 黒色設定限界
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapThreshold_BlackDensityLimit { get; set; }         // 黒版考慮値
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapThreshold_TrapLimitSlide { get; set; }            // 色アドバンテージ量設定
+        /// <summary>カスタムプロパティ(トラッピング) プリセットのキー</summary>
+        public int TrapThreshold_TrapReducedColor { get; set; }          // トラップ減色限界
 
-        /// <summary>
-        /// Takes whatever PropArray value the dictionary held under its key and stays at its
-        /// default when that key is absent.
-        /// </summary>
-        public PropArray InkStyle_list { get; set; }
+        /// <summary>Propyaty</summary>
+        public PropArray InkStyle_list { get; set; }                     // 中間色インクの色と中間インクの使用比率指定リスト
 
-        /// <summary>
-        /// トラッピングモデルのコンストラクタ
-        /// </summary>
-        /// <param name="props">プロパティ</param>
-        public TrappingItemModel(PropDict props)
+		#endregion 
+
+
+		#region コンストラクタ
+
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		/// <param name="props">Get PropDict</param>
+		public TrappingItemModel(PropDict props)
         {
-            //親クラスのプロパティを取得する
-            if (props.item == null)
-            {
-                // When the dictionary has no items, every property keeps its default value. props
-                // itself must not be null, because reading props.item on null throws
-                // NullReferenceException.
-                return;//Nullのままで返す
+            // With no item list, every property keeps its default and DisplayName and
+            // DisplayComment are never set.
+            if ( props.item == null ) {
+                return;
             }
 
-            // Pairs are applied in order, so a repeated key overwrites the earlier value. For
-            // example, two TrapWidth_Black entries of 3 and then 5 leave the property at 5.
-            foreach (PropKeyValue keyVal in props.item)
-            {
-                switch (keyVal.key)
-                {
-                    // The first three keys fill properties inherited from JobResourceItemModel, so
-                    // the shared list fields are set in the same pass as the trapping fields.
-                    case "JobRecListName":
-                        {
-                            this.JobRecListName = (string)keyVal.val;
-                            break;
-                        }
-                    case "JobRecListComment":
-                        {
-                            this.JobRecListComment = (string)keyVal.val;
-                            break;
-                        }
-                    case "JobRecListDateTimeValue":
-                        {
-                            // This is an unboxing cast, so the value must be a boxed int exactly.
-                            // A long, short or string here throws InvalidCastException and stops
-                            // construction partway.
-                            this.JobRecListDateTimeValue = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapWidth_Default":
-                        {
-                            this.TrapWidth_Default = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapWidth_Black":
-                        {
-                            this.TrapWidth_Black = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapImage_Distribution":
-                        {
-                            this.TrapImage_Distribution = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapImage_IsObject":
-                        {
-                            // Bool keys likewise require a boxed bool, so a 0 or 1 stored as an
-                            // int would throw.
-                            this.TrapImage_IsObject = (bool)keyVal.val;
-                            break;
-                        }
-                    case "TrapImage_IsBetweenImages":
-                        {
-                            this.TrapImage_IsBetweenImages = (bool)keyVal.val;
-                            break;
-                        }
-                    case "TrapImage_IsInsideImages":
-                        {
-                            this.TrapImage_IsInsideImages = (bool)keyVal.val;
-                            break;
-                        }
-                    case "TrapImage_Is1bitImages":
-                        {
-                            this.TrapImage_Is1bitImages = (bool)keyVal.val;
-                            break;
-                        }
-                    case "TrapStyle_Combine":
-                        {
-                            this.TrapStyle_Combine = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapStyle_Edge":
-                        {
-                            this.TrapStyle_Edge = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapThreshold_ColorDiff":
-                        {
-                            this.TrapThreshold_ColorDiff = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapThreshold_BlackColorLimit":
-                        {
-                            this.TrapThreshold_BlackColorLimit = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapThreshold_BlackDensityLimit":
-                        {
-                            this.TrapThreshold_BlackDensityLimit = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapThreshold_TrapLimitSlide":
-                        {
-                            this.TrapThreshold_TrapLimitSlide = (int)keyVal.val;
-                            break;
-                        }
-                    case "TrapThreshold_TrapReducedColor":
-                        {
-                            this.TrapThreshold_TrapReducedColor = (int)keyVal.val;
-                            break;
-                        }
-                    case "InkStyle_list":
-                        {
-                            this.InkStyle_list = (PropArray)keyVal.val;
-                            break;
-                        }
-                    // Unknown keys fall through without effect, so extra entries in the dictionary
-                    // never make construction fail.
-                    default:
-                        {
-                            break;
-                        }
+            // Keys not listed here fall to default and are ignored, and a key missing from the
+            // settings leaves its property at the type default (0, false or null). When the same
+            // key appears twice, the later entry wins.
+            foreach ( PropKeyValue one in props.item ) {
+                switch(one.key) {
+                    case "JobRecListName": JobRecListName = (string)one.val;continue;
+                    case "JobRecListComment": JobRecListComment = (string)one.val; continue;
+                    case "JobRecListDateTimeValue": JobRecListDateTimeValue = (int)one.val; continue;
+
+                    // The explicit casts unbox, so each value must be stored as exactly that type.
+                    // A long or a string here throws InvalidCastException and the constructor
+                    // fails partway through.
+                    case "TrapWidth_Default": TrapWidth_Default = (int)one.val; continue;                  
+                    case "TrapWidth_Black": TrapWidth_Black = (int)one.val; continue;                   
+
+                    case "TrapImage_Distribution": TrapImage_Distribution = (int)one.val; continue; 
+                    case "TrapImage_IsObject": TrapImage_IsObject = (bool)one.val; continue;            
+                    case "TrapImage_IsBetweenImages": TrapImage_IsBetweenImages = (bool)one.val; continue;           
+                    case "TrapImage_IsInsideImages": TrapImage_IsInsideImages = (bool)one.val; continue;       
+                    case "TrapImage_Is1bitImages": TrapImage_Is1bitImages = (bool)one.val; continue;        
+
+                    case "TrapStyle_Combine": TrapStyle_Combine = (int)one.val; continue;                      
+                    case "TrapStyle_Edge": TrapStyle_Edge = (int)one.val; continue;                         
+
+                    case "TrapThreshold_ColorDiff": TrapThreshold_ColorDiff = (int)one.val; continue;   
+                    case "TrapThreshold_BlackColorLimit": TrapThreshold_BlackColorLimit = (int)one.val; continue;               
+                    case "TrapThreshold_BlackDensityLimit": TrapThreshold_BlackDensityLimit = (int)one.val; continue;          
+                    case "TrapThreshold_TrapLimitSlide": TrapThreshold_TrapLimitSlide = (int)one.val; continue;            
+                    case "TrapThreshold_TrapReducedColor": TrapThreshold_TrapReducedColor = (int)one.val; continue;          
+
+                    // Kept as the PropArray taken from the settings, so changes made through this
+                    // list show up in the dictionary's data as well.
+                    case "InkStyle_list": InkStyle_list = (PropArray)one.val; continue;              
+
+                    default: break; 
                 }
             }
-        }
 
-        /// <summary>
-        /// Explicit values keep each member's number fixed even if members are reordered or added.
-        /// </summary>
-        public enum TRAPPING_ERROR_ID
+            //リソース名称取得
+            var template = new TemplateItemModel();
+            // Runs after the loop, so the name and comment read from the preset keys are already
+            // set and serve as the fallback passed in for the current language.
+            DisplayName = template.GetCurrentLocaleName(props, JobRecListName);
+            DisplayComment = template.GetCurrentLocaleComment(props, JobRecListComment);
+        }
+        #endregion
+
+        #region 列挙体
+
+        /// <summary>エラーID</summary>
+        public enum TRAPPING_ERROR_ID : int
         {
+            /// <summary>
+            /// Error IDs reported for this resource type. The numbers are fixed and must not
+            /// collide with other IDs.
+            /// </summary>
             JOB_RESOURCE_ALREADY = 7080,
-            INPUT_JOB_RESOURCE_NAME = 7081
+            INPUT_JOB_RESOURCE_NAME = 7081,
         }
 
-        public enum TRAPSTYLE_COMBINE_ID
+        /// <summary>トラップ境界のつなげ方</summary>
+        public enum TRAPSTYLE_COMBINE_ID : int
         {
+            /// <summary>
+            /// These values are what TrapStyle_Combine holds, so renumbering them changes how
+            /// existing presets read.
+            /// </summary>
             ANGLE = 0,
             ROUND = 1,
-            TILT = 2
+            TILT = 2,
         }
 
-        public enum TRAPSTYLE_EDGE_ID
+        /// <summary>エッジ部の形状</summary>
+        public enum TRAPSTYLE_EDGE_ID : int
         {
+            /// <summary>
+            /// Stored in TrapStyle_Edge, so existing presets depend on these numbers staying the
+            /// same.
+            /// </summary>
             ANGLE = 0,
-            OVERRAP = 1
+            OVERRAP = 1,
         }
 
-        public enum TRAP_DISTRIBUTION_ID
+        /// <summary>トラップ段差分配</summary>
+        public enum TRAP_DISTRIBUTION_ID : int
         {
+            /// <summary>
+            /// Stored in TrapImage_Distribution, so existing presets depend on these numbers
+            /// staying the same.
+            /// </summary>
             CENTER = 0,
             CHOKE = 1,
             NDVALUE = 2,
-            SPREAD = 3
+            SPREAD = 3,
         }
+
+        #endregion
     }
 }

@@ -1,83 +1,96 @@
+/*
+ * Opens the pagination settings dialog for the PropDict given at construction. ShowDialog(action)
+ * loads in two steps: first a PaginationModel, then a PaginationPropModel that wraps the props,
+ * this factory and the loaded model. Only when both loads succeed does it build the view model and
+ * create the dialog view. Any failure calls CancelOpening, which undoes the opening started by
+ * StartOpening. The parameterless modal ShowDialog does nothing.
+ */
+using System;
+using System.Windows;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Pagination
 {
-    using System;
-	using System.Xml.Serialization;
-
-    using System.Windows;
-
-	using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.Framework.Views;
-	using TalviTec.PPSP.PrintService;
-	using TalviTec.PPSP.Services;
-	using TalviTec.PPSP.Foundation.Resources.Messages;
-
-    using TalviTec.PPSP.ResourceManager.Job.Models;
-    using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-    using TalviTec.PPSP.ResourceManager.Job.Views;
-
+    /// <summary>
+    /// ページネーションジョブ資源設定Factoryクラスです。
+    /// </summary>
     public class PaginationSettingFactory : DialogFactory<PaginationPropModel, PaginationPropVM, PaginationPropView>
     {
-        //DialogModel
         private PaginationModel _pageModel;
-		private PropDict _props;
+        /// <summary>
+        /// Kept until ShowDialog runs and then handed unchanged to the property model.
+        /// </summary>
+        private PropDict _props;
 
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
         public PaginationSettingFactory(PropDict props)
         {
-            this._props = props;
-            this.Title = ApplicationStrings.paginationSetting_title;
-            this.Width = 1000;
+            _props = props;
+            Title = ApplicationStrings.paginationSetting_title;
+            Width = 1000;
         }
 
         /// <summary>
-        /// The parameterless overload does nothing; only the overload that takes a callback opens
-        /// the dialog.
+        /// PropDictのプロパティをダイアログに設定する（Modal）
         /// </summary>
         public override void ShowDialog()
         {
-            
         }
-
+        /// <summary>
+        /// PropDictのプロパティをダイアログに設定する
+        /// </summary>
+        /// <param name="action">アクション</param>
         public override void ShowDialog(Action<string, object> action)
         {
-            if (this.StartOpening())
+            // A true result from StartOpening ends the call before any model is created or loaded.
+            if (StartOpening())
             {
                 return;
             }
 
-            // The pagination list model must load first, because the property model is constructed
-            // with it.
-            this._pageModel = new PaginationModel(1);
-            this._pageModel.Load(result_model =>
-            {
-                if (result_model)
-                {
-                    // JobRecListCall is set before the property model receives the page model.
-                    this._pageModel.JobRecListCall = 1;
-
-					var model = new PaginationPropModel(this._props, this, this._pageModel);
-					model.Load(result =>
+            // The argument 1 is passed as it stands to the PaginationModel constructor.
+            _pageModel = new PaginationModel(1);
+            _pageModel.Load(
+                    (result_model) =>
                     {
-                        if (result)
+                        if (result_model)
                         {
-                            var vm = new PaginationPropVM(model);
-                            this.CreateDialogView(vm, action);
+                            // Set only after a successful load and before the property model that
+                            // receives _pageModel is built.
+                            _pageModel.JobRecListCall = 1;
+                            PaginationPropModel _model_prop = new PaginationPropModel(_props, this, _pageModel);
+                            _model_prop.Load(
+                                (result) =>
+                                {
+                                    if (result)
+                                    {
+                                        PaginationPropVM content = new PaginationPropVM(_model_prop);
+                                        CreateDialogView(content, action, false, null);
+                                    }
+                                    else
+                                    {
+                                        // サービス呼び出し中にエラーが発生しました
+                                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                                        // Only a failed second load shows the service error
+                                        // message; a failed first load cancels without a message.
+                                        CancelOpening();
+                                    }
+                                }
+                            );
                         }
                         else
                         {
-                            // Only a failure of the second load shows an error message; a failure
-                            // of the first load cancels without telling the user.
-                            AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                            this.CancelOpening();
+                            CancelOpening();
                         }
-                    });
-                }
-                else
-                {
-                    this.CancelOpening();
-                }
-            });
+                    }
+            );
         }
     }
 }

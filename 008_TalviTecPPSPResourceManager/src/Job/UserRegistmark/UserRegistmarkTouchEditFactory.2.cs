@@ -1,61 +1,56 @@
+/*
+ * Opens the touch dialog for editing one registration mark at a fixed size of 800 by 500.
+ * ShowDialog first checks StartOpening, then loads an edit model built from the item and its
+ * owning mark model. On success it wraps the model in a view model and creates the view; on
+ * failure it calls CancelOpening.
+ */
+using System.Windows.Interop;
+using Telerik.Windows.Controls;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Job.UserRegistmark
 {
-    /// <summary>
-    /// ユーザーレジストマーク編集ダイアログを起動します
-    /// </summary>
     public class UserRegistmarkTouchEditFactory : DialogFactory<UserRegistmarkPropEditModel, UserRegistmarkPropEditVM, UserRegistmarkPropEditTouchView>
     {
-        /// <summary>
-        /// Both the item and its list model are handed to the edit model, so the edit can be
-        /// checked against the other marks in the list.
-        /// </summary>
         private UserRegistmarkItemModel _item;
-        private UserRegistmarkModel _markModel = null;
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="item">編集対象のマークアイテム</param>
-        /// <param name="model">マークリストのモデルクラス</param>
+        private UserRegistmarkModel _markModel;
+
         public UserRegistmarkTouchEditFactory(UserRegistmarkItemModel item, UserRegistmarkModel model)
         {
             _item = item;
             _markModel = model;
-            this.Width = 800;
-            this.Height = 500;
+            Width = 800;  
+            Height = 500;
         }
-
+        
         /// <summary>
-        /// ダイアログを表示します
+        /// The model is loaded asynchronously. The view is created only if Load reports true, so a
+        /// failed load never shows a dialog.
         /// </summary>
         public override void ShowDialog()
         {
-            // Opening is ignored while another open is in progress.
-            if (StartOpening())
-            {
+            // If StartOpening returns true, the method stops here and builds no model.
+            if (StartOpening() == true)
                 return;
-            }
 
             UserRegistmarkPropEditModel model = new UserRegistmarkPropEditModel(_item, _markModel);
+
             model.Load((result) =>
             {
-                if (result)
+                if (result == true)
                 {
-                    UserRegistmarkPropEditVM viewModel = new UserRegistmarkPropEditVM(model);
-                    // The view is picked by the name "UserRegistmarkPropEditView". On a failed
-                    // load no message is shown here, only CancelOpening.
-                    CreateDialogView(viewModel, "UserRegistmarkPropEditView", null, false);
+                    var vm = new UserRegistmarkPropEditVM(model);
+                    CreateDialogView(vm, "UserRegistmarkPropEditView", null);
                 }
                 else
                 {
                     CancelOpening();
                 }
             });
-            return;
         }
     }
 }

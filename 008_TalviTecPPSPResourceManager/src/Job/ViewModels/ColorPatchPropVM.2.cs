@@ -1,40 +1,41 @@
-using System.ComponentModel;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+/*
+ * Backs the colour patch property dialog and keeps no state of its own: every property forwards to
+ * the model. The constructor sets up a file picker for EPS and TIFF images from the saved
+ * settings. The picker is stored on the model, and its change events copy the picked file's name,
+ * without its extension, into the patch name.
+ */
 using System;
 using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using Res = TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Models.FileSelection;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-
-    /// <summary>
-    /// Dialog view model for a colour-patch file: it picks where the file comes from, sets the
-    /// start folders and fills the list name from the chosen file.
-    /// </summary>
     public class ColorPatchPropVM : PropsDialogViewModel<ColorPatchPropModel>
     {
         private ColorPatchPropModel _colorpatchPropModel;
-        public ColorPatchPropVM(ColorPatchPropModel model) : base(model)
+
+        public ColorPatchPropVM(ColorPatchPropModel model)
+            : base(model)
         {
+            // The model must be stored before FileSelection is assigned, because that property
+            // writes straight through to the model.
             _colorpatchPropModel = model;
 
-            // Only EPS and TIFF files are offered; the first part of the filter is the label shown
-            // to the user.
-            string filter = ApplicationStrings.jobRes_fileSelect_type + "|" + "*.eps;*.tif;*.tiff";
-            FileSelection = new OpenFileSelectionViewModel(
-                filter,
-                false,
-                 FileSelectionViewModel.SelectableSourceType.Both,
-                false,
-                false);
+            // 画像ファイル指定設定
+            string filterType = Res.ApplicationStrings.jobRes_fileSelect_type + "|*.eps;*.tif;*.tiff";
+            // The filter uses the label|patterns form, here a single entry that accepts .eps, .tif
+            // and .tiff files.
+            FileSelection = new OpenFileSelectionViewModel(filterType, false, FileSelectionViewModel.SelectableSourceType.AllSelectable, false);
 
-            // The client source is used only when the setting asks for it and the service is not
-            // on the loopback host; every other case falls back to the server.
-            if (AppSettings.Current.ColorPatchSource == "Client" && !(Services.ServiceBase.IsLoopback))
+            // 初期選択ソース
+            if ("Client" == AppSettings.Current.ColorPatchSource)
             {
+                // Only the exact setting value "Client" selects the client side; any other value,
+                // including an empty one, falls back to the server.
                 this.FileSelection.SourceType = FileSelectionSourceType.Client;
             }
             else
@@ -42,18 +43,18 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 this.FileSelection.SourceType = FileSelectionSourceType.Server;
             }
 
-            // An empty folder setting means none was saved, so the selection's default path is
-            // used instead.
+            // 初期表示フォルダ
             if (AppSettings.Current.ColorPatchClientFolder != "")
             {
+                // An empty saved folder means none was stored, so the picker's default client path
+                // is used instead; the server folder below follows the same rule.
                 this.FileSelection.InitialFolderPathClient = AppSettings.Current.ColorPatchClientFolder;
             }
             else
             {
                 this.FileSelection.InitialFolderPathClient = this.FileSelection.DefaultClientPath;
             }
-            // The server folder falls back the same way as the client folder.
-            if(AppSettings.Current.ColorPatchServerFolder != "")
+            if (AppSettings.Current.ColorPatchServerFolder != "")
             {
                 this.FileSelection.InitialFolderPathServer = AppSettings.Current.ColorPatchServerFolder;
             }
@@ -62,107 +63,81 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 this.FileSelection.InitialFolderPathServer = this.FileSelection.DefaultServerPath;
             }
 
-            // Subscribed last, so setting the source and folders above does not run the handler.
-            FileSelection.PropertyChanged += new PropertyChangedEventHandler(FileSelect_PropertyChanged);
+            // ファイルが選択されたときに、ファイル名をテキストボックスに設定する
+            this.FileSelection.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(FileSelect_PropertyChanged);
         }
 
         /// <summary>
-        /// Takes the name of the selected file as the list name
+        /// ファイルが選択されたときに、ファイル名をテキストボックスに設定する
         /// </summary>
-        private void FileSelect_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FileSelect_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Only a change of file name updates the list name; other selection changes are
-            // ignored.
+            // Only changes to SelectedFileName matter; other picker property changes are ignored.
             if (e.PropertyName == "SelectedFileName")
             {
-                int lastIndex = 0;
-                // The check tests the path for null but the name for empty, so both have to be set
-                // before the name is read.
-                if (FileSelection.SelectedFilePath != null && FileSelection.SelectedFileName != "")
+                int pos = 0;
+                if ((this.FileSelection.SelectedFilePath != null) && (this.FileSelection.SelectedFileName != ""))
                 {
-                    lastIndex = FileSelection.SelectedFileName.LastIndexOf(".");
-                    // A dot at index 0 is not treated as an extension, so ".tif" stays whole;
-                    // "patch.v2.tif" becomes "patch.v2".
-                    if (lastIndex > 0)
+                    // The extension is cut at the last dot, so "patch.v2.tif" gives "patch.v2". A
+                    // name with no dot (-1) or whose only dot comes first (0) is kept whole.
+                    pos = this.FileSelection.SelectedFileName.LastIndexOf(".");
+                    if (pos > 0)
                     {
-                        this.JobRecListNameProp = FileSelection.SelectedFileName.Substring(0, lastIndex);
+                        this.JobRecListNameProp = this.FileSelection.SelectedFileName.Substring(0, pos);
                     }
                     else
                     {
-                        this.JobRecListNameProp = FileSelection.SelectedFileName;
+                        this.JobRecListNameProp = this.FileSelection.SelectedFileName;
                     }
-                    // The setter only writes to the model and raises nothing itself, so the
-                    // binding is refreshed here.
+                    // The setter writes to the model without notifying, so the change is announced
+                    // here for the bound text box.
                     this.OnPropertyChanged("JobRecListNameProp");
                 }
             }
         }
 
-        #region Bindings
-
+        /// <summary>
+        /// Colorpatchの名前
+        /// </summary>
         public string JobRecListNameProp
         {
-            get
-            {
-                return _colorpatchPropModel.JobRecListNameProp;
-            }
-            set
-            {
-                _colorpatchPropModel.JobRecListNameProp = value;
-            }
+            get { return _colorpatchPropModel.JobRecListNameProp; }
+            set { _colorpatchPropModel.JobRecListNameProp = value; }
         }
-
+        /// <summary>
+        /// Colorpatchのコメント
+        /// </summary>
         public string JobRecListCommentProp
         {
-            get
-            {
-                return _colorpatchPropModel.JobRecListCommentProp;
-            }
-            set
-            {
-                _colorpatchPropModel.JobRecListCommentProp = value;
-            }
+            get { return _colorpatchPropModel.JobRecListCommentProp; }
+            set { _colorpatchPropModel.JobRecListCommentProp = value; }
         }
-
+        /// <summary>
+        /// Colorpatchのファイル名
+        /// </summary>
         public string JobRecListFileName
         {
-            get
-            {
-                return _colorpatchPropModel.JobRecListFileName;
-            }
-            set
-            {
-                _colorpatchPropModel.JobRecListFileName = value;
-            }
+            get { return _colorpatchPropModel.JobRecListFileName; }
+            set { _colorpatchPropModel.JobRecListFileName = value; }
         }
-
         public bool IsSelectFile
         {
-            get
-            {
-                return _colorpatchPropModel.IsSelectFile;
-            }
-            set
-            {
-                _colorpatchPropModel.IsSelectFile = value;
-            }
+            get { return _colorpatchPropModel.IsSelectFile; }
+            set { _colorpatchPropModel.IsSelectFile = value; }
         }
-
         /// <summary>
-        /// The selection is kept on the model, so the constructor's settings go to the model's
-        /// instance.
+        /// ファイル選択
         /// </summary>
         public OpenFileSelectionViewModel FileSelection
         {
-            get
-            {
-                return _colorpatchPropModel.FileSelection;
-            }
-            set
-            {
-                _colorpatchPropModel.FileSelection = value;
-            }
+            // The picker lives on the model, so the change handler is attached only to the
+            // instance created in the constructor; a picker assigned later through this setter has
+            // no such handler.
+            get { return _colorpatchPropModel.FileSelection; }
+            set { _colorpatchPropModel.FileSelection = value; }
         }
+
     }
-    #endregion
 }

@@ -1,175 +1,117 @@
+/*
+ * Exposes a printable-area size to the dialog. It offers a page-size choice from the shared
+ * paper-size list, plus width and height converted between the model's stored units and the user's
+ * display unit. Choosing a size writes its value to the model and raises IsEnableCustomSize again;
+ * that flag is true only for the custom media size. Fixed limits of 3 to 21.5 inches wide and 3 to
+ * 35 inches high are given in the display unit.
+ */
 using System.Collections.ObjectModel;
 using System.Linq;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Dialogs;
 using TalviTec.PPSP.Framework.Printer.Models;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.ResourceManager.Common.TaskDecomposition;
+using TalviTec.PPSP.ResourceManager.Common.Tools;
+using TalviTec.PPSP.ResourceManager.Common.UIComponent;
+using TalviTec.PPSP.ResourceManager.Common.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.Views;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.Services;
-
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Controls;
+using System.Windows;
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-    /// <summary>
-    /// Dialog model for the printable area. It holds the paper size and a custom width and height,
-    /// with device-dependent limits.
-    /// </summary>
     public class EditPrintableAreaVM : PropsDialogViewModel<EditPrintableAreaModel>
     {
-        #region constructor
-        public EditPrintableAreaVM(EditPrintableAreaModel model) : base(model)
+        private PaperSizeItemModel _selectedPageSize;
+
+        public EditPrintableAreaVM(EditPrintableAreaModel model)
+            : base(model)
         {
             InitializePageSize();
         }
-        #endregion
 
-        #region properties
-        public ObservableCollection<PaperSizeItemModel> PageSizeCollection { get; private set; }
+         void InitializePageSize()
+         {
+             // Starts with the first paper size; the setter writes its value to the model at once,
+             // so the model's page size is replaced during construction.
+             PageSizeCollection = PaperSizeUtility.PaperSizeCollection;
+             SelectedPageSize = PageSizeCollection.FirstOrDefault();
+         }
 
-        private PaperSizeItemModel _selectedPageSize;
-        /// <summary>
-        /// The value must not be null, because its PaperSizeValue is written straight into the
-        /// model.
-        /// </summary>
+        public ObservableCollection<PaperSizeItemModel> PageSizeCollection{ get; private set; }
+
         public PaperSizeItemModel SelectedPageSize
         {
-            get
-            {
-                return _selectedPageSize;
-            }
+            get { return _selectedPageSize; }
             set
             {
                 _selectedPageSize = value;
+                // The custom-size flag depends on Model.PageSize, so it is raised together with
+                // the selection.
                 Model.PageSize = _selectedPageSize.PaperSizeValue;
-                // IsEnableCustomSize is derived from Model.PageSize, so it is raised whenever the
-                // size changes.
-                OnPropertyChanged("IsEnableCustomSize");
-                OnPropertyChanged("SelectedPageSize");
+                this.OnPropertyChanged("IsEnableCustomSize");
+                this.OnPropertyChanged("SelectedPageSize");
             }
         }
 
         public bool IsEnableCustomSize
         {
-            get
-            {
-                // Width and height entry is enabled only for the custom media size.
-                return Model.PageSize == CommonInfoEnum.COMM_MEDIA_SIZE.SIZE_CUSTOM;
-            }
+            get { return Model.PageSize == TalviTec.PPSP.Services.CommonInfoEnum.COMM_MEDIA_SIZE.MEDIA_SIZE_CUSTOM; }
         }
 
         public double Width
         {
-            get
-            {
-                // The model stores CEP units. The UI sees values converted to the user's current
-                // unit, see CurrentUnit.
-                return ConvertUnitUtility.CepToUiDouble(Model.Width);
-            }
+            // Reads convert the stored width to the display unit and writes convert back, so the
+            // model keeps the stored unit whatever CurrentUnit is.
+            get { return ConvertUnitUtility.CepToUiDouble(Model.Width, 2); }
             set
             {
                 Model.Width = ConvertUnitUtility.UiToCep(value);
-                OnPropertyChanged("Width");
+                this.OnPropertyChanged("Width");
             }
         }
 
         public double Height
         {
-            get
-            {
-                return ConvertUnitUtility.CepToUiDouble(Model.Height);
-            }
+            get { return ConvertUnitUtility.CepToUiDouble(Model.Height, 2); }
             set
             {
                 Model.Height = ConvertUnitUtility.UiToCep(value);
-                OnPropertyChanged("Height");
+                this.OnPropertyChanged("Height");
             }
         }
 
+        /// <summary>
+        /// Limits are defined in inches and converted on each read, so they follow the current
+        /// unit.
+        /// </summary>
         public double MinPrintableAreaHeight
         {
-            get
-            {
-                // Limits come from the first device entry, so at least one device must be
-                // registered. The min values are 3 inches for every engine type.
-                switch(DeviceInfo.Items[0].EngineType)
-                {
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_501:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_502:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_503:
-                        return ConvertUnitUtility.InchToUIDouble(3);
-                    default:
-                        return ConvertUnitUtility.InchToUIDouble(3);
-                }
-            }
+            get { return ConvertUnitUtility.InchToUIDouble(3); }
         }
+
         public double MinPrintableAreaWidth
         {
-            get
-            {
-                switch (DeviceInfo.Items[0].EngineType)
-                {
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_501:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_502:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_503:
-                        return ConvertUnitUtility.InchToUIDouble(3);
-                    default:
-                        return ConvertUnitUtility.InchToUIDouble(3);
-                }
-            }
+            get { return ConvertUnitUtility.InchToUIDouble(3); }
         }
 
         public double MaxPrintableAreaHeight
         {
-            get
-            {
-                switch (DeviceInfo.Items[0].EngineType)
-                {
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_501:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_502:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_503:
-                        // PX 501 to 503 allow 35 x 21.5 inches. Other engines allow 30.5 x 19.5.
-                        return ConvertUnitUtility.InchToUIDouble(35);
-                    default:
-                        return ConvertUnitUtility.InchToUIDouble(30.5);
-                }
-            }
+            get { return ConvertUnitUtility.InchToUIDouble(35); }
         }
+
         public double MaxPrintableAreaWidth
         {
-            get
-            {
-                switch (DeviceInfo.Items[0].EngineType)
-                {
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_501:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_502:
-                    case UPRTStructuresEnum.UPD_ENGINE.UPD_PX_503:
-                        return ConvertUnitUtility.InchToUIDouble(21.5);
-                    default:
-                        return ConvertUnitUtility.InchToUIDouble(19.5);
-                }
-            }
+            get { return ConvertUnitUtility.InchToUIDouble(21.5); }
         }
 
         public string CurrentUnit
         {
-            get
-            {
-                return InternationalPreference.Current.CurrentUnit;
-            }
+            get { return TalviTec.PPSP.Framework.InternationalPreference.Current.CurrentUnit; }
         }
-        #endregion
-
-        #region private method
-        /// <summary>
-        /// ページサイズコレクション初期化
-        /// </summary>
-        private void InitializePageSize()
-        {
-            // Uses the shared paper size list and selects its first entry. An empty list passes
-            // null to the setter.
-            PageSizeCollection = PaperSizeInfo.Current.EnabledPaperSizes;
-            SelectedPageSize = PageSizeCollection.FirstOrDefault();
-        }
-        #endregion
     }
 }

@@ -1,82 +1,139 @@
-/*
- * Exposes an imposition copy model to a dialog view. The source set and profile names are shown
- * read-only, while the target set selection, set index and target name pass straight through to
- * the model. Visibility properties let the view choose between single-name and multi-name source
- * fields and hide the set choice on some printers. Nothing is cached here, and every getter reads
- * the model on each access.
- */
-using TalviTec.PPSP.ResourceManager.Job.Models;
 using System.Collections.ObjectModel;
+using System.Windows;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.ResourceSet.Models;
 using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
+    /// <summary>
+    /// コピーダイアログビューモデル
+    /// </summary>
     public class ImpositionCopyVM : PropsDialogViewModel<ImpositionCopyModel>
     {
-        ImpositionCopyModel _impCopyModel;
-        public ImpositionCopyVM(ImpositionCopyModel model): base(model)
+        /// <summary>
+        /// Keeps a typed reference to the same model that is passed to the base class.
+        /// </summary>
+        private ImpositionCopyModel _impCopyModel;
+        public ImpositionCopyVM(ImpositionCopyModel model)
+            : base(model)
         {
             _impCopyModel = model;
         }
 
-        #region Properties
         /// <summary>
-        /// The setters here accept and discard values, so a binding can write without changing the
-        /// source names or the set list.
+        /// コピー元ジョブレシピセット名 
         /// </summary>
         public string CopyJobRecSetName_Src
         {
-            get { return _impCopyModel.CopyJobRecSetName_Src; }
-            set { }
-        }
-
-        public string CopyJobRecListName_Src
-        {
-            get { return _impCopyModel.CopyJobRecListName_Src; }
-            set { }
-        }
-
-        public string MultiCopyJobRecListName_Src
-        {
-            get { return _impCopyModel.MultiCopyJobRecListName_Src; }
-            set { }
-        }
-
-        public ObservableCollection<JobResourceSetItemModel> CopyJobRecSetAll
-        {
-            get { return _impCopyModel.CopyJobRecSetAll; }
-            set { }
-        }
-        /// <summary>
-        /// Selected target set, written through to the model without checks, unlike JobRecSetIndex.
-        /// </summary>
-        public JobResourceSetItemModel CopyJobRecSetSelect
-        {
-            get{ return _impCopyModel.CopyJobRecSetSelect; }
-            set { _impCopyModel.CopyJobRecSetSelect = value; }
-        }
-        public int JobRecSetIndex
-        {
-            get { return _impCopyModel.JobRecSetIndex; }
-            // Negative indexes, such as the -1 a WPF selector reports when nothing is selected,
-            // and unchanged indexes are ignored, so the model keeps its last valid set.
+            // The setter ignores writes, so two-way bindings cannot change the source set name.
+            get
+            {
+                return _impCopyModel.CopyJobRecSetName_Src;
+            }
             set
             {
-                int indexTmp = value;
-                if ((indexTmp >= 0) && (_impCopyModel.JobRecSetIndex != indexTmp))
+                
+            }
+        }
+
+
+        /// <summary>
+        /// コピー元ジョブレシピ名
+        /// </summary>
+        public string CopyJobRecListName_Src
+        {
+            // Read-only in effect: the setter discards the value.
+            get
+            {
+                return _impCopyModel.CopyJobRecListName_Src;
+            }
+            set
+            {
+                
+            }
+        }
+
+        /// <summary>
+        /// 複数のコピー元ジョブレシピ名 
+        /// </summary>
+        public string MultiCopyJobRecListName_Src
+        {
+            // Read-only in effect: the setter discards the value.
+            get
+            {
+                return _impCopyModel.MultiCopyJobRecListName_Src;
+            }
+            set
+            {
+                
+            }
+        }
+
+        /// <summary>
+        /// 全てのジョブレシピセット名
+        /// </summary>
+        public ObservableCollection<ResourceSetItemModel> CopyJobRecSetAll
+        {
+            // The collection is owned by the model. The setter discards assignments, so only the
+            // model's own changes to the list reach the view.
+            get
+            {
+                return _impCopyModel.CopyJobRecSetAll;
+            }
+            set
+            {
+                                
+            }
+        }
+        
+        /// <summary>
+        /// ジョブレシピセットのコンボボックス選択インデックス
+        /// </summary>
+        public int JobRecSetIndex
+        {
+            get
+            {
+                return _impCopyModel.JobRecSetIndex;
+            }
+            // A negative index, which a combo box reports when nothing is selected, is ignored so
+            // the previous selection is kept. Setting the same index again is skipped.
+            set
+            {
+                if (value >= 0)
                 {
-                    _impCopyModel.JobRecSetIndex = indexTmp;
+                    if (_impCopyModel.JobRecSetIndex != value)
+                    {
+                        _impCopyModel.JobRecSetIndex = value;
+
+                    }
                 }
             }
         }
 
+
+        /// <summary>
+        /// コピー先ジョブレシピ名    
+        /// </summary>
         public string CopyJobRecListName_Dist
         {
-            get { return _impCopyModel.CopyJobRecListName_Dist; }
-            set { _impCopyModel.CopyJobRecListName_Dist = value; }
+            // The destination name is the only name field here that a binding can write.
+            get
+            {
+                return _impCopyModel.CopyJobRecListName_Dist;
+            }
+            set
+            {
+                _impCopyModel.CopyJobRecListName_Dist = value;
+            }
         }
 
-        public System.Windows.Visibility IsVisibleCopyJobRecListName_Src
+        /// <summary>
+        /// テキストボックス(コピー元ジョブ選択時)の表示・非表示を切り替える
+        /// </summary>
+        public Visibility IsVisibleCopyJobRecListName_Src
         {
             get
             {
@@ -88,7 +145,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             }
         }
 
-        public System.Windows.Visibility IsVisibleMultiCopyJobRecListName_Src
+
+        /// <summary>
+        /// テキストボックス(複数のコピー元ジョブレシピ)の表示・非表示を切り替える
+        /// </summary>
+        public Visibility IsVisibleMultiCopyJobRecListName_Src
         {
             get
             {
@@ -100,36 +161,50 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             }
         }
 
-        public System.Windows.Visibility IsVisibleCopyJobRecListName_Dist
-        {
-            get { return _impCopyModel.IsVisibleCopyJobRecListName_Dist; }
-            set { _impCopyModel.IsVisibleCopyJobRecListName_Dist = value; }
-        }
 
-        #endregion
-
-        #region Visibility
         /// <summary>
-        /// IsResSetSettingVisible
-        /// 継続用紙とUPDでは、レコードセットの設定は不要のため隠す
+        /// テキストボックス(コピー先ジョブレシピ選択時)の表示・非表示を切り替える
         /// </summary>
-        public System.Windows.Visibility IsResSetSettingVisible
+        public Visibility IsVisibleCopyJobRecListName_Dist
         {
-            // Reads only the first device entry, so DeviceInfo.Items must be non-empty; with no
-            // setter, the value is recomputed on every read.
             get
             {
-                if (Services.UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_CS == Framework.Printer.DeviceInfo.Items[0].EngineType
-                    || Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
+                return _impCopyModel.IsVisibleCopyJobRecListName_Dist;
+            }
+            set
+            {
+                _impCopyModel.IsVisibleCopyJobRecListName_Dist = value;
+            }
+        }
+
+
+        /// <summary>
+        /// リソースセットの表示・非表示を切り替える
+        /// </summary>
+        public Visibility IsResSetSettingVisible
+        {
+            // Reads only the first device entry and throws if DeviceInfo.Items is empty. The
+            // resource set is shown only for devices with continuous (roll) sheets.
+            get
+            {
+                //ロール紙搭載機（Continuous Sheet有）の場合は、リソースセットを表示する (Bug 21222 対応）
+                if(DeviceInfo.Items[0].IsContinuousSheet == false)
                 {
-                    return System.Windows.Visibility.Collapsed;
+                    return Visibility.Collapsed;
                 }
                 else
                 {
-                    return System.Windows.Visibility.Visible;
+                    return Visibility.Visible;
                 }
             }
         }
-        #endregion
+        /// <summary>
+        /// Selected target set, written through to the model's JobRecSetIndex without checks, unlike JobRecSetIndex.
+        /// </summary>
+        public ResourceSetItemModel CopyJobRecSetSelect
+        {
+            get{ return _impCopyModel.CopyJobRecSetSelect; }
+            set { _impCopyModel.JobRecSetIndex = _impCopyModel.CopyJobRecSetAll.IndexOf(value); }
+        }
     }
 }

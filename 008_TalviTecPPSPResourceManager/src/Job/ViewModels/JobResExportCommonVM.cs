@@ -1,86 +1,122 @@
-/*
- * Exposes the export dialog's fields to the view by forwarding each property to
- * JobResExportCommonModel, which holds all the state. The constructor chooses which folder sources
- * the picker offers based on the pointing device, then always starts the picker on the Input
- * source.
- */
+using System;
+using System.Windows;
+using System.Windows.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Framework.Models;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-    public class JobResExportCommonVM : PropsDialogViewModel<JobResExportCommonModel>
+  public class JobResExportCommonVM : PropsDialogViewModel<JobResExportCommonModel>
+  {
+    #region Constructor
+
+    public JobResExportCommonVM(JobResExportCommonModel model)
+      : base(model)
     {
-        /// <summary>
-        /// This is the same instance the base class exposes as Model. The busy properties read
-        /// through Model and the others through this field.
-        /// </summary>
-        JobResExportCommonModel _exportModel = null;
-
-        /// <summary>
-        /// コンストラクタ
-        /// </summary>
-        /// <param name="model">エクスポート共通Model</param>
-        public JobResExportCommonVM(JobResExportCommonModel model)
-            : base(model)
-        {
-            _exportModel = model;
-
-            // The chosen picker goes through the FolderSelection setter into the model, so the
-            // model owns it from construction on. On a tablet only removable media is offered, and
-            // other devices may also pick the input folder.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.TablePC)
-            {
-                FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Removable);
-            }
-            else
-            {
-                FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.InputAndRemovable);
-            }
-            FolderSelection.SourceType = TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Input;
-        }
-
-        /// <summary>
-        /// エクスポートジョブリソース記録データテーブル名称プロパティ
-        /// </summary>
-        /// <remarks>
-        /// 2015/01/13 二重構造化対応
-        /// </remarks>
-        public string JobRecListNameProp
-        {
-            get { return _exportModel.JobRecListNameProp; }
-            set { _exportModel.JobRecListNameProp = value; }
-        }
-
-        public string JobRecListCommentProp
-        {
-            get { return _exportModel.JobRecListCommentProp; }
-            set { _exportModel.JobRecListCommentProp = value; }
-        }
-
-        public FolderSelectionViewModel FolderSelection
-        {
-            get { return _exportModel.FolderSelection; }
-            set { _exportModel.FolderSelection = value; }
-        }
-
-        /// <summary>
-        /// The busy properties are read-only here, so the view can only display the state the model
-        /// reports during the export.
-        /// </summary>
-        public string BusyStateText
-        {
-            get { return Model.BusyStateText; }
-        }
-        public bool IsIndeterminateBusyState
-        {
-            get { return Model.IsIndeterminateBusyState; }
-        }
-        public int BusyStateProgressValue
-        {
-            get { return Model.BusyStateProgressValue; }
-        }
+      _exportModel = model;
+      // On touch devices the folder list comes from the client; otherwise it comes from the
+      // server.
+      if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
+      {
+        FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Client);
+      }
+      else
+      {
+        FolderSelection = new FolderSelectionViewModel(FileSelectionViewModel.SelectableSourceType.Server);
+      }
+      // Whatever the type chosen above, the source is then forced to the client.
+      FolderSelection.SourceType = TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Client; // export先フォルダー選択は常にクライアントPCのみとする
     }
+
+    #endregion
+    #region Members
+    JobResExportCommonModel _exportModel;
+
+    public FolderSelectionViewModel FolderSelection
+    {
+      // The selection is stored on the model, so the model and this view model share a single
+      // folder selection.
+      get { return _exportModel.FolderSelection; }
+      set { _exportModel.FolderSelection = value; }
+    }
+    #endregion
+    #region Bindingプロパティ
+    /// <summary>
+    /// リソースリスト名称プロパティ
+    /// </summary>
+    public string JobRecListNameProp
+    {
+      get
+      {
+        return _exportModel.JobRecListNameProp;
+      }
+      set
+      {
+        _exportModel.JobRecListNameProp = value;
+      }
+    }
+
+    /// <summary>
+    /// リソースリストコメントプロパティ
+    /// </summary>
+    public string JobRecListCommentProp
+    {
+      get
+      {
+        return _exportModel.JobRecListCommentProp;
+      }
+      set
+      {
+        _exportModel.JobRecListCommentProp = value;
+      }
+    }
+
+    /// <summary>
+    /// コメント欄 表示有無  インクスタイルリスト以外
+    /// </summary>
+    public Visibility ExportCommentVisible
+    {
+      get
+      {
+        // The ink style list has no comment, so the comment field is hidden only for
+        // TrappingInkList.
+        return _exportModel._type != (int)JobResourceType.TrappingInkList ? Visibility.Visible : Visibility.Collapsed;
+      }
+    }
+
+    /// <summary>
+    /// busy state
+    /// </summary>
+    public string BusyStateText
+    {
+      get
+      {
+        return Model.BusyStateText;
+      }
+    }
+    /// <summary>
+    /// IsIndeterminate
+    /// </summary>
+    public bool IsIndeterminateBusyState
+    {
+      get
+      {
+        return Model.IsIndeterminateBusyState;
+      }
+    }
+    /// <summary>
+    /// Progress value
+    /// </summary>
+    public int BusyStateProgressValue
+    {
+      get
+      {
+        return Model.BusyStateProgressValue;
+      }
+    }
+
+    #endregion
+  }
 }

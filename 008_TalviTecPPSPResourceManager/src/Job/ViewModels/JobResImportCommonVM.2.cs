@@ -1,335 +1,375 @@
+/*
+ * Backs the resource import dialog. It builds a file picker whose filter matches the resource type
+ * being imported, suggests a resource name from the chosen file, and copies the picker's selection
+ * into the model when the dialog is applied. The constructor chooses the filter from the model's
+ * nRecType, so the model must already carry its record type when this view model is created. When
+ * one file is selected, its name without the extension fills the name box and the box is unlocked.
+ * Several files clear and lock the name instead. Apply copies the source type, the folder and the
+ * file names into the model, then runs the model's own Apply.
+ */
 using System;
-using System.Windows;
-
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Job;
-using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Services;
 using System.Collections.ObjectModel;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework.ResourceSet.Models;
 using System.ComponentModel;
+using System.Windows;
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Resources;
 using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Portability.Threading;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.Job.Resources;
+using TalviTec.PPSP.ResourceManager.Job.Task;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.Framework.ViewModels.FileSelection;
 using TalviTec.PPSP.Framework.Models.FileSelection;
 
-
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-    /// <summary> 
-    /// インポートJOB資源共通部VM
-    /// </summary> 
     public class JobResImportCommonVM : PropsDialogViewModel<JobResImportCommonModel>
     {
-        #region フィールド
-        /// <summary>
-        /// Typed reference to the same model passed to the base class, used by the properties
-        /// below.
-        /// </summary>
-        JobResImportCommonModel _importModel = null;
-        bool _cannotEdit = false;
+        JobResImportCommonModel _importModel;
 
         /// <summary>
-        /// Indexed directly by the resource type number, so the order must match those numbers; an
-        /// empty entry means that type has no filter, and a type of 23 or more throws
-        /// IndexOutOfRangeException.
+        /// Lock flag for the name box, kept in the view model rather than in the model. It starts
+        /// false, so the name is editable until a selection that is not a single file locks it.
         /// </summary>
-        private string[] ChangeFilter = new string[] { 
-                "",
-                "",
-                Foundation.Resources.Messages.ApplicationStrings.Imposition_Resource_Import_FileSelect + "|*.imp",
-                "|*.nrm",
-                Foundation.Resources.Messages.ApplicationStrings.Trapping_Resource_Import_FileSelect + "|*.trp", 
-                Foundation.Resources.Messages.ApplicationStrings.UserRegistmark_Resource_Import_FileSelect + "|*.tif;*.tiff;*.pmk",
-                Foundation.Resources.Messages.ApplicationStrings.Watermark_Resource_Import_FileSelect + "|*.ps;*.pdf;*.tif;*.tiff;*.wmk",
-                Foundation.Resources.Messages.ApplicationStrings.ClearPattern_Resource_Import_FileSelect + "|*.ps;*.pdf;*.tif;*.tiff;*.cpt",
-                "",
-                Foundation.Resources.Messages.ApplicationStrings.Form_Resource_Import_FileSelect + "|*.ps;*.pdf;*.tif;*.tiff;*.frm",
-                "|*.pft",
-                "",
-                "",
-                "",
-                Foundation.Resources.Messages.ApplicationStrings.Pagination_Resource_Import_FileSelect + "|*.pgn",
-                Foundation.Resources.Messages.ApplicationStrings.CustomNote_Resource_Import_FileSelect + "|*.ps;*.cmm",
-                Foundation.Resources.Messages.ApplicationStrings.Note_Resource_Import_FileSelect + "|*.omm",
-                Foundation.Resources.Messages.ApplicationStrings.ColorPatch_Resource_Import_FileSelect + "|*.eps;*.tif;*.tiff;*.clp",
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_All + "|*.FNT;*.FRM;*.IMG;*.LGO;*.TIL;*.JDL;*.PDE;*.CME;*.TST|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_FNT + "|*.FNT|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_FRM + "|*.FRM|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_IMG + "|*.IMG|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_LGO + "|*.LGO|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_TIL + "|*.TIL|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_JDL + "|*.JDL|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_PDE + "|*.PDE|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_CME + "|*.CME|" +
-                Foundation.Resources.Messages.ApplicationStrings.LCDS_Resource_Import_FileSelect_FRM + "|*.TST"};
+        private bool _cannotEdit = false;       // AddRecSetの名前変更が可能か判別する
+        /// <summary>
+        /// Resourceに応じたファイルフィルター配列
+        /// </summary>
+        private string[] ChangeFilter = new string[]
+        {
+            "",
+            "",
+            Messages.ApplicationStrings.Imposition_Resource_Import_FileSelect + "|*.imp",
+            "|*.nrm",
+            Messages.ApplicationStrings.Trapping_Resource_Import_FileSelect + "|*.trp",
+            Messages.ApplicationStrings.UserRegistmark_Resource_Import_FileSelect + "|*.tif;*.tiff;*.pmk",
+            Messages.ApplicationStrings.Watermark_Resource_Import_FileSelect + "|*.ps;*.pdf;*.tif;*.tiff;*.wmk",
+            Messages.ApplicationStrings.ClearPattern_Resource_Import_FileSelect + "|*.ps;*.pdf;*.tif;*.tiff;*.cpt",
+            "",
+            Messages.ApplicationStrings.Form_Resource_Import_FileSelect + "|*.ps;*.pdf;*.tif;*.tiff;*.frm",
+            "|*.pft","","","",
+            Messages.ApplicationStrings.Pagination_Resource_Import_FileSelect + "|*.pgn",
+            Messages.ApplicationStrings.CustomNote_Resource_Import_FileSelect + "|*.ps;*.cmm",
+            Messages.ApplicationStrings.Note_Resource_Import_FileSelect + "|*.omm",
+            Messages.ApplicationStrings.ColorPatch_Resource_Import_FileSelect + "|*.eps;*.tif;*.tiff;*.clp"
+        };
 
-        #endregion
+        #region プロパティ
 
-        /// <summary> 
-        /// コンストラクタ 
-        /// </summary> 
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
         public JobResImportCommonVM(JobResImportCommonModel model)
             : base(model)
         {
-            // The filter is taken from the table by nRecType; for example type 2 gives the
-            // imposition filter for *.imp files.
             _importModel = model;
 
-            // フィルターの切替え
+            // The record type is a direct index into ChangeFilter, which has 18 entries, so only
+            // types 0 to 17 are valid and any other value throws. For example, type 6 yields the
+            // watermark filter of ps, pdf, tif, tiff and wmk files, type 9 the form filter and
+            // type 16 the note filter. Indices holding an empty string give no filter text.
             string filter = ChangeFilter[_importModel.nRecType];
 
-            // フィルターの切替え
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse ||
-                (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch
-                    && ServiceBase.IsLoopback)
-                )
+            // With a mouse the picker offers local sources, otherwise server sources; the other
+            // three arguments are the same in both branches.
+            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Mouse)
             {
-                // The server folder is offered on a workstation, or on a portable device connected
-                // through loopback; otherwise only the client folder is offered.
-                FileSelection = new OpenFileSelectionViewModel(filter,
+                this.FileSelection = new OpenFileSelectionViewModel(
+                    filter,
                     true,
-                    FileSelectionViewModel.SelectableSourceType.Server,
-                    true, false);
+                    FileSelectionViewModel.SelectableSourceType.Local,
+                    true);
             }
             else
             {
-                FileSelection = new OpenFileSelectionViewModel(filter,
+                this.FileSelection = new OpenFileSelectionViewModel(
+                    filter,
                     true,
-                    FileSelectionViewModel.SelectableSourceType.Client,
-                    true, false);
+                    FileSelectionViewModel.SelectableSourceType.Server,
+                    true);
             }
-            // 初期状態はサーバー
-            FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
 
-            //画面初期時、ログインユーザ配下のデータを選択する、ver702f
-            FileSelection.InitialFolderPathServer = @"C:\Users\" ;
+            // なしから始まることはありえないので Server がないときは，Local になる．
+            this.FileSelection.SourceType = FileSelectionSourceType.Server;
+            this.FileSelection.InitialFolderPathServer = @"C:\Users\";
 
-            // Subscribed last, so setting the source and path above does not trigger the name
-            // update.
-            FileSelection.PropertyChanged += FileSelect_PropertyChanged;
+            // Subscribed last, so property changes raised while the picker is configured above
+            // never reach the handler.
+            this.FileSelection.PropertyChanged += FileSelect_PropertyChanged;
         }
 
-        /// <summary>
-        /// FileSelect_PropertyChanged
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
         void FileSelect_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Only a change of the selected file name updates the resource name; other file
-            // selection changes are ignored.
+            // Only the SelectedFileName notification is handled; every other picker change is
+            // ignored.
             if (e.PropertyName == "SelectedFileName")
             {
-                int nPos = 0;
-                if (FileSelection.SelectedFilePath != null)
+                int point = 0;
+                // While no path is selected nothing changes, and the previous name and lock state
+                // remain.
+                if (this.FileSelection.SelectedFilePath != null)
                 {
-                    // One selected file proposes its name without the extension; several files
-                    // clear the name and lock it, since one name cannot fit all of them.
-                    if (FileSelection.SelectedFileItems.Count == 1)
+                    // The name is filled only for exactly one file. A single file whose name is
+                    // empty leaves everything unchanged.
+                    if (this.FileSelection.SelectedFileItems.Count == 1)
                     {
-                        if (FileSelection.SelectedFileName != "")
+                        if (this.FileSelection.SelectedFileName != "")
                         {
-                            // For example "sample.imp" gives "sample"; a name whose only dot is at
-                            // position 0, such as ".imp", is used whole.
-                            nPos = FileSelection.SelectedFileName.LastIndexOf(".");
-                            if (nPos > 0)
-                                JobRecListNameProp = FileSelection.SelectedFileName.Substring(0, nPos);
+                            // LastIndexOf finds the final dot, so "cover.v2.wmk" becomes
+                            // "cover.v2". A name with no dot (-1) or one starting with a dot such
+                            // as ".wmk" (0) is used whole.
+                            point = this.FileSelection.SelectedFileName.LastIndexOf(".");
+                            if (point > 0)
+                            {
+                                this.JobRecListNameProp = this.FileSelection.SelectedFileName.Substring(0, point);
+                            }
                             else
-                                JobRecListNameProp = FileSelection.SelectedFileName;
-                            NameCannotEdit = false;
-                            OnPropertyChanged("JobRecListNameProp");
+                            {
+                                this.JobRecListNameProp = this.FileSelection.SelectedFileName;
+                            }
+                            this.NameCannotEdit = false;
+                            // The JobRecListNameProp setter raises no notification itself, so the
+                            // bound name box is told here.
+                            this.OnPropertyChanged("JobRecListNameProp");
                         }
                     }
                     else
                     {
-                        // With zero or several files selected, the name is cleared and cannot be
-                        // edited.
-                        NameCannotEdit = true;
-                        JobRecListNameProp = "";
-                        OnPropertyChanged("JobRecListNameProp");
+                        // Zero or several files lock the name and clear it. For example, picking
+                        // three files leaves an empty, read-only name.
+                        this.NameCannotEdit = true;
+                        this.JobRecListNameProp = "";
+                        this.OnPropertyChanged("JobRecListNameProp");
                     }
                 }
             }
         }
 
-
-        #region プロパティ
-
+        /// <summary>
+        /// Import.JobResourceSet Name for JobRec
+        /// </summary>
         public string JobRecSetName
         {
-            get { return _importModel.JobRecSetName; }
-            set { _importModel.JobRecSetName = value; }
-        }
-
-        public int JobRecSetIndex
-        {
-            get { return _importModel.JobRecSetIndex; }
-            // Negative values, as sent when a selector has no item chosen, are ignored so the
-            // model keeps its last valid index.
+            get
+            {
+                return _importModel.JobRecSetName;
+            }
             set
             {
-                int nIndex = (int)value;
-
-                if (nIndex >= 0)
+                _importModel.JobRecSetName = value;
+            }
+        }
+        /// <summary>
+        /// Index for Import.JobResourceSet Name for JobRec
+        /// </summary>
+        public int JobRecSetIndex
+        {
+            get
+            {
+                return _importModel.JobRecSetIndex;
+            }
+            set
+            {
+                int _index = (int)value;
+                // Negative values and repeats of the current index are never written to the model.
+                // For example, 1 to -1 is ignored.
+                if (_index >= 0 && _importModel.JobRecSetIndex != _index)
                 {
-                    if (_importModel.JobRecSetIndex != nIndex)
-                    {
-                        _importModel.JobRecSetIndex = nIndex;
-                    }
+                    _importModel.JobRecSetIndex = _index;
                 }
             }
         }
 
-        public ObservableCollection<ResourceSetItemModel> ImportJobRecSetAll
+        /// <summary>
+        /// Import.JobResourceSet All
+        /// </summary>
+        public ObservableCollection<JobResourceSetItemModel> ImportJobRecSetAll
         {
             get
             {
                 return _importModel.ImportJobRecSetAll;
             }
-            // The setter does nothing, so a two-way binding cannot replace the model's list.
-            set { }
-        }
-
-        public string JobRecListNameProp
-        {
-            get { return _importModel.JobRecListNameProp; }
-            // No change notification is raised here; code that changes this value calls
-            // OnPropertyChanged itself, as the file handler does.
-            set { _importModel.JobRecListNameProp = value; }
-        }
-
-        public bool NameCannotEdit
-        {
-            get { return _cannotEdit; }
-            set 
+            // Empty setter: assignments from a binding are dropped, and the model's collection is
+            // always returned.
+            set
             {
-                _cannotEdit = value;
-                OnPropertyChanged("NameCannotEdit");
+                // Read Only
             }
         }
-        public string JobRecListCommentProp
-        {
-            get { return _importModel.JobRecListCommentProp; }
-            set { _importModel.JobRecListCommentProp = value; }
-        }
 
-        /// <summary> ファイル選択 </summary>
-        public FileSelectionViewModel FileSelection { get; set; }
-
-        //テンプレート関連
-        public ObservableCollection<string> TemplateAll
+        /// <summary>
+        /// JobRecListName
+        /// </summary>
+        public string JobRecListNameProp
         {
             get
             {
-                return _importModel.TemplateAll;
+                return _importModel.JobRecListNameProp;
             }
-            set { }
+            set
+            {
+                _importModel.JobRecListNameProp = value;
+            }
         }
 
+        /// <summary>
+        /// For JobRecListName
+        /// </summary>
+        public bool NameCannotEdit
+        {
+            get
+            {
+                return _cannotEdit;
+            }
+            set
+            {
+                _cannotEdit = value;
+                // Notifies on every assignment, even when the value is unchanged.
+                this.OnPropertyChanged("NameCannotEdit");
+            }
+        }
+
+        /// <summary>
+        /// JobRecListComment
+        /// </summary>
+        public string JobRecListCommentProp
+        {
+            get
+            {
+                return _importModel.JobRecListCommentProp;
+            }
+            set
+            {
+                _importModel.JobRecListCommentProp = value;
+            }
+        }
+
+        /// <summary>
+        /// ファイル選択用VM
+        /// </summary>
+        public FileSelectionViewModel FileSelection
+        {
+            set;
+            get;
+        }
+
+        /// <summary>
+        /// TemplateAll
+        /// </summary>
+        public ObservableCollection<string> TemplateAll
+        {
+            get { return _importModel.TemplateAll; }
+            // Empty setter, so the template list can only come from the model.
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// TemplateName
+        /// </summary>
         public string TemplateName
         {
             get { return _importModel.TemplateName; }
-            set 
-            { 
-                _importModel.TemplateName = value; 
-            }
-        }
+            set { _importModel.TemplateName = value; }
 
+        }
+        /// <summary>
+        /// TemplateIndex
+        /// </summary>
         public int TemplateIndex
         {
             get { return _importModel.TemplateIndex; }
             set { _importModel.TemplateIndex = value; }
         }
-
+        /// <summary>
+        /// IsVisibilityTemplate
+        /// </summary>
         public Visibility IsVisibilityTemplate
         {
             get { return _importModel.IsVisibilityTemplate; }
             set { _importModel.IsVisibilityTemplate = value; }
         }
 
+        /// <summary>
+        /// IsResSetSettingVisible
+        /// </summary>
         public Visibility IsResSetSettingVisible
-        {//ロールの時だけ設定を有効に
-            // Depends on the first device entry, so DeviceInfo.Items must not be empty when this
-            // is read.
+        {
             get
             {
-                if (!DeviceInfo.Items[0].IsContinuousSheet)
+                // Only the first entry in DeviceInfo.Items is checked. The set choice is hidden
+                // for an offline engine or a continuous-sheet device and shown otherwise. The
+                // value is worked out again on every read, and no change notification is raised
+                // for it.
+                if ((UPRTStructuresEnum.UPD_ENGINE.UPD_FD_OFFLINE == DeviceInfo.Items[0].EngineType) || // オフラインデバイス
+                    (DeviceInfo.Items[0].IsContinuousSheet))
                 {
-                    return Visibility.Collapsed;
+                    return System.Windows.Visibility.Collapsed;
                 }
-                return Visibility.Visible;
+                else
+                {
+                    return System.Windows.Visibility.Visible;
+                }
             }
         }
+        #endregion
 
+        #region 処理中インジケータ
+        /// <summary>
+        /// 進捗率100%表示
+        /// </summary>
         public string BusyStateText
         {
-            get { return Model.BusyStateText; }
+            // These three busy readouts read the model on every access and have no setters.
+            get { return base.Model.BusyStateText; }
         }
-
+        /// <summary>
+        /// 進捗率不定かどうか
+        /// </summary>
         public bool IsIndeterminateBusyState
         {
-            get { return Model.IsIndeterminateBusyState; }
+            get { return base.Model.IsIndeterminateBusyState; }
         }
-
+        /// <summary>
+        /// Progress値
+        /// </summary>
         public int BusyStateProgressValue
         {
-            get { return Model.BusyStateProgressValue; }
+            get { return base.Model.BusyStateProgressValue; }
         }
-
-        #endregion
-
-        #region メソッド
+        #endregion //処理中インジケータ
 
         /// <summary>
-        /// 保存処理
+        /// 指定したファイルフィルタで絞り込んだ情報を Model に適用する
         /// </summary>
-        /// <param name="completed"></param>
         public override void Apply(Action<bool> completed)
         {
-            // ソース情報設定
-            Model.SourceType = FileSelection.SourceType;
+            // The picker state is copied into the model before the model's Apply runs, so the
+            // model works on the current selection.
+            base.Model.SourceType = FileSelection.SourceType;
+            // Requires a selected folder item, because FullName is read from it without a null
+            // check.
+            base.Model.SelectedFolderPath = FileSelection.SelectedFolderItem.FullName;
 
-            // A missing folder stops the save with an error message and reports failure through
-            // completed.
-            if (FileSelection.SelectedFolderItem == null)
-            {
-                //フォルダが選択されていません。
-                AsyncMessage.ShowErrorMessage(null, "jobRes_import_no_folder");
-                completed(false);
-                return;
-            }
-            Model.SelectedFolderPath = FileSelection.SelectedFolderItem.FullName;
-
-            // Cleared before filling so files from an earlier failed apply are not sent twice.
-            Model.SelectedFiles.Clear();
+            // インスタンス作り直しをすると，Binding が外れるので Clear で消す．
+            base.Model.SelectedFiles.Clear();
+            // If the picker has no item list, SelectedFiles stays empty after the Clear above.
             if (FileSelection.SelectedFileItems != null)
             {
-                foreach (FileItem item in FileSelection.SelectedFileItems)
+                foreach (FileItem file in FileSelection.SelectedFileItems)
                 {
-                    Model.SelectedFiles.Add(item.Name);
+                    // Only bare file names are stored; the folder travels separately in
+                    // SelectedFolderPath.
+                    base.Model.SelectedFiles.Add(file.Name);
                 }
             }
 
-            // The model reports the result through completed, so this method does not call it
-            // again on this path.
-            Model.Apply(completed);
+            ((DialogModel)base.Model).Apply(completed);
         }
-
-        /// <summary>
-        /// コメント欄の表示状態
-        /// </summary>
-        public Visibility CommentVisible
-        {
-            get { return _importModel.IsVisibilityComment; }
-        }
-
-        #endregion
     }
 }

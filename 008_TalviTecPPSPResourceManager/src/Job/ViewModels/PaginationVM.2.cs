@@ -1,350 +1,329 @@
+/*
+ * Drives the page-splitting resource screen. On construction it loads the resource-set list
+ * asynchronously and selects the set named in the model. It then loads that set's page list and
+ * can preselect a resource by name. All state lives in the shared PaginationModel, so the
+ * properties here pass straight through, and the dialogs, which receive the same model, work on
+ * the same selection. Each button command reads the configured pointing device and opens either
+ * the touch dialog or the standard properties dialog in the matching mode. A filtered view over
+ * the resource list provides keyword search on name and comment.
+ */
 using System;
-
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Foundation.Collections;
-using TalviTec.PPSP.ResourceManager.Job.Models;
 using System.Windows.Input;
-using TalviTec.PPSP.Framework.Job;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ResourceSet;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.ResourceManager.Job.Views;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.Services;
 using System.Collections.ObjectModel;
+
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.ResourceManager.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Views;
 using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
     /// <summary>
-    /// ページ付けビューモデル
+    /// ページ分割リソース設定画面.
     /// </summary>
     public class PaginationVM : SettingCommonVM
     {
-        /// <summary>
-        /// propDlg is never assigned here, so each command below builds a new PaginationProps
-        /// dialog.
-        /// </summary>
-        private PaginationProps propDlg;
-        private PaginationModel _pageModel;
-
-        private string _KeyName = "PaginationView";
+        #region メンバ宣言.
 
         /// <summary>
-        /// コンストラクタ。
+        /// Screen identifier handed to the base class's KeyName in the constructor.
         /// </summary>
-        /// <param name="model">資源管理モデル</param>
-        /// <param name="selectName">選択する資源名</param>
-        public PaginationVM(PaginationModel model, string selectName = null)
-            : base(model)
-        {
+        string _KeyName = "PaginationView";
 
-            // KeyName is set before loading so the base class can identify this view.
-            KeyName = _KeyName;
-            _pageModel = model;
-            // A list already held by the model is reused; otherwise it is loaded from the server
-            // or from a local file, depending on IsLocalDataMode.
-            if (jobRecList == null)
-            {
-                if (_pageModel.IsLocalDataMode == false)
-                {
-                    // The callback runs after loading finishes, so selection happens after
-                    // FilteredList is created. The callback ignores its result but does guard
-                    // against a null list.
-                    _pageModel.pageListModel.LoadAsync(result =>
-                    {
-
-                        if (null != selectName)
-                        {
-                            int i = 0;
-                            if (null != jobRecList)
-                            {
-                                foreach (PaginationItemModel row in jobRecList)
-                                {
-                                    if (row.JobRecListName == selectName)
-                                    {
-                                        JobRscListSelect = row;
-                                        // The index counts positions in jobRecList, not in the
-                                        // filtered view.
-                                        JobRecListIndex = i;
-                                        // Both notifications are raised because JobRecListIndex
-                                        // has no notifying setter and the view may have bound
-                                        // before the load finished.
-                                        OnPropertyChanged("JobRscListSelect");
-                                        OnPropertyChanged("JobRecListIndex");
-                                        break;
-                                    }
-                                    i++;
-                                }
-                            }
-                        }
-                    });
-                }
-                else
-                {
-
-                    // If the local pagination file is missing, only a warning is shown and
-                    // jobRecList can stay null when FilteredList is created below.
-                    if (FileAccessor.Exists(ResourceType.Pagination) != false)
-                    {
-                        _pageModel.GetLocalResourceList(result =>
-                        {
-                            // The selection is applied only when the load succeeded, a name was
-                            // given and the list exists.
-                            if (result && null != selectName && null != jobRecList)
-                            {
-                                int i = 0;
-                                foreach (PaginationItemModel row in jobRecList)
-                                {
-                                    if (row.JobRecListName == selectName)
-                                    {
-                                        JobRscListSelect = row;
-                                        JobRecListIndex = i;
-                                        OnPropertyChanged("JobRscListSelect");
-                                        OnPropertyChanged("JobRecListIndex");
-                                        break;
-                                    }
-                                    i++;
-                                }
-                            }
-                        });
-                    }
-                    else
-                    {
-                        AsyncMessage.ShowWarningMessage((AsyncMessageViewBase.NotifyEventHandler)null, 1, "printerDriverApplication_file_notFound_msg");
-                    }
-
-
-                }
-
-            }
-            else
-            {
-                // The list is already present, so the selection is applied at once; matching is by
-                // exact name and stops at the first match.
-                if (null != selectName)
-                {
-                    int i = 0;
-                    foreach (PaginationItemModel row in jobRecList)
-                    {
-                        if (row.JobRecListName == selectName)
-                        {
-                            JobRscListSelect = row;
-                            JobRecListIndex = i;
-                            OnPropertyChanged("JobRscListSelect");
-                            OnPropertyChanged("JobRecListIndex");
-                            break;
-                        }
-                        i++;
-                    }
-
-                }
-            }
-
-            // This wraps whatever jobRecList holds at this moment, which may still be null while
-            // an asynchronous load is running.
-            FilteredList = new FilteredCollection<PaginationItemModel>(jobRecList);
-            FilteredList.FilterAction = (PaginationItemModel item, string kwd) =>
-            {
-                // An empty keyword shows every item; otherwise the keyword may occur anywhere in
-                // the name or comment, case-insensitively under the current culture. A null name
-                // or comment throws.
-                return String.IsNullOrEmpty(kwd)
-                    || item.JobRecListName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
-                    || item.JobRecListComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1;
-            };
-        }
-
+        // ダイアログクラス
+        private PaginationProps propDlg;        // プロパティ設定ダイアログ.
         /// <summary>
-        /// 記録リストコレクション。
+        /// Commands reuse this when it is non-null and otherwise construct a new touch dialog for
+        /// that single call, the same rule as propDlg.
         /// </summary>
-        /// <value>記録リストコレクション。</value>
-        public FilteredCollection<PaginationItemModel> FilteredList { get; private set; }
-
-        /// <summary>
-        /// 検索キーワードセッター。
-        /// </summary>
-        public override void SetSearchKeyword(string keyword)
-        {
-            FilteredList.SearchKeyword = keyword;
-        }
-
-        /// <summary>
-        /// 新規コマンド。
-        /// </summary>
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void NewCommandExecute(object parameter)
-        {
-            // A null item tells the dialog to create a new entry.
-            PaginationItemModel Item = null;    //新規作成の場合
-            PaginationProps prop = propDlg ?? new PaginationProps(Item, _pageModel);
-            prop.ShowNew();
-        }
-        /// <summary>
-        /// 編集コマンド。
-        /// </summary>
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void EditCommandExecute(object parameter)
-        {
-            // The dialog opens only after the model has fetched the entry and reported success.
-            _pageModel.GetJobResource(delegate(PaginationItemModel Item, bool result)
-            {
-                if (result)
-                {
-                    PaginationProps prop = propDlg ?? new PaginationProps(Item, _pageModel);
-                    prop.ShowEdit();
-                }
-            });
-        }
-
-        /// <summary>        
-        ///  削除コマンド。        
-        /// </summary>        
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void DeleteCommandExecute(object parameter)
-        {
-            PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
-            prop.ShowDelete();
-        }
-
-        /// <summary>
-        /// 複製コマンド。
-        /// </summary>
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void CopyCommandExecute(object parameter)
-        {
-            // A single selection copies the current item; zero or several selections take the
-            // multi-copy path.
-            int count = JobRscListSelectedItems.Count;
-            if (count == 1)
-            {
-                var pageProp = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
-                pageProp.ShowCopy();
-            }
-            else
-            {
-                var pageProp = propDlg ?? new PaginationProps(JobRscListSelectedItems, _pageModel);
-                pageProp.ShowMultiCopy();
-            }
-        }
-        /// <summary>
-        /// ファイルへ保存コマンド。
-        /// </summary>
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void SaveCommandExecute(object parameter)
-        {
-            PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
-            prop.ShowSave();
-        }
-        /// <summary>
-        /// ファイルから取り込みコマンド。
-        /// </summary>
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void LoadCommandExecute(object parameter)
-        {
-            PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
-            prop.ShowLoad();
-        }
-        /// <summary>
-        /// 再表示コマンド。(単機能版)
-        /// </summary>
-        /// <param name="parameter">コマンドパラメータ</param>
-        public override void RedispCommandExecute(object parameter)
-        {
-            PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
-            prop.ReDisplay();
-        }
-
-        //--------------------------------------------------
-        // プロパティ
-        //--------------------------------------------------
-
-        /// <summary>
-        /// ページ付けリスト
-        /// </summary>
-        public PaginationListModel jobRecList { get => _pageModel.jobRecList; set => _pageModel.jobRecList = value; }
-        /// <summary>
-        /// ジョブ記録リスト名
-        /// </summary>
-        public string JobRecListName { get => _pageModel.JobRecListName; set => _pageModel.JobRecListName = value; }
-        /// <summary>
-        /// ジョブ記録リスト詳細
-        /// </summary>
-        public string JobRecListComment { get => _pageModel.JobRecListComment; set => _pageModel.JobRecListComment = value; }
-
-        /// <summary>
-        /// ジョブ記録リスト一覧で選択した行の情報
-        /// </summary>
-        public PaginationItemModel JobRscListSelect { get => _pageModel.JobRscListSelect; set { _pageModel.JobRscListSelect = value; this.OnPropertyChanged("JobRscListSelect"); } }
-
-        /// <summary>
-        /// ジョブ記録リスト一覧で選択した行のインデックス
-        /// </summary>
-        public Int32 JobRecListIndex { get => _pageModel.JobRecListIndex; set => _pageModel.JobRecListIndex = value; }
-
-        /// <summary>
-        /// 新規ボタン(有効:true, 無効:false)
-        /// </summary>
-        public bool IsBtnRscNew { get => _pageModel.IsBtnRscNew; set => _pageModel.IsBtnRscNew = value; }
-        /// <summary>
-        /// 編集ボタン(有効:true, 無効:false)
-        /// </summary>
-        public bool IsBtnRscEdit { get => _pageModel.IsBtnRscEdit; set => _pageModel.IsBtnRscEdit = value; }
-        /// <summary>
-        /// 削除ボタン(有効:true, 無効:false)
-        /// </summary>
-        public bool IsBtnRscDelete { get => _pageModel.IsBtnRscDelete; set => _pageModel.IsBtnRscDelete = value; }
-        /// <summary>
-        /// 複製ボタン(有効:true, 無効:false)
-        /// </summary>
-        public bool IsBtnRscCopy { get => _pageModel.IsBtnRscCopy; set => _pageModel.IsBtnRscCopy = value; }
-        /// <summary>
-        /// ファイル保存ボタン(有効:true, 無効:false)
-        /// </summary>
-        public bool IsBtnRscSave { get => _pageModel.IsBtnRscSave; set => _pageModel.IsBtnRscSave = value; }
-        /// <summary>
-        /// ファイル読込ボタン(有効:true, 無効:false)
-        /// </summary>
-        public bool IsBtnRscLoad { get => _pageModel.IsBtnRscLoad; set => _pageModel.IsBtnRscLoad = value; }
-
-        /// <summary>
-        /// ジョブ記録リストの件数
-        /// </summary>
-        public string JobRecListCount { get => _pageModel.JobRecListCount; }
-        private PaginationTouchProps touch_propDlg;
-
-        /// <summary>
-        /// ダイアログ呼出し
-        /// </summary>
-        public void ShowDialog()
-        {
-            // Opens the edit dialog straight from the current selection without fetching details
-            // first, unlike the edit command.
-            if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Touch)
-            {
-                    PaginationTouchProps dlg = touch_propDlg;
-                    if (dlg == null)
-                    {
-                        dlg = new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
-                    }
-                    dlg.ShowEdit();
-            }
-            else
-            {
-                PaginationProps dlg = propDlg;
-                if (dlg == null)
-                {
-                    dlg = new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
-                }
-                dlg.ShowEdit();
-            }
-        }
+        private PaginationTouchProps touch_propDlg;	// タッチパネルプロパティ設定ダイアログ.
         /// <summary>
         /// Used only by RecSetEditCommandExecute, with the same reuse-or-create rule as the
         /// property dialogs.
         /// </summary>
         private PaginationDlg recsetDlg;        // リソースセット設定ダイアログ.
+
+        // field
+        private PaginationModel _pageModel;
+
+        #endregion
+
+        #region コンストラクタ.
+
+        /// <summary>
+        /// 初期化.
+        /// </summary>
+        public PaginationVM(PaginationModel model,string selectName = null):
+            base(model)
+        {
+            KeyName = _KeyName;
+            // Every property and command below reads and writes this one model, which is also
+            // passed into each dialog it opens.
+            _pageModel = model;
+
+            // リソース名リスト削除中フラグ初期化.
+            _pageModel.JobRecListCall = 0;
+
+            // リソースセット読込・一覧表示.
+            _pageModel.RecsetListModel.LoadAsync(result =>
+            {
+                // On a failed load nothing is selected, and the page list is not loaded by this
+                // path.
+                if (result)
+                {
+                    // リストに選択中のリソースセット名を持つ要素がある場合はselectedindexに保存
+                    for (int i = 0; i < _pageModel.RecsetListModel.Count; i++)
+                    {
+                        // CompareTo is a culture-sensitive comparison where 0 means equal. For
+                        // example, if entry 2 has the same name as the model's JobRecSetName, the
+                        // index becomes 2.
+                        if (_pageModel.RecsetListModel[i].JobRecSetName.CompareTo(_pageModel.JobRecSetName) == 0)
+                        {
+                            // Set through the property so the JobRecSetIndex change is raised and
+                            // a bound list shows the selection.
+                            JobRecSetIndex = i;
+                            // The page list loads only after a matching set is found. With no
+                            // match the loop ends without loading it.
+                            _pageModel.pageListModel.LoadAsync(result2 =>
+                            {
+                                // selectName comes from the optional constructor argument. When it
+                                // is null, the resource selection is left as the model has it.
+                                if (selectName != null)
+                                {
+                                    // The loop does not stop at a hit, so with duplicate resource
+                                    // names the last match is the one selected.
+                                    foreach (var item in jobRecList)
+                                    {
+                                        if (item.JobRecListName == selectName)
+                                        {
+                                            // Set through the property so the model holds the
+                                            // selection that Delete, Copy, Save, Load and
+                                            // ShowDialog later use.
+                                            JobRscListSelect = item;
+                                            // Raised here because the JobRscListSelect setter only
+                                            // writes to the model and does not notify.
+                                            OnPropertyChanged("JobRscListSelect");
+                                        }
+                                    }
+                                }
+                            });
+                            // Stops at the first set whose name matches, so duplicate set names
+                            // resolve to the lowest index.
+                            break;
+                        }
+                    }
+                }
+            });
+
+            // filterd 
+            FilteredList = new Foundation.Collections.FilteredCollection<PaginationItemModel>(jobRecList);
+            // A null or empty keyword keeps every item. Otherwise an item stays if the keyword
+            // occurs anywhere in its name or comment, ignoring case under the current culture; for
+            // example, "a4" keeps an item named "Split A4". Once a keyword is given, name and
+            // comment must be non-null, since IndexOf is called on them.
+            FilteredList.FilterAction = (item, kwd) =>
+                String.IsNullOrEmpty(kwd)
+                || item.JobRecListName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                || item.JobRecListComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1;
+        }
+
+        /// <summary>
+        /// Wraps the jobRecList instance returned at construction and is assigned only in the
+        /// constructor.
+        /// </summary>
+        public Foundation.Collections.FilteredCollection<PaginationItemModel> FilteredList { get; private set; }
+
+        public override void SetSearchKeyword(string keyword)
+        {
+            // The keyword is only handed to FilteredList; which items match is decided by the
+            // FilterAction set in the constructor.
+            this.FilteredList.SearchKeyword = keyword;
+        }
+
+        #endregion
+
+        #region Command Execute メソッド.
+
+        /// <summary>
+        /// 新規作成ボタン押下.
+        /// </summary>
+        /// <param name="parameter">メッセージ</param>
+        public override void NewCommandExecute(object parameter)
+        {
+            // A new resource has no existing item, so the dialog is built from the shared model
+            // alone.
+            PaginationItemModel Item = null;
+
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // The pointing device is read on every click, so a configuration change takes
+                // effect on the next command without rebuilding this view model.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(Item, _pageModel);
+                prop.ShowNew();
+            }
+                // プロパティ設定ダイアログ.
+            else
+            {
+                PaginationProps prop = propDlg ?? new PaginationProps(Item, _pageModel);
+                prop.ShowNew();
+            }
+        }
+
+        /// <summary>
+        /// 編集ボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void EditCommandExecute(object parameter)
+        {
+            // Unlike the other commands, Edit first fetches the resource through the model. It
+            // then opens the dialog from the callback with the fetched Item rather than
+            // JobRscListSelect.
+            _pageModel.GetJobResource((Item, result) =>
+            {
+                // If the fetch reports failure, no dialog opens.
+                if (result)
+                {
+                    // タッチパネルプロパティ設定ダイアログ.
+                    if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+                    {
+                        // Runs inside the GetJobResource callback, so the dialog opens only after
+                        // the fetch completes.
+                        PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(Item, _pageModel);
+                        prop.ShowEdit();
+                    }
+                    // プロパティ設定ダイアログ.
+                    else
+                    {
+                        PaginationProps prop = propDlg ?? new PaginationProps(Item, _pageModel);
+                        prop.ShowEdit();
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// 削除ボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void DeleteCommandExecute(object parameter)
+        {
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // Delete acts on the model's single current selection, JobRscListSelect; a
+                // multiple selection is not consulted here.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowDelete();
+            }
+            // プロパティ設定ダイアログ.
+            else
+            {
+                PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowDelete();
+            }
+        }
+
+        /// <summary>
+        /// コピーボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void CopyCommandExecute(object parameter)
+        {
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // The touch dialog always copies the single current selection, however many items
+                // are selected.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowCopy();
+            }
+                // プロパティ設定ダイアログ.
+            else
+            {
+                // Non-touch copy branches on the selection count. Exactly 1 copies
+                // JobRscListSelect, and any other count, including 0 or 3, sends the whole
+                // JobRscListSelectedItems collection to the multi-copy dialog.
+                int sel_cnt = JobRscListSelectedItems.Count;
+                if (sel_cnt == 1)
+                {
+                    PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                    prop.ShowCopy();
+                }
+                else
+                {
+                    // This constructor overload takes the selected-items collection instead of one
+                    // item.
+                    PaginationProps prop = propDlg ?? new PaginationProps(JobRscListSelectedItems, _pageModel);
+                    prop.ShowMultiCopy();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 設定リソース保存ボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void SaveCommandExecute(object parameter)
+        {
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // Save works from the current selection, the same way Delete does.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowSave();
+            }
+                // プロパティ設定ダイアログ.
+            else
+            {
+                PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowSave();
+            }
+        }
+
+        /// <summary>
+        /// 設定リソース読込ボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void LoadCommandExecute(object parameter)
+        {
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // Load also builds its dialog around the current selection; the selection is
+                // passed whether or not the load uses it.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowLoad();
+            }
+                // プロパティ設定ダイアログ.
+            else
+            {
+                PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowLoad();
+            }
+        }
+
+        /// <summary>
+        /// 再描画ボタン押下.
+        /// </summary>
+        /// <param name="parameter"></param>
+        public override void RedispCommandExecute(object parameter)
+        {
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // Redisplay goes through the same dialog types as the other commands, built around
+                // the current selection.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ReDisplay();
+            }
+                // プロパティ設定ダイアログ.
+            else
+            {
+                PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ReDisplay();
+            }
+        }
 
         /// <summary>
         /// リソースセット編集ボタン押下.
@@ -358,6 +337,30 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             dialog.ShowRecSet();
         }
 
+        #endregion
+
+        /// <summary>
+        /// ページ分割ダイアログを開く.
+        /// </summary>
+        public void ShowDialog()
+        {
+            // タッチパネルプロパティ設定ダイアログ.
+            if (PPSP.Framework.SystemConfiguration.Current.PointingDevice == PPSP.Framework.PointingDeviceType.Touch)
+            {
+                // Same as Edit but without the GetJobResource fetch: the dialog opens directly on
+                // the model's JobRscListSelect.
+                PaginationTouchProps prop = touch_propDlg ?? new PaginationTouchProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowEdit();
+            }
+            // プロパティ設定ダイアログ.
+            else
+            {
+                PaginationProps prop = propDlg ?? new PaginationProps(_pageModel.JobRscListSelect, _pageModel);
+                prop.ShowEdit();
+            }
+        }
+
+        #region Properties
 
         /// <summary>
         /// リソースセット名.
@@ -426,5 +429,119 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 OnPropertyChanged("JobRecSetIndex");
             }
         }
+
+
+        /// <summary>
+        /// ジョブリソース名称リスト.
+        /// </summary>
+        public PaginationListModel jobRecList
+        {
+            // Read-only here. FilteredList keeps whatever instance this returned when the
+            // constructor ran.
+            get { return _pageModel.jobRecList; }
+        }
+        /// <summary>
+        /// ジョブリソースセット名.
+        /// </summary>
+        public string JobRecListName
+        {
+            // Passes through to the model; nothing in this class raises a change for it.
+            set { _pageModel.JobRecListName = value; }
+            get { return _pageModel.JobRecListName; }
+        }
+
+        /// <summary>
+        /// ジョブリソースセットコメント.
+        /// </summary>
+        public string JobRecListComment
+        {
+            set { _pageModel.JobRecListComment = value; }
+            get { return _pageModel.JobRecListComment; }
+        }
+
+        /// <summary>
+        /// ジョブリソース情報ページ分割リソース情報.
+        /// </summary>
+        public PaginationItemModel JobRscListSelect
+        {
+            get { return _pageModel.JobRscListSelect; }
+            // The setter does not notify, which is why the constructor raises the change itself
+            // after assigning.
+            set { _pageModel.JobRscListSelect = value; }
+        }
+
+        /// <summary>
+        /// リソース名リスト選択位置.
+        /// </summary>
+        public int JobRecListIndex
+        {
+            // Passes through to the model without notification, unlike JobRecSetIndex.
+            set { _pageModel.JobRecListIndex = value; }
+            get { return _pageModel.JobRecListIndex; }
+        }
+
+        /// <summary>
+        /// [ボタン] 新規作成ボタン クリック可否.
+        /// </summary>
+        public bool IsBtnRscNew
+        {
+            // The button-enable flags are stored on the model. This class only forwards them for
+            // binding and never decides their values.
+            set { _pageModel.IsBtnRscNew = value; }
+            get { return _pageModel.IsBtnRscNew; }
+        }
+
+        /// <summary>
+        /// [ボタン] 編集ボタン クリック可否.
+        /// </summary>
+        public bool IsBtnRscEdit
+        {
+            set { _pageModel.IsBtnRscEdit = value; }
+            get { return _pageModel.IsBtnRscEdit; }
+        }
+
+        /// <summary>
+        /// [ボタン] 削除ボタン クリック可否.
+        /// </summary>
+        public bool IsBtnRscDelete
+        {
+            set { _pageModel.IsBtnRscDelete = value; }
+            get { return _pageModel.IsBtnRscDelete; }
+        }
+
+        /// <summary>
+        /// [ボタン] コピーボタン クリック可否.
+        /// </summary>
+        public bool IsBtnRscCopy
+        {
+            set { _pageModel.IsBtnRscCopy = value; }
+            get { return _pageModel.IsBtnRscCopy; }
+        }
+
+        /// <summary>
+        /// [ボタン] 設定リソース保存ボタン クリック可否.
+        /// </summary>
+        public bool IsBtnRscSave
+        {
+            set { _pageModel.IsBtnRscSave = value; }
+            get { return _pageModel.IsBtnRscSave; }
+        }
+
+        /// <summary>
+        /// [ボタン] 設定リソース読込ボタン クリック可否.
+        /// </summary>
+        public bool IsBtnRscLoad
+        {
+            set { _pageModel.IsBtnRscLoad = value; }
+            get { return _pageModel.IsBtnRscLoad; }
+        }
+
+        /// <summary>
+        /// The count comes from the model already as a string, ready for display; there is no
+        /// setter.
+        /// </summary>
+        public string JobRecListCount { get { return _pageModel.JobRecListCount; } }
+
+        #endregion
     }
 }

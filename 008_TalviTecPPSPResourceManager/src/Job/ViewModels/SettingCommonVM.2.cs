@@ -1,45 +1,77 @@
+/*
+ * Provides an abstract base view model for the job-setting screens. It wraps a SettingCommonModel
+ * and exposes the model's busy, list-selection, thumbnail and button-visibility values for
+ * binding, and it supplies eight lazily created commands. Each command object keeps a
+ * back-reference to the view model, asks one of three selection checks in CanExecute, and forwards
+ * Execute to a virtual method that here only logs, so subclasses override those methods to do the
+ * real work. Button visibility combines a per-user authority check, built from KeyName, with a
+ * visibility value stored on the model. Subclasses set KeyName and call SetCommandsSelectable
+ * after the selection changes, so bound buttons re-query whether they are enabled.
+ */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Input;
+using System.Windows;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+
+using System.Windows.Controls;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.States;
+
+
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Xaml;
-    using TalviTec.PPSP.Foundation;
-    using System.Windows.Input;
-    using System.Windows.Controls;
-    using TalviTec.PPSP.ResourceManager.Job.Models;
-    using System.Windows;
-    using System.Collections;
-    using Microsoft.Win32;
-    using System.Windows.Interop;
-using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Foundation.States;
-    using TalviTec.PPSP.Framework.ViewModels;
-    using TalviTec.PPSP.Portability;
-    
-
     /// <summary>
-    /// 各機能の共通設定
+    /// Abstract, so a subclass must implement SetSearchKeyword and will usually override the
+    /// *CommandExecute methods and the selection checks. The same model is handed to the base class
+    /// and also kept in _model.
     /// </summary>
     public abstract class SettingCommonVM : PropsDialogViewModel<SettingCommonModel>
     {
-        #region コンストラクタ　デストラクタ
+        /// <summary>
+        /// Same model instance that is given to the base constructor. Every pass-through property
+        /// below except the busy-state ones reads and writes through this field.
+        /// </summary>
+        private SettingCommonModel _model;
 
         /// <summary>
-        /// 共通設定のコンストラクタ
+        /// Backing fields for the command properties. Each stays null until its property is first
+        /// read, and from then on it holds the one instance that property always returns.
         /// </summary>
-        /// <param name="model">モデルクラス</param>
+        private ICommand _newCmd;
+        private ICommand _editCmd;
+        private ICommand _deleteCmd;
+        private ICommand _copyCmd;
+        private ICommand _saveCmd;
+        private ICommand _loadCmd;
+        private ICommand _redispCmd;
+        private ICommand _recsetEditCmd;
+
+        /// <summary>
+        /// Required of every subclass; nothing in this class calls it.
+        /// </summary>
+        public abstract void SetSearchKeyword(string keyword);
+        
+        // 流用元のキー文字列 "Job_~","EMail_~"
+        protected string KeyName = "";
+
+        /// <summary>
+        /// The model is stored without a null check, so a null model makes every property that goes
+        /// through _model throw NullReferenceException when it is first read.
+        /// </summary>
         public SettingCommonVM(SettingCommonModel model)
             : base(model)
         {
-            // This keeps the same model that the base class receives. The visibility and selection
-            // properties read _model, while the busy properties read Model.
-            _model = model; // 各 ViewModelコンストラクタでも使用している
-
-            // Rights can change while the screen stays open, so every button visibility that calls
-            // HasAuthority is raised again on any logon state change. A new authority-based
-            // visibility property must be added to this list too, or its button will stay stale.
-            // The handler is registered weakly, so LogonState does not keep this instance reachable.
-            System.ComponentModel.PropertyChangedEventManager.AddHandler(SystemState.LogonState, (sender, e) =>
+            _model = model;
+            // Any property change on the logon state, whatever its name, re-raises change
+            // notification for all eight authority-dependent visibility properties. Their getters
+            // call HasAuthority afresh, so a different user or authority set shows up in the
+            // buttons. IsVisibleMode ignores authority and is not in the list. The handler is
+            // registered weakly, so LogonState does not keep this instance reachable.
+            PropertyChangedEventManager.AddHandler(SystemState.LogonState, (sender, e) =>
             {
                 OnPropertyChanged("IsNewVisibleMode");
                 OnPropertyChanged("IsEditVisibleMode");
@@ -51,1778 +83,780 @@ using TalviTec.PPSP.Framework;
                 OnPropertyChanged("IsReLoadVisibleMode");
             }, string.Empty);
         }
-
-        #endregion
-
-        #region Private プロパティ
+        #region 表示属性
 
         /// <summary>
-        /// 新規登録用の表示可否
-        /// </summary>
-        private Visibility _isNewVisibleMode = Visibility.Collapsed;
-
-        #endregion
-
-        #region モデルクラスへのプロパティ
-
-        /// <summary>
-        /// モデルクラス
-        /// </summary>
-        public SettingCommonModel _model;
-
-        /// <summary>
-        /// BusyState を表示中かどうかを表すフラグ
+        /// The busy-state properties read through base.Model rather than _model and have no
+        /// setters. This class raises no change notification for them.
         /// </summary>
         public bool IsBusyState
         {
-            get
-            {
-                return Model.IsBusyState;
-            }
+            get { return base.Model.IsBusyState; }
         }
 
-        /// <summary>
-        /// the text for busy state info
-        /// </summary>
         public string BusyStateText
         {
-            get
-            {
-                return Model.BusyStateText;
-            }
+            get { return base.Model.BusyStateText; }
         }
 
-        /// <summary>
-        /// Gets a value indicating whether the busy state is indeterminate
-        /// </summary>
         public bool IsIndeterminateBusyState
         {
-            get
-            {
-                return Model.IsIndeterminateBusyState;
-            }
+            get { return base.Model.IsIndeterminateBusyState; }
         }
 
-        /// <summary>
-        /// Gets a value indicating the value of the busy state progress bar
-        /// </summary>
         public int BusyStateProgressValue
         {
-            get
-            {
-                return Model.BusyStateProgressValue;
-            }
+            get { return base.Model.BusyStateProgressValue; }
         }
 
         #endregion
 
-        #region コマンド
+        #region コマンド制御用メソッド
 
         /// <summary>
-        /// リストアイテムを選択中かどうかを取得する
+        /// Base rule behind CanExecute of New, Load, Redisp and RecSet_Edit. It always returns
+        /// true, so those commands stay enabled unless a subclass overrides it.
         /// </summary>
-        /// <returns>常にtrue</returns>
         public virtual bool IsItemSelectedInList()
         {
-            // The base class allows New, Load, Redisplay and Reference with no selection. A
-            // subclass can override this to add a condition.
-            return true;
+            bool ret = true;
+
+            return ret;
         }
 
         /// <summary>
-        /// 1つのリストアイテムを選択中かどうかを取得する
+        /// Enables Edit and Copy only when exactly one row is selected, judged from the
+        /// selected-items list itself. A null or empty list gives false. Three selected items give
+        /// Count 3 and so false, while one item gives true.
         /// </summary>
-        /// <returns>1つのリストアイテムを選択中の場合はtrue</returns>
         public virtual bool IsOneItemSelectedInList()
         {
-            // A selection that is null, empty, or larger than one gives false. For example, 1
-            // selected item returns true and 3 selected items return false. Edit, Copy, Sample and
-            // RecSet Edit depend on this.
-            bool flag = true;
-            System.Collections.IList selectedItems = this.JobRscListSelectedItems as System.Collections.IList;
-            if (selectedItems == null || selectedItems.Count == 0)
+            bool ret = true;
+
+            System.Collections.IList recs = JobRscListSelectedItems;
+            if ((recs == null) || (recs.Count == 0))
             {
-                flag = false;
+                ret = false;
             }
             else
             {
-                flag = selectedItems.Count == 1;
+                ret = (recs.Count == 1);
             }
 
-            return flag;
+            return ret;
         }
 
         /// <summary>
-        /// リストアイテムを選択中かどうかを取得する
+        /// Enables Delete and Save when at least one row is selected. It takes the number from
+        /// JobRscListSelectedCount and only null-checks the list, so the count stored on the model
+        /// must be kept in step with the list; parameter is not used. Example: count 2 with a
+        /// non-null list gives true, while count 0 gives false even if the list holds items.
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
-        /// <returns>選択件数が0でなく、選択アイテムがある場合はtrue</returns>
         public virtual bool IsAnyItemsSelectedInList(object parameter)
         {
-            bool flag = true;
-            // Both the count and the list must be set. The count is a separate model value, so it
-            // can disagree with the list's own Count; only this check uses it.
-            flag = this.JobRscListSelectedCount != 0 && this.JobRscListSelectedItems != null;
-            
-            return flag;
+            bool ret = true;
+
+            ret = ((JobRscListSelectedCount != 0) && (JobRscListSelectedItems != null));
+
+            return ret;
         }
 
+        #endregion
+
+        #region コマンドの実体
+
         /// <summary>
-        /// 新規作成ボタンであらわされるコマンドの実行
+        /// The Execute methods below only write a debug log line. The command objects call them, so
+        /// overriding one in a subclass is how a button gets its real behaviour.
         /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void NewCommandExecute(object parameter)
         {
-             // The base Execute methods only log. Subclasses override the ones their screen
-             // offers, and a command left unoverridden does nothing when its button is pressed.
-             Logger.Debug("NewCommandExecute is called.");
+            Logger.Debug("NewCommandExecute is called.");
         }
 
-        /// <summary>
-        /// 編集ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void EditCommandExecute(object parameter)
         {
-             Logger.Debug("EditCommandExecute is called.");
+            Logger.Debug("EditCommandExecute is called.");
         }
 
-        /// <summary>
-        /// 削除ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void DeleteCommandExecute(object parameter)
         {
-             Logger.Debug("DeleteCommandExecute is called.");
+            Logger.Debug("DeleteCommandExecute is called.");
         }
 
-        /// <summary>
-        /// 複製ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void CopyCommandExecute(object parameter)
         {
-             Logger.Debug("CopyCommandExecute is called.");
+            Logger.Debug("CopyCommandExecute is called.");
         }
 
-        /// <summary>
-        /// コマンドの実行
-        /// </summary>
-        /// <param name="parameter">コマンドパラメーター</param>
-        public virtual void SampleCommandExecute(object parameter)
-        {
-             Logger.Debug("SampleCommandExecute is colleed.");
-        }
-
-        /// <summary>
-        /// 保存ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void SaveCommandExecute(object parameter)
         {
             Logger.Debug("SaveCommandExecute is called.");
         }
 
-        /// <summary>
-        /// 読み込みボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void LoadCommandExecute(object parameter)
         {
-             Logger.Debug("LoadCommandExecute is called.");
+            Logger.Debug("LoadCommandExecute is called.");
         }
 
-        /// <summary>
-        /// 再表示ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void RedispCommandExecute(object parameter)
         {
-             Logger.Debug("RedispCommandExecute is called.");
+            Logger.Debug("RedispCommandExecute is called.");
+
         }
 
-        /// <summary>
-        /// Recipe Central　編集ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
         public virtual void RecSetEditCommandExecute(object parameter)
         {
-             Logger.Debug("RecSetEditCommandExecute is called.");
+            Logger.Debug("RecSetEditCommandExecute is called.");
         }
 
+        #endregion
+
+        #region コマンドハンドラプロパティ
 
         /// <summary>
-        /// 参照ボタンであらわされるコマンドの実行
-        /// </summary>
-        /// <param name="parameter">パラメータ</param>
-        public virtual void LCDSReferenceCommandExecute(object parameter)
-        {
-             Logger.Debug("LCDSReferenceCommandExecute is called.");
-        }
-
-        /// <summary>
-        /// 新規作成ボタンであらわされるコマンドを取得する
+        /// 新規追加ボタン
         /// </summary>
         public ICommand NewCommand
         {
             get
             {
-                // Each command is created once and cached, so bindings and SetCommandsSelectable
-                // work on the same instance. A new instance would leave the bound buttons
-                // listening to a different event.
-                return _newCmd = _newCmd ?? new NewCommandImpl(this);
+                // The ?? pattern creates the command on first read and caches it. The same object
+                // must come back every time, because bindings subscribe to its CanExecuteChanged
+                // and SetCommandsSelectable raises that event on the cached instance.
+                return _newCmd ?? (_newCmd = new NewCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _newCmd;
-
-        /// <summary>
-        /// 新規作成ボタンであらわされるコマンド
-        /// </summary>
-        public class NewCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                // The delegate is read into a local first, so a handler removed on another thread
-                // after the null check still cannot cause a null call.
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public NewCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                // Which VM check each command uses fixes when its button is enabled. New, Load,
-                // Redisplay and Reference use the always-true check, Edit, Copy, Sample and RecSet
-                // Edit need exactly one item, and Delete and Save need any selection.
-                return this.vm.IsItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                // The handler list is updated by compare-and-swap: if another thread replaced the
-                // delegate between reading it and writing it, the loop reads it again and retries,
-                // so a concurrent add is never lost.
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                // Removal retries the same way. Removing a handler that was never added leaves the
-                // list as it was.
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.NewCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 編集ボタンであらわされるコマンドを取得する
+        /// 編集ボタン
         /// </summary>
         public ICommand EditCommand
         {
             get
             {
-                return _editCmd = _editCmd ?? new EditCommandImpl(this);
+                return _editCmd ?? (_editCmd = new EditCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _editCmd;
-
-        /// <summary>
-        /// 編集ボタンであらわされるコマンド
-        /// </summary>
-        public class EditCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public EditCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsOneItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.EditCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 削除ボタンであらわされるコマンドを取得する
+        /// 削除ボタン
         /// </summary>
         public ICommand DeleteCommand
         {
             get
             {
-                return _deleteCmd = _deleteCmd ?? new DeleteCommandImpl(this);
+                return _deleteCmd ?? (_deleteCmd = new DeleteCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _deleteCmd;
-
-        /// <summary>
-        /// 削除ボタンであらわされるコマンド
-        /// </summary>
-        public class DeleteCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public DeleteCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                // Only Delete and Save pass the command parameter on to the selection check.
-                return this.vm.IsAnyItemsSelectedInList(parameter);
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.DeleteCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 複製ボタンであらわされるコマンドを取得する
+        /// コピーボタン
         /// </summary>
         public ICommand CopyCommand
         {
             get
             {
-                return _copyCmd = _copyCmd ?? new CopyCommandImpl(this);
+                return _copyCmd ?? (_copyCmd = new CopyCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _copyCmd;
-
-        /// <summary>
-        /// 複製ボタンであらわされるコマンド
-        /// </summary>
-        public class CopyCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public CopyCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsOneItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.CopyCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// Sampleボタンであらわされるコマンドを取得する
-        /// </summary>
-        public ICommand SampleCommand
-        {
-            get
-            {
-                return _sampleCmd = _sampleCmd ?? new SampleCommandImpl(this);
-            }
-        }
-
-        /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _sampleCmd;
-
-        /// <summary>
-        /// Sampleボタンであらわされるコマンド
-        /// </summary>
-        public class SampleCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public SampleCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsOneItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.SampleCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 保存ボタンであらわされるコマンドを取得する
+        /// 保存ボタン
         /// </summary>
         public ICommand SaveCommand
         {
             get
             {
-                return _saveCmd = _saveCmd ?? new SaveCommandImpl(this);
+                return _saveCmd ?? (_saveCmd = new SaveCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _saveCmd;
-
-        /// <summary>
-        /// 保存ボタンであらわされるコマンド
-        /// </summary>
-        public class SaveCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public SaveCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsAnyItemsSelectedInList(parameter);
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.SaveCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 読み込みボタンであらわされるコマンドを取得する
+        /// 読み込みボタン
         /// </summary>
         public ICommand LoadCommand
         {
             get
             {
-                return _loadCmd = _loadCmd ?? new LoadCommandImpl(this);
+                return _loadCmd ?? (_loadCmd = new LoadCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _loadCmd;
-
-        /// <summary>
-        /// 読み込みボタンであらわされるコマンド
-        /// </summary>
-        public class LoadCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public LoadCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.LoadCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 再表示ボタンであらわされるコマンドを取得する
+        /// 再表示ボタン
         /// </summary>
         public ICommand RedispCommand
         {
             get
             {
-                return _redispCmd = _redispCmd ?? new RedispCommandImpl(this);
+                return _redispCmd ?? (_redispCmd = new RedispCommandImpl(this));
             }
         }
 
         /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _redispCmd;
-
-        /// <summary>
-        /// 再表示ボタンであらわされるコマンド
-        /// </summary>
-        public class RedispCommandImpl : ICommand
-        {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public RedispCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.RedispCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// Recipe Central Editが選択された時のOpenCommand
+        /// 記録設定一覧編集
         /// </summary>
         public ICommand RecSet_EditCommand
         {
             get
             {
-                return _recsetEditCmd = _recsetEditCmd ?? new RecSetEditCommandImpl(this);
+                // RecSet_EditCommand is created like the others but is not among the commands that
+                // SetCommandsSelectable refreshes.
+                return _recsetEditCmd ?? (_recsetEditCmd = new RecSetEditCommandImpl(this));
             }
         }
 
-        /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _recsetEditCmd;
+        #region コマンド実体
 
         /// <summary>
-        /// Recipe Central　編集ボタンであらわされるコマンド
+        /// Each *Impl class below is a small ICommand that holds the owning view model. It decides
+        /// CanExecute through one of the selection checks and forwards Execute to the matching
+        /// virtual method.
         /// </summary>
+        public class NewCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public NewCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                return (vm.IsItemSelectedInList());
+            }
+
+            /// <summary>
+            /// Raised only by RaiseCanExecuteChanged and not tied to
+            /// CommandManager.RequerySuggested, so a bound button re-evaluates CanExecute only when
+            /// that method is called.
+            /// </summary>
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                // The event is null when nothing has subscribed, and in that case raising it is
+                // skipped.
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            public void Execute(object parameter)
+            {
+                vm.NewCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
+        public class EditCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public EditCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                // Edit requires exactly one selected row.
+                return (vm.IsOneItemSelectedInList());
+            }
+
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            public void Execute(object parameter)
+            {
+                vm.EditCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
+        public class DeleteCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public DeleteCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                // Delete may apply to several rows at once, so it uses the any-selected check and
+                // passes the command parameter, which that check ignores.
+                return (vm.IsAnyItemsSelectedInList(parameter));
+            }
+
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            public void Execute(object parameter)
+            {
+                vm.DeleteCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
+        public class CopyCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public CopyCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                // Copy, like Edit, needs exactly one source row.
+                return (vm.IsOneItemSelectedInList());
+            }
+
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            /**
+             * <summary>コピーボタン押下時の処理</summary>
+             * <param name="parameter">コマンドのパラメータ（任意のオブジェクト）</param>
+             */
+            public void Execute(object parameter)
+            {
+                vm.CopyCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
+        public class SaveCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public SaveCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                // Save uses the same any-selected check as Delete.
+                return (vm.IsAnyItemsSelectedInList(parameter));
+            }
+
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            public void Execute(object parameter)
+            {
+                vm.SaveCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
+        public class LoadCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public LoadCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                // Load uses the always-true check of the base class.
+                return (vm.IsItemSelectedInList());
+            }
+
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            public void Execute(object parameter)
+            {
+                vm.LoadCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
+        public class RedispCommandImpl : ICommand
+        {
+            private SettingCommonVM vm;
+            #region コンストラクタ
+
+            public RedispCommandImpl(SettingCommonVM svm)
+            {
+                vm = svm;
+            }
+
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
+            public bool CanExecute(object parameter)
+            {
+                // Redisp also uses the always-true check, so it stays enabled with an empty
+                // selection.
+                return (vm.IsItemSelectedInList());
+            }
+
+            public event EventHandler CanExecuteChanged;
+            public void RaiseCanExecuteChanged()
+            {
+                if (CanExecuteChanged != null)
+                {
+                    CanExecuteChanged(this, EventArgs.Empty);
+                }
+            }
+            public void Execute(object parameter)
+            {
+                vm.RedispCommandExecute(parameter);
+            }
+
+            #endregion ICommand メンバ
+        }
+
         public class RecSetEditCommandImpl : ICommand
         {
-            // -------------------------[Internal Event Methods]-------------------------
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
-            public void RaiseCanExecuteChanged()
-            {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            // -------------------------[Internal Events]-------------------------
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
             private SettingCommonVM vm;
+            #region コンストラクタ
 
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
             public RecSetEditCommandImpl(SettingCommonVM svm)
             {
-                this.vm = svm;
+                vm = svm;
             }
 
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            #endregion コンストラクタ
+
+            #region ICommand メンバ
+
             public bool CanExecute(object parameter)
             {
-                return this.vm.IsOneItemSelectedInList();
+                // RecSet edit uses the always-true check, and SetCommandsSelectable never raises
+                // its CanExecuteChanged.
+                return (vm.IsItemSelectedInList());
             }
 
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-            }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
-            public void Execute(object parameter)
-            {
-                this.vm.RecSetEditCommandExecute(parameter);
-            }
-        }
-
-        /// <summary>
-        /// 参照ボタンであらわされるコマンドを取得する
-        /// </summary>
-        public ICommand LCDSReferenceCommand
-        {
-            get
-            {
-                return _referenceCmd = _referenceCmd ?? new LCDSReferenceCommandImpl(this);
-            }
-        }
-
-        /// <summary>
-        /// このコマンドのキャッシュ
-        /// </summary>
-        private ICommand _referenceCmd;
-
-        /// <summary>
-        /// 参照ボタンであらわされるコマンド
-        /// </summary>
-        public class LCDSReferenceCommandImpl : ICommand
-        {
-
-            #region 内部イベントメソッド
-
-            /// <summary>
-            /// CanExecuteChangedイベントの発火
-            /// </summary>
+            public event EventHandler CanExecuteChanged;
             public void RaiseCanExecuteChanged()
             {
-                EventHandler handler = _commandCanExecuteChanged;
-                if (handler != null)
-                    handler(this, EventArgs.Empty);
-            }
-
-            #endregion
-
-            #region 内部イベント
-
-            /// <summary>
-            /// CanExecuteChangedイベントハンドラ
-            /// </summary>
-            private EventHandler _commandCanExecuteChanged;
-
-            #endregion
-
-            /// <summary>
-            /// 参照
-            /// </summary>
-            private SettingCommonVM vm;
-
-            /// <summary>
-            /// コンストラクタ
-            /// </summary>
-            /// <param name="svm">コマンドの参照</param>
-            public LCDSReferenceCommandImpl(SettingCommonVM svm)
-            {
-                this.vm = svm;
-            }
-
-            /// <summary>
-            /// 実行可能かどうかを取得する
-            /// </summary>
-            /// <param name="parameter">コマンドパラメーター</param>
-            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
-            public bool CanExecute(object parameter)
-            {
-                return this.vm.IsItemSelectedInList();
-            }
-
-            /// <summary>
-            /// CanExecuteChangedイベント定義
-            /// </summary>
-            public event EventHandler CanExecuteChanged
-            {
-                add
+                if (CanExecuteChanged != null)
                 {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = handler2 + value;
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
-                }
-
-                remove
-                {
-                    EventHandler handler2;
-                    EventHandler comparand = this._commandCanExecuteChanged;
-                    do
-                    {
-                        handler2 = comparand;
-                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
-                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
-                    }
-                    while (comparand != handler2);
+                    CanExecuteChanged(this, EventArgs.Empty);
                 }
             }
-
-            /// <summary>
-            /// コマンドの実行
-            /// </summary>
-            /// <param name="parameter">メソッドパラメーター</param>
             public void Execute(object parameter)
             {
-                this.vm.LCDSReferenceCommandExecute(parameter);
+                vm.RecSetEditCommandExecute(parameter);
             }
+
+            #endregion ICommand メンバ
         }
 
-        /// <summary>
-        /// SetSearchKeyword
-        /// </summary>
-        /// <param name="keyword">検索キーワード</param>
-        public abstract void SetSearchKeyword(string keyword);
+        #endregion コマンド実体
 
-        /// <summary> ResourceName for authority </summary>
-        protected string KeyName = "";
+        #endregion コマンドハンドラプロパティ
+
+        #region その他プロパティ
 
         /// <summary>
-        /// Gets or sets SearchText
-        /// </summary>
-        public virtual string SearchText { get; set; }
-
-        /// <summary>
-        /// Gets タッチパネルコントロールを表示する
+        /// TouchInvisibleState
         /// </summary>
         public Visibility TouchInvisible
         {
+            // Read fresh from SystemConfiguration on each get, with no change notification, so a
+            // binding sees a changed pointing-device setting only when it reads the property
+            // again.
             get
             {
-                // Non-touch devices get the mouse controls. TouchInvisible and Touchvisible always
-                // return opposite values.
-                if (SystemConfiguration.Current.PointingDevice != PointingDeviceType.Touch)
-                    return Visibility.Visible;
-                else
-                    return Visibility.Collapsed;
+                Visibility ret = Visibility.Visible;
+
+                // Finger input hides the elements bound here, and any other pointing device shows
+                // them. Touchvisible below returns the exact opposite, so the two properties swap
+                // a mouse layout for a touch layout.
+                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Finger)
+                {
+                    ret = Visibility.Collapsed;
+                }
+                return ret;
             }
         }
 
         /// <summary>
-        /// Gets マウスコントロールを表示する
+        /// Touch表示ステート判定
         /// </summary>
+
         public Visibility Touchvisible
         {
             get
             {
-                if (SystemConfiguration.Current.PointingDevice != PointingDeviceType.Touch)
-                    return Visibility.Collapsed;
-                else
-                    return Visibility.Visible;
+                Visibility ret = Visibility.Collapsed;
+
+                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Finger)
+                {
+                    ret = Visibility.Visible;
+                }
+                return ret;
             }
         }
 
         /// <summary>
-        /// Gets or sets VisibleMode
-        /// </summary>     
+        /// ボタン表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsVisibleMode
         {
-            get { return _model.IsVisibleMode; }
-            set { _model.IsVisibleMode = value; }
+            get
+            {
+                // Plain pass-through of the model's shared button visibility; unlike the
+                // properties below, it skips the authority check.
+                return this._model.IsVisibleMode;
+            }
+            set
+            {
+                this._model.IsVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets NewVisibleMode
-        /// </summary>     
+        /// 新規登録ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsNewVisibleMode
         {
             get
             {
-                // Authority names are KeyName plus a suffix, for example "LCDS" becomes
-                // "LCDS_New". With the default empty KeyName the lookup is just "_New", so a
-                // subclass should set KeyName before these getters are first read.
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_New"))
+                // The authority key is KeyName plus a fixed suffix, so with KeyName set to "Job"
+                // this checks "Job_New". Without that authority the button is collapsed whatever
+                // the model holds; with it, the model's shared IsVisibleMode decides.
+                if(SystemState.LogonState.HasAuthority(KeyName + "_New") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                // New is the only button with its own stored visibility: with the right present,
-                // it shows when either the model-wide mode or the value last set here is Visible.
-                // Setting this property never changes the model, unlike the other visibility
-                // setters.
-                if (_model.IsVisibleMode != Visibility.Visible && _isNewVisibleMode != Visibility.Visible)
-                {
-                    return Visibility.Collapsed;
-                }
-                else
-                {
-                    return Visibility.Visible;
-                }
+                return this._model.IsVisibleMode;
             }
-            set { _isNewVisibleMode = value; }
+            set
+            {
+                // The setter writes the shared IsVisibleMode, so it also changes the visibility of
+                // IsVisibleMode itself and of Edit, Reference, Delete, Export and Import.
+                this._model.IsVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets EditVisibleMode
-        /// </summary>     
+        /// 編集ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsEditVisibleMode
         {
             get
             {
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_Edit"))
+                // Same pattern as New, with the "_Edit" suffix, falling back to the shared model
+                // value.
+                if (SystemState.LogonState.HasAuthority(KeyName + "_Edit") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                // Edit, Reference, Delete, Export and Import all read and write the same
-                // model-wide mode, so setting any one of them changes the others that pass their
-                // authority check.
-                return _model.IsVisibleMode;
+                return this._model.IsVisibleMode;
             }
-            set { _model.IsVisibleMode = value; }
+            set
+            {
+                this._model.IsVisibleMode = value;
+            }
         }
 
-
         /// <summary>
-        /// Gets or sets Reference VisibleMode
-        /// </summary>     
+        /// 参照ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsReferenceVisibleMode
         {
             get
             {
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_Reference"))
+                // Same pattern with "_Reference"; this property is notified on logon changes like
+                // the others.
+                if (SystemState.LogonState.HasAuthority(KeyName + "_Reference") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                return _model.IsVisibleMode;
+                return this._model.IsVisibleMode;
             }
-            set { _model.IsVisibleMode = value; }
+            set
+            {
+                this._model.IsVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets CopyVisibleMode
-        /// </summary>     
+        /// コピー登録ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsCopyVisibleMode
         {
             get
             {
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_Copy"))
+                if (SystemState.LogonState.HasAuthority(KeyName + "_Copy") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                // Copy reads its own model value, so it can differ from Edit and Delete even when
-                // the rights are the same.
-                return _model.IsCopyVisibleMode;
+                // Copy is the only button with its own model value, IsCopyVisibleMode, so it can
+                // be hidden while the other buttons stay visible.
+                return this._model.IsCopyVisibleMode;
             }
-            set { _model.IsCopyVisibleMode = value; }
+            set
+            {
+                // Writes IsCopyVisibleMode only, leaving the shared value of the other buttons
+                // untouched.
+                this._model.IsCopyVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets DeleteVisibleMode
-        /// </summary>        
+        /// 削除ボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsDeleteVisibleMode
         {
             get
             {
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_Delete"))
+                // Same pattern with "_Delete" and the shared model value.
+                if (SystemState.LogonState.HasAuthority(KeyName + "_Delete") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                return _model.IsVisibleMode;
+                return this._model.IsVisibleMode;
             }
-            set { _model.IsVisibleMode = value; }
+            set
+            {
+                this._model.IsVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets ExportVisibleMode
-        /// </summary>   
+        /// エクスポートボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsExportVisibleMode
         {
             get
             {
-                // Outside WPF, an install that saves files to the UIC drive hides Export unless
-                // full server access is allowed; this check runs before the authority check, so
-                // either one can hide the button.
-                if (!TalviTec.PPSP.Portability.Application.IsWpf)
-                {
-
-                    if (ProductDepend.Current.FileSaveToUICDrive && !SystemConfiguration.Current.AllowServerFullAccess)
-                    {
-                        return Visibility.Collapsed;
-                    }
-                }
-
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_Export"))
+                // Same pattern with "_Export" and the shared model value.
+                if (SystemState.LogonState.HasAuthority(KeyName + "_Export") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                return _model.IsVisibleMode;
+                return this._model.IsVisibleMode;
             }
-            set { _model.IsVisibleMode = value; }
+            set
+            {
+                this._model.IsVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets ImportVisibleMode
-        /// </summary>  
+        /// インポートボタンの表示許可情報
+        /// [IFAccess対応]
+        /// </summary>
         public Visibility IsImportVisibleMode
         {
             get
             {
-                // The same platform and configuration rule as Export applies here, so Import and
-                // Export keep the same visibility whenever the user holds both rights.
-                if (!TalviTec.PPSP.Portability.Application.IsWpf)
-                {
-                    if (ProductDepend.Current.FileSaveToUICDrive && !SystemConfiguration.Current.AllowServerFullAccess)
-                    {
-                        return Visibility.Collapsed;
-                    }
-                }
-
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_Import"))
+                // Same pattern with "_Import" and the shared model value.
+                if (SystemState.LogonState.HasAuthority(KeyName + "_Import") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                return _model.IsVisibleMode;
+                return this._model.IsVisibleMode;
             }
-            set { _model.IsVisibleMode = value; }
+            set
+            {
+                this._model.IsVisibleMode = value;
+            }
         }
 
         /// <summary>
-        /// Gets or sets ReLoadVisibleMode
-        /// </summary>  
+        /// RecSet再読み込みボタンの表示許可情報
+        /// </summary>
         public Visibility IsReLoadVisibleMode
         {
             get
             {
-                if (!SystemState.LogonState.HasAuthority(KeyName + "_ReLoad"))
+                if (SystemState.LogonState.HasAuthority(KeyName + "_ReLoad") == false)
                 {
                     return Visibility.Collapsed;
                 }
-
-                // ReLoad ignores the model-wide visibility mode entirely: with the right present,
-                // it depends only on whether the model is in local data mode.
-                if (_model.IsLocalDataMode)
-                {
-                    return Visibility.Collapsed;
-                }
-                else
-                {
-                    return Visibility.Visible;
-                }
-            }
-            // The setter writes the shared model-wide mode, which does not affect what this getter
-            // returns but does change Edit, Reference, Delete, Export and Import.
-            set { _model.IsVisibleMode = value; }
-        }
-
-        /// <summary>
-        /// Gets ExportImportVisibility
-        /// </summary> 
-        public Visibility ExportImportVisibility
-        {
-            get
-            {
-                if (!TalviTec.PPSP.Portability.Application.IsWpf)
-                {
-                    // This is the same condition as in Export and Import, turned around: on the
-                    // WPF platform it is always Visible, and elsewhere it is hidden only when
-                    // files go to the UIC drive without full server access.
-                    if (!ProductDepend.Current.FileSaveToUICDrive || SystemConfiguration.Current.AllowServerFullAccess)
-                    {
-                        return Visibility.Visible;
-                    }
-
-                    return Visibility.Collapsed;
-                }
-
+                // Unlike the other buttons, ReLoad ignores the model value once the user has the
+                // authority and is then always visible.
                 return Visibility.Visible;
             }
-        }
-
-        /// <summary>
-        /// Gets LCDSVisibility
-        /// </summary> 
-        public Visibility LCDSVisibility
-        {
-            get
-            {
-                // KeyName "LCDS" switches the screen layout: the LCDS parts and its Reference
-                // button show, while comment and search are hidden; any other KeyName gives the
-                // opposite.
-                if (KeyName == "LCDS")
-                    return Visibility.Visible;
-                else
-                    return Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// Gets CommentVisibility
-        /// </summary> 
-        public Visibility CommentVisibility
-        {
-            get
-            {
-                if (KeyName != "LCDS")
-                    return Visibility.Visible;
-                else
-                    return Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// Gets SearchVisibility
-        /// </summary> 
-        public Visibility SearchVisible
-        {
-            get
-            {
-                if (KeyName != "LCDS")
-                    return Visibility.Visible;
-                else
-                    return Visibility.Collapsed;
-            }
-        }
-
-        /// <summary>
-        /// Gets ReferenceVisible
-        /// </summary> 
-        public Visibility LCDSReferenceVisible
-        {
-            get
-            {
-                if (KeyName == "LCDS")
-                    return Visibility.Visible;
-                else
-                    return Visibility.Collapsed;
-            }
-        }
-
-
-        /// <summary>
-        /// Gets or sets RecListSelectMode
-        /// </summary>        
-        public DataGridSelectionMode RecListSelectMode
-        {
-            get { return _model.RecListSelectMode; }
-            set { _model.RecListSelectMode = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets JobRscListSelectedItems
-        /// </summary>        
-        public System.Collections.IList JobRscListSelectedItems
-        {
-            // Selection state is stored in the model and not here, so whatever writes the
-            // selection also supplies the count that IsAnyItemsSelectedInList checks.
-            get { return _model.JobRscListSelectedItems; }
-            set { _model.JobRscListSelectedItems = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets JobRscListSelectedCount
-        /// </summary>        
-        public int JobRscListSelectedCount
-        {
-            get { return _model.JobRscListSelectedCount; }
-            set { _model.JobRscListSelectedCount = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets visible thumbnail
-        /// </summary>        
-        public Visibility IsVisibleThumbNail
-        {
-             get { return _model.IsVisibleThumbNail; }
-             set { _model.IsVisibleThumbNail = value; }
-        }
-
-        /// <summary>
-        /// Gets or sets JobResource_ThumbNail
-        /// </summary>  
-        public ResThumbImageViewModel JobResource_ThumbNail
-        {
-            get { return _model.JobResource_ThumbNail; }
             set
             {
-                _model.JobResource_ThumbNail = value;
+                // The setter still writes the shared IsVisibleMode, which the getter above never
+                // reads, so it changes other buttons but not this one.
+                this._model.IsVisibleMode = value;
             }
-        }
-
-        #endregion
-
-        /// <summary>
-        /// コマンドの選択可否の設定
-        /// </summary>
-        public void SetCommandsSelectable()
-        {
-            // 新規作成ボタンのコマンド
-            (NewCommand as NewCommandImpl).RaiseCanExecuteChanged();
-
-            // 編集ボタンのコマンド
-            (EditCommand as EditCommandImpl).RaiseCanExecuteChanged();
-
-            // 複製ボタンのコマンド
-            (CopyCommand as CopyCommandImpl).RaiseCanExecuteChanged();
-
-            // Sampleボタンのコマンド
-            (SampleCommand as SampleCommandImpl).RaiseCanExecuteChanged();
-
-            // 削除ボタンのコマンド
-            (DeleteCommand as DeleteCommandImpl).RaiseCanExecuteChanged();
-
-            // 読込ボタンのコマンド
-            (LoadCommand as LoadCommandImpl).RaiseCanExecuteChanged();
-
-            // 保存ボタンのコマンド
-            (SaveCommand as SaveCommandImpl).RaiseCanExecuteChanged();
-
-            // 再表示ボタンのコマンド
-            (RedispCommand as RedispCommandImpl).RaiseCanExecuteChanged();
-
-            // Recipe Central 編集ボタンのコマンド
-            (RecSet_EditCommand as RecSetEditCommandImpl).RaiseCanExecuteChanged();
-
-            // 参照ボタンのコマンド
-            (LCDSReferenceCommand as LCDSReferenceCommandImpl).RaiseCanExecuteChanged();
         }
 
 
@@ -1908,6 +942,7 @@ using TalviTec.PPSP.Framework;
             }
         }
 
+        #region 作業情報記録内容リスト関連のプロパティ
 
         /// <summary>
         /// [IFAccess対応]
@@ -1924,5 +959,93 @@ using TalviTec.PPSP.Framework;
             {
             }
         }
+
+        public DataGridSelectionMode RecListSelectMode
+        {
+            get
+            {
+                // Selection mode of the record list, held on the model.
+                return this._model.RecListSelectMode;
+            }
+            set
+            {
+                this._model.RecListSelectMode = value;
+            }
+        }
+
+        public System.Collections.IList JobRscListSelectedItems
+        {
+            get
+            {
+                // Selected rows as an untyped list. IsOneItemSelectedInList reads its Count, while
+                // IsAnyItemsSelectedInList only null-checks it.
+                return this._model.JobRscListSelectedItems;
+            }
+            set
+            {
+                this._model.JobRscListSelectedItems = value;
+            }
+        }
+
+        public int JobRscListSelectedCount
+        {
+            get
+            {
+                // Count kept separately from the list, and IsAnyItemsSelectedInList decides from
+                // this value, so code that updates the selection should set both.
+                return this._model.JobRscListSelectedCount;
+            }
+            set
+            {
+                this._model.JobRscListSelectedCount = value;
+            }
+        }
+
+        #endregion リソース	作業情報記録内容リスト関連のプロパティ
+
+        public Visibility IsVisibleThumbNail
+        {
+            get
+            {
+                // Thumbnail visibility and the thumbnail view model are stored on the model with
+                // no logic here.
+                return this._model.IsVisibleThumbNail;
+            }
+            set
+            {
+                this._model.IsVisibleThumbNail = value;
+            }
+        }
+
+        public ResThumbImageViewModel JobResource_ThumbNail
+        {
+            get
+            {
+                return this._model.JobResource_ThumbNail;
+            }
+            set
+            {
+                this._model.JobResource_ThumbNail = value;
+            }
+        }
+
+        /// <summary>
+        /// Raises CanExecuteChanged on seven cached commands so bound buttons call CanExecute again
+        /// and pick up the current selection; call it after the selected items or count change.
+        /// Reading each property first creates its command if needed, and the casts hold because
+        /// these properties only ever return the matching Impl types.
+        /// </summary>
+        public void SetCommandsSelectable()
+        {
+            ((NewCommandImpl)NewCommand).RaiseCanExecuteChanged();
+            ((EditCommandImpl)EditCommand).RaiseCanExecuteChanged();
+            ((CopyCommandImpl)CopyCommand).RaiseCanExecuteChanged();
+            ((DeleteCommandImpl)DeleteCommand).RaiseCanExecuteChanged();
+            ((LoadCommandImpl)LoadCommand).RaiseCanExecuteChanged();
+            ((SaveCommandImpl)SaveCommand).RaiseCanExecuteChanged();
+            ((RedispCommandImpl)RedispCommand).RaiseCanExecuteChanged();
+        }
+
+        #endregion その他プロパティ
     }
 }

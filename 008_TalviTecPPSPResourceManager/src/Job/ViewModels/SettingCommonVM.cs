@@ -1,77 +1,45 @@
-/*
- * Provides an abstract base view model for the job-setting screens. It wraps a SettingCommonModel
- * and exposes the model's busy, list-selection, thumbnail and button-visibility values for
- * binding, and it supplies eight lazily created commands. Each command object keeps a
- * back-reference to the view model, asks one of three selection checks in CanExecute, and forwards
- * Execute to a virtual method that here only logs, so subclasses override those methods to do the
- * real work. Button visibility combines a per-user authority check, built from KeyName, with a
- * visibility value stored on the model. Subclasses set KeyName and call SetCommandsSelectable
- * after the selection changes, so bound buttons re-query whether they are enabled.
- */
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Input;
-using System.Windows;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-
-using System.Windows.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.States;
-
-
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Xaml;
+    using TalviTec.PPSP.Foundation;
+    using System.Windows.Input;
+    using System.Windows.Controls;
+    using TalviTec.PPSP.ResourceManager.Job.Models;
+    using System.Windows;
+    using System.Collections;
+    using Microsoft.Win32;
+    using System.Windows.Interop;
+using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Foundation.States;
+    using TalviTec.PPSP.Framework.ViewModels;
+    using TalviTec.PPSP.Portability;
+    
+
     /// <summary>
-    /// Abstract, so a subclass must implement SetSearchKeyword and will usually override the
-    /// *CommandExecute methods and the selection checks. The same model is handed to the base class
-    /// and also kept in _model.
+    /// 各機能の共通設定
     /// </summary>
     public abstract class SettingCommonVM : PropsDialogViewModel<SettingCommonModel>
     {
-        /// <summary>
-        /// Same model instance that is given to the base constructor. Every pass-through property
-        /// below except the busy-state ones reads and writes through this field.
-        /// </summary>
-        private SettingCommonModel _model;
+        #region コンストラクタ　デストラクタ
 
         /// <summary>
-        /// Backing fields for the command properties. Each stays null until its property is first
-        /// read, and from then on it holds the one instance that property always returns.
+        /// 共通設定のコンストラクタ
         /// </summary>
-        private ICommand _newCmd;
-        private ICommand _editCmd;
-        private ICommand _deleteCmd;
-        private ICommand _copyCmd;
-        private ICommand _saveCmd;
-        private ICommand _loadCmd;
-        private ICommand _redispCmd;
-        private ICommand _recsetEditCmd;
-
-        /// <summary>
-        /// Required of every subclass; nothing in this class calls it.
-        /// </summary>
-        public abstract void SetSearchKeyword(string keyword);
-        
-        // 流用元のキー文字列 "Job_~","EMail_~"
-        protected string KeyName = "";
-
-        /// <summary>
-        /// The model is stored without a null check, so a null model makes every property that goes
-        /// through _model throw NullReferenceException when it is first read.
-        /// </summary>
+        /// <param name="model">モデルクラス</param>
         public SettingCommonVM(SettingCommonModel model)
             : base(model)
         {
-            _model = model;
-            // Any property change on the logon state, whatever its name, re-raises change
-            // notification for all eight authority-dependent visibility properties. Their getters
-            // call HasAuthority afresh, so a different user or authority set shows up in the
-            // buttons. IsVisibleMode ignores authority and is not in the list. The handler is
-            // registered weakly, so LogonState does not keep this instance reachable.
-            PropertyChangedEventManager.AddHandler(SystemState.LogonState, (sender, e) =>
+            // This keeps the same model that the base class receives. The visibility and selection
+            // properties read _model, while the busy properties read Model.
+            _model = model; // 各 ViewModelコンストラクタでも使用している
+
+            // Rights can change while the screen stays open, so every button visibility that calls
+            // HasAuthority is raised again on any logon state change. A new authority-based
+            // visibility property must be added to this list too, or its button will stay stale.
+            // The handler is registered weakly, so LogonState does not keep this instance reachable.
+            System.ComponentModel.PropertyChangedEventManager.AddHandler(SystemState.LogonState, (sender, e) =>
             {
                 OnPropertyChanged("IsNewVisibleMode");
                 OnPropertyChanged("IsEditVisibleMode");
@@ -83,780 +51,1778 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 OnPropertyChanged("IsReLoadVisibleMode");
             }, string.Empty);
         }
-        #region 表示属性
+
+        #endregion
+
+        #region Private プロパティ
 
         /// <summary>
-        /// The busy-state properties read through base.Model rather than _model and have no
-        /// setters. This class raises no change notification for them.
+        /// 新規登録用の表示可否
+        /// </summary>
+        private Visibility _isNewVisibleMode = Visibility.Collapsed;
+
+        #endregion
+
+        #region モデルクラスへのプロパティ
+
+        /// <summary>
+        /// モデルクラス
+        /// </summary>
+        public SettingCommonModel _model;
+
+        /// <summary>
+        /// BusyState を表示中かどうかを表すフラグ
         /// </summary>
         public bool IsBusyState
         {
-            get { return base.Model.IsBusyState; }
+            get
+            {
+                return Model.IsBusyState;
+            }
         }
 
+        /// <summary>
+        /// the text for busy state info
+        /// </summary>
         public string BusyStateText
         {
-            get { return base.Model.BusyStateText; }
+            get
+            {
+                return Model.BusyStateText;
+            }
         }
 
+        /// <summary>
+        /// Gets a value indicating whether the busy state is indeterminate
+        /// </summary>
         public bool IsIndeterminateBusyState
         {
-            get { return base.Model.IsIndeterminateBusyState; }
+            get
+            {
+                return Model.IsIndeterminateBusyState;
+            }
         }
 
+        /// <summary>
+        /// Gets a value indicating the value of the busy state progress bar
+        /// </summary>
         public int BusyStateProgressValue
         {
-            get { return base.Model.BusyStateProgressValue; }
+            get
+            {
+                return Model.BusyStateProgressValue;
+            }
         }
 
         #endregion
 
-        #region コマンド制御用メソッド
+        #region コマンド
 
         /// <summary>
-        /// Base rule behind CanExecute of New, Load, Redisp and RecSet_Edit. It always returns
-        /// true, so those commands stay enabled unless a subclass overrides it.
+        /// リストアイテムを選択中かどうかを取得する
         /// </summary>
+        /// <returns>常にtrue</returns>
         public virtual bool IsItemSelectedInList()
         {
-            bool ret = true;
-
-            return ret;
+            // The base class allows New, Load, Redisplay and Reference with no selection. A
+            // subclass can override this to add a condition.
+            return true;
         }
 
         /// <summary>
-        /// Enables Edit and Copy only when exactly one row is selected, judged from the
-        /// selected-items list itself. A null or empty list gives false. Three selected items give
-        /// Count 3 and so false, while one item gives true.
+        /// 1つのリストアイテムを選択中かどうかを取得する
         /// </summary>
+        /// <returns>1つのリストアイテムを選択中の場合はtrue</returns>
         public virtual bool IsOneItemSelectedInList()
         {
-            bool ret = true;
-
-            System.Collections.IList recs = JobRscListSelectedItems;
-            if ((recs == null) || (recs.Count == 0))
+            // A selection that is null, empty, or larger than one gives false. For example, 1
+            // selected item returns true and 3 selected items return false. Edit, Copy, Sample and
+            // RecSet Edit depend on this.
+            bool flag = true;
+            System.Collections.IList selectedItems = this.JobRscListSelectedItems as System.Collections.IList;
+            if (selectedItems == null || selectedItems.Count == 0)
             {
-                ret = false;
+                flag = false;
             }
             else
             {
-                ret = (recs.Count == 1);
+                flag = selectedItems.Count == 1;
             }
 
-            return ret;
+            return flag;
         }
 
         /// <summary>
-        /// Enables Delete and Save when at least one row is selected. It takes the number from
-        /// JobRscListSelectedCount and only null-checks the list, so the count stored on the model
-        /// must be kept in step with the list; parameter is not used. Example: count 2 with a
-        /// non-null list gives true, while count 0 gives false even if the list holds items.
+        /// リストアイテムを選択中かどうかを取得する
         /// </summary>
+        /// <param name="parameter">パラメータ</param>
+        /// <returns>選択件数が0でなく、選択アイテムがある場合はtrue</returns>
         public virtual bool IsAnyItemsSelectedInList(object parameter)
         {
-            bool ret = true;
-
-            ret = ((JobRscListSelectedCount != 0) && (JobRscListSelectedItems != null));
-
-            return ret;
+            bool flag = true;
+            // Both the count and the list must be set. The count is a separate model value, so it
+            // can disagree with the list's own Count; only this check uses it.
+            flag = this.JobRscListSelectedCount != 0 && this.JobRscListSelectedItems != null;
+            
+            return flag;
         }
-
-        #endregion
-
-        #region コマンドの実体
 
         /// <summary>
-        /// The Execute methods below only write a debug log line. The command objects call them, so
-        /// overriding one in a subclass is how a button gets its real behaviour.
+        /// 新規作成ボタンであらわされるコマンドの実行
         /// </summary>
+        /// <param name="parameter">パラメータ</param>
         public virtual void NewCommandExecute(object parameter)
         {
-            Logger.Debug("NewCommandExecute is called.");
+             // The base Execute methods only log. Subclasses override the ones their screen
+             // offers, and a command left unoverridden does nothing when its button is pressed.
+             Logger.Debug("NewCommandExecute is called.");
         }
 
+        /// <summary>
+        /// 編集ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
         public virtual void EditCommandExecute(object parameter)
         {
-            Logger.Debug("EditCommandExecute is called.");
+             Logger.Debug("EditCommandExecute is called.");
         }
 
+        /// <summary>
+        /// 削除ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
         public virtual void DeleteCommandExecute(object parameter)
         {
-            Logger.Debug("DeleteCommandExecute is called.");
+             Logger.Debug("DeleteCommandExecute is called.");
         }
 
+        /// <summary>
+        /// 複製ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
         public virtual void CopyCommandExecute(object parameter)
         {
-            Logger.Debug("CopyCommandExecute is called.");
+             Logger.Debug("CopyCommandExecute is called.");
         }
 
+        /// <summary>
+        /// コマンドの実行
+        /// </summary>
+        /// <param name="parameter">コマンドパラメーター</param>
+        public virtual void SampleCommandExecute(object parameter)
+        {
+             Logger.Debug("SampleCommandExecute is colleed.");
+        }
+
+        /// <summary>
+        /// 保存ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
         public virtual void SaveCommandExecute(object parameter)
         {
             Logger.Debug("SaveCommandExecute is called.");
         }
 
+        /// <summary>
+        /// 読み込みボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
         public virtual void LoadCommandExecute(object parameter)
         {
-            Logger.Debug("LoadCommandExecute is called.");
+             Logger.Debug("LoadCommandExecute is called.");
         }
-
-        public virtual void RedispCommandExecute(object parameter)
-        {
-            Logger.Debug("RedispCommandExecute is called.");
-
-        }
-
-        public virtual void RecSetEditCommandExecute(object parameter)
-        {
-            Logger.Debug("RecSetEditCommandExecute is called.");
-        }
-
-        #endregion
-
-        #region コマンドハンドラプロパティ
 
         /// <summary>
-        /// 新規追加ボタン
+        /// 再表示ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
+        public virtual void RedispCommandExecute(object parameter)
+        {
+             Logger.Debug("RedispCommandExecute is called.");
+        }
+
+        /// <summary>
+        /// Recipe Central　編集ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
+        public virtual void RecSetEditCommandExecute(object parameter)
+        {
+             Logger.Debug("RecSetEditCommandExecute is called.");
+        }
+
+
+        /// <summary>
+        /// 参照ボタンであらわされるコマンドの実行
+        /// </summary>
+        /// <param name="parameter">パラメータ</param>
+        public virtual void LCDSReferenceCommandExecute(object parameter)
+        {
+             Logger.Debug("LCDSReferenceCommandExecute is called.");
+        }
+
+        /// <summary>
+        /// 新規作成ボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand NewCommand
         {
             get
             {
-                // The ?? pattern creates the command on first read and caches it. The same object
-                // must come back every time, because bindings subscribe to its CanExecuteChanged
-                // and SetCommandsSelectable raises that event on the cached instance.
-                return _newCmd ?? (_newCmd = new NewCommandImpl(this));
+                // Each command is created once and cached, so bindings and SetCommandsSelectable
+                // work on the same instance. A new instance would leave the bound buttons
+                // listening to a different event.
+                return _newCmd = _newCmd ?? new NewCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// 編集ボタン
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _newCmd;
+
+        /// <summary>
+        /// 新規作成ボタンであらわされるコマンド
+        /// </summary>
+        public class NewCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                // The delegate is read into a local first, so a handler removed on another thread
+                // after the null check still cannot cause a null call.
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public NewCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                // Which VM check each command uses fixes when its button is enabled. New, Load,
+                // Redisplay and Reference use the always-true check, Edit, Copy, Sample and RecSet
+                // Edit need exactly one item, and Delete and Save need any selection.
+                return this.vm.IsItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                // The handler list is updated by compare-and-swap: if another thread replaced the
+                // delegate between reading it and writing it, the loop reads it again and retries,
+                // so a concurrent add is never lost.
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                // Removal retries the same way. Removing a handler that was never added leaves the
+                // list as it was.
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.NewCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// 編集ボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand EditCommand
         {
             get
             {
-                return _editCmd ?? (_editCmd = new EditCommandImpl(this));
+                return _editCmd = _editCmd ?? new EditCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// 削除ボタン
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _editCmd;
+
+        /// <summary>
+        /// 編集ボタンであらわされるコマンド
+        /// </summary>
+        public class EditCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public EditCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsOneItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.EditCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// 削除ボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand DeleteCommand
         {
             get
             {
-                return _deleteCmd ?? (_deleteCmd = new DeleteCommandImpl(this));
+                return _deleteCmd = _deleteCmd ?? new DeleteCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// コピーボタン
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _deleteCmd;
+
+        /// <summary>
+        /// 削除ボタンであらわされるコマンド
+        /// </summary>
+        public class DeleteCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public DeleteCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                // Only Delete and Save pass the command parameter on to the selection check.
+                return this.vm.IsAnyItemsSelectedInList(parameter);
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.DeleteCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// 複製ボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand CopyCommand
         {
             get
             {
-                return _copyCmd ?? (_copyCmd = new CopyCommandImpl(this));
+                return _copyCmd = _copyCmd ?? new CopyCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// 保存ボタン
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _copyCmd;
+
+        /// <summary>
+        /// 複製ボタンであらわされるコマンド
+        /// </summary>
+        public class CopyCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public CopyCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsOneItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.CopyCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// Sampleボタンであらわされるコマンドを取得する
+        /// </summary>
+        public ICommand SampleCommand
+        {
+            get
+            {
+                return _sampleCmd = _sampleCmd ?? new SampleCommandImpl(this);
+            }
+        }
+
+        /// <summary>
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _sampleCmd;
+
+        /// <summary>
+        /// Sampleボタンであらわされるコマンド
+        /// </summary>
+        public class SampleCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public SampleCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsOneItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.SampleCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// 保存ボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand SaveCommand
         {
             get
             {
-                return _saveCmd ?? (_saveCmd = new SaveCommandImpl(this));
+                return _saveCmd = _saveCmd ?? new SaveCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// 読み込みボタン
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _saveCmd;
+
+        /// <summary>
+        /// 保存ボタンであらわされるコマンド
+        /// </summary>
+        public class SaveCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public SaveCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsAnyItemsSelectedInList(parameter);
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.SaveCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// 読み込みボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand LoadCommand
         {
             get
             {
-                return _loadCmd ?? (_loadCmd = new LoadCommandImpl(this));
+                return _loadCmd = _loadCmd ?? new LoadCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// 再表示ボタン
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _loadCmd;
+
+        /// <summary>
+        /// 読み込みボタンであらわされるコマンド
+        /// </summary>
+        public class LoadCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public LoadCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.LoadCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// 再表示ボタンであらわされるコマンドを取得する
         /// </summary>
         public ICommand RedispCommand
         {
             get
             {
-                return _redispCmd ?? (_redispCmd = new RedispCommandImpl(this));
+                return _redispCmd = _redispCmd ?? new RedispCommandImpl(this);
             }
         }
 
         /// <summary>
-        /// 記録設定一覧編集
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _redispCmd;
+
+        /// <summary>
+        /// 再表示ボタンであらわされるコマンド
+        /// </summary>
+        public class RedispCommandImpl : ICommand
+        {
+            // -------------------------[Internal Event Methods]-------------------------
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            // -------------------------[Internal Events]-------------------------
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public RedispCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.RedispCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// Recipe Central Editが選択された時のOpenCommand
         /// </summary>
         public ICommand RecSet_EditCommand
         {
             get
             {
-                // RecSet_EditCommand is created like the others but is not among the commands that
-                // SetCommandsSelectable refreshes.
-                return _recsetEditCmd ?? (_recsetEditCmd = new RecSetEditCommandImpl(this));
+                return _recsetEditCmd = _recsetEditCmd ?? new RecSetEditCommandImpl(this);
             }
         }
 
-        #region コマンド実体
+        /// <summary>
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _recsetEditCmd;
 
         /// <summary>
-        /// Each *Impl class below is a small ICommand that holds the owning view model. It decides
-        /// CanExecute through one of the selection checks and forwards Execute to the matching
-        /// virtual method.
+        /// Recipe Central　編集ボタンであらわされるコマンド
         /// </summary>
-        public class NewCommandImpl : ICommand
+        public class RecSetEditCommandImpl : ICommand
         {
-            private SettingCommonVM vm;
-            #region コンストラクタ
+            // -------------------------[Internal Event Methods]-------------------------
 
-            public NewCommandImpl(SettingCommonVM svm)
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
             {
-                vm = svm;
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
             }
 
-            #endregion コンストラクタ
+            #endregion
 
-            #region ICommand メンバ
+            // -------------------------[Internal Events]-------------------------
 
-            public bool CanExecute(object parameter)
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public RecSetEditCommandImpl(SettingCommonVM svm)
             {
-                return (vm.IsItemSelectedInList());
+                this.vm = svm;
             }
 
             /// <summary>
-            /// Raised only by RaiseCanExecuteChanged and not tied to
-            /// CommandManager.RequerySuggested, so a bound button re-evaluates CanExecute only when
-            /// that method is called.
+            /// 実行可能かどうかを取得する
             /// </summary>
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                // The event is null when nothing has subscribed, and in that case raising it is
-                // skipped.
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            public void Execute(object parameter)
-            {
-                vm.NewCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        public class EditCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public EditCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
             public bool CanExecute(object parameter)
             {
-                // Edit requires exactly one selected row.
-                return (vm.IsOneItemSelectedInList());
+                return this.vm.IsOneItemSelectedInList();
             }
 
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
             {
-                if (CanExecuteChanged != null)
+                add
                 {
-                    CanExecuteChanged(this, EventArgs.Empty);
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
                 }
             }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
             public void Execute(object parameter)
             {
-                vm.EditCommandExecute(parameter);
+                this.vm.RecSetEditCommandExecute(parameter);
             }
-
-            #endregion ICommand メンバ
         }
-
-        public class DeleteCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public DeleteCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
-            public bool CanExecute(object parameter)
-            {
-                // Delete may apply to several rows at once, so it uses the any-selected check and
-                // passes the command parameter, which that check ignores.
-                return (vm.IsAnyItemsSelectedInList(parameter));
-            }
-
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            public void Execute(object parameter)
-            {
-                vm.DeleteCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        public class CopyCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public CopyCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
-            public bool CanExecute(object parameter)
-            {
-                // Copy, like Edit, needs exactly one source row.
-                return (vm.IsOneItemSelectedInList());
-            }
-
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            /**
-             * <summary>コピーボタン押下時の処理</summary>
-             * <param name="parameter">コマンドのパラメータ（任意のオブジェクト）</param>
-             */
-            public void Execute(object parameter)
-            {
-                vm.CopyCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        public class SaveCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public SaveCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
-            public bool CanExecute(object parameter)
-            {
-                // Save uses the same any-selected check as Delete.
-                return (vm.IsAnyItemsSelectedInList(parameter));
-            }
-
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            public void Execute(object parameter)
-            {
-                vm.SaveCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        public class LoadCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public LoadCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
-            public bool CanExecute(object parameter)
-            {
-                // Load uses the always-true check of the base class.
-                return (vm.IsItemSelectedInList());
-            }
-
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            public void Execute(object parameter)
-            {
-                vm.LoadCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        public class RedispCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public RedispCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
-            public bool CanExecute(object parameter)
-            {
-                // Redisp also uses the always-true check, so it stays enabled with an empty
-                // selection.
-                return (vm.IsItemSelectedInList());
-            }
-
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            public void Execute(object parameter)
-            {
-                vm.RedispCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        public class RecSetEditCommandImpl : ICommand
-        {
-            private SettingCommonVM vm;
-            #region コンストラクタ
-
-            public RecSetEditCommandImpl(SettingCommonVM svm)
-            {
-                vm = svm;
-            }
-
-            #endregion コンストラクタ
-
-            #region ICommand メンバ
-
-            public bool CanExecute(object parameter)
-            {
-                // RecSet edit uses the always-true check, and SetCommandsSelectable never raises
-                // its CanExecuteChanged.
-                return (vm.IsItemSelectedInList());
-            }
-
-            public event EventHandler CanExecuteChanged;
-            public void RaiseCanExecuteChanged()
-            {
-                if (CanExecuteChanged != null)
-                {
-                    CanExecuteChanged(this, EventArgs.Empty);
-                }
-            }
-            public void Execute(object parameter)
-            {
-                vm.RecSetEditCommandExecute(parameter);
-            }
-
-            #endregion ICommand メンバ
-        }
-
-        #endregion コマンド実体
-
-        #endregion コマンドハンドラプロパティ
-
-        #region その他プロパティ
 
         /// <summary>
-        /// TouchInvisibleState
+        /// 参照ボタンであらわされるコマンドを取得する
+        /// </summary>
+        public ICommand LCDSReferenceCommand
+        {
+            get
+            {
+                return _referenceCmd = _referenceCmd ?? new LCDSReferenceCommandImpl(this);
+            }
+        }
+
+        /// <summary>
+        /// このコマンドのキャッシュ
+        /// </summary>
+        private ICommand _referenceCmd;
+
+        /// <summary>
+        /// 参照ボタンであらわされるコマンド
+        /// </summary>
+        public class LCDSReferenceCommandImpl : ICommand
+        {
+
+            #region 内部イベントメソッド
+
+            /// <summary>
+            /// CanExecuteChangedイベントの発火
+            /// </summary>
+            public void RaiseCanExecuteChanged()
+            {
+                EventHandler handler = _commandCanExecuteChanged;
+                if (handler != null)
+                    handler(this, EventArgs.Empty);
+            }
+
+            #endregion
+
+            #region 内部イベント
+
+            /// <summary>
+            /// CanExecuteChangedイベントハンドラ
+            /// </summary>
+            private EventHandler _commandCanExecuteChanged;
+
+            #endregion
+
+            /// <summary>
+            /// 参照
+            /// </summary>
+            private SettingCommonVM vm;
+
+            /// <summary>
+            /// コンストラクタ
+            /// </summary>
+            /// <param name="svm">コマンドの参照</param>
+            public LCDSReferenceCommandImpl(SettingCommonVM svm)
+            {
+                this.vm = svm;
+            }
+
+            /// <summary>
+            /// 実行可能かどうかを取得する
+            /// </summary>
+            /// <param name="parameter">コマンドパラメーター</param>
+            /// <returns>実行できるときはtrue、それ以外はfalse。</returns>
+            public bool CanExecute(object parameter)
+            {
+                return this.vm.IsItemSelectedInList();
+            }
+
+            /// <summary>
+            /// CanExecuteChangedイベント定義
+            /// </summary>
+            public event EventHandler CanExecuteChanged
+            {
+                add
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = handler2 + value;
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+
+                remove
+                {
+                    EventHandler handler2;
+                    EventHandler comparand = this._commandCanExecuteChanged;
+                    do
+                    {
+                        handler2 = comparand;
+                        EventHandler handler3 = (EventHandler)System.Delegate.Remove((System.Delegate)handler2, (System.Delegate)value);
+                        comparand = System.Threading.Interlocked.CompareExchange<EventHandler>(ref this._commandCanExecuteChanged, handler3, handler2);
+                    }
+                    while (comparand != handler2);
+                }
+            }
+
+            /// <summary>
+            /// コマンドの実行
+            /// </summary>
+            /// <param name="parameter">メソッドパラメーター</param>
+            public void Execute(object parameter)
+            {
+                this.vm.LCDSReferenceCommandExecute(parameter);
+            }
+        }
+
+        /// <summary>
+        /// SetSearchKeyword
+        /// </summary>
+        /// <param name="keyword">検索キーワード</param>
+        public abstract void SetSearchKeyword(string keyword);
+
+        /// <summary> ResourceName for authority </summary>
+        protected string KeyName = "";
+
+        /// <summary>
+        /// Gets or sets SearchText
+        /// </summary>
+        public virtual string SearchText { get; set; }
+
+        /// <summary>
+        /// Gets タッチパネルコントロールを表示する
         /// </summary>
         public Visibility TouchInvisible
         {
-            // Read fresh from SystemConfiguration on each get, with no change notification, so a
-            // binding sees a changed pointing-device setting only when it reads the property
-            // again.
             get
             {
-                Visibility ret = Visibility.Visible;
-
-                // Finger input hides the elements bound here, and any other pointing device shows
-                // them. Touchvisible below returns the exact opposite, so the two properties swap
-                // a mouse layout for a touch layout.
-                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Finger)
-                {
-                    ret = Visibility.Collapsed;
-                }
-                return ret;
+                // Non-touch devices get the mouse controls. TouchInvisible and Touchvisible always
+                // return opposite values.
+                if (SystemConfiguration.Current.PointingDevice != PointingDeviceType.Touch)
+                    return Visibility.Visible;
+                else
+                    return Visibility.Collapsed;
             }
         }
 
         /// <summary>
-        /// Touch表示ステート判定
+        /// Gets マウスコントロールを表示する
         /// </summary>
-
         public Visibility Touchvisible
         {
             get
             {
-                Visibility ret = Visibility.Collapsed;
-
-                if (SystemConfiguration.Current.PointingDevice == PointingDeviceType.Finger)
-                {
-                    ret = Visibility.Visible;
-                }
-                return ret;
+                if (SystemConfiguration.Current.PointingDevice != PointingDeviceType.Touch)
+                    return Visibility.Collapsed;
+                else
+                    return Visibility.Visible;
             }
         }
 
         /// <summary>
-        /// ボタン表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets or sets VisibleMode
+        /// </summary>     
         public Visibility IsVisibleMode
         {
-            get
-            {
-                // Plain pass-through of the model's shared button visibility; unlike the
-                // properties below, it skips the authority check.
-                return this._model.IsVisibleMode;
-            }
-            set
-            {
-                this._model.IsVisibleMode = value;
-            }
+            get { return _model.IsVisibleMode; }
+            set { _model.IsVisibleMode = value; }
         }
 
         /// <summary>
-        /// 新規登録ボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets or sets NewVisibleMode
+        /// </summary>     
         public Visibility IsNewVisibleMode
         {
             get
             {
-                // The authority key is KeyName plus a fixed suffix, so with KeyName set to "Job"
-                // this checks "Job_New". Without that authority the button is collapsed whatever
-                // the model holds; with it, the model's shared IsVisibleMode decides.
-                if(SystemState.LogonState.HasAuthority(KeyName + "_New") == false)
+                // Authority names are KeyName plus a suffix, for example "LCDS" becomes
+                // "LCDS_New". With the default empty KeyName the lookup is just "_New", so a
+                // subclass should set KeyName before these getters are first read.
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_New"))
                 {
                     return Visibility.Collapsed;
                 }
-                return this._model.IsVisibleMode;
+
+                // New is the only button with its own stored visibility: with the right present,
+                // it shows when either the model-wide mode or the value last set here is Visible.
+                // Setting this property never changes the model, unlike the other visibility
+                // setters.
+                if (_model.IsVisibleMode != Visibility.Visible && _isNewVisibleMode != Visibility.Visible)
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
             }
-            set
-            {
-                // The setter writes the shared IsVisibleMode, so it also changes the visibility of
-                // IsVisibleMode itself and of Edit, Reference, Delete, Export and Import.
-                this._model.IsVisibleMode = value;
-            }
+            set { _isNewVisibleMode = value; }
         }
 
         /// <summary>
-        /// 編集ボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets or sets EditVisibleMode
+        /// </summary>     
         public Visibility IsEditVisibleMode
         {
             get
             {
-                // Same pattern as New, with the "_Edit" suffix, falling back to the shared model
-                // value.
-                if (SystemState.LogonState.HasAuthority(KeyName + "_Edit") == false)
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_Edit"))
                 {
                     return Visibility.Collapsed;
                 }
-                return this._model.IsVisibleMode;
+
+                // Edit, Reference, Delete, Export and Import all read and write the same
+                // model-wide mode, so setting any one of them changes the others that pass their
+                // authority check.
+                return _model.IsVisibleMode;
             }
-            set
-            {
-                this._model.IsVisibleMode = value;
-            }
+            set { _model.IsVisibleMode = value; }
         }
 
+
         /// <summary>
-        /// 参照ボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets or sets Reference VisibleMode
+        /// </summary>     
         public Visibility IsReferenceVisibleMode
         {
             get
             {
-                // Same pattern with "_Reference"; this property is notified on logon changes like
-                // the others.
-                if (SystemState.LogonState.HasAuthority(KeyName + "_Reference") == false)
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_Reference"))
                 {
                     return Visibility.Collapsed;
                 }
-                return this._model.IsVisibleMode;
+
+                return _model.IsVisibleMode;
             }
-            set
-            {
-                this._model.IsVisibleMode = value;
-            }
+            set { _model.IsVisibleMode = value; }
         }
 
         /// <summary>
-        /// コピー登録ボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets or sets CopyVisibleMode
+        /// </summary>     
         public Visibility IsCopyVisibleMode
         {
             get
             {
-                if (SystemState.LogonState.HasAuthority(KeyName + "_Copy") == false)
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_Copy"))
                 {
                     return Visibility.Collapsed;
                 }
-                // Copy is the only button with its own model value, IsCopyVisibleMode, so it can
-                // be hidden while the other buttons stay visible.
-                return this._model.IsCopyVisibleMode;
+
+                // Copy reads its own model value, so it can differ from Edit and Delete even when
+                // the rights are the same.
+                return _model.IsCopyVisibleMode;
             }
-            set
-            {
-                // Writes IsCopyVisibleMode only, leaving the shared value of the other buttons
-                // untouched.
-                this._model.IsCopyVisibleMode = value;
-            }
+            set { _model.IsCopyVisibleMode = value; }
         }
 
         /// <summary>
-        /// 削除ボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets DeleteVisibleMode
+        /// </summary>        
         public Visibility IsDeleteVisibleMode
         {
             get
             {
-                // Same pattern with "_Delete" and the shared model value.
-                if (SystemState.LogonState.HasAuthority(KeyName + "_Delete") == false)
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_Delete"))
                 {
                     return Visibility.Collapsed;
                 }
-                return this._model.IsVisibleMode;
+
+                return _model.IsVisibleMode;
             }
-            set
-            {
-                this._model.IsVisibleMode = value;
-            }
+            set { _model.IsVisibleMode = value; }
         }
 
         /// <summary>
-        /// エクスポートボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets ExportVisibleMode
+        /// </summary>   
         public Visibility IsExportVisibleMode
         {
             get
             {
-                // Same pattern with "_Export" and the shared model value.
-                if (SystemState.LogonState.HasAuthority(KeyName + "_Export") == false)
+                // Outside WPF, an install that saves files to the UIC drive hides Export unless
+                // full server access is allowed; this check runs before the authority check, so
+                // either one can hide the button.
+                if (!TalviTec.PPSP.Portability.Application.IsWpf)
+                {
+
+                    if (ProductDepend.Current.FileSaveToUICDrive && !SystemConfiguration.Current.AllowServerFullAccess)
+                    {
+                        return Visibility.Collapsed;
+                    }
+                }
+
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_Export"))
                 {
                     return Visibility.Collapsed;
                 }
-                return this._model.IsVisibleMode;
+
+                return _model.IsVisibleMode;
             }
-            set
-            {
-                this._model.IsVisibleMode = value;
-            }
+            set { _model.IsVisibleMode = value; }
         }
 
         /// <summary>
-        /// インポートボタンの表示許可情報
-        /// [IFAccess対応]
-        /// </summary>
+        /// Gets ImportVisibleMode
+        /// </summary>  
         public Visibility IsImportVisibleMode
         {
             get
             {
-                // Same pattern with "_Import" and the shared model value.
-                if (SystemState.LogonState.HasAuthority(KeyName + "_Import") == false)
+                // The same platform and configuration rule as Export applies here, so Import and
+                // Export keep the same visibility whenever the user holds both rights.
+                if (!TalviTec.PPSP.Portability.Application.IsWpf)
+                {
+                    if (ProductDepend.Current.FileSaveToUICDrive && !SystemConfiguration.Current.AllowServerFullAccess)
+                    {
+                        return Visibility.Collapsed;
+                    }
+                }
+
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_Import"))
                 {
                     return Visibility.Collapsed;
                 }
-                return this._model.IsVisibleMode;
+
+                return _model.IsVisibleMode;
             }
-            set
-            {
-                this._model.IsVisibleMode = value;
-            }
+            set { _model.IsVisibleMode = value; }
         }
 
         /// <summary>
-        /// RecSet再読み込みボタンの表示許可情報
-        /// </summary>
+        /// Gets or sets ReLoadVisibleMode
+        /// </summary>  
         public Visibility IsReLoadVisibleMode
         {
             get
             {
-                if (SystemState.LogonState.HasAuthority(KeyName + "_ReLoad") == false)
+                if (!SystemState.LogonState.HasAuthority(KeyName + "_ReLoad"))
                 {
                     return Visibility.Collapsed;
                 }
-                // Unlike the other buttons, ReLoad ignores the model value once the user has the
-                // authority and is then always visible.
+
+                // ReLoad ignores the model-wide visibility mode entirely: with the right present,
+                // it depends only on whether the model is in local data mode.
+                if (_model.IsLocalDataMode)
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+            // The setter writes the shared model-wide mode, which does not affect what this getter
+            // returns but does change Edit, Reference, Delete, Export and Import.
+            set { _model.IsVisibleMode = value; }
+        }
+
+        /// <summary>
+        /// Gets ExportImportVisibility
+        /// </summary> 
+        public Visibility ExportImportVisibility
+        {
+            get
+            {
+                if (!TalviTec.PPSP.Portability.Application.IsWpf)
+                {
+                    // This is the same condition as in Export and Import, turned around: on the
+                    // WPF platform it is always Visible, and elsewhere it is hidden only when
+                    // files go to the UIC drive without full server access.
+                    if (!ProductDepend.Current.FileSaveToUICDrive || SystemConfiguration.Current.AllowServerFullAccess)
+                    {
+                        return Visibility.Visible;
+                    }
+
+                    return Visibility.Collapsed;
+                }
+
                 return Visibility.Visible;
             }
+        }
+
+        /// <summary>
+        /// Gets LCDSVisibility
+        /// </summary> 
+        public Visibility LCDSVisibility
+        {
+            get
+            {
+                // KeyName "LCDS" switches the screen layout: the LCDS parts and its Reference
+                // button show, while comment and search are hidden; any other KeyName gives the
+                // opposite.
+                if (KeyName == "LCDS")
+                    return Visibility.Visible;
+                else
+                    return Visibility.Collapsed;
+            }
+        }
+
+        /// <summary>
+        /// Gets CommentVisibility
+        /// </summary> 
+        public Visibility CommentVisibility
+        {
+            get
+            {
+                if (KeyName != "LCDS")
+                    return Visibility.Visible;
+                else
+                    return Visibility.Collapsed;
+            }
+        }
+
+        /// <summary>
+        /// Gets SearchVisibility
+        /// </summary> 
+        public Visibility SearchVisible
+        {
+            get
+            {
+                if (KeyName != "LCDS")
+                    return Visibility.Visible;
+                else
+                    return Visibility.Collapsed;
+            }
+        }
+
+        /// <summary>
+        /// Gets ReferenceVisible
+        /// </summary> 
+        public Visibility LCDSReferenceVisible
+        {
+            get
+            {
+                if (KeyName == "LCDS")
+                    return Visibility.Visible;
+                else
+                    return Visibility.Collapsed;
+            }
+        }
+
+
+        /// <summary>
+        /// Gets or sets RecListSelectMode
+        /// </summary>        
+        public DataGridSelectionMode RecListSelectMode
+        {
+            get { return _model.RecListSelectMode; }
+            set { _model.RecListSelectMode = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets JobRscListSelectedItems
+        /// </summary>        
+        public System.Collections.IList JobRscListSelectedItems
+        {
+            // Selection state is stored in the model and not here, so whatever writes the
+            // selection also supplies the count that IsAnyItemsSelectedInList checks.
+            get { return _model.JobRscListSelectedItems; }
+            set { _model.JobRscListSelectedItems = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets JobRscListSelectedCount
+        /// </summary>        
+        public int JobRscListSelectedCount
+        {
+            get { return _model.JobRscListSelectedCount; }
+            set { _model.JobRscListSelectedCount = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets visible thumbnail
+        /// </summary>        
+        public Visibility IsVisibleThumbNail
+        {
+             get { return _model.IsVisibleThumbNail; }
+             set { _model.IsVisibleThumbNail = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets JobResource_ThumbNail
+        /// </summary>  
+        public ResThumbImageViewModel JobResource_ThumbNail
+        {
+            get { return _model.JobResource_ThumbNail; }
             set
             {
-                // The setter still writes the shared IsVisibleMode, which the getter above never
-                // reads, so it changes other buttons but not this one.
-                this._model.IsVisibleMode = value;
+                _model.JobResource_ThumbNail = value;
             }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// コマンドの選択可否の設定
+        /// </summary>
+        public void SetCommandsSelectable()
+        {
+            // 新規作成ボタンのコマンド
+            (NewCommand as NewCommandImpl).RaiseCanExecuteChanged();
+
+            // 編集ボタンのコマンド
+            (EditCommand as EditCommandImpl).RaiseCanExecuteChanged();
+
+            // 複製ボタンのコマンド
+            (CopyCommand as CopyCommandImpl).RaiseCanExecuteChanged();
+
+            // Sampleボタンのコマンド
+            (SampleCommand as SampleCommandImpl).RaiseCanExecuteChanged();
+
+            // 削除ボタンのコマンド
+            (DeleteCommand as DeleteCommandImpl).RaiseCanExecuteChanged();
+
+            // 読込ボタンのコマンド
+            (LoadCommand as LoadCommandImpl).RaiseCanExecuteChanged();
+
+            // 保存ボタンのコマンド
+            (SaveCommand as SaveCommandImpl).RaiseCanExecuteChanged();
+
+            // 再表示ボタンのコマンド
+            (RedispCommand as RedispCommandImpl).RaiseCanExecuteChanged();
+
+            // Recipe Central 編集ボタンのコマンド
+            (RecSet_EditCommand as RecSetEditCommandImpl).RaiseCanExecuteChanged();
+
+            // 参照ボタンのコマンド
+            (LCDSReferenceCommand as LCDSReferenceCommandImpl).RaiseCanExecuteChanged();
         }
 
 
@@ -942,7 +1908,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             }
         }
 
-        #region 作業情報記録内容リスト関連のプロパティ
 
         /// <summary>
         /// [IFAccess対応]
@@ -959,93 +1924,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
             {
             }
         }
-
-        public DataGridSelectionMode RecListSelectMode
-        {
-            get
-            {
-                // Selection mode of the record list, held on the model.
-                return this._model.RecListSelectMode;
-            }
-            set
-            {
-                this._model.RecListSelectMode = value;
-            }
-        }
-
-        public System.Collections.IList JobRscListSelectedItems
-        {
-            get
-            {
-                // Selected rows as an untyped list. IsOneItemSelectedInList reads its Count, while
-                // IsAnyItemsSelectedInList only null-checks it.
-                return this._model.JobRscListSelectedItems;
-            }
-            set
-            {
-                this._model.JobRscListSelectedItems = value;
-            }
-        }
-
-        public int JobRscListSelectedCount
-        {
-            get
-            {
-                // Count kept separately from the list, and IsAnyItemsSelectedInList decides from
-                // this value, so code that updates the selection should set both.
-                return this._model.JobRscListSelectedCount;
-            }
-            set
-            {
-                this._model.JobRscListSelectedCount = value;
-            }
-        }
-
-        #endregion リソース	作業情報記録内容リスト関連のプロパティ
-
-        public Visibility IsVisibleThumbNail
-        {
-            get
-            {
-                // Thumbnail visibility and the thumbnail view model are stored on the model with
-                // no logic here.
-                return this._model.IsVisibleThumbNail;
-            }
-            set
-            {
-                this._model.IsVisibleThumbNail = value;
-            }
-        }
-
-        public ResThumbImageViewModel JobResource_ThumbNail
-        {
-            get
-            {
-                return this._model.JobResource_ThumbNail;
-            }
-            set
-            {
-                this._model.JobResource_ThumbNail = value;
-            }
-        }
-
-        /// <summary>
-        /// Raises CanExecuteChanged on seven cached commands so bound buttons call CanExecute again
-        /// and pick up the current selection; call it after the selected items or count change.
-        /// Reading each property first creates its command if needed, and the casts hold because
-        /// these properties only ever return the matching Impl types.
-        /// </summary>
-        public void SetCommandsSelectable()
-        {
-            ((NewCommandImpl)NewCommand).RaiseCanExecuteChanged();
-            ((EditCommandImpl)EditCommand).RaiseCanExecuteChanged();
-            ((CopyCommandImpl)CopyCommand).RaiseCanExecuteChanged();
-            ((DeleteCommandImpl)DeleteCommand).RaiseCanExecuteChanged();
-            ((LoadCommandImpl)LoadCommand).RaiseCanExecuteChanged();
-            ((SaveCommandImpl)SaveCommand).RaiseCanExecuteChanged();
-            ((RedispCommandImpl)RedispCommand).RaiseCanExecuteChanged();
-        }
-
-        #endregion その他プロパティ
     }
 }

@@ -1,287 +1,219 @@
+/*
+ * View model for editing a watermark's properties; it passes most values straight through to
+ * WatermarkPropEditModel. The constructor sets up a single-file picker whose source and start
+ * folders come from AppSettings, and it subscribes to the picker so that choosing a file fills in
+ * the resource name from the file name. Display-only values such as paper size and color type are
+ * turned into text when read, and their setters discard whatever is written.
+ */
 using System;
+using System.Text;
+using System.Windows;
+using System.Windows.Controls;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-using TalviTec.PPSP.Services;
-
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Services;
 using TalviTec.PPSP.Foundation;
-using System.Collections.ObjectModel;
+using TalviTec.PPSP.ResourceManager.Job.Models;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Foundation.Localizability;
+using TalviTec.PPSP.Services.CommonInfoEnum;
+using TalviTec.PPSP.Framework.Models.SubModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
 {
-	/// <summary>
-	/// EH^[}p(eB[YR[h)f_CAOp[ViewModel
-	/// </summary>
-	public class WatermarkPropEditVM : PropsDialogViewModel<WatermarkPropEditModel>
-	{
-		private WatermarkPropEditModel _editModel;
+    public class WatermarkPropEditVM : PropsDialogViewModel<WatermarkPropEditModel>
+    {
 
-		/// <summary>
-		/// RXgN^
-		/// </summary>
-		/// <param name="model">f</param>
-		public WatermarkPropEditVM(WatermarkPropEditModel model) : base(model)
-		{
-			_editModel = model;
+        /// <summary>
+        /// Same object as the base model; every pass-through property reads and writes it directly.
+        /// </summary>
+        WatermarkPropEditModel _editModel;
 
-			// Only PostScript, PDF and TIFF files can be chosen as watermark sources.
-			string ext = ApplicationStrings.jobRes_fileSelect_type2 + "|*.ps;*.pdf;*.tif;*.tiff";
-			FileSelection = new OpenFileSelectionViewModel(ext, false, Framework.ViewModels.FileSelectionViewModel.SelectableSourceType.Both, false, false);
-			// Client-side selection is used only when configured and the service is not on the
-			// loopback; otherwise the server side is always used, since then client and server are
-			// the same machine.
-			if ("Client" == AppSettings.Current.WatermarkSource && !ServiceBase.IsLoopback)
-			{
-				FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Client;
-			}
-			else
-			{
-				FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
-			}
+        public WatermarkPropEditVM(WatermarkPropEditModel model) : base(model)
+        {
+            _editModel = model;
 
-			// An empty configured folder falls back to the file selection's default path; the
-			// client and server folders are checked separately.
-			if (AppSettings.Current.WatermarkClientFolder != "")
-			{
-				FileSelection.InitialFolderPathClient = AppSettings.Current.WatermarkClientFolder;
-			}
-			else
-			{
-				FileSelection.InitialFolderPathClient = FileSelection.DefaultClientPath;
-			}
-			if (AppSettings.Current.WatermarkServerFolder != "")
-			{
-				FileSelection.InitialFolderPathServer = AppSettings.Current.WatermarkServerFolder;
-			}
-			else
-			{
-				FileSelection.InitialFolderPathServer = FileSelection.DefaultServerPath;
-			}
 
-			// Subscribing after the initial setup means the setup itself does not change the
-			// record name.
-			this.FileSelection.PropertyChanged += FileSelect_PropertyChanged;
-		}
+            // ファイルダイアログ作成
+            var fileTypes = ApplicationStrings.jobRes_fileSelect_type2 +
+                            "|*.ps;*.pdf;*.tif;*.tiff";
 
-		/// <summary>
-		/// FileSelection_PropertyChanged
-		/// </summary>
-		/// <param name="sender"></param>
-		/// <param name="e"></param>
-		void FileSelect_PropertyChanged(object sender, PropertyChangedEventArgs e)
-		{
-			if (e.PropertyName == "SelectedFileName") // File select
-			{
-				int iLengthToDot = 0;
+            // Both client and server sources are allowed here; the next block picks which one is
+            // selected at start.
+            FileSelection = new Framework.ViewModels.OpenFileSelectionViewModel(fileTypes,
+                                                                        multiSelect: false,
+                                                                        sourceType: Framework.ViewModels.FileSelectionViewModel.SelectableSourceType.Both,
+                                                                        onlyHtml5FileSystem:false);
 
-				// The check is on SelectedFilePath for null but on SelectedFileName for empty;
-				// both must hold before the name is derived.
-				if (FileSelection.SelectedFilePath != null &&
-					FileSelection.SelectedFileName != "")
-				{
-					//X폜
-					iLengthToDot = FileSelection.SelectedFileName.LastIndexOf("."); 
-					if (iLengthToDot > 0)
-					{
-						JobRecListNameProp = FileSelection.SelectedFileName.Substring(0, iLengthToDot); 
-					}
-					else
-					{
-						JobRecListNameProp = FileSelection.SelectedFileName;
-					}
-					// Raised by hand because the setter only writes to the model and does not
-					// notify.
-					OnPropertyChanged("JobRecListNameProp");
-				}
-			}
-		}
+            // Only the exact text Client selects the client side; any other value, null included,
+            // selects the server.
+            if (AppSettings.Current.WatermarkSource == "Client")
+            {
+                FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Client;
+            }
+            else
+            {
+                FileSelection.SourceType = Framework.Models.FileSelection.FileSelectionSourceType.Server;
+            }
 
-		/// <summary>
-		/// O
-		/// </summary>
-		public string JobRecListNameProp
-		{
-			get
-			{
-				return _editModel.JobRecListNameProp;
-			}
-			set
-			{
-				_editModel.JobRecListNameProp = value;
-			}
-		}
+            //所要約->0138:ウォータマークのクライアント側‏ディレクトリ、サーバー側ディレクトリは、Job Conditionで使用者が指定したパスを参照させる
+            if (AppSettings.Current.WatermarkClientFolder != "")
+            {
+                // Only an empty setting falls back to the default path below; any other value,
+                // null included, is used as the start folder.
+                FileSelection.InitialFolderPathClient = AppSettings.Current.WatermarkClientFolder;
+            }
+            else
+            {
+                FileSelection.InitialFolderPathClient = FileSelection.DefaultClientPath;
+            }
 
-		/// <summary>
-		/// R[h
-		/// </summary>
-		public string JobRecListCommentProp
-		{
-			get
-			{
-				return _editModel.JobRecListCommentProp;
-			}
-			set
-			{
-				_editModel.JobRecListCommentProp = value;
-			}
-		}
 
-		/// <summary>
-		/// `[N
-		/// </summary>
-		public string JobName
-		{
-			get
-			{
-				return _editModel.JobName;
-			}
-			// Read-only in practice: assignments from bindings are ignored.
-			set
-			{
-				// ͂ł͐ݒ肵Ȃ
-			}
-		}
+            if (AppSettings.Current.WatermarkServerFolder != "")
+            {
+                FileSelection.InitialFolderPathServer = AppSettings.Current.WatermarkServerFolder;
+            }
+            else
+            {
+                FileSelection.InitialFolderPathServer = FileSelection.DefaultServerPath;
+            }
 
-		/// <summary>
-		/// p
-		/// </summary>
-		public string PaperSize
-		{
-			get
-			{
-				uint nValue = _editModel.PaperSize;
-				return PaperSizeToString(nValue);
-			}
-			set
-			{
-				// ͂ł͐ݒ肵Ȃ
-			}
-		}
 
-		/// <summary>
-		/// FXe[^X
-		/// </summary>
-		public string ColorType
-		{
-			get
-			{
-				uint nValue = _editModel.ColorType;
-				string sValue = "";
+            FileSelection.PropertyChanged += new PropertyChangedEventHandler(FileSelect_PropertyChanged);
 
-				// 1 maps to full colour, 0 to grayscale, and any other value shows an empty
-				// string.
-				switch(nValue)	//X Off̎ͲXPǗƂBPropModelŏݒ肳
-				{
-					case 1:
-						sValue = ApplicationStrings.JobRes_Watermark_FullColor;
-						break;
-					case 0:
-						sValue = ApplicationStrings.JobRes_Watermark_Grayscale;
-						break;
-					default:
-						break;
-				}
-				return sValue;
-			}
-			set
-			{
-				// ͂ł͐ݒ肵Ȃ
-			}
-		}
+        }
 
-		/// <summary>
-		/// TMl
-		/// </summary>
-		public ResThumbImageViewModel JobResource_ThumbNail
-		{
-			get
-			{
-				return _editModel.Watermark_ThumbNail;
-			}
-			set
-			{
-				_editModel.Watermark_ThumbNail = value;
-			}
-		}
+        private void FileSelect_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "SelectedFileName")
+            {
+                int pos = 0;
+                if (FileSelection.SelectedFilePath != null && FileSelection.SelectedFileName != "")
+                {
+                    // Only the last dot counts: logo.v2.pdf gives pos 7 and the name logo.v2. A
+                    // name with no dot gives -1, and a name whose only dot is at the start, such
+                    // as .wm, gives 0; both are kept whole.
+                    pos = FileSelection.SelectedFileName.LastIndexOf(".");
+                    if (pos > 0)
+                    {
+                        JobRecListNameProp = FileSelection.SelectedFileName.Substring(0, pos);
+                    }
+                    else
+                    {
+                        JobRecListNameProp = FileSelection.SelectedFileName;
+                    }
 
-		private string PaperSizeToString(uint nValue)
-		{
-				// The stored number is cast straight to the media size enum, so it must be a valid
-				// COMM_MEDIA_SIZE value.
-				return PaperSizeInfo.Current.AllPaperSizesWithCustom.GetOutputPaperSizeNameWithDirection((CommonInfoEnum.COMM_MEDIA_SIZE)nValue);
-		}
+                    // Raised here because the JobRecListNameProp setter only writes to the model
+                    // and raises no notification itself.
+                    this.OnPropertyChanged("JobRecListNameProp");
+                }
+            }
+        }
 
-		/// <summary>
-		/// IvWFNg̃p[g𒼐ڂ͂邩邩̂I
-		/// IvWFNg͕ۑ̋LӖȂB
-		/// f́ÄllߍIvWFNg𗘗pB
-		/// </summary>
-		public OpenFileSelectionViewModel FileSelection
-		{
-			// The file selection is stored on the model, so replacing it here does not move the
-			// PropertyChanged subscription made in the constructor.
-			get
-			{
-				return _editModel.FileSelection;
-			}
-			set
-			{
-				_editModel.FileSelection = value;
-			}
-		}
+        public string JobRecListNameProp
+        {
+            get { return _editModel.JobRecListNameProp; }
+            set { _editModel.JobRecListNameProp = value; }
+        }
 
-		/// <summary>
-		/// {w
-		/// </summary>
-		public ObservableCollection<string> TemplateAll
-		{
-			get
-			{
-				return _editModel.TemplateAll;
-			}
-			set
-			{
-				// ͂ł͐ݒ肵Ȃ
-			}
-		}
+        public string JobRecListCommentProp
+        {
+            get { return _editModel.JobRecListCommentProp; }
+            set { _editModel.JobRecListCommentProp = value; }
+        }
 
-		/// <summary>
-		/// {w
-		/// </summary>
-		public string TemplateName
-		{
-			get
-			{
-				return _editModel.TemplateName;
-			}
-			set
-			{
-				_editModel.TemplateName = value;
-			}
-		}
+        public string JobName
+        {
+            get { return _editModel.JobName; }
+            // The setter is empty, so JobName is read-only in effect and any value written through
+            // a binding is dropped.
+            set { }
+        }
 
-		/// <summary>
-		/// {wC
-		/// </summary>
-		public int TemplateIndex
-		{
-			get
-			{
-				return _editModel.TemplateIndex;
-			}
-			set
-			{
-				_editModel.TemplateIndex = value;
-			}
-		}
-	}
+        public string PaperSize
+        {
+            get
+            {
+                // The stored number is cast to COMM_MEDIA_SIZE and turned into its text by
+                // EnumUtility each time the property is read.
+                uint nValue = _editModel.PaperSize;
+                string sValue = PaperSizeToString(nValue);
+                return sValue;
+            }
+
+            set { }
+        }
+        public string ColorType
+        {
+            get
+            {
+                uint nValue = _editModel.ColorType;
+                string sValue = "";
+                // 1 maps to the full color text and 0 to the grayscale text; any other value
+                // leaves the empty string.
+                switch (nValue)
+                {
+                    case 1:
+                        {
+                            sValue = ApplicationStrings.JobRes_Watermark_FullColor;
+
+                            break;
+                        }
+                    case 0:
+                        {
+                            sValue = ApplicationStrings.JobRes_Watermark_Grayscale;
+
+                            break;
+                        }
+                }
+
+                return sValue;
+            }
+
+            set { }
+        }
+
+        public ResThumbImageViewModel JobResource_ThumbNail
+        {
+            get { return _editModel.Watermark_ThumbNail; }
+            set { _editModel.Watermark_ThumbNail = value; }
+        }
+
+        private string PaperSizeToString(uint nValue)
+        {
+            return EnumUtility.GetString<Services.CommonInfoEnum.COMM_MEDIA_SIZE>((COMM_MEDIA_SIZE)nValue);
+        }
+
+
+        public OpenFileSelectionViewModel FileSelection
+        {
+            // Stored on the edit model, so the picker built in the constructor lives there and the
+            // view binds to it through this property.
+            get { return _editModel.FileSelection; }
+            set { _editModel.FileSelection = value; }
+        }
+
+        /// <summary>
+        /// The setter is empty, so a binding cannot replace the collection held by the model.
+        /// </summary>
+        public ObservableCollection<string> TemplateAll
+        {
+            get { return _editModel.TemplateAll; }
+            set { }
+        }
+        public string TemplateName
+        {
+            get { return _editModel.TemplateName; }
+            set { _editModel.TemplateName = value; }
+        }
+
+        public int TemplateIndex
+        {
+            get { return _editModel.TemplateIndex; }
+            set { _editModel.TemplateIndex = value; }
+        }
+
+    }
 }

@@ -1,110 +1,136 @@
-/*
- * Sets up the form for entering a new note and limits what can be typed into its name box. The
- * name box gets a byte-length cap and a ByteInputFilter, while the comment box gets a
- * character-count cap. A key-down handler for the name box drops some keys WPF knows by name. For
- * keys the portability helper reports as unknown, it looks up the platform key code and lets
- * through only the codes held in the fields below.
- */
-using System;
+using System.Diagnostics.CodeAnalysis;
 using System.Windows;
-using System.Windows.Controls;
+using System.Windows.Ink;
 using System.Windows.Input;
-using TalviTec.PPSP.ResourceManager.ViewModels;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Models.FileSelection;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Controls;
+using System.Windows.Media.Animation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
     /// <summary>
-    /// Interaction logic for CustomNotePropNewView.xaml
+    /// CustomNote PropNew画面
     /// </summary>
-    public partial class CustomNotePropNewView : TalviTec.PPSP.Controls.UserControl
+    public partial class CustomNotePropNewView
     {
         /// <summary>
-        /// Platform key codes that txtRecName_KeyDown compares against; they are consulted only for
-        /// keys the helper reports as unknown.
+        /// Constructor
         /// </summary>
-        int DEF_KEY_SEMICOLON  = 187;
-        int DEF_KEY_COMMA      = 188;
-        int DEF_KEY_SUBTRACT   = 189;
-        int DEF_KEY_PERIOD     = 190;
-        int DEF_KEY_ATMARK     = 192;
-        int DEF_KEY_OPEN_BRACKET   = 219;
-        int DEF_KEY_CLOSE_BRACKET  = 221;
-        int DEF_KEY_TILDE      = 222;
-        int DEF_KEY_BACKSRASH  = 226;
-        
         public CustomNotePropNewView()
         {
-            // Must run before the lines below, because txtRecName and txtRecComment are created by
-            // it and are null until then.
-            this.InitializeComponent();
-            // バイト数チェック
-            txtRecName.MaxByteLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
-            // The name is limited by MaxByteLength and filtered by this ByteInputFilter, while the
-            // comment below is limited only by a character count through MaxLength.
-            ByteInputFilter bf = new ByteInputFilter();
-            bf.ProhibitWinDefaultChars();
-            bf.AddTextChangedEventHander(txtRecName);
-            //名前と同じく文字数制限をする	
-            txtRecComment.MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
-            	
-        }
+            InitializeComponent();
 
-        #region user event
+            // リソース名を最大バイト数までしか入力させないコードを追加
+            this.txtRecName.MaxByteLength = TalviTec.PPSP.Framework.ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
+            // The resource name is limited by byte count, not character count, and the filter also
+            // rejects characters that the platform forbids by default.
+            Framework.ByteInputFilter filter = new TalviTec.PPSP.Framework.ByteInputFilter();
+            filter.ProhibitWinDefaultChars();
+            filter.AddTextChangedEventHander(this.txtRecName);
+            this.txtRecComment.MaxLength = TalviTec.PPSP.Framework.InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+        }
 
         /// <summary>
-        /// Setting Handled to true swallows the key so it types nothing. The checks run in order,
-        /// and a later check may overwrite an earlier one's decision.
+        /// Composita(アノテーション)に加えた禁止キー
         /// </summary>
-        private void txtRecName_KeyDown(object sender, System.Windows.Input.KeyEventArgs e) {
-            // 押されたキーがMulitiply・Divide・Spaceの場合は、イベントをキャンセルにする
-            if( e.Key == Key.Multiply || 
-                e.Key == Key.Divide || 
-                e.Key == Key.Space ) {
+        private int DEF_KEY_SEMICOLON = 187;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_COMMA = 188;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_SUBTRACT = 189;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_PERIOD = 190;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_ATMARK = 192;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_OPEN_BRACKET = 219;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_CLOSE_BRACKET = 221;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_TILDE = 222;
+
+        /// <summary>
+        /// Composita(アノテーション)に加えた禁止キー
+        /// </summary>
+        private int DEF_KEY_BACKSRASH = 226;
+
+        /// <summary>
+        /// Name キーダウン
+        /// </summary>
+        /// <param name="sender">object</param>
+        /// <param name="e">KeyEventArgs</param>
+        private void txtRecName_KeyDown(object sender, KeyEventArgs e)
+        {
+            // Setting Handled only suppresses the key; later checks can still override it, since
+            // the IME branch may set it back to false.
+            if (e.Key == Key.Multiply || e.Key == Key.Divide || e.Key == Key.Space)
+            {
+                // *、/、スペースを入力出来なくする。
                 e.Handled = true;
             }
-            // Shiftと同時押しの1～3キーの場合はイベントキャンセル
-            if( (Int32)e.Key > (Int32)Key.D0 && 
-                   (Int32)e.Key <= (Int32)Key.D9 ){
-                // Reached only for D1 to D9, because the bound above is strict and excludes D0; of
-                // those, only D1 to D3 are blocked, and only when Shift is held.
-                if( ((Int32)e.Key <= (Int32)Key.D3)  &&  (Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift ){
-                   e.Handled = true;
-                }
-            }
-            
-            // This block sets Handled on both branches, so for an unknown key it replaces any
-            // earlier decision: a listed code passes and every other code is dropped. Comma and
-            // period pass only without Shift; the backslash code passes only with Shift.
-            if( Portability.Helper.KeyHelper.IsUnknownKey( e.Key ) ) {
 
-                int keyValue = Portability.Helper.KeyHelper.GetPlatformKeyCode( e );
-                
-                if( keyValue == DEF_KEY_SUBTRACT ||             // -(hyphen)
-                    keyValue == DEF_KEY_ATMARK ||               // @(アットマーク)
-                    keyValue == DEF_KEY_TILDE ||                // ^(チルダ)
-                    keyValue == DEF_KEY_OPEN_BRACKET ||         // [(open bracket)
-                    keyValue == DEF_KEY_CLOSE_BRACKET ||         // ](close bracket)
-                    keyValue == DEF_KEY_SEMICOLON ||            // ;(セミコロン)
-                    (keyValue == DEF_KEY_COMMA && //,(カンマ)
-                        (Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift ) ||
-                    (keyValue == DEF_KEY_PERIOD && //.(ピリオド)
-                        (Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift ) ||
-                    (keyValue == DEF_KEY_BACKSRASH && //\(バックスラシュ)
-                        (Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift ) ){
-                	e.Handled = false;
-                }else{
-                	e.Handled = true;
+            //Shift+1～3を入力出来なくする。
+            if ((e.Key > Key.D0) && (e.Key <= Key.D9) && (e.Key <= Key.D3) && ModifierKeys.Shift == (Keyboard.Modifiers & ModifierKeys.Shift))
+            {
+                // Shift with 1, 2 or 3 is blocked; D0 itself and 4 to 9 are not.
+                e.Handled = true;
+            }
+
+            //IMEモードでComposita(アノテーション)を使用した際に使用可能となる禁止文字を入力出来なくする。
+            if (TalviTec.PPSP.Portability.Helper.KeyHelper.IsUnknownKey(e.Key))
+            {
+                // Only keys WPF reports as unknown reach here; they are compared with the platform
+                // key codes defined in the fields above.
+                int platformKeyCode = TalviTec.PPSP.Portability.Helper.KeyHelper.GetPlatformKeyCode(e);
+
+                if (platformKeyCode == DEF_KEY_SUBTRACT
+                    || platformKeyCode == DEF_KEY_ATMARK
+                    || platformKeyCode == DEF_KEY_TILDE
+                    || platformKeyCode == DEF_KEY_OPEN_BRACKET
+                    || platformKeyCode == DEF_KEY_CLOSE_BRACKET
+                    || platformKeyCode == DEF_KEY_SEMICOLON
+                    || (platformKeyCode == DEF_KEY_COMMA && ModifierKeys.Shift != (Keyboard.Modifiers & ModifierKeys.Shift))
+                    || (platformKeyCode == DEF_KEY_PERIOD && ModifierKeys.Shift != (Keyboard.Modifiers & ModifierKeys.Shift))
+                    || (platformKeyCode == DEF_KEY_BACKSRASH && ModifierKeys.Shift == (Keyboard.Modifiers & ModifierKeys.Shift)))
+                {
+                    // Listed codes, with their Shift conditions, are let through; every other
+                    // unknown key is blocked.
+                    e.Handled = false;
+                }
+                else
+                {
+                    e.Handled = true;
                 }
             }
         }
 
-        private void SelectFileClicked( object sender, RoutedEventArgs e ) {
-        }
+        /// <summary>
+        /// ファイル選択
+        /// </summary>
+        /// <param name="sender">object</param>
+        /// <param name="e">RoutedEventArgs</param>
+        private void SelectFileClicked(object sender, RoutedEventArgs e)
+        {
 
-        #endregion
+        }
     }
 }

@@ -1,29 +1,15 @@
 /*
- * Dialog content that ImpositionRecSetProps shows for copying an imposition resource set; beyond
- * the JobRecSetCommonView base, it only loads its XAML layout.
+ * Declares a view that adds nothing to RecSetCopyCommonView and reuses it unchanged.
  */
-using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-using TalviTec.PPSP.ResourceManager.Job.Controls;
-
+using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    /// <summary>
-    /// ImpositionSet Copy Dialog
-    /// </summary>
-    public partial class ImpositionRecSetCopyView : JobRecSetCommonView
+    public class ImpositionRecSetCopyView : RecSetCopyCommonView
     {
-        #region constructors
         public ImpositionRecSetCopyView()
-            : base()
         {
-            this.InitializeComponent();            
         }
-
-        #endregion
-
-    }
+   }
 }

@@ -1,80 +1,113 @@
-using TalviTec.PPSP.Controls;
-using System.Windows;
-using System.Windows.Controls;
+/*
+ * This file defines the editable part of the common input:
+ *    resource name and comment tag
+ *    
+ * In normal case executing"JobResEditCommonView.2.xaml", according to
+ *  the defineition in Style, the view will be generated. 
+ *
+ */
+
 using System.Windows.Input;
+
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Portability.Helper;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    public partial class JobResEditCommonView : TalviTec.PPSP.Controls.UserControl
+    public partial class JobResEditCommonView : UserControl
     {
-        int DEF_KEY_SEMICOLON = 187;
-        int DEF_KEY_COMMA = 188;
-        int DEF_KEY_SUBTRACT = 189;
-        int DEF_KEY_PERIOD = 190;
-        int DEF_KEY_ATMARK = 192;
-        int DEF_KEY_OPEN_BRACKET = 219;
-        int DEF_KEY_CLOSE_BRACKET = 221;
-        int DEF_KEY_TILDE = 222;
-        int DEF_KEY_BACKSRASH = 226;
+        /// <summary>
+        /// Compared against the code from KeyHelper.GetPlatformKeyCode in txtRecName_KeyDown; these
+        /// are the only unknown-key codes that may reach the name box.
+        /// </summary>
+        private int DEF_KEY_SEMICOLON = 187;
+        private int DEF_KEY_COMMA     = 188;
+        private int DEF_KEY_SUBTRACT  = 189;
+        private int DEF_KEY_PERIOD    = 190;
+        private int DEF_KEY_ATMARK    = 192;
+        private int DEF_KEY_OPEN_BRACKET = 219;
+        private int DEF_KEY_CLOSE_BRACKET = 221;
+        private int DEF_KEY_TILDE     = 222;
+        private int DEF_KEY_BACKSRASH = 226;
+        /// <summary>
+        /// The Constructor
+        /// </summary>
         public JobResEditCommonView()
         {
-            InitializeComponent();
-            // The name is limited in bytes and filtered on each text change. The comment is
-            // limited in letters instead.
-            txtRecName.MaxByteLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
-            var txtRecNameFilter = new ByteInputFilter();
-            txtRecNameFilter.ProhibitWinDefaultChars();
-            txtRecNameFilter.AddTextChangedEventHander(txtRecName);
-            ((System.Windows.Controls.TextBox)txtRecComment).MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+            this.InitializeComponent();
+
+            // The name is limited by byte length, not character count; the comment box below is
+            // limited by letter count instead.
+            this.txtRecName.MaxByteLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
+
+            // The filter acts on the text after each change, so it also covers text that never
+            // passed through txtRecName_KeyDown.
+            ByteInputFilter bif = new ByteInputFilter();
+            bif.ProhibitWinDefaultChars();
+            bif.AddTextChangedEventHander(this.txtRecName);
+
+            ((System.Windows.Controls.TextBox)this.txtRecComment).MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
         }
 
+        // ---------------------------------------------------------------------
+        // Event handler
+        // ---------------------------------------------------------------------
+
         /// <summary>
-        /// ユーザー定義レシピ名称フィールド入力の制限
+        /// 設定資源名テキストボックスでのキー押下のイベントハンドラ
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
+        /// <param name="sender">イベント発生オブジェクト</param>
+        /// <param name="e">キーイベントパラメータ</param>
         private void txtRecName_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.Key == Key.Multiply || e.Key == Key.Divide || e.Key == Key.Space)
+            // ワークアラウンド:
+            //  Silverlight では＊、／、半角スペースはキー事前ハンドル
+            //  できないため、ここで特殊{キー対応を行う。
+            if ((e.Key == Key.Multiply)   ||
+                (e.Key == Key.Divide)     ||
+                (e.Key == Key.Space))
             {
-                // アスタリスク、スペース、スラッシュをIMEが反応してしまうのを阻止
+                // Multiply, Divide and Space are swallowed here; the block below rewrites Handled
+                // only for keys the helper reports as unknown.
                 e.Handled = true;
             }
-            // Taken together with Shift held, this rejects only D1 to D3. Other shifted digits
-            // pass.
-            if (e.Key > Key.D0 && e.Key <= Key.D9 && e.Key <= Key.D3 && (Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift)
+            // Together these bounds leave only D1 to D3, which are blocked when Shift is held;
+            // unshifted digits still pass.
+            if ((e.Key > Key.D0) && (e.Key <= Key.D9) && (e.Key <= Key.D3) &&
+                ((Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift))
             {
-                // 数字の1～3を半角全角区別なく入力不可
                 e.Handled = true;
             }
-            // Keys WPF cannot name are matched by their platform key code against the values
-            // declared above.
-            if (KeyHelper.IsUnknownKey(e.Key))
+
+            // 上記以外は通過させる。
+            if (Portability.Helper.KeyHelper.IsUnknownKey(e.Key) == true)
             {
-                int keyCode = KeyHelper.GetPlatformKeyCode(e);
-                if (keyCode == DEF_KEY_SUBTRACT
-                        || keyCode == DEF_KEY_ATMARK
-                        || keyCode == DEF_KEY_TILDE
-                        || keyCode == DEF_KEY_OPEN_BRACKET
-                        || keyCode == DEF_KEY_CLOSE_BRACKET
-                        || keyCode == DEF_KEY_SEMICOLON
-                        || (keyCode == DEF_KEY_COMMA && (Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)
-                        || (keyCode == DEF_KEY_PERIOD && (Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)
-                        || (keyCode == DEF_KEY_BACKSRASH && (Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift)
-                    )
+                // Unknown keys are decided by their platform code: anything not listed is blocked,
+                // so the default for unknown keys is to reject.
+                int codekey = Portability.Helper.KeyHelper.GetPlatformKeyCode(e);
+                // Comma and period pass only without Shift and the backslash code only with Shift;
+                // the other listed codes pass with or without Shift.
+                if ( (codekey == DEF_KEY_SUBTRACT) || 
+                     (codekey == DEF_KEY_ATMARK)   || 
+                     (codekey == DEF_KEY_TILDE)    || 
+                     (codekey == DEF_KEY_OPEN_BRACKET)  || 
+                     (codekey == DEF_KEY_CLOSE_BRACKET) ||
+                     (codekey == DEF_KEY_SEMICOLON) ||
+                     ((codekey == DEF_KEY_COMMA) && ((Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)) ||
+                     ((codekey == DEF_KEY_PERIOD) && ((Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)) ||
+                     ((codekey == DEF_KEY_BACKSRASH) && ((Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift)) )
                 {
-                    // 「;:@~,.^_/￥」キー(半角全角区別なく)のみの入力を許可
-                    // 大文字と小文字は区別せず
                     e.Handled = false;
                 }
                 else
                 {
-                    // Every other unknown key is rejected.
                     e.Handled = true;
                 }
             }
         }
+
+
+
+
     }
 }

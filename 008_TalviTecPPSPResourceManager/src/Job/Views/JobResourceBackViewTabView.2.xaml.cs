@@ -1,28 +1,23 @@
-using System.Windows;
+/*
+ * Loads the XAML layout of a view that holds one empty tab control; the constructor does nothing
+ * else.
+ */
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
-using Telerik.Windows.Controls;
-
-using TalviTec.PPSP.Framework.Job;
-
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    /// <summary>
-    /// JobResourceBackViewTabView.xaml の相互作用ロジック
-    /// </summary>
     public partial class JobResourceBackViewTabView
     {
+        #region 構築
+
         /// <summary>
-        /// コンストラクタ
+        /// Constructor
         /// </summary>
         public JobResourceBackViewTabView()
         {
-            // This view has no code-behind logic. Its tab content is supplied elsewhere.
-            InitializeComponent();
+            this.InitializeComponent();
         }
+
+        #endregion
     }
 }

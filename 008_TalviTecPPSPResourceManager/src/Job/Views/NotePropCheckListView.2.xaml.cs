@@ -1,18 +1,19 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
+/*
+ * Code-behind for the note check list view, which holds a single data grid.
+ */
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    public partial class NotePropCheckListView : UserControl
-    {
-        /// <summary>
-        /// Holds only the note check list grid.
-        /// </summary>
-        public NotePropCheckListView()
-        {
-            InitializeComponent();
-        }
-    }
+	/// <summary>
+	/// ノートのチェックリストビュー
+	/// </summary>
+	public partial class NotePropCheckListView : System.Windows.Controls.UserControl
+	{
+		/// <summary>
+		/// 初期化
+		/// </summary>
+		public NotePropCheckListView()
+		{
+			InitializeComponent();
+		}
+	}
 }

@@ -1,91 +1,84 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Input;
-using System.Windows.Threading;
-using TalviTec.PPSP.Controls;
-using Telerik.Windows.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Portability.Helper;
-
+/*
+ * Code-behind for the resource name and comment editor. The name box gets a byte length limit and
+ * a ByteInputFilter that forbids Windows default characters, and the comment box gets a letter
+ * count limit. A KeyDown handler blocks some keys by WPF Key value. For keys WPF cannot name, it
+ * lets only a fixed set of platform key codes through.
+ */
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Input;
+
+    using TalviTec.PPSP.Controls;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Helper;
+    using TalviTec.PPSP.Portability.Helper;
+
+    /// <summary>
+    /// Interaction logic for NotePropView.2.xaml
+    /// </summary>
     public partial class NotePropView : TalviTec.PPSP.Controls.UserControl
     {
-        #region member
-
+        #region defin_value
         /// <summary>
-        /// CLGargeKeyの入力定義
+        /// Platform key codes compared against KeyHelper.GetPlatformKeyCode for keys WPF reports as
+        /// unknown.
         /// </summary>
-        private int DEF_KEY_SEMICOLON = 187;    // [:]
-        private int DEF_KEY_COMMA = 188;        // [,]
-        private int DEF_KEY_SUBTRACT = 189;     // [-]
-        private int DEF_KEY_PERIOD = 190;       // [.]
-        private int DEF_KEY_ATMARK = 192;       // [@]
-        private int DEF_KEY_OPEN_BRACKET = 219; // [[]
-        private int DEF_KEY_CLOSE_BRACKET = 221;// []]
-        private int DEF_KEY_TILDE = 222;        // [~]
-        private int DEF_KEY_BACKSRASH = 226;    // [\]
-
+        private int DEF_KEY_SEMICOLON = 187;      // ";"  0xBB
+        private int DEF_KEY_COMMA = 188;          // ","  0xBC
+        private int DEF_KEY_SUBTRACT = 189;       // "-"  0xBD
+        private int DEF_KEY_PERIOD = 190;         // "."  0xBE
+        private int DEF_KEY_ATMARK = 192;         // "@"  0xC0
+        private int DEF_KEY_OPEN_BRACKET = 219;   // "["  0xDB 
+        private int DEF_KEY_CLOSE_BRACKET = 221;  // "]"  0xDD
+        private int DEF_KEY_TILDE = 222;          // "~"  0xDE
+        private int DEF_KEY_BACKSRASH = 226;      // "_"  0xE2
         #endregion
-        /// <summary>
-        /// NotePropView Constructor
-        /// </summary>
+
         public NotePropView()
         {
             InitializeComponent();
 
-            // リソース名は半角のみ
-            this.txtRecName.MaxByteLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
-            ByteInputFilter filter = new ByteInputFilter();
+            //Set MaxLengthByte text name
+            txtRecName.MaxByteLength = ByteInputFilter.RESOURCE_NAME_BYTE_LENGTH;
+            // The filter is attached to txtRecName only; the comment box is limited by letter
+            // count, not by bytes or characters.
+            var filter = new ByteInputFilter();
             filter.ProhibitWinDefaultChars();
-            // The filter checks the text after it changes, catching what key filtering misses,
-            // such as pasted text.
-            filter.AddTextChangedEventHander(txtRecName);
+            filter.AddTextChangedEventHander(this.txtRecName);
 
-            // Comments are limited by character count, not bytes.
-            txtRecComment.MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
+            //Set MaxLength comment
+            this.txtRecComment.MaxLength = InputFilter.RESOURCE_COMMENT_LETTER_LENGTH;
         }
-        #region KeyDown
+
+        #region event method
+
         /// <summary>
-        /// txtRecNameエリアで disable KeyDown
+        /// Two checks run in order. If a key matches both, the second assignment to Handled wins.
         /// </summary>
-        /// <param name="sender">sender</param>
-        /// <param name="e">KeyEventArgs</param>
         private void txtRecName_KeyDown(object sender, KeyEventArgs e)
         {
-            // disable input key
-            if ((e.Key == Key.Multiply) || (e.Key == Key.Divide) || (e.Key == Key.Space))
+            //KeyCode for space. 32 is not used. 
+            if (e.Key == Key.Multiply || e.Key == Key.Divide || e.Key == Key.Space ||
+                    (e.Key > Key.D0 && e.Key <= Key.D9 && e.Key <= Key.D3 && (Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift))
             {
                 e.Handled = true;
             }
 
-            // Shift + 数字キー(1～3)を入力できなくする
-            if ((e.Key > Key.D0) && (e.Key <= Key.D9) && (e.Key <= Key.D3))
+            // Unknown keys are blocked by default; only the listed codes, some of them dependent
+            // on the Shift state, are let through.
+            if (Portability.Helper.KeyHelper.IsUnknownKey(e.Key))
             {
-                if ((Keyboard.Modifiers & ModifierKeys.Shift)  == ModifierKeys.Shift)
+                int virtualCode = Portability.Helper.KeyHelper.GetPlatformKeyCode(e);
+                if (virtualCode == DEF_KEY_SUBTRACT || virtualCode == DEF_KEY_ATMARK || virtualCode == DEF_KEY_TILDE
+                    || virtualCode == DEF_KEY_OPEN_BRACKET || virtualCode == DEF_KEY_CLOSE_BRACKET
+                    || virtualCode == DEF_KEY_SEMICOLON
+                    || (virtualCode == DEF_KEY_COMMA && (Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)
+                    || (virtualCode == DEF_KEY_PERIOD && (Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)
+                    || (virtualCode == DEF_KEY_BACKSRASH && (Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift))
                 {
-                    e.Handled = true;
-                }
-            }
-
-            //MUFからバーコードリーダ操作すると以下の文字列をキー入力すると思われるので
-            //避けれる場合は避け、避けれない場合は文字を非表示とする。
-            if (KeyHelper.IsUnknownKey(e.Key))
-            {
-                int keyCode = KeyHelper.GetPlatformKeyCode(e);
-
-                if (keyCode == DEF_KEY_SUBTRACT // "-"
-                    || keyCode == DEF_KEY_ATMARK // "@"
-                    || keyCode == DEF_KEY_TILDE // "~"
-                    || keyCode == DEF_KEY_OPEN_BRACKET // "["
-                    || keyCode == DEF_KEY_CLOSE_BRACKET // "]"
-                    || keyCode == DEF_KEY_SEMICOLON // ";"
-                    || ((keyCode == DEF_KEY_COMMA) && ((Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)) // ","(Shiftなし)
-                    || ((keyCode == DEF_KEY_PERIOD) && ((Keyboard.Modifiers & ModifierKeys.Shift) != ModifierKeys.Shift)) // "."(Shiftなし)
-                    || ((keyCode == DEF_KEY_BACKSRASH) && ((Keyboard.Modifiers & ModifierKeys.Shift) == ModifierKeys.Shift)) // "Shift + \"
-                    )
-                {
-                    //「DownKeyイベントが消えることであって、FilterでInputを消しておくことが重要）TextChanged後にはみ出した部分を修正する
                     e.Handled = false;
                 }
                 else
@@ -95,6 +88,5 @@ namespace TalviTec.PPSP.ResourceManager.Job.Views
             }
         }
         #endregion
-
     }
 }

@@ -6,12 +6,12 @@ using System.Windows.Media.Animation;
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
     /// <summary>
-    /// Uses the common copy view as it is, adding no behaviour.
+    /// Pagination Copy view
     /// </summary>
     public class PaginationCopyView : JobResCopyCommonView
     {
         /// <summary>
-        /// コンストラクタです。
+        /// PaginationCopy view init
         /// </summary>
         public PaginationCopyView()
         {

@@ -6,12 +6,12 @@ using System.Windows.Media.Animation;
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
     /// <summary>
-    /// Pagination Copy view
+    /// Uses the common copy view as it is, adding no behaviour.
     /// </summary>
     public class PaginationCopyView : JobResCopyCommonView
     {
         /// <summary>
-        /// PaginationCopy view init
+        /// コンストラクタです。
         /// </summary>
         public PaginationCopyView()
         {

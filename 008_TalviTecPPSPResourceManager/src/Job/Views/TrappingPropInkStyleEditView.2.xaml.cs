@@ -1,18 +1,22 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
-
+/*
+ * Code-behind for the trapping ink settings editor; it only loads the XAML layout.
+ */
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    public partial class TrappingPropInkStyleEditView : TalviTec.PPSP.Controls.UserControl
-    {
-        /// <summary>
-        /// Holds the ink name, ND and ink type inputs.
-        /// </summary>
-        public TrappingPropInkStyleEditView()
-        {
-            InitializeComponent();
-        }
-    }
+	using TalviTec.PPSP.Controls;
+
+
+	/// <summary>
+	/// プロパティ[トラッピング]の[インク衛星の設定]設定ビュー
+	/// </summary>
+	public partial class TrappingPropInkStyleEditView : UserControl
+	{
+		/// <summary>
+		/// 初期化
+		/// </summary>
+		public TrappingPropInkStyleEditView()
+		{
+			InitializeComponent();
+		}
+	}
 }

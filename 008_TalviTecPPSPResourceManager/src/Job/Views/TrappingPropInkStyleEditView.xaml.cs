@@ -1,22 +1,18 @@
-/*
- * Code-behind for the trapping ink settings editor; it only loads the XAML layout.
- */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-	using TalviTec.PPSP.Controls;
-
-
-	/// <summary>
-	/// プロパティ[トラッピング]の[インク衛星の設定]設定ビュー
-	/// </summary>
-	public partial class TrappingPropInkStyleEditView : UserControl
-	{
-		/// <summary>
-		/// 初期化
-		/// </summary>
-		public TrappingPropInkStyleEditView()
-		{
-			InitializeComponent();
-		}
-	}
+    public partial class TrappingPropInkStyleEditView : TalviTec.PPSP.Controls.UserControl
+    {
+        /// <summary>
+        /// Holds the ink name, ND and ink type inputs.
+        /// </summary>
+        public TrappingPropInkStyleEditView()
+        {
+            InitializeComponent();
+        }
+    }
 }

@@ -1,43 +1,40 @@
-/*
- * Shows the trapping ink list as a count label above a grid. The constructor loads the layout,
- * hooks a one-time Loaded handler on the grid and registers for the TrapInkListFocus server event,
- * which moves keyboard focus to the grid each time it is raised.
- */
+using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
 using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    /// <summary>
-    /// TrappingPropInkStyleView.xaml の相互作用ロジック
-    /// </summary>
-    public partial class TrappingPropInkStyleView : UserControl
-    {
-        public TrappingPropInkStyleView()
-        {
-            this.InitializeComponent();
-            this.InkListGrid.Loaded += InkListGrid_Loaded;
-            ServiceLocator.Event.AddEventHandler("TrapInkListFocus", this.InkListFocus);
-        }
+	/// <summary>
+	/// TrappingPropInkStyleView.2.xaml の相互作用ロジック
+	/// </summary>
+	public partial class TrappingPropInkStyleView : System.Windows.Controls.UserControl
+	{
+		public TrappingPropInkStyleView()
+		{
+			this.InitializeComponent();
 
-        /// <summary>
-        /// 初期化時、Loadedイベントを解除する
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        void InkListGrid_Loaded(object sender, System.Windows.RoutedEventArgs e)
-        {
-            // Removing itself means the handler runs for the first Loaded event only.
-            this.InkListGrid.Loaded -= InkListGrid_Loaded;
-        }
+			// INKリストCheckBoxロードイベント時(A.Load)制御
+			this.InkListGrid.Loaded += new RoutedEventHandler(this.InkListGrid_Loaded);
 
-        /// <summary>
-        /// フォーカスをセットする
-        /// </summary>
-        /// <param name="e"></param>
-        private void InkListFocus(Services.ServerEventArgs e)
-        {
-            this.InkListGrid.Focus();
-        }
-    }
+			// Data Binding完了イベント時(D.Databinding)制御
+			this.Loaded += (s, e) => ServiceLocator.Event.AddEventHandler("TrapInkListFocus", this.InkListFocus);
+			this.Unloaded += (s, e) => ServiceLocator.Event.RemoveEventHandler("TrapInkListFocus", this.InkListFocus);
+		}
+
+		private void InkListGrid_Loaded(object sender, RoutedEventArgs e)
+		{
+			// INKリストCheckBoxロードイベントを事前に解除(A.Load)
+			this.InkListGrid.Loaded -= this.InkListGrid_Loaded;
+		}
+
+		// Data Binding完了時(D.Databinding)
+		private void InkListFocus(ServerEventArgs e)
+		{
+			this.InkListGrid.Focus();
+		}
+	}
 }

@@ -1,48 +1,62 @@
-/*
- * Screen listing trapping resource sets. The constructor builds a trapping model, gives it this
- * view, sets it to the trapping type and binds a trapping view model. ScrollSelectView brings the
- * model's selected set into view, anchored on the list's first column.
- */
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Printer;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.ResourceManager.Job.Models;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.Services;
-
-using Microsoft.Win32;
-
-using System.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
+    /// <summary>
+
+    /// トラッピングのビュー。
+
+    /// </summary>
     public class TrappingView : SettingCommonView
     {
         private TrappingModel _trpModel;
         private TrappingVM _trpVM;
 
+        /// <summary>
+
+        /// 初期化。
+
+        /// </summary>
         public TrappingView()
         {
+            // The model gets the view before the VM is built, so the model can act on the view
+            // when ActionAuthority is off.
             _trpModel = new TrappingModel();
-            this._trpModel.SetView(this);
-            _trpModel.SetModel(JobResourceType.TRAPPING);
+            _trpModel.SetView(this);                       //ActionAuthority OFF時の動作が出来ないので設定
 
-            _trpVM = new TrappingVM(_trpModel);
-            // The same view model is also kept in the inherited vm field.
+            _trpVM = new TrappingVM(_trpModel, null);
             vm = _trpVM;
-
             this.DataContext = _trpVM;
         }
 
+        /// <summary>
+
+        /// 選択項目がスクロールビュー内に表示されるようスクロールバーを移動させる処理
+
+        /// </summary>
+        /// <remarks>
+
+        /// 第1カラムを取得し、dgRecListのScrollIntoViewメソッドを使用し、
+
+        /// 指定したアイテムが表示されるように一覧をスクロールを行います。
+
+        /// </remarks>
         public void ScrollSelectView()
         {
-            DataGridColumn activeCol = dgRecList.Columns[0];
-            // With no selection, nothing is scrolled.
-            if (this._trpModel.JobRscListSelect != null)
-            {
-                dgRecList.ScrollIntoView(this._trpModel.JobRscListSelect, activeCol);
-            }
+            // Columns[0] is read before the null check, so a grid with no columns throws even when
+            // nothing is selected.
+            DataGridColumn target = dgRecList.Columns[0];
 
+            // With no selection the list is left where it is.
+            if (_trpModel.JobRscListSelect != null)
+            {
+                dgRecList.ScrollIntoView(_trpModel.JobRscListSelect, target);
+            }
         }
     }
 }

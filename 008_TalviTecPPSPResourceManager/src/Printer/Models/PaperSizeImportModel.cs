@@ -1,511 +1,501 @@
-/*
- * Imports custom paper size definition files into the printer's paper size list. Client files are
- * first uploaded to a per-client temporary folder on the server; server files are imported from a
- * server folder as they are. Apply records the source and folder in AppSettings, then walks
- * FileItems one file at a time: each step validates the name and comment, calls
- * PaperSizeListImport, removes the head item on success and recurses until the collection is
- * empty. The overwrite-all and skip-all flags, the list of imported names and the progress
- * properties are shared across these steps. When the batch ends, whether it succeeded or failed, a
- * PaperSize_Refresh event names the last imported paper size.
- */
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Models.FileSelection;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Text;
+using TalviTec.PPSP.Framework.Job;
+using TalviTec.PPSP.Framework.Views;
+using System.Windows;
+using System.Windows.Documents;
+
+
 namespace TalviTec.PPSP.ResourceManager.Printer.Models
 {
-    using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.Framework.Models.FileSelection;
-    using TalviTec.PPSP.Framework.Views;
-    using TalviTec.PPSP.Framework.Views.Apps;
-    using TalviTec.PPSP.PrintService;
-    using TalviTec.PPSP.ResourceManager.Properties;
-    using TalviTec.PPSP.Services;
-    using System;
-    using System.Collections.Generic;
-    using System.Collections.ObjectModel;
-    using System.IO;
-    using System.Windows;
-    using System.Windows.Documents;
-
+    /// <summary>
+    /// Imports paper-size files one at a time, from the client (upload first, then import) or from
+    /// a server folder. Each step removes the first entry of FileItems and recurses until the list
+    /// is empty or an import fails.
+    /// </summary>
     public class PaperSizeImportModel : PropsDialogModel
     {
+        private const string UPLOAD_PAPERSIZEUPLOADS = @"/PaperSizeUploads/";
+        private const string UPLOAD_DIR_PATH_UI = @"/UI/";
         /// <summary>
-        /// Number of files at the start of the batch, which callers set before Apply. It decides
-        /// whether the name comes from PaperSizeName (one file) or from each file name. It is also
-        /// the divisor in SetBusyState, which runs only for batches of more than one file.
+        /// Total file count for the batch. It must be set before Apply: SetBusyState divides by it,
+        /// and ImportFile only takes the name from the file when it is above 1.
         /// </summary>
-        public int FileItemsTotalNum;
-        private const string UPLOAD_PAPERSIZEUPLOADS = "/PaperSizeUploads/";
-        private const string UPLOAD_DIR_PATH_UI = "/UI/";
+        public int FileItemsTotalNum = 0;
         /// <summary>
-        /// Answers given with the same-way option of the multi-file overwrite prompt. One means
-        /// overwrite every further existing name and the other means skip every further existing
-        /// name. Both are reset at the start of each import run.
+        /// Set when the user answers Yes with "same way" checked. Every later file in the batch is
+        /// then imported with force and no question.
         /// </summary>
-        private bool _bOverwriteAll;
-        private bool _bNoOverwriteAll;
-        private int _busyStateProgressValue;
+        private bool _bOverwriteAll = false;
         /// <summary>
-        /// Resource type, passed unchanged to PaperSizeListImport.
+        /// Set when the user answers No with "same way" checked. Every later existing name is then
+        /// skipped silently and counted as success.
         /// </summary>
-        private uint _type;
-        /// <summary>
-        /// Names that were imported successfully, in order; only the last one is sent in the
-        /// refresh event.
-        /// </summary>
-        private List<string> finallyImportNameList;
+        private bool _bNoOverwriteAll = false;
+        //import paper size name list
+        List<string> finallyImportNameList = new List<string>();
+
+        #region properties
+        private uint _type = 1;
+        private ObservableCollection<FileItem> _fileItems = new ObservableCollection<FileItem>();
         private string _fullPath;
-        private ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> _fileItems;
-        private string _busyStateText;
-        private bool _isIndeterminate;
-        private string _PaperSizeName;
-        private string _PaperSizeComment;
+        private string _busyStateText = ApplicationStrings.dialogView_busyIndicator_wait_lbl;
+        private bool _isIndeterminate = true;
+        private int _busyStateProgressValue = 0;
 
         /// <summary>
-        /// Starts with an indeterminate busy indicator and the generic wait text. The import
-        /// runners switch to a percentage only for batches of more than one file.
+        /// Constructor
         /// </summary>
+        /// <param name="type"></param>
         public PaperSizeImportModel(uint type)
         {
-            this.finallyImportNameList = new List<string>();
-            this._fileItems = new ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem>();
-            this._busyStateText = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.dialogView_busyIndicator_wait_lbl;
-            this._isIndeterminate = true;
-            this._PaperSizeName = "";
-            this._PaperSizeComment = "";
-            this._type = 1;
-            this._type = type;
+            _type = type;
         }
+        /// <summary>
+        /// Returns the selected file's full path
+        /// </summary>
+        public string SelectedFileFullName { get; set; }
 
-        public override void Apply(Action<bool> completed)
+        /// <summary>
+        /// Imported Source Type
+        /// </summary>
+        public FileSelectionSourceType SourceType { get; set; }
+
+        /// <summary>
+        /// Returns the selected files path
+        /// </summary>
+        public string SelectedFilePath { get; set; }
+
+        /// <summary>
+        /// Returns the selected folder path
+        /// </summary>
+        public string FolderPath { get; set; }
+
+        /// <summary>
+        /// File path
+        /// </summary>
+        public string FullPath
         {
-            // Source and folder are saved before importing, so they are remembered even if the
-            // import then fails.
-            this.SaveSourceTypeFolderPath();
-            if (this.SourceType == FileSelectionSourceType.Client)
+            get
             {
-                this.ImportProfileFromClient(completed);
+                return _fullPath;
             }
-            else
+            set
             {
-                this.ImportProfileFromServer(completed);
+                _fullPath = value;
             }
         }
 
         /// <summary>
-        /// Server-side loop. The collection shrinks by one per successful step, so its head item is
-        /// always the next file. The overwrite flag is read again on every step, so choosing
-        /// overwrite with the same-way option for one file forces overwrite on every file after it.
+        /// Properties
         /// </summary>
-        private void CheckValidateImportPaperSize(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, Action<bool> completed)
+        public ObservableCollection<FileItem> FileItems
         {
-            bool overrideflag = false;
-            if (this._bOverwriteAll)
+            get
             {
-                overrideflag = true;
+                return _fileItems;
             }
-            // Server files are imported from FolderPath as given, and ImportFile joins it to the
-            // file name by plain concatenation, so it must end with a path separator.
-            this.ImportFile(this.FileItems, this.FolderPath, FileSelectionSourceType.Server, overrideflag, delegate (bool ret) {
-                // A true result also covers a file skipped by a No overwrite answer, so the loop
-                // moves on; only false stops the batch.
-                if (ret)
+            set
+            {
+                if (_fileItems != value)
                 {
-                    fileItems.RemoveAt(0);
-                    if (fileItems.Count > 0)
-                    {
-                        this.SetBusyState(this.FileItems);
-                        this.CheckValidateImportPaperSize(fileItems, completed);
-                    }
-                    else
-                    {
-                        string ImportPaperSizeName = string.Empty;
-                        if (this.finallyImportNameList.Count > 0)
-                        {
-                            ImportPaperSizeName = this.finallyImportNameList[this.finallyImportNameList.Count - 1];
-                        }
-                        this.PaperSizeListRefresh(ImportPaperSizeName);
-                        Logger.Debug("ImportProfile all of successful.");
-                        completed(true);
-                    }
+                    _fileItems = value;
+                    OnPropertyChanged(@"FileItems");
                 }
-                else
-                {
-                    // On failure the list is still refreshed, so files imported earlier in the
-                    // batch show up. The batch ends here and the remaining items stay in the
-                    // collection.
-                    string ImportPaperSizeName = string.Empty;
-                    if (this.finallyImportNameList.Count > 0)
-                    {
-                        ImportPaperSizeName = this.finallyImportNameList[this.finallyImportNameList.Count - 1];
-                    }
-                    this.PaperSizeListRefresh(ImportPaperSizeName);
-                    Logger.Error("Import file filed.");
-                    completed(false);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Import name of the head item of fileItems. A single file takes the name typed in the
-        /// dialog. In a batch, each file is named after its file name up to the first dot, so
-        /// 'Letter.xml' gives 'Letter' and 'A4.custom.xml' gives 'A4'.
-        /// </summary>
-        private string GetImportName(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems)
-        {
-            string paperSizeName = this.PaperSizeName;
-            if (this.FileItemsTotalNum > 1)
-            {
-                paperSizeName = fileItems[0].Name.Split(new char[] { '.' })[0];
             }
-            return paperSizeName;
         }
 
-        /// <summary>
-        /// Imports the head item of fileItems from importPath. With bForce false, an existing name
-        /// comes back as -16 and leads to a prompt; answering Yes calls this method again for the
-        /// same file with bForce true. The completion reports true for an imported or deliberately
-        /// skipped file and false when the batch should stop.
-        /// </summary>
-        private void ImportFile(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, string importPath, FileSelectionSourceType sourceType, bool bForce, Action<bool> completed)
+        public string BusyStateText
         {
-            string paperSizeName = this.GetImportName(fileItems);
-            // The same comment is used for every file in a batch.
-            this.ValidatePaperSizeResourceImport(paperSizeName, this._PaperSizeComment, delegate (bool result_data) {
-                if (result_data)
-                {
-                    ServiceLocator.Printer.PaperSizeListImport(this._type, paperSizeName, this._PaperSizeComment, importPath + fileItems[0].Name, bForce, (int) sourceType, delegate (PropDict result) {
-                        bool bRet = result.Get<bool>("bResult");
-                        int nRet = result.Get<int>("nDetail");
-                        if (!bRet)
-                        {
-                            // Each error code shows a message naming the paper size and ends the
-                            // batch with false once the user answers OK. The -16 case instead goes
-                            // to the overwrite handling.
-                            switch (nRet)
-                            {
-                                case -13:
-                                    AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                        if (!(e.result != AsyncMessageResult.OK))
-                                        {
-                                            completed(false);
-                                        }
-                                    }, "jobRes_ResourceList_MaxEntry_Import_Error", new object[] { paperSizeName });
-                                    return;
-
-                                case -36:
-                                    AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                        if (!(e.result != AsyncMessageResult.OK))
-                                        {
-                                            completed(false);
-                                        }
-                                    }, "jobRes_ResourceList_DiskFull_Import_Error", new object[] { paperSizeName });
-                                    return;
-
-                                case -33:
-                                    AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                        if (!(e.result != AsyncMessageResult.OK))
-                                        {
-                                            completed(false);
-                                        }
-                                    }, "jobRes_ResourceList_MissMatchVersion_Import_Error", new object[] { paperSizeName });
-                                    return;
-
-                                case -19:
-                                    AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force) {
-                                        if (!(e_force.result != AsyncMessageResult.OK))
-                                        {
-                                            completed(false);
-                                        }
-                                    }, "jobRes_ResourceList_Modify_NG_Import_Error", new object[] { paperSizeName });
-                                    return;
-
-                                case -16:
-                                    // An earlier No given with the same-way option skips this file
-                                    // without asking, and it reports true so the batch continues.
-                                    if (this._bNoOverwriteAll)
-                                    {
-                                        completed(true);
-                                    }
-                                    else if (this.FileItemsTotalNum == 1)
-                                    {
-                                        // Single file: Yes retries with overwrite forced, and any
-                                        // other answer cancels the import.
-                                        AsyncMessage.ShowMessageQuestion(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                            if (e.result == AsyncMessageResult.Yes)
-                                            {
-                                                this.ImportFile(fileItems, importPath, sourceType, true, completed);
-                                            }
-                                            else
-                                            {
-                                                completed(false);
-                                            }
-                                        }, "common_resource_import_already_exist", new object[] { paperSizeName });
-                                    }
-                                    else
-                                    {
-                                        // Batch: Yes overwrites this file and, with the option
-                                        // ticked, sets overwrite-all. No skips this file and, with
-                                        // the option ticked, sets skip-all. Any other answer stops
-                                        // the whole batch.
-                                        AsyncMessage.ShowQuestionMessageWithOption(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                            bool sameway = e.sameway;
-                                            if (e.result == AsyncMessageResult.Yes)
-                                            {
-                                                this._bOverwriteAll = sameway;
-                                                this.ImportFile(fileItems, importPath, sourceType, true, completed);
-                                            }
-                                            else if (e.result == AsyncMessageResult.No)
-                                            {
-                                                this._bNoOverwriteAll = sameway;
-                                                completed(true);
-                                            }
-                                            else
-                                            {
-                                                completed(false);
-                                            }
-                                        }, "common_resource_import_already_exist", new object[] { paperSizeName });
-                                    }
-                                    break;
-
-                                case -42:
-                                    AsyncMessage.ShowErrorMessage(delegate (object sender_force, AsyncMessageNotifyEventArgs e_force) {
-                                        if (!(e_force.result != AsyncMessageResult.OK))
-                                        {
-                                            completed(false);
-                                        }
-                                    }, "jobRes_ResourceList_RscLocked_Import_Error", new object[] { paperSizeName });
-                                    return;
-
-                                default:
-                                    AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                        if (!(e.result != AsyncMessageResult.OK))
-                                        {
-                                            completed(false);
-                                        }
-                                    }, "jobRes_ResourceList_Import_Error", new object[] { paperSizeName });
-                                    break;
-                            }
-                        }
-                        else
-                        {
-                            // Recorded before completing, so the refresh event after the batch can
-                            // name the last paper size that was actually imported.
-                            this.finallyImportNameList.Add(paperSizeName);
-                            completed(bRet);
-                        }
-                    });
-                }
-                else
-                {
-                    completed(result_data);
-                }
-            });
-        }
-
-        /// <summary>
-        /// Client-side entry point. It clears the answers from any earlier run and, for batches of
-        /// more than one file, switches the indicator to a percentage. That percentage starts at 0
-        /// because FileItems still holds every file.
-        /// </summary>
-        private void ImportProfileFromClient(Action<bool> completed)
-        {
-            this._bOverwriteAll = false;
-            this._bNoOverwriteAll = false;
-            if (this.FileItems.Count > 1)
+            get { return _busyStateText; }
+            set
             {
-                this.IsIndeterminateBusyState = false;
-                this.SetBusyState(this.FileItems);
+                _busyStateText = value;
+                OnPropertyChanged("BusyStateText");
             }
-            this.UploadImportPaperSize(this.FileItems, completed);
         }
 
-        /// <summary>
-        /// Server-side entry point, with the same reset and progress setup as the client path but
-        /// no upload step.
-        /// </summary>
-        private void ImportProfileFromServer(Action<bool> completed)
+        public bool IsIndeterminateBusyState
         {
-            this._bOverwriteAll = false;
-            this._bNoOverwriteAll = false;
-            if (this.FileItems.Count > 1)
+            get { return _isIndeterminate; }
+            set
             {
-                this.IsIndeterminateBusyState = false;
-                this.SetBusyState(this.FileItems);
+                _isIndeterminate = value;
+                OnPropertyChanged("IsIndeterminateBusyState");
             }
-            this.CheckValidateImportPaperSize(this.FileItems, completed);
         }
 
-        /// <summary>
-        /// Nothing to load, so it reports success at once.
-        /// </summary>
+        public int BusyStateProgressValue
+        {
+            get { return _busyStateProgressValue; }
+            set
+            {
+                _busyStateProgressValue = value;
+                OnPropertyChanged("BusyStateProgressValue");
+            }
+        }
+        #endregion
+
         public override void Load(Action<bool> completed)
         {
             completed(true);
         }
 
         /// <summary>
-        /// Tells listeners through the event service to refresh the paper size list.
-        /// ImportPaperSizeName is empty when nothing was imported, and IsImport is always true
-        /// here.
+        /// Logs up to five file names and then starts the import. The log runs before the import,
+        /// so a failed import is still logged.
         /// </summary>
-        private void PaperSizeListRefresh(string ImportPaperSizeName = null)
+        public override void Apply(Action<bool> completed)
         {
-            PropDict propDict = new PropDict();
-            propDict.Add<string>("ImportPaperSizeName", ImportPaperSizeName);
-            propDict.Add<bool>("IsImport", true);
-            ServerEvent evt = new ServerEvent {
-                type = "PaperSize_Refresh",
-                args = propDict
-            };
-            ServiceLocator.Event.DispatchEvent(evt);
-        }
-
-        private void SaveSourceTypeFolderPath()
-        {
-            // Client and server folders are stored in separate settings, so switching source keeps
-            // the other source's folder.
-            if (this.SourceType == FileSelectionSourceType.Client)
+            SaveSourceTypeFolderPath();
+            int fileNum = FileItems.Count;
+            string importNames = string.Empty;
+            if (fileNum > 0)
             {
-                AppSettings.Current.PaperSizeSource = "Client";
-                AppSettings.Current.PaperSizeClientFolder = this.FolderPath;
+                // A single import uses the name typed in the dialog, not the file name.
+                if (fileNum == 1)
+                {
+                    importNames = PaperSizeName;
+                }
+                else
+                {
+                    for (int n = 0; n < fileNum; n++)
+                    {
+                        // Only the first five names are listed; the rest are summarised as a
+                        // count. For example, 7 files give five names plus the number 2.
+                        if (n < 5)
+                        {
+                            // Takes the file name up to its last dot, so "A4.wide.psz" gives
+                            // "A4.wide". A name with no dot makes LastIndexOf return -1 and
+                            // Substring throws.
+                            importNames += FileItems[n].Name.Substring(0, FileItems[n].Name.LastIndexOf('.')) + @",";
+                        }
+                    }
+                }
+            }
+            importNames = importNames.TrimEnd(',');
+            if (fileNum > 5)
+            {
+                importNames = String.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, importNames, fileNum - 5);
+            }
+            ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_IMP, importNames);
+            if (SourceType == FileSelectionSourceType.Client)
+            {
+                ImportProfileFromClient(completed);
             }
             else
             {
-                AppSettings.Current.PaperSizeSource = "Server";
-                AppSettings.Current.PaperSizeServerFolder = this.FolderPath;
+                ImportProfileFromServer(completed);
             }
         }
 
-        private void SetBusyState(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems)
+        private void ImportProfileFromServer(Action<bool> completed)
         {
-            // Progress is the share of files already handled, in whole percent. With 5 files in
-            // total and 3 still in the collection, (5 - 3) * 100 / 5 = 40, and the text gets 2 and
-            // 5. FileItemsTotalNum must not be 0 here.
-            this.BusyStateProgressValue = (this.FileItemsTotalNum - fileItems.Count) * 100 / this.FileItemsTotalNum;
-            this.BusyStateText = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.MessageStrings.common_resource_import_progress, (this.FileItemsTotalNum - fileItems.Count).ToString(), this.FileItemsTotalNum.ToString());
+            // The overwrite choices only apply within one batch, so they are reset each time.
+            _bOverwriteAll = false;
+            _bNoOverwriteAll = false;
+
+            // A single file keeps the indeterminate busy indicator. Only batches show a
+            // percentage.
+            if (FileItems.Count > 1)
+            {
+                IsIndeterminateBusyState = false;
+                SetBusyState(FileItems);
+            }
+
+            CheckValidateImportPaperSize(FileItems, completed);
         }
 
         /// <summary>
-        /// Uploads the head item and then imports it. The local file is read from FolderPath plus
-        /// the file name, so FolderPath must end with a separator.
+        /// The fileItems argument and FileItems are the same collection here, which is why RemoveAt
+        /// on one shortens the other.
         /// </summary>
-        private void UpLoadImportFile(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, Action<bool> completed)
+        private void CheckValidateImportPaperSize(ObservableCollection<FileItem> fileItems, System.Action<bool> completed)
         {
-            // The name is used only for validation here; ImportFile works out the import name
-            // again itself.
-            string aPaperSizeName = this.GetImportName(fileItems);
-            this.ValidatePaperSizeResourceImport(aPaperSizeName, this._PaperSizeComment, delegate (bool result_data) {
-                if (result_data)
+            bool isForce = false;
+            if (_bOverwriteAll)
+            {
+                isForce = true;
+            }
+            // Always imports the head of the list. The callback removes it only after success, so
+            // a failure leaves the failed file and everything after it in FileItems.
+            ImportFile(FileItems, FolderPath, FileSelectionSourceType.Server, isForce, (ret) =>
+            {
+                if (ret)
                 {
-                    FileInfo fileInfo = new FileInfo(this.FolderPath + fileItems[0].Name);
-                    try
+                    // Success includes a file skipped by a "No" answer, so skipping still advances
+                    // the batch.
+                    fileItems.RemoveAt(0);
+                    if (fileItems.Count > 0)
                     {
-                        // The stream stays open during the asynchronous upload and is disposed in
-                        // the upload's completion callback.
-                        FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read);
-                        // The upload target is a folder under /UI/ named by this client's
-                        // ClientUniqueID, which keeps each client's uploads apart.
-                        string UploadPaperSizePath = "/UI/" + SystemConfiguration.Current.ClientUniqueID.ToString() + "/PaperSizeUploads/";
-                        ServiceLocator.File.Upload(UploadPaperSizePath + fileInfo.Name, fs, delegate (int progress, long curr, long total) {
-                        }, delegate (TalviTec.PPSP.PrintService.ServiceResult result_upload) {
-                            fs.Dispose();
-                            if (result_upload == TalviTec.PPSP.PrintService.ServiceResult.Succeeded)
-                            {
-                                Logger.Debug("template file upload completed.");
-                                // The import path is the same folder written without the leading
-                                // /UI/ part.
-                                string TempFolderImport = SystemConfiguration.Current.ClientUniqueID.ToString() + "/PaperSizeUploads/";
-                                bool overrideflag = false;
-                                if (this._bOverwriteAll)
-                                {
-                                    overrideflag = true;
-                                }
-                                // Uploaded files are imported with source type Client, whereas the
-                                // server loop passes Server.
-                                this.ImportFile(fileItems, TempFolderImport, FileSelectionSourceType.Client, overrideflag, completed);
-                            }
-                            else if (result_upload == TalviTec.PPSP.PrintService.ServiceResult.NotFound)
-                            {
-                                // For NotFound, the batch fails after the message whatever the
-                                // answer; the other upload failures fail only on an OK answer.
-                                AsyncMessage.ShowErrorMessage(delegate (object s, AsyncMessageNotifyEventArgs ev) {
-                                    Logger.Error("File Not Found.");
-                                    completed(false);
-                                }, "common_import_upload_fail", new object[] { TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.papersize_lbl, this.FolderPath + fileItems[0].Name });
-                            }
-                            else
-                            {
-                                AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                                    if (!(e.result != AsyncMessageResult.OK))
-                                    {
-                                        completed(false);
-                                    }
-                                }, "common_import_upload_fail", new object[] { TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.papersize_lbl, this.FolderPath + fileItems[0].Name });
-                            }
-                        }, 0L, 0);
+                        SetBusyState(FileItems);
+                        CheckValidateImportPaperSize(fileItems, completed);
                     }
-                    catch (UnauthorizedAccessException)
+                    else
                     {
-                        // Raised when the local file cannot be opened for reading because access
-                        // is denied.
-                        AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                            if (!(e.result != AsyncMessageResult.OK))
-                            {
-                                completed(false);
-                            }
-                        }, "common_file_unauthorizedAccess", new object[] { fileInfo.FullName });
-                    }
-                    catch (Exception ex)
-                    {
-                        // Any other failure while opening the file or starting the upload is
-                        // logged with its stack trace and reported as an upload failure for the
-                        // full local path.
-                        Logger.Error(ex.StackTrace);
-                        AsyncMessage.ShowErrorMessage(delegate (object sender, AsyncMessageNotifyEventArgs e) {
-                            if (!(e.result != AsyncMessageResult.OK))
-                            {
-                                completed(false);
-                            }
-                        }, "common_import_upload_fail", new object[] { TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.papersize_lbl, fileInfo.FullName });
+                        string fileName = string.Empty;
+                        if (finallyImportNameList.Count > 0)
+                        {
+                            fileName = finallyImportNameList[finallyImportNameList.Count - 1];
+                        }
+                        PaperSizeListRefresh(fileName);
+                        Logger.Debug("ImportProfile all of successful.");
+                        completed(true);
                     }
                 }
                 else
                 {
+                    // The list is still refreshed on failure, so names imported before the failure
+                    // show up.
+                    string fileName = string.Empty;
+                    if (finallyImportNameList.Count > 0)
+                    {
+                        fileName = finallyImportNameList[finallyImportNameList.Count - 1];
+                    }
+                    PaperSizeListRefresh(fileName);
                     Logger.Error("Import file filed.");
                     completed(false);
                 }
             });
         }
 
+
         /// <summary>
-        /// Client-side loop and the counterpart of CheckValidateImportPaperSize. Each successful
-        /// upload and import removes the head item and recurses with updated progress.
+        /// Validates the name, then imports fileItems[0] from importPath. Calls completed(true)
+        /// when the file is imported or skipped, and completed(false) when it is cancelled or
+        /// fails.
         /// </summary>
-        private void UploadImportPaperSize(ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> fileItems, Action<bool> completed)
+        private void ImportFile(ObservableCollection<FileItem> fileItems, string importPath, FileSelectionSourceType sourceType, bool bForce, Action<bool> completed)
         {
-            this.UpLoadImportFile(fileItems, delegate (bool uploadResult) {
-                string UploadPaperSizePath = "/UI/" + SystemConfiguration.Current.ClientUniqueID.ToString() + "/PaperSizeUploads/";
+            string paperSizeName = PaperSizeName;
+            // In a batch the paper-size name comes from the file name (up to its last dot).
+            // Otherwise it is the name typed in the dialog. The comment is shared by all files.
+            if (FileItemsTotalNum > 1)
+            {
+                paperSizeName = fileItems[0].Name.Substring(0, fileItems[0].Name.LastIndexOf('.'));
+            }
+            ValidatePaperSizeResourceImport(paperSizeName,
+                                      PaperSizeComment,
+                                      delegate(bool result_data)
+                                      {
+                                          if (result_data)
+                                          {
+                                              bool bRet = true;
+                                              int nRet = 0;
+                                              ServiceLocator.Printer.PaperSizeListImport(_type, paperSizeName, PaperSizeComment, importPath + fileItems[0].Name, bForce, (int)sourceType, delegate(PropDict result)
+                                              {
+                                                  bRet = result.Get<bool>("bResult");
+                                                  nRet = result.Get<int>("nDetail");
+                                                  if (!bRet)
+                                                  {
+                                                      switch (nRet)
+                                                      {
+                                                          // -16 is handled as "name already exists" and leads
+                                                          // to an overwrite question, unless "skip all" was
+                                                          // chosen earlier.
+                                                          case -16:
+                                                              if (_bNoOverwriteAll)
+                                                              {
+                                                                  completed(true);
+                                                                  break;
+                                                              }
+                                                              // For a single file, a plain Yes/No question is
+                                                              // shown. No cancels the import instead of skipping
+                                                              // it.
+                                                              if (FileItemsTotalNum == 1)
+                                                              {
+                                                                  AsyncMessage.ShowMessageQuestion(
+                                                                  delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e)
+                                                                  {
+                                                                      AsyncMessageResult result_confirm = e.result;
+                                                                      if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.Yes)
+                                                                      {
+                                                                          // Calls this method again with force set, which runs
+                                                                          // validation again before the forced import.
+                                                                          ImportFile(fileItems, importPath, sourceType, true, completed);
+                                                                      }
+                                                                      else
+                                                                      {
+                                                                          completed(false);
+                                                                      }
+                                                                  }
+                                                                  ,@"common_resource_import_already_exist", paperSizeName);
+                                                                  break;
+                                                              }
+                                                              AsyncMessage.ShowQuestionMessageWithOption(
+                                                                  delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e)
+                                                                  {
+                                                                      bool isSameWay = e.sameway;
+                                                                      AsyncMessageResult result_confirm = e.result;
+                                                                      if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.Yes)
+                                                                      {
+                                                                          // "Same way" is remembered only for the answer
+                                                                          // given. Yes with it checked forces every later
+                                                                          // file.
+                                                                          _bOverwriteAll = isSameWay;
+                                                                          ImportFile(fileItems, importPath, sourceType, true, completed);
+                                                                      }
+                                                                      else if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.No)
+                                                                      {
+                                                                          _bNoOverwriteAll = isSameWay;
+                                                                          completed(true);
+                                                                      }
+                                                                      else
+                                                                      {
+                                                                          // Any answer other than Yes or No stops the whole
+                                                                          // batch.
+                                                                          completed(false);
+                                                                      }
+                                                                  }
+                                                                  , @"common_resource_import_already_exist", paperSizeName);
+                                                              break;
+                                                          // The error cases below show a message, and only its
+                                                          // OK result reports failure. Any other way of
+                                                          // closing the message never calls completed, so the
+                                                          // busy state stays.
+                                                          case -13:
+                                                              AsyncMessage.ShowErrorMessage(
+                                                               delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e){
+                                                                   AsyncMessageResult result_confirm = e.result;
+                                                                   if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                                                   {
+                                                                       completed(false);
+                                                                   }
+                                                               }
+                                                                             , @"jobRes_ResourceList_MaxEntry_Import_Error", paperSizeName);
+                                                              break;
+                                                          case -36:
+                                                              AsyncMessage.ShowErrorMessage(
+                                                               delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e){
+                                                                       AsyncMessageResult result_confirm = e.result;
+                                                                       if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                                                       {
+                                                                           completed(false);
+                                                                       }
+                                                                   }
+                                                                             , @"jobRes_ResourceList_DiskFull_Import_Error", paperSizeName);
+                                                              break;
+                                                          case -33:
+                                                              AsyncMessage.ShowErrorMessage(
+                                                               delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e){
+                                                                   AsyncMessageResult result_confirm = e.result;
+                                                                   if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                                                   {
+                                                                       completed(false);
+                                                                   }
+                                                               }
+                                                                             , @"jobRes_ResourceList_MissMatchVersion_Import_Error", paperSizeName);
+                                                              break;
+                                                          case -19:
+                                                              AsyncMessage.ShowErrorMessage(
+                                                              delegate(object sender_force, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e_force) 
+                                                              {
+                                                                   AsyncMessageResult result_force = e_force.result;
+                                                                   if (result_force == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                                                   {
+                                                                       completed(false);
+                                                                   }
+                                                               }
+                                                              , @"jobRes_ResourceList_Modify_NG_Import_Error", paperSizeName);
+                                                              break;
+                                                          case -42:
+                                                              AsyncMessage.ShowErrorMessage(
+                                                              delegate(object sender_force, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e_force)
+                                                              {
+                                                                  AsyncMessageResult result_force = e_force.result;
+                                                                  if (result_force == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                                                  {
+                                                                      completed(false);
+                                                                  }
+                                                              }
+                                                              , @"jobRes_ResourceList_RscLocked_Import_Error", paperSizeName);
+                                                              break;
+                                                          default:
+                                                              AsyncMessage.ShowErrorMessage(
+                                                                  delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e)
+                                                                  {
+                                                                      AsyncMessageResult result_confirm = e.result;
+                                                                      if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                                                      {
+                                                                          completed(false);
+                                                                      }
+                                                                  }
+                                                                             , @"jobRes_ResourceList_Import_Error", paperSizeName);
+                                                              break;
+                                                      }
+                                                  }
+                                                  else
+                                                  {
+                                                      // Only files that were actually written are
+                                                      // recorded. Skipped files are not.
+                                                      finallyImportNameList.Add(paperSizeName);
+                                                      completed(bRet);
+                                                  }
+                                              });
+                                          }
+                                          else
+                                          {
+                                              completed(result_data);
+                                          }
+                                      });
+        }
+
+        /// <summary>
+        /// The client path uploads each file to a per-client temporary folder, then imports it from
+        /// there with the Client source type.
+        /// </summary>
+        private void ImportProfileFromClient(Action<bool> completed)
+        {
+            _bOverwriteAll = false;
+            _bNoOverwriteAll = false;
+
+            if (FileItems.Count > 1)
+            {
+                IsIndeterminateBusyState = false;
+                SetBusyState(FileItems);
+            }
+                // UploadImportPaperSize drives the upload-and-import loop one file at a time.
+                UploadImportPaperSize(FileItems, completed);
+        }
+
+        private void UploadImportPaperSize(ObservableCollection<FileItem> fileItems, System.Action<bool> completed)
+        {
+            UpLoadImportFile(fileItems, delegate(bool uploadResult)
+            {
+                // The temporary folder is removed when the batch ends, whether it succeeds or
+                // fails. A file uploaded earlier stays there until then.
+                string uploadPath = UPLOAD_DIR_PATH_UI + SystemConfiguration.Current.ClientUniqueID + UPLOAD_PAPERSIZEUPLOADS;
                 if (uploadResult)
                 {
                     fileItems.RemoveAt(0);
                     if (fileItems.Count > 0)
                     {
-                        this.SetBusyState(fileItems);
-                        this.UploadImportPaperSize(fileItems, completed);
+                        SetBusyState(fileItems);
+                        UploadImportPaperSize(fileItems, completed);
                     }
                     else
                     {
                         Logger.Debug("Import all of successful.");
-                        // The temporary upload folder is removed when the batch ends either way.
-                        // The refresh and the completion run in the removal's callback, whatever
-                        // its result.
-                        ServiceLocator.File.RemoveTempFolder(UploadPaperSizePath, delegate (TalviTec.PPSP.PrintService.ServiceResult res) {
-                            string ImportPaperSizeName = string.Empty;
-                            if (this.finallyImportNameList.Count > 0)
+                        // The refresh and the completion are chained after the folder removal,
+                        // whatever the removal result.
+                        ServiceLocator.File.RemoveTempFolder(uploadPath, (res) =>
+                        {
+                            string fileName = string.Empty;
+                            if (finallyImportNameList.Count > 0)
                             {
-                                ImportPaperSizeName = this.finallyImportNameList[this.finallyImportNameList.Count - 1];
+                                fileName = finallyImportNameList[finallyImportNameList.Count - 1];
                             }
-                            this.PaperSizeListRefresh(ImportPaperSizeName);
+                            PaperSizeListRefresh(fileName);
                             completed(true);
                         });
                     }
@@ -513,163 +503,249 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                 else
                 {
                     Logger.Error("Import file filed.");
-                    ServiceLocator.File.RemoveTempFolder(UploadPaperSizePath, delegate (TalviTec.PPSP.PrintService.ServiceResult res) {
-                        string ImportPaperSizeName = string.Empty;
-                        if (this.finallyImportNameList.Count > 0)
+                    ServiceLocator.File.RemoveTempFolder(uploadPath, (res) =>
+                    {
+                        string fileName = string.Empty;
+                        if (finallyImportNameList.Count > 0)
                         {
-                            ImportPaperSizeName = this.finallyImportNameList[this.finallyImportNameList.Count - 1];
+                            fileName = finallyImportNameList[finallyImportNameList.Count - 1];
                         }
-                        this.PaperSizeListRefresh(ImportPaperSizeName);
+                        PaperSizeListRefresh(fileName);
                         completed(false);
                     });
                 }
             });
         }
 
-        /// <summary>
-        /// Checks a name and a comment against the resource naming rules and reports through the
-        /// callback whether every check passed.
-        /// </summary>
-        public void ValidatePaperSizeResourceImport(string name, string comment, Action<bool> result)
+        private void UpLoadImportFile(ObservableCollection<FileItem> fileItems, System.Action<bool> completed)
         {
-            PropertyValidator validator = new PropertyValidator();
-            // The name must be at most 0x30 (48) characters long, must not be empty, and must
-            // contain none of the listed path characters.
-            validator.ValidateStringLength(name, 0x30, "jobRscName_length_invalid");
-            validator.ValidateMandatory(name, "jobRes_ResourceName_Import_Empty");
-            validator.ValidateProhibitCharacters(name, @"\/:*?""<>|", "jobRscName_invalid");
-            // Only the first and last characters are tested for a space, so ' A4' and 'A4 ' fail
-            // while 'A 4' passes. The break adds the error at most once.
-            int wordCount = name.Length;
-            for (int i = 0; i < wordCount; i++)
+            // A single file is checked under the name typed in the dialog, as ImportFile imports
+            // it. In a batch, unlike the server path, the name ends at the first dot. For example,
+            // "A4.wide.psz" gives "A4". This name is used only for validation; ImportFile derives
+            // its own name.
+            string paperSizeName = PaperSizeName;
+            if (FileItemsTotalNum > 1)
             {
-                if (name[i].CompareTo(' ') == 0 && (i == 0 || i == wordCount - 1))
+                paperSizeName = fileItems[0].Name.Split('.')[0];
+            }
+
+            ValidatePaperSizeResourceImport(paperSizeName, PaperSizeComment, delegate(bool result_data)
+            {
+                if (result_data)
                 {
-                    validator.AddErrorString("jobRscName_halfspace_invalid");
-                    break;
+                    FileInfo fileInfo = new FileInfo(FolderPath + fileItems[0].Name);
+                    try
+                    {
+                        // The stream is disposed only in the upload callback. If Upload throws
+                        // synchronously, the catch blocks below do not close it.
+                        FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read);
+                        string uploadPath = UPLOAD_DIR_PATH_UI + SystemConfiguration.Current.ClientUniqueID + UPLOAD_PAPERSIZEUPLOADS;
+
+                        ServiceLocator.File.Upload(uploadPath + fileInfo.Name, fs, (int progress, long curr, long total) =>
+                        {
+                            //Progress
+                        }, delegate(ServiceResult result_upload)
+                        {
+                            fs.Dispose();
+                            if (result_upload == ServiceResult.OK)
+                            {
+                                Logger.Debug("template file upload completed.");
+                                // Unlike uploadPath, the import path has no "/UI/" prefix, so the
+                                // server resolves it against a different root than the upload
+                                // call.
+                                string importPath = SystemConfiguration.Current.ClientUniqueID + UPLOAD_PAPERSIZEUPLOADS;
+                                bool isForce = false;
+                                if (_bOverwriteAll)
+                                {
+                                    isForce = true;
+                                }
+                                ImportFile(fileItems, importPath, FileSelectionSourceType.Client, isForce, completed);
+                            }
+                            else if (result_upload == ServiceResult.FileNotFound)
+                            {
+                                // FileNotFound reports failure whichever button closes the
+                                // message.
+                                AsyncMessage.ShowErrorMessage(delegate(object s, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs ev){Logger.Error("File Not Found."); completed(false);}
+                                , "common_import_upload_fail", ApplicationStrings.papersize_lbl, FolderPath + fileItems[0].Name);
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e)
+                                {
+                                    AsyncMessageResult result_confirm = e.result;
+                                    if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                    {
+                                        completed(false);
+                                    }
+                                }
+                                    , "common_import_upload_fail", ApplicationStrings.papersize_lbl, FolderPath + fileItems[0].Name);
+                            }
+                        });
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        AsyncMessage.ShowErrorMessage(delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e)
+                        {
+                            AsyncMessageResult result_confirm = e.result;
+                            if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                            {
+                                completed(false);
+                            }
+                        }
+                                  , "common_file_unauthorizedAccess", fileInfo.FullName);
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error(ex.StackTrace);
+                        AsyncMessage.ShowErrorMessage(delegate(object sender, TalviTec.PPSP.Framework.AsyncMessageNotifyEventArgs e)
+                        {
+                            AsyncMessageResult result_confirm = e.result;
+                            if (result_confirm == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                            {
+                                completed(false);
+                            }
+                        }
+                                  , "common_import_upload_fail", ApplicationStrings.papersize_lbl, fileInfo.FullName);
+                    }
                 }
-            }
-            // The comment limit of 0x50 (80) is checked with ValidateByteCount rather than a
-            // string length check.
-            validator.ValidateByteCount(comment, 0x50, "jobRscComment_length_invalid");
-            validator.ValidateProhibitCharacters(comment, @"\/:*?""<>|", "jobRscComment_invalid");
-            // The callback gets true only when ShowResult returns LimitOK.
-            result(validator.ShowResult() == ValidationResult.LimitOK);
-        }
-
-        public int BusyStateProgressValue
-        {
-            get
-            {
-                return this._busyStateProgressValue;
-            }
-            set
-            {
-                this._busyStateProgressValue = value;
-                base.OnPropertyChanged("BusyStateProgressValue");
-            }
-        }
-
-        public string BusyStateText
-        {
-            get
-            {
-                return this._busyStateText;
-            }
-            set
-            {
-                this._busyStateText = value;
-                base.OnPropertyChanged("BusyStateText");
-            }
-        }
-
-        public ObservableCollection<TalviTec.PPSP.Framework.Models.FileSelection.FileItem> FileItems
-        {
-            get
-            {
-                return this._fileItems;
-            }
-            set
-            {
-                // Raises the change only when a different collection is assigned; additions and
-                // removals inside the collection are reported by the ObservableCollection itself.
-                if (this._fileItems != value)
+                else
                 {
-                    this._fileItems = value;
-                    base.OnPropertyChanged("FileItems");
+                    Logger.Error("Import file filed.");
+                    completed(false);
                 }
+            });
+        }
+
+        /// <summary>
+        /// Percentage of files finished. For example, 10 in total with 7 left gives 30, and the
+        /// text reads "3 / 10". FileItemsTotalNum must not be 0.
+        /// </summary>
+        private void SetBusyState(ObservableCollection<FileItem> fileItems)
+        {
+            BusyStateProgressValue = ((FileItemsTotalNum - fileItems.Count) * 100) / FileItemsTotalNum;
+            BusyStateText = string.Format(MessageStrings.common_resource_import_progress, (FileItemsTotalNum - fileItems.Count).ToString(), FileItemsTotalNum.ToString());
+        }
+
+        /// <summary>
+        /// Remembers the source and the folder for the next time the dialog opens. Runs before the
+        /// import, so it is saved even if the import fails.
+        /// </summary>
+        private void SaveSourceTypeFolderPath()
+        {
+            if (SourceType == FileSelectionSourceType.Client)
+            {
+                AppSettings.Current.PaperSizeSource = "Client";
+                AppSettings.Current.PaperSizeClientFolder = FolderPath;
+            }
+            else
+            {
+                AppSettings.Current.PaperSizeSource = "Server";
+                AppSettings.Current.PaperSizeServerFolder = FolderPath;
             }
         }
 
         /// <summary>
-        /// Folder used for both sources. It is joined to file names by plain concatenation and
-        /// saved to AppSettings by Apply.
+        /// Paper size List Refresh
         /// </summary>
-        public string FolderPath { get; set; }
-
-        public string FullPath
+        private void PaperSizeListRefresh(string ImportPaperSizeName = null)
         {
-            get
+            PropDict args = new PropDict();
+            args.Add(@"ImportPaperSizeName", ImportPaperSizeName);
+            args.Add(@"IsImport", true);
+            ServerEvent ev = new ServerEvent
             {
-                return this._fullPath;
-            }
-            set
-            {
-                this._fullPath = value;
-            }
+                type = @"PaperSize_Refresh",
+                args = args
+            };
+            ServiceLocator.Event.DispatchEvent(ev);
         }
 
-        /// <summary>
-        /// Set to false for multi-file batches, which are the only runs where
-        /// BusyStateProgressValue is updated.
-        /// </summary>
-        public bool IsIndeterminateBusyState
-        {
-            get
-            {
-                return this._isIndeterminate;
-            }
-            set
-            {
-                this._isIndeterminate = value;
-                base.OnPropertyChanged("IsIndeterminateBusyState");
-            }
-        }
-
-        public string PaperSizeComment
-        {
-            get
-            {
-                return this._PaperSizeComment;
-            }
-            set
-            {
-                this._PaperSizeComment = value;
-                base.OnPropertyChanged("PaperSizeComment");
-            }
-        }
-
-        /// <summary>
-        /// Used as the import name only when a single file is imported; in a batch each file is
-        /// named after its file name.
-        /// </summary>
+        #region paperSize Name And Comment
+        private string _PaperSizeName = @"";
         public string PaperSizeName
         {
-            get
-            {
-                return this._PaperSizeName;
-            }
+            get { return _PaperSizeName; }
             set
             {
-                this._PaperSizeName = value;
-                base.OnPropertyChanged("PaperSizeName");
+                _PaperSizeName = value;
+                OnPropertyChanged(@"PaperSizeName");
             }
         }
+        private string _PaperSizeComment = @"";
+        public string PaperSizeComment
+        {
+            get { return _PaperSizeComment; }
+            set
+            {
+                _PaperSizeComment = value;
+                OnPropertyChanged(@"PaperSizeComment");
+            }
+        }
+        #endregion
 
-        public string SelectedFileFullName { get; set; }
+        /// <summary>
+        /// Validate Paper Size Resource
+        /// </summary>
+        /// <param name="name"></param>
+        /// <param name="comment"></param>
+        public void ValidatePaperSizeResourceImport(string name, string comment, Action<bool> result)
+        {
+            // All checks add their errors to one validator, and ShowResult then reports them
+            // together. The result arrives asynchronously after the code-page check.
+            PropertyValidator validator = new PropertyValidator();
 
-        public string SelectedFilePath { get; set; }
+            //Name validation 
+            validator.ValidateStringLength(name, 48, @"jobRscName_length_invalid");
+            validator.ValidateMandatory(name, @"jobRes_ResourceName_Import_Empty");
+            validator.ValidateProhibitCharacters(name, @"\/:*?""<>|", @"jobRscName_invalid");
+            // A name cannot start or end with a space. Only the first offending space is reported.
+            // An empty name skips the loop and is caught by the mandatory check.
+            int strNum = name.Length;
+            for (int i = 0; i < strNum; i++)
+            {
+                if (name[i].CompareTo(' ') == 0)
+                {
+                    if (i == 0 || i == strNum - 1)
+                    {
+                        validator.AddErrorString(@"jobRscName_halfspace_invalid");
+                        break;
+                    }
+                }
+            }
+            //Comment validation 
+            validator.ValidateByteCount(comment, 80, @"jobRscComment_length_invalid");
+            validator.ValidateProhibitCharacters(comment, @"\/:*?""<>|", @"jobRscComment_invalid");
 
-        public TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType SourceType { get; set; }
+            // The double-byte check uses the server's code page, because names are stored on the
+            // server in that encoding.
+            Encoding encoding = SystemConfiguration.Current.ServerEncoding;
+            string locale = SystemConfiguration.Current.ServerLocale;
+            uint codepage = 0;
+            codepage = (uint)encoding.CodePage;
+            ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(codepage, name,
+            
+            delegate(ServiceResult result2, bool isDBCS, bool noSuport){
+                        if (result2 == ServiceResult.OK)
+                        {
+                            // Treated as an error: the name holds characters the server code page
+                            // does not support.
+                            if (noSuport)
+                                validator.AddErrorString(@"pszRes_Resource_Regist_NoSuport_Error");
+                        }
+                        else
+                        {
+                            // If the check service itself fails, import is refused.
+                            validator.AddErrorString(@"pszRes_Resource_Regist_Error");
+                        }
+                        if (validator.ShowResult() == ValidationResult.OK)
+                        {
+                            result(true);
+                        }
+                        else
+                        {
+                            result(false);
+                        }
+            });
+        }
     }
 }

@@ -1,949 +1,877 @@
-/*
- * Drives a dialog that creates or changes one custom paper size on the printer. Load either copies
- * an existing item into a working copy, or asks the printer service for default values and builds
- * a new item from them, then records the starting property set. The bound properties read and
- * write that working copy, converting sizes between stored integers and display text. Apply
- * rejects a zero width or height, has the manager validate the name and comment, then sends an add
- * or an edit request and works through the returned detail code with warnings, forced retries and
- * error messages. Every path ends in the completion callback, and a successful save also updates
- * the manager's selection and broadcasts a refresh event. Load must complete before the properties
- * or Apply are used, because both read the working copy it creates.
- */
 using System;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Printer.Models;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.Printer;
+using Telerik.Windows.Controls;
 
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Printer.Models;
 namespace TalviTec.PPSP.ResourceManager.Printer.Models
 {
-    /// <summary>
-    /// The item given to the constructor decides the mode that Load picks. A null item leads to a
-    /// new entry built from service defaults, and a non-null item is edited in place through a
-    /// copy.
-    /// </summary>
     public class PaperSizePropModel : PropsDialogModel
     {
-        /// <summary>
-        /// The item the dialog started from. In edit mode it is the caller's existing entry, and in
-        /// add mode it holds the defaults built by PaperItemInit. The error paths in Apply hand it
-        /// back to the manager as the selected item.
-        /// </summary>
         private PaperSizeItemModel _paperItem = null;
-        /// <summary>
-        /// The working copy that every bound property reads and writes, and the source of the list
-        /// sent to the service. In edit mode it is a field-by-field copy, so the caller's item
-        /// keeps its values. In add mode it is the same object as _paperItem.
-        /// </summary>
         private PaperSizeItemModel _paperNewItem = null;
-        /// <summary>
-        /// The manager model. It validates the name and comment, holds the list selection, and is
-        /// told which item to reselect after a save.
-        /// </summary>
-        private PaperSizeMgrModel _paperModel = null;
-        /// <summary>
-        /// Set by Load. When false, Apply adds the entry through SetPaperSizeList. When true, Apply
-        /// sends the original and the changed entry to EditPaperSizeList.
-        /// </summary>
-        private bool _bEditFlag = false;
-        /// <summary>
-        /// Device id taken at construction and used only when PaperItemInit fetches default values.
-        /// </summary>
+        private PaperSizeMgrModel _paperModel;
+        private Boolean _bEditFlag = false;
         private uint _iotid;
-        public PaperSizePropModel(PaperSizeItemModel item,PaperSizeMgrModel model)
+
+        public PaperSizePropModel(PaperSizeItemModel item, PaperSizeMgrModel model)
         {
             _paperItem = item;
+
             _paperModel = model;
-            // Reads index 0, so DeviceInfo.Items must hold at least one entry when the dialog is
-            // created, or the indexer throws.
+
+            // The first device entry provides the id used to fetch default resource values.
+            // DeviceInfo.Items must hold at least one item before this dialog is built.
             _iotid = DeviceInfo.Items[0].Id;
         }
-        /// <summary>
-        /// Asks the printer service for the default paper size record and builds a new add-mode
-        /// item from it. If the service reports failure, fixed fallback values are used instead.
-        /// Either way the item gets the current dated name, type 1 and the visible display string,
-        /// becomes both _paperItem and _paperNewItem, and completed(true) is invoked, so the caller
-        /// never receives false from here.
-        /// </summary>
+
         private void PaperItemInit(PropDict props, Action<bool> completed)
         {
-            bool bRet = true;
+            Boolean bRet = true;
             int nRet = 0;
-            // The device id and request code are passed through unchanged. The reply arrives in
-            // the callback, so everything below runs later, when the service answers.
-            ServiceLocator.Printer.GetDefaultPrinterResourceList(_iotid,
-                0x4004,
-                (result) =>
+
+            // 0x4004 selects the paper-size resource list, as the inline tag says. The callback
+            // always builds an item: the printer's defaults when bResult is true, and fixed
+            // fallback values otherwise.
+            ServiceLocator.Printer.GetDefaultPrinterResourceList(_iotid, 0x4004/*XST_PAPERSIZE*/,
+                (PropDict result) =>
                 {
-                    // bResult picks which branch builds the item. nDetail is read here, but
-                    // neither branch looks at it.
                     bRet = result.Get<bool>("bResult");
                     nRet = result.Get<int>("nDetail");
+
                     if (bRet)
                     {
                         _paperItem = new PaperSizeItemModel(new PropDict());
-                        // Both branches name the new entry with the current dated string from the
-                        // regional preferences, so the user starts from a generated name rather
-                        // than an empty one.
                         _paperItem.PaperSizeName = InternationalPreference.Current.getCurrentDatedString();
                         _paperItem.PaperSizeComment = string.Empty;
+
                         _paperItem.PrtRecVersion = result.Get<string>("PrtRecVersion");
-                        // The stored integer is the value that is saved. The display string beside
-                        // it is derived from it with ConvertCepToUi, using the same second
-                        // argument as the size properties.
+                        _paperItem.DisplayName = _paperItem.PaperSizeName;
+                        _paperItem.DisplayComment = _paperItem.PaperSizeComment;
                         _paperItem.nPaperSizeWidth = result.Get<uint>("nPaperSizeWidth");
-                        _paperItem.PaperSizeWidth = InternationalPreference.Current.ConvertCepToUi((int)_paperItem.nPaperSizeWidth,
-                                                                                            2u);
+                        _paperItem.PaperSizeWidth = InternationalPreference.Current.ConvertCepToUi((int)_paperItem.nPaperSizeWidth, 2);
                         _paperItem.nPaperSizeHeight = result.Get<uint>("nPaperSizeHeight");
-                        _paperItem.PaperSizeHeight = InternationalPreference.Current.ConvertCepToUi((int)_paperItem.nPaperSizeHeight,
-                                                                                             2u);
-                        // The visible flag comes from the service. The display string set below is
-                        // always the visible text, whatever this flag holds.
+                        _paperItem.PaperSizeHeight = InternationalPreference.Current.ConvertCepToUi((int)_paperItem.nPaperSizeHeight, 2);
                         _paperItem.bPaperSizeVisible = result.Get<bool>("bPaperSizeVisible");
-                        _paperItem.PaperSizeVisible = Foundation.Resources.Messages.DataGridStrings.papersize_visibility_visible;
+                        _paperItem.PaperSizeVisible = DataGridStrings.papersize_visibility_visible;
+                        // Both keys are optional in the reply. A missing key gives 0 rather than
+                        // an error from Get.
+                        _paperItem.nPaperSizeConstNo = result.Contains("nPaperSizeConstNo") ? result.Get<uint>("nPaperSizeConstNo") : 0;
+                        _paperItem.Direction = result.Contains("Direction") ? result.Get<XYZ_RSC_PAPERSIZE_DIRECTION>("Direction") : 0;
+
                     }
                     else
                     {
-                        // Fallback when the service call fails: empty comment, record version
-                        // "1.0", zero width and height, and a visible entry. With zero sizes,
-                        // Apply refuses to save until the user types real values.
                         _paperItem = new PaperSizeItemModel(new PropDict());
                         _paperItem.PaperSizeName = InternationalPreference.Current.getCurrentDatedString();
                         _paperItem.PaperSizeComment = "";
+
+                        // Fallback values used when the printer returns no defaults. The sizes are
+                        // 0, so Apply will reject them until the user enters real dimensions.
                         _paperItem.PrtRecVersion = "1.0";
+                        _paperItem.DisplayName = _paperItem.PaperSizeName;
+                        _paperItem.DisplayComment = _paperItem.PaperSizeComment;
                         _paperItem.nPaperSizeWidth = 0;
-                        _paperItem.PaperSizeWidth = InternationalPreference.Current.ConvertCepToUi((int)_paperItem.nPaperSizeWidth,
-                                                                                            2u);
+                        _paperItem.PaperSizeWidth = InternationalPreference.Current.ConvertCepToUi(
+                            (int)_paperItem.nPaperSizeWidth, 2);
                         _paperItem.nPaperSizeHeight = 0;
-                        _paperItem.PaperSizeHeight = InternationalPreference.Current.ConvertCepToUi((int)_paperItem.nPaperSizeHeight,
-                                                                                             2u);
+                        _paperItem.PaperSizeHeight = InternationalPreference.Current.ConvertCepToUi(
+                            (int)_paperItem.nPaperSizeHeight, 2);
                         _paperItem.bPaperSizeVisible = true;
-                        _paperItem.PaperSizeVisible = Foundation.Resources.Messages.DataGridStrings.papersize_visibility_visible;
+                        _paperItem.PaperSizeVisible = DataGridStrings.papersize_visibility_visible;
+                        _paperItem.nPaperSizeConstNo = 0;
+                        _paperItem.Direction = 0;
                     }
-                    // Type 1 is set for every new entry. IsEditMode returns true for any type
-                    // other than 0, so new entries also report true there.
+
+                    // Items created here always have type 1, which makes IsEditMode true for a new
+                    // size.
                     _paperItem.nPaperSizeType = 1;
+
                     _paperNewItem = new PaperSizeItemModel(new PropDict());
-                    // After this assignment, the working copy and _paperItem are one object. Later
-                    // edits through the properties therefore change _paperItem as well.
+                    // Both fields now refer to the same object, so edits made through the dialog
+                    // properties in add mode also change _paperItem. The object created on the
+                    // line above is discarded.
                     _paperNewItem = _paperItem;
-                    // Always reports success, even when the service failed and the fallback values
-                    // were used.
-                    completed(true);
-                });
+
+                    // completed is always invoked with true, even when the default lookup failed.
+                    // The failure is covered by the fallback values above.
+                    completed.Invoke(true);
+                }
+            );
         }
 
-        /// <summary>
-        /// Prepares dialog state. It picks add or edit mode from whether an item was passed in,
-        /// sets up _paperNewItem, and stores the starting values in _originalDict with an empty
-        /// _modifiedDict. In add mode completion waits for the printer service reply; in edit mode
-        /// it happens at once.
-        /// </summary>
         public override void Load(Action<bool> completed)
         {
-            // The seven keys match the ones ChangeListItem writes, so the recorded original set
-            // lines up with what Apply sends later.
-            PropDict dict = new PropDict();
+            var props = new PropDict();
+
+            // A null item means add mode. The defaults are fetched asynchronously, and Load
+            // returns before they arrive; completed is called from the callback.
             if (_paperItem == null)
             {
                 _bEditFlag = false;
-                PaperItemInit(null, (result) =>
+
+                PaperItemInit(null, (bool result) =>
                 {
-                    // completed is called only inside this branch. Since PaperItemInit always
-                    // passes true, add mode always completes.
+                    // completed is never called when the result is false. PaperItemInit always
+                    // passes true, though.
                     if (result == true)
                     {
-                        // These reads happen after PaperItemInit has replaced _paperItem, so they
-                        // pick up the defaults just built.
-                        dict.Add("PaperSizeName", _paperItem.PaperSizeName);
-                        dict.Add("PaperSizeComment", _paperItem.PaperSizeComment);
-                        dict.Add("PrtRecVersion", _paperItem.PrtRecVersion);
-                        dict.Add("nPaperSizeWidth", _paperItem.nPaperSizeWidth);
-                        dict.Add("nPaperSizeHeight", _paperItem.nPaperSizeHeight);
-                        dict.Add("bPaperSizeVisible", _paperItem.bPaperSizeVisible);
-                        dict.Add("nPaperSizeType", _paperItem.nPaperSizeType);
+                        props.Add("PaperSizeName", _paperItem.PaperSizeName);
+                        props.Add("PaperSizeComment", _paperItem.PaperSizeComment);
+                        props.Add("PrtRecVersion", _paperItem.PrtRecVersion);
+                        props.Add("DisplayName", _paperItem.DisplayName);
+                        props.Add("DisplayComment", _paperItem.DisplayComment);
+                        props.Add("nPaperSizeWidth", _paperItem.nPaperSizeWidth);
+                        props.Add("nPaperSizeHeight", _paperItem.nPaperSizeHeight);
+                        props.Add("bPaperSizeVisible", _paperItem.bPaperSizeVisible);
+                        props.Add("nPaperSizeType", _paperItem.nPaperSizeType);
+                        props.Add("nPaperSizeConstNo", _paperItem.nPaperSizeConstNo);
+                        // Direction is stored as uint in every dictionary built here, matching
+                        // ChangeListItem, so the original and outgoing dictionaries compare by the
+                        // same types.
+                        props.Add("Direction", (uint)_paperItem.Direction);
 
-                        // _originalDict and _modifiedDict belong to the PropsDialogModel base. A
-                        // fresh, empty modified set means no field has been changed yet.
-                        _originalDict = dict;
-
+                        // In add mode, _originalDict holds the printer defaults and _modifiedDict
+                        // starts empty, so the base dialog sees no change until the user edits
+                        // something.
+                        _originalDict = props;
                         _modifiedDict = new PropDict();
-                        completed(true);
 
+                        completed.Invoke(true);
                     }
                 });
-
+                return;
             }
             else
             {
-                // Edit mode copies each stored field into a new working item. Property setters
-                // then change only the copy, and _paperItem keeps the loaded values for the
-                // original half of EditPaperSizeList.
                 _bEditFlag = true;
+                // Edit mode works on a field-by-field copy, so _paperItem keeps the values from
+                // before the edit. They are later sent as list_org to identify the entry being
+                // replaced.
                 _paperNewItem = new PaperSizeItemModel(new PropDict());
                 _paperNewItem.PaperSizeName = _paperItem.PaperSizeName;
                 _paperNewItem.PaperSizeComment = _paperItem.PaperSizeComment;
+                _paperNewItem.DisplayName = _paperItem.DisplayName;
+                _paperNewItem.DisplayComment = _paperItem.DisplayComment;
                 _paperNewItem.PrtRecVersion = _paperItem.PrtRecVersion;
                 _paperNewItem.nPaperSizeWidth = _paperItem.nPaperSizeWidth;
                 _paperNewItem.nPaperSizeHeight = _paperItem.nPaperSizeHeight;
                 _paperNewItem.bPaperSizeVisible = _paperItem.bPaperSizeVisible;
-                // The item's own display strings for size and visibility are not copied. The
-                // dialog's size properties rebuild their text from the integers on every read.
                 _paperNewItem.nPaperSizeType = _paperItem.nPaperSizeType;
+                _paperNewItem.nPaperSizeConstNo = _paperItem.nPaperSizeConstNo;
+                _paperNewItem.Direction = _paperItem.Direction;
 
-                dict.Add("PaperSizeName", _paperNewItem.PaperSizeName);
-                dict.Add("PaperSizeComment", _paperNewItem.PaperSizeComment);
-                dict.Add("PrtRecVersion", _paperNewItem.PrtRecVersion);
-                dict.Add("nPaperSizeWidth", _paperNewItem.nPaperSizeWidth);
-                dict.Add("nPaperSizeHeight", _paperNewItem.nPaperSizeHeight);
-                dict.Add("bPaperSizeVisible", _paperNewItem.bPaperSizeVisible);
-                dict.Add("nPaperSizeType", _paperNewItem.nPaperSizeType);
+                props.Add("PaperSizeName", _paperNewItem.PaperSizeName);
+                props.Add("PaperSizeComment", _paperNewItem.PaperSizeComment);
+                props.Add("PrtRecVersion", _paperNewItem.PrtRecVersion);
+                props.Add("DisplayName", _paperNewItem.DisplayName);
+                props.Add("DisplayComment", _paperNewItem.DisplayComment);
+                props.Add("nPaperSizeWidth", _paperNewItem.nPaperSizeWidth);
+                props.Add("nPaperSizeHeight", _paperNewItem.nPaperSizeHeight);
+                props.Add("bPaperSizeVisible", _paperNewItem.bPaperSizeVisible);
+                props.Add("nPaperSizeType", _paperNewItem.nPaperSizeType);
+                props.Add("nPaperSizeConstNo", _paperNewItem.nPaperSizeConstNo);
+                props.Add("Direction", (uint)_paperNewItem.Direction);
 
-                _originalDict = dict;
-
-                _modifiedDict = new PropDict();
-                completed(true);
+                _originalDict = props;
             }
+
+            // This line is reached only in edit mode; the add branch returns early after setting
+            // its own dictionaries.
+            _modifiedDict = new PropDict();
+
+            completed.Invoke(true);
 
         }
 
-        /// <summary>
-        /// Saves the working copy in a fixed order: a zero-size check on the stored width and
-        /// height, then name and comment validation by the manager, then an add or edit request.
-        /// Some detail codes lead to a confirmation and a second, forced attempt. completed(true)
-        /// follows a successful save, and also follows several error messages once the user presses
-        /// OK. completed(false) follows a failed check, a declined confirmation or a locked
-        /// resource.
-        /// </summary>
         public override void Apply(Action<bool> completed)
         {
             try
             {
-                // Checks the stored integers behind the size fields, whatever their display form.
-                // Example: a stored width of 0 makes this condition true. The error message is shown,
-                // completed(false) runs when it closes, and nothing is sent to the printer.
-                if ((_paperNewItem.nPaperSizeWidth == 0)
-                 || (_paperNewItem.nPaperSizeHeight == 0))
+                // Both sizes are checked as the stored integers, whatever their display form. A
+                // zero in either one stops Apply before any printer call, and completed receives
+                // false once the message is closed.
+                if (_paperNewItem.nPaperSizeWidth == 0 || _paperNewItem.nPaperSizeHeight == 0)
                 {
-                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    AsyncMessage.ShowErrorMessage((object sender, AsyncMessageNotifyEventArgs e) =>
                     {
-                        completed(false);
-                    }, "paperSizeManager_zero_invalid");
-                    // The message callback runs later, so this return is what stops validation and
-                    // saving from starting while the error is still on screen.
+                        completed.Invoke(false);
+                    },
+                    "paperSizeManager_zero_invalid");
                     return;
-
                 }
             }
             catch (Exception ex)
             {
-                // Any exception from the check is only logged. Apply
-                // then continues to validation without the zero check.
                 Logger.Error(ex.StackTrace);
             }
 
-            bool bRet = true;
-            int nRet = 0;
-            // Add and edit requests are sent to device id 1, whatever id _iotid holds.
-            uint iot_id = 1;
-            // Validation is asynchronous. A false result ends Apply with completed(false) and
-            // writes nothing.
-            _paperModel.ValidateJobResource(_paperNewItem.PaperSizeName, _paperNewItem.PaperSizeComment,
-               (result_data) =>
-               {
-                   if(result_data == false)
-                   {
-                       bRet = false;
-                       completed(bRet);
-                       return;
-                   }
-                   else
-                   {
-                       // Snapshot of the working copy taken before any request. The same
-                       // dictionary is reused by the forced retries below, so they resend exactly
-                       // what the first attempt sent.
-                       PropDict list = ChangeListItem(_paperNewItem);
-                       if (!_bEditFlag)
-                       {
-                           // First add attempt with force set to false, so a name clash comes back
-                           // as a detail code instead of being written over.
-                           ServiceLocator.Printer.SetPaperSizeList(iot_id,
-                                                                   list,
-                                                                   false,
-                                                                   (result) =>
-                           {
-                               // bResult tells whether the entry was written. nDetail holds a
-                               // PrtServiceErrorCode value and is only checked when bResult is
-                               // false.
-                               bRet = result.Get<bool>("bResult");
-                               nRet = result.Get<int>("nDetail");
-                               if (bRet == false)
-                               {
-                                   // Name clash: the user is asked, and on OK the same list is
-                                   // resent with force set to true.
-                                   if (nRet == (int)PrtServiceErrorCode.AddPaperListAlreadyExist)
-                                   {
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               // Forced add. Each failure code it returns gets a
-                                               // message, and no further retry is made.
-                                               ServiceLocator.Printer.SetPaperSizeList(iot_id,
-                                                                   list,
-                                                                   true,
-                                                                   (force_result) =>
-                                               {
-                                                   bRet = force_result.Get<bool>("bResult");
-                                                   nRet = force_result.Get<int>("nDetail");
-                                                   if (bRet == false)
-                                                   {
-                                                       // On each of these error dialogs, completion runs
-                                                       // only when the result is OK. It then reports true
-                                                       // and sets the manager's selection back to
-                                                       // _paperItem, which in add mode is the working copy
-                                                       // itself.
-                                                       if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsing)
-                                                       {
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_Modify_NG_Edit_Error",
-                                                                   list.Get<string>("PaperSizeName"));
-                                                       }
-                                                       else if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsedMaster)
-                                                       {
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_RscUsing_Edit_Error",
-                                                                   list.Get<string>("PaperSizeName"));
-                                                       }
-                                                       else if (nRet == (int)PrtServiceErrorCode.PaperRscIsLocked)
-                                                       {
-                                                           // bRet is still false at this point, so closing the
-                                                           // locked warning always reports failure.
-                                                           AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
-                                                           {
-                                                               completed(bRet);
-                                                           }, 1,
-                                                       "jobRes_ResourceList_Locked_Edit_Error",
-                                                               list.Get<string>("PaperSizeName"));
-                                                       }
-                                                       else
-                                                       {
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_Edit_Error",
-                                                               list.Get<string>("PaperSizeName"));
 
-                                                       }
-                                                       // Leaves the callback after any failure of the
-                                                       // forced add, so the refresh below is skipped.
-                                                       return;
-                                                   }
-                                                   #region refresh
-                                                   // Success: the manager is pointed at the new entry,
-                                                   // then the refresh event is dispatched, and only
-                                                   // then is completion reported.
-                                                   _paperModel.orgSelItem = _paperNewItem;
-                                                   PaperSizeListRefresh();
-                                                   completed(bRet);
-                                                   #endregion
-                                                   return;
-                                               });
-                                           }
-                                           else
-                                           {
-                                               // Declining the overwrite ends with false and leaves
-                                               // the printer list untouched.
-                                               completed(false);
-                                           }
-                                       }, "prtRes_ResourceList_Already",
-                                           list.Get<string>("PaperSizeName"));
-                                   }
-                                   else if (nRet == (int)PrtServiceErrorCode.AddPaperListMaxEntry)
-                                   {
-                                       // List full: after OK, true is reported and the manager's
-                                       // selection is reset to _paperItem. Nothing is retried.
-                                       AsyncMessage.ShowErrorMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               bRet = true;
-                                               _paperModel.PaperSizeSelect = _paperItem;
-                                               completed(bRet);
-                                           }
-                                       }, "jobRes_ResourceList_MaxEntry_Add_Error",
-                                               list.Get<string>("PaperSizeName"));
-                                   }
-                                   else if (nRet == (int)PrtServiceErrorCode.AddPaperListDiskFull)
-                                   {
-                                       // Disk full is handled the same way as a full list: a
-                                       // message, then true on OK.
-                                       AsyncMessage.ShowErrorMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               bRet = true;
-                                               _paperModel.PaperSizeSelect = _paperItem;
-                                               completed(bRet);
-                                           }
-                                       }, "jobRes_ResourceList_DiskFull_Add_Error",
-                                               list.Get<string>("PaperSizeName"));
-                                   }
-                                   else if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsedMaster)
-                                   {
-                                       // In add mode this code also offers a forced retry,
-                                       // confirmed with OK. Any failure of that retry shows the
-                                       // generic edit error, whatever code it returns.
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               ServiceLocator.Printer.SetPaperSizeList(iot_id,
-                                                                                       list,
-                                                                                       true,
-                                                                                       (force_result) =>
-                                               {
-                                                   bRet = force_result.Get<bool>("bResult");
-                                                   nRet = force_result.Get<int>("nDetail");
+                Boolean bRet = true;
+                int nRet = 0;
+                // Saves and edits always target device 1, not the _iotid read in the constructor
+                // from DeviceInfo.
+                uint iot_id = 1;
 
-                                                   if (bRet == false)
-                                                   {
-                                                       AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                       {
-                                                           if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                           {
-                                                               bRet = true;
-                                                               _paperModel.PaperSizeSelect = _paperItem;
-                                                               completed(bRet);
-                                                           }
-                                                       }, "jobRes_ResourceList_Edit_Error",
-                                                           list.Get<string>("PaperSizeName"));
+                // The name and comment are checked by the manager first. A false result ends Apply
+                // with completed(false) and sends nothing to the printer.
+                _paperModel.ValidateJobResource(_paperNewItem.PaperSizeName, _paperNewItem.PaperSizeComment,
+                    delegate(Boolean result_data)
+                    {
+                        if (result_data)
+                        {
+                            // The outgoing dictionary is built once and reused by the first call
+                            // and any forced retry, so the retry sends exactly the same values.
+                            PropDict list = ChangeListItem(_paperNewItem);
 
-                                                       return;
-                                                   }
+                            if (!_bEditFlag)
+                            {
+                                // ConsoleLog
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_NEW,
+                                    new string[] { _paperNewItem.PaperSizeName });
 
-                                                   #region paper_resource
+                                // The first attempt does not force. The printer's nDetail code
+                                // then decides whether the user is asked to overwrite or only
+                                // shown an error.
+                                ServiceLocator.Printer.SetPaperSizeList(
+                                    iot_id,
+                                    list,
+                                    false,
+                                    (PropDict result) =>
+                                    {
+                                        bRet = result.Get<bool>("bResult");
+                                        nRet = result.Get<int>("nDetail");
 
-                                                   // Same success path as the other branches: reselect
-                                                   // the working copy, refresh, then complete with
-                                                   // true.
-                                                   _paperModel.orgSelItem = _paperNewItem;
-                                                   PaperSizeListRefresh();
-                                                   completed(bRet);
-                                                   #endregion
+                                        if (!bRet)
+                                        {
+                                            switch (nRet)
+                                            {
+                                                // -16 leads to a confirmation prompt. On OK, the
+                                                // same list is sent again with force set to true; on
+                                                // any other answer, completed(false) is called.
+                                                case -16:
+                                                    AsyncMessage.ShowWarningMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                // ConsoleLog
+                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_NEW,
+                                                                    new string[] { _paperNewItem.PaperSizeName });
 
-                                                   return;
-                                               });
-                                           }
-                                           else
-                                           {
-                                               completed(false);
-                                           }
-                                       }, "paperSizeManager_RscUsing_Force_Edit",
-                                           list.Get<string>("PaperSizeName"));
-                                   }
-                                   else if (nRet == (int)PrtServiceErrorCode.PaperRscIsLocked)
-                                   {
-                                       // Locked on the first attempt: no retry is offered, and the
-                                       // warning's callback always reports false.
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           completed(bRet);
-                                       }, 1,
-                                           "jobRes_ResourceList_Locked_Edit_Error",
-                                               list.Get<string>("PaperSizeName"));
-                                   }
-                                   else
-                                   {
+                                                                ServiceLocator.Printer.SetPaperSizeList(
+                                                                    iot_id,
+                                                                    list,
+                                                                    true,
+                                                                    (PropDict force_result) =>
+                                                                    {
+                                                                        bRet = force_result.Get<bool>("bResult");
+                                                                        nRet = force_result.Get<int>("nDetail");
 
-                                       // Any other code shows the generic add error, then reports
-                                       // true on OK.
-                                       AsyncMessage.ShowErrorMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               bRet = true;
-                                               _paperModel.PaperSizeSelect = _paperItem;
-                                               completed(bRet);
-                                           }
-                                       }, "jobRes_ResourceList_Add_Error",
-                                               list.Get<string>("PaperSizeName"));
-                                   }
-                                   // Ends the callback here, so the success block below is reached
-                                   // only when bResult was true.
-                                   return;
-                               }
+                                                                        if (!bRet)
+                                                                        {
+                                                                            switch (nRet)
+                                                                            {
+                                                                                case -19:
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                // In these error paths completed runs only when the
+                                                                                                // user answers OK. Closing the message another way
+                                                                                                // leaves the caller without a completion.
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                                "jobRes_ResourceList_Modify_NG_Edit_Error", list.Get<string>("DisplayName"));
+                                                                                    break;
+                                                                                case -42: // JOB_DEFAULTVALUE
+                                                                                    AsyncMessage.ShowWarningMessage(
+                                                                                            (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                            {
+                                                                                                // Warnings with the leading 1 argument invoke
+                                                                                                // completed whatever the answer is, unlike the error
+                                                                                                // messages around them.
+                                                                                                completed.Invoke(bRet);
+                                                                                            },
+                                                                                            1, "jobRes_ResourceList_Locked_Edit_Error", list.Get<string>("DisplayName"));
+                                                                                    break;
+                                                                                case -29: // RESOURCE_USING
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                        "jobRes_ResourceList_RscUsing_Edit_Error", list.Get<string>("DisplayName"));
+                                                                                    break;
+                                                                                default:
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                        "jobRes_ResourceList_Edit_Error", list.Get<string>("DisplayName"));
+                                                                                    break;
+                                                                            }
+                                                                        }
+                                                                        else
+                                                                        {
+                                                                            // After a successful save, the manager's selection
+                                                                            // is pointed at the saved item before the refresh
+                                                                            // event fires, so the refreshed list can reselect
+                                                                            // it.
+                                                                            _paperModel.orgSelItem = _paperNewItem;
+                                                                            PaperSizeListRefresh();
 
-                               #region paper_resource
+                                                                            completed.Invoke(bRet);
+                                                                        }
+                                                                    } //delegate(PropDict result)
+                                                                );
+                                                            }
+                                                            else
+                                                            {
+                                                                completed.Invoke(false);
+                                                            }
+                                                        },
+                                                        "prtRes_ResourceList_Already", list.Get<string>("DisplayName"));
+                                                    break;
+                                                case -13:
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                                                "jobRes_ResourceList_MaxEntry_Add_Error", list.Get<string>("DisplayName"));
+                                                    break;
+                                                case -36:
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                        "jobRes_ResourceList_DiskFull_Add_Error", list.Get<string>("DisplayName"));
+                                                    break;
+                                                // For an add, -29 offers a forced retry with a
+                                                // different prompt than -16. Any failure of that
+                                                // retry shows the generic edit error, whatever its
+                                                // code.
+                                                case -29:  // RESOURCE_USING
+                                                    AsyncMessage.ShowWarningMessage(
+                                                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                            {
+                                                                if (e.result == AsyncMessageResult.OK)
+                                                                {
+                                                                    // ConsoleLog
+                                                                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_NEW,
+                                                                        new string[] { _paperNewItem.PaperSizeName });
 
-                               // The first add attempt succeeded without any prompt.
-                               _paperModel.orgSelItem = _paperNewItem;
-                               PaperSizeListRefresh();
-                               completed(bRet);
-                               #endregion
-
-                           });
-                       }
-                       else
-                       {
-
-                           // Edit mode builds a second list from _paperItem, so each request
-                           // carries both the record as loaded and the changed one.
-                           PropDict list_org = ChangeListItem(_paperItem);
-                           string pagorgdat = list_org.Get<string>("PaperSizeName");
-                           string pagnewdat = list.Get<string>("PaperSizeName");
-
-                           // The force flag starts as true when the name is unchanged and false
-                           // when it was renamed. Example: keeping the name "Custom A" and
-                           // changing only the width sends true at once. Renaming it to "Custom B"
-                           // sends false, so a clash with another entry can come back as the
-                           // AlreadyExist code handled below.
-                           ServiceLocator.Printer.EditPaperSizeList(iot_id,
-                                                                        list_org,
+                                                                    ServiceLocator.Printer.SetPaperSizeList(
+                                                                        iot_id,
                                                                         list,
-                                                                        pagorgdat.Equals(pagnewdat),
-                                                                        (result) =>
-                           {
-                               bRet = result.Get<bool>("bResult");
-                               nRet = result.Get<int>("nDetail");
-                               if (bRet == false)
-                               {
-                                   // Edit-mode messages name the original entry from list_org, not
-                                   // the new name. A name clash is confirmed with OK and then
-                                   // resent with force set to true.
-                                   if (nRet == (int)PrtServiceErrorCode.AddPaperListAlreadyExist)
-                                   {
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               // Forced edit. Its failure handling follows the same
-                                               // pattern as the forced add branch.
-                                               ServiceLocator.Printer.EditPaperSizeList(iot_id,
-                                                                                        list_org,
-                                                                                        list,
-                                                                                        true,
-                                                                                        (force_result) =>
-                                               {
-                                                   bRet = force_result.Get<bool>("bResult");
-                                                   nRet = force_result.Get<int>("nDetail");
-                                                   if (bRet == false)
-                                                   {
-                                                       // Each error dialog here reports true on OK and
-                                                       // resets the selection to _paperItem, which in edit
-                                                       // mode still holds the loaded values.
-                                                       if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsing)
-                                                       {
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_Modify_NG_Edit_Error",
-                                                               list_org.Get<string>("PaperSizeName"));
-                                                       }
-                                                       else if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsedMaster)
-                                                       {
-                                                           #region RscUsing
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_RscUsing_Edit_Error",
-                                                                   list_org.Get<string>("PaperSizeName"));
-                                                           #endregion
-                                                       }
-                                                       else if (nRet == (int)PrtServiceErrorCode.PaperRscIsLocked)
-                                                       {
-                                                           AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
-                                                           {
-                                                               completed(bRet);
-                                                           }, 1,
-                                                       "jobRes_ResourceList_Locked_Edit_Error",
-                                                               list_org.Get<string>("PaperSizeName"));
-                                                       }
-                                                       else
-                                                       {
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_Edit_Error",
-                                                                   list_org.Get<string>("PaperSizeName"));
+                                                                        true,
+                                                                        (PropDict force_result) =>
+                                                                        {
+                                                                            bRet = force_result.Get<bool>("bResult");
+                                                                            nRet = force_result.Get<int>("nDetail");
 
-                                                       }
-                                                       // Any failure of the forced edit leaves the callback
-                                                       // before the refresh.
-                                                       return;
-                                                   }
-                                                   #region refresh
-                                                   // Forced edit succeeded: the manager reselects the
-                                                   // working copy, and the list refresh is broadcast.
-                                                   _paperModel.orgSelItem = _paperNewItem;
-                                                   PaperSizeListRefresh();
-                                                   completed(bRet);
-                                                   #endregion
-                                                   return;
-                                               });
+                                                                            if (!bRet)
+                                                                            {
+                                                                                AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                        "jobRes_ResourceList_Edit_Error", list.Get<string>("DisplayName"));
+                                                                            }
+                                                                            else
+                                                                            {
+                                                                                _paperModel.orgSelItem = _paperNewItem;
+                                                                                PaperSizeListRefresh();
 
-                                           }
-                                           else
-                                           {
-                                               // Declined clash: false is reported, and the entry
-                                               // on the printer stays as it was.
-                                               completed(false);
-                                           }
-                                       }, "prtRes_ResourceList_Already",
-                                       list_org.Get<string>("PaperSizeName"));
-                                   }
+                                                                                completed.Invoke(bRet);
+                                                                            }
+                                                                        } //delegate(PropDict result)
+                                                                    );
+                                                                }
+                                                                else
+                                                                {
+                                                                    completed.Invoke(false);
+                                                                }
+                                                            },
+                                                            "paperSizeManager_RscUsing_Force_Edit", list.Get<string>("DisplayName"));
+                                                    break;
+                                                case -42: // JOB_DEFAULTVALUE
+                                                    AsyncMessage.ShowWarningMessage(
+                                                            (object sender, AsyncMessageNotifyEventArgs e) => 
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            },
+                                                            1, "jobRes_ResourceList_Locked_Edit_Error", list.Get<string>("DisplayName"));
+                                                    break;
+                                                default:
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                                                "jobRes_ResourceList_Add_Error", list.Get<string>("DisplayName"));
+                                                    break;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            _paperModel.orgSelItem = _paperNewItem;
+                                            PaperSizeListRefresh();
 
-                                   else if (nRet == (int)PrtServiceErrorCode.AddPaperListMaxEntry)
-                                   {
-                                       // List full during an edit: a message, then true on OK.
-                                       AsyncMessage.ShowErrorMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               bRet = true;
-                                               _paperModel.PaperSizeSelect = _paperItem;
-                                               completed(bRet);
-                                           }
-                                       }, "jobRes_ResourceList_MaxEntry_Add_Error",
-                                               list_org.Get<string>("PaperSizeName"));
-                                   }
+                                            completed.Invoke(bRet);
+                                        }
+                                    } //delegate(PropDict result)
+                                );
+                            }
+                            else
+                            {
+                                // The entry as it was loaded is sent alongside the new values so
+                                // the printer can find the record being replaced, including when
+                                // it has been renamed.
+                                PropDict list_org = ChangeListItem(_paperItem);
 
-                                   else if (nRet == (int)PrtServiceErrorCode.AddPaperListDiskFull)
-                                   {
-                                       // Disk full during an edit: a message, then true on OK.
-                                       AsyncMessage.ShowErrorMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               bRet = true;
-                                               _paperModel.PaperSizeSelect = _paperItem;
-                                               completed(bRet);
-                                           }
-                                       }, "jobRes_ResourceList_DiskFull_Add_Error",
-                                               list_org.Get<string>("PaperSizeName"));
-                                   }
+                                string org_entryname = (list_org.Get<string>("PaperSizeName"));
+                                string new_entryname = list.Get<string>("PaperSizeName");
 
-                                   else if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsing)
-                                   {
-                                       // In use on the first edit attempt: a warning only, with no
-                                       // retry. Completion runs with false, and only when the
-                                       // result is OK.
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               completed(bRet);
-                                           }
-                                       }, 1,
-                                           "jobRes_ResourceList_Modify_NG_Edit_Error",
-                                               list_org.Get<string>("PaperSizeName"));
-                                   }
-                                   else if (nRet == (int)PrtServiceErrorCode.PaperRscIsUsedMaster)
-                                   {
+                                // ConsoleLog
+                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EDIT,
+                                        new string[] { list.Get<string>("PaperSizeName") });
 
-                                       // Unlike the add branch, this confirmation waits for YES
-                                       // rather than OK before the forced edit. The extra numeric
-                                       // arguments are passed to ShowWarningMessage as given.
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.YES)
-                                           {
-                                               ServiceLocator.Printer.EditPaperSizeList(iot_id,
-                                                                                        list_org,
-                                                                                        list,
-                                                                                        true,
-                                                                                        (force_result) =>
-                                               {
-                                                   bRet = force_result.Get<bool>("bResult");
-                                                   nRet = force_result.Get<int>("nDetail");
-                                                   if (bRet == false)
-                                                   {
-                                                       // After this forced edit, only the locked code gets
-                                                       // its own message. Every other code falls through to
-                                                       // the generic edit error.
-                                                       if (nRet == (int)PrtServiceErrorCode.PaperRscIsLocked)
-                                                       {
-                                                           AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
-                                                           {
-                                                               completed(bRet);
-                                                           }, 1,
-                                                           "jobRes_ResourceList_Locked_Edit_Error",
-                                                               list_org.Get<string>("PaperSizeName"));
-                                                       }
-                                                       else
-                                                       {
-                                                           AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                                           {
-                                                               if (e_force.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                                               {
-                                                                   bRet = true;
-                                                                   _paperModel.PaperSizeSelect = _paperItem;
-                                                                   completed(bRet);
-                                                               }
-                                                           }, "jobRes_ResourceList_Edit_Error",
-                                                               list_org.Get<string>("PaperSizeName"));
-                                                       }
-                                                       return;
-                                                   }
-                                                   #region paper_resource_list_refresh
-                                                   // Forced edit succeeded: reselect the working copy,
-                                                   // refresh, then complete with true.
-                                                   _paperModel.orgSelItem = _paperNewItem;
-                                                   PaperSizeListRefresh();
-                                                   completed(bRet);
-                                                   #endregion
-                                               });
+                                ServiceLocator.Printer.EditPaperSizeList(
+                                    iot_id,
+                                    list_org,
+                                    list,
+                                    org_entryname.Equals(new_entryname),
+                                    (PropDict result) =>
+                                    {
+                                        bRet = result.Get<bool>("bResult");
+                                        nRet = result.Get<int>("nDetail");
 
-                                           }
-                                           else
-                                           {
-                                               // Declining the forced edit reports false.
-                                               completed(false);
-                                           }
-                                       }, 12, 8,
-                                           "paperSizeManager_RscUsing_Force_Edit",
-                                           list_org.Get<string>("PaperSizeName"));
-                                   }
+                                        if (!bRet)
+                                        {
+                                            switch (nRet)
+                                            {
+                                                case -16:
+                                                    AsyncMessage.ShowWarningMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                // ConsoleLog
+                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EDIT,
+                                                                        new string[] { list.Get<string>("PaperSizeName") });
+                                                                ServiceLocator.Printer.EditPaperSizeList(
+                                                                    iot_id,
+                                                                    list_org,
+                                                                    list,
+                                                                    true,
+                                                                    (PropDict force_result) =>
+                                                                    {
+                                                                        bRet = force_result.Get<bool>("bResult");
+                                                                        nRet = force_result.Get<int>("nDetail");
 
+                                                                        if (!bRet)
+                                                                        {
+                                                                            switch (nRet)
+                                                                            {
+                                                                                case -42: // JOB_DEFAULTVALUE
+                                                                                            AsyncMessage.ShowWarningMessage(
+                                                                                                (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                                {
+                                                                                                    completed.Invoke(bRet);
+                                                                                                },
+                                                                                                1, "jobRes_ResourceList_Locked_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                                                            break;
+                                                                                case -29: // RESOURCE_USING
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                        "jobRes_ResourceList_RscUsing_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                                                    break;
+                                                                                case -19:
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                        "jobRes_ResourceList_Modify_NG_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                                                    break;
+                                                                                 default:
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            if (e_force.result == AsyncMessageResult.OK)
+                                                                                            {
+                                                                                                completed.Invoke(bRet);
+                                                                                            }
+                                                                                        },
+                                                                                        "jobRes_ResourceList_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                                                    break;
+                                                                            }
+                                                                        }
+                                                                        else
+                                                                        {
+                                                                            _paperModel.orgSelItem = _paperNewItem;
+                                                                            PaperSizeListRefresh();
 
-                                   else if (nRet == (int)PrtServiceErrorCode.PaperRscIsLocked)
-                                   {
-                                       // Locked on the first edit attempt: no retry is offered,
-                                       // and closing the warning always reports false.
-                                       AsyncMessage.ShowWarningMessage((sender, e) =>
-                                       {
-                                           completed(bRet);
-                                       }, 1,
-                                           "jobRes_ResourceList_Locked_Edit_Error",
-                                           list_org.Get<string>("PaperSizeName"));
-                                   }
-                                   else
-                                   {
+                                                                            completed.Invoke(bRet);
+                                                                        }
+                                                                    } //delegate(PropDict result)
+                                                                );
+                                                            }
+                                                            else
+                                                            {
+                                                                completed.Invoke(false);
+                                                            }
+                                                        },
+                                                        "prtRes_ResourceList_Already", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                                case -13:
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                        "jobRes_ResourceList_MaxEntry_Add_Error", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                                case -36:
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                        "jobRes_ResourceList_DiskFull_Add_Error", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                                // For an edit, -19 on the first attempt ends with a
+                                                // warning and no retry. completed runs only on OK.
+                                                case -19:
+                                                    AsyncMessage.ShowWarningMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                        1, "jobRes_ResourceList_Modify_NG_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                                case -29:  // RESOURCE_USING
+                                                    AsyncMessage.ShowWarningMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            // Only this prompt tests for YES rather than OK. It
+                                                            // is also the only prompt that passes the extra 12,
+                                                            // 8 arguments, so the dialog's button set differs
+                                                            // from the other warnings.
+                                                            if (e.result == AsyncMessageResult.Yes)
+                                                            {
+                                                                // ConsoleLog
+                                                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_EDIT,
+                                                                        new string[] { list.Get<string>("PaperSizeName") });
+                                                                ServiceLocator.Printer.EditPaperSizeList(
+                                                                    iot_id,
+                                                                    list_org,
+                                                                    list,
+                                                                    true,
+                                                                    (PropDict force_result) =>
+                                                                    {
+                                                                        bRet = force_result.Get<bool>("bResult");
+                                                                        nRet = force_result.Get<int>("nDetail");
 
-                                       // Codes not listed above show the generic add error text in
-                                       // edit mode as well, then report true on OK.
-                                       AsyncMessage.ShowErrorMessage((sender, e) =>
-                                       {
-                                           if (e.result == (AsyncMessageResult)AsyncMessageMsgBox.OK)
-                                           {
-                                               bRet = true;
-                                               _paperModel.PaperSizeSelect = _paperItem;
-                                               completed(bRet);
-                                           }
-                                       }, "jobRes_ResourceList_Add_Error",
-                                               list_org.Get<string>("PaperSizeName"));
-                                   }
-                                   // Stops here on any first-attempt failure, so the success block
-                                   // runs only when bResult was true.
-                                   return;
-                               }
+                                                                        if (!bRet)
+                                                                        {
+                                                                            switch (nRet)
+                                                                            {
+                                                                                case -42: // JOB_DEFAULTVALUE
+                                                                                    AsyncMessage.ShowWarningMessage(
+                                                                                        (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                        {
+                                                                                            completed.Invoke(bRet);
+                                                                                        },
+                                                                                        1, "jobRes_ResourceList_Locked_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                                                    break;
+                                                                                default:
+                                                                                    AsyncMessage.ShowErrorMessage(
+                                                                                            (object sender_force, AsyncMessageNotifyEventArgs e_force) =>
+                                                                                            {
+                                                                                                if (e_force.result == AsyncMessageResult.OK)
+                                                                                                {
+                                                                                                    completed.Invoke(bRet);
+                                                                                                }
+                                                                                            },
+                                                                                            "jobRes_ResourceList_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                                                    break;
+                                                                            }
+                                                                        }
+                                                                        else
+                                                                        {
+                                                                            _paperModel.orgSelItem = _paperNewItem;
+                                                                            PaperSizeListRefresh();
 
-                               #region paper_resource_refresh
-                               // First edit attempt succeeded: reselect the working copy,
-                               // broadcast the refresh, then report true.
-                               _paperModel.orgSelItem = _paperNewItem;
-                               PaperSizeListRefresh();
-                               completed(bRet);
-                               #endregion
-                           });
-                       }
-                   }
-        });
+                                                                            completed.Invoke(bRet);
+                                                                        }
+                                                                    } //delegate(PropDict result)
+                                                                );
+                                                            }
+                                                            else
+                                                            {
+                                                                completed.Invoke(false);
+                                                            }
+                                                        },
+                                                        12, 8, "paperSizeManager_RscUsing_Force_Edit", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                                case -42: // JOB_DEFAULTVALUE
+                                                    AsyncMessage.ShowWarningMessage(
+                                                            (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            },
+                                                            1, "jobRes_ResourceList_Locked_Edit_Error", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                                default:
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (object sender, AsyncMessageNotifyEventArgs e) =>
+                                                        {
+                                                            if (e.result == AsyncMessageResult.OK)
+                                                            {
+                                                                completed.Invoke(bRet);
+                                                            }
+                                                        },
+                                                        "jobRes_ResourceList_Add_Error", list_org.Get<string>("PaperSizeName"));
+                                                    break;
+                                            }
+                                        }
+                                        else
+                                        {
+                                            _paperModel.orgSelItem = _paperNewItem;
+                                            PaperSizeListRefresh();
+
+                                            completed.Invoke(bRet);
+                                        }
+                                    } //delegate(PropDict result)
+                                );
+                            }
+                        }
+                        else
+                        {
+                            bRet = false;
+
+                            completed.Invoke(bRet);
+                        }
+                    });
+           
+
         }
-
         /// <summary>
-        /// Flattens an item into the seven-key property set that the add and edit calls take.
-        /// Display strings such as PaperSizeWidth are left out, so only the stored integers and
-        /// flags are sent.
+        /// Builds the dictionary sent to the printer. The keys match those used in Load so both
+        /// sides of an edit share one layout.
         /// </summary>
-        private PropDict ChangeListItem(PaperSizeItemModel listItem)
+        PropDict ChangeListItem(PaperSizeItemModel listItem)
         {
-            PropDict propDict = new PropDict();
-            propDict.Add("PaperSizeName", listItem.PaperSizeName);
-            propDict.Add("PaperSizeComment", listItem.PaperSizeComment);
-            propDict.Add("PrtRecVersion", listItem.PrtRecVersion);
-            propDict.Add("nPaperSizeWidth", listItem.nPaperSizeWidth);
-            propDict.Add("nPaperSizeHeight", listItem.nPaperSizeHeight);
-            propDict.Add("bPaperSizeVisible", listItem.bPaperSizeVisible);
-            propDict.Add("nPaperSizeType", listItem.nPaperSizeType);
-            return propDict;
+            PropDict dict = new PropDict();
+
+            dict.Add("PaperSizeName", listItem.PaperSizeName);
+            dict.Add("PaperSizeComment", listItem.PaperSizeComment);
+            // A custom size sends its own name and comment. A fixed size sends the
+            // direction-decorated display strings instead, so the two kinds of entry can show
+            // different text under the same keys.
+            if (IsPaperCustom)
+            {
+                dict.Add("DisplayName", listItem.DisplayName);
+                dict.Add("DisplayComment", listItem.DisplayComment);
+            }
+            else
+            {
+                dict.Add("DisplayName", listItem.DisplayNameWithDirection);
+                dict.Add("DisplayComment", listItem.DisplayCommentWithDirection);
+            }
+            dict.Add("PrtRecVersion", listItem.PrtRecVersion);
+            dict.Add("nPaperSizeWidth", listItem.nPaperSizeWidth);
+            dict.Add("nPaperSizeHeight", listItem.nPaperSizeHeight);
+            dict.Add("bPaperSizeVisible", listItem.bPaperSizeVisible);
+            dict.Add("nPaperSizeType", listItem.nPaperSizeType);
+            dict.Add("nPaperSizeConstNo", listItem.nPaperSizeConstNo);
+            dict.Add("Direction", (uint)listItem.Direction);
+
+            return dict;
         }
+
         /// <summary>
-        /// Dispatches a server event of type "PaperSize_Refresh" through the event service. The
-        /// event carries only its type and no item data.
+        /// Other views listen for this event type to reload the paper-size list. The type string
+        /// must match their subscription.
         /// </summary>
         private void PaperSizeListRefresh()
         {
-            PrintService.ServerEvent eventinfo = new PrintService.ServerEvent { type = "PaperSize_Refresh" };
-            ServiceLocator.Event.DispatchEvent(eventinfo);
+            ServerEvent eventData = new ServerEvent
+            {
+                type = "PaperSize_Refresh"
+            };
+
+            ServiceLocator.Event.DispatchEvent(eventData);
         }
-        /// <summary>
-        /// Bound name. Writes go straight to the working copy, and Apply has the manager validate
-        /// the value before saving.
-        /// </summary>
+
         public string PaperSizeName
         {
             get
             {
-                return _paperNewItem.PaperSizeName;
+                if (this.IsPaperCustom)
+                {
+                    return _paperNewItem.PaperSizeName;
+                }
+                else
+                {
+                    // A fixed size shows its direction-decorated name, and the setter below
+                    // ignores writes for it. Only custom sizes can be renamed from the dialog.
+                    return _paperNewItem.DisplayNameWithDirection;
+                }
             }
             set
             {
-                _paperNewItem.PaperSizeName = value;
+                if (this.IsPaperCustom)
+                {
+                    _paperNewItem.PaperSizeName = value;
+                }
             }
 
         }
-        /// <summary>
-        /// Bound comment. Apply validates it together with the name.
-        /// </summary>
+
         public string PaperSizeComment
         {
             get
             {
-                return _paperNewItem.PaperSizeComment;
+                if (this.IsPaperCustom)
+                {
+                    return _paperNewItem.PaperSizeComment;
+                }
+                else
+                {
+                    return _paperNewItem.DisplayCommentWithDirection;
+                }
             }
             set
             {
-                _paperNewItem.PaperSizeComment = value;
+                if (this.IsPaperCustom)
+                {
+                    _paperNewItem.PaperSizeComment = value;
+                }
             }
 
         }
 
-        /// <summary>
-        /// user may input value like "4-4/5", so we need to change it
-        /// </summary>
         public string PaperSizeWidth
         {
-            // Reads the stored integer on every call and formats it with ConvertCepToUi, so the
-            // field always shows the converted form of the last stored value.
             get
             {
-                int nTmp = (int)_paperNewItem.nPaperSizeWidth;
-
-                string strRet = InternationalPreference.Current.ConvertCepToUi(nTmp,
-                                            2u);
-                return strRet;
-
+                // Sizes are stored as unsigned integers in printer units. The getter formats them
+                // for the current UI unit with 2 decimals.
+                int ConvertStr = (int)_paperNewItem.nPaperSizeWidth;
+                return InternationalPreference.Current.ConvertCepToUi(ConvertStr, 2);
             }
             set
             {
-                // ConvertUiToCep turns the typed text into the stored integer, which is then cast
-                // to uint. The text itself is not kept, so the next read shows the value as
-                // converted back.
-                string sTmp = value;
-                int nTmp = 0;
-                nTmp = InternationalPreference.Current.ConvertUiToCep(sTmp);
-                _paperNewItem.nPaperSizeWidth = (uint)nTmp;
+                string convert_value = value;
+                int i = 0;
+                // The converted value is cast to uint, so a negative result from the conversion
+                // wraps to a large unsigned size instead of failing.
+                i = InternationalPreference.Current.ConvertUiToCep(convert_value);
+                _paperNewItem.nPaperSizeWidth = (uint)i;
             }
-
         }
-        /// <summary>
-        /// user may input value like "4-4/5", so we need to change it
-        /// </summary>
+
         public string PaperSizeHeight
         {
             get
             {
-                // Same conversion as the width getter, applied to the stored height.
-                int nRet = (int)_paperNewItem.nPaperSizeHeight;
-
-                string strRet = InternationalPreference.Current.ConvertCepToUi(nRet,
-                                            2u);
-
-                return strRet;
-
+                int ConvertStr = (int)_paperNewItem.nPaperSizeHeight;
+                return InternationalPreference.Current.ConvertCepToUi(ConvertStr, 2);
             }
             set
             {
-                // Typed height text is converted to the stored integer and cast to uint, just as
-                // the width is.
-                string sTmp = value;
-                int nTmp = 0;
-                nTmp = InternationalPreference.Current.ConvertUiToCep(sTmp);
-                _paperNewItem.nPaperSizeHeight = (uint)nTmp;
+                string convert_value = value;
+                int i = 0;
+                i = InternationalPreference.Current.ConvertUiToCep(convert_value);
+                _paperNewItem.nPaperSizeHeight = (uint)i;
             }
-
         }
 
-        /// <summary>
-        /// Unit label for the size fields: the current unit from the regional preferences wrapped
-        /// in parentheses, so a unit of "in" reads "(in)". Assignments are ignored.
-        /// </summary>
         public string PaperUnit
         {
             get
             {
-                String getUnit = "(" + InternationalPreference.Current.CurrentUnit + ")";
-                return getUnit;
+                // The unit is shown in parentheses, for example "(mm)" when CurrentUnit is "mm".
+                // The setter is empty, so bindings can only read it.
+                return "(" + InternationalPreference.Current.CurrentUnit + ")";
             }
             set
             {
             }
         }
 
-        /// <summary>
-        /// Two-way view of the working copy's visible flag. IsPaperSizeCollapsed is its inverse
-        /// over the same field, so setting either property changes both. Example: setting
-        /// IsPaperSizeCollapsed to true stores false, and this property then reads false.
-        /// </summary>
-        public bool IsPaperSizeVisible
+        public Boolean IsPaperSizeVisible
         {
             get
             {
-                bool ret = true;
-                if (_paperNewItem.bPaperSizeVisible == true)
+                Boolean bRet = true;
+
+                if (_paperNewItem.bPaperSizeVisible)
                 {
-                    ret = true;
+                    bRet = true;
                 }
                 else
                 {
-                    ret = false;
+                    bRet = false;
                 }
 
-                return ret;
+                return bRet;
             }
             set
             {
-                bool bTmp = value;
-                if (bTmp == true)
+                Boolean convert_value = value;
+
+                if (convert_value)
                 {
                     _paperNewItem.bPaperSizeVisible = true;
                 }
@@ -956,30 +884,31 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
         }
 
         /// <summary>
-        /// Returns the negation of the stored visible flag, and its setter writes the negation
-        /// back. Example: assigning false here makes the entry visible.
+        /// This is the inverse of IsPaperSizeVisible. Both properties write the same flag, so
+        /// setting one changes the other.
         /// </summary>
-        public bool IsPaperSizeCollapsed
+        public Boolean IsPaperSizeCollapsed
         {
             get
             {
-                bool ret = true;
-                if (_paperNewItem.bPaperSizeVisible == true)
+                Boolean bRet = true;
+
+                if (_paperNewItem.bPaperSizeVisible)
                 {
-                    ret = false;
+                    bRet = false;
                 }
                 else
                 {
-                    ret = true;
+                    bRet = true;
                 }
 
-                return ret;
+                return bRet;
             }
-
             set
             {
-                bool bTmp = value;
-                if (bTmp == true)
+                Boolean convert_value = value;
+
+                if (convert_value)
                 {
                     _paperNewItem.bPaperSizeVisible = false;
                 }
@@ -988,32 +917,54 @@ namespace TalviTec.PPSP.ResourceManager.Printer.Models
                     _paperNewItem.bPaperSizeVisible = true;
                 }
             }
+
         }
 
-        /// <summary>
-        /// True for any type other than 0. Entries built in PaperItemInit get type 1, so new
-        /// entries read true as well, and the value does not follow _bEditFlag. Assignments are
-        /// ignored.
-        /// </summary>
-        public bool IsEditMode
+        public Boolean IsEditMode
         {
             get
             {
-                bool ret = true;
+                Boolean bRet = true;
+
+                // Only type 0 disables editing. Any other value, including 1 from PaperItemInit,
+                // enables it.
                 if (_paperNewItem.nPaperSizeType == 0)
                 {
-                    ret = false;
+                    bRet = false;
                 }
                 else
                 {
-                    ret = true;
+                    bRet = true;
                 }
 
-                return ret;
+                return bRet;
             }
             set
             {
             }
         }
+
+        public Boolean IsPaperCustom
+        {
+            get
+            {
+                Boolean bRet = true;
+                // A size counts as custom unless the dialog is editing an existing entry whose
+                // PaperSizeValue is a fixed size. In add mode, _bEditFlag is false, so this
+                // returns true before _paperItem is read.
+                if (_bEditFlag && (_paperItem.PaperSizeValue != CommonInfoEnum.COMM_MEDIA_SIZE.other))
+                {
+                    bRet = false;
+                }
+
+                return bRet;
+            }
+            // The setter is empty, so custom status comes only from the edit flag and the loaded
+            // item.
+            set
+            {
+            }
+        }
+
     }
 }

@@ -1,28 +1,29 @@
+/*
+ * Scans the property set's key/value pairs and keeps only the value under the CalibName key.
+ */
 using TalviTec.PPSP.PrintService;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Models
 {
-    /// <summary>
-    /// One calibration list entry, read from a property dictionary of the print service.
-    /// </summary>
     public class StockCalibListItemModel
     {
         public string CalibName { get; set; }
 
         public StockCalibListItemModel(PropDict props)
         {
-            // A dictionary with no items leaves CalibName null instead of throwing.
-            if (props.item == null) return;
-
-            foreach (var item in props.item)
+            // With no item array, CalibName stays null.
+            if (props.item != null)
             {
-                // Keys other than CalibName are ignored. If a key appears twice, the last one
-                // wins.
-                switch (item.key)
+                foreach (PropKeyValue prop in props.item)
                 {
-                    case "CalibName":
-                        CalibName = (string)item.val;
-                        break;
+                    switch (prop.key)
+                    {
+                        case "CalibName":
+                            // A non-string value throws here, and if the key repeats, the last
+                            // value wins.
+                            CalibName = (string)prop.val;
+                            break;
+                    }
                 }
             }
         }

@@ -1,59 +1,102 @@
+/*
+ * Drives the paper size management screen. Most of the list, selection and button-enable state
+ * lives in a PaperSizeMgrModel, and the view model raises change notifications so the bound view
+ * updates. Delete, copy and show/hide requests go to ServiceLocator.Printer. Each answer arrives
+ * in a callback that moves on, asks the operator through an asynchronous message dialog, or ends
+ * with a list reload. Reloads go through CommonPaperSizeList, whose PaperSizeChanged event lets
+ * the view model reselect an item by name. That name comes from a pending name and flag set before
+ * the reload, or from the model's saved selection. Button visibility follows logon authority.
+ */
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Text;
+using System.Windows;
+
+using TalviTec.PPSP.ResourceManager.Printer.Models;
+using TalviTec.PPSP.ResourceManager.Printer.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Collections;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using System.Collections;
-using System.Collections.ObjectModel;
-using System.Linq;
-using System.Windows;
-using TalviTec.PPSP.ResourceManager.Printer.Models;
-using TalviTec.PPSP.ResourceManager.Printer.Views;
-using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation.Utilities;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
-    {
+{
     /// <summary>
-    /// PaperSize Manager ViewModelクラス
+    /// 用紙サイズ管理ビューモデル。
     /// </summary>
     public class PaperSizeMgrVM : NotificationObject
-        {
-#region フィールド
-        /// <summary>
-        /// Only the first device in DeviceInfo.Items is consulted, so that list must hold at least
-        /// one entry when this view model is built.
-        /// </summary>
-        private ResourceManager.Printer.Models.PaperSizeMgrModel _model;
-        private Views.PaperSizeMgrView _view;
-        private string _SelPaperSizeName;
-        private bool _IsSetSelPaperSizeName = false;
-        private string sMessage = Foundation.Resources.Messages.MessageStrings.jobRes_ResourceList_Multi_Delete_Error_Result + "\n";
-        private string sCopyMessage = Foundation.Resources.Messages.MessageStrings.jobRes_ResourceList_Multi_Copy_Error_Result + "\n";
-#endregion
+    {
+        #region メンバー変数
 
-#region Constructor
         /// <summary>
-        /// コンストラクタ
+        /// Holds the list, selection, counts and button flags. Nearly every public property below
+        /// reads or writes straight through to it, so that state lives here rather than in the view
+        /// model.
         /// </summary>
-        /// <param name="model"></param>
-        /// <param name="view"></param>
-        public PaperSizeMgrVM(ResourceManager.Printer.Models.PaperSizeMgrModel model, Views.PaperSizeMgrView view)
-            {
+        private PaperSizeMgrModel _model;
+
+        /// <summary>
+        /// 対応するビュー
+        /// </summary>
+        private PaperSizeMgrView _view;
+
+        /// <summary>
+        /// 編集・更新した用紙サイズ名
+        /// </summary>
+        private string _SelPaperSizeName;
+
+        /// <summary>
+        /// 編集・更新後の用紙を選択するかどうか
+        /// </summary>
+        private bool _IsSetSelPaperSizeName;
+
+        /// <summary>
+        /// 複合削除結果メッセージ
+        /// </summary>
+        private string sMessage = MessageStrings.jobRes_ResourceList_Multi_Delete_Error_Result + "\n";
+
+        /// <summary>
+        /// 複合コピー結果メッセージ
+        /// </summary>
+        private string sCopyMessage = MessageStrings.jobRes_ResourceList_Multi_Copy_Error_Result + "\n";
+
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// 用紙サイズ管理ビューモデルのコンストラクタ。
+        /// </summary>
+        /// <param name="model">用紙サイズ管理モデルの参照。</param>
+        /// <param name="view">対応するビュー。</param>
+        public PaperSizeMgrVM(PaperSizeMgrModel model, PaperSizeMgrView view)
+        {
+            // The view reference is kept only so PaperSizeChanged can ask it to scroll the
+            // reselected row into view.
             _model = model;
             _view = view;
-            // The button bound to ButtonVisibility is hidden when the first device uses the PS
-            // engine and shown for every other engine type.
-            ButtonVisibility = DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.PS_ENGINE ? System.Windows.Visibility.Collapsed : System.Windows.Visibility.Visible;
 
-            // The visibility getters below ask LogonState for rights on every read. When the logon
-            // changes, each one is raised again so the buttons follow the new user's rights.
-            SystemState.LogonState.PropertyChanged += (sender, e) =>
+            // Evaluated once at construction from the first DeviceInfo entry: an external engine
+            // collapses the buttons bound to ButtonVisibility, any other engine shows them.
+            // DeviceInfo.Items must hold at least one entry at this point, and a later engine
+            // change is not reflected because the auto-property raises no notification.
+            ButtonVisibility = DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_EXTERNAL ? Visibility.Collapsed : Visibility.Visible;
+
+            // The authority-based Visibility getters below have no backing field and call
+            // HasAuthority on every read. Re-raising all ten names whenever any logon property
+            // changes is what makes the bound buttons appear or vanish after a user switch. A new
+            // authority property must be added to this list too, or its binding keeps the first
+            // value it read.
+            TalviTec.PPSP.Foundation.SystemState.LogonState.PropertyChanged += (sender, e) =>
             {
                 OnPropertyChanged("IsNewVisibleMode");
                 OnPropertyChanged("IsEditVisibleMode");
@@ -67,1573 +110,51 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 OnPropertyChanged("IsReLoadVisibleMode");
             };
 
-            // Every server call in this class uses device id 1.
-            const uint iot_id = 1;
-            PaperSizeCount = CommonPaperSizeList.GetInstance(iot_id).Count;
+            //Eventレシーブ登録
+            ServiceLocator.Event.AddEventHandler("PaperSize_Refresh", PaperSizeListRefresh);
 
-            // Init FilteredList
-            FilteredList = new FilteredCollection<PaperSizeItemModel>(PaperSizeList);
-            // An empty or null keyword keeps every item. Otherwise an item is kept when the
-            // keyword appears anywhere in its name, width, height or comment, ignoring case under
-            // the current culture.
-            FilteredList.FilterAction = (item, kwd) =>
-                {
-                    return string.IsNullOrEmpty(kwd)
-                        || item.PaperSizeName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
-                        || item.PaperSizeWidth.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
-                        || item.PaperSizeHeight.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
-                        || item.PaperSizeComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1;
-                };
-            // The count binding is raised whenever the filtered view changes. This keeps the
-            // displayed count in step with filtering and with reloads.
-            FilteredList.CollectionChanged += (sender, ev) =>
-                {
-                    // update the number of paper sizes.
-                    OnPropertyChanged("PaperSizeCount");
-                };
-            }
-#endregion
-
-        /// <summary>
-        /// User Paper size/Separator Paper size 受信時の処理
-        /// </summary>
-        private void PaperSizeListRefresh( ServerEventArgs e )
-            {
-            bool IsSetSelPaperSizeName = false;
-            // When the event carries an imported name, that name becomes the selection to restore
-            // after the reload.
-            if (e.args != null && e.args.Contains("ImportPaperSizeName"))
-                {
-                SelPaperSizeName = e.args.Get<string>("ImportPaperSizeName");
-                IsSetSelPaperSizeName = true;
-                }
-            GetPaperSizeListReload(IsSetSelPaperSizeName);
-            }
-        /// <summary>
-        /// 選択中PaperSize名
-        /// </summary>
-        public string SelPaperSizeName { get { return _SelPaperSizeName; } set { _SelPaperSizeName = value; } }
-        /// <summary>
-        /// PaperSize一覧取得
-        /// </summary>
-        public void GetPaperSizeListReload(bool IsSetSelPaperSizeName = false)
-            {
-            const uint iot_id = 1;
-            // On a failed load nothing here changes, and the old list and flags stay as they were.
-            CommonPaperSizeList.GetInstance(iot_id).Load( (boSucess) =>
-                {
-                    if (boSucess)
-                        {
-                        // The reload replaces the items, so any earlier selection no longer
-                        // applies and edit and export are turned off until a new row is picked.
-                        _model.IsEditPaperSize = false;
-                        _model.IsBtnExportPaperSize = false;
-                        OnPropertyChanged("PaperSizeList");
-                        OnPropertyChanged("PaperSizeCount");
-                        OnPropertyChanged("IsEditPaperSize");
-                        OnPropertyChanged("IsBtnExportPaperSize");
-                        // The flag is only stored once the load succeeds, so a failed load does
-                        // not leave a pending selection request.
-                        _IsSetSelPaperSizeName = IsSetSelPaperSizeName;
-                        }
-                });
-            }
-        /// <summary>
-        /// PaperSize削除
-        /// </summary>
-        public void DeletePaperSizes()
-            {
-            // The names are copied out first because the selection can change while the
-            // confirmation dialog is open.
-            List<string> names = new List<string>();
-            foreach (PaperSizeItemModel item in PaperSizeSelectedItems)
-                {
-                names.Add(item.PaperSizeName);
-                }
-            if (names.Count > 0)
-                {
-                AsyncMessage.ShowWarningMessageForMultiSelection((sender_delete, e_delete) =>
-                    {
-                    if (e_delete.result == AsyncMessageResult.Yes)
-                        {
-                        int count = names.Count;
-                        string delNames = string.Empty;
-                        if (count > 0)
-                            {
-                            // The console log lists at most the first five names. The rest are
-                            // given as a count, so 7 names log as "a,b,c,d,e" plus 2 more.
-                            for (int n = 0; n < count; n++)
-                                {
-                                if (n < 5)
-                                    {
-                                    delNames += names[n] + ",";
-                                    }
-                                }
-                            }
-                        delNames = delNames.TrimEnd(',');
-                        if (count > 5)
-                            {
-                            delNames = string.Format(Foundation.Resources.Messages.MessageStrings.Resource_ConsoleLog_Operate_RscNames, delNames, count-5);
-                            }
-                        TalviTec.PPSP.Framework.ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_DEL, delNames);
-                        // Deletion starts unforced, with both the "ask" and "error" prompts
-                        // enabled.
-                        DeletePaperSizeList(names,false,false,false);
-                        }
-                    }, "jobRes_ResourceList_Delete", "jobRes_ResourceList_Multi_Main", names, names.Count
-                    );
-                }
-            }
-
-        /// <summary>
-        /// Resource削除
-        /// </summary>
-        /// <param name="selNodes">選択中のノード</param>
-        /// <param name="bForce">強制フラグ</param>
-        /// <param name="unShowAsk">強制削除確認ダイアログ表示／非表示フラグ</param>
-        /// <param name="unShowError">エラーダイアログ表示／非表示フラグ</param>
-        private void DeletePaperSizeList(List<string> selNodes, bool bForce, bool unShowAsk, bool unShowError)
-            {
-            const uint iot_id = 1;
-            bool bRet = true;
-            int nRet = 0;
-
-            // The list works as a queue. Each call deletes only selNodes[0], and the next call is
-            // made from the server callback, so the deletes run one at a time in selection order.
-            // Once the queue is empty the list is reloaded.
-            if (selNodes.Count > 0)
-            {
-                ServiceLocator.Printer.PaperSizeListDelete(iot_id, selNodes[0], bForce, (result) =>
-                {
-                        bRet = result.Get<bool>("bResult");
-                        nRet = result.Get<int>("nDetail");
-                        // On success the head is dropped. Force is kept only when the user chose
-                        // to apply the same answer to all items (unShowAsk). Otherwise each later
-                        // in-use item prompts again.
-                        if (bRet)
-                        {
-                            selNodes.RemoveAt(0);
-                            if (!unShowAsk)
-                            {
-                            bForce = false;
-                            }
-                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                        }
-                    else
-                        {
-                        System.Text.StringBuilder sb = new System.Text.StringBuilder();
-                        sb.Append("\n");
-                        sb.Append(selNodes[0]);
-                        switch(nRet)
-                            {
-                            // If the resource is in use and the same answer was already chosen:
-                            // with force, the same head is retried as a forced delete; without
-                            // force, it is skipped, and once the queue is empty the list is
-                            // reloaded.
-                            case -29: // リソースが使用中ERR
-                                if (unShowAsk)
-                                    {
-                                    if (bForce)
-                                        {
-                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    else
-                                        {
-                                        selNodes.RemoveAt(0);
-                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    }
-                                else
-                                    {
-                                    // With more than one item left the dialog offers Yes (force
-                                    // this one), Skip, or cancel. Cancel stops the queue and
-                                    // reloads. The "same way" checkbox becomes unShowAsk for the
-                                    // rest.
-                                    if (selNodes.Count > 1)
-                                        {
-                                        AsyncMessage.ShowWarningMessageWithOption((show_sender, show_e) =>
-                                            {
-                                            if (show_e.result == AsyncMessageResult.Yes)
-                                                {
-                                                // Yes leaves the head in place, so the same name is
-                                                // sent again, this time with force.
-                                                DeletePaperSizeList(selNodes, true, show_e.sameway, unShowError);
-                                                }
-                                            else if (show_e.result == AsyncMessageResult.No)
-                                                {
-                                                selNodes.RemoveAt(0);
-                                                DeletePaperSizeList(selNodes, false, show_e.sameway, unShowError);
-                                                }
-                                            else
-                                                {
-                                                GetPaperSizeListReload();
-                                                }
-                                            }, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString()
-                                            );
-                                        }
-                                    else
-                                        {
-                                        // For the last item only Yes or No is offered. No ends the
-                                        // run with a reload.
-                                        AsyncMessage.ShowWarningMessage((show_sender, show_e) =>
-                                            {
-                                            if (show_e.result == AsyncMessageResult.Yes)
-                                                {
-                                                DeletePaperSizeList(selNodes, true, show_e.sameway, unShowError);
-                                                }
-                                            else
-                                                {
-                                                GetPaperSizeListReload();
-                                                }
-                                            }, (int)ASyncMessageButtons.YesNo, AsyncMessageButton.NO_BTN, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString()
-                                            );
-                                        }
-                                    }
-                                break;
-                            case -17: // 存在エラー
-                                // Once the user has chosen to hide further errors, the failing
-                                // item is dropped silently and the run continues. Force is carried
-                                // on only under the "same answer" choice.
-                                if (unShowError)
-                                    {
-                                    selNodes.RemoveAt(0);
-                                    if (unShowAsk)
-                                        {
-                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    else
-                                        {
-                                        DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
-                                        }
-                                    }
-                                else
-                                    {
-                                    if (selNodes.Count > 1)
-                                        {
-                                        // OK skips the failing item and continues, and the
-                                        // dialog's checkbox decides whether later errors are
-                                        // shown. Any other answer stops and reloads.
-                                        AsyncMessage.ShowErrorMessageWithOption((show_sender, show_e) =>
-                                            {
-                                            if (show_e.result == AsyncMessageResult.OK)
-                                                {
-                                                selNodes.RemoveAt(0);
-                                                if (unShowAsk)
-                                                    {
-                                                    DeletePaperSizeList(selNodes, bForce, unShowAsk, show_e.sameway);
-                                                    }
-                                                else
-                                                    {
-                                                    DeletePaperSizeList(selNodes, false, unShowAsk, show_e.sameway);
-                                                    }
-                                                }
-                                            else
-                                                {
-                                                GetPaperSizeListReload();
-                                                }
-                                        }, "jobRes_ResourceList_Multi_Delete_NoExist_Error", sb.ToString()
-                                        );
-                                    }
-                                else
-                                    {
-                                    // When the last item fails, the run ends after the message
-                                    // with a reload.
-                                    AsyncMessage.ShowErrorMessage((show_sender, show_e) =>
-                                        {
-                                            GetPaperSizeListReload();
-                                        }, "jobRes_ResourceList_Delete_NoExist_Error", sb.ToString()
-                                    );
-                                    }
-                                }
-                                break;
-                            case -21:
-                                if (unShowError)
-                                    {
-                                    selNodes.RemoveAt(0);
-                                    if (unShowAsk)
-                                        {
-                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    else
-                                        {
-                                        DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
-                                        }
-                                    }
-                                else
-                                    {
-                                    if (selNodes.Count > 1)
-                                        {
-                                        AsyncMessage.ShowErrorMessageWithOption((show_sender, show_e) =>
-                                            {
-                                            if (show_e.result == AsyncMessageResult.OK)
-                                                {
-                                                selNodes.RemoveAt(0);
-                                                if (unShowAsk)
-                                                    {
-                                                    DeletePaperSizeList(selNodes, bForce, unShowAsk, show_e.sameway);
-                                                    }
-                                                else
-                                                    {
-                                                    DeletePaperSizeList(selNodes, false, unShowAsk, show_e.sameway);
-                                                    }
-                                                }
-                                            else
-                                                {
-                                                GetPaperSizeListReload();
-                                                }
-                                        }, "prtRes_ResourceList_Multi_Delete_NG_Error", sb.ToString()
-                                        );
-                                    }
-                                else
-                                    {
-                                    AsyncMessage.ShowErrorMessage((show_sender, show_e) =>
-                                      {
-                                          GetPaperSizeListReload();
-                                      }, "prtRes_ResourceList_Delete_NG_Error", sb.ToString()
-                                    );
-                                    }
-                                }
-                                break;
-                            case -42:
-                                if (unShowError)
-                                    {
-                                    selNodes.RemoveAt(0);
-                                    if (unShowAsk)
-                                        {
-                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    else
-                                        {
-                                        DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
-                                        }
-                                    }
-                                else
-                                    {
-                                    if (selNodes.Count > 1)
-                                        {
-                                        AsyncMessage.ShowErrorMessageWithOption((show_sender, show_e) =>
-                                            {
-                                            if (show_e.result == AsyncMessageResult.OK)
-                                                {
-                                                selNodes.RemoveAt(0);
-                                                if (unShowAsk)
-                                                    {
-                                                    DeletePaperSizeList(selNodes, bForce, unShowAsk, show_e.sameway);
-                                                    }
-                                                else
-                                                    {
-                                                    DeletePaperSizeList(selNodes, false, unShowAsk, show_e.sameway);
-                                                    }
-                                                }
-                                            else
-                                                {
-                                                GetPaperSizeListReload();
-                                                }
-                                        }, "jobRes_ResourceList_Multi_Delete_Locked_Error", sb.ToString()
-                                        );
-                                    }
-                                else
-                                    {
-                                    AsyncMessage.ShowErrorMessage((show_sender, show_e) =>
-                                        {
-                                            GetPaperSizeListReload();
-                                        }, "jobRes_ResourceList_Delete_Locked_Error", sb.ToString()
-                                    );
-                                    }
-                                }
-                                break;
-                            default:
-                                // Unlisted error codes get the same Yes/Skip/cancel choice as the
-                                // in-use case when more items remain. Yes forces a retry of the
-                                // same item.
-                                if (unShowError)
-                                    {
-                                    selNodes.RemoveAt(0);
-                                    if (unShowAsk)
-                                        {
-                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
-                                        }
-                                    else
-                                        {
-                                        DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
-                                        }
-                                    }
-                                else
-                                    {
-                                    if (selNodes.Count > 1)
-                                        {
-                                        AsyncMessage.ShowWarningMessageWithOption((show_sender, show_e) =>
-                                            {
-                                            if (show_e.result == AsyncMessageResult.Yes)
-                                                {
-                                                DeletePaperSizeList(selNodes, true, show_e.sameway, unShowError);
-                                                }
-                                            else if (show_e.result == AsyncMessageResult.No)
-                                                {
-                                                selNodes.RemoveAt(0);
-                                                DeletePaperSizeList(selNodes, false, show_e.sameway, unShowError);
-                                                }
-                                            else
-                                                {
-                                                GetPaperSizeListReload();
-                                                }
-                                        },"jobRes_ResourceList_Multi_Delete_ResError", sb.ToString()
-                                        );
-                                        }
-                                    else
-                                        {
-                                        AsyncMessage.ShowErrorMessage((show_sender, show_e) =>
-                                            {
-                                                GetPaperSizeListReload();
-                                            }, "jobRes_ResourceList_Delete_ResError", sb.ToString()
-                                            );
-                                        }
-                                    }
-                                break;
-                            }
-                        }
-                }
-            );
-            }
-            else
-            {
-                GetPaperSizeListReload();
-            }
-        }
-
-        /// <summary>
-        /// PaperSizeコピー
-        /// </summary>
-        public void CopyPaperSizeList()
-            {
-            bool bRet = true;
-            int nRet = 0;
-            int nID = 0;
-            int iCnt = 0;
-            uint iotid = 1;
-            // Both arrays get one slot more than the selection count. Only the first
-            // PaperSizeSelectedCount slots are filled.
-            string[] srcNodes = new string[PaperSizeSelectedCount + 1];
-            string[] distNodes = new string[PaperSizeSelectedCount + 1];
-            string selNode = "";
-            string strOrg = "";
-            string strRes = "";
-
-            // 選択PaperSize単体コピー処理
-            if (PaperSizeSelectedCount == 1)
-            {
-                    if (bRet)
-                    {
-                        // 利用状況確認用一覧のロード
-                        PaperSizeItemModel selItem = new PaperSizeItemModel(new PropDict());
-                        selItem = PaperSizeSelect;
-                        // The list is reloaded before a name is picked, so the generated name is
-                        // checked against the server's current entries.
-                        PaperSizeList.LoadAsync((result) =>
-                        {
-                            if (result)
-                            {
-                                strOrg = selItem.PaperSizeName; //コピー元リソース名
-                                strRes = MakeCopyName(strOrg);
-                                // コピー先リソース
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_COPY, strRes);
-                                string newName = strRes;
-                                // The copy is only sent when the new name passes the server code
-                                // page check below.
-                                ValidateNameCheck(newName, result_data =>
-                                {
-                                    if (result_data)
-                                    {
-                                    ServiceLocator.Printer.PaperSizeListCopy(iotid, strOrg, strRes, false,
-                                        result_copy =>
-                                        {
-                                            bRet = result_copy.Get<bool>("bResult");
-                                            nRet = result_copy.Get<int>("nDetail");
-                                            if (bRet)
-                                            {
-                                                // On success the new copy is stored as the name to
-                                                // select, and the reload is asked to restore that
-                                                // selection.
-                                                SelPaperSizeName = strRes;
-                                                GetPaperSizeListReload(true);
-                                            }
-                                            else
-                                            {
-                                            switch (nRet)
-                                                {
-                                                // For a single copy, every failure only shows a
-                                                // message. No retry is offered and the list is not
-                                                // reloaded.
-                                                case -29: //リソースが使用中エラー
-                                                    // コピー元リソースの名前が使用中
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_Using_Copy_Error", strOrg
-                                                    );
-                                                    break;
-                                                case -31: //ジョブテンプレート参照中エラー
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_Refer_Copy_Error", strOrg
-                                                    );
-                                                    break;
-                                                case -36: //エントリ数上限エラー
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_DiskFull_Copy_Error", strOrg
-                                                    );
-                                                    break;
-                                                case -17: //存在エラー
-                                                    //削除時使用SRC情報が無い(既に削除されている場合)場合
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_NotExist_Copy_Error", strOrg
-                                                    );
-                                                    break;
-                                                case -13: //同名リソース存在エラー
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_MaxEntry_Copy_Error", strRes
-                                                    );
-                                                    break;
-                                                case -6: //使用コピー元コードエラー
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_SrcName_Copy_Error", strOrg
-                                                    );
-                                                    break;
-                                                case -7: //使用コピー先コードエラー
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_DistName_Copy_Error", strRes
-                                                    );
-                                                    break;
-                                                default:
-                                                    // コピー先リソースのコピーに失敗しました。
-                                                    AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                        {
-                                                        }, "jobRes_ResourceList_Copy_Error", strRes
-                                                    );
-                                                    break;
-                                                }
-                                            }
-                                        }
-                                    );
-                                }
-                                }
-                            );
-                            }
-                        });
-                    }
-                }
-            else {
-                // 選択PaperSize単体以上コピー処理
-                PropDict srcMultiDict = new PropDict();
-                srcMultiDict.Add<int>("Count", PaperSizeSelectedCount);
-                PropDict distMultiDict = new PropDict();
-                distMultiDict.Add<int>("Count", PaperSizeSelectedCount);
-                PropArray srcArray = new PropArray();
-                PropArray distArray = new PropArray();
-
-                //コピー元選択PaperSize一覧
-                System.Collections.IList selItems = new System.Collections.ObjectModel.ObservableCollection<TalviTec.PPSP.Framework.Printer.Models.PaperSizeItemModel>();
-                // The selected items are copied into a separate list because the callback runs
-                // later, when the live selection may have changed.
-                foreach (object o in PaperSizeSelectedItems)
-                    {
-                    selItems.Add(o);
-                    }
-                int selCount = PaperSizeSelectedCount;
-                // コピー元リソース名を利用状況確認ように一覧をロード
-                PaperSizeList.LoadAsync((result) =>
-                {
-                    if (result)
-                    {
-                        // Each source gets a destination name made the same way as in the
-                        // single-item case.
-                        for (iCnt = 0; iCnt < selCount; iCnt++)
-                        {
-                            PaperSizeItemModel selItem = (PaperSizeItemModel)selItems[iCnt];
-                            strOrg = selItem.PaperSizeName; //コピー元リソース名
-                            strRes = MakeCopyName(strOrg);
-                            PropDict srcDict = new PropDict();
-                            PropDict distDict = new PropDict();
-                            // The ID is the item's index in the selection. The server reports a
-                            // failure by this index (nID), and srcNodes/distNodes are looked up
-                            // with it.
-                            srcDict.Add<int>("ID", iCnt);
-                            srcDict.Add<string>("PaperSizeName", strOrg);
-                            srcNodes[iCnt] = strOrg;
-                            distDict.Add<int>("ID", iCnt);
-                            distDict.Add<string>("PaperSizeName", strRes);
-                            distNodes[iCnt] = strRes;
-                            srcArray.Add(srcDict);
-                            distArray.Add(distDict);
-                        }
-                        // コピー元選択PaperSizeのPropArrayをコピー元一覧のPropDictに挿入
-                        srcMultiDict.Add("SrcList", srcArray);
-                        distMultiDict.Add("DistList", distArray);
-                        // The first multi-copy is sent unforced. On the first failure the server
-                        // returns nID, and the user is asked through PaperSizeCopyRetry how to go
-                        // on.
-                        ServiceLocator.Printer.PaperSizeListMultiCopy(iotid, srcMultiDict, distMultiDict, false,
-                        (copy_result) => {
-                            bRet = copy_result.Get<bool>("bResult");
-                            nRet = copy_result.Get<int>("nDetail");
-                            if (bRet)
-                                {
-                                GetPaperSizeListReload();
-                                }
-                            else
-                                {
-                                nID = copy_result.Get<int>("nID");
-                                selNode = srcNodes[nID];
-                                switch (nRet)
-                                    {
-                                    case -29: //リソースが使用中エラー
-                                        // コピー元リソースの名前が使用中
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            // Every error code follows the same retry path and
-                                            // differs only in the message shown.
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Using_Copy_Error", selNode
-                                        );
-                                        break;
-                                    case -31: //ジョブテンプレート参照中エラー
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Refer_Copy_Error", selNode
-                                        );
-                                        break;
-                                    case -36: //エントリ数上限エラー
-                                        // コピー先リソースのコピーに失敗しました。
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_DiskFull_Copy_Error", selNode
-                                        );
-                                        break;
-                                    case -17: //存在エラー
-                                        // コピー元リソースが存在しない場合
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_NotExist_Copy_Error", selNode
-                                        );
-                                        break;
-                                    case -13: //同名リソース存在エラー
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_MaxEntry_Copy_Error", selNode
-                                        );
-                                        break;
-                                    case -6: //使用コピー元コードエラー
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_SrcName_Copy_Error", selNode
-                                        );
-                                        break;
-                                    default:
-                                        // コピー先リソースのコピーに失敗しました。
-                                        AsyncMessage.ShowWarningMessage((sender, e) =>
-                                            {
-                                            PaperSizeCopyRetry(iotid, e.result, srcNodes, distNodes, selCount, nID);
-                                            }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Copy_Error", selNode
-                                        );
-                                        break;
-                                    }
-                                }
-                        }
-                        );
-                    }
-                }
-                );
-                }
-            }
-
-        /// <summary>
-        /// Returns the name for a copy of strOrg. The candidate starts with the jobRes_copyName
-        /// format. Each clash switches to jobRes_copyName2 with a counter 1, 2, 3… and the scan
-        /// starts over, so the new candidate is checked against the whole list again.
-        /// </summary>
-        private string MakeCopyName(string strOrg)
-        {
-            string strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName, strOrg);
-            int i = 1;
-            int count = PaperSizeList.Count;
-            string findname = string.Empty;
-            for (int cnt = 0; cnt < count; cnt++)
-            {
-                findname = PaperSizeList[cnt].PaperSizeName;
-                if (strRes.Equals(findname))
-                {
-                    strRes = string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_copyName2, strOrg, i);
-                    i++;
-                    cnt = -1;
-                }
-            }
-            return strRes;
-        }
-
-        /// <summary>
-        /// 使用コードバイトチェック
-        /// </summary>
-        /// <param name="name">リソース名</param>
-        private void ValidateNameCheck(string name, Action<bool> result)
-        {
-            PropertyValidator validator = new PropertyValidator();
-            Encoding enc = SystemConfiguration.Current.ServerEncoding;
-            var loc = SystemConfiguration.Current.ServerLocale;
-            uint codePage = 0;
-
-            // The name is checked against the server's code page, not the client's, because the
-            // server stores the name.
-            codePage = (uint)enc.CodePage;
-
-            ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(
-                codePage, name, (result2, isDBCS, noSuport) =>
-                {
-                    // A name with characters the code page cannot hold is rejected. A failed check
-                    // call is also treated as an error. The callback gets true only when the
-                    // validator has no errors.
-                    if (result2 == ServiceResult.OK)
-                    {
-                        if (noSuport == true)
-                        {
-                            validator.AddErrorString("Template_Name_NoSuport_Copy_Error");
-                        }
-                    }
-                    else
-                    {
-                        validator.AddErrorString("jobRes_Resource_Regist_Error");
-                    }
-                    result(validator.ShowResult() == ValidationResult.OK);
-                });
-        }
-
-        /// <summary>
-        /// PaperSizeコピーリトライ
-        /// </summary>
-        /// <param name="iotid">IOTID</param>
-        /// <param name="res">現在の実行中の応答メッセージ</param>
-        /// <param name="srcNodes">コピー元一覧情報</param>
-        /// <param name="distNodes">コピー先一覧情報</param>
-        /// <param name="count">選択対象数</param>
-        /// <param name="nID">エラーのあった選択対象の配列ID</param>
-        public void PaperSizeCopyRetry(uint iotid, AsyncMessageResult res,string[] srcNodes, string[] distNodes, int count, int nID)
-            {
-            bool sent = false;
-            bool bRet = true;
-            bool bError = false;
-            PropDict copyDict = new PropDict();
-            PropDict distMultiDict = new PropDict();
-            PropArray srcArray = new PropArray();
-            PropArray distArray = new PropArray();
-            string sCopyResMessage = "";
-            string sResMessage = "";
-            int nResCount = 0;
-            // As with the copy arrays, the retry arrays have one spare slot.
-            string[] srcRetryNodes = new string[count + 1];
-            string[] distRetryNodes = new string[count + 1];
-
-            sCopyResMessage = sCopyMessage;
-
-            switch (res)
-                {
-                // Yes resends the whole selection, every index from 0, as a forced multi-copy.
-                case AsyncMessageResult.Yes: // リソースが使用中ERR、ジョブテンプレート参照中ERR、容量エラーで削除実行
-                    sent = true;
-                    copyDict.Add("Count", count);
-                    distMultiDict.Add("Count", count);
-                    for (int i = 0; i < count; i++)
-                        {
-                        PropDict srcDict = new PropDict();
-                        srcDict.Add<int>("ID", i);
-                        srcDict.Add<string>("PaperSizeName", srcNodes[i]);
-                        srcArray.Add(srcDict);
-                        PropDict distDict = new PropDict();
-                        distDict.Add<int>("ID", i);
-                        distDict.Add<string>("PaperSizeName", distNodes[i]);
-                        distArray.Add(distDict);
-                        }
-                    copyDict.Add("SrcList", srcArray);
-                    distMultiDict.Add("DistList", distArray);
-                    break;
-                // No skips the failing item, and every item before it, which the server is taken
-                // to have handled already. The skipped name is listed in the result message.
-                // Example: count 6, nID 2 → count 3, sending the entries at indices 3, 4 and 5
-                // with new IDs 0..2.
-                case AsyncMessageResult.No: // リソースが使用中ERR、ジョブテンプレート参照中ERR、容量エラーで同じ動作は以下回答
-                    sent = true;
-                    bError = true;
-                    // Copy先のリソースのコピーに失敗しました。
-                    sResMessage = sResMessage + "- " + srcNodes[nID] + "\n";
-                    count = count - nID - 1;
-                    copyDict.Add("Count", count);
-                    distMultiDict.Add("Count", count);
-                    srcRetryNodes = new string[count + 1];
-                    distRetryNodes = new string[count + 1];
-                    for (int i = 0; i < count; i++)
-                        {
-                        srcRetryNodes[i] = srcNodes[i+nID+1];
-                        distRetryNodes[i] = distNodes[i+nID+1];
-                        PropDict srcDict = new PropDict();
-                        srcDict.Add<int>("ID", i);
-                        srcDict.Add<string>("PaperSizeName", srcRetryNodes[i]);
-                        srcArray.Add(srcDict);
-                        PropDict distDict = new PropDict();
-                        distDict.Add<int>("ID", i);
-                        distDict.Add<string>("PaperSizeName", distRetryNodes[i]);
-                        distArray.Add(distDict);
-                        }
-                    copyDict.Add("SrcList", srcArray);
-                    distMultiDict.Add("DistList", distArray);
-                    break;
-                // Any other answer (cancel) sends nothing, and the list is not reloaded.
-                default:
-                    sent = false;
-                    break;
-                }
-            if (sent == true)
-                {
-                ServiceLocator.Printer.PaperSizeListMultiCopy(iotid, copyDict, distMultiDict, true,
-                    (result) => {
-                        bRet = result.Get<bool>("bResult");
-                        if (!bRet)
-                            {
-                            PropArray errsArray = new PropArray();
-                            PropDict errDict = new PropDict();
-                            int errID = 0;
-                            // ResArray holds one entry per failed item. Its nID indexes the list
-                            // that was sent: the full list after Yes, the shortened retry list
-                            // after No.
-                            errsArray = result.Get<PropArray>("ResArray");
-                            nResCount = errsArray.Length;
-                            for (int i = 0; i < nResCount; i++)
-                                {
-                                errDict = new PropDict();
-                                errDict = errsArray.Get<PropDict>(i);
-                                errID = errDict.Get<int>("nID");
-                                if (res == AsyncMessageResult.Yes)
-                                    {
-                                    // The message lists at most five names. After No, one slot is
-                                    // already taken by the skipped item, so only four more are
-                                    // added.
-                                    if (i < 5)
-                                        {
-                                        sResMessage = sResMessage + "- " + srcNodes[errID] + "\n";
-                                        }
-                                    }
-                                else
-                                    {
-                                    if (i < 4)
-                                        {
-                                        sResMessage = sResMessage + "- " + srcRetryNodes[errID] + "\n";
-                                        }
-                                    }
-                                }
-                            if (res == AsyncMessageResult.Yes)
-                                {
-                                // The rest are summed up as a count. After Yes with 8 failures, 5
-                                // are named and 3 are counted. After No with 6 failures, 4 are
-                                // named plus the skipped one, and 6-5+1 = 2 are counted.
-                                if (nResCount >= 6)
-                                    {
-                                    sResMessage += string.Format(Foundation.Resources.Messages.MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5);
-                                    }
-                                }
-                            else
-                                {
-                                if (nResCount >= 5)
-                                    {
-                                    sResMessage += string.Format(Foundation.Resources.Messages.MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5 + 1);
-                                    }
-                                }
-                            sCopyResMessage += sResMessage;
-                            AsyncMessage.ShowWarningMessage(( show_sender, show_e ) =>
-                                {
-                                if (show_e.result == AsyncMessageResult.OK)
-                                    {
-                                    GetPaperSizeListReload();
-                                    }
-                                }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Multi_Main", new object[] { sCopyResMessage });
-                            }
-                        else if (bError == true)
-                            {
-                            sCopyResMessage += sResMessage;
-                            AsyncMessage.ShowWarningMessage(( show_sender, show_e ) =>
-                                {
-                                if (show_e.result == AsyncMessageResult.OK)
-                                    {
-                                    GetPaperSizeListReload();
-                                    }
-                                }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Multi_Main", new object[] { sCopyResMessage });
-                            }
-                        else
-                            {
-                            GetPaperSizeListReload();
-                            }
-                        });
-                }
-            }
-
-        /// <summary>
-        /// PaperSizeリスト表示設定
-        /// </summary>
-        /// <param name="bVisible">true:表示 false:非表示</param>
-        public void PaperSizeListVisibility(bool bVisible)
-            {
-            bool bRet = true;
-            int nRet = 0;
-            int nID = 0;
+            // The same printer id 1 is used by every printer-service call in this class.
             uint iot_id = 1;
-            int iCnt = PaperSizeSelectedItems.Count;
-            string[] selNodes = new string[iCnt + 1];
-            string selNode = "";
 
-            // 選択PaperSize単体の表示設定
-            if (iCnt == 1)
+            // "用紙サイズ"情報表示（通知イベント登録）
+            CommonPaperSizeList.GetInstance(iot_id).PaperSizeChanged += new EventHandler(PaperSizeChanged);
+
+            // "用紙サイズ"一覧更新
+            PaperSizeList.LoadAsync(result =>
             {
-                // Every stored field of the item is sent back unchanged except the visibility
-                // flag, because the set call takes the whole record.
-                PaperSizeItemModel selItem = new PaperSizeItemModel(new PropDict());
-                selItem = PaperSizeSelect;
-
-                PropDict dict = new PropDict();
-                dict.Add<string>("PaperSizeName", selItem.PaperSizeName);
-                dict.Add<string>("PaperSizeComment", selItem.PaperSizeComment);
-                dict.Add<string>("PrtRecVersion", selItem.PrtRecVersion);
-                dict.Add<uint>("nPaperSizeWidth", selItem.nPaperSizeWidth);
-                dict.Add<uint>("nPaperSizeHeight", selItem.nPaperSizeHeight);
-                dict.Add<bool>("bPaperSizeVisible", bVisible);
-                dict.Add<uint>("nPaperSizeType", selItem.nPaperSizeType);
-                dict.Add<uint>("nPaperSizeConstNo", selItem.nPaperSizeConstNo);
-                dict.Add<uint>("Direction", (uint)selItem.Direction);
-
-                if (bVisible)
+                // Only a successful load copies the count into the model and notifies it; after a
+                // failed load the count keeps its previous value.
+                if (result)
                 {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_VIEW, selItem.PaperSizeName);
+                    // Written through the property setter, which raises nothing, so the
+                    // notification on the next line is what refreshes the count in the view.
+                    this.PaperSizeCount = PaperSizeList.Count;
+                    OnPropertyChanged("PaperSizeCount");
                 }
-                else
-                {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_HIDE, selItem.PaperSizeName);
-                }
-                // The third argument is passed as true here and in the multi-item call below.
-                ServiceLocator.Printer.SetPaperSizeList(iot_id, dict, true, 
-                    (force_result) => {
-                        bRet = force_result.Get<bool>( "bResult" );
-                        nRet = force_result.Get<int>( "nDetail" );
+            });
 
-                        if (!bRet)
-                    {
-                            switch (nRet)
-                            {
-                            case -29: // リソースが使用中ERR
-                                AsyncMessage.ShowErrorMessage( ( sender_force, e_force ) =>
-                                    {
-                                    }, "jobRes_ResourceList_RscUsing_Edit_Error", dict.Get<string>("PaperSizeName")
-                                );
-                                break;
-                            case -19: // 更新情報相違ERR
-                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                {
-                                }, "jobRes_ResourceList_Modify_NG_Edit_Error", dict.Get<string>("PaperSizeName")
-                                    );
-                                break;
-                            default:
-                                AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
-                                    {
-                                }, "jobRes_ResourceList_Edit_Error", dict.Get<string>("PaperSizeName")
-                                    );
-                                break;
-                            }
-                        }
-                        else
-                        {
-                        // On success a PaperSize_Refresh event is dispatched instead of reloading
-                        // directly, so anything listening for that event refreshes too.
-                        _model.orgSelItem = selItem;
-                        // OKだった場合はサーバーイベントをだして一覧を再表示する
-                        ServerEvent serverEvent = new ServerEvent();
-                        serverEvent.type = "PaperSize_Refresh";
-                        ServiceLocator.Event.DispatchEvent(serverEvent);
-                        }
-                    }
-                );
-                }
-            else
+            // Filtering is a case-insensitive substring search under the current culture over
+            // name, width, height and comment; a null or empty keyword keeps every item. For
+            // example keyword "10" keeps an item whose width text contains 10 even if its name
+            // does not. The fields are tested in that order and the test stops at the first match,
+            // so any field it reaches must be a non-null string for IndexOf.
+            FilteredList = new FilteredCollection<PaperSizeItemModel>(PaperSizeList)
             {
-                // 選択PaperSize単体以上の表示／非表示設定
-                PropDict setMultiDict = new PropDict();
-                setMultiDict.Add<int>("Count", iCnt);
-                PropArray setArray = new PropArray();
-                string setNames = string.Empty;
-                // The selection is read in order, and index i becomes the ID the server reports as
-                // nID. selNodes keeps the names so a failing index can be shown by name.
-                for (int i = 0; i < iCnt; i++)
+                FilterAction = (item, kwd) =>
                 {
-                    // 選択中の情報を保存
-                    PaperSizeItemModel selItem = (PaperSizeItemModel)PaperSizeSelectedItems[i];
-                    selNodes[i] = selItem.PaperSizeName;
-
-                    PropDict setDict = new PropDict();
-                    setDict.Add<int>("ID", i);
-                    setDict.Add<string>("PaperSizeName", selItem.PaperSizeName);
-                    setDict.Add<string>("PaperSizeComment", selItem.PaperSizeComment);
-                    setDict.Add<string>("PrtRecVersion", selItem.PrtRecVersion);
-                    setDict.Add<uint>("nPaperSizeWidth", selItem.nPaperSizeWidth);
-                    setDict.Add<uint>("nPaperSizeHeight", selItem.nPaperSizeHeight);
-                    setDict.Add<bool>("bPaperSizeVisible", bVisible);
-                    setDict.Add<uint>("nPaperSizeType", selItem.nPaperSizeType);
-                    setDict.Add<uint>("nPaperSizeConstNo", selItem.nPaperSizeConstNo);
-                    setDict.Add<uint>("Direction", (uint)selItem.Direction);
-
-                    setArray.Add(setDict);
-                    // The log shows at most five names and gives the rest as a count, as in the
-                    // delete log.
-                    if (i < 5)
-                    {
-                        setNames += selItem.PaperSizeName + ",";
-                    }
+                    return string.IsNullOrEmpty(kwd) || (item.PaperSizeName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                                                || item.PaperSizeWidth.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                                                || item.PaperSizeHeight.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
+                                                || item.PaperSizeComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1);
                 }
-                setNames = setNames.TrimEnd(',');
-                setMultiDict.Add("SetList", setArray);
-
-                if (iCnt > 5)
-                    {
-                    setNames = string.Format(Foundation.Resources.Messages.MessageStrings.Resource_ConsoleLog_Operate_RscNames, setNames, iCnt-5);
-                    }
-                if (bVisible)
-                    {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_VIEW, setNames);
-                    }
-                else
-                    {
-                    ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_PAPERSIZE_HIDE, setNames);
-                    }
-                ServiceLocator.Printer.SetMultiPaperSizeList(iot_id, setMultiDict, true,
-                    (result) =>
-                        {
-                        bRet = result.Get<bool>("bResult");
-                        nRet = result.Get<int>("nDetail");
-
-                        if (!bRet)
-                            {
-                            nID = result.Get<int>("nID");
-                            selNode = selNodes[nID];
-                            switch (nRet)
-                                {
-                                case -29: // リソースが使用中ERR
-                                    AsyncMessage.ShowWarningMessage( ( sender_force, e_force ) =>
-                                        {
-                                        // The original request dictionary is passed on, so the
-                                        // retry can rebuild its entries from SetList.
-                                        PaperSizeSetRetry(iot_id,e_force.result, selNodes, setMultiDict, iCnt, nID);
-                                        }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_RscUsing_Multi_Edit_Error", selNode
-                                    );
-                                    break;
-                                case -19: // 更新情報相違ERR
-                                    AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
-                                        {
-                                        PaperSizeSetRetry(iot_id,e_force.result, selNodes, setMultiDict, iCnt, nID);
-                                        }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Modify_NG_Multi_Edit_Error", selNode
-                                    );
-                                    break;
-                                default:
-                                    AsyncMessage.ShowWarningMessage((sender_force, e_force) =>
-                                        {
-                                        PaperSizeSetRetry(iot_id,e_force.result, selNodes, setMultiDict, iCnt, nID);
-                                        }, (int)ASyncMessageButtons.YesNoCancel, "jobRes_ResourceList_Multi_Edit_Error", selNode
-                                    );
-                                    break;
-                                }
-                            }
-                        else
-                            {
-                            // OKだった場合はサーバーイベントをだして一覧を再表示する
-                            ServerEvent serverEvent = new ServerEvent();
-                            serverEvent.type = "PaperSize_Refresh";
-                            ServiceLocator.Event.DispatchEvent(serverEvent);
-                            }
-                        }
-                );
-            }
+            };
+            // The count value itself is read from the model, not from the filtered list, so this
+            // only prompts bindings on PaperSizeCount to read it again whenever filtering adds or
+            // removes rows.
+            FilteredList.CollectionChanged += (sender, ev) => { OnPropertyChanged("PaperSizeCount"); };
         }
-        /// <summary>
-        /// PaperSizeリスト表示設定リトライ
-        /// </summary>
-        /// <param name="res">現在の実行中の応答メッセージ</param>
-        /// <param name="selNodes">コピー元一覧情報(int)</param>
-        /// <param name="selDicts">設定パラメータのPropDict</param>
-        /// <param name="count">選択対象数</param>
-        /// <param name="nID">エラーのあった選択対象の配列ID</param>
-        public void PaperSizeSetRetry(uint iot_id, AsyncMessageResult res, string[] selNodes, PropDict selDicts, int count, int nID)
-        {
-            bool sent = false;
-            bool bRet = true;
-            bool bError = false;
-            PropDict setDict = new PropDict();
-            PropArray srcArray = new PropArray();
-            PropArray setArray = new PropArray();
-            string sSetResMessage = "";
-            string sResMessage = "";
-            int nResCount = 0;
-            string[] selRetryNodes = new string[count + 1];
 
-            // SetListを取り出す
-            srcArray = selDicts.Get<PropArray>("SetList");
-
-            switch (res)
-            {
-                // Yes resends from the failing item onward, including that item, with IDs
-                // renumbered from 0. Items before nID are not sent again.
-                case AsyncMessageResult.Yes: // リソースが使用中ERR、更新情報相違エラー
-                    sent = true; // エラー、危険操作(確認が必要)の場合
-                    setDict.Add("Count", count - nID);
-
-                    // SrcArrayはnIDの分飛ばしてセット
-                    int arynID = 0;
-                    for (int i = nID; i < count; i++)
-                        {
-                        PropDict dict = new PropDict();
-                        dict.Add<int>("ID", arynID);
-                        dict.Add<string>("PaperSizeName", srcArray.Get<PropDict>(i).Get<string>("PaperSizeName"));
-                        dict.Add<string>("PaperSizeComment", srcArray.Get<PropDict>(i).Get<string>("PaperSizeComment"));
-                        dict.Add<uint>("nPaperSizeWidth", srcArray.Get<PropDict>(i).Get<uint>("nPaperSizeWidth"));
-                        dict.Add<uint>("nPaperSizeHeight", srcArray.Get<PropDict>(i).Get<uint>("nPaperSizeHeight"));
-                        dict.Add<bool>("bPaperSizeVisible", srcArray.Get<PropDict>(i).Get<bool>("bPaperSizeVisible"));
-                        dict.Add<uint>("nPaperSizeType", srcArray.Get<PropDict>(i).Get<uint>("nPaperSizeType"));
-                        dict.Add<uint>("nPaperSizeConstNo", srcArray.Get<PropDict>(i).Get<uint>("nPaperSizeConstNo"));
-                        setArray.Add(dict);
-                        arynID++;
-                        }
-                    setDict.Add("SetList", setArray);
-                    break;
-                // No drops the failing item and all items before it, in the same way as the copy
-                // retry. Example: count 5, nID 1 → items 2, 3 and 4 are sent as IDs 0..2.
-                case AsyncMessageResult.No: // リソースが使用中ERR、更新情報相違エラーで同じ動作は以下回答
-                    sent = true; // エラー、危険操作(確認が必要)の場合
-                    bError = true;
-                    sResMessage = sResMessage + "- " + selNodes[nID] + "\n";
-                    count = count - nID - 1;
-                    setDict.Add("Count", count);
-                    selRetryNodes = new string[count + 1];
-                    for (int i = 0; i < count; i++)
-                        {
-                        selRetryNodes[i] = selNodes[i + nID + 1];
-                        PropDict dict = new PropDict();
-                        dict.Add<int>("ID", i);
-                        dict.Add<string>("PaperSizeName", srcArray.Get<PropDict>(i + nID + 1).Get<string>("PaperSizeName"));
-                        dict.Add<string>("PaperSizeComment", srcArray.Get<PropDict>(i + nID + 1).Get<string>("PaperSizeComment"));
-                        dict.Add<uint>("nPaperSizeWidth", srcArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeWidth"));
-                        dict.Add<uint>("nPaperSizeHeight", srcArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeHeight"));
-                        dict.Add<bool>("bPaperSizeVisible", srcArray.Get<PropDict>(i + nID + 1).Get<bool>("bPaperSizeVisible"));
-                        dict.Add<uint>("nPaperSizeType", srcArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeType"));
-                        dict.Add<uint>("nPaperSizeConstNo", srcArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeConstNo"));
-                        setArray.Add(dict);
-                        }
-                    setDict.Add("SetList", setArray);
-                    break;
-                // Any answer other than Yes or No sends nothing.
-                default:
-                    sent = false;
-                    break;
-                }
-            if (sent == true)
-                {
-                ServiceLocator.Printer.SetMultiPaperSizeList(iot_id, setDict, true, (result) => {
-                        bRet = result.Get<bool>("bResult");
-                        if (!bRet)
-                            {
-                            PropArray errsArray = new PropArray();
-                            PropDict errDict = new PropDict();
-                            int errID = 0;
-                            errsArray = result.Get<PropArray>("ResArray");
-                            nResCount = errsArray.Length;
-                            for (int i = 0; i < nResCount; i++)
-                                {
-                                errDict = new PropDict();
-                                errDict = errsArray.Get<PropDict>(i);
-                                errID = errDict.Get<int>("nID");
-                                if (res == AsyncMessageResult.Yes)
-                                    {
-                                    // The name limits and the "others" count work as in
-                                    // PaperSizeCopyRetry: five names after Yes, four plus the
-                                    // skipped name after No.
-                                    if (i < 5)
-                                        {
-                                        sResMessage = sResMessage + "- " + selNodes[errID + nID] + "\n";
-                                        }
-                                    }
-                                else
-                                    {
-                                    if (i < 4)
-                                        {
-                                        sResMessage = sResMessage + "- " + selRetryNodes[errID] + "\n";
-                                        }
-                                    }
-                                }
-                            if (res == AsyncMessageResult.Yes)
-                                {
-                                if (nResCount >= 6)
-                                    {
-                                    sResMessage += string.Format(Foundation.Resources.Messages.MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5);
-                                    }
-                                }
-                            else
-                                {
-                                if (nResCount >= 5)
-                                    {
-                                    sResMessage += string.Format(Foundation.Resources.Messages.MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5 + 1);
-                                    }
-                                }
-                            sSetResMessage += sResMessage;
-                            AsyncMessage.ShowErrorMessage( ( show_sender, show_e ) =>
-                                {
-                                if (show_e.result == AsyncMessageResult.OK)
-                                    {
-                                    GetPaperSizeListReload();
-                                    }
-                                }, "paperSizeManager_Multi_Edit_Error_Result", new string[] { sResMessage } );
-                            }
-                        else if (bError == true)
-                            {
-                            sSetResMessage += sResMessage;
-                            AsyncMessage.ShowWarningMessage(( show_sender, show_e ) =>
-                                {
-                                if (show_e.result == AsyncMessageResult.OK)
-                                    {
-                                    GetPaperSizeListReload();
-                                    }
-                                }, (int)ASyncMessageButtons.OK, "jobRes_ResourceList_Multi_Main", new object[] { sSetResMessage });
-                            }
-                        }
-                );
-                }
-            }
-        public Models.PaperSizeMgrListModel PaperSizeList
-            { get { return _model.PaperSizeList; } set { _model.PaperSizeList = value; } }
-
-        /// <summary>
-        /// 絞り込み用のPaperSizeリスト
-        /// </summary>
-        public FilteredCollection<PaperSizeItemModel> FilteredList { get; private set; }
-        /// <summary>
-        /// PaperSize件数
-        /// </summary>
-        public int PaperSizeCount { get { return _model.PaperSizeCount; } set { _model.PaperSizeCount = value; } }
-        /// <summary>
-        /// PaperSize選択項目
-        /// </summary>
-        public PaperSizeItemModel PaperSizeSelect
-            {
-            get { return _model.PaperSizeSelect; } set
-                {
-                _model.PaperSizeSelect = value;
-                if (_model.PaperSizeSelect != null)
-                    {
-                    // Entries with type 0 can be copied but never deleted. All other types allow
-                    // both.
-                    if (_model.PaperSizeSelect.nPaperSizeType == 0)
-                        {
-                        _model.IsDeletePaperSize = false;
-                        _model.IsCopyPaperSize = true;
-                        }
-                    else
-                        {
-                        _model.IsDeletePaperSize = true;
-                        _model.IsCopyPaperSize = true;
-                        }
-                    _model.IsEditPaperSize = true;
-                    _model.IsBtnExportPaperSize = true;
-                    // 選択中PaperSizeの表示状態、
-                    if (_model.PaperSizeSelect.bPaperSizeVisible == true)
-                        {
-                        _model.IsVisiblePaperSize = false;
-                        _model.IsCollapsedPaperSize = true;
-                        }
-                    else
-                        {
-                        _model.IsVisiblePaperSize = true;
-                        _model.IsCollapsedPaperSize = false;
-                        }
-                    }
-                else
-                    {
-                    // With no selection, every per-item action is turned off.
-                    _model.IsEditPaperSize = false;
-                    _model.IsDeletePaperSize = false;
-                    _model.IsCopyPaperSize = false;
-                    _model.IsBtnExportPaperSize = false;
-                    _model.IsVisiblePaperSize = false;
-                    _model.IsCollapsedPaperSize = false;
-                    }
-                OnPropertyChanged("IsEditPaperSize");
-                OnPropertyChanged("IsDeletePaperSize");
-                OnPropertyChanged("IsCopyPaperSize");
-                OnPropertyChanged("IsBtnExportPaperSize");
-                OnPropertyChanged("IsVisiblePaperSize");
-                OnPropertyChanged("IsCollapsedPaperSize");
-                OnPropertyChanged("PaperSizeSelect");
-                }
-            }
-        /// <summary>
-        /// PaperSize選択位置
-        /// </summary>
-        public int PaperSizeListIndex
-            {
-            get { return _model.PaperSizeListIndex; } set
-                {
-                _model.PaperSizeListIndex = value;
-                // A negative index means nothing is selected, so edit and export are turned off.
-                // Other flags are left to the selection setters.
-                if(_model.PaperSizeListIndex < 0)
-                    {
-                    _model.IsEditPaperSize = false;
-                    _model.IsBtnExportPaperSize = false;
-                    }
-                OnPropertyChanged("IsEditPaperSize");
-                OnPropertyChanged("IsBtnExportPaperSize");
-                }
-            }
-        public System.Collections.IList PaperSizeSelectedItems
-            { get { return _model.PaperSizeSelectedItems; } set { _model.PaperSizeSelectedItems = value; } }
-        /// <summary>
-        /// 選択中アイテム数
-        /// </summary>
-        public int PaperSizeSelectedCount
-            { get { return _model.PaperSizeSelectedCount; }
-            set
-                {
-                _model.PaperSizeSelectedCount = value;
-                // With several items selected, editing and copying are turned off, while delete,
-                // export, show and hide are all offered, because the items may differ in
-                // visibility.
-                if (_model.PaperSizeSelectedCount > 1)
-                    {
-                    _model.IsEditPaperSize = false;
-                    _model.IsBtnExportPaperSize = true;
-                    _model.IsVisiblePaperSize = true;
-                    _model.IsCollapsedPaperSize = true;
-                    _model.IsCopyPaperSize = false;
-                    _model.IsDeletePaperSize = true;
-                    }
-                else if (_model.PaperSizeSelectedCount == 0)
-                    {
-                    _model.IsEditPaperSize = false;
-                    _model.IsBtnExportPaperSize = false;
-                    _model.IsCopyPaperSize = false;
-                    _model.IsDeletePaperSize = false;
-                    }
-                else
-                    {
-                    // With exactly one item, show/hide and delete are set by the PaperSizeSelect
-                    // setter, so they are not touched here.
-                    _model.IsEditPaperSize = true;
-                    _model.IsBtnExportPaperSize = true;
-                    // PaperSizeVisibleはSelectionChanged時に設定
-                    }
-                OnPropertyChanged("IsEditPaperSize");
-                OnPropertyChanged("IsBtnExportPaperSize");
-                OnPropertyChanged("IsVisiblePaperSize");
-                OnPropertyChanged("IsCollapsedPaperSize");
-                OnPropertyChanged("IsCopyPaperSize");
-                OnPropertyChanged("IsDeletePaperSize");
-                }
-            }
-
-        #region Abilityチェック
-        /// <summary>
-        /// New可/不可
-        /// </summary>
-        public bool IsNewPaperSize
-            { get { return _model.IsNewPaperSize; } set { _model.IsNewPaperSize = value; } }
-        /// <summary>
-        /// 編集可/不可
-        /// </summary>
-        public bool IsEditPaperSize
-            { get { return _model.IsEditPaperSize; } set { _model.IsEditPaperSize = value; } }
-        /// <summary>
-        /// 削除可/不可
-        /// </summary>
-        public bool IsDeletePaperSize
-            { get { return _model.IsDeletePaperSize; } set { _model.IsDeletePaperSize = value; } }
-        /// <summary>
-        /// コピー可/不可
-        /// </summary>
-        public bool IsCopyPaperSize
-            { get { return _model.IsCopyPaperSize; } set { _model.IsCopyPaperSize = value; } }
-        /// <summary>
-        /// 選択中PaperSizeの表示状態による表示非表示切替
-        /// </summary>
-        public bool IsVisiblePaperSize
-            { get { return _model.IsVisiblePaperSize; } set { _model.IsVisiblePaperSize = value; } }
-        /// <summary>
-        /// 選択中PaperSizeの表示状態による表示非表示切替
-        /// </summary>
-        public bool IsCollapsedPaperSize
-            { get { return _model.IsCollapsedPaperSize; } set { _model.IsCollapsedPaperSize = value; } }
-        /// <summary>
-        /// 読込み可/不可
-        /// </summary>
-        public bool IsImportPaperSize
-            { get { return _model.IsImportPaperSize; } set { _model.IsImportPaperSize = value; } }
-        /// <summary>
-        /// 書き出し可/不可
-        /// </summary>
-        public bool IsBtnExportPaperSize
-            { get { return _model.IsBtnExportPaperSize; } set { _model.IsBtnExportPaperSize = value; } }
-        #endregion Abilityチェック
-        public System.Windows.Visibility ButtonVisibility
-            { get;set; }
-        /// <summary>
-        /// 新規ボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsNewVisibleMode
-            {
-            get
-                {
-                // Each button is shown only when the logged-on user holds the matching right. The
-                // value is worked out on each read, which is why the constructor raises these
-                // properties again on logon changes.
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_New"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-        /// <summary>
-        /// 編集ボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsEditVisibleMode
-            {
-            get
-            {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Edit"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// 参照ボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsReferenceVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Reference"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// コピーボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsCopyVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Copy"))
-                {
-                    return System.Windows.Visibility.Collapsed;
-                }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// 削除ボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsDeleteVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Delete"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// 書き出しボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsExportVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Export"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-        /// <summary>
-        /// 読込みボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsImportVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Import"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// リソース表示ボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsRscDisplayVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_DisplayPaperSize"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// リソース非表示ボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsRscNotDisplayVisibleMode
-            {
-            get {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_NotDisplayPaperSize"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
-        /// <summary>
-        /// リロードボタン表示・非表示権限
-        /// </summary>
-        public System.Windows.Visibility IsReLoadVisibleMode
-            {
-            get
-                {
-                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_ReLoad"))
-                    {
-                    return System.Windows.Visibility.Collapsed;
-                    }
-                return System.Windows.Visibility.Visible;
-                }
-            }
-
+        #endregion
 
         /// <summary>
         /// 用紙サイズ情報のイベントコールバック
@@ -1692,5 +213,2001 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 _view.ScrollSelectView();
             }
         }
-        }//class PaperSizeMgrVM
-    }//namespace 
+
+        /// <summary>
+        /// 用紙サイズ一覧リフレッシュ
+        /// Eventによる更新
+        /// </summary>
+        /// <param name="e">ServerEventArgs</param>
+        private void PaperSizeListRefresh(ServerEventArgs e)
+        {
+            // Handles the PaperSize_Refresh server event registered in the constructor, which
+            // PaperSizeListVisibility dispatches after a successful change. An event carrying
+            // ImportPaperSizeName stores that name as the pending selection and tells the reload
+            // to arm reselection. An event without arguments or without that key reloads with the
+            // flag off.
+            bool bSet = false;
+
+            if (e.args != null)
+            {
+                if (e.args.Contains("ImportPaperSizeName"))
+                {
+                    // The name is stored before the reload starts, so it is already in place when
+                    // the reload's callback arms the flag and PaperSizeChanged later reads both.
+                    SelPaperSizeName = e.args.Get<string>("ImportPaperSizeName");
+                    bSet = true;
+                }
+            }
+
+            // bSet passes through to the reload, which sets the reselection flag only after a
+            // successful load.
+            GetPaperSizeListReload(bSet);
+        }
+
+        #region プロパティ
+
+        /// <summary>
+        /// 編集、更新用紙サイズ名の設定
+        /// </summary>
+        public string SelPaperSizeName
+        {
+            // Setting the name alone does not cause reselection: PaperSizeChanged uses it only
+            // once GetPaperSizeListReload(true) has set the companion flag. The copy and import
+            // paths therefore set this first and reload with true afterwards.
+            set
+            {
+                _SelPaperSizeName = value;
+            }
+            get
+            {
+                return _SelPaperSizeName;
+            }
+        }
+       
+        #endregion
+
+        /// <summary>
+        /// "用紙サイズ"一覧取得処理
+        /// Eventによる更新
+        /// </summary>
+        /// <param name="IsSetSelPaperSizeName">再取得で選択する用紙サイズ名があるかどうか</param>
+        public void GetPaperSizeListReload(bool IsSetSelPaperSizeName = false)
+        {
+            // Reloads the shared list for printer 1. On success edit and export are disabled,
+            // since the earlier selection may no longer exist. The list, count and those two flags
+            // are then notified, and the reselection flag is stored last for PaperSizeChanged to
+            // read. On a failed load nothing is touched, so an earlier flag value and pending name
+            // stay as they were.
+            uint iot_id = 1;
+
+            CommonPaperSizeList.GetInstance(iot_id).Load(result =>
+            {
+                {
+                    if (result)
+                    {
+                        //各ボタン状態
+                        _model.IsEditPaperSize = false;
+                        // Written to the model directly, so the notifications below are what tell
+                        // the view about both changes.
+                        _model.IsBtnExportPaperSize = false;
+
+                        //PaperSizeリストボックス更新
+                        OnPropertyChanged("PaperSizeList");
+
+                        //PaperSize件数更新
+                        OnPropertyChanged("PaperSizeCount");
+
+                        OnPropertyChanged("IsEditPaperSize");
+                        OnPropertyChanged("IsBtnExportPaperSize");
+
+                        // Storing the flag only inside the success branch means a failed load
+                        // never arms reselection, even when true was passed.
+                        _IsSetSelPaperSizeName = IsSetSelPaperSizeName;
+                    }
+                    return;
+                }
+            });
+        }
+
+        /// <summary>
+        /// 用紙サイズ削除処理
+        /// </summary>
+        public void DeletePaperSizes()
+        {
+            // 選択リストを準備 リストから選択削除 
+            List<string> names = new List<string>();
+            // Names are copied out of the selection before the dialog opens, so a selection change
+            // while the confirmation is shown does not change what gets deleted.
+            foreach (PaperSizeItemModel item in PaperSizeSelectedItems)
+            {
+                names.Add(item.PaperSizeName);
+            }
+            // With nothing selected no dialog appears and no request is made.
+            if (names.Count > 0)
+            {
+                // Only Yes starts the run, with every option off: no force, ask on each problem,
+                // show each error. Any other answer makes no request and does not reload.
+                AsyncMessageViewBase.NotifyEventHandler notify = (s, e) =>
+                {
+                    if (e.result == AsyncMessageResult.Yes)
+                    {
+                        DeletePaperSizeList(names, false, false, false);
+                    }
+                };
+                // The confirmation receives both the name list and its count for display.
+                TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessageForMultiSelection(
+                                                                              notify,
+                                                                              "jobRes_ResourceList_Delete",
+                                                                              "jobRes_ResourceList_Multi_Main",
+                                                                              names,
+                                                                              names.Count);
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズリスト Delete
+        /// 用紙サイズの削除（再帰的に行われる）
+        /// </summary>
+        public void DeletePaperSizeList(List<string> selNodes, bool bForce, bool unShowAsk, bool unShowError)
+        {
+            // Deletes the names in selNodes one at a time, head first, continuing from each
+            // service callback instead of looping. selNodes is the same list object throughout and
+            // is shortened in place as items finish or are skipped. bForce is passed to the
+            // service for the head item. unShowAsk holds the operator's same-way answer for in-use
+            // prompts. unShowError makes error cases skip the item without a dialog.
+            bool bRet = true;
+            int nRet = 0;
+            uint iot_id = 1;
+
+            // Recursion ends when the list is empty; the else branch then reloads the screen once
+            // for the whole run.
+            if (selNodes.Count > 0)
+            {
+                // Only the head name is sent; the callback decides whether to advance, ask, retry
+                // or stop.
+                ServiceLocator.Printer.PaperSizeListDelete(iot_id, selNodes[0], bForce, result =>
+                    {
+                        // bResult says whether the head was deleted; nDetail carries the code the
+                        // switch below uses to pick the message and the follow-up.
+                        bRet = result.Get<bool>("bResult");
+                        nRet = result.Get<int>("nDetail");
+                        if (bRet == true)
+                        {
+                            // Dropping the head before recursing is what advances the run; the
+                            // failure branches keep the head when they retry it forced.
+                            selNodes.RemoveAt(0);
+
+                            // A forced delete covers one item unless the operator chose the same
+                            // way for all. Example: the operator answers Yes without the same-way
+                            // option for item A. A is forced, bForce then goes back to false, and
+                            // item B is first tried unforced.
+                            if (unShowAsk == false)
+                            {
+                                bForce = false;
+                            }
+
+                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                            return;
+                        }
+
+                        // Message detail: a newline followed by the failing name, which is still
+                        // selNodes[0] at this point.
+                        StringBuilder sb = new StringBuilder();
+                        sb.Append("\n");
+                        sb.Append(selNodes[0]);
+
+                        // Except for the in-use case the codes share one pattern with different
+                        // message keys. When unShowError is set the item is skipped silently.
+                        // Otherwise, while more than one item remains, the operator gets a
+                        // skip-or-stop dialog. For the last item a plain error is shown and the
+                        // list is reloaded.
+                        switch (nRet)
+                        {                            
+                            // 指定の用紙サイズは存在しない
+                            case -17:
+                                {
+                                    // Silent skip: the head is dropped and the run continues,
+                                    // carrying bForce over only when the operator chose the same
+                                    // way for all, otherwise resetting it.
+                                    if (unShowError)
+                                    {
+                                        selNodes.RemoveAt(0);
+
+                                        if (unShowAsk)
+                                        {
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                        }
+                                        else
+                                        {
+                                            DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // With more items left the operator may skip this one and
+                                        // continue. The dialog's same-way option becomes
+                                        // unShowError, so ticking it makes later error items skip
+                                        // without dialogs. Any answer other than OK stops the run
+                                        // and reloads.
+                                        if (selNodes.Count > 1)
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.OK)
+                                                {
+                                                    // Removal happens only after the answer arrives, so
+                                                    // the list is untouched while the dialog is open.
+                                                    selNodes.RemoveAt(0);
+
+                                                    if (unShowAsk)
+                                                    {
+                                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, sameway);
+                                                    }
+                                                    else
+                                                    {
+                                                        DeletePaperSizeList(selNodes, false, unShowAsk, sameway);
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    GetPaperSizeListReload();
+                                                }
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessageWithOption(notify, "jobRes_ResourceList_Multi_Delete_NoExist_Error", sb.ToString());
+                                        }
+                                        else
+                                        {
+                                            // For the last remaining item the error is only
+                                            // reported; whatever the answer, the list is reloaded
+                                            // and the run ends.
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) => GetPaperSizeListReload();
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Delete_NoExist_Error", sb.ToString());
+                                        }
+                                    }
+                                }
+                                break;
+                            // 使用中（英丸中）
+                            case -29:
+                                {
+                                    // 処理継続チェック
+                                    if (unShowAsk)
+                                    {
+                                        // bForceチェック
+                                        if (bForce)
+                                        {
+                                            // 強制継続
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                        }
+                                        else
+                                        {
+                                            // 処理中断
+                                            // エラー通知を行い、処理を継続する
+                                            selNodes.RemoveAt(0);
+                                            // When the operator earlier declined forcing with
+                                            // the same-way option, later in-use items are
+                                            // skipped without a prompt; skipping the last one
+                                            // empties the queue, and the next call reloads.
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                            return;
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // More items left: Yes retries the same head with force,
+                                        // No skips it unforced, and anything else stops and
+                                        // reloads. The dialog's same-way option becomes unShowAsk,
+                                        // so the chosen answer repeats without asking for later
+                                        // in-use items.
+                                        if (selNodes.Count > 1)
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.Yes)
+                                                {
+                                                    // The head is not removed here, so the next call
+                                                    // sends the same name again, this time forced.
+                                                    DeletePaperSizeList(selNodes, true, sameway, unShowError);
+                                                }
+                                                else if (e.result == AsyncMessageResult.No)
+                                                {
+                                                    selNodes.RemoveAt(0);
+
+                                                    // bForce is reset to false for the next item, so
+                                                    // declining force for this one never forces the
+                                                    // next.
+                                                    DeletePaperSizeList(selNodes, false, sameway, unShowError);
+                                                }
+                                                else
+                                                {
+                                                    GetPaperSizeListReload(false);
+                                                }
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessageWithOption(notify, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString());
+                                        }
+                                        else
+                                        {
+                                            // Last item: Yes retries it forced and carries the
+                                            // same-way choice; any other answer reloads and ends
+                                            // the run.
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.Yes)
+                                                {
+                                                    DeletePaperSizeList(selNodes, true, sameway, unShowError);
+                                                }
+                                                else
+                                                {
+                                                    GetPaperSizeListReload();
+                                                }
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 12, 8, "jobRes_ResourceList_Multi_Delete_Using_Error", sb.ToString());
+                                        }
+                                    }
+                                }
+                                break;
+                            // 使用中
+                            case -21:
+                                {
+                                    // Same skip-or-stop handling as the missing-item case,
+                                    // reported with the prtRes NG message keys.
+                                    if (unShowError)
+                                    {
+                                        selNodes.RemoveAt(0);
+
+                                        if (unShowAsk)
+                                        {
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                        }
+                                        else
+                                        {
+                                            DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (selNodes.Count > 1)
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.OK)
+                                                {
+                                                    // OK drops the head; the dialog's same-way option
+                                                    // becomes unShowError for the remaining items,
+                                                    // exactly as in the missing-item case.
+                                                    selNodes.RemoveAt(0);
+
+                                                    if (unShowAsk)
+                                                    {
+                                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, sameway);
+                                                    }
+                                                    else
+                                                    {
+                                                        DeletePaperSizeList(selNodes, false, unShowAsk, sameway);
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    GetPaperSizeListReload();
+                                                }
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessageWithOption(notify, "prtRes_ResourceList_Multi_Delete_NG_Error", sb.ToString());
+                                        }
+                                        else
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) => GetPaperSizeListReload();
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "prtRes_ResourceList_Delete_NG_Error", sb.ToString());
+                                        }
+                                    }
+                                }
+                                break;
+                            case -42:
+                                {
+                                    // Code -42 gets the same skip-or-stop handling, reported with
+                                    // the Locked message keys.
+                                    if (unShowError)
+                                    {
+                                        selNodes.RemoveAt(0);
+
+                                        if (unShowAsk)
+                                        {
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                        }
+                                        else
+                                        {
+                                            DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        if (selNodes.Count > 1)
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.OK)
+                                                {
+                                                    selNodes.RemoveAt(0);
+
+                                                    if (unShowAsk)
+                                                    {
+                                                        DeletePaperSizeList(selNodes, bForce, unShowAsk, sameway);
+                                                    }
+                                                    else
+                                                    {
+                                                        DeletePaperSizeList(selNodes, false, unShowAsk, sameway);
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    GetPaperSizeListReload();
+                                                }
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessageWithOption(notify, "jobRes_ResourceList_Multi_Delete_Locked_Error", sb.ToString());
+                                        }
+                                        else
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) => GetPaperSizeListReload();
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Delete_Locked_Error", sb.ToString());
+                                        }
+                                    }
+                                }
+                                break;
+                            default:
+                                {
+                                    // Any other code is skipped silently when errors are
+                                    // suppressed, as in the cases above.
+                                    if (unShowError)
+                                    {
+                                        selNodes.RemoveAt(0);
+
+                                        if (unShowAsk)
+                                        {
+                                            DeletePaperSizeList(selNodes, bForce, unShowAsk, unShowError);
+                                        }
+                                        else
+                                        {
+                                            DeletePaperSizeList(selNodes, false, unShowAsk, unShowError);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        // Unlike the other error cases, while more items remain
+                                        // the operator can retry the head forced (Yes) or skip it
+                                        // (No). Here the same-way option is stored as unShowAsk
+                                        // rather than unShowError. For the last item only an error
+                                        // is shown before the reload.
+                                        if (selNodes.Count > 1)
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.Yes)
+                                                {
+                                                    DeletePaperSizeList(selNodes, true, sameway, unShowError);
+                                                }
+                                                else if (e.result == AsyncMessageResult.No)
+                                                {
+                                                    selNodes.RemoveAt(0);
+
+                                                    DeletePaperSizeList(selNodes, false, sameway, unShowError);
+                                                }
+                                                else
+                                                {
+                                                    GetPaperSizeListReload();
+                                                }
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessageWithOption(notify, "jobRes_ResourceList_Multi_Delete_ResError", sb.ToString());
+                                        }
+                                        else
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) => GetPaperSizeListReload();
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Delete_ResError", sb.ToString());
+                                        }
+                                    }
+                                }
+                                break;
+                        }
+                    });
+            }
+            else
+            {
+                GetPaperSizeListReload();
+            }
+        }
+
+        #region 複合コピー
+        /// <summary>
+        /// 用紙サイズ複合 Copy を再度行う
+        /// </summary>
+        public void PaperSizeCopyRetry(uint iotid
+                                   , AsyncMessageResult res
+                                   , string[] srcNodes
+                                   , string[] distNodes
+                                   , int count
+                                   , int nID)
+        {
+            // Continues a batch copy once the operator answers the warning for the failing entry.
+            // srcNodes and distNodes hold the names by batch ID, count is the batch size and nID
+            // the failing entry's index. WarningOK resends the whole batch. WarningNo skips the
+            // failing entry and resends only the entries after it, renumbered from 0. Any other
+            // answer ends without a request or reload.
+            bool bRet = true;
+            bool bRetry = false;
+            bool bError = false;
+
+            PropDict srcMultiDict = new PropDict();
+            PropDict distMultiDict = new PropDict();
+            PropArray srcArray = new PropArray();
+            PropArray distArray = new PropArray();
+
+            string sCopyResMessage = "";
+            string sResMessage = "";
+            int nResCount = 0;
+            int nID_Err = 0;
+
+            // Only the first count slots are used; the extra slot matches the caller's array
+            // sizing.
+            string[] srcRetryNodes = new string[count + 1];
+            string[] distRetryNodes = new string[count + 1];
+
+            // Starts from the field's header line; appending to this local copy leaves the field
+            // unchanged for later runs.
+            sCopyResMessage = sCopyMessage;
+
+            // 続行、上書き
+            switch (res)
+            {
+                case AsyncMessageResult.WarningOK:
+                    {
+                        bRetry = true;
+
+                        // The full batch is rebuilt with the original IDs 0 to count-1, so failure
+                        // IDs reported back index straight into srcNodes.
+                        srcMultiDict.Add("Count", count);
+                        distMultiDict.Add("Count", count);
+
+                        for (int i = 0; i < count; i++)
+                        {
+                            PropDict srcDict = new PropDict();
+                            srcDict.Add("ID", i);
+                            srcDict.Add("PaperSizeName", srcNodes[i]);
+                            srcArray.Add(srcDict);
+
+                            PropDict distDict = new PropDict();
+                            distDict.Add("ID", i);
+                            distDict.Add("PaperSizeName", distNodes[i]);
+                            distArray.Add(distDict);
+                        }
+
+                        srcMultiDict.Add<PropArray>("SrcList", srcArray);
+                        distMultiDict.Add<PropArray>("DistList", distArray);
+                    }
+                    break;
+                // このままにする
+                case AsyncMessageResult.WarningNo:
+                    {
+                        bRetry = true;
+                        bError = true;
+
+                        // The skipped entry becomes the first line of the result message.
+                        sResMessage = sResMessage + "- " + srcNodes[nID] + "\n";
+
+                        // Only entries after the failing one are kept. Example: count 5 and nID 1
+                        // give count 3, and originals 2, 3 and 4 go out as IDs 0, 1 and 2, with
+                        // srcRetryNodes mapping those new IDs back to names.
+                        count = count - nID - 1;
+                        srcMultiDict.Add("Count", count);
+                        distMultiDict.Add("Count", count);
+
+                        srcRetryNodes = new string[count + 1];
+                        distRetryNodes = new string[count + 1];
+
+                        for (int i = 0; i < count; i++)
+                        {
+                            srcRetryNodes[i] = srcNodes[i + nID + 1];
+                            distRetryNodes[i] = distNodes[i + nID + 1];
+
+                            PropDict srcDict = new PropDict();
+                            srcDict.Add("ID", i);
+                            srcDict.Add("PaperSizeName", srcRetryNodes[i]);
+                            srcArray.Add(srcDict);
+
+                            PropDict distDict = new PropDict();
+                            distDict.Add("ID", i);
+                            distDict.Add("PaperSizeName", distRetryNodes[i]);
+                            distArray.Add(distDict);
+                        }
+
+                        srcMultiDict.Add<PropArray>("SrcList", srcArray);
+                        distMultiDict.Add<PropArray>("DistList", distArray);
+                    }
+                    break;
+                // 中止
+                case AsyncMessageResult.WarningCancel:
+                default:
+                    {
+                        // Stopping sends nothing and reloads nothing; the list stays as it was
+                        // after the first batch request.
+                        bRetry = false;
+                    }
+                    break;
+            }
+
+            // ファイルコピー先名称のみ存在する場合の再コピー
+            if (bRetry)
+            {
+                // The second attempt passes true where the first batch request in
+                // CopyPaperSizeList passed false.
+                ServiceLocator.Printer.PaperSizeListMultiCopy(
+                    iotid,
+                    srcMultiDict,
+                    distMultiDict,
+                    true,
+                    result =>
+                    {
+                        // On failure ResArray lists each failing entry by the ID it had in the
+                        // batch just sent. That is why the WarningOK path looks names up in
+                        // srcNodes and the WarningNo path in srcRetryNodes.
+                        bRet = result.Get<bool>("bResult");
+                        if (bRet == false)
+                        {
+                            PropArray ResArray = new PropArray();
+                            ResArray = result.Get<PropArray>("ResArray");
+
+                            nResCount = ResArray.Length;
+
+                            for (int m = 0; m < nResCount; m++)
+                            {
+                                PropDict IDDic = new PropDict();
+                                IDDic = ResArray.Get<PropDict>(m);
+                                nID_Err = IDDic.Get<int>("nID");
+                                
+                                // 続行、上書き
+                                if (res == AsyncMessageResult.WarningOK)
+                                {
+                                    // 5件目まではメッセージ連結
+                                    if (m < 5)
+                                    {
+                                        // At most five failing names are listed.
+                                        sResMessage = sResMessage + "- " + srcNodes[nID_Err] + "\n";
+                                    }
+                                }
+                                else
+                                {
+                                    // The skipped entry already took one of the five lines, so
+                                    // only four retry failures are listed here.
+                                    if (m < 5 - 1)
+                                    {
+                                        sResMessage = sResMessage + "- " + srcRetryNodes[nID_Err] + "\n";
+                                    }
+                                }
+                            }
+
+                            if (res == AsyncMessageResult.WarningOK)
+                            {
+                                // Failures beyond the five listed are summarised with the
+                                // other-file text. Example: seven failures list five and report 2
+                                // more; exactly five list all and add nothing.
+                                if (nResCount >= 5 + 1)
+                                {
+                                    sResMessage += string.Format(MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5);
+                                }
+                            }
+                            else
+                            {
+                                // Counted with the skipped entry included. Example: one skipped
+                                // plus seven failures lists the skipped name and four failures,
+                                // then reports 7 - 5 + 1 = 3 more, so all eight are accounted for.
+                                if (nResCount >= 5)
+                                {
+                                    sResMessage += string.Format(MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5 + 1);
+                                }
+                            }
+
+                            sCopyResMessage += sResMessage;
+
+                            // The list reloads only when the dialog is answered OK.
+                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                            {
+                                AsyncMessageResult ret = e.result;
+                                if (ret == AsyncMessageResult.OK)
+                                {
+                                    GetPaperSizeListReload();
+                                }
+                            };
+
+                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 1, "jobRes_ResourceList_Multi_Main", sCopyResMessage);
+                            return;
+                        }
+
+                        // エラー存在時は、単にメッセージを出して終了
+                        if (bError)
+                        {
+                            // The resend itself succeeded but one entry was skipped, so the header
+                            // and the skipped name are still shown, with a reload on OK.
+                            sCopyResMessage += sResMessage;
+
+                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                            {
+                                AsyncMessageResult ret = e.result;
+                                if (ret == AsyncMessageResult.OK)
+                                {
+                                    GetPaperSizeListReload();
+                                }
+                            };
+                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 1, "jobRes_ResourceList_Multi_Main", sCopyResMessage);
+                            return;
+                        }
+
+                        // バインド更新
+                        GetPaperSizeListReload();
+                    });
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// 用紙サイズコピー処理
+        /// </summary>
+        public void CopyPaperSizeList()
+        {
+            // Copies the selected paper sizes under new names built from the originals. Exactly
+            // one selected item uses the single copy request and reselects the copy on success.
+            // Any other count, zero included, takes the batch path, whose failures go to
+            // PaperSizeCopyRetry through a warning dialog.
+            bool bRet = true;
+            int nRet = 0;
+            int nID = 0;
+            int iCnt = 0;
+            uint iotid = 1;
+
+            // Indexed by batch ID, so a failing ID from the service maps straight back to its
+            // source and destination names; only the first count slots are filled.
+            string[] srcNodes = new string[PaperSizeSelectedCount + 1];
+            string[] distNodes = new string[PaperSizeSelectedCount + 1];
+
+            string selNode = "";
+            string strOrg = "";
+            string strRes = "";
+
+            if (PaperSizeSelectedCount == 1)
+            {
+                // リスト取得
+                if (bRet == true)
+                {
+                    PaperSizeItemModel selItem = new PaperSizeItemModel(new PropDict());
+                    selItem = PaperSizeSelect;
+                    // The list is loaded again before naming so the clash check compares against
+                    // the names the printer currently holds; if the load fails nothing further
+                    // happens.
+                    PaperSizeList.LoadAsync(result => 
+                    {
+                        if (result == true)
+                        {
+                            strOrg = selItem.PaperSizeName;
+                            strRes = MakeCopyName(strOrg);
+
+                            // コピー
+                            ServiceLocator.Printer.PaperSizeListCopy(
+                                iotid,
+                                strOrg,
+                                strRes,
+                                false,
+                                result_copy =>
+                                {
+                                    bRet = result_copy.Get<bool>("bResult");
+                                    nRet = result_copy.Get<int>("nDetail");
+
+                                    // On success the new name is stored as the pending selection
+                                    // and the reload is asked to arm it, so PaperSizeChanged
+                                    // selects the copy afterwards.
+                                    if (bRet)
+                                    {
+                                        // 再選択用
+                                        this.SelPaperSizeName = strRes;
+
+                                        GetPaperSizeListReload(true);
+                                        return;
+                                    }
+
+                                    // Each failure code shows its own error and no reload follows,
+                                    // whatever the answer. Source-side codes show the source name,
+                                    // while -7, -13 and the default case show the generated
+                                    // destination name.
+                                    switch (nRet)
+                                    {
+                                        // 指定の Source Name の用紙サイズの内容は有効でない
+                                        case -6:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_SrcName_Copy_Error", strOrg);
+                                                break;
+                                            }
+                                        // 指定の Destination Name が有効でない
+                                        case -7:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_DistName_Copy_Error", strRes);
+                                                break;
+                                            }
+                                        // 指定の Destination Name が最大登録数を超過する
+                                        case -13:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_MaxEntry_Copy_Error", strRes);
+                                                break;
+                                            }
+                                        // 指定の Source Name の用紙サイズファイルは存在しない
+                                        case -17:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_NotExist_Copy_Error", strOrg);
+                                                break;
+                                            }
+                                        // 使用中（英丸中）
+                                        case -29:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_Using_Copy_Error", strOrg);
+                                                break;
+                                            }
+                                        // 参照中
+                                        case -31:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_Refer_Copy_Error", strOrg);
+                                                break;
+                                            }
+                                        // ディスクの容量不足
+                                        case -36:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_DiskFull_Copy_Error", strOrg);
+                                                break;
+                                            }
+                                        default:
+                                            {
+                                                TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) => { AsyncMessageResult res = (AsyncMessageResult)e.result; },
+                                                    "jobRes_ResourceList_Copy_Error", strRes);
+                                                break;
+                                            }
+                                    }
+                                });
+                        }
+                    });
+                }
+            }
+            else
+            {
+                // Batch path: the source and destination dictionaries each carry the count and,
+                // once built, a list of entries keyed by ID.
+                PropDict srcMultiDict = new PropDict();
+                srcMultiDict.Add("Count", PaperSizeSelectedCount);
+                PropDict  distMultiDict = new PropDict();
+                distMultiDict.Add("Count", PaperSizeSelectedCount);
+                PropArray srcArray = new PropArray();
+                PropArray distArray = new PropArray();
+
+                // The selection and its count are copied before the asynchronous load, so the
+                // batch is built from what was selected when the command ran.
+                IList selItems = new ObservableCollection<PaperSizeItemModel>();
+                foreach (var item in PaperSizeSelectedItems)
+                {
+                    selItems.Add(item);
+                }
+                int selCount = PaperSizeSelectedCount;
+
+                // リスト取得
+                PaperSizeList.LoadAsync(result => 
+                {
+                    if (result == true)
+                    {
+                        // Each source gets its own candidate name, made as in the single path.
+                        for (iCnt = 0; iCnt < selCount; iCnt++)
+                        {
+                            PaperSizeItemModel selItem = (PaperSizeItemModel)selItems[iCnt];
+
+                            strOrg = selItem.PaperSizeName;
+                            strRes = MakeCopyName(strOrg);
+
+                            PropDict srcDict = new PropDict();
+                            PropDict distDict = new PropDict();
+                            srcDict.Add("ID", iCnt);
+                            srcDict.Add("PaperSizeName", strOrg);
+                            // srcNodes and distNodes are filled at the same index as the entry's
+                            // ID, which the service reports back on failure.
+                            srcNodes[iCnt] = strOrg;
+                            distDict.Add("ID", iCnt);
+                            distDict.Add("PaperSizeName", strRes);
+                            distNodes[iCnt] = strRes;
+                            srcArray.Add(srcDict);
+                            distArray.Add(distDict);
+                        }
+
+                        srcMultiDict.Add("SrcList", srcArray);
+                        distMultiDict.Add("DistList", distArray);
+
+                        // First attempt with false; PaperSizeCopyRetry sends true when the
+                        // operator chooses to continue.
+                        ServiceLocator.Printer.PaperSizeListMultiCopy(
+                            iotid,
+                            srcMultiDict,
+                            distMultiDict,
+                            false,
+                            copy_result =>
+                            {
+                                bRet = copy_result.Get<bool>("bResult");
+                                nRet = copy_result.Get<int>("nDetail");
+
+                                // Full success reloads without reselecting anything.
+                                if (bRet == true)
+                                {
+                                    GetPaperSizeListReload(false);
+                                    return;
+                                }
+
+                                // nID is the ID of the failing entry; it names the item in the
+                                // warning and tells PaperSizeCopyRetry where to resume.
+                                nID = copy_result.Get<int>("nID");
+                                selNode = srcNodes[nID];
+
+                                switch (nRet)
+                                {
+                                    // コピー元の内容が有効でない
+                                    case -6:
+                                        {
+                                            // Every failure code shows its own warning and hands
+                                            // the answer to PaperSizeCopyRetry, together with the
+                                            // full name arrays, the batch size and nID. That
+                                            // method decides whether to resend, skip or stop.
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_SrcName_Copy_Error", selNode);
+                                            break;
+                                        }
+                                    // 指定の Destination Name が最大登録数を超過する
+                                    case -13:
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_MaxEntry_Copy_Error", selNode);
+                                            break;
+                                        }
+                                    // ファイルコピー元が存在しない
+                                    case -17:
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_NotExist_Copy_Error", selNode);
+                                            break;
+                                        }
+                                    // 使用中
+                                    case -29:
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_Using_Copy_Error", selNode);
+                                            break;
+                                        }
+                                    // 参照中
+                                    case -31:
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_Refer_Copy_Error", selNode);
+                                            break;
+                                        }
+                                    // ディスクの容量不足
+                                    case -36:
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_DiskFull_Copy_Error", selNode);
+                                            break;
+                                        }
+                                    default:
+                                        {
+                                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                            {
+                                                AsyncMessageResult res = e.result;
+                                                PaperSizeCopyRetry(iotid, res, srcNodes, distNodes, selCount, nID);
+                                            };
+                                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_Copy_Error", selNode);
+                                            break;
+                                        }
+                                }
+                            });
+                    }
+                });
+            }
+        }
+
+        /// <summary>
+        /// Returns the name for a copy of strOrg. The first candidate comes from the
+        /// jobRes_copyName format applied to the source name. Existing names are scanned. On a
+        /// clash the jobRes_copyName2 format is used with i, which then grows, and j is reset so
+        /// every entry, the first included, is compared against the new candidate. Example: if
+        /// the first candidate and the numbered candidate with 1 both exist, the name built with
+        /// 2 is chosen.
+        /// </summary>
+        private string MakeCopyName(string strOrg)
+        {
+            string strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
+            int i = 1;
+            int nAll = PaperSizeList.Count;
+            string strAll = string.Empty;
+
+            for (int j = 0; j < nAll; j++)
+            {
+                strAll = PaperSizeList[j].PaperSizeName;
+                if (strRes.Equals(strAll))
+                {
+                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
+                    i++;
+                    j = -1;
+                }
+            }
+            return strRes;
+        }
+
+        /// <summary>
+        /// 用紙サイズリスト表示／非表示指定
+        /// 用紙サイズの表示／非表示を指定する
+        /// </summary>
+        public void PaperSizeListVisibility(bool bVisible)
+        {
+            // Shows or hides the selected paper sizes by sending their records back with
+            // bPaperSizeVisible set to bVisible. A single item uses SetPaperSizeList and several
+            // use SetMultiPaperSizeList, both called with true. On success both dispatch
+            // PaperSize_Refresh, whose handler reloads the list.
+            bool bRet = true;
+            int nRet = 0;
+            int nID = 0;
+            uint iot_id = 1;
+
+            int count = PaperSizeSelectedItems.Count;
+            // Names by batch ID, so a failing ID maps back to a name; only count slots are used.
+            string[] selNodes = new string[count + 1];
+            string selNode = "";
+
+            // The single path reads the record from PaperSizeSelect rather than from the selected
+            // items, so that property must hold the one selected item.
+            if (count == 1)
+            {
+                PaperSizeItemModel selItem = new PaperSizeItemModel(new PropDict());
+                selItem = PaperSizeSelect;
+
+                // The record is rebuilt from the selected item with only the visibility replaced
+                // by bVisible.
+                PropDict dict = new PropDict();
+                dict.Add("PaperSizeName", selItem.PaperSizeName);
+                dict.Add("PaperSizeComment", selItem.PaperSizeComment);
+                dict.Add("PrtRecVersion", selItem.PrtRecVersion);
+                dict.Add("nPaperSizeWidth", selItem.nPaperSizeWidth);
+                dict.Add("nPaperSizeHeight", selItem.nPaperSizeHeight);
+                dict.Add("bPaperSizeVisible", bVisible);
+                dict.Add("nPaperSizeType", (uint)selItem.nPaperSizeType);
+                ServiceLocator.Printer.SetPaperSizeList(iot_id, dict, true, force_result => 
+                {
+                    bRet = force_result.Get<bool>("bResult");
+                    nRet = force_result.Get<int>("nDetail");
+
+                    // Failures show an error naming the item and return; no reload or refresh
+                    // event follows.
+                    if (bRet == false)
+                    {
+                        switch (nRet)
+                        {
+                            // 設定が無効
+                            case -19:
+                                {
+                                    AsyncMessageViewBase.NotifyEventHandler notify = (sender_force, e_force) =>
+                                    {
+                                        AsyncMessageResult res = e_force.result;
+                                    };
+                                    TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Modify_NG_Edit_Error", dict.Get<string>("PaperSizeName"));
+                                    break;
+                                }
+                            // 使用中
+                            case -29:
+                                {
+                                    AsyncMessageViewBase.NotifyEventHandler notify = (sender_force, e_force) =>
+                                    {
+                                        AsyncMessageResult res = e_force.result;
+                                    };
+                                    TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_RscUsing_Edit_Error", dict.Get<string>("PaperSizeName"));
+                                    break;
+                                }
+                            default:
+                                {
+                                    AsyncMessageViewBase.NotifyEventHandler notify = (sender_force, e_force) =>
+                                    {
+                                        AsyncMessageResult res = e_force.result;
+                                    };
+                                    TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "jobRes_ResourceList_Edit_Error", dict.Get<string>("PaperSizeName"));
+                                    break;
+                                }
+                        }
+                        return;
+                    }
+                    // Saved so that PaperSizeChanged reselects this item by name after the
+                    // refresh.
+                    _model.orgSelItem = selItem;
+
+                    // The refresh goes through the event service instead of a direct reload.
+                    // PaperSizeListRefresh receives it without arguments and reloads without
+                    // arming a pending name.
+                    ServerEvent ev = new ServerEvent();
+                    ev.type = "PaperSize_Refresh";
+                    ServiceLocator.Event.DispatchEvent(ev);
+                });
+            }
+            else
+            {
+                ///////////////////////////////////////
+                // 複合更新
+                ///////////////////////////////////////
+                int count1 = 0;
+
+                // Set情報
+                PropDict setMultiDict = new PropDict();
+                // Batch path. Unlike the single path, orgSelItem is not updated here, so after the
+                // refresh the reselection uses whatever item it held before.
+                setMultiDict.Add("Count", count);
+
+                PropArray setArray = new PropArray();
+                // Each entry gets ID count1, the same index used for selNodes, so a failing nID
+                // maps back to its name.
+                for (count1 = 0; count1 < count; count1++)
+                {
+                    PaperSizeItemModel selItem = (PaperSizeItemModel)PaperSizeSelectedItems[count1];
+                    selNodes[count1] = selItem.PaperSizeName;
+                    PropDict setDict = new PropDict();
+                    setDict.Add("ID", count1);
+                    setDict.Add("PaperSizeName", selItem.PaperSizeName);
+                    setDict.Add("PaperSizeComment", selItem.PaperSizeComment);
+                    setDict.Add("PrtRecVersion", selItem.PrtRecVersion);
+                    setDict.Add("nPaperSizeWidth", selItem.nPaperSizeWidth);
+                    setDict.Add("nPaperSizeHeight", selItem.nPaperSizeHeight);
+                    setDict.Add("bPaperSizeVisible", bVisible);
+                    // The type is stored as uint because PaperSizeSetRetry reads it back with
+                    // Get<uint>.
+                    setDict.Add("nPaperSizeType", (uint)selItem.nPaperSizeType);
+                    setArray.Add(setDict);
+                }
+                setMultiDict.Add<PropArray>("SetList", setArray);
+
+
+                ServiceLocator.Printer.SetMultiPaperSizeList(
+                    iot_id,
+                    setMultiDict,
+                    true,
+                    result =>
+                    {
+                        bRet = result.Get<bool>("bResult");
+                        nRet = result.Get<int>("nDetail");
+
+                        // Full success refreshes through the same event as the single path.
+                        if (bRet == true)
+                        {
+                            ServerEvent ev = new ServerEvent();
+                            ev.type = "PaperSize_Refresh";
+                            ServiceLocator.Event.DispatchEvent(ev);
+                            return;
+                        }
+
+                        // ID of the failing entry; it names the item in the warning and tells
+                        // PaperSizeSetRetry where to resume.
+                        nID = result.Get<int>("nID");
+                        selNode = selNodes[nID];
+
+                        switch (nRet)
+                        {
+                            // 設定が無効
+                            case -19:
+                                {
+                                    AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                    {
+                                        AsyncMessageResult res = e.result;
+                                        // All failure codes pass the answer, the name array, the
+                                        // original request dictionary, the count and nID on to
+                                        // PaperSizeSetRetry.
+                                        PaperSizeSetRetry(iot_id, res, selNodes, setMultiDict, count, nID);
+                                    };
+                                    TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_Modify_NG_Multi_Edit_Error", selNode);
+                                    break;
+                                }
+                            // 使用中（英丸中）
+                            case -29:
+                                {
+                                    AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                    {
+                                        AsyncMessageResult res = e.result;
+                                        PaperSizeSetRetry(iot_id, res, selNodes, setMultiDict, count, nID);
+                                    };
+                                    TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_RscUsing_Multi_Edit_Error", selNode);
+                                    break;
+                                }
+                            default:
+                                {
+                                    AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                                    {
+                                        AsyncMessageResult res = e.result;
+                                        PaperSizeSetRetry(iot_id, res, selNodes, setMultiDict, count, nID);
+                                    };
+                                    TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 112, "jobRes_ResourceList_Multi_Edit_Error", selNode);
+                                    break;
+                                }
+                        }
+                    });
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズ表示/非表示処理に失敗したものを再度行う
+        /// </summary>
+        public void PaperSizeSetRetry(uint iot_id
+                                    , AsyncMessageResult res
+                                    , string[] selNodes
+                                    , PropDict selDicts
+                                    , int count
+                                    , int nID)
+        {
+            // Resumes a batch visibility change from the original request dictionary selDicts.
+            // WarningOK resends the entries from the failing index nID to the end, the failing one
+            // included. WarningNo skips the failing entry and resends only those after it. Any
+            // other answer stops without a request. In both resend cases the entries are
+            // renumbered from 0.
+            bool bRet = true;
+            bool bRetry = false;
+            bool bError = false;
+
+            PropDict setMultiDict = new PropDict();
+            PropArray setArray = new PropArray();
+            PropArray dataArray = new PropArray();
+
+            string sSetResMessage = "";
+            string sResMessage = "";
+            int nResCount = 0;
+            int nID_Err = 0;
+
+            string[] selRetryNodes = new string[count + 1];
+            // Original entries are read back from SetList by position, which matches their IDs
+            // because the caller built them in ID order.
+            dataArray = selDicts.Get<PropArray>("SetList");
+
+            // 続行、上書き
+            switch (res)
+            {
+                case AsyncMessageResult.WarningOK:
+                    {
+                        bRetry = true;
+    
+                        setMultiDict.Add("Count", count - nID);
+
+                        // num renumbers the resent entries from 0. Example: count 5 and nID 2
+                        // resend originals 2, 3 and 4 as IDs 0, 1 and 2; originals 0 and 1 are not
+                        // resent.
+                        int num = 0;
+                        for (int i = nID; i < count; i++)
+                        {
+                            PropDict setDict = new PropDict();
+                            setDict.Add("ID", num);
+                            setDict.Add("PaperSizeName", dataArray.Get<PropDict>(i).Get<string>("PaperSizeName"));
+                            setDict.Add("PaperSizeComment", dataArray.Get<PropDict>(i).Get<string>("PaperSizeComment"));
+                            setDict.Add("nPaperSizeWidth", dataArray.Get<PropDict>(i).Get<uint>("nPaperSizeWidth"));
+                            setDict.Add("nPaperSizeHeight", dataArray.Get<PropDict>(i).Get<uint>("nPaperSizeHeight"));
+                            setDict.Add("bPaperSizeVisible", dataArray.Get<PropDict>(i).Get<bool>("bPaperSizeVisible"));
+                            setDict.Add("nPaperSizeType", dataArray.Get<PropDict>(i).Get<uint>("nPaperSizeType"));
+                            setArray.Add(setDict);
+
+                            num++;
+                        }
+
+                        setMultiDict.Add<PropArray>("SetList", setArray);
+                    }
+                    break;
+                // このままにする
+                case AsyncMessageResult.WarningNo:
+                    {
+                        bRetry = true;
+                        bError = true;
+
+                        sResMessage = sResMessage + "- " + selNodes[nID] + "\n";
+                        // Example: count 5 and nID 1 give count 3, and originals 2, 3 and 4 are
+                        // resent as IDs 0, 1 and 2, with selRetryNodes mapping those IDs back to
+                        // names.
+                        count = count - nID - 1;
+                        setMultiDict.Add("Count", count);
+
+                        selRetryNodes = new string[count + 1];
+
+                        for (int i = 0; i < count; i++)
+                        {
+                           selRetryNodes[i] = selNodes[i + nID + 1];
+
+                           PropDict setDict = new PropDict();
+                           setDict.Add("ID", i);
+                           setDict.Add("PaperSizeName", dataArray.Get<PropDict>(i + nID + 1).Get<string>("PaperSizeName"));
+                           setDict.Add("PaperSizeComment", dataArray.Get<PropDict>(i +nID + 1).Get<string>("PaperSizeComment"));
+                           setDict.Add("nPaperSizeWidth", dataArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeWidth"));
+                           setDict.Add("nPaperSizeHeight", dataArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeHeight"));
+                           setDict.Add("bPaperSizeVisible", dataArray.Get<PropDict>(i + nID + 1).Get<bool>("bPaperSizeVisible"));
+                           setDict.Add("nPaperSizeType", dataArray.Get<PropDict>(i + nID + 1).Get<uint>("nPaperSizeType"));
+                           setArray.Add(setDict);
+                        }
+
+                        setMultiDict.Add<PropArray>("SetList", setArray);
+                    }
+                    break;
+                // 中止
+                case AsyncMessageResult.WarningCancel:
+                default:
+                    {
+                        bRetry = false;
+                    }
+                    break;
+            }
+
+            if (bRetry)
+            {
+                ServiceLocator.Printer.SetMultiPaperSizeList(
+                    iot_id,
+                    setMultiDict,
+                    true,
+                    result =>
+                    {
+                        // On failure the result text is built with the same five-line limit as the
+                        // copy retry. Names are looked up in selNodes after WarningOK and in
+                        // selRetryNodes after WarningNo.
+                        bRet = result.Get<bool>("bResult");
+
+                        // エラー存在時は、単にメッセージを出して終了
+                        if (bRet == false)
+                        {
+                            PropArray ResArray = new PropArray();
+                            ResArray = result.Get<PropArray>("ResArray");
+
+                            nResCount = ResArray.Length;
+
+                            for (int m = 0; m < nResCount; m++)
+                            {
+                                PropDict IDDic = new PropDict();
+                                IDDic = ResArray.Get<PropDict>(m);
+                                nID_Err = IDDic.Get<int>("nID");
+
+                                // 続行、上書き
+                                if (res == AsyncMessageResult.WarningOK)
+                                {
+                                    // 5件目まではメッセージ連結
+                                    if (m < 5)
+                                    {
+                                        sResMessage = sResMessage + "- " + selNodes[nID_Err + nID] + "\n";
+                                    }
+                                }
+                                else
+                                {
+                                    // 5件目まではメッセージ連結
+                                    if (m < 5 - 1)
+                                    {
+                                        sResMessage = sResMessage + "- " + selRetryNodes[nID_Err] + "\n";
+                                    }
+                                }
+                            }
+
+                            if (res == AsyncMessageResult.WarningOK)
+                            {
+                                // Example: seven failures after WarningOK list five names and
+                                // report 2 more.
+                                if (nResCount >= 5 + 1)
+                                {
+                                    sResMessage += string.Format(MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5);
+                                }
+                            }
+                            else
+                            {
+                                if (nResCount >= 5)
+                                {
+                                    // Counted with the skipped entry included: one skipped plus
+                                    // six failures lists five names and reports 6 - 5 + 1 = 2
+                                    // more.
+                                    sResMessage += string.Format(MessageStrings.jobRes_ResourceList_Other_File, nResCount - 5 + 1);
+                                }
+                            }
+
+                            sSetResMessage += sResMessage;
+
+                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                            {
+                                AsyncMessageResult ret = e.result;
+                                if (ret == AsyncMessageResult.OK)
+                                {
+                                    GetPaperSizeListReload();
+                                }
+                            };
+
+                            // The error dialog shows the collected names alone, and the list
+                            // reloads only when it is answered OK.
+                            TalviTec.PPSP.Framework.AsyncMessage.ShowErrorMessage(notify, "paperSizeManager_Multi_Edit_Error_Result", sResMessage);
+                            return;
+                        }
+
+                        // エラー存在時は、単にメッセージを出して終了
+                        if (bError)
+                        {
+                            // After a successful resend with a skipped entry, a warning lists the
+                            // skipped name, and the list reloads when it is answered OK.
+                            sSetResMessage += sResMessage;
+
+                            AsyncMessageViewBase.NotifyEventHandler notify = (sender, e) =>
+                            {
+                                AsyncMessageResult ret = e.result;
+                                if (ret == AsyncMessageResult.OK)
+                                {
+                                    GetPaperSizeListReload();
+                                }
+                            };
+                            TalviTec.PPSP.Framework.AsyncMessage.ShowWarningMessage(notify, 1, "jobRes_ResourceList_Multi_Main", sSetResMessage);
+                        }
+                    });
+            }
+        }
+
+        #region プロパティ -- PaperSizeMgrModel への窓口
+
+        /// <summary>
+        /// 用紙サイズリスト
+        /// </summary>
+        public PaperSizeMgrListModel PaperSizeList
+        {
+            // Forwards to the model's list, which FilteredList was built over in the constructor;
+            // this setter neither rebuilds FilteredList nor raises a notification.
+            get
+            {
+                return _model.PaperSizeList;
+            }
+            set
+            {
+                _model.PaperSizeList = value;
+            }
+        }
+
+        /// <summary>
+        /// Assigned only in the constructor.
+        /// </summary>
+        public FilteredCollection<PaperSizeItemModel> FilteredList
+        {
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// 用紙サイズリストの件数
+        /// </summary>
+        public int PaperSizeCount
+        {
+            // Stored in the model; the setter raises no notification, so the constructor and the
+            // reload notify PaperSizeCount themselves.
+            get
+            {
+                return _model.PaperSizeCount;
+            }
+            set 
+            {
+                _model.PaperSizeCount = value;
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズリストで選択されている用紙サイズ
+        /// </summary>
+        public PaperSizeItemModel PaperSizeSelect
+        {
+            // Setting the selection recomputes every button flag from the chosen item and always
+            // raises all seven notifications, even when the item is unchanged.
+            get
+            {
+                return _model.PaperSizeSelect;
+            }
+            set
+            {
+                _model.PaperSizeSelect = value;
+
+                if (_model.PaperSizeSelect != null)
+                {
+                    // Type 0 disables delete but still allows copy; any other type allows both.
+                    if (_model.PaperSizeSelect.nPaperSizeType == 0)
+                    {
+                        _model.IsDeletePaperSize = false;
+                        _model.IsCopyPaperSize = true;
+                    }
+                    else
+                    {
+                        _model.IsDeletePaperSize = true;
+                        _model.IsCopyPaperSize = true;
+                    }
+
+                    // Any non-null selection enables edit and export regardless of its type.
+                    _model.IsEditPaperSize = true;
+                    _model.IsBtnExportPaperSize = true;
+                    // Only the opposite action is offered: a visible item enables the hide button,
+                    // a hidden item the show button.
+                    if (_model.PaperSizeSelect.bPaperSizeVisible)
+                    {
+                        _model.IsVisiblePaperSize = false;
+                        _model.IsCollapsedPaperSize = true;
+                    }
+                    else
+                    {
+                        _model.IsVisiblePaperSize = true;
+                        _model.IsCollapsedPaperSize = false;
+                    }
+                }
+                else
+                {
+                    // Clearing the selection disables all six actions.
+                    _model.IsEditPaperSize = false;
+                    _model.IsDeletePaperSize = false;
+                    _model.IsCopyPaperSize = false;
+                    _model.IsBtnExportPaperSize = false;
+                    _model.IsVisiblePaperSize = false;
+                    _model.IsCollapsedPaperSize = false;
+                }
+
+                OnPropertyChanged("IsEditPaperSize");
+                OnPropertyChanged("IsDeletePaperSize");
+                OnPropertyChanged("IsCopyPaperSize");
+                OnPropertyChanged("IsBtnExportPaperSize");
+                OnPropertyChanged("IsVisiblePaperSize");
+                OnPropertyChanged("IsCollapsedPaperSize");
+                OnPropertyChanged("PaperSizeSelect");
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズリストで選択されている用紙サイズのインデックス
+        /// </summary>
+        public int PaperSizeListIndex
+        {
+            // A negative index means no row, so edit and export are disabled. A valid index leaves
+            // both flags as the selection setter left them, yet both are still notified.
+            get
+            {
+                return _model.PaperSizeListIndex;
+            }
+            set
+            {
+                _model.PaperSizeListIndex = value;
+
+                if (_model.PaperSizeListIndex < 0)
+                {
+                    _model.IsEditPaperSize = false;
+                    _model.IsBtnExportPaperSize = false;
+                }
+
+                OnPropertyChanged("IsEditPaperSize");
+                OnPropertyChanged("IsBtnExportPaperSize");
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズリストで選択されている用紙サイズ群
+        /// </summary>
+        public System.Collections.IList PaperSizeSelectedItems
+        {
+            // Delete, copy and show/hide read this list when their command runs, so it must hold
+            // PaperSizeItemModel entries.
+            get
+            {
+                return _model.PaperSizeSelectedItems;
+            }
+            set
+            {
+                _model.PaperSizeSelectedItems = value;
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズリストで選択されている件数
+        /// </summary>
+        public int PaperSizeSelectedCount
+        {
+            // Recomputes button flags from the selection count. Several selected: edit and copy
+            // off; export, show, hide and delete on. None: edit, export, copy and delete off, with
+            // show and hide untouched. Exactly one: edit and export on, the rest left to
+            // PaperSizeSelect. Whichever of this and PaperSizeSelect is set last decides the flags
+            // they share.
+            get
+            {
+                return _model.PaperSizeSelectedCount;
+            }
+            set
+            {
+                _model.PaperSizeSelectedCount = value;
+
+                if (_model.PaperSizeSelectedCount > 1)
+                {
+                    _model.IsEditPaperSize = false;
+                    _model.IsBtnExportPaperSize = true;
+                    _model.IsVisiblePaperSize = true;
+                    _model.IsCollapsedPaperSize = true;
+                    _model.IsCopyPaperSize = false;
+                    _model.IsDeletePaperSize = true;
+                }
+                else if (_model.PaperSizeSelectedCount == 0)
+                {
+                    _model.IsEditPaperSize = false;
+                    _model.IsBtnExportPaperSize = false;
+                    _model.IsCopyPaperSize = false;
+                    _model.IsDeletePaperSize = false;
+                }
+                else
+                {
+                    _model.IsEditPaperSize = true;
+                    _model.IsBtnExportPaperSize = true;
+                }
+
+                OnPropertyChanged("IsEditPaperSize");
+                OnPropertyChanged("IsBtnExportPaperSize");
+                OnPropertyChanged("IsVisiblePaperSize");
+                OnPropertyChanged("IsCollapsedPaperSize");
+                OnPropertyChanged("IsCopyPaperSize");
+                OnPropertyChanged("IsDeletePaperSize");
+            }
+        }
+
+        /// <summary>
+        /// 「NEW」ボタンの使用可、不可
+        /// </summary>
+        public bool IsNewPaperSize
+        {
+            // Plain pass-through. None of the button-flag setters below raises a notification;
+            // those come from the selection setters and the reload.
+            get
+            {
+                return _model.IsNewPaperSize;
+            }
+            set
+            {
+                _model.IsNewPaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「EDIT」ボタンの使用可、不可
+        /// </summary>
+        public bool IsEditPaperSize
+        {
+            get
+            {
+                return _model.IsEditPaperSize;
+            }
+            set
+            {
+                _model.IsEditPaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「DELETE」ボタンの使用可、不可
+        /// </summary>
+        public bool IsDeletePaperSize
+        {
+            get
+            {
+                return _model.IsDeletePaperSize;
+            }
+            set
+            {
+                _model.IsDeletePaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「COPY」ボタンの使用可、不可
+        /// </summary>
+        public bool IsCopyPaperSize
+        {
+            get
+            {
+                return _model.IsCopyPaperSize;
+            }
+            set
+            {
+                _model.IsCopyPaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「DISPLAY」ボタンの使用可、不可
+        /// </summary>
+        public bool IsVisiblePaperSize
+        {
+            get
+            {
+                return _model.IsVisiblePaperSize;
+            }
+            set
+            {
+                _model.IsVisiblePaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「NOTDISPLAY」ボタンの使用可、不可
+        /// </summary>
+        public bool IsCollapsedPaperSize
+        {
+            get
+            {
+                return _model.IsCollapsedPaperSize;
+            }
+            set
+            {
+                _model.IsCollapsedPaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「IMPORT」ボタンの使用可、不可
+        /// </summary>
+        public bool IsImportPaperSize
+        {
+            get
+            {
+                return _model.IsImportPaperSize;
+            }
+            set
+            {
+                _model.IsImportPaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// 「EXPORT」ボタンの使用可、不可
+        /// </summary>
+        public bool IsBtnExportPaperSize
+        {
+            get
+            {
+                return _model.IsBtnExportPaperSize;
+            }
+            set
+            {
+                _model.IsBtnExportPaperSize = value;
+            }
+        }
+
+        /// <summary>
+        /// Set from the engine type in the constructor; as an auto-property it raises no change
+        /// notification.
+        /// </summary>
+        public Visibility ButtonVisibility
+        {
+            get;
+            set;
+        }
+	
+	    #endregion
+        
+        /// <summary>
+        /// 権限により NEW 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsNewVisibleMode
+        {
+            // Each authority property checks its own key on every read and collapses its button
+            // when the logged-on user lacks that authority. The constructor's logon handler
+            // re-raises these names so the view reads them again.
+            get
+            {  
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_New"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により EDIT 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsEditVisibleMode
+        {
+            get
+            {
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Edit"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により 参照 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsReferenceVisibleMode
+        {
+            get
+            {
+                // The reference button follows its own key, separate from edit, so a user may be
+                // allowed to view but not change.
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Reference"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により COPY 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsCopyVisibleMode
+        {
+            get
+            {
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Copy"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により DELETE 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsDeleteVisibleMode
+        {
+            get
+            {
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Delete"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により EXPORT 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsExportVisibleMode
+        {
+            get
+            {
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Export"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により IMPORT 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsImportVisibleMode
+        {
+            get
+            {
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_Import"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により 表示 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsRscDisplayVisibleMode
+        {
+            get
+            {
+                // Showing and hiding are checked under separate keys, so a user may hold only one
+                // of the two buttons.
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_DisplayPaperSize"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により 非表示 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsRscNotDisplayVisibleMode
+        {
+            get
+            {
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_NotDisplayPaperSize"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 権限により 更新 操作可否をコントロールする
+        /// </summary>
+        public Visibility IsReLoadVisibleMode
+        {
+            get
+            {
+                // The reload button follows the same rule under its own key.
+                if (!SystemState.LogonState.HasAuthority("PaperSizeMgrView_ReLoad"))
+                {
+                    return Visibility.Collapsed;
+                }
+                else
+                {
+                    return Visibility.Visible;
+                }
+            }
+        }
+
+    }
+}

@@ -1,208 +1,74 @@
-using System;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.ResourceManager.Printer.Models;
+/*
+ * Backs the custom paper size properties dialog. Name, comment, width and height pass straight
+ * through to the PaperSizePropModel held in _model, while the limit and range properties are
+ * recomputed on every read. Limits are kept as integers in the unit that
+ * InternationalPreference.ConvertCepToUi converts from, and they become display text in the user's
+ * units with two decimals. When SystemConfiguration's PaperSizeLimitBreak is set, both maximums
+ * switch to the single extended limit; the minimums never change.
+ */
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {
-    /// <summary>
-    /// 用紙サイズのプロパティダイアログのViewModel
-    /// </summary>
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.ViewModels;
+    using TalviTec.PPSP.ResourceManager.Printer.Models;
+    using TalviTec.PPSP.ResourceManager.Properties;
+
     public class PaperSizePropVM : PropsDialogViewModel<PaperSizePropModel>
     {
         private PaperSizePropModel _model;
-
-        //CEP値で保持
+        /// <summary>
+        /// Limits in the unit that ConvertCepToUi converts from. Width and height share the same
+        /// values here, and PAPERSIZE_MAXIMUM_EX replaces both maximums whenever
+        /// PaperSizeLimitBreak is on.
+        /// </summary>
         private readonly int PAPERSIZE_WIDTH_MIN = 55559;
-        private readonly int PAPERSIZE_WIDTH_MAX = 187200;
-        /// <summary>
-        /// Wider limit used when the paper is not custom; it equals PAPERSIZE_HEIGHT_MAX.
-        /// </summary>
-        private readonly int PAPERSIZE_WIDTH_MAX2 = 374400;
-
-        private readonly int PAPERSIZE_HEIGHT_MIN = 83905;
+        private readonly int PAPERSIZE_WIDTH_MAX = 374400;
+        private readonly int PAPERSIZE_HEIGHT_MIN = 55559;
         private readonly int PAPERSIZE_HEIGHT_MAX = 374400;
-        /// <summary>
-        /// Height ceiling used in place of PAPERSIZE_HEIGHT_MAX while PaperSizeLimitBreak is on.
-        /// </summary>
         private readonly int PAPERSIZE_MAXIMUM_EX = 680315;
 
         /// <summary>
-        /// コンストラクタです。
+        /// Keeps the model in _model, and every pass-through property below reads and writes
+        /// through it, so this view model caches no values of its own.
         /// </summary>
-        /// <param name="model"></param>
-        public PaperSizePropVM(PaperSizePropModel model)
-            : base(model)
+        public PaperSizePropVM(PaperSizePropModel model) : base(model)
         {
-            _model = model;
+            this._model = model;
         }
 
         /// <summary>
-        /// 用紙サイズ名
-        /// </summary>
-        public string PaperSizeName
-        {
-            get { return this._model.PaperSizeName; }
-            set { this._model.PaperSizeName = value; }
-        }
-
-        /// <summary>
-        /// 用紙サイズ名（カスタムサイズ名限定）
-        /// </summary>
-        public string PaperSizeComment
-        {
-            get { return this._model.PaperSizeComment; }
-            set { this._model.PaperSizeComment = value; }
-        }
-
-        /// <summary>
-        /// 用紙サイズ（横）
-        /// </summary>
-        public string PaperSizeWidth
-        {
-            get { return this._model.PaperSizeWidth; }
-            set { this._model.PaperSizeWidth = value; }
-        }
-
-        /// <summary>
-        /// 用紙サイズ（縦）
-        /// </summary>
-        public string PaperSizeHeight
-        {
-            get { return this._model.PaperSizeHeight; }
-            set { this._model.PaperSizeHeight = value; }
-        }
-
-        /// <summary>
-        /// 用紙サイズの単位
-        /// </summary>
-        public string PaperUnit
-        {
-            get
-            {
-                return this._model.PaperUnit;
-            }
-            // Setter discards the value, so the unit is only ever read from the model.
-            set
-            {
-            }
-        }
-
-        /// <summary>
-        /// 用紙サイズTextBlockの表示と非表示
-        /// </summary>
-        public bool IsPaperSizeVisible
-        {
-            get { return this._model.IsPaperSizeVisible; }
-            set { this._model.IsPaperSizeVisible = value; }
-        }
-
-        /// <summary>
-        /// 用紙サイズTextBoxの表示と非表示
-        /// </summary>
-        public bool IsPaperSizeCollapsed
-        {
-            get { return this._model.IsPaperSizeCollapsed; }
-            set { this._model.IsPaperSizeCollapsed = value; }
-        }
-
-        /// <summary>
-        /// カスタムサイズの編集モードかどうか
+        /// Returns the model's IsEditMode, so it is true while the model is in edit mode.
         /// </summary>
         public bool IsEditMode
         {
-            get { return this._model.IsEditMode; }
-        }
-
-        /// <summary>
-        /// 用紙の最小横サイズ
-        /// </summary>
-        public string PaperSizeMinWidth
-        {
             get
             {
-                // Converted with 2 as the second argument each time it is read, so a change of
-                // unit preference shows on the next read.
-                return InternationalPreference.Current.ConvertCepToUi(PAPERSIZE_WIDTH_MIN, 2);
-            }
-            private set
-            {
-            }
-        }
-        /// <summary>
-        /// 用紙の最大横サイズ
-        /// </summary>
-        public string PaperSizeMaxWidth
-        {
-            get
-            {
-
-                // Custom paper gets the narrower PAPERSIZE_WIDTH_MAX and other paper gets
-                // PAPERSIZE_WIDTH_MAX2, twice that value.
-                return InternationalPreference.Current.ConvertCepToUi(this._model.IsPaperCustom ? PAPERSIZE_WIDTH_MAX : PAPERSIZE_WIDTH_MAX2, 2);
-            }
-            private set
-            {
+                return this._model.IsEditMode;
             }
         }
 
-        /// <summary>
-        /// 用紙の最小縦サイズ
-        /// </summary>
-        public string PaperSizeMinHeight
+        public bool IsPaperSizeCollapsed
         {
             get
             {
-                return InternationalPreference.Current.ConvertCepToUi(PAPERSIZE_HEIGHT_MIN, 2);
+                return this._model.IsPaperSizeCollapsed;
             }
-            private set
+            set
             {
-            }
-        }
-        /// <summary>
-        /// 用紙の最大縦サイズ
-        /// </summary>
-        public string PaperSizeMaxHeight
-        {
-            get
-            {
-                // Must pick the same ceiling as PaperHeightRange so the shown maximum and the
-                // warning text agree.
-                return InternationalPreference.Current.ConvertCepToUi(SystemConfiguration.Current.PaperSizeLimitBreak ? PAPERSIZE_MAXIMUM_EX : PAPERSIZE_HEIGHT_MAX, 2);
-            }
-            private set
-            {
+                this._model.IsPaperSizeCollapsed = value;
             }
         }
 
-        /// <summary>
-        /// 横サイズの入力範囲の警告メッセージ
-        /// </summary>
-        public string PaperWidthRange
+        public bool IsPaperSizeVisible
         {
             get
             {
-                // Always uses PAPERSIZE_WIDTH_MAX, regardless of IsPaperCustom, unlike
-                // PaperSizeMaxWidth.
-                String paperWidthMax = InternationalPreference.Current.ConvertCepToUi(PAPERSIZE_WIDTH_MAX, 2);
-                // The format text takes the minimum as {0} and the maximum as {1}, both already in
-                // the user's unit.
-                return String.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, PaperSizeMinWidth, paperWidthMax);
+                return this._model.IsPaperSizeVisible;
             }
-            private set { }
-        }
-
-        /// <summary>
-        /// 縦サイズの入力範囲の警告メッセージ
-        /// </summary>
-        public string PaperHeightRange
-        {
-            get
+            set
             {
-                // Same ceiling choice as PaperSizeMaxHeight, driven by PaperSizeLimitBreak.
-                String paperHeightMax = InternationalPreference.Current.ConvertCepToUi(SystemConfiguration.Current.PaperSizeLimitBreak ? PAPERSIZE_MAXIMUM_EX : PAPERSIZE_HEIGHT_MAX, 2);
-                return String.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, PaperSizeMinHeight, paperHeightMax);
+                this._model.IsPaperSizeVisible = value;
             }
-            private set { }
         }
 
         /// <summary>
@@ -218,6 +84,148 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     return 0.00;
                 }
 				return 0.01;
+            }
+        }
+
+        public string PaperHeightRange
+        {
+            get
+            {
+                // Chooses the extended limit when PaperSizeLimitBreak is on and the height maximum
+                // otherwise. Both branches are widened to long and then to double, so an integer
+                // limit such as 374400 reaches ConvertCepToUi unchanged.
+                string str = InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_HEIGHT_MAX)), 2);
+                // The lower bound comes from another computed property, so both ends of the range
+                // are formatted in the same unit with two decimals.
+                return string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, this.PaperSizeMinWidth, str);
+            }
+            // The setter discards its value, because the range is always rebuilt from the limits
+            // on read.
+            private set
+            {
+            }
+        }
+
+        public string PaperSizeComment
+        {
+            get
+            {
+                return this._model.PaperSizeComment;
+            }
+            set
+            {
+                this._model.PaperSizeComment = value;
+            }
+        }
+
+        public string PaperSizeHeight
+        {
+            get
+            {
+                return this._model.PaperSizeHeight;
+            }
+            set
+            {
+                this._model.PaperSizeHeight = value;
+            }
+        }
+
+        public string PaperSizeMaxHeight
+        {
+            get
+            {
+                // Uses the same limit choice as PaperHeightRange but returns only the converted
+                // maximum.
+                return InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_HEIGHT_MAX)), 2);
+            }
+            private set
+            {
+            }
+        }
+
+        public string PaperSizeMaxWidth
+        {
+            get
+            {
+                // Width maximum, which is replaced by the extended limit under PaperSizeLimitBreak
+                // in the same way as the height.
+                return InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_WIDTH_MAX)), 2);
+            }
+            private set
+            {
+            }
+        }
+
+        public string PaperSizeMinHeight
+        {
+            get
+            {
+                // Minimums ignore PaperSizeLimitBreak and are always the fixed constants.
+                return InternationalPreference.Current.ConvertCepToUi((double) this.PAPERSIZE_HEIGHT_MIN, 2);
+            }
+            private set
+            {
+            }
+        }
+
+        public string PaperSizeMinWidth
+        {
+            get
+            {
+                return InternationalPreference.Current.ConvertCepToUi((double) this.PAPERSIZE_WIDTH_MIN, 2);
+            }
+            private set
+            {
+            }
+        }
+
+        public string PaperSizeName
+        {
+            get
+            {
+                return this._model.PaperSizeName;
+            }
+            set
+            {
+                this._model.PaperSizeName = value;
+            }
+        }
+
+        public string PaperSizeWidth
+        {
+            get
+            {
+                return this._model.PaperSizeWidth;
+            }
+            set
+            {
+                this._model.PaperSizeWidth = value;
+            }
+        }
+
+        public string PaperUnit
+        {
+            get
+            {
+                return this._model.PaperUnit;
+            }
+            // Writes are ignored, so the unit always comes from the model.
+            set
+            {
+            }
+        }
+
+        public string PaperWidthRange
+        {
+            get
+            {
+                // Width counterpart of PaperHeightRange: the extended limit replaces
+                // PAPERSIZE_WIDTH_MAX when PaperSizeLimitBreak is set.
+                string str = InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_WIDTH_MAX)), 2);
+                return string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, this.PaperSizeMinHeight, str);
+            }
+            private set
+            {
             }
         }
     }

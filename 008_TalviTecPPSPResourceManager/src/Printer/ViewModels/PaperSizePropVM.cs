@@ -1,74 +1,208 @@
-/*
- * Backs the custom paper size properties dialog. Name, comment, width and height pass straight
- * through to the PaperSizePropModel held in _model, while the limit and range properties are
- * recomputed on every read. Limits are kept as integers in the unit that
- * InternationalPreference.ConvertCepToUi converts from, and they become display text in the user's
- * units with two decimals. When SystemConfiguration's PaperSizeLimitBreak is set, both maximums
- * switch to the single extended limit; the minimums never change.
- */
+using System;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Printer.Models;
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {
-    using TalviTec.PPSP.Framework;
-    using TalviTec.PPSP.Framework.ViewModels;
-    using TalviTec.PPSP.ResourceManager.Printer.Models;
-    using TalviTec.PPSP.ResourceManager.Properties;
-
+    /// <summary>
+    /// 用紙サイズのプロパティダイアログのViewModel
+    /// </summary>
     public class PaperSizePropVM : PropsDialogViewModel<PaperSizePropModel>
     {
         private PaperSizePropModel _model;
-        /// <summary>
-        /// Limits in the unit that ConvertCepToUi converts from. Width and height share the same
-        /// values here, and PAPERSIZE_MAXIMUM_EX replaces both maximums whenever
-        /// PaperSizeLimitBreak is on.
-        /// </summary>
+
+        //CEP値で保持
         private readonly int PAPERSIZE_WIDTH_MIN = 55559;
-        private readonly int PAPERSIZE_WIDTH_MAX = 374400;
-        private readonly int PAPERSIZE_HEIGHT_MIN = 55559;
+        private readonly int PAPERSIZE_WIDTH_MAX = 187200;
+        /// <summary>
+        /// Wider limit used when the paper is not custom; it equals PAPERSIZE_HEIGHT_MAX.
+        /// </summary>
+        private readonly int PAPERSIZE_WIDTH_MAX2 = 374400;
+
+        private readonly int PAPERSIZE_HEIGHT_MIN = 83905;
         private readonly int PAPERSIZE_HEIGHT_MAX = 374400;
+        /// <summary>
+        /// Height ceiling used in place of PAPERSIZE_HEIGHT_MAX while PaperSizeLimitBreak is on.
+        /// </summary>
         private readonly int PAPERSIZE_MAXIMUM_EX = 680315;
 
         /// <summary>
-        /// Keeps the model in _model, and every pass-through property below reads and writes
-        /// through it, so this view model caches no values of its own.
+        /// コンストラクタです。
         /// </summary>
-        public PaperSizePropVM(PaperSizePropModel model) : base(model)
+        /// <param name="model"></param>
+        public PaperSizePropVM(PaperSizePropModel model)
+            : base(model)
         {
-            this._model = model;
+            _model = model;
         }
 
         /// <summary>
-        /// Returns the model's IsEditMode, so it is true while the model is in edit mode.
+        /// 用紙サイズ名
+        /// </summary>
+        public string PaperSizeName
+        {
+            get { return this._model.PaperSizeName; }
+            set { this._model.PaperSizeName = value; }
+        }
+
+        /// <summary>
+        /// 用紙サイズ名（カスタムサイズ名限定）
+        /// </summary>
+        public string PaperSizeComment
+        {
+            get { return this._model.PaperSizeComment; }
+            set { this._model.PaperSizeComment = value; }
+        }
+
+        /// <summary>
+        /// 用紙サイズ（横）
+        /// </summary>
+        public string PaperSizeWidth
+        {
+            get { return this._model.PaperSizeWidth; }
+            set { this._model.PaperSizeWidth = value; }
+        }
+
+        /// <summary>
+        /// 用紙サイズ（縦）
+        /// </summary>
+        public string PaperSizeHeight
+        {
+            get { return this._model.PaperSizeHeight; }
+            set { this._model.PaperSizeHeight = value; }
+        }
+
+        /// <summary>
+        /// 用紙サイズの単位
+        /// </summary>
+        public string PaperUnit
+        {
+            get
+            {
+                return this._model.PaperUnit;
+            }
+            // Setter discards the value, so the unit is only ever read from the model.
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// 用紙サイズTextBlockの表示と非表示
+        /// </summary>
+        public bool IsPaperSizeVisible
+        {
+            get { return this._model.IsPaperSizeVisible; }
+            set { this._model.IsPaperSizeVisible = value; }
+        }
+
+        /// <summary>
+        /// 用紙サイズTextBoxの表示と非表示
+        /// </summary>
+        public bool IsPaperSizeCollapsed
+        {
+            get { return this._model.IsPaperSizeCollapsed; }
+            set { this._model.IsPaperSizeCollapsed = value; }
+        }
+
+        /// <summary>
+        /// カスタムサイズの編集モードかどうか
         /// </summary>
         public bool IsEditMode
         {
-            get
-            {
-                return this._model.IsEditMode;
-            }
+            get { return this._model.IsEditMode; }
         }
 
-        public bool IsPaperSizeCollapsed
+        /// <summary>
+        /// 用紙の最小横サイズ
+        /// </summary>
+        public string PaperSizeMinWidth
         {
             get
             {
-                return this._model.IsPaperSizeCollapsed;
+                // Converted with 2 as the second argument each time it is read, so a change of
+                // unit preference shows on the next read.
+                return InternationalPreference.Current.ConvertCepToUi(PAPERSIZE_WIDTH_MIN, 2);
             }
-            set
+            private set
             {
-                this._model.IsPaperSizeCollapsed = value;
             }
         }
-
-        public bool IsPaperSizeVisible
+        /// <summary>
+        /// 用紙の最大横サイズ
+        /// </summary>
+        public string PaperSizeMaxWidth
         {
             get
             {
-                return this._model.IsPaperSizeVisible;
+
+                // Custom paper gets the narrower PAPERSIZE_WIDTH_MAX and other paper gets
+                // PAPERSIZE_WIDTH_MAX2, twice that value.
+                return InternationalPreference.Current.ConvertCepToUi(this._model.IsPaperCustom ? PAPERSIZE_WIDTH_MAX : PAPERSIZE_WIDTH_MAX2, 2);
             }
-            set
+            private set
             {
-                this._model.IsPaperSizeVisible = value;
             }
+        }
+
+        /// <summary>
+        /// 用紙の最小縦サイズ
+        /// </summary>
+        public string PaperSizeMinHeight
+        {
+            get
+            {
+                return InternationalPreference.Current.ConvertCepToUi(PAPERSIZE_HEIGHT_MIN, 2);
+            }
+            private set
+            {
+            }
+        }
+        /// <summary>
+        /// 用紙の最大縦サイズ
+        /// </summary>
+        public string PaperSizeMaxHeight
+        {
+            get
+            {
+                // Must pick the same ceiling as PaperHeightRange so the shown maximum and the
+                // warning text agree.
+                return InternationalPreference.Current.ConvertCepToUi(SystemConfiguration.Current.PaperSizeLimitBreak ? PAPERSIZE_MAXIMUM_EX : PAPERSIZE_HEIGHT_MAX, 2);
+            }
+            private set
+            {
+            }
+        }
+
+        /// <summary>
+        /// 横サイズの入力範囲の警告メッセージ
+        /// </summary>
+        public string PaperWidthRange
+        {
+            get
+            {
+                // Always uses PAPERSIZE_WIDTH_MAX, regardless of IsPaperCustom, unlike
+                // PaperSizeMaxWidth.
+                String paperWidthMax = InternationalPreference.Current.ConvertCepToUi(PAPERSIZE_WIDTH_MAX, 2);
+                // The format text takes the minimum as {0} and the maximum as {1}, both already in
+                // the user's unit.
+                return String.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, PaperSizeMinWidth, paperWidthMax);
+            }
+            private set { }
+        }
+
+        /// <summary>
+        /// 縦サイズの入力範囲の警告メッセージ
+        /// </summary>
+        public string PaperHeightRange
+        {
+            get
+            {
+                // Same ceiling choice as PaperSizeMaxHeight, driven by PaperSizeLimitBreak.
+                String paperHeightMax = InternationalPreference.Current.ConvertCepToUi(SystemConfiguration.Current.PaperSizeLimitBreak ? PAPERSIZE_MAXIMUM_EX : PAPERSIZE_HEIGHT_MAX, 2);
+                return String.Format(Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, PaperSizeMinHeight, paperHeightMax);
+            }
+            private set { }
         }
 
         /// <summary>
@@ -84,148 +218,6 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                     return 0.00;
                 }
 				return 0.01;
-            }
-        }
-
-        public string PaperHeightRange
-        {
-            get
-            {
-                // Chooses the extended limit when PaperSizeLimitBreak is on and the height maximum
-                // otherwise. Both branches are widened to long and then to double, so an integer
-                // limit such as 374400 reaches ConvertCepToUi unchanged.
-                string str = InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_HEIGHT_MAX)), 2);
-                // The lower bound comes from another computed property, so both ends of the range
-                // are formatted in the same unit with two decimals.
-                return string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, this.PaperSizeMinWidth, str);
-            }
-            // The setter discards its value, because the range is always rebuilt from the limits
-            // on read.
-            private set
-            {
-            }
-        }
-
-        public string PaperSizeComment
-        {
-            get
-            {
-                return this._model.PaperSizeComment;
-            }
-            set
-            {
-                this._model.PaperSizeComment = value;
-            }
-        }
-
-        public string PaperSizeHeight
-        {
-            get
-            {
-                return this._model.PaperSizeHeight;
-            }
-            set
-            {
-                this._model.PaperSizeHeight = value;
-            }
-        }
-
-        public string PaperSizeMaxHeight
-        {
-            get
-            {
-                // Uses the same limit choice as PaperHeightRange but returns only the converted
-                // maximum.
-                return InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_HEIGHT_MAX)), 2);
-            }
-            private set
-            {
-            }
-        }
-
-        public string PaperSizeMaxWidth
-        {
-            get
-            {
-                // Width maximum, which is replaced by the extended limit under PaperSizeLimitBreak
-                // in the same way as the height.
-                return InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_WIDTH_MAX)), 2);
-            }
-            private set
-            {
-            }
-        }
-
-        public string PaperSizeMinHeight
-        {
-            get
-            {
-                // Minimums ignore PaperSizeLimitBreak and are always the fixed constants.
-                return InternationalPreference.Current.ConvertCepToUi((double) this.PAPERSIZE_HEIGHT_MIN, 2);
-            }
-            private set
-            {
-            }
-        }
-
-        public string PaperSizeMinWidth
-        {
-            get
-            {
-                return InternationalPreference.Current.ConvertCepToUi((double) this.PAPERSIZE_WIDTH_MIN, 2);
-            }
-            private set
-            {
-            }
-        }
-
-        public string PaperSizeName
-        {
-            get
-            {
-                return this._model.PaperSizeName;
-            }
-            set
-            {
-                this._model.PaperSizeName = value;
-            }
-        }
-
-        public string PaperSizeWidth
-        {
-            get
-            {
-                return this._model.PaperSizeWidth;
-            }
-            set
-            {
-                this._model.PaperSizeWidth = value;
-            }
-        }
-
-        public string PaperUnit
-        {
-            get
-            {
-                return this._model.PaperUnit;
-            }
-            // Writes are ignored, so the unit always comes from the model.
-            set
-            {
-            }
-        }
-
-        public string PaperWidthRange
-        {
-            get
-            {
-                // Width counterpart of PaperHeightRange: the extended limit replaces
-                // PAPERSIZE_WIDTH_MAX when PaperSizeLimitBreak is set.
-                string str = InternationalPreference.Current.ConvertCepToUi((double) (SystemConfiguration.Current.PaperSizeLimitBreak ? ((long) this.PAPERSIZE_MAXIMUM_EX) : ((long) this.PAPERSIZE_WIDTH_MAX)), 2);
-                return string.Format(TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.jobRes_pagination_Offset_Range, this.PaperSizeMinHeight, str);
-            }
-            private set
-            {
             }
         }
     }

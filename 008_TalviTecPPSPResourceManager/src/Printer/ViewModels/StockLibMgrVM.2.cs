@@ -1,612 +1,684 @@
+/*
+ * Drives the paper stock library screen. It loads the printer's stock list through the shared
+ * StockLibMgrModel, filters it by keyword, and keeps the edit, delete, copy and export flags on
+ * that model in step with the selection. Deletion and copying call ServiceLocator.Printer one name
+ * at a time, and each failure code picks a dialog whose answer decides whether the chain forces,
+ * skips, continues or stops with a list reload. Tray assignment and reset pause device job
+ * processing, call ResourceProxy for one tray, resume processing, then recurse on the remaining
+ * trays. The bOperate flag lets only one of those cycles run at a time.
+ */
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows;
-using System.Windows.Data;
 using System.Windows.Controls;
-using System.ComponentModel;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Portability.Controls;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.ResourceManager.Printer.Models;
+using TalviTec.PPSP.ResourceManager.Resources;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.AsyncAction;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.ResourceSet;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Foundation.Collections;
 using TalviTec.PPSP.Foundation.Resources.Messages;
-using TalviTec.PPSP.Foundation.States;
-using TalviTec.PPSP.ResourceManager.Common;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
-using TalviTec.PPSP.ResourceManager.Printer.Models;
-using TalviTec.PPSP.ResourceManager.Printer.Views;
 using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {
+    /// <summary>
+    /// 用紙ライブラリ管理ビューモデルクラス
+    /// </summary>
     public class StockLibMgrVM : PropsDialogViewModel<PropsDialogModel>
     {
-        #region Constants
-
         private const int ONE_ITEM = 1;
-        private const int DIALOG_HEIGHT = 750;
-        private const int DIALOG_HEIGHT_SL = 780;
-        private const int DIALOG_WIDTH = 670;
 
-        #endregion
+        /// <summary>
+        /// Holds all list, selection and button-state values; most properties below only pass
+        /// through to it, so anything else holding the same model sees the same state.
+        /// </summary>
+        private StockLibMgrModel _model;
 
-        #region Fields
-        private StockLibMgrModel _model = null;
+        /// <summary>
+        /// Set from the tray grid's multi-selection. AllocateExecute and DefaultExecute iterate it,
+        /// and each assignment re-evaluates both commands.
+        /// </summary>
+        private IList _traySelectedItems;
+
+        /// <summary>
+        /// The single current tray; both AllocateCanExecute and DefaultCanExecute require it to be
+        /// non-null.
+        /// </summary>
+        private FeederTrayItemModel _traySelectedItem;
+
+        /// <summary>
+        /// Device id passed to every delete, tray-assign and tray-reset call in this class; nothing
+        /// here reassigns it, so it stays 1.
+        /// </summary>
         private uint _iotid = 1;
+
+        /// <summary>
+        /// Guard shared by tray assignment and reset: it is cleared before job processing is paused
+        /// and set again only inside the resume callback, so a call made while a cycle is in flight
+        /// does nothing.
+        /// </summary>
         private bool bOperate = true;
-        string sMessage = MessageStrings.jobRes_ResourceList_Multi_Delete_Error_Result + "\n";
-        string sCopyMessage = MessageStrings.jobRes_ResourceList_Multi_Copy_Error_Result + "\n";
-        string stock_delete_using_error = string.Empty;
 
-        private int _StockListCall = 0;
-        public PagedCollectionView pcv = null;
+        private string sMessage = MessageStrings.jobRes_ResourceList_Multi_Delete_Error_Result + "\n";
 
-        string _selectName = string.Empty;
+        private string sCopyMessage = MessageStrings.jobRes_ResourceList_Multi_Copy_Error_Result + "\n";
 
-        DialogView dialogView = null;
-        StockLibPropModel _propModel;
-        StockLibPropVM _propVM = null;
-        StockLibPropView _propView = null;
-        private delegate void ReleaseStockDelegate(uint iotid, uint tray, Action<PropDict> callback);
+        /// <summary>
+        /// Message key for the in-use dialog in DeleteStockResource. The constructor picks the tray
+        /// variant for HD engines and the plain variant for continuous-sheet devices; other devices
+        /// keep the initial value.
+        /// </summary>
+        private string stock_delete_using_error = string.Empty;
 
-        // ポータレビューかどうか (20170204 ポータレビューでの動作不正対応)
-        private bool _IsStockLibMgr = false;
-        #endregion
-
-        #region Constructures
+        /// <summary>
+        /// 用紙ライブラリ管理ビューモデルクラス
+        /// </summary>
+        /// <param name="model"></param>
+        /// <param name="showButtons"></param>
+        /// <param name="selectName"></param>
         public StockLibMgrVM(StockLibMgrModel model, bool showButtons, string selectName = null)
             : base(model)
         {
+            // showButtons chooses between the full button layout with extended selection and the
+            // single-select layout that HButtonsVisibility shows. selectName, when given, is
+            // selected once the first load completes.
             _model = model;
-            _selectName = selectName;
-            if (showButtons == false)
-            {
-                // Without buttons the screen acts as a single-pick list. _StockListCall set to
-                // ONE_ITEM hides every edit action.
-                _StockListCall = ONE_ITEM;
-            }
+            _buttonsVisibility = showButtons;
 
-            // PDL engines hide new/copy/delete/export/import through ButtonVisibility. The
-            // per-right visibility properties fall back to this value.
-            ButtonVisibility = DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_PDL ? Visibility.Collapsed : Visibility.Visible;
+            // ButtonVisibility is the engine-based half of the New, Copy, Delete, Export and
+            // Import visibility. Those properties return it only when the user holds the matching
+            // authority, so on an HDP engine these buttons stay hidden whatever the rights.
+            this.ButtonVisibility = (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_HDP) ? Visibility.Collapsed : Visibility.Visible;
 
-            // Only continuous-sheet or UI engines may create and import stocks. UI engines also
-            // get the tray assignment pane, but only when buttons are shown.
-            if (DeviceInfo.Items[0].IsContinuousSheet || DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_UI)
+            // Continuous-sheet devices and HD engines may create and import stocks; every other
+            // device gets both flags off and no assign panel. Only an HD engine with buttons shown
+            // gets the stock-assign panel.
+            if ((DeviceInfo.Items[0].IsContinuousSheet) || (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_HD))
             {
-                IsNewStock = true;
-                IsImportStock = true;
-                //BM35
-                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_UI)
+                //名称保存用
+                this.IsNewStock = true;
+                this.IsImportStock = true;
+
+                if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_HD)
                 {
-                    if (showButtons)
+                    // When the assign panel is visible, the stock grid column takes the narrower
+                    // "6.5*" star width so the tray panel fits beside it; otherwise it takes the
+                    // full "15*".
+                    if (showButtons == true)
                     {
-                        IsVisibleStockAssign = Visibility.Visible;
-                        StockListColumnWidth = "6.5*";
-                        StockAsignListColumnWidth = "3.5*";
+                        this.IsVisibleStockAssign = Visibility.Visible;
+                        this.StockListColumnWidth = "6.5*";
                     }
                     else
                     {
-                        IsVisibleStockAssign = Visibility.Collapsed;
-                        StockListColumnWidth = "15*";
-                        StockAsignListColumnWidth = "0";
+                        this.IsVisibleStockAssign = Visibility.Collapsed;
+                        this.StockListColumnWidth = "15*";
                     }
-                    stock_delete_using_error = "prtResTray_StockList_Delete_Using_Error";
+                    // HD engines use the tray-specific in-use message key, because their stocks
+                    // can be held by feeder trays.
+                    this.stock_delete_using_error = "prtResTray_StockList_Delete_Using_Error";
                 }
                 else
                 {
-                    IsVisibleStockAssign = Visibility.Collapsed;
-                    StockListColumnWidth = "15*";
-                    StockAsignListColumnWidth = "0";
-                    stock_delete_using_error = "prtRes_StockList_Delete_Using_Error";
+                    this.IsVisibleStockAssign = Visibility.Collapsed;
+                    this.StockListColumnWidth = "15*";
+                    this.stock_delete_using_error = "prtRes_StockList_Delete_Using_Error";
                 }
-                
             }
             else
             {
-                IsNewStock = false;
-                IsImportStock = false;
-                IsVisibleStockAssign = Visibility.Collapsed;
-                StockListColumnWidth = "15*";
-                StockAsignListColumnWidth = "0";
-                // A non-empty user-scope SLM_Path variable marks the standalone stock library
-                // manager. It is read again on each logon change, because the user scope may
-                // differ per user.
-                string sDir = Environment.GetEnvironmentVariable("SLM_Path", EnvironmentVariableTarget.User);
-                if (sDir != null && sDir != String.Empty) { _IsStockLibMgr = true; }
-                else { _IsStockLibMgr = false; }
-                OnPropertyChanged("IsStockLibMgr");
+                //名称保存用
+                this.IsNewStock = false;
+                this.IsImportStock = false;
+                this.IsVisibleStockAssign = Visibility.Collapsed;
+                this.StockListColumnWidth = "15*";
             }
+            // Server refresh events arrive at StockLibListRefresh, whose args may name one
+            // resource to reselect or a list of imported names to select together.
+            ServiceLocator.Event.AddEventHandler("StockLib_Refresh", this.StockLibListRefresh);
 
-            ServiceLocator.Event.AddEventHandler("StockLib_Refresh", StockLibListRefresh);
+            // ビジー開始
+            this.IsBusyState = true;
 
-            LogonState _state = SystemState.LogonState;
-            // Button visibility depends on the logged-on user's rights, so every visibility
-            // property is re-raised when logon state changes.
-            _state.PropertyChanged +=
-                new PropertyChangedEventHandler((sender, e) =>
+            // The first load counts the items and, when selectName is given, selects every
+            // matching entry in turn. The loop has no break, so with duplicate names the last
+            // match stays selected.
+            this.StockList.LoadAsync(
+                (result) =>
                 {
-                    OnPropertyChanged("IsNewVisible");
-                    OnPropertyChanged("IsEditVisible");
-                    OnPropertyChanged("IsReferenceVisible");
-                    OnPropertyChanged("IsCopyVisible");
-                    OnPropertyChanged("IsDeleteVisible");
-                    OnPropertyChanged("IsExportVisible");
-                    OnPropertyChanged("IsImportVisible");
+                    // ビジー終了
+                    this.IsBusyState = false;
 
-                    // ポータレビューかどうか (20170204 ポータレビューでの動作不正対応)
-                    string sDir = Environment.GetEnvironmentVariable("SLM_Path", EnvironmentVariableTarget.User);
-                    if (sDir != null && sDir != String.Empty) { _IsStockLibMgr = true; }
-                    else { _IsStockLibMgr = false; }
-                    OnPropertyChanged("IsStockLibMgr");
-                });
-
-            _allocateCommand = new StockLibCommand<StockLibMgrVM>(AllocateExecute, AllocateCanExecute);
-            _traystockCommand = new StockLibCommand<StockLibMgrVM>(TrayStockExecute, TrayStockCanExecute);
-            _defaultCommand = new StockLibCommand<StockLibMgrVM>(DefaultExecute, DefaultCanExecute);
-
-            FilteredList = new FilteredCollection<StockResourceListItemModel>(StockList);
-            // An empty keyword matches everything. Otherwise a case-insensitive substring match on
-            // name, paper size or comment keeps the item.
-            FilteredList.FilterAction = (item, kwd) =>
-                string.IsNullOrEmpty(kwd)
-                || item.StockName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
-                || item.PaperSize.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1
-                || item.StockComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1;
-
-            FilteredList.CollectionChanged +=
-                new System.Collections.Specialized.NotifyCollectionChangedEventHandler((sender, ev) =>
-                {
-                    OnPropertyChanged("listCount");
-                });
-        }
-        #endregion
-
-        #region Internals
-
-        public void GetStockList(Action<bool> completed)
-        {
-            if (!_model.IsLocalDataMode)
-            {
-                StockList.LoadAsync((bool result) =>
-                {
                     if (result == true)
                     {
-                        listCount = StockList.Count;
-                        OnPropertyChanged("listCount");
-                    }
+                        // This counts the whole loaded list, not the rows left by the keyword
+                        // filter.
+                        this.listCount = this.StockList.Count;
+                        this.OnPropertyChanged("listCount");
 
-                    // The paged view is rebuilt, and completed reports true, even when loading
-                    // failed.
-                    pcv = new PagedCollectionView(FilteredList);
-                    completed(true);
-                });
-            }
-            else
-            {
-                // In local data mode the list comes from a local file. If the file is missing,
-                // only a warning is shown and completed is never called.
-                if (FileAccessor.Exists(ResourceType.Stock))
-                {
-                    _model.GetLocalResourceList((bool result) =>
-                    {
-                        if (result == true)
+                        if (selectName != null)
                         {
-                            listCount = StockList.Count;
-                            OnPropertyChanged("listCount");
+                            foreach (StockResourceListItemModel resItem in this.StockList)
+                            {
+                                if (resItem.StockName == selectName)
+                                {
+                                    this.StockListSelect = resItem;
+                                    this.OnPropertyChanged("StockListSelect");
+                                }
+                            }
                         }
-
-                        pcv = new PagedCollectionView(FilteredList);
-                        completed(true);
-                    });
-                }
-                else
-                    AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "printerDriverApplication_file_notFound_msg");
-            }
-        }
-
-        public void SetSelectStock()
-        {
-            // A null name also enters this branch and simply matches nothing, because only the
-            // empty string clears the selection.
-            if (_selectName != string.Empty)
-            {
-                int idx = 0;
-                foreach (StockResourceListItemModel item in StockList)
-                {
-                    if (item.StockName == _selectName)
-                    {
-                        StockListSelect = item;
-                        StockListIndex = idx;
-                        OnPropertyChanged("StockListSelect");
-                        OnPropertyChanged("StockListIndex");
-                        break;
                     }
-                    idx++;
-                }
-            }
-            else
+                });
+
+            // ログイン状態に従ってボタンの表示を変化させる
+            SystemState.LogonState.PropertyChanged += (sender, e) =>
+                {
+                    // ログイン状態が変化したなら権限の確認をやり直し
+                    this.OnPropertyChanged("IsNewVisible");
+                    // The authority-based Visible properties are computed getters with no stored
+                    // state, so raising their names is what makes bindings call HasAuthority again
+                    // after a logon change.
+                    this.OnPropertyChanged("IsEditVisible");
+                    this.OnPropertyChanged("IsReferenceVisible");
+                    this.OnPropertyChanged("IsCopyVisible");
+                    this.OnPropertyChanged("IsDeleteVisible");
+                    this.OnPropertyChanged("IsExportVisible");
+                    this.OnPropertyChanged("IsImportVisible");
+                };
+
+            // Both commands read StockListSelect, StockListSelectedItems and the tray selection in
+            // CanExecute; SetCommandsSelectable re-raises CanExecuteChanged when the selected
+            // items or tray selection change.
+            _allocateCommand = new StockLibCommand<StockLibMgrVM>(AllocateExecute, AllocateCanExecute);
+            _defaultCommand = new StockLibCommand<StockLibMgrVM>(DefaultExecute, DefaultCanExecute);
+
+            // The view binds to this filtered wrapper over StockList. PitchOnSelectedItems
+            // searches the filtered view, while the other lookups in this class search the full
+            // list.
+            this.FilteredList = new FilteredCollection<StockResourceListItemModel>(this.StockList);
+            // A null or empty keyword keeps every item. Otherwise an item stays when the keyword
+            // appears, case-insensitively under the current culture, in its stock name, paper size
+            // or comment; for example "a4" keeps an item whose PaperSize is "A4" even if its name
+            // lacks it.
+            this.FilteredList.FilterAction = (item, kwd) =>
             {
-                StockListSelect = null;
-            }
-            OnPropertyChanged("StockListSelect");
+                if(string.IsNullOrEmpty(kwd))
+                {
+                    return true;
+                }
+
+                return (item.StockName.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1)
+                    || (item.PaperSize.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1)
+                    || (item.StockComment.IndexOf(kwd, StringComparison.CurrentCultureIgnoreCase) != -1);
+            };
+
+            // filterが用紙数リストの大小
+            this.FilteredList.CollectionChanged += (sender, ev) => { this.OnPropertyChanged("listCount"); };
         }
 
-        public void AssignEventHandler()
-        {
-            TalviTec.PPSP.Framework.ResourceSet.Models.ResourceSetListModel resSetList = ResourceSetInfo.Current.RscSetList;
-
-            resSetList.ResourceSetChanged += OnResourceSetChanged;
-        }
-
-        public void RemoveEventHandler()
-        {
-            TalviTec.PPSP.Framework.ResourceSet.Models.ResourceSetListModel resSetList = ResourceSetInfo.Current.RscSetList;
-
-            resSetList.ResourceSetChanged -= OnResourceSetChanged;
-        }
-
-        public void OnResourceSetChanged(object sender, EventArgs e)
-        {
-            StockListRefresh();
-        }
-
-        #endregion
-
-        #region Event
+        /// <summary>
+        /// 用紙ライブラリ画面リフレッシュ
+        /// </summary>
+        /// <param name="e"></param>
         private void StockLibListRefresh(ServerEventArgs e)
         {
-            string selItem = null;
-            List<string> fileNameList = new List<string>();
+            string SelResName = null;
+            // nameList starts empty, so an event without args takes the single-reload branch. If
+            // args lack FinallyImportNameList it becomes null, which takes the same branch.
+            List<string> nameList = new List<string>();
+
             if (e.args != null)
             {
-                selItem = e.args.Contains("SelResName") ? e.args.Get<string>("SelResName") : null;
-                fileNameList = e.args.Contains("FinallyImportNameList") ? e.args.Get<List<string>>("FinallyImportNameList") : null;
+                // Each key is read only when present, so args carrying just one of the two keys
+                // work.
+                SelResName = e.args.Contains("SelResName") ? e.args.Get<string>("SelResName") : null;
+                nameList = e.args.Contains("FinallyImportNameList") ? e.args.Get<List<string>>("FinallyImportNameList") : null;
             }
-            // Several imported names reselect all of them. One or none falls back to a reload that
-            // selects at most one.
-            if (fileNameList != null && fileNameList.Count > 1 )
+
+            // Zero or one imported name reloads and reselects by SelResName. Two or more names go
+            // to PitchOnSelectedItems; for example, an import of A, B and C selects all three, and
+            // whichever comes last in filtered order becomes the current item.
+            if (nameList == null || nameList.Count <= 1)
             {
-                PitchOnSelectedItems(fileNameList);
+                // リストモデルのリロード
+                this.GetStockLibListReload(SelResName);
             }
             else
             {
-                GetStockLibListReload(selItem);
+                // リストモデルのリロード
+                this.PitchOnSelectedItems(nameList);
             }
         }
 
-        #endregion
-
-        #region Properties
-        public Visibility ExportImportVisibility
+        /// <summary>
+        /// 選択するアイテム
+        /// </summary>
+        /// <param name="nameList">名前リスト</param>
+        public void PitchOnSelectedItems(List<string> nameList)
         {
-            get
-            {
-                if ( Portability.Application.IsWpf == false && ProductDepend.Current.FileSaveToUICDrive == true && SystemConfiguration.Current.AllowServerFullAccess == false)
-                {
-                    return Visibility.Collapsed;
-                }
-                else
-                {
-                    return Visibility.Visible;
-                }
-            }
-        }
+            // ビジー開始
+            this.IsBusyState = true;
 
-        public void PitchOnSelectedItems(List<string> nameList) {
-            IsBusyState = true;
-            _model.StockList.LoadAsync((result) =>
-            {
-                IsBusyState = false;
-                if (result)
+            // The model list is reloaded, then FilteredList is walked, so names hidden by the
+            // current keyword are not selected. nameList is consumed: each match removes its name,
+            // and the walk stops once every name is found.
+            this._model.StockList.LoadAsync(
+                (result) =>
                 {
-                    // FilterdCollection ではリストビューに選択状態を設定できないので暫定対応
-                    List<StockResourceListItemModel> list = new List<StockResourceListItemModel>();
-                    // Each name is removed from nameList once it is matched, so each name selects
-                    // at most one item and the scan can stop early. The caller's list is emptied
-                    // in place.
-                    foreach (var item in FilteredList)
+                    // ビジー終了
+                    this.IsBusyState = false;
+
+                    // On a failed load IsBusyState is still cleared, but nothing is selected and
+                    // no error is shown.
+                    if (result == true)
                     {
-                        if (nameList.Count == 0)
+                        var selectItemList = new List<StockResourceListItemModel>();
+
+                        foreach (StockResourceListItemModel model in this.FilteredList)
                         {
-                            break;
-                        }
-                        foreach (var name in nameList)
-                        {
-                            if (item.StockName.Equals(name))
+                            if (nameList.Count == 0)
                             {
-                                list.Add(item);
-                                nameList.Remove(name);
                                 break;
                             }
+
+                            // Removing the matched name and breaking at once ends the enumeration
+                            // of nameList right after it is modified, so that enumerator is never
+                            // advanced again.
+                            foreach (string name in nameList)
+                            {
+                                if (model.StockName.Equals(name))
+                                {
+                                    selectItemList.Add(model);
+                                    nameList.Remove(name);
+
+                                    break;
+                                }
+                            }
+                        }
+
+                        // The last matched item becomes StockListSelect, which also recomputes the
+                        // button flags. OnSelectedItemsChanged then passes every match to
+                        // subscribers in MovedItemd.
+                        if (selectItemList.Count > 0)
+                        {
+                            this.StockListSelect = selectItemList[selectItemList.Count - 1];
+                            this.OnPropertyChanged("StockListSelect");
+
+                            this.OnSelectedItemsChanged(this, new LayoutItemOrderChangedEventArgs()
+                            {
+                                MovedItemd = selectItemList,
+                            });
                         }
                     }
-                    if (list.Count > 0)
-                    {
-                        // The last matched item becomes the current item. The full set is passed
-                        // to the view through the event, because the filtered collection cannot
-                        // carry a multi-selection.
-                        StockListSelect = list[list.Count - 1];
-                        OnPropertyChanged("StockListSelect");
-
-                        OnSelectedItemsChanged(this, new LayoutItemOrderChangedEventArgs { MovedItemd = list });
-                    }
-                }
-            });
+                });
         }
 
-        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = (e, a) => { };
+        /// <summary>
+        /// 選択が変更されたイベント
+        /// </summary>
+        public event EventHandler<LayoutItemOrderChangedEventArgs> OnSelectedItemsChanged = (a, b) => { };
 
-
+        /// <summary>
+        /// 用紙ライブラリ画面リフレッシュ
+        /// </summary>
+        /// <param name="SelResName">リソース名</param>
         public void GetStockLibListReload(string SelResName = null)
         {
-            IsBusyState = true;
+            // ビジー開始
+            this.IsBusyState = true;
 
-            _model.StockList.LoadAsync((result) =>
-            {
-                IsBusyState = false;
-                if (result)
+            // After a successful reload, edit and export are switched off on the model. The
+            // selection is then restored by name: SelResName if given, otherwise the model's
+            // orgSelItem name.
+            this._model.StockList.LoadAsync(
+                (result) =>
                 {
-                    listCount = _model.StockList.Count;
-                    _model.IsEditStock = false;
-                    _model.IsExportStock = false;
-                    OnPropertyChanged("StockList");
-                    OnPropertyChanged("listCount");
-                    OnPropertyChanged("IsEditStock");
-                    OnPropertyChanged("IsBtnExportPaperSize");
+                    // ビジー終了
+                    this.IsBusyState = false;
 
-                    string selItemName = null;
-                    // An explicit name takes priority. Otherwise the previously remembered
-                    // selection is restored.
-                    if (SelResName != null)
+                    if (result == true)
                     {
-                        selItemName = SelResName;
-                    }
-                    else if (_model.orgSelItem != null)
-                        selItemName = _model.orgSelItem.StockName;
+                        this.listCount = this._model.StockList.Count;
+                        // The model flags are written directly, so the change only reaches the
+                        // view through the property names raised below.
+                        this._model.IsEditStock = false;
 
-                    if (selItemName != null)
-                    {
-                        int index = 0;
-                        foreach (StockResourceListItemModel model in _model.StockList)
+                        this._model.IsExportStock = false;
+
+                        // StockList一覧リスト
+                        this.OnPropertyChanged("StockList");
+
+                        // 用紙数
+                        this.OnPropertyChanged("listCount");
+
+                        // Delete・Edit・Copy Button
+                        this.OnPropertyChanged("IsEditStock");
+
+                        this.OnPropertyChanged("IsBtnExportPaperSize");
+
+                        string strTemp = null;
+                        // An explicit SelResName wins over the remembered orgSelItem. When neither
+                        // is available, or no entry matches, StockListSelect keeps its previous
+                        // value.
+                        if (SelResName != null)
                         {
-                            if (model.StockName.Equals(selItemName))
-                            {
-                                _model.StockListSelect = model;
-                                break;
-                            }
-                            index++;
+                            strTemp = SelResName;
+                        }
+                        else if (this._model.orgSelItem != null)
+                        {
+                            strTemp = this._model.orgSelItem.StockName;
                         }
 
-                        OnPropertyChanged("StockListIndex");
-                        OnPropertyChanged("StockListSelect");
+                        if (strTemp != null)
+                        {
+                            int listindex = 0;
+                            foreach (StockResourceListItemModel sLMListModel in this._model.StockList)
+                            {
+                                if (sLMListModel.StockName.Equals(strTemp))
+                                {
+                                    // Writing the model's StockListSelect directly skips this
+                                    // class's setter, so IsEditStock stays as cleared above rather
+                                    // than being enabled by the new selection.
+                                    this._model.StockListSelect = sLMListModel;
+                                    break;
+                                }
+                                listindex++;
+                            }
+
+                            this.OnPropertyChanged("StockListIndex");
+                            this.OnPropertyChanged("StockListSelect");
+                        }
                     }
-                }
-            });
+                });
         }
 
+        /// <summary>
+        /// リストビューモデル用プロパティ
+        /// </summary>
         public StockLibMgrListModel StockList
         {
-            get { return _model.StockList; }
-            set { _model.StockList = value; }
+            // Every reload in this class calls LoadAsync on this list rather than assigning a new
+            // one.
+            get { return this._model.StockList; }
+            set { this._model.StockList = value; }
         }
+
+        /// <summary>
+        /// 用紙のList
+        /// </summary>
         public FilteredCollection<StockResourceListItemModel> FilteredList { get; private set; }
 
+        /// <summary>
+        /// 用紙数
+        /// </summary>
         public int listCount
         {
-            get { return _model.StockListCount; }
-            set { _model.StockListCount = value; }
+            // Holds the total from the last successful load, as written by the constructor and
+            // GetStockLibListReload, not the filtered row count.
+            get { return this._model.StockListCount; }
+            set { this._model.StockListCount = value; }
         }
 
+        /// <summary>
+        /// 選択結果
+        /// </summary>
         public StockResourceListItemModel StockListSelect
         {
-            get { return _model.StockListSelect; }
+            get { return this._model.StockListSelect; }
             set
             {
-                _model.StockListSelect = value;
-                // Edit is enabled for any selection. Delete, copy and export stay enabled only for
-                // device types that can create stocks.
-                if (_model.StockListSelect != null)
+                // A non-null selection always enables edit. Delete, copy and export are enabled
+                // only on continuous-sheet devices or HD engines, the same test the constructor
+                // uses; a null selection turns all four off.
+                this._model.StockListSelect = value;
+
+                if (this._model.StockListSelect != null)
                 {
-                    _model.IsEditStock = true;
-                    if (DeviceInfo.Items[0].IsContinuousSheet || DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_UI)
+                    this._model.IsEditStock = true;
+                    if ((DeviceInfo.Items[0].IsContinuousSheet) || (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_HD))
                     {
-                        _model.IsDeleteStock = true;
-                        _model.IsCopyStock = true;
-                        _model.IsExportStock = true;
+                        this._model.IsDeleteStock = true;
+                        this._model.IsCopyStock = true;
+                        this._model.IsExportStock = true;
                     }
                     else
                     {
-                        _model.IsDeleteStock = false;
-                        _model.IsCopyStock = false;
-                        _model.IsExportStock = false;
+                        this._model.IsDeleteStock = false;
+                        this._model.IsCopyStock = false;
+                        this._model.IsExportStock = false;
                     }
                 }
                 else
                 {
-                    _model.IsEditStock = false;
-                    _model.IsDeleteStock = false;
-                    _model.IsCopyStock = false;
-                    _model.IsExportStock = false;
+                    this._model.IsEditStock = false;
+                    this._model.IsDeleteStock = false;
+                    this._model.IsCopyStock = false;
+                    this._model.IsExportStock = false;
                 }
-                OnPropertyChanged("IsEditStock");
-                OnPropertyChanged("IsDeleteStock");
-                OnPropertyChanged("IsCopyStock");
-                OnPropertyChanged("IsExportStock");
+
+                // The four flag properties below raise no notification of their own, so their
+                // names are raised here after the model changes.
+                this.OnPropertyChanged("IsEditStock");
+                this.OnPropertyChanged("IsDeleteStock");
+                this.OnPropertyChanged("IsCopyStock");
+                this.OnPropertyChanged("IsExportStock");
             }
         }
 
+        /// <summary>
+        ///インデックス値(-1:未選択)
+        /// </summary>
         public int StockListIndex
         {
-            get { return _model.StockListIndex; }
-            set
+            get { return this._model.StockListIndex; }
+            set 
             {
-                 _model.StockListIndex = value;
+                // Only a negative index (-1 means no row) changes anything, turning all four flags
+                // off. A valid index leaves the flags as they are but still re-raises them.
+                this._model.StockListIndex = value;
 
-                 // A negative index means no row is selected, so all item actions are turned off.
-                 if (_model.StockListIndex < 0)
-                 {
-                     _model.IsEditStock = false;
-                     _model.IsDeleteStock = false;
-                     _model.IsCopyStock = false;
-                     _model.IsExportStock = false;
-                 }
-                 OnPropertyChanged("IsEditStock");
-                 OnPropertyChanged("IsDeleteStock");
-                 OnPropertyChanged("IsCopyStock");
-                 OnPropertyChanged("IsExportStock");
+                if (this._model.StockListIndex < 0)
+                {
+                    this._model.IsEditStock = false;
+                    this._model.IsDeleteStock = false;
+                    this._model.IsCopyStock = false;
+                    this._model.IsExportStock = false;
+                }
+
+                this.OnPropertyChanged("IsEditStock");
+                this.OnPropertyChanged("IsDeleteStock");
+                this.OnPropertyChanged("IsCopyStock");
+                this.OnPropertyChanged("IsExportStock");
             }
         }
 
+        /// <summary>
+        /// 選択したリスト
+        /// </summary>
         public IList StockListSelectedItems
         {
-            get { return _model.StockListSelectedItems; }
+            get { return this._model.StockListSelectedItems; }
             set
             {
-                _model.StockListSelectedItems = value;
+                // Both commands are re-evaluated because AllocateCanExecute refuses when more than
+                // one stock is selected.
+                this._model.StockListSelectedItems = value;
                 SetCommandsSelectable();
             }
         }
 
+        /// <summary>
+        /// 選択したリストの数
+        /// </summary>
         public int StockListSelectedCount
         {
-            get { return _model.StockListSelectedCount; }
+            get { return this._model.StockListSelectedCount; }
             set
             {
-                _model.StockListSelectedCount = value;
-
-                // Multi-selection still allows delete and export, but edit and copy work only on a
-                // single stock. Zero disables all four.
-                if (_model.StockListSelectedCount > ONE_ITEM || _model.StockListSelectedCount <= 0)
+                // Exactly one selected stock enables all four actions, and zero disables them all.
+                // Two or more keep delete and export but disable edit and copy, because copy uses
+                // the single StockListSelect; three rows, for example, give edit false, delete
+                // true, copy false and export true.
+                this._model.StockListSelectedCount = value;
+                // Unlike the StockListSelect setter, this ignores the engine type, so whichever of
+                // the two is set last decides the flags.
+                if (this._model.StockListSelectedCount > 1 || this._model.StockListSelectedCount <= 0)
                 {
-                    _model.IsEditStock = false;
-                    if (_model.StockListSelectedCount == 0)
+                    this._model.IsEditStock = false;
+                    if (this._model.StockListSelectedCount == 0)
                     {
-                        _model.IsDeleteStock = false;
-                        _model.IsExportStock = false;
+                        this._model.IsDeleteStock = false;
+                        this._model.IsExportStock = false;
                     }
                     else
                     {
-                        _model.IsDeleteStock = true;
-                        _model.IsExportStock = true;
+                        this._model.IsDeleteStock = true;
+                        this._model.IsExportStock = true;
                     }
-                    _model.IsCopyStock = false;
+                    this._model.IsCopyStock = false;
                 }
                 else
                 {
-                    _model.IsEditStock = true;
-                    _model.IsDeleteStock = true;
-                    _model.IsCopyStock = true;
-                    _model.IsExportStock = true;
+                    this._model.IsEditStock = true;
+                    this._model.IsDeleteStock = true;
+                    this._model.IsCopyStock = true;
+                    this._model.IsExportStock = true;
                 }
-                OnPropertyChanged("IsEditStock");
-                OnPropertyChanged("IsDeleteStock");
-                OnPropertyChanged("IsCopyStock");
-                OnPropertyChanged("IsExportStock");
+
+                this.OnPropertyChanged("IsEditStock");
+                this.OnPropertyChanged("IsDeleteStock");
+                this.OnPropertyChanged("IsCopyStock");
+                this.OnPropertyChanged("IsExportStock");
             }
         }
 
+        #region ボタン有効性プロパティ
+
+        /// <summary>
+        /// 新規登録ボタンの有効性
+        /// </summary>
         public bool IsNewStock
         {
-            get { return _model.IsNewStock; }
-            set { _model.IsNewStock = value; }
+            get { return this._model.IsNewStock; }
+            set { this._model.IsNewStock = value; }
         }
 
+        /// <summary>
+        /// 編集ボタンの有効性
+        /// </summary>
         public bool IsEditStock
         {
-            get { return _model.IsEditStock; }
-            set { _model.IsEditStock = value; }
+            // These flag properties only pass through to the model; code in this class raises
+            // their names itself after changing them.
+            get { return this._model.IsEditStock; }
+            set { this._model.IsEditStock = value; }
         }
 
+        /// <summary>
+        /// 削除ボタンの有効性
+        /// </summary>
         public bool IsDeleteStock
         {
-            get { return _model.IsDeleteStock; }
-            set { _model.IsDeleteStock = value; }
+            get { return this._model.IsDeleteStock; }
+            set { this._model.IsDeleteStock = value; }
         }
 
+        /// <summary>
+        /// 複写ボタンの有効性
+        /// </summary>
         public bool IsCopyStock
         {
-            get { return _model.IsCopyStock; }
-            set { _model.IsCopyStock = value; }
+            get { return this._model.IsCopyStock; }
+            set { this._model.IsCopyStock = value; }
         }
 
+        /// <summary>
+        /// 一括登録ボタンの有効性
+        /// </summary>
         public bool IsImportStock
         {
-            get { return _model.IsImportStock; }
-            set { _model.IsImportStock = value; }
+            get { return this._model.IsImportStock; }
+            set { this._model.IsImportStock = value; }
         }
 
+        /// <summary>
+        /// 一括出力ボタンの有効性
+        /// </summary>
         public bool IsExportStock
         {
-            get { return _model.IsExportStock; }
-            set { _model.IsExportStock = value; }
+            get { return this._model.IsExportStock; }
+            set { this._model.IsExportStock = value; }
         }
 
-        // ポータレビューかどうか (20170204 ポータレビューでの動作不正対応)
-        public bool IsStockLibMgr
-        {
-            get { return _IsStockLibMgr; }
-            set { _IsStockLibMgr = value; }
-        }
-
+        /// <summary>
+        /// ボタン表示可否
+        /// </summary>
         public Visibility ButtonsVisibility
         {
             get
             {
-                if (_buttonsVisibility)
+                // Follows only the showButtons constructor argument; HButtonsVisibility returns
+                // the exact opposite.
+                if (this._buttonsVisibility == false)
                 {
-                    return Visibility.Visible;
+                    return Visibility.Collapsed;
                 }
                 else
                 {
-                    return Visibility.Collapsed;
+                    return Visibility.Visible;
                 }
             }
         }
 
-        // 条件付きフォーカス取得Visible
+        /// <summary>
+        /// VisibilityIsNewStock
+        /// </summary>
         public Visibility IsNewVisible
         {
             get
             {
+                // Without the authority the button is hidden outright. With it, the engine-based
+                // ButtonVisibility decides, so New stays hidden on HDP engines.
                 if (SystemState.LogonState.HasAuthority("StockLibMgrView_New") == false)
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (_StockListCall == ONE_ITEM)
-                        return Visibility.Collapsed;
-                    else
-                        return ButtonVisibility;
-                }
+
+                return ButtonVisibility;
             }
         }
+
+        /// <summary>
+        /// VisibilityIsEditStock
+        /// </summary>
         public Visibility IsEditVisible
         {
             get
             {
+                // Edit depends on authority alone. Reference and ReLoad work the same way, while
+                // New, Copy, Delete, Export and Import also follow the engine.
                 if (SystemState.LogonState.HasAuthority("StockLibMgrView_Edit") == false)
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (_StockListCall == ONE_ITEM)
-                        return Visibility.Collapsed;
-                    else
-                        return Visibility.Visible;
-                }
+
+                return Visibility.Visible;
             }
         }
+
+        /// <summary>
+        /// VisibilityIsReferenceStock
+        /// </summary>
         public Visibility IsReferenceVisible
         {
             get
@@ -615,15 +687,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (_StockListCall == ONE_ITEM)
-                        return Visibility.Collapsed;
-                    else
-                        return Visibility.Visible;
-                }
+
+                return Visibility.Visible;
             }
         }
+
+        /// <summary>
+        /// VisibilityIsCopyStock
+        /// </summary>
         public Visibility IsCopyVisible
         {
             get
@@ -632,15 +703,14 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (_StockListCall == ONE_ITEM)
-                        return Visibility.Collapsed;
-                    else
-                        return ButtonVisibility;
-                }
+
+                return ButtonVisibility;
             }
         }
+
+        /// <summary>
+        /// VisibilityIsDeleteStock
+        /// </summary>
         public Visibility IsDeleteVisible
         {
             get
@@ -649,665 +719,645 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (_StockListCall == ONE_ITEM)
-                        return Visibility.Collapsed;
-                    else
-                        return ButtonVisibility;
-                }
+
+                return ButtonVisibility;
             }
         }
+
+        /// <summary>
+        /// VisibilityIsExportStock
+        /// </summary>
         public Visibility IsExportVisible
         {
             get
             {
-                // This storage restriction hides export and import for every user, before rights
-                // are checked.
-                if ( Portability.Application.IsWpf == false && ProductDepend.Current.FileSaveToUICDrive == true && SystemConfiguration.Current.AllowServerFullAccess == false)
+                if (SystemState.LogonState.HasAuthority("StockLibMgrView_Export") == false)
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (SystemState.LogonState.HasAuthority("StockLibMgrView_Export") == false)
-                    {
-                        return Visibility.Collapsed;
-                    }
-                    else
-                    {
-                        if (_StockListCall == ONE_ITEM)
-                            return Visibility.Collapsed;
-                        else
-                            return ButtonVisibility;
-                    }
-                }
+
+                return ButtonVisibility;
             }
         }
+
+        /// <summary>
+        /// VisibilityIsImportStock
+        /// </summary>
         public Visibility IsImportVisible
         {
             get
             {
-                if ( Portability.Application.IsWpf == false && ProductDepend.Current.FileSaveToUICDrive == true && SystemConfiguration.Current.AllowServerFullAccess == false)
+                if (SystemState.LogonState.HasAuthority("StockLibMgrView_Import") == false)
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    if (SystemState.LogonState.HasAuthority("StockLibMgrView_Import") == false)
-                    {
-                        return Visibility.Collapsed;
-                    }
-                    else
-                    {
-                        if (_StockListCall == ONE_ITEM)
-                            return Visibility.Collapsed;
-                        else
-                            return ButtonVisibility;
-                    }
-                }
+
+                return ButtonVisibility;
             }
         }
 
-        // 条件付きリロード
+        /// <summary>
+        /// VisibilityReLoad
+        /// </summary>
         public Visibility IsReLoadVisible
         {
+            // Not among the names raised on a logon change, so its value is read when the binding
+            // is first evaluated.
             get
             {
                 if (SystemState.LogonState.HasAuthority("StockLibMgrView_ReLoad") == false)
                 {
                     return Visibility.Collapsed;
                 }
-                else
-                {
-                    return Visibility.Visible;
-                }
-            }
-        }
-         // 条件付きフォーカス取得Visible
-        public Visibility IsStkLibMgrVisible
-        {
-            get
-            {
-                if (_model.IsLocalDataMode == true)
-                {
-                    return Visibility.Collapsed;
-                }
-                else
-                {
-                    // Shown only for PDL engines on a loopback connection, outside job-properties
-                    // use and local data mode.
-                    if (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_PDL && ServiceBase.IsLoopback == true && _model.IsJobProp == false)
-                    {
-                        return Visibility.Visible;
-                    }
-                    else
-                    {
-                        return Visibility.Collapsed;
-                    }
-                }
-            }
-        }
 
-        public Visibility HButtonsVisibility
-        {
-            get
-            {
-                if (_buttonsVisibility)
-                {
-                    return Visibility.Collapsed;
-                }
-                else
-                {
-                    return Visibility.Visible;
-                }
-            }
-        }
-
-        public Visibility ButtonVisibility { get; set; }
-
-        public DataGridSelectionMode SelectionMode
-        {
-            get
-            {
-                if (_buttonsVisibility)
-                {
-                    return DataGridSelectionMode.Extended;
-                }
-                else
-                {
-                    return DataGridSelectionMode.Single;
-                }
-            }
-        }
-        private bool _buttonsVisibility = true;
-
-        #endregion
-
-        #region Methods
-
-        public void StockListRefresh(string selItem = null)
-        {
-            IsBusyState = true;
-            StockList.LoadAsync((result) =>
-            {
-                IsBusyState = false;
-                if (result)
-                {
-                    if (selItem != null)
-                    {
-                        foreach (StockResourceListItemModel item in _model.StockList)
-                        {
-                            if (item.StockName.Equals(selItem))
-                            {
-                                _model.StockListSelect = item;
-                                break;
-                            }
-                        }
-                        OnPropertyChanged("StockListSelect");
-                    }
-
-                    OnPropertyChanged("listCount");
-                }
-                else
-                {
-                    AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
-                }
-            });
-        }
-
-        public void DeleteStockList()
-        {
-            // Names are captured before the confirmation prompt, so the list to delete is fixed
-            // even if the selection changes while the prompt is open.
-            int count = _model.StockListSelectedItems.Count;
-            if (count > 0)
-            {
-                List<string> name = new List<string>();
-                foreach (StockResourceListItemModel temp in _model.StockListSelectedItems)
-                {
-                    name.Add(temp.StockName);
-                }
-
-                AsyncMessage.ShowWarningMessageForMultiSelection((sender, e) =>
-                {
-                    if (e.result == AsyncMessageResult.Yes)
-                    {
-                        DeleteStockList(name);
-                    }
-                }, "jobRes_ResourceList_Delete", "jobRes_ResourceList_Multi_Main", name, count);
-            }
-        }
-
-        public void DeleteStockList(List<string> lists)
-        {
-            // count and names both come from lists, so they always have the same length.
-            int count = lists.Count;
-            string rscName = string.Empty;
-
-            if (count > 0)
-            {
-                IsBusyState = true;
-                // Only the first five names go into the console log, and the rest are summarised
-                // as a count. For example, with 7 selected the log holds 5 names plus the number
-                // 2.
-                for (int i = 0; i < count; i++)
-                {
-                    if (i < 5)
-                    {
-                        rscName += lists[i] + ",";
-                    }
-                }
-                rscName = rscName.TrimEnd(',');
-                if (count > 5)
-                {
-                    rscName = string.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, rscName, count - 5);
-                }
-
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_DEL, rscName);
-
-                DeleteStockResource(lists, false, false, false, false);
+                return Visibility.Visible;
             }
         }
 
         /// <summary>
-        /// bForce asks the service to delete even a stock that is in use. unShowAsk and unShowError
-        /// carry the "same way for the rest" choices from earlier prompts. IsDelete records that
-        /// the user already agreed to force the current head item.
+        /// ボタン表示(EXCEL連携用)
         /// </summary>
+        public Visibility HButtonsVisibility
+        {
+            get
+            {
+                // Visible exactly when showButtons was false, giving the opposite layout to
+                // ButtonsVisibility.
+                if (this._buttonsVisibility == false)
+                {
+                    return Visibility.Visible;
+                }
+                else
+                {
+                    return Visibility.Collapsed;
+                }
+            }
+        }
+
+        /// <summary>
+        /// ボタン表示制御(EXCEL連携用)
+        /// </summary>
+        public Visibility ButtonVisibility { get; set; }
+
+        /// <summary>
+        /// Set once in the constructor from showButtons and read by ButtonsVisibility,
+        /// HButtonsVisibility and SelectionMode.
+        /// </summary>
+        private bool _buttonsVisibility = true;
+
+        /// <summary>
+        /// 複数選択有無(EXCEL連携用)
+        /// </summary>
+        public DataGridSelectionMode SelectionMode
+        {
+            get
+            {
+                // Without the button set only one row can be selected. With it, Extended allows
+                // the multi-selection that delete, export and PitchOnSelectedItems rely on.
+                if (this._buttonsVisibility == false)
+                {
+                    return DataGridSelectionMode.Single;
+                }
+                else
+                {
+                    return DataGridSelectionMode.Extended;
+                }
+            }
+        }
+
+        #endregion ボタン有効性プロパティ
+
+        /// <summary>
+        /// 用紙リストのリフレッシュ
+        /// </summary>
+        /// <param name="selItem"></param>
+        public void StockListRefresh(string selItem = null)
+        {
+            // ビジー開始
+            this.IsBusyState = true;
+
+            // Unlike the other reloads, this one reports a failed load with the serviceCall_error
+            // message. On success it reselects selItem by name (first match) and always re-raises
+            // listCount. Every finished or cancelled delete chain and every successful copy ends
+            // here.
+            this.StockList.LoadAsync(
+                (result) =>
+                {
+                    // ビジー終了
+                    this.IsBusyState = false;
+
+                    if (result == false)
+                    {
+                        AsyncMessage.ShowErrorMessage(null, "serviceCall_error");
+                        return;
+                    }
+
+                    if (selItem != null)
+                    {
+                        if (selItem != null)
+                        {
+                            foreach (StockResourceListItemModel resItem in this._model.StockList)
+                            {
+                                if (resItem.StockName.Equals(selItem))
+                                {
+                                    // Writes the model directly, so the enable flags from the
+                                    // StockListSelect setter are not recomputed here.
+                                    this._model.StockListSelect = resItem;
+                                    break;
+                                }
+                            }
+
+                            this.OnPropertyChanged("StockListSelect");
+                        }
+                    }
+                    this.OnPropertyChanged("listCount");
+                });
+        }
+
+        #region ボタン削除
+
+        /// <summary>
+        /// ボタン削除
+        /// </summary>
+        public void DeleteStockList()
+        {
+            // Names are copied out of the selected items before the confirmation dialog. The
+            // delete chain works on this snapshot and consumes it, without touching the grid's
+            // selection.
+            int listCount = this._model.StockListSelectedItems.Count;
+
+            if( listCount > 0 )
+            {
+                // 削除するかを 問い合わせ....
+                List<string> names = new List<string>();
+                foreach (StockResourceListItemModel resItem in this._model.StockListSelectedItems)
+                {
+                    names.Add(resItem.StockName);
+                }
+                // The dialog receives the names and their count. Only Yes starts deletion; any
+                // other answer leaves everything unchanged.
+                AsyncMessage.ShowWarningMessageForMultiSelection(
+                    (sender, e) =>
+                    {
+                        if (e.result == AsyncMessageResult.Yes)
+                        {
+                            this.DeleteStockList(names);
+                        }
+                    }, "jobRes_ResourceList_Delete", "jobRes_ResourceList_Multi_Main", names, listCount);
+            }
+        }
+
+        /// <summary>
+        /// ボタン削除 OKボタン
+        /// </summary>
+        /// <param name="lists">lists</param>
+        public void DeleteStockList(List<string> lists)
+        {
+            // The count comes from lists itself, so a selection changed while the dialog was open
+            // does not decide what is deleted.
+            int listCount = lists.Count;
+
+            if (listCount > 0)
+            {
+                // ビジー開始
+                this.IsBusyState = true;
+
+                // リソース削除
+                this.DeleteStockResource(lists, false, false, false);
+            }
+        }
+
+        /// <summary>
+        /// 用紙ライブラリファイルの削除
+        /// </summary>
+        /// <param name="selNodes">selNodes</param>
+        /// <param name="bForce">bForce</param>
+        /// <param name="unShowAsk">unShowAsk</param>
+        /// <param name="unShowError">unShowError</param>
+        /// <param name="IsDelete">IsDelete</param>
         public void DeleteStockResource(List<string> selNodes, bool bForce, bool unShowAsk, bool unShowError, bool IsDelete = false)
         {
+            // Deletes selNodes one name per call: it sends selNodes[0], and the callback either
+            // removes it and recurses, retries it with force, or stops. The list is consumed in
+            // place, so an empty list means the chain is done. unShowAsk and unShowError carry the
+            // dialogs' same-way check box, so once it is ticked, later results of that kind are
+            // handled without asking.
             bool bRet = true;
             int nRet = 0;
 
             if (selNodes.Count > 0)
             {
-                string strScope = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-
-                // Deletes one stock per service call and recurses on the rest, so items are
-                // removed strictly in list order. Each success drops the head with RemoveAt(0). An
-                // empty list ends the chain by refreshing both lists. Callers must pass a list
-                // they can give up, since it is emptied in place.
-                ServiceLocator.Printer.StkCfResourceListDelete(_iotid, strScope, selNodes[0], bForce, (result) =>
+                ServiceLocator.Printer.StkCfResourceListDelete(this._iotid, selNodes[0], bForce, result =>
+                {
+                    bRet = result.Get<bool>("bResult");
+                    nRet = result.Get<int>("nDetail");
+                    if (bRet == true)
                     {
-                        bRet = result.Get<bool>("bResult");
-                        nRet = result.Get<int>("nDetail");
-                        if (bRet)
+                        selNodes.RemoveAt(0);
+
+                        // After a success the force flag is reset unless the user chose the same
+                        // way for all in-use stocks, so force carries on only in that case.
+                        if (unShowAsk == false)
                         {
-                            selNodes.RemoveAt(0);
-                            if (unShowAsk == false)
-                            {
-                                bForce = false;
-                            }
-
-                            DeleteStockResource(selNodes, bForce, unShowAsk, unShowError, false);
+                            bForce = false;
                         }
-                        else
+
+                        this.DeleteStockResource(selNodes, bForce, unShowAsk, unShowError);
+                    }
+                    else
+                    {
+                        // The text is a newline followed by the failing name; it becomes the
+                        // message argument of whichever dialog follows.
+                        StringBuilder sb = new StringBuilder();
+                        sb.Append("\n");
+                        sb.Append(selNodes[0]);
+                        // Each failure code picks its message keys. With more than one name left,
+                        // the dialog offers the same-way option; with one name left, a plain
+                        // dialog is shown and the chain then ends.
+                        switch (nRet)
                         {
-                            // The failed item's name goes on its own line after the message text.
-                            // selNodes[0] is still the failed item here because nothing has been
-                            // removed yet.
-                            StringBuilder Names = new StringBuilder();
-                            Names.Append("\n");
-                            Names.Append(selNodes[0]);
+                            // For -29, the in-use key chosen in the constructor is shown. With
+                            // unShowAsk set, the name is retried with force when IsDelete is true
+                            // and skipped otherwise; IsDelete is true only on calls that follow a
+                            // Yes to this dialog.
+                            case -29:
+                                if (unShowAsk == true)
+                                {
+                                    if (IsDelete)
+                                    {
+                                        this.DeleteStockResource(selNodes, true, unShowAsk, unShowError, IsDelete);
+                                    }
+                                    else
+                                    {
+                                        selNodes.RemoveAt(0);
+                                        this.DeleteStockResource(selNodes, false, unShowAsk, unShowError);
+                                    }
+                                }
+                                else
+                                {
+                                    if (selNodes.Count > 1)
+                                    {
+                                        // Yes retries the same name with force, No drops it and
+                                        // moves on, and any other answer stops the chain and
+                                        // reloads the list. The check box state becomes unShowAsk
+                                        // for the rest of the chain.
+                                        AsyncMessage.ShowWarningMessageWithOption(
+                                            (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.Yes)
+                                                {
+                                                    this.DeleteStockResource(selNodes, true, sameway, unShowError, true);
+                                                }
+                                                else if (e.result == AsyncMessageResult.No)
+                                                {
+                                                    selNodes.RemoveAt(0);
+                                                    this.DeleteStockResource(selNodes, false, sameway, unShowError);
+                                                }
+                                                else
+                                                {
+                                                    this.StockListRefresh();
+                                                }
+                                            }, this.stock_delete_using_error, sb.ToString());
+                                    }
+                                    else
+                                    {
+                                        // With one name left there is nothing to apply the same
+                                        // way to: Yes forces this name, and anything else reloads.
+                                        AsyncMessage.ShowWarningMessage(
+                                            (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.Yes)
+                                                {
+                                                    this.DeleteStockResource(selNodes, true, sameway, unShowError, true);
+                                                }
+                                                else
+                                                {
+                                                    this.StockListRefresh();
+                                                }
+                                            }, ParameterDialogType.YesNo,ReadConfirmationMode.OnClick, this.stock_delete_using_error, sb.ToString());
+                                    }
+                                }
+                                break;
 
-                            switch (nRet)
-                            {
-                                // For -17, -21, -42 and unknown codes the same pattern repeats. If
-                                // the user earlier chose to skip such errors, the item is dropped
-                                // silently. Otherwise a multi-item prompt offers to continue, and
-                                // a single item gets a plain error followed by a refresh. Any
-                                // answer other than continue stops the chain with a refresh.
-                                case -17:
-                                    {
-                                        if (unShowError == true)
-                                        {
-                                            selNodes.RemoveAt(0);
-                                            DeleteStockResource(selNodes, false, unShowAsk, unShowError,false);
-                                        }
-                                        else
-                                        {
-                                            if (selNodes.Count > 1)
-                                            {
-                                                AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
-                                                {
-                                                    bool newunShowError = e.sameway;
-                                                    if (e.result == AsyncMessageResult.Yes)
-                                                    {
-                                                        // Yes
-                                                        selNodes.RemoveAt(0);
-                                                        DeleteStockResource(selNodes, false, unShowAsk, newunShowError,false);
-                                                    }
-                                                    else
-                                                    {
-                                                        StockListRefresh();
-                                                    }
-                                                }, "jobRes_ResourceList_Multi_Delete_NoExist_Error", Names.ToString());
-                                            }
-                                            else
-                                            {
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    StockListRefresh();
-                                                }, "jobRes_ResourceList_Delete_NoExist_Error", Names.ToString());
-                                            }
-                                            
-                                        }
-                                    }
-                                    break;
-                                case -21:
-                                    {
-                                        if (unShowError == true)
-                                        {
-                                            selNodes.RemoveAt(0);
-                                            DeleteStockResource(selNodes, false, unShowAsk, unShowError, false);
-                                        }
-                                        else
-                                        {
-                                            if (selNodes.Count > 1)
-                                            {
-                                                AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
-                                                {
-                                                    bool newunShowError = e.sameway;
-                                                    if (e.result == AsyncMessageResult.Yes)
-                                                    {
-                                                        // Yes
-                                                        selNodes.RemoveAt(0);
-                                                        DeleteStockResource(selNodes, false, unShowAsk, newunShowError, false);
-                                                    }
-                                                    else
-                                                    {
-                                                        StockListRefresh();
-                                                    }
-                                                }, "jobRes_ResourceList_Multi_Delete_ResError", Names.ToString());
-                                            }
-                                            else
-                                            {
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    StockListRefresh();
-                                                }, "jobRes_ResourceList_Delete_ResError", Names.ToString());
-                                            }
-                                        }
-                                    }
-                                    break;
-                                case -29:
-                                    {
-                                        // -29 is the in-use case. When "same way" was chosen,
-                                        // IsDelete decides the next step. If it is true, the same
-                                        // head item is retried with force. If it is false, the
-                                        // item is skipped.
-                                        if (unShowAsk == true)
-                                        {
-                                            // This retry keeps the head item and passes
-                                            // force=true. If the service returns -29 again with
-                                            // IsDelete still true, the same item is sent again
-                                            // with no prompt in between.
-                                            if (IsDelete == true)
-                                            {
-                                                DeleteStockResource(selNodes, true, unShowAsk, unShowError, IsDelete);
-                                            }
-                                            else
-                                            {
-                                                selNodes.RemoveAt(0);
-                                                DeleteStockResource(selNodes, false, unShowAsk, unShowError, IsDelete);
-                                            }
-                                        }
-                                        else
-                                        {
-                                            if (selNodes.Count > 1)
-                                            {
-                                                AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
-                                                {
-                                                    bool newunShowAsk = e.sameway;
-                                                    // Yes retries the same item forced, and passes
-                                                    // IsDelete=true so the remembered choice keeps
-                                                    // forcing. No skips the item. Any other answer
-                                                    // aborts the whole run.
-                                                    if (e.result == AsyncMessageResult.Yes)
-                                                    {
-                                                        // Yes
-                                                        DeleteStockResource(selNodes, true, newunShowAsk, unShowError, true);
-                                                    }
-                                                    else if (e.result == AsyncMessageResult.No)
-                                                    {
-                                                        // No
-                                                        selNodes.RemoveAt(0);
-                                                        DeleteStockResource(selNodes, false, newunShowAsk, unShowError, false);
-                                                    }
-                                                    else
-                                                    {
-                                                        StockListRefresh();
-                                                    }
-                                                }, stock_delete_using_error, Names.ToString());
-                                            }
-                                            else
-                                            {
-                                                // With only one item left there is no "same way"
-                                                // option to offer, so only Yes/No buttons are shown.
-                                                // e.sameway is still read and passed on.
-                                                AsyncMessage.ShowWarningMessage((sender, e) =>
-                                                {
-                                                    bool newunShowAsk = e.sameway;
-                                                    if (e.result == AsyncMessageResult.Yes)
-                                                    {
-                                                        // Yes
-                                                        DeleteStockResource(selNodes, true, newunShowAsk, unShowError, true);
-                                                    }
-                                                    else
-                                                    {
-                                                        StockListRefresh();
-                                                    }
-                                                }, (int)ASyncMessageButtons.YesNo, stock_delete_using_error, Names.ToString());
-                                            }
-                                        }
-                                    }
-                                    break;
-                                case -42:
-                                    {
-                                        if (unShowError == true)
-                                        {
-                                            selNodes.RemoveAt(0);
-                                            DeleteStockResource(selNodes, false, unShowAsk, unShowError, false);
-                                        }
-                                        else
-                                        {
-                                            if (selNodes.Count > 1)
-                                            {
-                                                AsyncMessage.ShowErrorMessageWithOption((sender, e) =>
-                                                {
-                                                    bool newunShowError = e.sameway;
-                                                    if (e.result == AsyncMessageResult.OK)
-                                                    {
-                                                        // Yes
-                                                        selNodes.RemoveAt(0);
-                                                        DeleteStockResource(selNodes, false, unShowAsk, newunShowError,false);
-                                                    }
-                                                    else
-                                                    {
-                                                        StockListRefresh();
-                                                    }
-                                                }, "prtRes_ResourceList_Multi_Delete_Locked_Error", Names.ToString());
-                                            }
-                                            else
-                                            {
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    StockListRefresh();
-                                                }, "prtRes_ResourceList_Delete_Locked_Error", Names.ToString());
-                                            }
-                                        }
+                            // -17, -21 and -42 share one pattern. With unShowError set the name is
+                            // skipped silently; otherwise OK skips it and continues, with the
+                            // check box becoming unShowError, while any other answer, or the
+                            // single-name dialog, ends with a reload. -17 uses the NoExist message
+                            // keys.
+                            case -17:
+                                if (unShowError == true)
+                                {
+                                    selNodes.RemoveAt(0);
 
-                                        
-                                    }
-                                    break;
-                                default:
+                                    this.DeleteStockResource(selNodes, false, unShowAsk, unShowError);
+                                }
+                                else
+                                {
+                                    if (selNodes.Count > 1)
                                     {
-                                        // default
-                                        if (unShowError == true)
-                                        {
-                                            selNodes.RemoveAt(0);
-                                            DeleteStockResource(selNodes, false, unShowAsk, unShowError, false);
-                                        }
-                                        else
-                                        {
-                                            if (selNodes.Count > 1)
+                                        AsyncMessage.ShowWarningMessageWithOption(
+                                            (sender, e) =>
                                             {
-                                                AsyncMessage.ShowWarningMessageWithOption((sender, e) =>
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.OK)
                                                 {
-                                                    bool newunShowAsk = e.sameway;
-                                                    // On unknown codes, Yes retries the same item forced
-                                                    // but with IsDelete=false. A repeat failure then
-                                                    // prompts again rather than looping.
-                                                    if (e.result == AsyncMessageResult.Yes)
-                                                    {
-                                                        // Yes
-                                                        DeleteStockResource(selNodes, true, newunShowAsk, unShowError, false);
-                                                    }
-                                                    else if (e.result == AsyncMessageResult.No)
-                                                    {
-                                                        // No
-                                                        selNodes.RemoveAt(0);
-                                                        DeleteStockResource(selNodes, false, newunShowAsk, unShowError, false);
-                                                    }
-                                                    else
-                                                    {
-                                                        StockListRefresh();
-                                                    }
-                                                }, "jobRes_ResourceList_Multi_Delete_ResError", Names.ToString());
-                                            }
-                                            else
-                                            {
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
+                                                    selNodes.RemoveAt(0);
+                                                    this.DeleteStockResource(selNodes, false, unShowAsk, sameway);
+                                                }
+                                                else
                                                 {
-                                                    StockListRefresh();
-                                                }, "jobRes_ResourceList_Delete_ResError", Names.ToString());
-                                            }
-                                            
-                                            
-                                        }
-
-                                        
+                                                    this.StockListRefresh();
+                                                }
+                                            }, "jobRes_ResourceList_Multi_Delete_NoExist_Error", sb.ToString());
                                     }
-                                    break;
-                            }
+                                    else
+                                    {
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                this.StockListRefresh();
+                                            }, "jobRes_ResourceList_Delete_NoExist_Error", sb.ToString());
+                                    }
+                                }
+                                break;
+
+                            // -21 uses the ResError message keys with the same skip-or-stop
+                            // handling.
+                            case -21:
+                                if (unShowError == true)
+                                {
+                                    selNodes.RemoveAt(0);
+
+                                    this.DeleteStockResource(selNodes, false, unShowAsk, unShowError);
+                                }
+                                else
+                                {
+                                    if (selNodes.Count > 1)
+                                    {
+                                        AsyncMessage.ShowWarningMessageWithOption(
+                                            (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.OK)
+                                                {
+                                                    selNodes.RemoveAt(0);
+                                                    this.DeleteStockResource(selNodes, false, unShowAsk, sameway);
+                                                }
+                                                else
+                                                {
+                                                    this.StockListRefresh();
+                                                }
+                                            }, "jobRes_ResourceList_Multi_Delete_ResError", sb.ToString());
+                                    }
+                                    else
+                                    {
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                this.StockListRefresh();
+                                            }, "jobRes_ResourceList_Delete_ResError", sb.ToString());
+                                    }
+                                }
+                                break;
+
+                            // -42 uses the Locked message keys and shows an error dialog instead
+                            // of a warning, with the same skip-or-stop handling.
+                            case -42:
+                                if (unShowError == true)
+                                {
+                                    selNodes.RemoveAt(0);
+
+                                    this.DeleteStockResource(selNodes, false, unShowAsk, unShowError);
+                                }
+                                else
+                                {
+                                    if (selNodes.Count > 1)
+                                    {
+                                        AsyncMessage.ShowErrorMessageWithOption(
+                                            (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.OK)
+                                                {
+                                                    selNodes.RemoveAt(0);
+                                                    this.DeleteStockResource(selNodes, false, unShowAsk, sameway);
+                                                }
+                                                else
+                                                {
+                                                    this.StockListRefresh();
+                                                }
+                                            }, "prtRes_ResourceList_Multi_Delete_Locked_Error", sb.ToString());
+                                    }
+                                    else
+                                    {
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                this.StockListRefresh();
+                                            }, "prtRes_ResourceList_Delete_Locked_Error", sb.ToString());
+                                    }
+                                }
+                                break;
+                            // Any other code uses the ResError keys. With several names left it
+                            // offers Yes to retry with force as well as No to skip, and its check
+                            // box feeds unShowAsk, not unShowError. A single name just shows the
+                            // error and reloads.
+                            default:
+                                if (unShowError == true)
+                                {
+                                    selNodes.RemoveAt(0);
+
+                                    this.DeleteStockResource(selNodes, false, unShowAsk, unShowError);
+                                }
+                                else
+                                {
+                                    if (selNodes.Count > 1)
+                                    {
+                                        AsyncMessage.ShowWarningMessageWithOption(
+                                            (sender, e) =>
+                                            {
+                                                bool sameway = e.sameway;
+                                                if (e.result == AsyncMessageResult.Yes)
+                                                {
+                                                    this.DeleteStockResource(selNodes, true, sameway, unShowError);
+                                                }
+                                                else if (e.result == AsyncMessageResult.No)
+                                                {
+                                                    selNodes.RemoveAt(0);
+                                                    this.DeleteStockResource(selNodes, false, sameway, unShowError);
+                                                }
+                                                else
+                                                {
+                                                    this.StockListRefresh();
+                                                }
+                                            }, "jobRes_ResourceList_Multi_Delete_ResError", sb.ToString());
+                                    }
+                                    else
+                                    {
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                this.StockListRefresh();
+                                            }, "jobRes_ResourceList_Delete_ResError", sb.ToString());
+                                    }
+                                }
+                                break;
                         }
-                    });
+                    }
+                });
             }
             else
             {
-                // Reaching an empty list means every item was handled. The stock list and tray
-                // list both reload, since deleted stocks may have been assigned to trays.
-                StockListRefresh();
-                TrayList.LoadAsync((result2) =>
+                // An empty list ends the chain: the stock list is reloaded, and the tray list is
+                // reloaded too, with its result ignored.
+                this.StockListRefresh();
+                this._model.TrayList.LoadAsync(
+                (result) =>
                 {
                 });
             }
         }
 
-        public void CopyStockList()
-        {
-            // Continuous-sheet devices copy through a dialog where the user can adjust the name.
-            // Cut-sheet devices copy directly with the generated name.
-            if(DeviceInfo.Items[0].IsContinuousSheet)
-            {
-                CopyStockList_Cont();
-            }
-            else
-            {
-                CopyStockList_Cut();
-            }
-        }
+        #endregion ボタン削除
 
-        public void CopyStockList_Cut()
+        /// <summary>
+        /// ボタン複写
+        /// </summary>
+        public void CopyStockList()
         {
             bool bRet = true;
             int nRet = 0;
-            int i = ONE_ITEM;
+
+            // 複写用用紙名
+            int nameKey = 1;
+            // The copy call uses this local device id of 1, not _iotid.
             uint iotid = 1;
+
+            // 選択用紙数
+            int listCount = this.StockListSelectedCount;
 
             string strOrg = "";
             string strRes = "";
 
-            if (bRet)
+            if (bRet == true)
             {
+                // The source stock is captured before the asynchronous reload, so the copy uses
+                // the stock that was selected when the button was pressed.
                 StockResourceListItemModel selItem = new StockResourceListItemModel(new PropDict());
-                selItem = StockListSelect;
+                selItem = this.StockListSelect;
 
-                // The list is reloaded before naming the copy so clash checks see the names
-                // currently on the server. selItem is taken before the reload, so it refers to the
-                // selection at the time of the click.
-                StockList.LoadAsync((result) =>
-                {
-                    if (result)
+                // The list is reloaded first so the name-collision check below sees the current
+                // list. A failed load ends the copy without a message.
+                this._model.StockList.LoadAsync(
+                    (result) =>
                     {
-                        // Source and destination resource sets are the same, so the copy stays in
-                        // the currently selected set.
-                        string strSrcSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-                        string strDistSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
-
-                        strOrg = selItem.StockName;
-                        strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
-
-                        // Builds a free copy name. The first candidate uses the jobRes_copyName
-                        // format. Each clash switches to the numbered format starting at 1. The
-                        // scan restarts after each clash, so the final name matches no listed
-                        // stock.
-                        bool clash = true;
-                        while (clash)
+                        if (result == true)
                         {
-                            clash = false;
-                            foreach (StockResourceListItemModel _item in StockList)
+                            strOrg = selItem.StockName;
+                            // The copy name starts in the jobRes_copyName form. If an entry equals
+                            // it, the name becomes the jobRes_copyName2 form with 1 and nameKey
+                            // becomes 2; if any entry equals that, the counter goes to 2, and
+                            // so on, the list being scanned again after each clash.
+                            strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
+                            bool clash = true;
+                            while (clash)
                             {
-                                if (strRes.Equals(_item.StockName))
+                                clash = false;
+                                foreach (StockResourceListItemModel sLMListModel in this._model.StockList)
                                 {
-                                    strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
-                                    i++;
-                                    clash = true;
-                                    break;
+                                    if (strRes.Equals(sLMListModel.StockName))
+                                    {
+                                        strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, nameKey);
+                                        nameKey++;
+                                        clash = true;
+                                        break;
+                                    }
                                 }
                             }
-                        }
 
-                        // The generated name must pass the same rules as a user-entered name
-                        // before the copy is requested. On failure the validator shows its own
-                        // messages and no copy happens.
-                        ValidateStockResource(strRes, string.Empty, (result_validate) =>
-                        {
-                            if (result_validate)
-                            {
-                                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_PRTRSC_STOCKLIB_COPY, strRes);
-                                ServiceLocator.Printer.StkCfResourceListCopy(iotid, strSrcSet, strOrg, strDistSet, strRes, false, (result_copy) =>
+                            // Copies without force. On success the list is reloaded with the new
+                            // copy selected.
+                            ServiceLocator.Printer.StkCfResourceListCopy(iotid, strOrg, strRes, false, result_copy =>
                                 {
                                     bRet = result_copy.Get<bool>("bResult");
                                     nRet = result_copy.Get<int>("nDetail");
-
-                                    if (bRet)
+                                    if (bRet == true)
                                     {
-                                        StockListRefresh(strRes);
+                                        //用紙リストのリロード
+                                        this.StockListRefresh(strRes);
                                     }
                                     else
                                     {
-                                        // Each known nDetail code maps to its own message.
-                                        // Source-side errors name the original stock and
-                                        // destination-side errors name the new one.
+                                        // Each failure code picks a message key. The -17, -29,
+                                        // -31, -36 and -6 messages show the source name, while -7,
+                                        // -13 and the default show the new name. Dialog results
+                                        // are read but not acted on, and the list is not reloaded.
                                         switch (nRet)
                                         {
-                                            case -6:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_srcname_copy_error = e.result;
-                                                }, "jobRes_ResourceList_SrcName_Copy_Error", strOrg);
+                                            case -17:       // 複写元の指定された用紙が存在しません。
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_NotExist_Copy_Error", strOrg);
                                                 break;
-                                            case -7:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_distname_copy_error = e.result;
-                                                }, "jobRes_ResourceList_DistName_Copy_Error", strRes);
-                                                break;
-                                            case -13:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_maxentry_copy_error = e.result;
-                                                }, "jobRes_ResourceList_MaxEntry_Copy_Error", strRes);
-                                                break;
-                                            case -17:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_notexist_copy_error = e.result;
-                                                }, "jobRes_ResourceList_NotExist_Copy_Error", strOrg);
-                                                break;
-                                            case -29:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_using_copy_error = e.result;
-                                                }, "jobRes_ResourceList_Using_Copy_Error", strOrg);
+
+                                            case -29:    // 使用中のため処理できません。
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_Using_Copy_Error", strOrg);
                                                 break;
                                             case -31:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_refer_copy_error = e.result;
-                                                }, "jobRes_ResourceList_Refer_Copy_Error", strOrg);
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_Refer_Copy_Error", strOrg);
                                                 break;
                                             case -36:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_diskfull_copy_error = e.result;
-                                                }, "jobRes_ResourceList_DiskFull_Copy_Error", strOrg);
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_DiskFull_Copy_Error", strOrg);
                                                 break;
-                                            default:
-                                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                                {
-                                                    AsyncMessageResult result_messaze_copy_error = e.result;
-                                                }, "jobRes_ResourceList_Copy_Error", strRes);
+                                            case -6:        // 用紙名が間違っています。
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_SrcName_Copy_Error", strOrg);
+                                                break;
+                                            case -7:        // 用紙名が間違っています。
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_DistName_Copy_Error", strRes);
+                                                break;
+                                            case -13:        // 最大登録数を超えています
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_MaxEntry_Copy_Error", strRes);
+                                                break;
+                                            default:        // その他のエラー
+                                                AsyncMessage.ShowErrorMessage(
+                                                    (sender, e) =>
+                                                    {
+                                                        AsyncMessageResult messageResult = e.result;
+                                                    }, "jobRes_ResourceList_Copy_Error", strRes);
                                                 break;
                                         }
                                     }
                                 });
-                            }
-                        });
-                    }
-                });
+                        }
+                    });
             }
             else
             {
@@ -1315,465 +1365,98 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
             }
         }
 
-        public void CopyStockList_Cont()
-        {
-            int i = ONE_ITEM;
-            uint iotid = 1;
-
-            string strOrg = "";
-            string strRes = "";
-            StockResourceListItemModel selItem = new StockResourceListItemModel(new PropDict());
-            selItem = StockListSelect;
-
-            StockList.LoadAsync((result) =>
-            {
-                if (result)
-                {
-                    strOrg = selItem.StockName;
-                    strRes = string.Format(ApplicationStrings.jobRes_copyName, strOrg);
-
-                    foreach (StockResourceListItemModel _item in StockList)
-                    {
-                        if (strRes.Equals(_item.StockName))
-                        {
-                            strRes = string.Format(ApplicationStrings.jobRes_copyName2, strOrg, i);
-                            i++;
-                        }
-                    }
-
-                    StockLibCopyModel model = new StockLibCopyModel(iotid);
-                    model.SrcRscName = strOrg;
-                    model.DstRscName = strRes;
-
-                    ResourceCopyFactory factory = new ResourceCopyFactory();
-                    factory.CloseHandler += (s, e) =>
-                    {
-                        // The list refreshes and selects the copy only when the dialog closed with
-                        // OK. Cancel, or closing without a result, leaves the list as it is.
-                        if (factory.DialogView.DialogResult != null)
-                        {
-                            if (factory.DialogView.DialogResult.Value == true)
-                            {
-                                StockListRefresh(strRes);
-                            }
-                        }
-                    };
-                    factory.ShowDialog(ApplicationStrings.StockLib_Resource_Copy_Title, model);
-                }
-            });
-        }
+        #region 用紙割当て
 
         /// <summary>
-        /// Collects every rule failure before reporting, then calls result only after the
-        /// asynchronous DBCS check completes. The callback therefore always runs later, never
-        /// inline.
+        /// Set in the constructor; the setter raises no change notification.
         /// </summary>
-        void ValidateStockResource(string name, string comment, Action<bool> result)
-        {
-            var validator = new PropertyValidator();
-
-            // Names are limited to 48 characters and comments to 80. The name must not be empty
-            // and must not contain any of \ / : * ? " < > |.
-            validator.ValidateStringLength(name, 48, "stockRscName_length_invalid");
-            validator.ValidateMandatory(name, "stockRscName_empty_invalid");
-            validator.ValidateProhibitCharacters(name, @"\/:*?""<>|", "stockRscName_invalid");
-
-            int length = name.Length;
-            // A space is rejected only at the first or last position. Inner spaces are allowed,
-            // and the error is added at most once.
-            for (int i = 0; i < length; ++i)
-            {
-                if (name[i].CompareTo(' ') == 0)
-                {
-                    if (i == 0 || i == length - 1)
-                    {
-                        validator.AddErrorString("stockRscName_halfspace_invalid");
-                        break;
-                    }
-                }
-            }
-
-            validator.ValidateStringLength(comment, 80, "stockRscComment_length_invalid");
-
-            // ステータスセンターのエンコードを使用
-            System.Text.Encoding enc = SystemConfiguration.Current.ServerEncoding;
-            string info = SystemConfiguration.Current.ServerLocale;
-
-            UInt32 codepage = 0;
-            // The code page of the server encoding is what the check uses to decide whether the
-            // name's characters are supported there.
-            codepage = (UInt32)enc.CodePage;
-
-
-            ServiceLocator.SystemSetting.CheckDBCSLeadByteEx(codepage, name, (result2, isDBCS, noSuport) =>
-            {
-                // Any service failure here also fails validation, so a copy is never attempted
-                // without this check.
-                if (result2 == PrintService.ServiceResult.OK)
-                {
-                    if (noSuport)
-                    {
-                        validator.AddErrorString("Template_Name_NoSuport_Copy_Error");
-                    }
-                }
-                else
-                {
-                    validator.AddErrorString("stkRes_Resource_Regist_Error");
-                }
-
-                result(validator.ShowResult() == TalviTec.PPSP.Framework.ValidationResult.OK);
-            });
-        }
-
-        #endregion
-
-        #region Start FB190_20150415
+        private Visibility _IsVisibleStockAssign = Visibility.Collapsed;
 
         public Visibility IsVisibleStockAssign
         {
-            get { return _IsVisibleStockAssign; }
-            set { _IsVisibleStockAssign = value; }
+            get { return this._IsVisibleStockAssign; }
+            set { this._IsVisibleStockAssign = value; }
         }
-        private Visibility _IsVisibleStockAssign = Visibility.Collapsed;
 
-        public String StockListColumnWidth
+        /// <summary>
+        /// Star width of the stock grid column: "6.5*" when the assign panel sits beside it, "15*"
+        /// otherwise.
+        /// </summary>
+        private string _StockListColumnWidth = "15*";
+
+        public string StockListColumnWidth
         {
-            get { return _StockListColumnWidth; }
-            set { _StockListColumnWidth = value; }
+            get { return this._StockListColumnWidth; }
+            set { this._StockListColumnWidth = value; }
         }
-        private String _StockListColumnWidth = "15*";
 
-        public String StockAsignListColumnWidth
-        {
-            get { return _StockAsignListColumnWidth; }
-            set { _StockAsignListColumnWidth = value; }
-        }
-        private String _StockAsignListColumnWidth = "3.5*";
+        #region トレイリスト
 
+        // トレイリスト
         public FeederTrayListModel TrayList
         {
-            get { return _model.TrayList; }
+            // Reloaded after every delete chain and after the last tray of an assign or reset
+            // sequence.
+            get { return this._model.TrayList; }
         }
 
+        // 選択されているトレイリスト
         public IList TraySelectedItems
         {
-            get { return _traySelectedItems; }
+            get
+            {
+                return _traySelectedItems;
+            }
             set
             {
+                // Both commands are re-evaluated. Their CanExecute reads TraySelectedItem, while
+                // the Execute methods iterate this list.
                 _traySelectedItems = value;
                 SetCommandsSelectable();
             }
         }
-        private IList _traySelectedItems = null;
+
+        /// <summary>
+        /// 選択中のトレイ
+        /// </summary>
         public FeederTrayItemModel TraySelectedItem
         {
             get { return _traySelectedItem; }
             set
             {
+                // Only a real change triggers re-evaluation; SetTrayCommandsSelectable raises the
+                // default command's CanExecuteChanged a second time.
                 if (_traySelectedItem != value)
                 {
                     _traySelectedItem = value;
-                    SetCommandsSelectable();
-                    SetTrayCommandsSelectable();
+                    this.SetCommandsSelectable();
+                    this.SetTrayCommandsSelectable();
                 }
             }
         }
-        private FeederTrayItemModel _traySelectedItem = null;
+
+        #endregion トレイリスト
+
+        /// <summary>
+        /// コマンドの選択可能状態を更新する
+        /// </summary>
         private void SetCommandsSelectable()
         {
-            _allocateCommand.RaiseCanExecuteChanged();
-            _traystockCommand.RaiseCanExecuteChanged();
-            _defaultCommand.RaiseCanExecuteChanged();
+            this._allocateCommand.RaiseCanExecuteChanged();
+            this._defaultCommand.RaiseCanExecuteChanged();
         }
 
+        /// <summary>
+        /// トレイコマンドの選択可能状態を更新する
+        /// </summary>
         private void SetTrayCommandsSelectable()
         {
-            _traystockCommand.RaiseCanExecuteChanged();
-            _defaultCommand.RaiseCanExecuteChanged();
+            this._defaultCommand.RaiseCanExecuteChanged();
         }
 
-        #region AllocateCommand
+        #region ボタン：割当て
 
-        private StockLibCommand<StockLibMgrVM> _allocateCommand = null;
-
-        public StockLibCommand<StockLibMgrVM> AllocateCommand
-        {
-            get { return _allocateCommand; }
-        }
-
-        public void AllocateExecute(object parameter)
-        {
-            if (TraySelectedItems.Count > 0)
-            {
-                List<FeederTrayItemModel> traysList = new List<FeederTrayItemModel>();
-                StringBuilder traysNameBuilder = new StringBuilder();
-                foreach (FeederTrayItemModel tray in TraySelectedItems)
-                {
-                    traysList.Add(tray);
-                    traysNameBuilder.Append("/");
-                    traysNameBuilder.Append(tray.ShortDisplayName);
-                }
-                // Joins tray short names with "/" and drops the leading separator. For example,
-                // trays A and B become "A/B". Execute checks for a non-empty selection first, so
-                // the length is at least 1.
-                string traysName = traysNameBuilder.ToString(1, traysNameBuilder.Length - 1);
-
-                AsyncMessage.ShowMessageQuestion((Send, Result) =>
-                {
-                    AsyncMessageResult _answer = Result.result;
-                    if (_answer == AsyncMessageResult.Yes)
-                    {
-                        PropDict dic = new PropDict();
-                        dic.Add("StockName", StockListSelect.StockName);
-                        _model.AssignStockToTray(dic, traysList);
-                    }
-                }, "stock_allocate_Comfirm", StockListSelect.StockName, traysName);
-            }
-        }
-
-        public bool AllocateCanExecute(object parameter)
-        {
-            if (parameter == null)
-            {
-                return false;
-            }
-
-            // Assigning to trays needs exactly one stock. A multi-selection disables the command
-            // even when a current item exists.
-            if (StockListSelect != null && StockListSelectedItems.Count > 1)
-            {
-                return false;
-            }
-
-            if (StockListSelect != null && TraySelectedItem != null)
-            {
-                return true;
-            }
-
-            return false;
-        }
-
-        #endregion
-
-        #region TrayStockCommand
-
-        private StockLibCommand<StockLibMgrVM> _traystockCommand = null;
-
-        public StockLibCommand<StockLibMgrVM> TrayStockCommand
-        {
-            get { return _traystockCommand; }
-        }
-
-        public void TrayStockExecute(object parameter)
-        {
-            if (TraySelectedItems.Count > 0)
-            {
-                _propModel = new StockLibPropModel(null, _model, _traySelectedItem);
-                _propModel.Load(result =>
-                {
-                    if (result == true)
-                    {
-                        _propVM = new StockLibPropVM(_propModel);
-
-                        dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
-                        _propView = new StockLibPropView();
-
-                        dialogView.DialogContent = _propView;
-                        dialogView.DataContext = _propVM;
-                        dialogView.Height = DIALOG_HEIGHT;
-                        dialogView.Width = DIALOG_WIDTH;
-
-                        dialogView.Title = ApplicationStrings.StockLib_Resource_New_Title;
-
-                        dialogView.Show();
-                        // The closed handler is attached after Show. It builds event arguments but
-                        // does not raise them.
-                        dialogView.Closed += new EventHandler(addDialog_Closed);
-
-                    }
-                });
-            }
-        }
-
-        public bool TrayStockCanExecute(object parameter)
-        {
-            // Editing tray stock opens a dialog for one tray, so exactly one tray must be
-            // selected.
-            if (parameter == null || TraySelectedItem == null || TraySelectedItems.Count != 1)
-            {
-                return false;
-            }
-            return true;
-        }
-
-        void addDialog_Closed(object sender, System.EventArgs e)
-        {
-            try
-            {
-                ServerEventArgs args = new ServerEventArgs(true);
-                args.ArgsAdd("result", dialogView.DialogResult == true);
-                args.ArgsAdd("modified", true);
-            }
-            catch (Exception ex)
-            {
-                Logger.Debug(ex.StackTrace);
-            }
-        }
-
-        #endregion
-
-        #region DefaultCommand
-
-        private StockLibCommand<StockLibMgrVM> _defaultCommand = null;
-
-        public StockLibCommand<StockLibMgrVM> DefaultCommand
-        {
-            get { return _defaultCommand; }
-        }
-
-        public void DefaultExecute(object parameter)
-        {
-            if (TraySelectedItems.Count > 0)
-            {
-                List<FeederTrayItemModel> trays = new List<FeederTrayItemModel>();
-                StringBuilder traysNameBuilder = new StringBuilder();
-                foreach (FeederTrayItemModel tray in TraySelectedItems)
-                {
-                    trays.Add(tray);
-                    traysNameBuilder.Append("/");
-                    traysNameBuilder.Append(tray.ShortDisplayName);
-                }
-                string traysName = traysNameBuilder.ToString(1, traysNameBuilder.Length - 1);
-
-                AsyncMessage.ShowMessageQuestion((Send, Result) =>
-                {
-                    AsyncMessageResult _answer = Result.result;
-                    if (_answer == AsyncMessageResult.Yes)
-                    {
-                        ReleaseStockToTray(trays);
-                    }
-                }, "stock_release_Comfirm", traysName);
-            }
-        }
-
-        private void ReleaseStockToTray(List<FeederTrayItemModel> list)
-        {
-            if (list.Count > 0)
-            {
-                FeederTrayItemModel item = list[0];
-                uint _trayId = item.Number;
-
-                ReleaseStockDelegate releaseDelegate = new ReleaseStockDelegate(ResourceProxy.ReleaseTrayInfo);
-                bool bRet = true;
-                int nRet = 0;
-
-                // bOperate blocks a second release from starting while one is in progress. It is
-                // cleared before job processing stops and set again only after processing resumes,
-                // on both success and failure paths.
-                if (bOperate == true)
-                {
-                    bOperate = false;
-                    // Job processing is paused around each single tray release and resumed right
-                    // after, so a long list pauses and resumes once per tray.
-                    ServiceLocator.Iot.stopIotJobProcessing(result_check =>
-                    {
-                        if (result_check == PrintService.ServiceResult.OK)
-                        {
-                            releaseDelegate.Invoke(_iotid, _trayId,
-                                result =>
-                                {
-                                    bRet = result.Get<bool>("bResult");
-                                    nRet = result.Get<int>("nDetail");
-                                    ServiceLocator.Iot.resumeIotJobProcessing(result2 =>
-                                    {
-                                        bOperate = true;
-                                        if (bRet == true)
-                                        {
-                                            // Trays are released one at a time from the head of
-                                            // the list. On failure the user must acknowledge with
-                                            // OK before the next tray is tried. Any other answer
-                                            // stops the run with the tray list not reloaded.
-                                            list.RemoveAt(0);
-                                            if (list.Count > 0)
-                                            {
-                                                ReleaseStockToTray(list);
-                                            }
-                                            else
-                                            {
-                                                TrayList.LoadAsync((result3) =>
-                                                {
-                                                });
-                                            }
-                                        }
-                                        else
-                                        {
-                                            AsyncMessage.ShowErrorMessage((sender, e) =>
-                                            {
-                                                AsyncMessageResult result_messaze = e.result;
-                                                if (result_messaze == AsyncMessageResult.OK)
-                                                {
-                                                    list.RemoveAt(0);
-                                                    if (list.Count > 0)
-                                                    {
-                                                        ReleaseStockToTray(list);
-                                                    }
-                                                    else
-                                                    {
-                                                        TrayList.LoadAsync((result3) =>
-                                                        {
-                                                        });
-                                                    }
-                                                }
-                                            }, "stock_release_error", item.ShortDisplayName);
-                                        }
-                                    });
-                                }
-                            );
-                        }
-                        else
-                        {
-                            // If job processing could not be stopped, it is still resumed so it
-                            // does not stay paused. The error refers to the head tray only.
-                            ServiceLocator.Iot.resumeIotJobProcessing(result2 =>
-                            {
-                                bOperate = true;
-                                AsyncMessage.ShowErrorMessage((sender, e) =>
-                                {
-                                    AsyncMessageResult result_messaze = e.result;
-                                    if (result_messaze == AsyncMessageResult.OK)
-                                    {
-                                        list.RemoveAt(0);
-                                        if (list.Count > 0)
-                                        {
-                                            ReleaseStockToTray(list);
-                                        }
-                                        else
-                                        {
-                                            TrayList.LoadAsync((result3) =>
-                                            {
-                                            });
-                                        }
-                                    }
-                                }, "stock_release_active_job_error", item.ShortDisplayName);
-                            });
-                        }
-                    });
-                }
-            }
-        }
-
-        public bool DefaultCanExecute(object parameter)
-        {
-            if (parameter == null || TraySelectedItem == null)
-            {
-                return false;
-            }
-            return true;
-        }
-
-        #endregion
-
-        #endregion End FB190_20150415
+        private StockLibCommand<StockLibMgrVM> _allocateCommand;
 
         /// <summary>
         /// Signature matching ResourceProxy.SetTrayInfoList, which AssignStockToTray calls through
@@ -1781,6 +1464,50 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         /// callback.
         /// </summary>
         private delegate void AssignStockDelegate(uint iotid, PropArray ary, PropDict stock, Action<PropDict> callback);
+
+        /// <summary>
+        /// ボタン：割当て
+        /// </summary>
+        public StockLibCommand<StockLibMgrVM> AllocateCommand
+        {
+            get { return _allocateCommand; }
+        }
+
+        /// <summary>
+        /// ボタン：割当ての実行
+        /// </summary>
+        /// <param name="parameter">本ビューモデル</param>
+        public void AllocateExecute(object parameter)
+        {
+            // Every selected tray is copied and its short name appended after a "/". ToString(1,
+            // Length - 1) drops the leading slash, so trays T1 and T2 give "T1/T2". The copied
+            // list keeps later grid selection changes from affecting the running assignment.
+            if (this.TraySelectedItems.Count > 0)
+            {
+                List<FeederTrayItemModel> list = new List<FeederTrayItemModel>();
+                StringBuilder tray = new StringBuilder();
+
+                foreach (FeederTrayItemModel item in this.TraySelectedItems)
+                {
+                    list.Add(item);
+                    tray.Append("/");
+                    tray.Append(item.ShortDisplayName);
+                }
+                string tmp_tray = tray.ToString(1, tray.Length - 1);
+
+                // 割当有無の確認
+                AsyncMessage.ShowMessageQuestion(
+                    (Send, Result) =>
+                    {
+                        if (Result.result == AsyncMessageResult.Yes)
+                        {
+                            // Assigns StockListSelect, the single stock that AllocateCanExecute
+                            // required.
+                            this.AssignStockToTray(this.StockListSelect, list);
+                        }
+                    }, "stock_allocate_Comfirm", this.StockListSelect.StockName, tmp_tray);
+            }
+        }
 
         /// <summary>
         /// 用紙割当処理
@@ -1818,7 +1545,7 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                             // The tray is set only if pausing succeeded. Otherwise processing is
                             // resumed anyway and stock_assign_active_job_error is shown, where OK
                             // skips this tray.
-                            if (result_check == ServiceResult.OK)
+                            if (result_check == ServiceResult.Success)
                             {
                                 assignDelegate(_iotid, arys, args,
                                     (result) =>
@@ -1903,5 +1630,205 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 }
             }
         }
+
+        /// <summary>
+        /// Needs a command parameter, a selected stock, no more than one selected item and a
+        /// current tray. More than one selected stock disables it even while StockListSelect is
+        /// set.
+        /// </summary>
+        public bool AllocateCanExecute(object parameter)
+        {
+            if (parameter == null)
+            {
+                return false;
+            }
+
+            if (this.StockListSelect != null && this.StockListSelectedItems.Count > 1)
+            {
+                return false;
+            }
+            if (this.StockListSelect != null && this.TraySelectedItem != null)
+            {
+                return true;
+            }
+            return false;
+        }
+
+        #endregion ボタン：割当て
+
+        #region ボタン：初期化
+
+        private StockLibCommand<StockLibMgrVM> _defaultCommand;
+
+        /// <summary>
+        /// Signature matching ResourceProxy.ReleaseTrayInfo, which ReleaseStockToTray calls through
+        /// it: device id, one tray number and a result callback.
+        /// </summary>
+        private delegate void ReleaseStockDelegate(uint iotid, uint tray, Action<PropDict> callback);
+
+        /// <summary>
+        /// ボタン：初期化
+        /// </summary>
+        public StockLibCommand<StockLibMgrVM> DefaultCommand
+        {
+            get { return _defaultCommand; }
+        }
+
+        /// <summary>
+        /// ボタン：初期化の実行
+        /// </summary>
+        /// <param name="parameter">本ビューモデル</param>
+        public void DefaultExecute(object parameter)
+        {
+            // Collects the trays and joins their names with "/" exactly as AllocateExecute does.
+            // No stock is involved, so the confirmation text names only the trays.
+            if (this.TraySelectedItems.Count > 0)
+            {
+                List<FeederTrayItemModel> trays = new List<FeederTrayItemModel>();
+                StringBuilder tray = new StringBuilder();
+
+                foreach (FeederTrayItemModel item in this.TraySelectedItems)
+                {
+                    trays.Add(item);
+                    tray.Append("/");
+                    tray.Append(item.ShortDisplayName);
+                }
+                string tmp_tray = tray.ToString(1, tray.Length - 1);
+
+                // 初期化有無の確認
+                AsyncMessage.ShowMessageQuestion(
+                    (Send, Result) =>
+                    {
+                        if (Result.result == AsyncMessageResult.Yes)
+                        {
+                            this.ReleaseStockToTray(trays);
+                        }
+                    }, "stock_release_Comfirm", tmp_tray);
+            }
+        }
+
+        /// <summary>
+        /// 用紙初期化処理
+        /// </summary>
+        private void ReleaseStockToTray(List<FeederTrayItemModel> list)
+        {
+            // Resets one tray per call with the same pause, call, resume and recurse cycle as
+            // AssignStockToTray. It shares the bOperate guard, so an assignment and a reset cannot
+            // run at the same time.
+            if (list.Count > 0)
+            {
+                FeederTrayItemModel item = list[0];
+                uint _trayId = item.Number; // トレイ番号
+
+                ReleaseStockDelegate releaseDelegate = ResourceProxy.ReleaseTrayInfo;
+                bool bRet = true;
+                int nRet = 0;
+                if (this.bOperate == true)
+                {
+                    this.bOperate = false;
+                    ServiceLocator.Iot.stopIotJobProcessing(
+                        (result_check) =>
+                        {
+                            if (result_check == ServiceResult.Success)
+                            {
+                                // Only the tray number is sent; no stock fields are needed to
+                                // reset a tray.
+                                releaseDelegate(_iotid, _trayId,
+                                   (result) =>
+                                   {
+                                       bRet = result.Get<bool>("bResult");
+                                       nRet = result.Get<int>("nDetail");
+                                       ServiceLocator.Iot.resumeIotJobProcessing(
+                                            (result2) =>
+                                            {
+                                                this.bOperate = true;
+                                                if (bRet == true)
+                                                {
+                                                    list.RemoveAt(0);
+                                                    if (list.Count > 0)
+                                                    {
+                                                        this.ReleaseStockToTray(list);
+                                                    }
+                                                    else
+                                                    {
+                                                        this.TrayList.LoadAsync((result3) => { });
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    // Failure messages here name the tray's
+                                                    // ShortDisplayName instead of a stock. OK skips the
+                                                    // tray and continues, and any other answer stops.
+                                                    AsyncMessage.ShowErrorMessage(
+                                                        (sender, e) =>
+                                                        {
+                                                            AsyncMessageResult changedResult = e.result;
+                                                            if (changedResult == AsyncMessageResult.OK)
+                                                            {
+                                                                list.RemoveAt(0);
+                                                                if (list.Count > 0)
+                                                                {
+                                                                    this.ReleaseStockToTray(list);
+                                                                }
+                                                                else
+                                                                {
+                                                                    this.TrayList.LoadAsync((result3) => { });
+                                                                }
+                                                            }
+                                                        }, "stock_release_error", item.ShortDisplayName);
+                                                }
+                                            });
+                                   });
+                            }
+                            else
+                            {
+                                // Pausing failed, so processing is resumed before
+                                // stock_release_active_job_error is shown; OK skips this tray and
+                                // continues with the rest.
+                                ServiceLocator.Iot.resumeIotJobProcessing(
+                                    (result2) =>
+                                    {
+                                        this.bOperate = true;
+                                        AsyncMessage.ShowErrorMessage(
+                                            (sender, e) =>
+                                            {
+                                                AsyncMessageResult changedResult = e.result;
+                                                if (changedResult == AsyncMessageResult.OK)
+                                                {
+                                                    list.RemoveAt(0);
+                                                    if (list.Count > 0)
+                                                    {
+                                                        this.ReleaseStockToTray(list);
+                                                    }
+                                                    else
+                                                    {
+                                                        this.TrayList.LoadAsync((result3) => { });
+                                                    }
+                                                }
+                                            }, "stock_release_active_job_error", item.ShortDisplayName);
+                                    });
+                            }
+                        });
+                }
+            }
+        }
+
+        /// <summary>
+        /// 初期化可能かを調べる
+        /// </summary>
+        public bool DefaultCanExecute(object parameter)
+        {
+            // Needs only a command parameter and a current tray; unlike allocation, the stock
+            // selection plays no part.
+            if (parameter == null || this.TraySelectedItem == null)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        #endregion ボタン：初期化
+
+        #endregion 用紙割当て
     }
 }

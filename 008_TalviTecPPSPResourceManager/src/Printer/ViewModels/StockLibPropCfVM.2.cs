@@ -1,2270 +1,45 @@
-using System;
-using System.Windows;
-
+/*
+ * Exposes the stock model to a WPF settings dialog as bindable properties. Values are converted
+ * between the model's stored units and the dialog's units: model = dialog × 14400 / 600, a factor
+ * of 24. Every property adjusted as a side effect raises its own change notification. Paper length
+ * and width are edited as an integer part plus a fractional step, and the step spinner's bounds
+ * sit one beyond the valid digits except at the size limits, so stepping past them carries into or
+ * borrows from the integer part. Registration, tombo, verification-code and page-number marks each
+ * keep an outside and an inside position; when a mark's same-side flag is on, writing the outside
+ * value recomputes the inside one, mirrored across the paper width horizontally and copied
+ * vertically. The *PosMax getters work out the largest allowed position from the current paper
+ * size and lower stored positions to it as they are read, so the size setters raise those
+ * notifications to make the dialog read them again.
+ */
 using TalviTec.PPSP.ResourceManager.Printer.Models;
-using TalviTec.PPSP.ResourceManager.Printer.Views;
-
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Framework.ViewModels;
+using System.Windows;
 using System.Windows.Controls;
 using TalviTec.PPSP.ResourceManager;
+using TalviTec.PPSP.Framework.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {
     /// <summary>
-    /// ViewModel Class for StockLibPropCf
+    /// Holds no paper state of its own apart from the four spinner bounds; every other property
+    /// reads or writes _model directly, so changes made here are visible to anything else built on
+    /// the same model instance, including Preview.
     /// </summary>
-    public class StockLibPropCfVM
-        : PropsDialogViewModel<StockLibPropCfModel>
+    public class StockLibPropCfVM : PropsDialogViewModel<StockLibPropCfModel>
     {
-        /// <summary>Paper Length Min</summary>
+        //用紙サイズ範囲.
         private const int PAPER_LENGTH_MIN = 4;
-        /// <summary>Paper Length Max</summary>
-        private const int PAPER_LENGTH_MAX = 35;
-        
-        /// <summary>Paper Length Min</summary>
-        private const double PAPER_LENGTH_MIN_HOUX = 3;
-        /// <summary>Paper Length Max</summary>
-        private const double PAPER_LENGTH_MAX_HOUX = 30.5;
-
-        /// <summary>Paper Width Min</summary>
-        private const int PAPER_WIDTH_MIN = 6;
-        /// <summary>Paper Width Max</summary>
-        private const int PAPER_WIDTH_MAX = 21;
-
-        /// <summary>Paper Width Min</summary>
-        private const double PAPER_WIDTH_MIN_HOUX = 6.5;
-        /// <summary>Paper Width Max</summary>
-        private const double PAPER_WIDTH_MAX_HOUX = 19.5;
         /// <summary>
-        /// PAPER_WIDTH_NUM_MAX
+        /// Integer-part limits are 4 to 35 for length and 6 to 21 for width; PAPER_WIDTH_NUM_MAX
+        /// also caps the length fraction (0 to 5) and the width fraction at width 21, while below
+        /// 21 width fractions run 0 to 9.
         /// </summary>
+        private const int PAPER_LENGTH_MAX = 35;
+        private const int PAPER_WIDTH_MIN = 6;
+        private const int PAPER_WIDTH_MAX = 21;
         private const int PAPER_WIDTH_NUM_MAX = 5;
 
-        /// <summary>Position of ROF verticle</summary>
-        private const uint ROF_VERTICLEPOS_MIN = 240u;
-
-        /// <summary>Min Value of Duplex Horizon Position</summary>
-        private const uint DUPLEX_HORIZONPOS_MIN = 0u;
-        /// <summary>Min Value of Duplex Verticle Position</summary>
-        private const uint DUPLEX_VERTICLEPOS_MIN = 240u;
-
-        /// <summary>Stock PaperSize UNIT Customary unit system</summary> 
-        public const uint STOCKR_PAPERSIZE_UNIT_SYSTEM = 1;
-
-        /// <summary> Model </summary>
+        // モデル
         private StockLibPropCfModel _model;
-
-        /// <summary>Paper Length Max</summary>
-        private double _StockLibPaperLengthMax2;
-
-        /// <summary>Paper Length Min</summary>
-        private double _StockLibPaperLengthMin2;
-
-        /// <summary>Paper Width Max</summary>
-        private double _StockLibPaperWidthMax2;
-
-        /// <summary>Paper Width Min</summary>
-        private double _StockLibPaperWidthMin2;
-
-        /// <summary>
-        /// Visible of Rotation
-        /// </summary>
-        private Visibility _IsVisibleTred;
-
-        /// <summary>
-        /// Visible of Rotation
-        /// </summary>
-        private Visibility _IsVisibleSystem = Visibility.Collapsed;
-
-        /// <summary>Stock PaperSize UNIT</summary> 
-        private string _StockLib_PaperLengthUnit = string.Empty;
-        /// <summary>Stock PaperSize UNIT</summary> 
-        private string _StockLib_PaperWidthUnit = string.Empty;
-
-        #region for StockLibPropCfVM class
-
-        /// <summary>
-        /// Constructor for StockLibPropCfVM class.
-        /// </summary>
-        /// <param name="model">StockLibProp model</param>
-        public StockLibPropCfVM(StockLibPropCfModel model)
-            : base(model)
-        {
-            this._model = model;
-            Preview = new StockLibPropCfPreviewVM(model);
-            Init();
-        }
-
-        /// <summary>
-        /// Initialization the PaperLength and PaperWidth
-        /// </summary>
-        private void Init()
-        {
-            string createUnit = InternationalPreference.Current.CurrentUnit; 
-            switch (createUnit)
-            {
-                case "mm"://mm unit  
-                    this._StockLibPaperLengthMax2 = Math.Round((ProductDepend.Current).StockLibPaperLengthMax * 25.4,2);
-                    this._StockLibPaperLengthMin2 = Math.Round((ProductDepend.Current).StockLibPaperLengthMin * 25.4,2);
-                    
-                    this._StockLibPaperWidthMax2 = Math.Round((ProductDepend.Current).StockLibPaperWidthMax * 25.4,2);
-                    this._StockLibPaperWidthMin2 = Math.Round((ProductDepend.Current).StockLibPaperWidthMin * 25.4,2);
-                    break;
-                case "inch": //inch unit 
-                    this._StockLibPaperLengthMax2 = (ProductDepend.Current).StockLibPaperLengthMax;
-                    this._StockLibPaperLengthMin2 = (ProductDepend.Current).StockLibPaperLengthMin;
-                    
-                    this._StockLibPaperWidthMax2 = (ProductDepend.Current).StockLibPaperWidthMax;
-                    this._StockLibPaperWidthMin2 = (ProductDepend.Current).StockLibPaperWidthMin;
-                    break;
-                case "pt": //point unit 
-                    this._StockLibPaperLengthMax2 = Math.Round((ProductDepend.Current).StockLibPaperLengthMax * 72,2);
-                    this._StockLibPaperLengthMin2 = Math.Round((ProductDepend.Current).StockLibPaperLengthMin * 72,2);
-                    
-                    this._StockLibPaperWidthMax2 = Math.Round((ProductDepend.Current).StockLibPaperWidthMax * 72,2);
-                    this._StockLibPaperWidthMin2 = Math.Round((ProductDepend.Current).StockLibPaperWidthMin * 72,2);
-                    break;
-                default:
-                    this._StockLibPaperLengthMax2 = (ProductDepend.Current).StockLibPaperLengthMax;
-                    this._StockLibPaperLengthMin2 = (ProductDepend.Current).StockLibPaperLengthMin;
-                    
-                    this._StockLibPaperWidthMax2 = (ProductDepend.Current).StockLibPaperWidthMax;
-                    this._StockLibPaperWidthMin2 = (ProductDepend.Current).StockLibPaperWidthMin;
-                    break;
-            }
-            
-            //Set Unit system
-            if (this.StockAddMode == false)
-            {
-                if (this.IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM)
-                {
-                    this._IsVisibleTred = Visibility.Collapsed;
-                    this._IsVisibleSystem = Visibility.Visible;
-                }
-                else
-                {
-                    this._IsVisibleTred = Visibility.Visible;
-                    this._IsVisibleSystem = Visibility.Collapsed;
-                }
-            }
-           
-            OnPropertyChanged("StockLibPaperLengthMax2");
-            OnPropertyChanged("StockLibPaperLengthMin2");
-            OnPropertyChanged("StockLibPaperWidthMax2");
-            OnPropertyChanged("StockLibPaperWidthMin2");
-        }
-
-        #endregion
-
-        /// <summary>
-        /// Paper Type Setting Preview View Model
-        /// </summary>
-        public StockLibPropCfPreviewVM Preview
-        {
-            get;
-            private set;
-        }
-
-        /// <summary>
-        /// Paper Type Setting List Name
-        /// </summary>
-        public string StockName
-        {
-            get
-            {
-                return _model.StockName;
-            }
-            set
-            {
-                _model.StockName = value;
-            }
-        }
-
-        /// <summary>
-        /// Paper Type Setting List Comment
-        /// </summary>
-        public string StockComment
-        {
-            get
-            {
-                return _model.StockComment;
-            }
-            set
-            {
-                _model.StockComment = value;
-            }
-        }
-        
-        /// <summary>
-        /// Paper Size Setting of Length
-        /// </summary>
-        public double PaperLength
-        {
-            get
-            {
-                if ( IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM )
-                {
-                    String PaperLen = InternationalPreference.Current.ConvertCepToUi( (int)_model.PaperLengthValue, 2);
-                    return Double.Parse(PaperLen);
-                }
-                else
-                {
-                    return StockCfPaperSizeConverter.CepToUI(_model.PaperLengthValue, 6);
-                }
-            }
-
-            set
-            {
-                if ( IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM )
-                {
-                    _model.PaperLengthValue = (uint)InternationalPreference.Current.ConvertUiToCep( value.ToString() );
-                }
-                else
-                {
-                    _model.PaperLengthValue = StockCfPaperSizeConverter.UIToCep(value, 6);
-                }
-                
-                OnPropertyChanged("PaperLength");
-                //ROF
-                OnPropertyChanged("DuplexMark_HorizonPos_Maximum");
-                OnPropertyChanged("VerticlePos_TOF_Maximum");
-                OnPropertyChanged("VerticlePos_ROF_Maximum");
-
-                OnPropertyChanged("TomboVerPosMax");
-                OnPropertyChanged("VerifyVerPosMax");
-                OnPropertyChanged("PageNoVerPosMax");
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Range of Length
-        /// </summary>
-        public string PaperLengthRange
-        {
-            get
-            {
-                String strMax;
-                String strMin;
-                strMax = (ProductDepend.Current).ShowStockLibPaperLengthMax.ToString("f1");
-                strMin = (ProductDepend.Current).StockLibPaperLengthMin.ToString("f1");
-
-                if ( IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM )
-                {
-                    strMax = _StockLibPaperLengthMax2.ToString("f2");
-                    strMin = _StockLibPaperLengthMin2.ToString("f2");
-                }
-
-                return string.Format("({0} - {1})", 
-                                     strMin,
-                                     strMax);
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Range Max of Length
-        /// </summary>
-        public double StockLibPaperLengthMax2
-        {
-            get
-            {
-                return _StockLibPaperLengthMax2;
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Range Min of Length
-        /// </summary>
-        public double StockLibPaperLengthMin2
-        {
-            get
-            {
-                return _StockLibPaperLengthMin2;
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Range of Width
-        /// </summary>
-        public string PaperWidthRange
-        {
-            get
-            {
-                String strMax;
-                String strMin;
-                strMax = (ProductDepend.Current).StockLibPaperWidthMax.ToString("f1");
-                strMin = (ProductDepend.Current).StockLibPaperWidthMin.ToString("f1");
-                if (IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM)
-                {
-                    strMax = _StockLibPaperWidthMax2.ToString("f2");
-                    strMin = _StockLibPaperWidthMin2.ToString("f2");
-                }
-
-                return string.Format("({0} - {1})",
-                                     strMin,
-                                     strMax);
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Range Max of Width
-        /// </summary>
-        public double StockLibPaperWidthMax2
-        {
-            get
-            {
-                return _StockLibPaperWidthMax2;
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Range Min of Width
-        /// </summary>
-        public double StockLibPaperWidthMin2
-        {
-            get
-            {
-                return _StockLibPaperWidthMin2;
-            }
-        }
-
-        /// <summary>
-        /// Paper Size Setting of Width
-        /// </summary>
-        public double PaperWidth
-        {
-            get
-            {
-                if ( IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM )
-                {
-                    String PaperWdt = InternationalPreference.Current.ConvertCepToUi( (int)_model.PaperWidthValue, 2);
-                    return Double.Parse(PaperWdt);
-                }
-                else
-                {
-                    return StockCfPaperSizeConverter.CepToUI(_model.PaperWidthValue, 10); 
-                }
-            }
-
-            set
-            {
-                if ( IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM )
-                {
-                    _model.PaperWidthValue = (uint)InternationalPreference.Current.ConvertUiToCep(value.ToString());
-                }
-                else
-                {
-                    _model.PaperWidthValue = StockCfPaperSizeConverter.UIToCep(value, 10);
-                }
-                Int32 iPos = 0;
-                
-                if (IsRegMark_OutsideEqual)
-                {
-                    iPos = (Int32)(_model.PaperWidthValue - _model.RegistMark_HorPos1 - _model.RegistMark_HorSize1);
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.RegistMark_HorPos2 = (uint)iPos;
-                    OnPropertyChanged("HorizonPosInside");
-                }
-
-                if (IsTomboMark_OutsideEqual)
-                {
-                    iPos = (Int32)_model.PaperWidthValue - 2856 - (Int32)_model.TomboMark_HorPos1;
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.TomboMark_HorPos2 = (uint)iPos;
-
-                    OnPropertyChanged("Tombo_HorizonPosInside");
-                }
-
-                if (IsCheckCode_OutsideEqual)
-                {
-                    iPos = (Int32)(_model.PaperWidthValue - _model.VerifyCode_HorPos1) - 1536;
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.VerifyCode_HorPos2 = (uint)iPos;
-
-                    OnPropertyChanged("CheckCode_HorizonPosInside");
-                }
-
-                if (IsPageNum_OutsideEqual)
-                {
-                    iPos = (Int32)_model.PaperWidthValue - 1536 - (Int32)_model.PageNumber_HorPos1;
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.PageNumber_HorPos2 = (uint)iPos;
-
-                    OnPropertyChanged("PageNum_HorizonPosInside");
-                }
-                
-                OnPropertyChanged("RegHorPosMax1");
-                OnPropertyChanged("RegHorPosMax2");
-
-                OnPropertyChanged("TomboHorPosMax");
-                OnPropertyChanged("VerifyHorPosMax");
-                OnPropertyChanged("PageNoHorPosMax");
-                //ROF
-                OnPropertyChanged("HorizonPos_TOF_Maximum");
-                OnPropertyChanged("HorizonPos_ROF_Maximum");
-                OnPropertyChanged("DuplexMark_VerticlePos_Maximum");
-            }
-        }
-
-        /// <summary>
-        /// Visibility of Tred
-        /// </summary>
-        public Visibility IsVisibleTred
-        {
-            get
-            {   
-                return _IsVisibleTred;
-            }
-            set
-            {
-                if (_IsVisibleTred != value)
-                {   
-                    _IsVisibleTred = value;
-                    OnPropertyChanged("IsVisibleTred");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Visibility of System
-        /// </summary>
-        public Visibility IsVisibleSystem
-        {
-            get
-            {
-                return _IsVisibleSystem;
-            }
-            set
-            {
-                if (_IsVisibleSystem != value)
-                {
-                    _IsVisibleSystem = value;
-                    OnPropertyChanged("IsVisibleSystem");
-                }
-            }
-        }
-
-        /// <summary> UnitChecking flag</summary>
-        public uint IsChkUnitMode
-        {
-            get
-            {
-                return _model.IsChkUnitMode;
-            }
-            set
-            {
-                _model.IsChkUnitMode = value;
-                OnPropertyChanged("IsChkUnitMode");
-                OnPropertyChanged("StockLib_PaperLengthUnit");
-                OnPropertyChanged("StockLib_PaperWidthUnit");
-
-                if ( _model.IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM )
-                {
-                    IsVisibleSystem = Visibility.Visible;
-                    IsVisibleTred = Visibility.Collapsed;
-                }
-                else
-                {
-                    IsVisibleSystem = Visibility.Collapsed;
-                    IsVisibleTred = Visibility.Visible;
-                }
-                
-                OnPropertyChanged("StockLibPaperLengthMax2");
-                OnPropertyChanged("StockLibPaperLengthMin2");
-                OnPropertyChanged("StockLibPaperWidthMax2");
-                OnPropertyChanged("StockLibPaperWidthMin2");
-                OnPropertyChanged("PaperLengthRange");
-                OnPropertyChanged("PaperWidthRange");
-                OnPropertyChanged("PaperLength");
-                OnPropertyChanged("PaperWidth");
-            }
-        }
-
-        /// <summary>Is StockLibProp New Add?</summary>
-        public bool StockAddMode
-        {
-            get
-            {
-                return _model.StockAddMode;
-            }
-            private set
-            {
-                // property that cannot be set
-            }
-        }
-
-        /// <summary>Stock PaperSize UNIT</summary>   
-        public string StockLib_PaperLengthUnit
-        {
-            get
-            {                
-                if (IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM)
-                {
-                    _StockLib_PaperLengthUnit = InternationalPreference.Current.CurrentUnit;
-                }
-                else
-                {
-                    _StockLib_PaperLengthUnit = Foundation.Resources.Messages.ApplicationStrings.paperSetupMrg_lbl_PaperLength_Unit;
-                }
-
-                return _StockLib_PaperLengthUnit;
-            }
-            set
-            {
-                _StockLib_PaperLengthUnit = value;
-            }
-        }
-        /// <summary>Stock PaperSize UNIT</summary>   
-        public string StockLib_PaperWidthUnit
-        {
-            get
-            {                
-                if (IsChkUnitMode == STOCKR_PAPERSIZE_UNIT_SYSTEM)
-                {
-                    _StockLib_PaperWidthUnit = InternationalPreference.Current.CurrentUnit;
-                }
-                else
-                {
-                    _StockLib_PaperWidthUnit = Foundation.Resources.Messages.ApplicationStrings.paperSetupMrg_lbl_PaperWidth_Unit;
-                }
-
-                return _StockLib_PaperWidthUnit;
-            }
-            set
-            {
-                _StockLib_PaperWidthUnit = value;
-            }
-        }
-
-        /// <summary>
-        /// PinHole Use Press Setting(0:Non pinhole, 1:Pinhole)
-        /// </summary>
-        public int StockPinHole
-        {
-            get
-            {
-                if (_model.PinHole)
-                {
-                    return 1;
-                }
-
-                return 0;
-            }
-            set
-            {
-                    // Restricted ROF ++---
-                    if ( ProductDepend.Current.IsPrePrintGrayOut )
-                    {
-                        if( _model.HorizonPos_ROF     != _model.Defaultdict.Get<uint>("HorizonPos_ROF") ||
-                            _model.VerticlePos_ROF    != _model.Defaultdict.Get<uint>("VerticlePos_ROF") ||
-                            _model.DuplexMark_HorizonPos  != _model.Defaultdict.Get<uint>("DuplexMark_HorizonPos") ||
-                            _model.DuplexMark_VerticlePos != _model.Defaultdict.Get<uint>("DuplexMark_VerticlePos"))
-                        {
-                            AsyncMessageViewBase.NotifyEventHandler notify = delegate(object s, AsyncMessageNotifyEventArgs e)
-                            { 
-                                if( e.result == AsyncMessageResult.OK )
-                                {
-                                    if(value == 1) 
-                                    {
-                                        HasPrePrint = 0;
-                                    }
-                                    
-                                    //Change Pinhole. 
-                                    ChangePinHole(value);
-                                    
-                                    _model.HorizonPos_ROF     = _model.Defaultdict.Get<uint>("HorizonPos_ROF");
-                                    _model.VerticlePos_ROF    = _model.Defaultdict.Get<uint>("VerticlePos_ROF");
-                                    _model.DuplexMark_HorizonPos  = _model.Defaultdict.Get<uint>("DuplexMark_HorizonPos");
-                                    _model.DuplexMark_VerticlePos = _model.Defaultdict.Get<uint>("DuplexMark_VerticlePos");
-                                    OnPropertyChanged("HorizonPos_ROF");
-                                    OnPropertyChanged("VerticlePos_ROF");
-                                    OnPropertyChanged("DuplexMark_HorizonPos");
-                                    OnPropertyChanged("DuplexMark_VerticlePos");
-                                }
-                                else
-                                {
-                                    OnPropertyChanged("StockPinHole");
-                                }
-                            }; 
-                                
-                            AsyncMessage.ShowWarningMessage(
-                                notify,
-                                (int)ASyncMessageButtons.OKCancel,
-                                "PrePrintWarning"
-                                );
-                                
-                            return;
-                        }
-                        if(value == 1) 
-                        {
-                            HasPrePrint = 0;
-                        }
-                    }
-                    //Change Pinhole. 
-                    ChangePinHole(value);
-            }
-        }
-
-        /// <summary>
-        /// Change PinHole
-        /// </summary>
-        /// <param name="pinHole">PinHole</param>
-        public void ChangePinHole(int pinHole)
-        {
-            _model.PinHole = (pinHole == 1);
-            OnPropertyChanged("PrePrintEnable");
-            OnPropertyChanged("IsPrePrint");
-            OnPropertyChanged("HasPrePrint");
-            OnPropertyChanged("StockPinHole");
-            OnPropertyChanged("HorizonSize_TOF_Minimum");
-            OnPropertyChanged("HorizonPos_ROF_Maximum");
-            OnPropertyChanged("VerticlePos_ROF_Maximum");
-            OnPropertyChanged("DuplexMark_HorizonPos_Maximum");
-            OnPropertyChanged("DuplexMark_VerticlePos_Maximum");
-        }
-
-        /// <summary>
-        /// Number of sheet of paper
-        /// </summary>
-        public uint SetSheetNum
-        {
-            get
-            {
-                return _model.SetSheetNum;
-            }
-            set
-            {
-                _model.SetSheetNum = value;
-            }
-        }
-
-        /// <summary>
-        /// Injection page insertion
-        /// </summary>
-        public uint InkSepaPageNum
-        {
-            get
-            {
-                return _model.InjectionSeparator;
-            }
-            set
-            {
-                _model.InjectionSeparator = value;
-            }
-        }
-
-        /// <summary>
-        /// Cue Signal (0:No, 1:1sheet Front)
-        /// </summary>
-        public string CueSignalSelect
-        {
-            get
-            {
-                return _model.CueSignal.ToString();
-            }
-            set
-            {
-                _model.CueSignal = UInt32.Parse(value);
-            }
-        }
-
-        /// <summary>
-        /// Coating Materials
-        /// </summary>
-        public string CoatingMaterialSelect
-        {
-            get
-            {
-                return _model.CoatingMaterial.ToString();
-            }
-            set
-            {
-                _model.CoatingMaterial = UInt32.Parse(value);
-            }
-        }
-
-        /// <summary>
-        /// Conductor Type   
-        /// </summary>        
-        public string ConductorTypeSelect
-        {
-            get
-            {
-                return _model.ConductorType.ToString();
-            }
-            set
-            {
-                _model.ConductorType = UInt32.Parse(value);
-            }
-        }
-
-        /// <summary>
-        /// Pre-print page
-        /// </summary>
-        public uint HasPrePrint
-        {
-            get 
-            {
-                return _model.PrePrintUse; 
-            } 
-            set
-            {
-                _model.PrePrintUse = value;
-                if (_model.PrePrintUse == 0u)
-                {
-                    _model.RegistMarkUse = 1u;
-                    OnPropertyChanged("HasRegistmark");
-                }
-                OnPropertyChanged("HasPrePrint");
-                OnPropertyChanged("MarkType");
-            }
-        }
- 
-        /// <summary>
-        /// Registration mark
-        /// </summary>
-        public uint HasRegistmark
-        {
-            get 
-            {
-                return _model.RegistMarkUse; 
-            }
-            set
-            {                
-                _model.RegistMarkUse = value;
-                OnPropertyChanged("HasRegistmark");
-            }
-        }
-
-        /// <summary>
-        /// Mark Type
-        /// </summary>
-        public uint MarkType
-        {
-            get 
-            {
-                return _model.MarkType; 
-            }
-            set
-            {
-                _model.MarkType = value;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of first page print)
-        /// </summary>
-        public uint PrintSide_TOF
-        {
-            get 
-            {
-                return _model.PrintSide_TOF; 
-            }
-            set
-            {
-                _model.PrintSide_TOF = value;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of back printing)
-        /// </summary>
-        public uint PrintSide_ROF
-        {
-            get 
-            {
-                return _model.PrintSide_ROF; 
-            }
-            set
-            {
-                _model.PrintSide_ROF = value;
-            }
-        }
-
-        /// <summary>
-        /// Setting of Horizon size (Outside)
-        /// </summary>
-        public uint HorizonSizeOutside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_HorSize1;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_HorSize1 = wk;
-
-                //Change horizon position outside
-                if (_model.PaperWidthValue - _model.RegistMark_HorSize1 < _model.RegistMark_HorPos1)
-                {
-                    _model.RegistMark_HorPos1 = _model.PaperWidthValue - _model.RegistMark_HorSize1;
-                    OnPropertyChanged("HorizonPosOutside");
-                }
-                OnPropertyChanged("RegHorPosMax1");
-
-                //When same sides, change Inside value.
-                if (IsRegMark_OutsideEqual)
-                {
-                    _model.RegistMark_HorSize2 = _model.RegistMark_HorSize1;
-                    OnPropertyChanged("HorizonSizeInside");
-
-                    _model.RegistMark_HorPos2 = _model.PaperWidthValue - _model.RegistMark_HorPos1 - _model.RegistMark_HorSize1;
-                    OnPropertyChanged("HorizonPosInside");
-
-                    OnPropertyChanged("RegHorPosMax2");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Setting of Verticle size (Outside)
-        /// </summary>
-        public uint VerticleSizeOutside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_VerSize1;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_VerSize1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsRegMark_OutsideEqual)
-                {
-                    _model.RegistMark_VerSize2 = _model.RegistMark_VerSize1;
-                    OnPropertyChanged("VerticleSizeInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Setting of Horizon size (Inside)
-        /// </summary>
-        public uint HorizonSizeInside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_HorSize2;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_HorSize2 = wk;
-
-                if( IsRegMark_OutsideEqual )
-                {//When same sides, change Inside value. 
-                    _model.RegistMark_HorPos2 = _model.PaperWidthValue - _model.RegistMark_HorPos1 - _model.RegistMark_HorSize1;
-                }
-                else if (_model.PaperWidthValue - _model.RegistMark_HorSize2 < _model.RegistMark_HorPos2)
-                {//If  In-side paper-width is lower than In-side registration mark.
-                    _model.RegistMark_HorPos2 = _model.PaperWidthValue - _model.RegistMark_HorSize2;
-                }                
-                OnPropertyChanged("HorizonPosInside");
-
-                OnPropertyChanged("RegHorPosMax2");
-            }
-        }
-
-        /// <summary>
-        /// ROF (Size of first page horizontal)
-        /// </summary>
-        public uint HorizonSize_TOF
-        {
-            get
-            {
-                uint ret = _model.HorizonSize_TOF;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.HorizonSize_TOF = wk;
-                OnPropertyChanged("HorizonSize_TOF");
-                OnPropertyChanged("HorizonPos_TOF_Maximum");
-            }
-        }
-
-        /// <summary>
-        /// ROF (Size of length page horizontal Minimum)
-        /// </summary>
-        public int HorizonSize_TOF_Minimum
-        {
-            get
-            {
-                double siz_hor1;
-                siz_hor1 = StockPinHole == 1 ? 53 : 120;
-
-                return (int)siz_hor1;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Size of first page horizontal)
-        /// </summary>
-        public uint VerticleSize_TOF
-        {
-            get
-            {
-                uint ret = _model.VerticleSize_TOF;
-                ret = ret * 600/ 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerticleSize_TOF = wk;
-                OnPropertyChanged("VerticleSize_TOF");
-                OnPropertyChanged("VerticlePos_TOF_Maximum");
-            }
-        }     
-
-        /// <summary>
-        /// Setting of Verticle size (Inside)
-        /// </summary>
-        public uint VerticleSizeInside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_VerSize2;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_VerSize2 = wk;
-            }
-        }
-
-        /// <summary>
-        /// Setting of Horizon position (Outside)
-        /// </summary>
-        public uint HorizonPosOutside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_HorPos1;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_HorPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsRegMark_OutsideEqual)
-                {
-                    // [inside_position]may be <0 so do casting
-                    Int32 iPos = (Int32)(_model.PaperWidthValue - _model.RegistMark_HorPos1 - _model.RegistMark_HorSize1);
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.RegistMark_HorPos2 = (uint)iPos;
-                    OnPropertyChanged("HorizonPosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Setting of Horizon position (Outside)Maximum
-        /// </summary>
-        public uint RegHorPosMax1
-        {
-            get
-            {
-                uint reg_ret = _model.PaperWidthValue - _model.RegistMark_HorSize1;
-                reg_ret = reg_ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                //change                
-                if (reg_ret < HorizonPosOutside)
-                {
-                    HorizonPosOutside = reg_ret;
-                    OnPropertyChanged("HorizonPosOutside");
-                }
-                return reg_ret;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// ROF (Position of first page horizontal)
-        /// </summary>
-        public uint HorizonPos_TOF
-        {
-            get
-            {
-                uint ret = _model.HorizonPos_TOF;
-                ret = ret * 600 / 14400;
-                
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.HorizonPos_TOF = wk;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of first page horizontal Maximum)
-        /// </summary>
-        public uint HorizonPos_TOF_Maximum
-        {
-            get
-            {
-                uint ret = _model.PaperWidthValue - _model.HorizonSize_TOF;
-                ret = ret * 600 / 14400;
-
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of back horizontal)
-        /// </summary>
-        public uint HorizonPos_ROF
-        {
-            get
-            {
-                uint ret = _model.HorizonPos_ROF;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.HorizonPos_ROF = wk;
-            }
-        }
-
-
-        /// <summary>
-        /// ROF (Position of back horizontal Maximum)
-        /// </summary>
-        public uint HorizonPos_ROF_Maximum
-        {
-            get
-            {
-                double siz_hor1;
-                siz_hor1 = StockPinHole == 1 ? 53 : 120;
-
-                uint ret = _model.PaperWidthValue * 600 / 14400 - (uint)siz_hor1;
-
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of first page verticle)
-        /// </summary>
-        public uint VerticlePos_TOF
-        {
-            get
-            {
-                uint ret = _model.VerticlePos_TOF;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerticlePos_TOF = wk;
-            }
-        }
-
-
-        /// <summary>
-        /// ROF (Position of first page verticle Maximum)
-        /// </summary>
-        public uint VerticlePos_TOF_Maximum
-        {
-            get
-            {
-                uint ret = _model.PaperLengthValue - _model.VerticleSize_TOF;
-                ret = (ret * 600 / 14400);
-                if (ret > 3000)
-                {
-                    ret = 3000;
-                }
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of back verticle)
-        /// </summary>
-        public uint VerticlePos_ROF
-        {
-            get
-            {
-                uint ret = _model.VerticlePos_ROF;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerticlePos_ROF = wk;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of back verticle Maximum)
-        /// </summary>
-        public uint VerticlePos_ROF_Maximum
-        {
-            get
-            {
-                // position，verticle size，Non pinhole
-                double siz_ver1;
-                siz_ver1 = StockPinHole == 1 ? 684 : 752;
-
-                uint ret = _model.PaperLengthValue * 600/ 14400 - (uint)siz_ver1;
-                if (ret > 3000)
-                {
-                    ret = 3000;
-                }
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// ROF (Position of back verticle Minimum)
-        /// </summary>
-        public uint VerticlePos_ROF_Minimum
-        {
-            get
-            {
-                return ROF_VERTICLEPOS_MIN;
-            }
-        }
-
-        /// <summary>
-        /// Setting of Verticle position (Outside)
-        /// </summary>
-        public uint VerticlePosOutside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_VerPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.RegistMark_VerPos1 = wk;
-            }
-        }
-
-        /// <summary>
-        /// Setting of Horizon position (Outside)
-        /// </summary>
-        public uint HorizonPosInside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_HorPos2;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_HorPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        /// Setting of Horizon position (Inside Maximum)
-        /// </summary>
-        public uint RegHorPosMax2
-        {
-            get
-            {
-                uint reg_ret = _model.PaperWidthValue - _model.RegistMark_HorSize2;
-                reg_ret = (reg_ret * 600 / 14400);
-                //change                
-                if (reg_ret < HorizonPosInside)
-                {
-                    HorizonPosInside = reg_ret;
-                    OnPropertyChanged("HorizonPosInside");
-                }
-                return reg_ret;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// Setting of Verticle position (Inside)
-        /// </summary>
-        public uint VerticlePosInside
-        {
-            get
-            {
-                //check
-                uint ret = _model.RegistMark_VerPos2;
-                ret = ret * 600 / 14400; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600; //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                _model.RegistMark_VerPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        /// IsRegMark_OutsideEqual
-        /// IsRegMark_OutsideEqual
-        /// </summary>
-        public bool IsRegMark_OutsideEqual
-        {
-            get
-            {
-                return _model.RegistMark_SameSide1;
-            }
-            set
-            {
-                _model.RegistMark_SameSide1 = value;
-                if (value == true)
-                {
-                    _model.RegistMark_HorSize2 = _model.RegistMark_HorSize1;
-                    _model.RegistMark_VerSize2 = _model.RegistMark_VerSize1;
-
-
-                    //When registration mark is inside the paper width
-                    {
-                        _model.RegistMark_HorPos2 = _model.PaperWidthValue - _model.RegistMark_HorPos1 - _model.RegistMark_HorSize1;
-                    }
-
-                    //Notify
-                    OnPropertyChanged("HorizonSizeInside");
-                    OnPropertyChanged("VerticleSizeInside");
-                    OnPropertyChanged("HorizonPosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Tombo mark
-        /// </summary>
-        public uint HasTomboMark
-        {
-            get 
-            {
-                return _model.TomboMarkUse; 
-            } 
-            set
-            {
-                _model.TomboMarkUse = value;
-                OnPropertyChanged("HasTomboMark");
-            }
-        }
-
-        /// <summary>
-        /// TomboMark horizon position (Outside)
-        /// Tombo mark horizontal (inside)
-        /// </summary>
-        public uint Tombo_HorizonPosOutside
-        {
-            get
-            {
-                uint ret = _model.TomboMark_HorPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.TomboMark_HorPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsTomboMark_OutsideEqual)
-                {
-                    // [inside_position]may be <0 so do casting
-                    Int32 iPos = (Int32)(_model.PaperWidthValue - 2856 - (Int32)_model.TomboMark_HorPos1);
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.TomboMark_HorPos2 = (uint)iPos;
-
-                    OnPropertyChanged("Tombo_HorizonPosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// TomboMark verticle position (Outside)
-        /// Tombo mark verticle (inside)
-        /// </summary>
-        public uint Tombo_VerticlePosOutside
-        {
-            get
-            {
-                uint ret = _model.TomboMark_VerPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.TomboMark_VerPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsTomboMark_OutsideEqual)
-                {
-                    _model.TomboMark_VerPos2 = _model.TomboMark_VerPos1;
-
-                    OnPropertyChanged("Tombo_VerticlePosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// TomboMark horizon position (Outside)
-        /// Tombo mark horizontal (inside)
-        /// </summary>
-        public uint Tombo_HorizonPosInside
-        {
-            get
-            {
-                uint ret = _model.TomboMark_HorPos2;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.TomboMark_HorPos2 = wk;
-            }
-        }
-        
-        /// <summary>
-        /// TomboMark verticle position (Outside)
-        /// Tombo mark verticle (inside)
-        /// </summary>
-        public uint Tombo_VerticlePosInside
-        {
-            get
-            {
-                uint ret = _model.TomboMark_VerPos2;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.TomboMark_VerPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        /// Tombo Mark Horizon Position Max Value
-        /// </summary>
-        public uint TomboHorPosMax
-        {
-            get
-            {
-                uint range = _model.PaperWidthValue - 2856;
-                range = (range * 600 / 14400); //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                
-                //change outside horizon 
-                if (range < Tombo_HorizonPosOutside)
-                {
-                    Tombo_HorizonPosOutside = range;
-                    OnPropertyChanged("Tombo_HorizonPosOutside");
-                }
-                //change inside horizon
-                if (range < Tombo_HorizonPosInside)
-                {
-                    Tombo_HorizonPosInside = range;
-                    OnPropertyChanged("Tombo_HorizonPosInside");
-                }
-
-                return range;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// Duplex Print Mark Horizon Position
-        /// </summary>
-        public uint DuplexMark_HorizonPos
-        {
-            get
-            {
-                uint ret = _model.DuplexMark_HorizonPos;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.DuplexMark_HorizonPos = wk;
-            }
-        }
-
-        /// <summary>
-        /// Duplex Print Mark Horizon Position Maximum
-        /// </summary>
-        public uint DuplexMark_HorizonPos_Maximum
-        {
-            get
-            {
-                double siz_hor1;
-                siz_hor1 = StockPinHole == 1 ? 53 : 120;
-
-                uint ret = _model.PaperWidthValue * 600 / 14400 - (uint)siz_hor1;
-
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// Duplex Print Mark Horizon Position Minimum
-        /// </summary>
-        public uint DuplexMark_HorizonPos_Minimum
-        {
-            get
-            {
-                return DUPLEX_HORIZONPOS_MIN;
-            }
-        }
-
-        /// <summary>
-        /// Tombo Mark Verticle Position Max Value
-        /// </summary>
-        public uint TomboVerPosMax
-        {
-            get
-            {
-                uint range = _model.PaperLengthValue - 2856;
-                range = (range * 600 / 14400);//table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-
-                if (range < Tombo_VerticlePosOutside)
-                {
-                    Tombo_VerticlePosOutside = range;
-                    OnPropertyChanged("Tombo_VerticlePosOutside");
-                }
-
-                if (range < Tombo_VerticlePosInside)
-                {
-                    Tombo_VerticlePosInside = range;
-                    OnPropertyChanged("Tombo_VerticlePosInside");
-                }
-
-                return range;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// Duplex Print Mark Vertical Position
-        /// </summary>
-        public uint DuplexMark_VerticlePos
-        {
-            get
-            {
-                uint ret = _model.DuplexMark_VerticlePos;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.DuplexMark_VerticlePos = wk;
-            }
-        }
-
-        /// <summary>
-        /// Duplex Print Mark Verticle Position Maximum
-        /// </summary>
-        public uint DuplexMark_VerticlePos_Maximum
-        {
-            get
-            {
-                // position，verticle size，Non pinhole
-                double siz_ver1;
-                siz_ver1 = StockPinHole == 1 ? 684 : 752;
-                uint ret = _model.PaperLengthValue * 600 / 14400 - (uint)siz_ver1;
-                if (ret > 3000)
-                {
-                    ret = 3000;
-                }
-                return ret;
-            }
-        }
-
-        /// <summary>
-        /// Duplex Print Mark Verticle Position Minimum
-        /// </summary>
-        public uint DuplexMark_VerticlePos_Minimum
-        {
-            get
-            {
-                return DUPLEX_VERTICLEPOS_MIN;
-            }
-        }
-
-        /// <summary>
-        /// IsTomboMark_OutsideEqual
-        /// </summary>
-        public bool IsTomboMark_OutsideEqual
-        {
-            get
-            {
-                return _model.TomboMark_SameSide1;
-            }
-            set
-            {
-                _model.TomboMark_SameSide1 = value;
-                if (value == true)
-                {
-                    //When tombo mark is inside the paper width
-                    {
-                        _model.TomboMark_HorPos2 = _model.PaperWidthValue - 2856 - _model.TomboMark_HorPos1;                        
-                    }
-
-                    _model.TomboMark_VerPos2 = _model.TomboMark_VerPos1;
-
-                    OnPropertyChanged("Tombo_HorizonPosInside");
-                    OnPropertyChanged("Tombo_VerticlePosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Verify Code Print
-        /// </summary>
-        public uint HasCheckCodePrint
-        {
-            get 
-            {
-                return _model.VerifyCodeUse; 
-            }
-            set
-            {
-                _model.VerifyCodeUse = value;
-                OnPropertyChanged("HasCheckCodePrint");
-            }
-        }
-
-        /// <summary>
-        ///Verify horizon position (Outside)
-        ///check Cord (Outside position horizontal)
-        /// </summary>
-        public uint CheckCode_HorizonPosOutside
-        {
-            get
-            {
-                uint ret = _model.VerifyCode_HorPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerifyCode_HorPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsCheckCode_OutsideEqual)
-                {
-                    // [inside_position]may be <0 so do casting
-                    Int32 iPos = (Int32)(_model.PaperWidthValue - 1536 - (Int32)_model.VerifyCode_HorPos1);
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.VerifyCode_HorPos2 = (uint)iPos;
-
-                    OnPropertyChanged("CheckCode_HorizonPosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        ///Verity verticle position（Outside）
-        /// Check Code (Outside position verticle)
-        /// </summary>
-        public uint CheckCode_VerticlePosOutside
-        {
-            get
-            {
-                uint ret = _model.VerifyCode_VerPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerifyCode_VerPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsCheckCode_OutsideEqual)
-                {
-                    _model.VerifyCode_VerPos2 = _model.VerifyCode_VerPos1;
-
-                    OnPropertyChanged("CheckCode_VerticlePosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        ///Verity horizon position（Inside）
-        ///check Cord (Inside position horizontal)
-        /// </summary>
-        public uint CheckCode_HorizonPosInside
-        {
-            get
-            {
-                uint ret = _model.VerifyCode_HorPos2;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerifyCode_HorPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        ///Verity verticle position（Inside）
-        ///check Code (Inside position verticle)
-        /// </summary>
-        public uint CheckCode_VerticlePosInside
-        {
-            get
-            {
-                uint ret = _model.VerifyCode_VerPos2;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.VerifyCode_VerPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        ///Verify horizon position (Max)
-        /// </summary>
-        public uint VerifyHorPosMax
-        {
-            get
-            {
-                uint range = _model.PaperWidthValue - 1536;
-                range = (uint)(range * 600 / 14400); //table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-
-                //change outside horizon 
-                if (range < CheckCode_HorizonPosOutside)
-                {
-                    CheckCode_HorizonPosOutside = range;
-                    OnPropertyChanged("CheckCode_HorizonPosOutside");
-                }
-                //change inside horizon
-                if (range < CheckCode_HorizonPosInside)
-                {
-                    CheckCode_HorizonPosInside = range;
-                    OnPropertyChanged("CheckCode_HorizonPosInside");
-                }
-
-                return range;
-            }
-            set { }
-        }
-
-        /// <summary>
-        ///Verify verticle position (Max)
-        /// </summary>
-        public uint VerifyVerPosMax
-        {
-            get
-            {
-                uint range = _model.PaperLengthValue - 12696;
-                range = (uint)(range * 600 / 14400);//table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-                
-                //change outside Verticle 
-                if (range < CheckCode_VerticlePosOutside)
-                {
-                    CheckCode_VerticlePosOutside = range;
-                    OnPropertyChanged("CheckCode_VerticlePosOutside");
-                }
-                //change inside Verticle
-                if (range < CheckCode_VerticlePosInside)
-                {
-                    CheckCode_VerticlePosInside = range;
-                    OnPropertyChanged("CheckCode_VerticlePosInside");
-                }
-
-                return range;
-            }
-            set { }
-        }
-
-        /// <summary>
-        ///IsCheckCode_OutsideEqual
-        ///IsCheckCode_OutsideEqual
-        /// </summary>
-        public bool IsCheckCode_OutsideEqual
-        {
-            get
-            {
-                return _model.VerifyCode_SameSide1;
-            }
-            set
-            {
-                _model.VerifyCode_SameSide1 = value;
-                if (value == true)
-                {
-                    //in [inside_position], [paper width/length], [outside position]
-                    //Code (width，length  - Outside size) =Code (Inside position)
-                    {
-                        _model.VerifyCode_HorPos2 = _model.PaperWidthValue - _model.VerifyCode_HorPos1 - 1536;                        
-                    }
-
-                    _model.VerifyCode_VerPos2 = _model.VerifyCode_VerPos1;
-
-                    OnPropertyChanged("CheckCode_HorizonPosInside");
-                    OnPropertyChanged("CheckCode_VerticlePosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Print Page No
-        /// </summary>
-        public uint HasPageNo
-        {
-            get 
-            {
-                return _model.PageNumberUse; 
-            }
-            set
-            {
-                _model.PageNumberUse = value;
-                OnPropertyChanged("HasPageNo");
-            }
-        }
-
-        /// <summary>
-        /// Page Number horizon postion(Outside)
-        /// Page number horizotal (outside position) preparation at XML
-        /// </summary>
-        public uint PageNum_HorizonPosOutside
-        {
-            get
-            {
-                uint ret = _model.PageNumber_HorPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.PageNumber_HorPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsPageNum_OutsideEqual)
-                {
-                    // [inside_position]may be <0 so do casting
-                    Int32 iPos = (Int32)(_model.PaperWidthValue - 1536 - (Int32)_model.PageNumber_HorPos1);
-                    if (iPos < 0)
-                    {
-                        iPos = 0;
-                    }
-                    _model.PageNumber_HorPos2 = (uint)iPos;
-                    
-                    OnPropertyChanged("PageNum_HorizonPosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Page Number verticle position(Outside)
-        /// Page number verticle (outside position) preparation at XML
-        /// </summary>
-        public uint PageNum_VerticlePosOutside
-        {
-            get
-            {
-                uint ret = _model.PageNumber_VerPos1;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.PageNumber_VerPos1 = wk;
-
-                //When same sides, change Inside value.
-                if (IsPageNum_OutsideEqual)
-                {
-                    _model.PageNumber_VerPos2 = _model.PageNumber_VerPos1;
-
-                    OnPropertyChanged("PageNum_VerticlePosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Page Number horizon postion(Inside)
-        /// Page number horizotal (inside position) preparation at XML
-        /// </summary>
-        public uint PageNum_HorizonPosInside
-        {
-            get
-            {
-                uint ret = _model.PageNumber_HorPos2;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.PageNumber_HorPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        /// Page Number verticle position(Inside)
-        /// Page number verticle (inside position) preparation at XML
-        /// </summary>
-        public uint PageNum_VerticlePosInside
-        {
-            get
-            {
-                uint ret = _model.PageNumber_VerPos2;
-                ret = ret * 600 / 14400;
-                return ret;
-            }
-            set
-            {
-                uint wk = value;
-                wk = wk * 14400 / 600;
-                _model.PageNumber_VerPos2 = wk;
-            }
-        }
-
-        /// <summary>
-        /// Page Number Max horizon position
-        /// Page number horizotal max
-        /// </summary>
-        public uint PageNoHorPosMax
-        {
-            get
-            {
-                uint range = _model.PaperWidthValue - 1536;
-                range = (uint)(range * 600 / 14400);//table Const [Copies*14400dpi] bit 7 [Length unit 1/600 inch]
-
-                //change outside horizon 
-                if (range < PageNum_HorizonPosOutside)
-                {
-                    PageNum_HorizonPosOutside = range;
-                    OnPropertyChanged("PageNum_HorizonPosOutside");
-                }
-                //change inside horizon
-                if (range < PageNum_HorizonPosInside)
-                {
-                    PageNum_HorizonPosInside = range;
-                    OnPropertyChanged("PageNum_HorizonPosInside");
-                }
-
-                return range;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// Page Number Max verticle position
-        /// Page number verticle max
-        /// </summary>
-        public uint PageNoVerPosMax
-        {
-            get
-            {
-                // position，ypage number horizon in north，page number verticle max=paper length-page number verticle size-page number authentoc code east，verticle size
-                uint range = _model.PaperLengthValue - 18120;
-                range = (uint)(range * 600 / 14400);
-
-                //change outside Verticle
-                if (range < PageNum_VerticlePosOutside)
-                {
-                    PageNum_VerticlePosOutside = range;
-                    OnPropertyChanged("PageNum_VerticlePosOutside");
-                }
-                //change inside Verticle
-                if (range < PageNum_VerticlePosInside)
-                {
-                    PageNum_VerticlePosInside = range;
-                    OnPropertyChanged("PageNum_VerticlePosInside");
-                }
-
-                return range;
-            }
-            set { }
-        }
-
-        /// <summary>
-        /// IsPageNum_OutsideEqual
-        /// IsPageNum_OutsideEqual
-        /// </summary>
-        public bool IsPageNum_OutsideEqual
-        {
-            get
-            {
-                return _model.PageNumber_SameSide1;
-            }
-            set
-            {
-                _model.PageNumber_SameSide1 = value;
-                if (value == true)
-                {
-                    {
-                        _model.PageNumber_HorPos2 = _model.PaperWidthValue - 1536 - _model.PageNumber_HorPos1;
-                    }
-
-                    _model.PageNumber_VerPos2 = _model.PageNumber_VerPos1;
-
-                    OnPropertyChanged("PageNum_HorizonPosInside");
-                    OnPropertyChanged("PageNum_VerticlePosInside");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Page Number Auto Setting
-        /// Page number auto setting information
-        /// </summary>
-        public Visibility IsVisible_DAI
-        {
-            get
-            {
-                return _model.IsVisible_DAI;
-            }
-        }
-
-        /// <summary>
-        /// When paper type(Pre-print is set），PrePrint：true，Others：false
-        /// </summary>
-        public bool IsPrePrint
-        {
-            get
-            {
-                return _model.IsPrePrint;
-            }
-            set
-            {
-                
-            }
-        }
-
-        /// <summary>
-        /// when Registration mark is out position，RegMark out：true，Others：false
-        /// </summary>
-        public bool IsRegMark_Outside
-        {
-            get
-            {
-                return _model.IsRegMark_Outside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// when Registration mark is in position，RegMark in：true，Others：false
-        /// </summary>
-        public bool IsRegMark_Inside
-        {
-            get
-            {
-                return _model.IsRegMark_Inside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// when Type mark is TOF，Type mark is TOF：true，Others：false
-        /// </summary>
-        public bool IsMarkType_TOF
-        {
-            get
-            {
-                if (!IsPrePrint)
-                {
-                    return false;
-                }
-                return _model.IsMarkType_TOF;
-            }
-        }
-
-        /// <summary>
-        /// when the rotation is Front-end, or Back-end, can not Select register mark is Type mark is TOF
-        /// </summary>
-        public bool IsMarkType_TOF_BackEnable
-        {
-            get
-            {
-                return IsMarkType_TOF && _model.IsDuplex; 
-            }
-        }
-
-        /// <summary>
-        /// when mark type is ROF，mark type is ROF：true，Others：false
-        /// </summary>
-        public bool IsMarkType_ROF
-        {
-            get
-            {
-                if (!IsPrePrint)
-                {
-                    return false;
-                }
-                return _model.IsMarkType_ROF;
-            }
-        }
-
-        /// <summary>
-        /// when the rotation is Front-end, or Back-end, can not Select register mark is mark type is ROF
-        /// </summary>
-        public bool IsMarkType_ROF_BackEnable
-        {
-            get
-            {
-                return IsMarkType_ROF && _model.IsDuplex; 
-            }
-        }
-
-        /// <summary>
-        /// when printing TomboMark mark is In position，TomboMark in：true，Others：false
-        /// </summary>
-        public bool IsTomboMark_Outside
-        {
-            get
-            {
-                return _model.IsTomboMark_Outside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// when printing TomboMark mark is Out position，TomboMark out：true，Others：false
-        /// </summary>
-        public bool IsTomboMark_Inside
-        {
-            get
-            {
-                return _model.IsTomboMark_Inside;
-            }
-            set
-            {
-
-            }
-        }
-
-
-        /// <summary>
-        /// when printing Check Code mark is Out position，Code out：true，Others：false
-        /// </summary>
-        public bool IsCheckCode_Outside
-        {
-            get
-            {
-                return _model.IsCheckCode_Outside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// when printing Check Code mark is In position，Code in：true，Others：false
-        /// </summary>
-        public bool IsCheckCode_Inside
-        {
-            get
-            {
-                return _model.IsCheckCode_Inside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// when printing Page No mark is Out position，Page number out：true，Others：false
-        /// </summary>
-        public bool IsPageNum_Outside
-        {
-            get
-            {
-                return _model.IsPageNum_Outside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// when printing Page No mark is In position，Page number in：true,Others：false
-        /// </summary>
-
-        public bool IsPageNum_Inside
-        {
-            get
-            {
-                return _model.IsPageNum_Inside;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// Edit the paper family effectively*FF Grey is not active, because it is really working
-        /// </summary>
-        public bool StockEnable
-        {
-            get
-            {
-                return _model.StockEnable;
-            }
-            set
-            {
-
-            }
-        }
-
-        /// <summary>
-        /// register mark##Non pinhol.##F active#No ##Non Active
-        /// </summary>
-        public bool PrePrintEnable
-        {
-            get
-            {
-                return (!_model.PinHole);
-            }
-        }
-
-        /// <summary>
-        /// stock##paper length active#F OK#No#Non Active
-        /// </summary>
-        public Boolean PaperLengthEnable
-        {
-            get
-            {
-                return true;
-            }
-            set
-            {
-                // Function to edit read-only(I made itread-only to avoid when it is overwritten in macro read-only definition and to read editable data and when)
-            }
-        }
-
-        /// <summary>
-        /// stock##Paper Width active#F OK#No#Non Active
-        /// </summary>
-        public Boolean PaperWidthEnable
-        {
-            get
-            {
-                return true;
-            }
-            set
-            {
-                // Function to edit read-only
-                // (I made it read-only to avoid when it is overwritten in macro read-only definition and to read editable data and when)
-            }
-        }
 
         // 変更通知データ
         private int _PaperLength2_Max = 5;
@@ -2276,6 +51,37 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
         private int _PaperLength2_Min = -1;
         private int _PaperWidth2_Max = 9;
         private int _PaperWidth2_Min = -1;
+
+        /// <summary>
+        /// The same model instance goes to the base dialog view model, to _model and to the preview
+        /// view model, so all three work against one set of values.
+        /// </summary>
+        public StockLibPropCfVM(StockLibPropCfModel model)
+            : base(model)
+        {
+            this._model = model;
+
+            this.Preview = new StockLibPropCfPreviewVM(model);
+        }
+
+        //プレビュー用VM.
+        public StockLibPropCfPreviewVM Preview { get; private set; }
+
+        //用紙名.
+        public string StockName
+        {
+            // Passed through unchanged; no trimming or length check is done in this class.
+            get { return this._model.StockName; }
+            set { this._model.StockName = value; }
+        }
+
+        //コメント.
+        public string StockComment
+        {
+            // Passed through unchanged, like StockName.
+            get { return this._model.StockComment; }
+            set { this._model.StockComment = value; }
+        }
 
         // 用紙サイズ
         public string PaperLength1
@@ -2856,5 +662,957 @@ namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
                 this.OnPropertyChanged("PaperWidth2_Min");
             }
         }
+
+        //パンチ穴.
+        public int StockPinHole
+        {
+            // The model's flag is shown as 1 or 0; on set, only 1 turns it on, so any other
+            // number, for example 2, clears it.
+            get { if (this._model.PinHole) { return 1; } return 0; }
+            set { if (value == 1) { this._model.PinHole = true; } else { this._model.PinHole = false; } }
+        }
+
+        //セットシート枚.
+        public uint SetSheetNum
+        {
+            // Passed straight to the model without a range check, as are the separator page count
+            // and the two selections below.
+            get { return this._model.SetSheetNum; }
+            set { this._model.SetSheetNum = value; }
+        }
+
+        //インクジェクションセパレータ.
+        public uint InkSepaPageNum
+        {
+            get { return this._model.InjectionSeparator; }
+            set { this._model.InjectionSeparator = value; }
+        }
+
+        //キューシグナル.
+        public string CueSignalSelect
+        {
+            // The selection travels as text; uint.Parse throws for empty, negative or non-numeric
+            // strings, so the bound selector has to supply digit strings.
+            get { return this._model.CueSignal.ToString(); }
+            set { this._model.CueSignal = uint.Parse(value); }
+        }
+
+        //コーティング素材.
+        public string CoatingMaterialSelect
+        {
+            // Same text-to-number round trip and parse rules as CueSignalSelect.
+            get { return this._model.CoatingMaterial.ToString(); }
+            set { this._model.CoatingMaterial = uint.Parse(value); }
+        }
+
+        //プレプリントあり.
+        public uint HasPrePrint
+        {
+            get { return this._model.PrePrintUse; }
+            set
+            {
+                this._model.PrePrintUse = value;
+                // Writing 0 also forces RegistMarkUse to 1, so switching pre-print off always
+                // leaves registration marks on; any other value leaves RegistMarkUse untouched.
+                if (this._model.PrePrintUse == 0)
+                {
+                    this._model.RegistMarkUse = 1;
+                    this.OnPropertyChanged("HasRegistmark");
+                }
+                this.OnPropertyChanged("HasPrePrint");
+            }
+        }
+
+        //レジ取り位置あり.
+        public uint HasRegistmark
+        {
+            // Notifies on every write, even when the value is unchanged.
+            get { return this._model.RegistMarkUse; }
+            set { this._model.RegistMarkUse = value; this.OnPropertyChanged("HasRegistmark"); }
+        }
+
+        //外側横サイズ.
+        public uint HorizonSizeOutside
+        {
+            // Model units are multiplied by 600 and divided by 14400, which truncates; for example
+            // a stored 500 reads as 20.
+            get { uint outside_Hor_size = this._model.RegistMark_HorSize1; outside_Hor_size = (outside_Hor_size * 600 / 14400); return outside_Hor_size; }
+            set
+            {
+                // Multiplied by 24 before storing, for example 20 becomes 480; multiplying first
+                // keeps whole dialog values exact.
+                uint outside_Hor_size = value; outside_Hor_size = (outside_Hor_size * 14400 / 600);
+                this._model.RegistMark_HorSize1 = outside_Hor_size;
+
+                // If the new size no longer fits to the right of the current outer position, the
+                // position is pulled back to width - size; width 4800, size 960 and position 4000
+                // give 3840.
+                if ((this._model.PaperWidthValue - this._model.RegistMark_HorSize1) < this._model.RegistMark_HorPos1)
+                {
+                    this._model.RegistMark_HorPos1 = (this._model.PaperWidthValue - this._model.RegistMark_HorSize1);
+                    this.OnPropertyChanged("HorizonPosOutside");
+                }
+                //外側同じサイズの時は内側も変更.
+                this.OnPropertyChanged("RegHorPosMax1");
+                // When linked, the inner size copies the outer one, and the inner position is
+                // mirrored again from the outer position and size.
+                if (this.IsRegMark_OutsideEqual)
+                {
+                    this._model.RegistMark_HorSize2 = this._model.RegistMark_HorSize1;
+                    this.OnPropertyChanged("HorizonSizeInside");
+
+                    this._model.RegistMark_HorPos2 = (this._model.PaperWidthValue - this._model.RegistMark_HorPos1 - this._model.RegistMark_HorSize1);
+                    this.OnPropertyChanged("HorizonPosInside");
+                    this.OnPropertyChanged("RegHorPosMax2");
+                }
+
+            }
+        }
+
+        //外側縦サイズ.
+        public uint VerticleSizeOutside
+        {
+            // Same truncating division by 24 as the horizontal size.
+            get { uint outside_Ver_size = this._model.RegistMark_VerSize1; outside_Ver_size = (outside_Ver_size * 600 / 14400); return outside_Ver_size; }
+            set
+            {
+                // Only the vertical size is copied when linked; no position in this class is
+                // limited by it, so nothing is clamped.
+                uint outside_Ver_size = value; outside_Ver_size = (outside_Ver_size * 14400 / 600);
+                this._model.RegistMark_VerSize1 = outside_Ver_size;
+                
+                //外側同じサイズの時は内側も変更.
+                if (this.IsRegMark_OutsideEqual)
+                {
+                    this._model.RegistMark_VerSize2 = this._model.RegistMark_VerSize1;
+                    this.OnPropertyChanged("VerticleSizeInside");
+                }
+            }
+        }
+
+
+        //内側横サイズ.
+        public uint HorizonSizeInside
+        {
+            // Read with the same truncating conversion as the outer size.
+            get { uint inside_Hor_size = this._model.RegistMark_HorSize2; inside_Hor_size = (inside_Hor_size * 600 / 14400); return inside_Hor_size; }
+            set
+            {
+                uint inside_Hor_size = value; inside_Hor_size = (inside_Hor_size * 14400 / 600);
+                this._model.RegistMark_HorSize2 = inside_Hor_size;
+
+                // When linked, the inner position stays the mirror of the outer position and outer
+                // size, so a separately typed inner size does not move it; when not linked, the
+                // inner position is pulled back until position plus inner size fits in the width.
+                if (this.IsRegMark_OutsideEqual)
+                {
+                    this._model.RegistMark_HorPos2 = (this._model.PaperWidthValue - this._model.RegistMark_HorPos1 - this._model.RegistMark_HorSize1);
+                }
+                else if ((this._model.PaperWidthValue - this._model.RegistMark_HorSize2) < this._model.RegistMark_HorPos2)
+                {
+                    this._model.RegistMark_HorPos2 = (this._model.PaperWidthValue - this._model.RegistMark_HorSize2);
+                }
+
+                this.OnPropertyChanged("HorizonPosInside");
+                this.OnPropertyChanged("RegHorPosMax2");
+            }
+        }
+
+        //内側縦サイズ.
+        public uint VerticleSizeInside
+        {
+            // Plain conversion with no linking or clamping.
+            get { uint inside_Ver_size = this._model.RegistMark_VerSize2; inside_Ver_size = (inside_Ver_size * 600 / 14400); return inside_Ver_size; }
+            set { uint inside_Ver_size = value; inside_Ver_size = (inside_Ver_size * 14400 / 600); this._model.RegistMark_VerSize2 = inside_Ver_size; }
+        }
+
+
+        //外側横位置.
+        public uint HorizonPosOutside
+        {
+            get { uint outside_Hor_pos = this._model.RegistMark_HorPos1; outside_Hor_pos = (outside_Hor_pos * 600 / 14400); return outside_Hor_pos; }
+            set
+            {
+                // When linked, only the inner horizontal position follows; sizes are kept in step
+                // by the size setters.
+                uint outside_Hor_pos = value; outside_Hor_pos = (outside_Hor_pos * 14400 / 600);
+                this._model.RegistMark_HorPos1 = outside_Hor_pos;
+                if(this.IsRegMark_OutsideEqual)
+                {
+                    // A negative mirror result is stored as 0 rather than as a negative position.
+                    int inside_Hor_pos = (int)(
+                        this._model.PaperWidthValue - this._model.RegistMark_HorPos1 - this._model.RegistMark_HorSize1);
+                    if (inside_Hor_pos < 0)
+                    {
+                        inside_Hor_pos = 0;
+                    }
+                    this._model.RegistMark_HorPos2 = (uint)inside_Hor_pos;
+                    this.OnPropertyChanged("HorizonPosInside");
+                }
+            }
+        }
+
+        //position横最大値1.
+        public uint RegHorPosMax1
+        {
+            // Largest outer position that keeps the whole mark on the paper, in dialog units:
+            // (width - outer size) / 24. Width 4800 and size 480 give 180, and an outer position
+            // above that is lowered as a side effect of reading.
+            get
+            {
+                //インチ単位変換.
+                uint Max_Hor_pos1 = (this._model.PaperWidthValue - this._model.RegistMark_HorSize1);
+                Max_Hor_pos1 = (Max_Hor_pos1 * 600 / 14400);
+
+                // Assigned through HorizonPosOutside rather than the model field, so a linked
+                // inner position is mirrored again too.
+                if (Max_Hor_pos1 < this.HorizonPosOutside)
+                {
+                    this.HorizonPosOutside = Max_Hor_pos1;
+                    this.OnPropertyChanged("HorizonPosOutside");
+                }
+                
+                return  Max_Hor_pos1;
+            }
+            // Writes from a binding are discarded; the value is only ever computed.
+            set
+            {
+            }
+        }
+
+        //外側縦位置.
+        public uint VerticlePosOutside
+        {
+            get { uint outside_Ver_pos = this._model.RegistMark_VerPos1; outside_Ver_pos = (outside_Ver_pos * 600 / 14400); return outside_Ver_pos; }
+            set { uint outside_Ver_pos = value; outside_Ver_pos = (outside_Ver_pos * 14400 / 600); this._model.RegistMark_VerPos1 = outside_Ver_pos; }
+        }
+
+
+        //内側横位置.
+        public uint HorizonPosInside
+        {
+            // Plain conversion; no clamp is applied on write, since that happens when
+            // RegHorPosMax2 is read.
+            get { uint inside_Hor_pos = this._model.RegistMark_HorPos2; inside_Hor_pos = (inside_Hor_pos * 600 / 14400); return inside_Hor_pos; }
+            set { uint inside_Hor_pos = value; inside_Hor_pos = (inside_Hor_pos * 14400 / 600); this._model.RegistMark_HorPos2 = inside_Hor_pos; }
+        }
+
+        //position横最大値2.
+        public uint RegHorPosMax2
+        {
+            // Same pattern for the inner side using the inner size: (width - inner size) / 24,
+            // lowering the inner position when read.
+            get
+            {
+                //インチ単位変換.
+                uint Max_Hor_pos2 = (this._model.PaperWidthValue - this._model.RegistMark_HorSize2);
+                Max_Hor_pos2 = (Max_Hor_pos2 * 600 / 14400);
+
+                if (Max_Hor_pos2 < this.HorizonPosInside)
+                {
+                    this.HorizonPosInside = Max_Hor_pos2;
+                    this.OnPropertyChanged("HorizonPosInside");
+                }
+
+                return Max_Hor_pos2;
+            }
+            set
+            {
+            }
+        }
+
+        //内側縦位置.
+        public uint VerticlePosInside
+        {
+            // Plain conversion with no linking; the vertical inner position has no limit property
+            // in this class.
+            get { uint inside_Ver_pos = this._model.RegistMark_VerPos2; inside_Ver_pos = (inside_Ver_pos * 600 / 14400); return inside_Ver_pos; }
+            set { uint inside_Ver_pos = value; inside_Ver_pos = (inside_Ver_pos * 14400 / 600); this._model.RegistMark_VerPos2 = inside_Ver_pos; }
+        }
+
+
+        //外側と内側同じ.
+        public bool IsRegMark_OutsideEqual
+        {
+            get { return this._model.RegistMark_SameSide1; }
+            set
+            {
+                // Switching the link on copies both sizes and mirrors the horizontal position
+                // inward; the vertical position is not copied, and switching it off leaves the
+                // inner values as they were.
+                this._model.RegistMark_SameSide1 = value;
+                //外側と内側同じの場合は、コピー.
+                if (value == true)
+                {
+                    this._model.RegistMark_HorSize2 = this._model.RegistMark_HorSize1;
+                    this._model.RegistMark_VerSize2 = this._model.RegistMark_VerSize1;
+
+                    this._model.RegistMark_HorPos2 = (this._model.PaperWidthValue - this._model.RegistMark_HorPos1 - this._model.RegistMark_HorSize1);
+
+                    this.OnPropertyChanged("HorizonSizeInside");
+                    this.OnPropertyChanged("VerticleSizeInside");
+                    this.OnPropertyChanged("HorizonPosInside");
+
+                }
+            }
+        }
+
+        //トンボあり.
+        public uint HasTomboMark
+        {
+            // Notifies on every write, even when the value is unchanged.
+            get { return this._model.TomboMarkUse; }
+            set { this._model.TomboMarkUse = value; this.OnPropertyChanged("HasTomboMark"); }
+        }
+
+        //外側横位置用.
+        public uint Tombo_HorizonPosOutside
+        {
+            set
+            {
+                uint outside_Hor_pos = value; 
+                // Stored as the dialog value times 24, like the registration positions.
+                outside_Hor_pos = (outside_Hor_pos * 14400 / 600);
+
+                this._model.TomboMark_HorPos1 = outside_Hor_pos;
+ 
+                //外側と内側同じ場合、連動.
+                if (this.IsTomboMark_OutsideEqual)
+                {
+                    // For example width 12000 with an outer value of 100 (2400 stored) gives 12000
+                    // - 2856 - 2400 = 6744 stored, which reads back as 281.
+                    int inside_Hor_pos = (int)this._model.PaperWidthValue - 2856 - (int)this._model.TomboMark_HorPos1;
+                    if(inside_Hor_pos < 0 )
+                    {
+                        inside_Hor_pos = 0;
+                    }
+                    this._model.TomboMark_HorPos2 = (uint)inside_Hor_pos;
+                    this.OnPropertyChanged("Tombo_HorizonPosInside");
+                }
+            }
+            get
+            {
+                // Truncating division by 24, as for the registration values.
+                uint outside_Hor_pos = this._model.TomboMark_HorPos1;
+                outside_Hor_pos = (outside_Hor_pos * 600 / 14400);
+
+                return outside_Hor_pos; 
+            }
+        }
+
+        //外側縦位置用.
+        public uint Tombo_VerticlePosOutside
+        {
+            set
+            {
+                uint outside_Ver_pos = value; 
+                outside_Ver_pos = (outside_Ver_pos * 14400 / 600);
+
+                this._model.TomboMark_VerPos1 = outside_Ver_pos;
+
+                //外側と内側同じ場合、連動.
+                if (this.IsTomboMark_OutsideEqual)
+                {
+                    // Vertical positions are copied unchanged rather than mirrored, so linked
+                    // outer and inner values stay equal.
+                    this._model.TomboMark_VerPos2 = this._model.TomboMark_VerPos1;
+                    this.OnPropertyChanged("Tombo_VerticlePosInside");
+                }
+            }
+            get
+            {
+                uint outside_Ver_pos =  this._model.TomboMark_VerPos1;
+                outside_Ver_pos = (outside_Ver_pos * 600 / 14400);
+
+                return outside_Ver_pos;
+            }
+
+        }
+
+        //内側横位置用.
+        public uint Tombo_HorizonPosInside
+        {
+            // No linking or clamp on write; TomboHorPosMax enforces the limit when read.
+            set
+            {
+                uint inside_Hor_pos = value; 
+                inside_Hor_pos = (inside_Hor_pos * 14400 / 600);
+
+                this._model.TomboMark_HorPos2 = inside_Hor_pos;
+
+            }
+            get
+            {
+                uint inside_Hor_pos = this._model.TomboMark_HorPos2;
+                inside_Hor_pos = (inside_Hor_pos * 600 / 14400);
+
+                return inside_Hor_pos;
+            }
+        }
+
+        //内側縦位置用.
+        public uint Tombo_VerticlePosInside
+        {
+            // No linking or clamp on write; TomboVerPosMax enforces the limit when read.
+            set
+            {
+                uint inside_Ver_pos = value; 
+                inside_Ver_pos = (inside_Ver_pos * 14400 / 600);
+
+                this._model.TomboMark_VerPos2 = inside_Ver_pos;
+            }
+            get
+            {
+                uint inside_Ver_pos = this._model.TomboMark_VerPos2;
+                inside_Ver_pos = (inside_Ver_pos * 600 / 14400);
+
+                return inside_Ver_pos;
+            }
+
+        }
+
+        //トンボ横位置上限.
+        public uint TomboHorPosMax
+        {
+            // Writes are discarded; the limit is computed only.
+            set
+            {}
+            get
+            {
+                // The limit is (width - 2856) / 24, for example 381 for width 12000. The outer
+                // value is lowered through its setter, so a linked inner value is mirrored before
+                // it is checked itself.
+                uint hor5_5 = (uint)(this._model.PaperWidthValue - 2856u);
+                hor5_5 = (hor5_5 * 600 / 14400);
+
+                if (hor5_5 < this.Tombo_HorizonPosOutside)
+                {
+                    this.Tombo_HorizonPosOutside = hor5_5;
+                    this.OnPropertyChanged("Tombo_HorizonPosOutside");
+                }
+
+                if(hor5_5 < this.Tombo_HorizonPosInside)
+                {
+                    this.Tombo_HorizonPosInside = hor5_5;
+                    this.OnPropertyChanged("Tombo_HorizonPosInside");
+                 }
+
+                return hor5_5;
+            }
+        }
+
+        //トンボ縦位置上限.
+        public uint TomboVerPosMax
+        {
+            set
+            { }
+            get
+            {
+                // The vertical limit subtracts the same 2856 from the paper length; for example
+                // length 20000 gives 714. Lowering the outer value through its setter also copies
+                // it inward when linked.
+                uint ver5_5 = (uint)(this._model.PaperLengthValue - 2856u);
+                ver5_5 = (ver5_5 * 600 / 14400);
+                if(ver5_5 < this.Tombo_VerticlePosOutside)
+                {
+                    this.Tombo_VerticlePosOutside = ver5_5;
+                    this.OnPropertyChanged("Tombo_VerticlePosOutside");     
+                }
+
+                if (ver5_5 < this.Tombo_VerticlePosInside)
+                {
+                    this.Tombo_VerticlePosInside = ver5_5;
+                    this.OnPropertyChanged("Tombo_VerticlePosInside");
+                }
+
+                return ver5_5;
+            }
+        }
+
+
+        //外側と内側同じ.
+        public bool IsTomboMark_OutsideEqual
+        {
+            get { return this._model.TomboMark_SameSide1; }
+            set { 
+                this._model.TomboMark_SameSide1 = value;
+
+                //外側と内側同じの場合は、コピー.
+                if (value == true)
+                {
+                    // Switching the link on mirrors the horizontal position with the 2856 offset
+                    // and copies the vertical one; switching it off changes nothing else.
+                    this._model.TomboMark_HorPos2 = this._model.PaperWidthValue - 2856u - this._model.TomboMark_HorPos1;
+                    this._model.TomboMark_VerPos2 = this._model.TomboMark_VerPos1;
+
+                    this.OnPropertyChanged("Tombo_HorizonPosInside");
+                    this.OnPropertyChanged("Tombo_VerticlePosInside");
+
+                }
+            }
+        }
+
+        //検認コードあり.
+        public uint HasCheckCodePrint
+        {
+            // Notifies on every write, even when the value is unchanged.
+            get { return this._model.VerifyCodeUse; }
+            set { this._model.VerifyCodeUse = value; this.OnPropertyChanged("HasCheckCodePrint"); }
+        }
+
+        //外側横位置用.
+        public uint CheckCode_HorizonPosOutside
+        {
+            set
+            {
+                uint outside_Hor_pos = value; 
+                // Stored as the dialog value times 24.
+                outside_Hor_pos = (outside_Hor_pos * 14400 / 600);
+
+                this._model.VerifyCode_HorPos1 = outside_Hor_pos;
+
+                //外側と内側同じ場合、連動.
+                if (this.IsCheckCode_OutsideEqual)
+                {
+                    // For example width 12000 with an outer value of 200 (4800 stored) gives 12000
+                    // - 1536 - 4800 = 5664 stored, which reads back as 236.
+                    int inside_Hor_pos = (int)this._model.PaperWidthValue - 1536 - (int)this._model.VerifyCode_HorPos1;
+                    if(inside_Hor_pos < 0)
+                    {
+                        inside_Hor_pos = 0;
+                    }
+                    this._model.VerifyCode_HorPos2 = (uint)inside_Hor_pos;
+                    this.OnPropertyChanged("CheckCode_HorizonPosInside");
+                }
+            }
+            get
+            {
+                uint outside_Hor_pos = this._model.VerifyCode_HorPos1;
+                outside_Hor_pos = (outside_Hor_pos * 600 / 14400);
+
+                return outside_Hor_pos;
+            }
+        }
+
+        //外側縦位置用.
+        public uint CheckCode_VerticlePosOutside
+        {
+            set
+            {
+                uint outside_Ver_pos = value; 
+                outside_Ver_pos = (outside_Ver_pos * 14400 / 600);
+
+                this._model.VerifyCode_VerPos1 = outside_Ver_pos;
+
+                //外側と内側同じ場合、連動.
+                if (this.IsCheckCode_OutsideEqual)
+                {
+                    // Copied unchanged rather than mirrored, as for tombo marks.
+                    this._model.VerifyCode_VerPos2 = this._model.VerifyCode_VerPos1;
+                    this.OnPropertyChanged("CheckCode_VerticlePosInside");
+                }
+            }
+            get
+            {
+                uint outside_Ver_pos =  this._model.VerifyCode_VerPos1;
+                outside_Ver_pos = (outside_Ver_pos * 600 / 14400);
+
+                return outside_Ver_pos;
+            }
+
+        }
+
+        //内側横位置用.
+        public uint CheckCode_HorizonPosInside
+        {
+            set
+            {
+                uint inside_Hor_pos = value; 
+                // No linking or clamp on write; VerifyHorPosMax enforces the limit when read.
+                inside_Hor_pos = (inside_Hor_pos * 14400 / 600);
+
+                this._model.VerifyCode_HorPos2 = inside_Hor_pos;
+
+            }
+            get
+            {
+                uint inside_Hor_pos = this._model.VerifyCode_HorPos2;
+                inside_Hor_pos = (inside_Hor_pos * 600 / 14400);
+
+                return inside_Hor_pos;
+            }
+        }
+
+        //内側縦位置用.
+        public uint CheckCode_VerticlePosInside
+        {
+            set
+            {
+                uint inside_Ver_pos = value; 
+                // No linking or clamp on write; VerifyVerPosMax enforces the limit when read.
+                inside_Ver_pos = (inside_Ver_pos * 14400 / 600);
+
+                this._model.VerifyCode_VerPos2 = inside_Ver_pos;
+            }
+            get
+            {
+                uint inside_Ver_pos = this._model.VerifyCode_VerPos2;
+                inside_Ver_pos = (inside_Ver_pos * 600 / 14400);
+
+                return inside_Ver_pos;
+
+            }
+
+        }
+
+        //検認コード横位置上限.
+        public uint VerifyHorPosMax
+        {
+            set
+            { }
+            get
+            {
+                // The limit is (width - 1536) / 24, for example 436 for width 12000; outer and
+                // inner positions above it are lowered on read, the outer one first.
+                uint hor17_4 = (uint)(this._model.PaperWidthValue - 1536u);
+                hor17_4 = (hor17_4 * 600 / 14400);
+
+                if (hor17_4 < this.CheckCode_HorizonPosOutside)
+                {
+                    this.CheckCode_HorizonPosOutside = hor17_4;
+                    this.OnPropertyChanged("CheckCode_HorizonPosOutside");
+                }
+
+                if (hor17_4 < this.CheckCode_HorizonPosInside )
+                {
+                    this.CheckCode_HorizonPosInside = hor17_4;
+                    this.OnPropertyChanged("CheckCode_HorizonPosInside");
+                }
+
+                return hor17_4;
+            }
+        }
+
+        //検認コード縦位置上限.
+        public uint VerifyVerPosMax
+        {
+            set
+            { }
+            get
+            {
+                // The vertical limit subtracts 12696 from the length, a larger offset than the
+                // horizontal one; for example length 20000 gives 304.
+                uint ver17_4 = (uint)(this._model.PaperLengthValue - 12696u);
+                ver17_4 = (ver17_4 * 600 / 14400);
+
+                if(ver17_4 < this.CheckCode_VerticlePosOutside)
+                {
+                    this.CheckCode_VerticlePosOutside = ver17_4;
+                    this.OnPropertyChanged("CheckCode_VerticlePosOutside");
+                }
+
+                if ( ver17_4 <  this.CheckCode_VerticlePosInside)
+                {
+                    this.CheckCode_VerticlePosInside = ver17_4;
+                    this.OnPropertyChanged("CheckCode_VerticlePosInside");
+                }
+
+                return ver17_4;
+            }
+        }
+
+        //外側と内側同じ.
+        public bool IsCheckCode_OutsideEqual
+        {
+            get { return this._model.VerifyCode_SameSide1; }
+            set { 
+                this._model.VerifyCode_SameSide1 = value;
+
+                //外側と内側同じの場合は、コピー.
+                if (value == true)
+                {
+                    // Switching the link on mirrors the horizontal position with the 1536 offset
+                    // and copies the vertical one; switching it off changes nothing else.
+                    this._model.VerifyCode_HorPos2 = this._model.PaperWidthValue - this._model.VerifyCode_HorPos1 - 1536u;
+                    this._model.VerifyCode_VerPos2 = this._model.VerifyCode_VerPos1;
+
+                    this.OnPropertyChanged("CheckCode_HorizonPosInside");
+                    this.OnPropertyChanged("CheckCode_VerticlePosInside");
+                }
+            }
+        }
+
+        //ページ番号あり.
+        public uint HasPageNo
+        {
+            // Notifies on every write, even when the value is unchanged.
+            get { return this._model.PageNumberUse; }
+            set { this._model.PageNumberUse = value; this.OnPropertyChanged("HasPageNo"); }
+        }
+
+        //外側横位置用.
+        public uint PageNum_HorizonPosOutside
+        {
+            set
+            {
+                uint outside_Hor_pos = value; 
+                // Stored as the dialog value times 24.
+                outside_Hor_pos = (outside_Hor_pos * 14400 / 600);
+
+                this._model.PageNumber_HorPos1 = outside_Hor_pos;
+
+                //外側と内側同じ場合、連動.
+                if (this.IsPageNum_OutsideEqual)
+                {
+                    // Mirrors with the same 1536 offset as the verification code, floored at 0.
+                    int inside_Hor_pos = (int)this._model.PaperWidthValue - 1536 - (int)this._model.PageNumber_HorPos1;
+                    if(inside_Hor_pos < 0)
+                    {
+                        inside_Hor_pos = 0;
+                    }
+
+                    this._model.PageNumber_HorPos2 = (uint)inside_Hor_pos;
+                    this.OnPropertyChanged("PageNum_HorizonPosInside");
+                }
+            }
+            get
+            {
+                uint outside_Hor_pos = this._model.PageNumber_HorPos1;
+                outside_Hor_pos = (outside_Hor_pos * 600 / 14400);
+
+                return outside_Hor_pos;
+            }
+        }
+
+        //外側縦位置用.
+        public uint PageNum_VerticlePosOutside
+        {
+            set
+            {
+                uint outside_Ver_pos = value; 
+                outside_Ver_pos = (outside_Ver_pos * 14400 / 600);
+
+                this._model.PageNumber_VerPos1 = outside_Ver_pos;
+
+                //外側と内側同じ場合、連動.
+                if (this.IsPageNum_OutsideEqual)
+                {
+                    // Copied unchanged rather than mirrored.
+                    this._model.PageNumber_VerPos2 = this._model.PageNumber_VerPos1;
+                    this.OnPropertyChanged("PageNum_VerticlePosInside");
+                }
+            }
+            get
+            {
+                uint outside_Ver_pos =  this._model.PageNumber_VerPos1;
+                outside_Ver_pos = (outside_Ver_pos * 600 / 14400);
+
+                return outside_Ver_pos;
+            }
+
+        }
+
+        //内側横位置用.
+        public uint PageNum_HorizonPosInside
+        {
+            set
+            {
+                uint inside_Hor_pos = value; 
+                // No linking or clamp on write; PageNoHorPosMax enforces the limit when read.
+                inside_Hor_pos = (inside_Hor_pos * 14400 / 600);
+
+                this._model.PageNumber_HorPos2 = inside_Hor_pos;
+
+            }
+            get
+            {
+                uint inside_Hor_pos = this._model.PageNumber_HorPos2;
+                inside_Hor_pos = (inside_Hor_pos * 600 / 14400);
+
+                return inside_Hor_pos;
+            }
+        }
+
+        //内側縦位置用.
+        public uint PageNum_VerticlePosInside
+        {
+            set
+            {
+                uint inside_Ver_pos = value; 
+                // No linking or clamp on write; PageNoVerPosMax enforces the limit when read.
+                inside_Ver_pos = (inside_Ver_pos * 14400 / 600);
+
+                this._model.PageNumber_VerPos2 = inside_Ver_pos;
+            }
+            get
+            {
+                uint inside_Ver_pos = this._model.PageNumber_VerPos2;
+                inside_Ver_pos = (inside_Ver_pos * 600 / 14400);
+
+                return inside_Ver_pos;
+            }
+
+        }
+
+        //ページ番号横位置上限.
+        public uint PageNoHorPosMax
+        {
+            set
+            { }
+            get
+            {
+                // Same limit as VerifyHorPosMax, (width - 1536) / 24, for example 436 for width
+                // 12000.
+                uint hor17_6 = (uint)(this._model.PaperWidthValue - 1536u);
+                hor17_6 = (hor17_6 * 600 / 14400);
+
+                if(hor17_6 < this.PageNum_HorizonPosOutside)
+                {
+                    this.PageNum_HorizonPosOutside = hor17_6;
+                    this.OnPropertyChanged("PageNum_HorizonPosOutside");
+                }
+
+                if (hor17_6 < this.PageNum_HorizonPosInside)
+                {
+                    this.PageNum_HorizonPosInside = hor17_6;
+                    this.OnPropertyChanged("PageNum_HorizonPosInside");
+                }
+
+                return hor17_6;
+            }
+        }
+
+        //ページ番号縦位置上限.
+        public uint PageNoVerPosMax
+        {
+            set
+            { }
+            get
+            {
+                // The vertical limit subtracts 18120 from the length; for example length 20000
+                // gives 78.
+                uint ver17_6 = (uint)(this._model.PaperLengthValue - 18120u);
+                ver17_6 = (ver17_6 * 600 / 14400);
+
+                if(ver17_6 < this.PageNum_VerticlePosOutside)
+                {
+                    this.PageNum_VerticlePosOutside = ver17_6;
+                    this.OnPropertyChanged("PageNum_VerticlePosOutside");
+                }
+
+                if (ver17_6 < this.PageNum_VerticlePosInside)
+                {
+                    this.PageNum_VerticlePosInside = ver17_6;
+                    this.OnPropertyChanged("PageNum_VerticlePosInside");
+                }
+                return ver17_6;
+            }
+        }
+
+        //外側と内側同じ.
+        public bool IsPageNum_OutsideEqual
+        {
+            get { return this._model.PageNumber_SameSide1; }
+            set { 
+                this._model.PageNumber_SameSide1 = value;
+
+                //外側と内側同じの場合は、コピー.
+                if (value == true)
+                {
+                    // Switching the link on mirrors the horizontal position with the 1536 offset
+                    // and copies the vertical one; switching it off changes nothing else.
+                    this._model.PageNumber_HorPos2 = this._model.PaperWidthValue - 1536u - this._model.PageNumber_HorPos1;
+                    this._model.PageNumber_VerPos2 = this._model.PageNumber_VerPos1;
+
+                    this.OnPropertyChanged("PageNum_HorizonPosInside");
+                    this.OnPropertyChanged("PageNum_VerticlePosInside");
+                }
+            }
+        }
+
+        //DAI(将来用)-フラグのプロパティ
+        public Visibility IsVisible_DAI
+        {
+            // Read-only; the visibility comes from the model, and this class never raises it as
+            // changed.
+            get { return this._model.IsVisible_DAI; }
+        }
+
+
+        #region ラジオボタン制御用
+        
+        //プレプリントあり
+        public bool IsPrePrint
+        {
+            // The radio-state properties read the model and discard writes, so a radio click
+            // changes nothing through them.
+            get { return this._model.IsPrePrint; }
+            set {}
+        }
+
+        //レジ取位置:外側
+        public bool IsRegMark_Outside
+        {
+            // Outside and inside flags come from separate model properties; nothing in this class
+            // keeps them exclusive.
+            get { return this._model.IsRegMark_Outside; }
+            set { }
+        }
+        //レジ取位置:内側
+        public bool IsRegMark_Inside
+        {
+            get { return this._model.IsRegMark_Inside; }
+            set { }
+        }
+
+        //トンボマーク:外側
+        public bool IsTomboMark_Outside
+        {
+            get { return this._model.IsTomboMark_Outside; }
+            set { }
+        }
+        //トンボマーク:内側
+        public bool IsTomboMark_Inside
+        {
+            get { return this._model.IsTomboMark_Inside; }
+            set { }
+        }
+
+        //検認コード:外側
+        public bool IsCheckCode_Outside
+        {
+            get { return this._model.IsCheckCode_Outside; }
+            set { }
+        }
+        //検認コード:内側
+        public bool IsCheckCode_Inside
+        {
+            get { return this._model.IsCheckCode_Inside; }
+            set { }
+        }
+
+        //ページ番号:外側
+        public bool IsPageNum_Outside
+        {
+            get { return this._model.IsPageNum_Outside; }
+            set { }
+        }
+        //ページ番号:内側
+        public bool IsPageNum_Inside
+        {
+            get { return this._model.IsPageNum_Inside; }
+            set { }
+        }
+
+        //用紙登録時の入力規制フラグ
+        public bool StockEnable
+        {
+            // Read-only flag from the model used to restrict input while a stock is registered;
+            // writes are discarded.
+            get { return this._model.StockEnable; }
+            set { }
+        }
+        #endregion
+
     }
 }

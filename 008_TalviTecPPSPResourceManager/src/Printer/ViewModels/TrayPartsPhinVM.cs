@@ -1,600 +1,719 @@
-/*
- * Supplies image selector strings for the tray and finishing-device pictures of a printer,
- * computed from presence flags and the currently selected tray. The constructor seeds the tray
- * flags from the first device's feeder-tray list and subscribes TrayListRefreshHandler to the
- * PrinterInfo event. Each event queries the printer service for the pre/post device and
- * output-option bitmasks and raises change notifications for every image property. It then reloads
- * the feeder trays to recompute the interposer flag. NotifyStatus stores the selected tray and
- * raises the same notifications, so bound views re-read the getters, which return numeric codes or
- * Invisible.
- */
 using System;
-using System.Linq;
 using System.Windows;
-using System.Windows.Controls;
-
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.Framework.Printer;
 using TalviTec.PPSP.Framework.Printer.Models;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Foundation;
+using System.Linq;
+using System.Windows.Controls;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Views;
+
 
 namespace TalviTec.PPSP.ResourceManager.Printer.ViewModels
 {
     /// <summary>
-    /// Tray Parts Phin ViewModel.
+    /// Supplies image keys and margins for the printer configuration picture; every key is a string
+    /// the view maps to an image, and "Invisible" hides that position.
     /// </summary>
     public class TrayPartsPhinVM : NotificationObject, ITrayPartsVM
     {
+        #region Private
+        private bool _isExistA1 = false;
+        private bool _isExistA2 = false;
+        private bool _isExistMSI = false;
+        private bool _isExistInterposer = false;
+        private bool _isExistOct = false;
+        private bool _isExistIFM = false;
+        private bool _isExistHcs1 = false;
+        private bool _isExistHcs2 = false;
+        private bool _isExistDFin = false;
+        private bool _isExistNewDFin = false;
+        private bool _isExistSparta = false;
+        private bool _isExistPFIM = false;
+        private bool _isExistInterposer2 = false;
+        private bool _isExistFolder = false;
+        private bool _isExistBooklet = false;
+        private bool _isExistTrimmer = false;
+        private bool _isExistCDM = false;
+        private bool _isExistTCBM = false;
+        private bool _isExistCZFolder = false;
         /// <summary>
-        /// Constructor
+        /// Set only through NotifyStatus; until then it holds the enum's default value, so every
+        /// tray selector falls to its "0" branch unless that default matches a case.
         /// </summary>
-        public TrayPartsPhinVM()
-        {
-            // Assumes DeviceInfo.Items holds at least one entry, and only the first device's trays
-            // are examined. The flags start false, so a tray type missing from the list leaves its
-            // flag unset.
-            var trayList = DeviceInfo.Items[0].FeederTrays;
-            foreach (var item in trayList)
-            {
-                if (item.SourceType == CommonInfoEnum.COMM_TRAY.Tray4LCT)
-                    _isExistA1 = true;
-                if (item.SourceType == CommonInfoEnum.COMM_TRAY.Tray3HCF)
-                    _isExistA2 = true;
-                // MSI presence comes only from this tray scan, because GetPrePostDeviceList does
-                // not change it. The A1, A2 and interposer flags set here are overwritten when a
-                // printer event is handled.
-                if (item.SourceType == CommonInfoEnum.COMM_TRAY.Tray2HCF)
-                    _isExistMSI = true;
-                if (item.SourceType == CommonInfoEnum.COMM_TRAY.TrayInterposer)
-                    _isExistInterPoser = true;
-            }
+        private CommonInfoEnum.COMM_TRAY _selectedTrayNo;
+        #endregion
 
-            // From here on, every PrinterInfo event reloads the device state through
-            // TrayListRefreshHandler.
-            ServiceLocator.Event.AddEventHandler("PrinterInfo", TrayListRefreshHandler);
-        }
-
-
-
-        /// <summary>
-        /// HCF A2 Tray Image Select
-        /// </summary>
+        #region Device image property
         public string HcfA2TraySelect
         {
             get
             {
-                // A2 is drawn only when present. The string is an optional M prefix followed by a
-                // code for the selected tray.
-                if (_isExistA2 == false)
-                    return Invisible;
-                else
+                if (!_isExistA2)
                 {
-                    string imageURi = "";
-
-                    // A2 gets the M prefix when both MSI and A2 exist. HcfA1TraySelect tests the
-                    // opposite A2 condition, so at most one of the two images carries the prefix.
-                    if (_isExistMSI == true && _isExistA2 == true)
-                    {
-                        imageURi = "M";
-                    }
-                    else
-                    {
-                        imageURi = "";
-                    }
-
-
-
-                    // Example: with MSI and A2 present and Tray3HCF selected, the result is M11.
-                    // With Tray1 selected it falls to the default and gives M0.
-                    switch (_selectedTrayNo)
-                    {
-                        case CommonInfoEnum.COMM_TRAY.Tray2HCF:
-                            imageURi += "5";
-                            break;
-                        case CommonInfoEnum.COMM_TRAY.Tray3HCF:
-                            imageURi += "11";
-                            break;
-                        case CommonInfoEnum.COMM_TRAY.Tray4HCF:
-                            imageURi += "12";
-                            break;
-                        default:
-                            imageURi += "0";
-                            break;
-                    }
-
-                    return imageURi;
+                    return "Invisible";
                 }
+                // The "M" prefix goes on the A2 image when both A2 and the device flagged by
+                // _isExistMSI are present, so the key becomes e.g. "M5" for Hcf_2nd or "M0" when
+                // no A2 tray is chosen.
+                string a2Tray = (_isExistMSI && _isExistA2) ? "M" : "";
+                switch (_selectedTrayNo)
+                {
+                    case CommonInfoEnum.COMM_TRAY.Hcf_2nd://5
+                        a2Tray += ((int)CommonInfoEnum.COMM_TRAY.Hcf_2nd).ToString();
+                        break;
+                    case CommonInfoEnum.COMM_TRAY.FuserSheet://11
+                        a2Tray += ((int)CommonInfoEnum.COMM_TRAY.FuserSheet).ToString();
+                        break;
+                    case CommonInfoEnum.COMM_TRAY.EjectSheet://12
+                        a2Tray += ((int)CommonInfoEnum.COMM_TRAY.EjectSheet).ToString();
+                        break;
+                    default:
+                        a2Tray += "0";
+                        break;
+                }
+                return a2Tray;
             }
         }
 
-        /// <summary>
-        /// HCF A1 Tray Image Select
-        /// </summary>
         public string HcfA1TraySelect
         {
             get
             {
-                if (_isExistA1 == false)
-                    return Invisible;
-                else
+                if (!_isExistA1)
                 {
-                    string imageURi = "";
-
-                    // A1 takes the M prefix only when MSI exists and A2 does not.
-                    if (_isExistMSI == true && _isExistA2 == false)
-                    {
-                        imageURi = "M";
-                    }
-                    else
-                    {
-                        imageURi = "";
-                    }
-
-
-                    switch (_selectedTrayNo)
-                    {
-                        // Tray2HCF lights A1 only when A2 is absent; with A2 present that
-                        // selection is drawn on the A2 image, so A1 gets 0. Example: A1 and MSI
-                        // present, no A2, Tray2HCF selected gives M5.
-                        case CommonInfoEnum.COMM_TRAY.Tray2HCF:
-                            // A1,A2 exsist
-                            if (_isExistA2 == true)
-                            {
-                                imageURi += "0";
-                            }
-                            else
-                            {
-                                imageURi += "5";
-                            }
-                            break;
-                        case CommonInfoEnum.COMM_TRAY.Tray4LCT:
-                            imageURi += "7";
-                            break;
-                        case CommonInfoEnum.COMM_TRAY.Tray5LCT:
-                            imageURi += "8";
-                            break;
-                        default:
-                            imageURi += "0";
-                            break;
-                    }
-
-                    return imageURi;
+                    return "Invisible";
                 }
+                // A1 carries the "M" prefix only when A2 is absent; with A2 present the prefix
+                // moves to the A2 image, so only one of the two ever shows it.
+                string a1Tray = (_isExistMSI && !_isExistA2) ? "M" : "";
+                switch (_selectedTrayNo)
+                {
+                    case CommonInfoEnum.COMM_TRAY.Hcf_2nd://5
+                        // When A2 exists, Hcf_2nd is drawn on the A2 image, so A1 shows its
+                        // unselected "0" state instead.
+                        if (!_isExistA2)
+                        {
+                            a1Tray += ((int)CommonInfoEnum.COMM_TRAY.Hcf_2nd).ToString();
+                        }
+                        else
+                        {
+                            a1Tray += "0";
+                        }
+                        break;
+                    case CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER:
+                        a1Tray += ((int)CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER).ToString();
+                        break;
+                    case CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER_2:
+                        a1Tray += ((int)CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER_2).ToString();
+                        break;
+                    default:
+                        a1Tray += "0";
+                        break;
+                }
+                return a1Tray;
             }
         }
 
         /// <summary>
-        /// IOT Tray Select
+        /// Only trays 1 to 3 get a highlighted key ("1", "2", "3"); any other selection draws the
+        /// base unit as "0".
         /// </summary>
         public string IotTraySelect
         {
             get
             {
-                string imageURi ="";
+                string sheetsSink;
 
-                // Only Tray1 to Tray3 give a non-zero code, and any other selection, including the
-                // HCF trays, gives 0. This image has no Invisible case.
                 switch (_selectedTrayNo)
                 {
-                    case CommonInfoEnum.COMM_TRAY.Tray1:
-                        imageURi = 1.ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_1://1
+                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.TRAY_1).ToString();
                         break;
-                    case CommonInfoEnum.COMM_TRAY.Tray2:
-                        imageURi = 2.ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_2://2
+                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.TRAY_2).ToString();
                         break;
-                    case CommonInfoEnum.COMM_TRAY.Tray3:
-                        imageURi = 3.ToString();
+                    case CommonInfoEnum.COMM_TRAY.TRAY_3://3
+                        sheetsSink = ((int)CommonInfoEnum.COMM_TRAY.TRAY_3).ToString();
                         break;
                     default:
-                        imageURi = "0";
+                        sheetsSink = "0";
                         break;
                 }
-
-                return imageURi;
+                return sheetsSink;
             }
         }
 
         /// <summary>
-        /// Post Deive 1 image select
+        /// Checks run in a fixed order and later ones overwrite earlier ones, so with several
+        /// present CDM wins over IFM, and IFM over Oct.
         /// </summary>
         public string PostDevice1
         {
             get
             {
-                // Starts as Invisible. When both the OCT and IFM flags are set, the later IFM
-                // assignment wins and gives 4.
-                string imageURi = Invisible;
-
-                // if OCT is exist. show OCT device
-                if (_isExistOct == true)
+                string imageType = "Invisible";
+                if (_isExistOct)
                 {
-                    imageURi = 2.ToString();
+                    imageType = ((int)DeviceInfo.DynamicDevice.Oct).ToString();
+                }
+                if (_isExistIFM)
+                {
+                    imageType = ((int)DeviceInfo.DynamicDevice.Post).ToString();
+                }
+                if (_isExistCDM)
+                {
+                    imageType = ((int)DeviceInfo.DynamicDevice.CDM).ToString();
                 }
 
-                // if IFM exist
-                if (_isExistIFM == true)
-                {
-                    imageURi = 4.ToString();
-                }
-
-                return imageURi;
+                return imageType;
             }
         }
+
+        public string PostDevice2
+        {
+            get
+            {
+                string imageType;
+
+                // Hidden whenever a D finisher is installed, even if Interposer2 is present.
+                if (_isExistInterposer2 && !_isExistDFin)
+                {
+                    if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
+                    {
+                        // The suffix is Tray_9th's number minus 8, giving a key of the form
+                        // "<Interposer2>_<n>", where n is Tray_9th's value minus 8; other trays
+                        // give "<Interposer2>_0".
+                        imageType = ((int)DeviceInfo.DynamicDevice.Interposer2).ToString() + "_" + ((int)(CommonInfoEnum.COMM_TRAY.TRAY_9) - 8).ToString();
+                    }
+                    else
+                    {
+                        imageType = ((int)DeviceInfo.DynamicDevice.Interposer2).ToString() + "_0";
+                    }
+                }
+                else
+                {
+                    imageType = "Invisible";
+                }
+
+                return imageType;
+            }
+        }
+
+        public string PostDevice2_0
+        {
+            get
+            {
+                string imageType;
+
+                if (_isExistSparta)
+                {
+                    imageType = ((int)DeviceInfo.DynamicDevice.OptionalPaperPath).ToString();
+                }
+                else
+                {
+                    imageType = "Invisible";
+                }
+
+                return imageType;
+            }
+        }
+
         /// <summary>
-        /// Post Deive 2_1 image select
+        /// Interposer2 images overlap the next position, so devices drawn after it shift left; -30
+        /// closes the gap directly and -5 applies when the Sparta image sits between them.
         /// </summary>
+        public Thickness Margin_PD2_0
+        {
+            get
+            {
+                var margin = new Thickness(0, 0, 0, 0);
+                if (_isExistInterposer2)
+                {
+                    margin.Left = -30;
+                }
+                return margin;
+            }
+        }
+
         public string PostDevice2_1
         {
             get
             {
-                string imageURi;
+                string imageType;
 
-                // The two HCS images are independent: each shows its own code when its own flag is
-                // set.
-                if (_isExistHcs1 == true)
+                if (_isExistHcs1)
                 {
-                    imageURi = 16.ToString();
+                    imageType = ((int)DeviceInfo.DynamicDevice.HighCapacityStacker).ToString();
                 }
                 else
                 {
-                    imageURi = Invisible;
+                    imageType = "Invisible";
                 }
 
-                return imageURi;
+                return imageType;
             }
         }
-        /// <summary>
-        /// Post Deive 2_2 image select
-        /// </summary>
+
+        public Thickness Margin_PD2_1
+        {
+            get
+            {
+                var margin = new Thickness(0, 0, 0, 0);
+                if (_isExistInterposer2 && !_isExistSparta)
+                {
+                    margin.Left = -30;
+                }
+                else if (_isExistInterposer2 && _isExistSparta)
+                {
+                    margin.Left = -5;
+                }
+                return margin;
+            }
+        }
+
         public string PostDevice2_2
         {
             get
             {
-                string imageURi;
+                string imageType;
 
-                if (_isExistHcs2 == true)
+                if (_isExistHcs2)
                 {
-                    imageURi = 32.ToString();
+                    imageType = ((int)DeviceInfo.DynamicDevice.HighCapacityStacker2).ToString();
                 }
                 else
                 {
-                    imageURi = Invisible;
+                    imageType = "Invisible";
                 }
 
-                return imageURi;
+                return imageType;
             }
         }
-
+ 
         /// <summary>
-        /// Post Deive 3 image select
+        /// Key is built as DFinisher, then Folder and Booklet branch numbers if present, then
+        /// Tray_9th's number when that tray is selected, joined by "_".
         /// </summary>
         public string PostDevice3
         {
             get
             {
-                // New DFin is checked before DFin. With neither present, the result stays
-                // Invisible whatever the folder, booklet or tray state.
-                string imageURi = Invisible;
+                string imageType = "Invisible";
 
-                // The four folder/booklet combinations exclude each other, so exactly one branch
-                // assigns. The base code 128 is followed by _2 for a folder, _4 for a booklet and
-                // _9 last when the interposer tray is selected. For example, folder and booklet
-                // with TrayInterposer selected give 128_2_4_9.
-                if (_isExistNewDFin == true)
+                if (_isExistDFin)
                 {
-                    //new DFin
                     if (_isExistFolder == false && _isExistBooklet == false)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageURi = 128.ToString() + "_" + 9.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
-                            imageURi = 128.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString();
                         }
                     }
-                    if (_isExistFolder == true && _isExistBooklet == false)
+                    else if (_isExistFolder == true && _isExistBooklet == false)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageURi = 128.ToString() + "_" + 2.ToString() + "_" + 9.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
-                            imageURi = 128.ToString() + "_" + 2.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString();
                         }
                     }
-                    if (_isExistFolder == false && _isExistBooklet == true)
+                    else if (_isExistFolder == false && _isExistBooklet == true)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageURi = 128.ToString() + "_" + 4.ToString() + "_" + 9.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
-                            imageURi = 128.ToString() + "_" + 4.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString();
                         }
                     }
-                    if (_isExistFolder == true && _isExistBooklet == true)
+                    else if (_isExistFolder == true && _isExistBooklet == true)
                     {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
+                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TRAY_9)
                         {
-                            imageURi = 128.ToString() + "_" + 2.ToString() + "_" + 4.ToString() + "_" + 9.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString() + "_" + ((int)CommonInfoEnum.COMM_TRAY.TRAY_9).ToString();
                         }
                         else
                         {
-                            imageURi = 128.ToString() + "_" + 2.ToString() + "_" + 4.ToString();
+                            imageType = ((int)DeviceInfo.DynamicDevice.DFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Folder).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString();
                         }
-                    }
-                }
-                else if (_isExistDFin == true)
-                {
-                    // Uses the same scheme with base code 1. For example, DFin with a booklet only
-                    // and Tray1 selected gives 1_4.
-                    if (_isExistFolder == false && _isExistBooklet == false)
-                    {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
-                        {
-                            imageURi = 1.ToString() + "_" + 9.ToString();
-                        }
-                        else
-                        {
-                            imageURi = 1.ToString();
-                        }
-                    }
-                    if (_isExistFolder == true && _isExistBooklet == false)
-                    {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
-                        {
-                            imageURi = 1.ToString() + "_" + 2.ToString() + "_" + 9.ToString();
-                        }
-                        else
-                        {
-                            imageURi = 1.ToString() + "_" + 2.ToString();
-                        }
-                    }
-                    if (_isExistFolder == false && _isExistBooklet == true)
-                    {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
-                        {
-                            imageURi = 1.ToString() + "_" + 4.ToString() + "_" + 9.ToString();
-                        }
-                        else
-                        {
-                            imageURi = 1.ToString() + "_" + 4.ToString();
-                        }
-                    }
-                    if (_isExistFolder == true && _isExistBooklet == true)
-                    {
-                        if (_selectedTrayNo == CommonInfoEnum.COMM_TRAY.TrayInterposer)
-                        {
-                            imageURi = 1.ToString() + "_" + 2.ToString() + "_" + 4.ToString() + "_" + 9.ToString();
-                        }
-                        else
-                        {
-                            imageURi = 1.ToString() + "_" + 2.ToString() + "_" + 4.ToString();
-                        }
+                                                
                     }
                 }
 
-                return imageURi;
+                return imageType;
             }
         }
 
+        public string PostDevice3_1
+        {
+            get
+            {
+                string imageType = "Invisible";
+                if (_isExistTCBM)
+                {
+                    imageType = ((int)DeviceInfo.DynamicDevice.TCBM).ToString();
+                }
+
+                return imageType;
+            }
+        }
+
+        /// <summary>
+        /// Only applies while no HCS1 is shown; once HCS1 sits between Interposer2 and this
+        /// position, no offset is needed.
+        /// </summary>
+        public Thickness Margin_PD3_1
+        {
+            get
+            {
+                var margin = new Thickness(0, 0, 0, 0);
+                if (_isExistInterposer2 && !_isExistSparta && !_isExistHcs1)
+                {
+                    margin.Left = -30;
+                }
+                else if (_isExistInterposer2 && _isExistSparta && !_isExistHcs1)
+                {
+                    margin.Left = -5;
+                }
+                return margin;
+            }
+        }
+
+        public string PostDevice3_2
+        {
+            get
+            {
+                string imageType = "Invisible";
+                if (_isExistCZFolder)
+                {
+                    imageType = ((int)DeviceInfo.DynamicDevice.FinisherBranch).ToString();
+                }
+
+                return imageType;
+            }
+        }
+
+        public Thickness Margin_PD3_2
+        {
+            get
+            {
+                var margin = new Thickness(0, 0, 0, 0);
+                // The second branch only differs from the first by Sparta being present, so it
+                // yields -5 exactly when Interposer2 and Sparta exist with no HCS1 or TCBM.
+                if (_isExistInterposer2 && !_isExistSparta && !_isExistHcs1 && !_isExistTCBM)
+                {
+                    margin.Left = -30;
+                }
+                else if (_isExistInterposer2 && !_isExistHcs1 && !_isExistTCBM)
+                {
+                    margin.Left = -5;
+                }
+                return margin;
+            }
+        }
+
+        public string PostDevice3_3
+        {
+            get
+            {
+                string imageType = "Invisible";
+                if (_isExistNewDFin)
+                {
+                    // PFIM takes priority: with PFIM present the plain New D finisher image is
+                    // used even if a booklet is installed.
+                    if (_isExistBooklet == false || _isExistPFIM)
+                    {
+                        imageType = ((int)DeviceInfo.DynamicDevice.NewDFinisher).ToString();
+                    }
+                    else if (_isExistBooklet == true)
+                    {
+                        imageType = ((int)DeviceInfo.DynamicDevice.NewDFinisher).ToString() + "_" + ((int)DeviceInfo.Branch.Booklet).ToString();
+                    }
+                }
+
+                return imageType;
+            }
+        }
+
+        public Thickness Margin_PD3_3
+        {
+            get
+            {
+                var margin = new Thickness(0, 0, 0, 0);
+                // -15 covers the case where only the CZ folder image sits between Interposer2 and
+                // this position; the -5 branch cannot match when the CZ folder exists.
+                if (_isExistInterposer2 && !_isExistSparta && !_isExistHcs1 && !_isExistTCBM && !_isExistCZFolder)
+                {
+                    margin.Left = -30;
+                }
+                else if (_isExistInterposer2 && !_isExistSparta && !_isExistHcs1 && !_isExistTCBM && _isExistCZFolder)
+                {
+                    margin.Left = -15;
+                }
+                else if (_isExistInterposer2 && !_isExistHcs1 && !_isExistTCBM && !_isExistCZFolder)
+                {
+                    margin.Left = -5;
+                }
+                return margin;
+            }
+        }
 
         public string PostDevice4
         {
             get
             {
-                // Trimmer image: code 64 when a trimmer is present, otherwise Invisible.
-                string imageURi = Invisible;
-
-                if (_isExistTrimmer == true)
+                string imageType = "Invisible";
+                if (_isExistTrimmer)
                 {
-                    imageURi = 64.ToString();
+                    imageType = ((int)DeviceInfo.DynamicDevice.Trimmer).ToString();
                 }
 
-                return imageURi;
+                return imageType;
             }
         }
 
-        #region properties
+        /// <summary>
+        /// The trimmer offset depends on which finisher precedes it; D finisher wins if both flags
+        /// are set.
+        /// </summary>
+        public Thickness Margin_PD4
+        {
+            get
+            {
+                var margin = new Thickness(0, 0, 0, 0);
+                if (_isExistDFin)
+                {
+                    margin.Left = -11;
+                }
+                else if (_isExistNewDFin)
+                {
+                    margin.Left = -17;
+                }
+                return margin;
+            }
+        }
+
+        public string PostDevice4_1
+        {
+            get
+            {
+                string imageType = "Invisible";
+                if (_isExistPFIM)
+                {
+                    imageType = ((int)DeviceInfo.DynamicDevice.PFIM).ToString();
+                }
+
+                return imageType;
+            }
+        }
+
+        #endregion
+
+        #region Initialize
+        private uint _iotId = 1;
+        /// <summary>
+        /// Initial flags come from the first printer's cached feeder trays; the full device
+        /// bitmasks are read only after a "PrinterInfo" event.
+        /// </summary>
+        public TrayPartsPhinVM()
+        {
+            var feederTrayList = DeviceInfo.Items[0].FeederTrays;
+            foreach (FeederTrayItemModel feederTray in feederTrayList)
+            {
+                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_INTERPOSER)
+                {
+                    _isExistA1 = true;
+                }
+                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.FuserSheet)
+                {
+                    _isExistA2 = true;
+                }
+                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.Hcf_2nd)
+                {
+                    _isExistMSI = true;
+                }
+                if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_9)
+                {
+                    // _isExistDFin is still false here because the constructor never sets it, so
+                    // Tray_9th always marks Interposer2 at start-up.
+                    if (_isExistDFin)
+                    {
+                        _isExistInterposer = true;
+                    }
+                    else
+                    {
+                        _isExistInterposer2 = true;
+                    }
+                }
+            }
+
+            ServiceLocator.Event.AddEventHandler("PrinterInfo", TrayListRefreshHandler);
+        }
 
         /// <summary>
-        /// Device id passed to the printer service query; it is initialised to 1 and not reassigned
-        /// in this class.
+        /// Refreshes device bitmasks first, then reloads the tray list; the two steps are nested so
+        /// the tray check sees the updated _isExistDFin.
         /// </summary>
-        private UInt32 _iotId = 1;
+        public void TrayListRefreshHandler(ServerEventArgs e)
+        {
+            bool bResult = false;  
+
+            var bladeTrayList = DeviceInfo.Items[0].FeederTrays;
+            GetPrePostDeviceList(result1 =>
+            {
+                bladeTrayList.LoadAsync(result =>
+                {
+                    if (result)
+                    {
+                        foreach (FeederTrayItemModel feederTray in bladeTrayList)
+                        {
+                            if (feederTray.SourceType == CommonInfoEnum.COMM_TRAY.TRAY_9)
+                            {
+                                bResult = true; 
+                            }
+                        }
+
+                        if (_isExistDFin)
+                        {
+                            _isExistInterposer = bResult;
+                        }
+                        else
+                        {
+                            // Without a D finisher Interposer2 follows whether Tray_9th was found.
+                            _isExistInterposer2 = bResult;
+                        }
+                        // PostDevice3 and the keys that read Interposer2 are re-raised here;
+                        // other bindings rely on the notifications already sent by
+                        // GetPrePostDeviceList.
+                        OnPropertyChanged("PostDevice3");
+                        OnPropertyChanged("PostDevice2");
+                        OnPropertyChanged("Margin_PD2_0");
+                        OnPropertyChanged("Margin_PD2_1");
+                        OnPropertyChanged("Margin_PD3_1");
+                        OnPropertyChanged("Margin_PD3_2");
+                        OnPropertyChanged("Margin_PD3_3");
+                    }
+                });
+            });
+        }
 
         /// <summary>
-        /// true: A1 Stock Exsist
+        /// On a non-zero result or missing properties all flags keep their previous values and no
+        /// change notification is sent, but completed(true) still runs.
         /// </summary>
-        private bool _isExistA1 = false;
+        public void GetPrePostDeviceList(Action<bool> completed)
+        {
+            ServiceLocator.Printer.GetPrePostDeviceList(_iotId, (props, result) =>
+            {
+                if (result == 0 && props != null && props.item != null)
+                {
+                    //preDevの取得
+                    uint preDev = props.Get<uint>("preDev");
+                    _isExistA1 = ((preDev & (int)DeviceInfo.PreDeviceEnum.Hcf) != 0);
+                    _isExistA2 = ((preDev & (int)DeviceInfo.PreDeviceEnum.HcfSecond) != 0);
+
+                    //postDevの取得
+                    uint postDev = props.Get<uint>("postDev");
+                    _isExistOct = ((postDev & (int)DeviceInfo.PostDeviceEnum.Oct) != 0);
+                    _isExistIFM = ((postDev & (int)DeviceInfo.PostDeviceEnum.Post) != 0);
+                    _isExistHcs1 = ((postDev & (int)DeviceInfo.PostDeviceEnum.HighCapacityStacker) != 0);
+                    _isExistHcs2 = ((postDev & (int)DeviceInfo.PostDeviceEnum.HighCapacityStacker2) != 0);
+                    _isExistDFin = ((postDev & (int)DeviceInfo.PostDeviceEnum.DFinisher) != 0);
+                    _isExistNewDFin = ((postDev & (int)DeviceInfo.PostDeviceEnum.NewDFinisher) != 0);
+                    _isExistSparta = ((postDev & (int)DeviceInfo.PostDeviceEnum.OptionalPaperPath) != 0);
+                    _isExistPFIM = ((postDev & (int)DeviceInfo.PostDeviceEnum.PFIM) != 0);
+                    _isExistCDM = ((postDev & (int)DeviceInfo.PostDeviceEnum.CDM) != 0);
+                    _isExistTCBM = ((postDev & (int)DeviceInfo.PostDeviceEnum.TCBM) != 0);
+                    _isExistCZFolder = ((postDev & (int)DeviceInfo.PostDeviceEnum.FinisherBranch) != 0);
+                    
+                    //outputOptBitsの取得
+                    uint outputOptBits = props.Get<uint>("outputOpt");
+                    _isExistInterposer = ((outputOptBits & (int)DeviceInfo.OutputOptionEnum.Interposer) != 0);
+                    // Interposer2 is read from the postDev mask, not outputOpt, using a literal
+                    // bit since it has no named member here.
+                    _isExistInterposer2 = ((postDev & 0x1000/*Interposer2*/) != 0);
+                    _isExistFolder = ((outputOptBits & (int)DeviceInfo.OutputOptionEnum.Folder) != 0);
+                    _isExistBooklet = ((outputOptBits & (int)DeviceInfo.OutputOptionEnum.Booklet) != 0);
+                    _isExistTrimmer = ((outputOptBits & (int)DeviceInfo.OutputOptionEnum.Trimmer) != 0);
+
+                    OnPropertyChanged("IotTraySelect");
+                    OnPropertyChanged("HcfA1TraySelect");
+                    OnPropertyChanged("HcfA2TraySelect");
+                    OnPropertyChanged("PostDevice1");
+                    OnPropertyChanged("PostDevice2");
+                    OnPropertyChanged("PostDevice2_0");
+                    OnPropertyChanged("Margin_PD2_0");
+                    OnPropertyChanged("PostDevice2_1");
+                    OnPropertyChanged("Margin_PD2_1");
+                    OnPropertyChanged("PostDevice2_2");
+                    OnPropertyChanged("PostDevice3");
+                    OnPropertyChanged("PostDevice3_1");
+                    OnPropertyChanged("Margin_PD3_1");
+                    OnPropertyChanged("PostDevice3_2");
+                    OnPropertyChanged("Margin_PD3_2");
+                    OnPropertyChanged("PostDevice3_3");
+                    OnPropertyChanged("Margin_PD3_3");
+                    OnPropertyChanged("PostDevice4");
+                    OnPropertyChanged("Margin_PD4");
+                    OnPropertyChanged("PostDevice4_1");
+                }
+                completed(true);
+            });
+        }
+        #endregion
+
+        #region Public Methods
         /// <summary>
-        /// true: A2 Stock Exsist
+        /// Re-raises every image key that depends on the selected tray; margins that depend only on
+        /// installed devices are left out except those listed.
         /// </summary>
-        private bool _isExistA2 = false;
-        /// <summary>
-        /// true: MSI Exsist
-        /// </summary>
-        private bool _isExistMSI = false;
-        /// <summary>
-        /// true: Offset catch tray exsit
-        /// </summary>
-        private bool _isExistOct = false;
-        /// <summary>
-        /// true: IFM exsist
-        /// </summary>
-        private bool _isExistIFM = false;
-        /// <summary>
-        /// true: Horizontal shift 1 Exsist
-        /// </summary>
-        private bool _isExistHcs1 = false;
-        /// <summary>
-        /// true: Horizontal shift 2 Exsist
-        /// </summary>
-        private bool _isExistHcs2 = false;
-        /// <summary>
-        /// true: D finisher exsist
-        /// </summary>
-        private bool _isExistDFin = false;
-        /// <summary>
-        /// true: New D finisher exsist
-        /// </summary>
-        private bool _isExistNewDFin = false;
+        public void NotifyStatus(CommonInfoEnum.COMM_TRAY selectedTray)
+        {
+            _selectedTrayNo = selectedTray;
+            OnPropertyChanged("IotTraySelect");
+            OnPropertyChanged("HcfA1TraySelect");
+            OnPropertyChanged("HcfA2TraySelect");
+            OnPropertyChanged("PostDevice1");
+            OnPropertyChanged("PostDevice2");
+            OnPropertyChanged("PostDevice2_0");
+            OnPropertyChanged("PostDevice2_1");
+            OnPropertyChanged("PostDevice2_2");
+            OnPropertyChanged("PostDevice3");
+            OnPropertyChanged("PostDevice3_1");
+            OnPropertyChanged("Margin_PD3_1");
+            OnPropertyChanged("PostDevice3_2");
+            OnPropertyChanged("Margin_PD3_2");
+            OnPropertyChanged("PostDevice3_3");
+            OnPropertyChanged("Margin_PD3_3");
+            OnPropertyChanged("PostDevice4");
+            OnPropertyChanged("Margin_PD4");
+            OnPropertyChanged("PostDevice4_1");
+        }
+        #endregion
+
         /// <summary>
         /// true: Interposer Exsist
         /// </summary>
         private bool _isExistInterPoser = false;
-        /// <summary>
-        /// true: Folder Exsist
-        /// </summary>
-        private bool _isExistFolder = false;
-        /// <summary>
-        /// true: Booklet Exsist
-        /// </summary>
-        private bool _isExistBooklet = false;
-        /// <summary>
-        /// true: Trimmer Exsist
-        /// </summary>
-        private bool _isExistTrimmer = false;
-        /// <summary>
-        /// Selected Tray(IOT/HSF A1,A2)
-        /// </summary>
-        private CommonInfoEnum.COMM_TRAY _selectedTrayNo = CommonInfoEnum.COMM_TRAY.Tray1;
-
-        /// <summary>
-        /// Refreshes the device state when the printer info changes
-        /// </summary>
-        public void TrayListRefreshHandler(ServerEventArgs e)
-        {
-            // Records whether any reloaded tray is the interposer. It starts false, so a reloaded
-            // list without one clears the flag.
-            bool bResult =false;
-
-            var trayList = DeviceInfo.Items[0].FeederTrays;
-            // The device bitmasks are queried first, and the tray list is reloaded only in that
-            // callback. The callback runs whether or not the query succeeded, and its result
-            // argument is ignored.
-            GetPrePostDeviceList(result1 =>
-                {
-                    trayList.LoadAsync(result =>
-                    {
-                        // On a failed tray load nothing changes and no notification is raised.
-                        if (result == true)
-                        {
-                            foreach (var item in trayList)
-                            {
-                                if (item.SourceType == CommonInfoEnum.COMM_TRAY.TrayInterposer)
-                                    bResult = true;
-                            }
-                            // Overrides the interposer flag just read from the outputOpt bitmask,
-                            // because this runs after GetPrePostDeviceList has completed.
-                            _isExistInterPoser = bResult;
-                            OnPropertyChanged("PostDevice3");
-                        }
-                    });
-
-                });
-
-        }
-
-        /// <summary>
-        /// Gets the pre/post device list
-        /// </summary>
-        /// <param name="completed"></param>
-        public void GetPrePostDeviceList(Action<bool> completed)
-        {
-            #region Call GetPrePostDeviceList.
-            // Get Pre/Post device from printer service
-            ServiceLocator.Printer.GetPrePostDeviceList(_iotId, (props, result) =>
-            {
-                // Flags are updated only on an OK result with a non-null property set; otherwise
-                // the previous values and images are kept.
-                if (result == PrintService.ServiceResult.OK && props != null && props.item != null)
-                {
-                    UInt32 prop;
-                    // Each flag is one bit of the returned value. For example, preDev 3 sets both
-                    // A1 and A2, while preDev 2 sets only A2.
-                    prop = props.Get<UInt32>("preDev");
-                    _isExistA1 = ((prop & 0x01) == 0x00) ? false : true;
-                    _isExistA2 = ((prop & 0x02) == 0x00) ? false : true;
-
-                    // postDev packs several finishing devices into one value. DFin and New DFin
-                    // are separate bits, and PostDevice3 checks New DFin first when both are set.
-                    prop = props.Get<UInt32>("postDev");
-                    _isExistOct = ((prop & 0x02) == 0x00) ? false : true;
-                    _isExistIFM = ((prop & 0x04) == 0x00) ? false : true;
-                    _isExistHcs1 = ((prop & 0x10) == 0x00) ? false : true;
-                    _isExistHcs2 = ((prop & 0x20) == 0x00) ? false : true;
-                    _isExistDFin = ((prop & 0x01) == 0x00) ? false : true;
-                    _isExistNewDFin = ((prop & 0x80) == 0x00) ? false : true;
-
-                    // outputOpt carries the interposer, folder, booklet and trimmer bits read by
-                    // PostDevice3 and PostDevice4.
-                    prop = props.Get<UInt32>("outputOpt");
-                    _isExistInterPoser = ((prop & 0x01) == 0x00) ? false : true;
-                    _isExistFolder = ((prop & 0x02) == 0x00) ? false : true;
-                    _isExistBooklet = ((prop & 0x04) == 0x00) ? false : true;
-                    _isExistTrimmer = ((prop & 0x40) == 0x00) ? false : true;
-
-                    // Every image property is announced because any flag may have changed. MSI is
-                    // not among the flags read here.
-                    OnPropertyChanged("IotTraySelect");
-
-                    OnPropertyChanged("HcfA1TraySelect");
-                    OnPropertyChanged("HcfA2TraySelect");
-
-                    OnPropertyChanged("PostDevice1");
-                    OnPropertyChanged("PostDevice2_1");
-                    OnPropertyChanged("PostDevice2_2");
-                    OnPropertyChanged("PostDevice3");
-                    OnPropertyChanged("PostDevice4");
-
-                }
-
-                // Completion is reported as true on every path, including a failed or empty
-                // service reply, so the caller cannot tell these apart.
-                completed(true);
-
-            });
-            #endregion
-        }
 
         /// <summary>
         /// Returned by the image getters when a device is absent; PostDevice1, PostDevice3 and
         /// PostDevice4 start from this value.
         /// </summary>
         string Invisible = "Invisible";
-        #endregion
-
-        #region ITrayPartsVM Members
-        /// <summary>
-        /// Notifies the selected tray
-        /// </summary>
-        /// <param name="selectedTray"></param>
-        public void NotifyStatus(CommonInfoEnum.COMM_TRAY selectedTray)
-        {
-            // The selected tray drives IotTraySelect, both HCF images and the interposer suffix in
-            // PostDevice3. Every image property is re-announced so that bindings refresh.
-            _selectedTrayNo = selectedTray;
-
-            OnPropertyChanged("IotTraySelect");
-
-            OnPropertyChanged("HcfA1TraySelect");
-            OnPropertyChanged("HcfA2TraySelect");
-
-            OnPropertyChanged("PostDevice1");
-            OnPropertyChanged("PostDevice2_1");
-            OnPropertyChanged("PostDevice2_2");
-            OnPropertyChanged("PostDevice3");
-            OnPropertyChanged("PostDevice4");
-        }
-        #endregion
     }
 }

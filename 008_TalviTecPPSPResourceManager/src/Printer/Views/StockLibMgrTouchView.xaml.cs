@@ -1,301 +1,312 @@
-/*
- * Code-behind for the paper stock library touch screen: it either builds its own model and view
- * model or takes the pair a caller supplies, then shows or hides grid columns by whether the first
- * device uses continuous sheets. Toolbar clicks either go straight to the view model (copy,
- * delete, refresh) or open dialogs (new, edit, reference, export, import). For continuous-sheet
- * devices, new and edit open a factory dialog. Otherwise a property model is loaded asynchronously
- * and shown in a DialogView whose closing refreshes the list. The view model's selection event is
- * mirrored into the grid's selection.
- */
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
 using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ResourceManager.Job.Imposition;
 using TalviTec.PPSP.ResourceManager.Printer.Models;
-using TalviTec.PPSP.ResourceManager.Printer.StockLib;
 using TalviTec.PPSP.ResourceManager.Printer.ViewModels;
-using TalviTec.PPSP.Foundation;
+using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Printer;
-using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.ResourceManager.Job.Imposition;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.ResourceManager.Printer.StockLib;
 using TalviTec.PPSP.Services;
-using TalviTec.PPSP.Foundation.SystemState;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {
-    public partial class StockLibMgrTouchView : PPSP.Controls.UserControl
+    /// <summary>
+    /// Interaction logic for StockLibMgrTouchView.2.xaml
+    /// </summary>
+    public partial class StockLibMgrTouchView : TalviTec.PPSP.Controls.UserControl 
     {
         /// <summary>
-        /// Size of the property dialog opened for non-continuous stock, applied to both new and
-        /// edit dialogs.
+        /// ネストした二つ目のStockLibPropView用の二つのパラメータ
         /// </summary>
+        /// DialogView属性
         private const int DIALOG_HEIGHT = 800;
-        private const int DIALOG_WIDTH = 1050;
-
-        private StockLibMgrVM _vm = null;
-        private StockLibMgrModel _model = null;
-
         /// <summary>
-        /// These hold only the most recently opened property dialog and its model, view model and
-        /// view; each new or edit click replaces them, so addDialog_Closed always reads the dialog
-        /// opened last.
+        /// Size used for the nested StockLibPropView dialog in the cut-sheet New and Edit paths.
         /// </summary>
-        private DialogView dialogView;
-        private StockLibPropModel _propModel = null;
-        private StockLibPropVM _propVM = null;
-        private StockLibPropView _propView = null;
+        private const int DIALOG_WIDTH = 1050;
+        StockLibMgrVM _vm;
+        StockLibMgrModel _model;
+        TalviTec.PPSP.Framework.Views.DialogView dialogView;
+        StockLibPropModel _propModel;
+        StockLibPropVM _propVM;
+        StockLibPropView _propView;
 
+        // スタンドアロンURL連携でこの画面を直接開けるようにした
         public StockLibMgrTouchView()
-            : this(false, null, null)
         {
+            // InitDataGrid indexes Columns by position, so the XAML must be loaded first and must
+            // define exactly twelve columns.
+            InitializeComponent();
+
+            InitDataGrid();
+
+            // This constructor takes its view model from the DataContext. _vm and _model stay null
+            // until a StockLibMgrVM is assigned, so a button pressed before that has nothing to
+            // act on.
+            this.DataContextChanged += (s, e) =>
+            {
+                if (_vm != null) _vm.OnSelectedItemsChanged -= OnItemsSelectedChanged;
+                _vm = this.DataContext as StockLibMgrVM;
+                if (_vm != null)
+                {
+                    _model = _vm.Model as StockLibMgrModel;
+                    _vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
+                }
+            };
         }
 
         /// <summary>
-        /// When forSelection is true, model and vm come from the caller and must not be null,
-        /// because the view model's selection event is subscribed right after; with false, both
-        /// arguments are ignored and CreateBind builds fresh ones.
+        /// 正常系
         /// </summary>
+        /// <param name="forSelection"></param>
+        /// <param name="model"></param>
+        /// <param name="vm"></param>
         public StockLibMgrTouchView(bool forSelection, StockLibMgrModel model, StockLibMgrVM vm)
         {
             InitializeComponent();
-            //paper library
-            this.InitDataGrid();
-            // Column visibility is set before any binding because it depends only on the device,
-            // not on the view model.
+
+            InitDataGrid();
+            // In selection mode the caller supplies model and view model, and this view does not
+            // set its own DataContext. Otherwise it builds and binds its own pair.
             if (forSelection)
             {
-                this._model = model;
-                this._vm = vm;
+                _model = model;
+                _vm = vm;
             }
             else
             {
-                this.CreateBind();
+                CreateBind();
             }
-            this._vm.OnSelectedItemsChanged += new EventHandler<LayoutItemOrderChangedEventArgs>(this.OnItemsSelectedChanged);
+            // Subscribed after both branches so that _vm is already set. A null vm passed with
+            // forSelection true fails here.
+            _vm.OnSelectedItemsChanged += OnItemsSelectedChanged;
         }
 
+
+        /// <summary>
+        /// key_Inteface 
+        /// Initialize Datagrid visibility depending on type of paper 
+        /// </summary>
         private void InitDataGrid()
         {
-            // Columns are addressed by index, so their order in the XAML must stay fixed:
-            // continuous-sheet devices show columns 0, 10 and 11, while all other devices show
-            // columns 0 to 9 and collapse 10 and 11. DeviceInfo.Items must hold at least one
-            // entry.
-            if (DeviceInfo.Items[0].IsContinuousSheet)
+            // Only the first device entry decides the layout. Continuous-sheet printers show
+            // columns 0, 10 and 11, and cut-sheet printers show columns 0 through 9.
+            if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
             {
-                this.StockRscList.Columns[0].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[1].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[2].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[3].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[4].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[5].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[6].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[7].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[8].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[9].Visibility = System.Windows.Visibility.Collapsed;
-
-                this.StockRscList.Columns[10].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[11].Visibility = System.Windows.Visibility.Visible;
+                StockRscList.Columns[0].Visibility = Visibility.Visible;
+                // Hidden keeps the column's layout space, unlike Collapsed.
+                StockRscList.Columns[1].Visibility = Visibility.Hidden;
+                StockRscList.Columns[2].Visibility = Visibility.Hidden;
+                StockRscList.Columns[3].Visibility = Visibility.Hidden;
+                StockRscList.Columns[4].Visibility = Visibility.Hidden;
+                StockRscList.Columns[5].Visibility = Visibility.Hidden;
+                StockRscList.Columns[6].Visibility = Visibility.Hidden;
+                StockRscList.Columns[7].Visibility = Visibility.Hidden;
+                StockRscList.Columns[8].Visibility = Visibility.Hidden;
+                StockRscList.Columns[9].Visibility = Visibility.Hidden;
+                StockRscList.Columns[10].Visibility = Visibility.Visible;
+                StockRscList.Columns[11].Visibility = Visibility.Visible;
             }
             else
             {
-                this.StockRscList.Columns[0].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[1].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[2].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[3].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[4].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[5].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[6].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[7].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[8].Visibility = System.Windows.Visibility.Visible;
-                this.StockRscList.Columns[9].Visibility = System.Windows.Visibility.Visible;
-
-                this.StockRscList.Columns[10].Visibility = System.Windows.Visibility.Collapsed;
-                this.StockRscList.Columns[11].Visibility = System.Windows.Visibility.Collapsed;
-            } 
+                StockRscList.Columns[0].Visibility = Visibility.Visible;
+                StockRscList.Columns[1].Visibility = Visibility.Visible;
+                StockRscList.Columns[2].Visibility = Visibility.Visible;
+                StockRscList.Columns[3].Visibility = Visibility.Visible;
+                StockRscList.Columns[4].Visibility = Visibility.Visible;
+                StockRscList.Columns[5].Visibility = Visibility.Visible;
+                StockRscList.Columns[6].Visibility = Visibility.Visible;
+                StockRscList.Columns[7].Visibility = Visibility.Visible;
+                StockRscList.Columns[8].Visibility = Visibility.Visible;
+                StockRscList.Columns[9].Visibility = Visibility.Visible;
+                StockRscList.Columns[10].Visibility = Visibility.Hidden;
+                StockRscList.Columns[11].Visibility = Visibility.Hidden;
+            }
         }
 
         /// <summary>
-        /// The view model is set as DataContext so the XAML bindings on this control resolve
-        /// against it.
+        /// 画面の初期化
         /// </summary>
         private void CreateBind()
         {
-            this._model = new StockLibMgrModel();
-            this._vm = new StockLibMgrVM(this._model, true, null);
-            this.DataContext = this._vm;
+            _model = new StockLibMgrModel();
+            // The view model is created before it is assigned as DataContext, so bindings see a
+            // ready instance.
+            _vm = new StockLibMgrVM(_model, true, null);
+            this.DataContext = _vm;
         }
 
+        // Resource - New
         private void btnRscNew_Click(object sender, RoutedEventArgs e)
         {
-            // Continuous-sheet devices use the factory dialog, given the current selection and the
-            // model; ShowNewDialog is called with true for the create case.
-            if (DeviceInfo.Items[0].IsContinuousSheet)
+            // Continuous-sheet stocks use the touch dialog factory. Cut-sheet stocks load a
+            // property model and open StockLibPropView in a DialogView.
+            if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
             {
-                StockLibraryTouchDialogFactory dialogFactory = new StockLibraryTouchDialogFactory(this._model.StockListSelect, this._model);
-                dialogFactory.Title = TalviTec.PPSP.Foundation.Resources.Messages.
-                            ApplicationStrings.StockList_New_lbl;
-                dialogFactory.ShowNewDialog(true);
+                StockLibraryTouchDialogFactory StockLibraryDialogFactory = new StockLibraryTouchDialogFactory(_model.StockListSelect, _model);
+                StockLibraryDialogFactory.Title = ApplicationStrings.StockList_New_lbl;
+                StockLibraryDialogFactory.ShowNewDialog(true);
             }
             else
             {
-                // A null entry tells the property model this is a new stock entry; the edit path
-                // passes the selected entry instead.
-                this._propModel = new StockLibPropModel(null,this._model);
-                this._propModel.Load((System.Action<bool>)((result) =>
+                _propModel = new StockLibPropModel(null, _model, null);
+                // The dialog opens only after Load reports success. On failure nothing is shown.
+                _propModel.Load(result =>
+                {
+                    if (result)
                     {
-                        // If loading fails, no dialog is shown and nothing else happens.
-                        if (result)
-                        {
-                            this._propVM = new StockLibPropVM(this._propModel);
+                        // PropVMはここで取得しないとただの空っぽの変数で、かつparentが再設定されない。
+                        _propVM = new StockLibPropVM(_propModel);
 
-                            this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
-                            this._propView = new StockLibPropView();
-
-                            dialogView.DialogContent = this._propView;
-                            dialogView.DataContext = this._propVM;
-                            dialogView.Height = DIALOG_HEIGHT;
-                            dialogView.Width = DIALOG_WIDTH;
-                            dialogView.Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.StockLib_Resource_New_Title;
-
-                            dialogView.Show();
-                            // Subscribing to Closed makes the list refresh once this dialog is
-                            // dismissed.
-                            dialogView.Closed += new EventHandler(this.addDialog_Closed);
-                        }
-                    }));
+                        dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
+                        _propView = new StockLibPropView();
+                        dialogView.DialogContent = _propView;
+                        dialogView.DataContext = _propVM;
+                        dialogView.Height = DIALOG_HEIGHT;
+                        dialogView.Width = DIALOG_WIDTH;
+                        dialogView.Title = ApplicationStrings.StockLib_Resource_New_Title;
+                        dialogView.Show(false, null);
+                        // Closed is attached after Show. The handler still runs because it fires
+                        // only when the dialog closes.
+                        dialogView.Closed += addDialog_Closed;
+                    }
+                });
             }
         }
 
-        /// <summary>
-        /// Shared by the edit and reference buttons. Both open the same dialog, and the caller's
-        /// edit authority decides between the editable form and the view-only form.
-        /// </summary>
+        // Resource - Edit/Reference
         private void btnRscEdit_Click(object sender, RoutedEventArgs e)
         {
-            if (DeviceInfo.Items[0].IsContinuousSheet)
+            if (TalviTec.PPSP.Framework.Printer.DeviceInfo.Items[0].IsContinuousSheet)
             {
-                StockLibraryTouchDialogFactory dialogFactory = new StockLibraryTouchDialogFactory(this._model.StockListSelect, this._model);
-                // Without the StockLibMgrView_Edit authority, the factory dialog gets the
-                // reference title and only a Cancel button, so the entry can be viewed but not
-                // saved.
-                if (!LogonState.HasAuthority("StockLibMgrView_Edit"))
+                StockLibraryTouchDialogFactory StockLibraryDialogFactory = new StockLibraryTouchDialogFactory(_model.StockListSelect, _model);
+                // Users without the StockLibMgrView_Edit authority get a read-only reference
+                // dialog with only a Close button. The Edit and Reference buttons share this
+                // handler.
+                if (!SystemState.LogonState.HasAuthority("StockLibMgrView_Edit"))
                 {
-                    dialogFactory.Title = TalviTec.PPSP.Foundation.Resources.Messages.
-                            ApplicationStrings.StockLib_Resource_Reference_Title;
-                    dialogFactory.Buttons = StockLibraryTouchDialogFactory.DialogButtons.Cancel;
+                    StockLibraryDialogFactory.Title = ApplicationStrings.StockLib_Resource_Reference_Title;
+                    StockLibraryDialogFactory.Buttons = (int)DialogViewButtons.Close;
                 }
                 else
                 {
-                    dialogFactory.Title = TalviTec.PPSP.Foundation.Resources.Messages.
-                        ApplicationStrings.StockList_Edit_lbl;
+                    StockLibraryDialogFactory.Title = ApplicationStrings.StockList_Edit_lbl;
                 }
-                dialogFactory.ShowDialog();
+                StockLibraryDialogFactory.ShowDialog();
             }
             else
             {
-                this._propModel = new StockLibPropModel(this._model.StockListSelect, this._model);
-                this._propModel.Load((System.Action<bool>)((result) =>
+                _propModel = new StockLibPropModel(_model.StockListSelect, _model, null);
+                _propModel.Load(result =>
+                {
+                    if (result)
                     {
-                       if (result)
+                        // PropVMはここで取得しないとただの空っぽの変数で、かつparentが再設定されない。
+                        _propVM = new StockLibPropVM(_propModel);
+
+                        _propView = new StockLibPropView();
+                        if (!SystemState.LogonState.HasAuthority("StockLibMgrView_Edit"))
                         {
-                            this._propVM = new StockLibPropVM(this._propModel);
-                            this._propView = new StockLibPropView();
-
-                            // Users without edit authority get a Cancel-only dialog under the
-                            // reference title, while users with it get OK and Cancel under the
-                            // edit title.
-                            if (!LogonState.HasAuthority("StockLibMgrView_Edit"))
-                            {
-                                this.dialogView = new DialogView(DialogViewButtons.Cancel);
-                                this.dialogView.Title = TalviTec.PPSP.Foundation.Resources.Messages.
-                                    ApplicationStrings.StockLib_Resource_Reference_Title;
-                            }
-                            else
-                            {
-                                this.dialogView = new DialogView(DialogViewButtons.Ok | DialogViewButtons.Cancel);
-                                this.dialogView.Title = TalviTec.PPSP.Foundation.Resources.Messages.
-                                    ApplicationStrings.StockLib_Resource_Edit_Title;
-                            }
-
-                            dialogView.DialogContent = this._propView;
-                            dialogView.DataContext = this._propVM;
-                            dialogView.Height = DIALOG_HEIGHT;
-                            dialogView.Width = DIALOG_WIDTH;
-                            dialogView.DisableContentExecute(dialogView.DialogContent, "StockLibPropView");
-
-                            dialogView.Show();
-                            dialogView.Closed += new EventHandler(this.addDialog_Closed);
+                            dialogView = new DialogView(DialogViewButtons.Close);
+                            dialogView.Title = ApplicationStrings.StockLib_Resource_Reference_Title;
                         }
-                    }));
+                        else
+                        {
+                            dialogView = new DialogView(DialogViewButtons.OK | DialogViewButtons.Cancel);
+                            dialogView.Title = ApplicationStrings.StockLib_Resource_Edit_Title;
+                        }
+                        dialogView.DialogContent = _propView;
+                        dialogView.DataContext = _propVM;
+                        dialogView.Height = DIALOG_HEIGHT;
+                        dialogView.Width = DIALOG_WIDTH;
+                        // Blocks command execution inside the content, so the dialog serves for
+                        // viewing as well as editing.
+                        dialogView.DisableContentExecute(dialogView.DialogContent,"StockLibPropView");
+                        dialogView.Show(false, null);
+                        dialogView.Closed += addDialog_Closed;
+                    }
+                });
             }
         }
 
         /// <summary>
-        /// The grid's selection is cleared before adding, so afterwards it holds exactly the items
-        /// carried by the event and nothing left over from before.
+        /// Indircect Selecting of datagrid's items when they are selection changed on viewmodel
+        /// Selecting the matched items in datagrid when undo or redo is operating.
         /// </summary>
+        /// <param name="args">Items those were selected again with undo or redo</param>
         private void OnItemsSelectedChanged(object sender, LayoutItemOrderChangedEventArgs args)
         {
-            this.StockRscList.SelectedItems.Clear();
-            foreach (object o in args.MovedItemd) {
-                this.StockRscList.SelectedItems.Add(o);
+            // The grid selection is cleared and rebuilt so that it matches exactly the items the
+            // view model reports, not a union with the previous selection.
+            StockRscList.SelectedItems.Clear();
+            foreach (var item in args.MovedItemd)
+            {
+                StockRscList.SelectedItems.Add(item);
             }
         }
 
         private void btnRscCopy_Click(object sender, RoutedEventArgs e)
         {
-            this._vm.CopyStockList();
+            _vm.CopyStockList();
         }
 
+        // Resource - Delete
         private void btnRscDelete_Click(object sender, RoutedEventArgs e)
         {
-            this._vm.DeleteStockList();
+            _vm.DeleteStockList();
         }
 
+        // Resource - Export
         private void btnRscExport_Click(object sender, RoutedEventArgs e)
         {
-            // Export is given the model so it can reach the library's entries, while import is
-            // built with no arguments.
-            StockLibraryExportFactory dialogFactory = new StockLibraryExportFactory(this._model);
-            dialogFactory.Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.Stock_Resource_Export_title;
-            dialogFactory.ShowDialog();
-
+            StockLibraryExportFactory StockLibraryDialogFactory = new StockLibraryExportFactory(this._model);
+            StockLibraryDialogFactory.Title = ApplicationStrings.Stock_Resource_Export_title;
+            StockLibraryDialogFactory.ShowDialog();
         }
 
+        /// <summary>
+        /// インポート
+        /// </summary>
         private void btnRscImport_Click(object sender, RoutedEventArgs e)
         {
-            StockLibraryImportFactory dialogFactory = new StockLibraryImportFactory();
-            dialogFactory.Title = TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.Stock_Resource_Import_title;
-            dialogFactory.ShowDialog();
+            StockLibraryImportFactory StockLibraryDialogFactory = new StockLibraryImportFactory();
+            StockLibraryDialogFactory.Title = ApplicationStrings.Stock_Resource_Import_title;
+            StockLibraryDialogFactory.ShowDialog();
         }
 
         private void btnRscRefresh_Click(object sender, RoutedEventArgs e)
         {
-            this._vm.StockListRefresh(null);
+            // 一覧更新処理
+            _vm.StockListRefresh(null);
         }
-        #region dialog processing
 
-        /// <summary>
-        /// This handler runs whether the dialog closed with OK or Cancel, and the list is refreshed
-        /// in both cases. Any exception is written to the debug log as a stack trace only, so a
-        /// failed refresh does not escape the Closed event.
-        /// </summary>
-        private void addDialog_Closed(object sender, EventArgs e)
+        // ChildWindowが閉じたとき
+        // CanDeactivateが呼ばれる前に実行される。
+        void addDialog_Closed(object sender, EventArgs e)
         {
             try
             {
-                ServerEventArgs args = new ServerEventArgs(true);
-                args.ArgsAdd<bool>("result", this.dialogView.DialogResult == true);
+                // copyArgs is built but not passed on. Only the list refresh below has an effect.
+                ServerEventArgs copyArgs = new ServerEventArgs(true);
+                copyArgs.ArgsAdd("result", dialogView.DialogResult == true);
 
-                args.ArgsAdd<bool>("modified", true);
-                this._vm.StockListRefresh(null);
+                copyArgs.ArgsAdd("modified", true);
+
+                // 一覧更新処理
+                _vm.StockListRefresh(null);
             }
             catch (Exception ex)
             {
-                Logger.Debug(ex.StackTrace);
+                // Exceptions raised while refreshing after the dialog closes are only logged, so
+                // the dialog close itself is not interrupted.
+                TalviTec.PPSP.Foundation.Logger.Debug(ex.StackTrace);
             }
         }
-        #endregion
+
     }
 }

@@ -1,21 +1,19 @@
+/*
+ * Code-behind for a stock library page number panel with one check box; the constructor only loads
+ * the markup.
+ */
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
 using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {
-    /// <summary>
-    /// Interaction logic for StockLibPropCfPageNumberView.xaml
-    /// </summary>
-    public partial class StockLibPropCfPageNumberView : TalviTec.PPSP.Controls.UserControl
+    public partial class StockLibPropCfPageNumberView
     {
-        /// <summary>
-        /// Code-behind only loads the single check box layout.
-        /// </summary>
         public StockLibPropCfPageNumberView()
         {
-            this.InitializeComponent();
-        }
+            InitializeComponent();
+        }  
     }
 }

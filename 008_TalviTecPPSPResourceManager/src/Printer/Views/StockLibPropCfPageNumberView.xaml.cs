@@ -1,19 +1,21 @@
-/*
- * Code-behind for a stock library page number panel with one check box; the constructor only loads
- * the markup.
- */
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Printer.Views
 {
-    public partial class StockLibPropCfPageNumberView
+    /// <summary>
+    /// Interaction logic for StockLibPropCfPageNumberView.2.xaml
+    /// </summary>
+    public partial class StockLibPropCfPageNumberView : TalviTec.PPSP.Controls.UserControl
     {
+        /// <summary>
+        /// Code-behind only loads the single check box layout.
+        /// </summary>
         public StockLibPropCfPageNumberView()
         {
-            InitializeComponent();
-        }  
+            this.InitializeComponent();
+        }
     }
 }

@@ -1,926 +1,128 @@
+/*
+ * Backs the dialog that creates or edits a density-adjustment profile, which holds one tone curve
+ * per ink colour plus per-colour exceptional flags. Load first puts default values into the base
+ * property dictionary, with an identity curve from (0,0) to (100,100) for every colour. In edit
+ * mode it then fetches the saved profile by name and replaces the curves and flags with the
+ * server's values. The Collection property lazily turns the curve array in that dictionary into
+ * item models with sortable control-point lists for the view to bind to. Apply checks the name,
+ * packs the four CMYK curves as In/Out pairs with the flags and sends them. The result handler
+ * shows messages, and for a name clash or an in-use profile it asks the user and resends with the
+ * force flag set.
+ */
 using System;
-using System.Collections.ObjectModel;
 using System.Linq;
-using System.Windows;
-using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Controls;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.Queue.Models;
 using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Services;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
-using TalviTec.PPSP.Framework.Views;
 using System.Windows.Media;
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.ResourceManager.Cms.ColorBalance.Models;
+using TalviTec.PPSP.Services;
+using TalviTec.PPSP.Framework.Views;
 
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
 {
+    /// <summary>
+    /// Dialog model whose editable values live in the base class's property dictionary, read and
+    /// written through base.Get/Set by string key; InitDensityAdjustmentInformation sets up that
+    /// dictionary through SetOriginalDict at the start of Load.
+    /// </summary>
     public class DensityAdjustPropModel : PropsDialogModel
     {
-        #region Public Properties
-
-        #region Name
-
-        public string Name
-        {
-            get
-            {
-                return Get<string>(NAME);
-            }
-            set
-            {
-                Set(NAME, value);
-            }
-        }
-
-        #endregion
-
-        #region OldName
-
-        public string OldName
-        {
-            get
-            {
-                return _oldName;
-            }
-            set
-            {
-                _oldName = value;
-                OnPropertyChanged("OldName");
-            }
-        }
-
-        #endregion
-
-        #region Comment
-
-        public string Comment
-        {
-            get
-            {
-                return Get<string>(COMMENT);
-            }
-            set
-            {
-                Set(COMMENT, value);
-            }
-        }
-
-        #endregion
-
-        #region IsShowAllColorCurves
-
-        public bool IsShowAllColorCurves
-        {
-            get
-            {
-                return Get<bool>("IsShowAllColorCurves");
-            }
-            set
-            {
-                Set("IsShowAllColorCurves", value);
-            }
-        }
-
-        #endregion
-
-        #region DensityAdjustPropertyInformation
-
         /// <summary>
-        /// 濃度調整の設定値 
+        /// Chooses the dialog mode: NEW starts from default identity curves and sends an empty
+        /// origin name, while EDIT loads an existing profile and sends the name it was selected
+        /// under as the origin.
         /// </summary>
-        public PropArray DensityAdjustPropertyInformation
+        public enum ShowPageKind
         {
-            get
-            {
-                return Get<PropArray>("DensityAdjustPropertyInformation");
-            }
-            set
-            {
-                Set("DensityAdjustPropertyInformation", value);
-            }
+            NEW = 0x01,
+
+            EDIT = 0x02
         }
 
-        #endregion
-
-        #region SelectedColorValue
-
-        public string SelectedColorValue
-        {
-            get
-            {
-                return Get<string>("SelectedColorValue");
-            }
-            set
-            {
-                Set("SelectedColorValue", value);
-            }
-        }
-
-        #endregion
-
-        #region
-        public bool IsExceptionalBlackChecked
-        {
-            get
-            {
-                return Get<bool>("BlackExceptionalCheck");
-            }
-            set
-            {
-                Set("BlackExceptionalCheck", value);
-            }
-        }
-        #endregion
-
-        #region
-        public bool IsExceptionalMagentaChecked
-        {
-            get
-            {
-                return Get<bool>("MagentaExceptionalCheck");
-            }
-            set
-            {
-                Set("MagentaExceptionalCheck", value);
-            }
-        }
-        #endregion
-
-        #region
-        public bool IsExceptionalCyanChecked
-        {
-            get
-            {
-                return Get<bool>("CyanExceptionalCheck");
-            }
-            set
-            {
-                Set("CyanExceptionalCheck", value);
-            }
-        }
-        #endregion
-
-        #region
-        public bool IsExceptionalYellowChecked
-        {
-            get
-            {
-                return Get<bool>("YellowExceptionalCheck");
-            }
-            set
-            {
-                Set("YellowExceptionalCheck", value);
-            }
-        }
-        #endregion
-
-        #region
-        public bool IsExceptionalRGBChecked
-        {
-            get
-            {
-                return Get<bool>("IsExceptionalRGBChecked");
-            }
-            set
-            {
-                Set("IsExceptionalRGBChecked", value);
-            }
-        }
-        #endregion
-
-        #region Collection
-
+        #region Define
         /// <summary>
-        /// The collection is built lazily from DensityAdjustPropertyInformation on first access and
-        /// then cached. Later changes to that property are not picked up unless the collection is
-        /// set again.
+        /// Keys for the dictionaries exchanged with the print server; they differ from the keys the
+        /// properties use in the base dictionary, for example the profile name is "Name" on the
+        /// server side but "ProfileName" locally.
         /// </summary>
-        public ObservableCollection<DensityAdjustPropItemModel> Collection
-        {
-            get
-            {
-                if (_colorCollection != null)
-                {
-                    return _colorCollection;
-                }
-                _colorCollection = new System.Collections.ObjectModel.ObservableCollection<DensityAdjustPropItemModel>();
-                var AttributeArray = DensityAdjustPropertyInformation;
-                // Each graph item gets its control points as a sortable collection made from its
-                // ColorPoint array.
-                var Item = from x in AttributeArray.item
-                           select new DensityAdjustPropItemModel((PropDict)x);
-
-                _colorCollection.Clear();
-
-                foreach (var Model in Item)
-                {
-                    Model.ControlPointCollection = CoverToObservableCollection(Model.ColorPoint);
-                    _colorCollection.Add(Model);
-                }
-
-                return _colorCollection;
-            }
-
-            set
-            {
-                _colorCollection = value;
-            }
-        }
-        #endregion
-
-        #region IsRscNotExistFlg
-        public bool IsRscNotExistFlg
-        {
-            get { return _isRscNotExistFlg; }
-            set { _isRscNotExistFlg = value; }
-        }
-        #endregion
-
-        #region PageKind
-
-        public ShowPageKind PageKind { get; set; }
-
-        #endregion
-
-        #region SelectedItem
-
-        public ColorResourceListItemModel SelectedItem
-        {
-            get { return _selectedItem; }
-            set { _selectedItem = value; }
-        }
-
-        #endregion
-
-        #region Factory
-
-        public DensityAdjustPropFactory Factory { get; set; }
-
-        #endregion
-
-        #region EditType
-        public uint EditType
-        {
-            get
-            {
-                return Get<uint>(EDIT_TYPE);
-            }
-            set
-            {
-                Set(EDIT_TYPE, value);
-            }
-        }
-        #endregion
-
-        #region FromPage
-
-        public PageFrom FromPage
-        {
-            get { return _formPage; }
-            set { _formPage = value; }
-        }
-        #endregion
-
-        #endregion
-
-        #region [CONSTANTS]
-
         private const string NAME = "Name";
+
         private const string BFORCE = "bForce";
+
         private const string UPDATED = "Updated";
-        // description message
+
         private const string COMMENT = "Comment";
-        // the number of graph item (C,M,Y,K)
-        private const string EDITCOLOR = "EditColor"; 
-        // B-spline control points
-        private const string POINTCOLLECTION = "PointCollection"; 
-        // grid values
-        private const string INVALUE = "InValue"; 
-        // the values of B-spline curves 
+
+        private const string EDITCOLOR = "EditColor";
+
+        private const string POINTCOLLECTION = "PointCollection";
+
+        private const string INVALUE = "InValue";
+
         private const string OUTVALUE = "OutValue";
-        // default grey B-spline curves point data
-        private const string COLORPOINT = "ColorPoint"; 
+
+        private const string COLORPOINT = "ColorPoint";
+
         private const string ORIGINNAME = "OriginName";
-        // the point data of C value
+
         private const string CPOINTDATA = "CPointData";
-        // the point data of M value
+
         private const string MPOINTDATA = "MPointData";
-        // the point data of Y value
+
         private const string YPOINTDATA = "YPointData";
-        // the point data of K value
-        private const string KPOINTDATA = "KPointData"; 
-        // the point data of O value
+
+        private const string KPOINTDATA = "KPointData";
+
         private const string OPOINTDATA = "OPointData";
-        // the point data of V value
+
         private const string VPOINTDATA = "VPointData";
-        // the point data of G value
-        private const string GPOINTDATA = "GPointData"; 
+
+        private const string GPOINTDATA = "GPointData";
+
         private const string PAGEKIND = "ShowPageKind";
-        // the selected item for update resource list
+
         private const string SELECTEDITEM = "SelectedItem";
+
         private const string FACTORY = "Factory";
+
         private const string DENSITYADJUSTMODEL = "DensityAdjustModel";
-        // the point of X as start
+
         private const string XFIRST = "X0";
-        // the point of Y as start
+
         private const string YFIRST = "Y0";
-        // the point of X as end
+
         private const string XEND = "X1";
-        // the point of Y as end
-        private const string YEND = "Y1"; 
+
+        private const string YEND = "Y1";
+
         private const string XKEY = "X";
+
         private const string YKEY = "Y";
+
         private const string CEXCEPTIONAL = "CExceptional";
+
         private const string MEXCEPTIONAL = "MExceptional";
+
         private const string YEXCEPTIONAL = "YExceptional";
+
         private const string KEXCEPTIONAL = "KExceptional";
+        
         private const string TWOCOLOREXCEPTIONAL = "TwoColorExceptional";
+
         private const string EDIT_TYPE = "EditType";
 
-        #endregion
-
-        #region [PRIVATE FIELD]
-
-        private ObservableCollection<DensityAdjustPropItemModel> _colorCollection;
-        private bool _isRscNotExistFlg = false;
-        private string _comment = string.Empty;
-        private string _oldComment = string.Empty;
-        private string _displayName = string.Empty;
-        private string _displayComment = string.Empty;
-        private string _oldName = string.Empty;
-        private ColorResourceListItemModel _selectedItem = null;
-        private PageFrom _formPage = PageFrom.DENSITYADJUST;
-        #endregion
-
-        #region [CTOR]
-
-        public DensityAdjustPropModel()
-        {
-        }
-
-        /// <summary>
-        /// In edit mode the name and the selected list item identify the profile to load. A new
-        /// profile starts with a date-based name from the current locale.
-        /// </summary>
-        public DensityAdjustPropModel(ShowPageKind _showPageKind, string _name, ColorResourceListItemModel _selectedItem, DensityAdjustPropFactory _factory,PageFrom pageFrom = PageFrom.DENSITYADJUST)
-        {
-            PageKind = _showPageKind;
-            if (PageKind == ShowPageKind.EDIT)
-            {
-                this.SelectedItem = _selectedItem;
-                this.Name = _name;
-            }
-            else
-            {
-                this.Name = InternationalPreference.Current.getCurrentDatedString();
-            }
-            Factory = _factory;
-            FromPage = pageFrom;
-        }
-        #endregion
-
-        #region Method
-
-        /// <summary>
-        /// Wraps every stored point dictionary as a ControlPointItem, keeping the stored order.
-        /// </summary>
-        private ObservableCollectionWithSort<ControlPointItem> CoverToObservableCollection(PropArray array)
-        {
-            var pointCollection = new ObservableCollectionWithSort<ControlPointItem>();
-
-            var PointModel = from x in array.item
-                             select new ControlPointItem((PropDict)x);
-
-            pointCollection.Clear();
-
-            foreach (var Model in PointModel)
-            {
-                Model.InValue = Model.InValue;
-                Model.OutValue = Model.OutValue; 
-
-                pointCollection.Add(Model);
-            }
-            return pointCollection;
-        }
-
-        /// <summary>
-        /// Loads the stored profile in edit mode. completed(true) means the dialog can show the
-        /// data. Defaults are always set first, so a failed load still leaves a usable baseline.
-        /// </summary>
-        public override void Load(Action<bool> completed)
-        {
-            InitDensityAdjustmentInformation();
-
-            if (PageKind == ShowPageKind.EDIT)
-            {
-                PropDict propDict = new PropDict();
-                
-                // From the job property page the name passed to the constructor may have been
-                // changed but not applied yet, so it is used as the lookup key instead of a list
-                // selection.
-                if (_formPage == PageFrom.JOBPROPERTY)
-                {
-                    //jobproperty::profile name changed but not applied.
-                    propDict.Add(NAME, this.Name);
-                    OldName = Name;
-                }
-                else
-                {
-                    propDict.Add(NAME, this.SelectedItem.Name);
-                    OldName = SelectedItem.Name;
-                }
-
-                ResourceProxy.GetDensityAdjustProfile(propDict, (result, dict) =>
-                {
-                    if (result == ResourceResult.OK)
-                    {
-                        if (dict.item != null)
-                        {
-                            PropDict pointJung = new PropDict();
-                            PropDict pointMa = new PropDict();
-                            PropDict pointYellow = new PropDict();
-                            PropDict pointBlack = new PropDict();
-
-                            PropDict DefaultValuedictGrayCurve = new PropDict();
-                            PropDict DefaultValuedictBlueCurve = new PropDict();
-                            PropDict DefaultValuedictOrangeCurve = new PropDict();
-
-                            pointJung = dict.Get<PropDict>(CPOINTDATA);
-                            pointMa = dict.Get<PropDict>(MPOINTDATA);
-                            pointYellow = dict.Get<PropDict>(YPOINTDATA);
-                            pointBlack = dict.Get<PropDict>(KPOINTDATA);
-
-                            // The gray and blue curves are not read from the reply. Each always
-                            // starts as the identity line from (0,0) to (100,100): X0=0, Y0=0,
-                            // X1=100, Y1=100.
-                            DefaultValuedictGrayCurve.Add(XFIRST, 0.0);
-                            DefaultValuedictGrayCurve.Add(YFIRST, 0.0);
-                            DefaultValuedictGrayCurve.Add(XEND, 100.0);
-                            DefaultValuedictGrayCurve.Add(YEND, 100.0);
-
-                            DefaultValuedictBlueCurve.Add(XFIRST, 0.0);
-                            DefaultValuedictBlueCurve.Add(YFIRST, 0.0);
-                            DefaultValuedictBlueCurve.Add(XEND, 100.0);
-                            DefaultValuedictBlueCurve.Add(YEND, 100.0);
-
-                            DefaultValuedictOrangeCurve.Add(XFIRST, 0.0);
-                            DefaultValuedictOrangeCurve.Add(YFIRST, 0.0);
-                            DefaultValuedictOrangeCurve.Add(XEND, 100.0);
-                            DefaultValuedictOrangeCurve.Add(YEND, 100.0);
-
-                            // The order of the calls below fixes the order of Collection: cyan,
-                            // magenta, yellow, black, then indices 4 and 5.
-                            // UpdateDensityAdjustProp depends on this order.
-                            PropArray array = new PropArray();//create an array of this container class object
-
-                            GetPointData(pointJung, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.C);
-                            GetPointData(pointMa, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.M);
-                            GetPointData(pointYellow, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.Y);
-                            GetPointData(pointBlack, array, (int)CommonInfoEnum.COMM_COLOR_TYPE.K);
-                            GetPointData(DefaultValuedictGrayCurve, array, 4);
-                            GetPointData(DefaultValuedictBlueCurve, array, 5);
-
-                            this.DensityAdjustPropertyInformation = array;
-                            var Item = from x in array.item
-                                       select new DensityAdjustPropItemModel((PropDict)x);
-
-                            // The Collection getter may have built items from the default
-                            // information already. Clearing first keeps only the loaded curves.
-                            Collection.Clear();
-
-                            foreach (var Model in Item)
-                            {
-                                Model.ControlPointCollection = CoverToObservableCollection(Model.ColorPoint);
-                                Collection.Add(Model);
-                            }
-                            TemplateItemModel templateItem = new TemplateItemModel();
-                            // The name and comment are shown in the current locale, while the raw
-                            // stored values are kept. This lets a save detect an unchanged display
-                            // text and send the raw value back.
-                            Name = templateItem.GetCurrentLocaleName(dict, dict.Get<string>(NAME));
-                            Comment = templateItem.GetCurrentLocaleComment(dict, dict.Get<string>(COMMENT));
-                            _oldName = dict.Get<string>(NAME);
-                            _oldComment = dict.Get<string>(COMMENT);
-                            _displayName = Name;
-                            _displayComment = Comment;
-
-                            this.IsExceptionalCyanChecked = dict.Get<bool>(CEXCEPTIONAL);
-                            this.IsExceptionalMagentaChecked = dict.Get<bool>(MEXCEPTIONAL);
-                            this.IsExceptionalYellowChecked = dict.Get<bool>(YEXCEPTIONAL);
-                            this.IsExceptionalBlackChecked = dict.Get<bool>(KEXCEPTIONAL);
-                            var IsExceptionalRGBCheked = dict.Get<bool>("RExceptional");
-                            var IsExceptionalRedChecked = dict.Get<bool>("GExceptional");
-                            var IsExceptionalGreenChecked = dict.Get<bool>("BExceptional");
-                            // The RGB checkbox is checked only when all three of R, G and B are
-                            // flagged. Any single false leaves it unchecked.
-                            if (IsExceptionalRGBCheked && IsExceptionalRedChecked != false && IsExceptionalGreenChecked != false)
-                            {
-                                this.IsExceptionalRGBChecked = true;
-                            }
-                            else
-                            {
-                                this.IsExceptionalRGBChecked = false;
-                            }
-
-
-                            completed(true);
-
-                        }
-                        else
-                        {
-                            // A successful reply with no items still counts as a failed load.
-                            completed(false);
-                        }
-                    }
-                    else
-                    {
-                        // A missing resource space is recorded in IsRscNotExistFlg so the caller
-                        // can tell it apart from other load failures. Both cases report false.
-                        if (result == ResourceResult.RscNotExist)
-                        {
-                            this.IsRscNotExistFlg = true;
-                        }
-                        Logger.Error("UserTrcProfile edit failed.");
-                        completed(false);
-                    }
-                });
-            }
-            else
-            {
-                // A new profile needs no server call. The defaults from
-                // InitDensityAdjustmentInformation are used.
-                completed(true);
-            }
-        }
-
-        /// <summary>
-        /// Builds the baseline property set passed to SetOriginalDict. Every exceptional flag is
-        /// off, cyan is the selected colour, and each colour except RGB gets the identity curve
-        /// (0,0)-(100,100).
-        /// </summary>
-        private void InitDensityAdjustmentInformation()
-        {
-            PropDict AttributeArray = new PropDict();
-            AttributeArray.Add("ProfileName", Name);
-            AttributeArray.Add(COMMENT, _comment); // Comment
-            AttributeArray.Add("IsShowAllColorCurves", false);
-            AttributeArray.Add<object>("SelectedColorValue", ((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString());
-
-            AttributeArray.Add("BlackExceptionalCheck", false);
-            AttributeArray.Add("BlackExceptionalValue", 0d);
-
-            AttributeArray.Add("CyanExceptionalCheck", false);
-            AttributeArray.Add("CyanExceptionalValue", 0d);
-
-            AttributeArray.Add("MagentaExceptionalCheck", false);
-            AttributeArray.Add("MagentaExceptionalValue", 0d);
-
-            AttributeArray.Add("YellowExceptionalCheck", false);
-            AttributeArray.Add("YellowExceptionalValue", 0d);
-
-            AttributeArray.Add("OrangeExceptionalCheck", false);
-            AttributeArray.Add("OrangeExceptionalValue", 0d);
-
-            AttributeArray.Add("GreenExceptionalCheck", false);
-            AttributeArray.Add("GreenExceptionalValue", 0d);
-
-            AttributeArray.Add("VioletExceptionalCheck", false);
-            AttributeArray.Add("VioletExceptionalValue", 0d);
-
-            AttributeArray.Add(EDIT_TYPE, (uint)ViewModels.ColorEditType.EACH_COLOR);
-
-            PropArray propertyAry = new PropArray();
-
-            foreach (CommonInfoEnum.COMM_COLOR_TYPE colorValue in Enum.GetValues(typeof(CommonInfoEnum.COMM_COLOR_TYPE)))
-            {
-                int colorValueInt = (int)colorValue;
-                string colorName = Enum.GetName(typeof(CommonInfoEnum.COMM_COLOR_TYPE),colorValueInt).ToString();
-                // RGB has no curve of its own. It is covered only by the combined exceptional
-                // checkbox.
-                if (colorName != CommonInfoEnum.COMM_COLOR_TYPE.RGB.ToString())
-                {
-                    PropDict PointDict = new PropDict();
-                    PointDict.Add(EDITCOLOR, colorValueInt.ToString());
-                    PointDict.Add<object>(POINTCOLLECTION, null);
-                    var ControlPointArray = new PropArray();
-                    var controlPoint = new PropDict();
-                    controlPoint.Add(INVALUE, 0.0);
-                    controlPoint.Add(OUTVALUE, 0.0);
-                    ControlPointArray.Add(controlPoint);
-                    controlPoint = new PropDict();
-                    controlPoint.Add(INVALUE, 100.0);
-                    controlPoint.Add(OUTVALUE, 100.0);
-                    ControlPointArray.Add(controlPoint);
-                    PointDict.Add(COLORPOINT, ControlPointArray);
-
-                    propertyAry.Add(PointDict);
-                }
-            }
-
-            AttributeArray.Add("DensityAdjustPropertyInformation", propertyAry);
-            AttributeArray.Add("IsExceptionalRGBChecked", false);
-
-            SetOriginalDict(AttributeArray);
-        }
-
-        /// <summary>
-        /// Converts one stored curve into a graph item. The stored dictionary holds one X key and
-        /// one Y key per point, so the number of points is Length / 2. For example, six entries
-        /// become the points X0/Y0, X1/Y1 and X2/Y2. Keys must be numbered without gaps from 0.
-        /// </summary>
-        private void GetPointData(PropDict pointData, PropArray colorAry, int colorIndex)
-        {
-            PropDict ret = new PropDict();
-            // EDITCOLOR holds the colour index as text. It is what decides which graph item this
-            // curve belongs to.
-            ret.Add(EDITCOLOR, colorIndex.ToString());
-            ret.Add<object>(POINTCOLLECTION, null);
-
-            PropArray pointArr = new PropArray();
-
-            PropDict controlPoint = new PropDict();
-
-            // An odd entry count rounds down, so any trailing unpaired key is ignored.
-            int pointCnt = (pointData.Length) / 2;
-            for (int i = 0; i < pointCnt; i++)
-            {
-                controlPoint = new PropDict();
-                double value;
-                double value1;
-
-                value = pointData.Get<double>(XKEY + i.ToString());
-                value1 = pointData.Get<double>(YKEY + i.ToString());
-                controlPoint.Add(INVALUE, value);
-                controlPoint.Add(OUTVALUE, value1);
-                pointArr.Add(controlPoint);
-            }
-            ret.Add(COLORPOINT, pointArr);
-            colorAry.Add(ret);
-        }
-
-        public override void Apply(Action<bool> completed)
-        {
-            // An empty name is refused with a warning before any validation or server call; the
-            // callback gets false so the dialog stays open.
-            if (string.Empty.Equals(this.Name))
-            {
-                AsyncMessage.ShowWarningMessage(null, 1, "Profile_edit_none_error");
-                completed(false);
-            }
-            else
-            {
-                // CmsCommonUtils.IsValid checks the name and the comment together, and the save
-                // only starts when it reports true.
-                CmsCommonUtils.IsValid(this.Name, delegate(bool result_data)
-                {
-                    if (result_data)
-                    {
-                        UpdateDensityAdjustProp(completed);
-                    }
-                    else
-                    {
-                        completed(false);
-                    }
-                }
-                , this.Comment);
-            }
-        }
-
-        private void UpdateDensityAdjustProp(Action<bool> callback)
-        {
-            PropDict props = new PropDict();//update profile
-            // When the user left the shown name unchanged, the stored raw name goes back instead
-            // of the localized text shown in the box. Without this, the display text would be
-            // saved as the profile name. Set is used because the key is not present yet.
-            if (_displayName.Equals(this.Name))
-            {
-                props.Set(NAME, _oldName);
-            }
-            else
-            {
-                props.Add(NAME, this.Name);
-            }
-            // Same rule for the comment: if it is unchanged, the stored raw comment is sent, not
-            // the localized display text.
-            if (_displayComment.Equals(this.Comment))
-            {
-                props.Set(COMMENT, _oldComment);
-            }
-            else
-            {
-                props.Add(COMMENT, this.Comment);
-            }
-
-            // ORIGINNAME tells the server which existing profile this save replaces. For a new
-            // profile it is empty.
-            if (PageKind == ShowPageKind.EDIT)
-            {
-                string logProfileName = string.Empty;
-                // From the job property page the profile is identified by the name loaded in Load,
-                // not by a list selection, so SelectedItem may not be set here.
-                if (_formPage == PageFrom.JOBPROPERTY)
-                {
-                    props.Add(ORIGINNAME, _oldName);
-                    logProfileName = _oldName;
-                }
-                else
-                {
-                    props.Add(ORIGINNAME, this.SelectedItem.Name);
-                    logProfileName = SelectedItem.Name;
-                }
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_EDIT, logProfileName);
-            }
-            else
-            {
-                props.Add(ORIGINNAME, string.Empty);
-                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_DENSITY_NEW, this.Name);
-            }
-            // The first attempt never forces. Only an explicit YES on the same-name or in-use
-            // prompt resends with bForce set to true.
-            props.Add(BFORCE, false);
-            props.Add(UPDATED, DateTime.Now.ToString());
-
-            PropDict PointDataJung = new PropDict();
-            PropDict PointDataMa = new PropDict();
-            PropDict PointDataYellow = new PropDict();
-            PropDict PointDataBlack = new PropDict();
-
-            // The indices into Collection must match the order in which the items were added. Load
-            // adds cyan, magenta, yellow, black, then two extra curves, so in edit mode index 0 is
-            // cyan. A new profile keeps the enum order of InitDensityAdjustmentInformation, so its
-            // first item is black and the next three are cyan, magenta and yellow.
-            if (PageKind == ShowPageKind.NEW)
-            {
-                CreatePointData(PointDataBlack, Collection[0]);
-                CreatePointData(PointDataJung, Collection[1]);
-                CreatePointData(PointDataMa, Collection[2]);
-                CreatePointData(PointDataYellow, Collection[3]);
-            }
-            else
-            {
-                CreatePointData(PointDataJung, Collection[0]);
-                CreatePointData(PointDataMa, Collection[1]);
-                CreatePointData(PointDataYellow, Collection[2]);
-                CreatePointData(PointDataBlack, Collection[3]);
-            }
-
-            props.Add(CPOINTDATA, PointDataJung);
-            props.Add(MPOINTDATA, PointDataMa);
-            props.Add(YPOINTDATA, PointDataYellow);
-            props.Add(KPOINTDATA, PointDataBlack);
-
-            props.Add(CEXCEPTIONAL, this.IsExceptionalCyanChecked);
-            props.Add(MEXCEPTIONAL, this.IsExceptionalMagentaChecked);
-            props.Add(YEXCEPTIONAL, this.IsExceptionalYellowChecked);
-            props.Add(KEXCEPTIONAL, this.IsExceptionalBlackChecked);
-            // The single RGB checkbox is saved under the two-colour key. Load rebuilds it from the
-            // three separate R, G and B flags.
-            props.Add(TWOCOLOREXCEPTIONAL, this.IsExceptionalRGBChecked);
-            UpdateDensityAdjustPropInfo(props,(updateRet) =>
-            {
-                callback(updateRet);
-            });
-        }
-        /// <summary>
-        /// Sends the profile and handles every server reply. It may call itself again with the same
-        /// props after a YES, so the callback can be reached through a nested request. Each path
-        /// calls the callback once with true or false, except the OK-gated error dialogs below.
-        /// </summary>
-        public void UpdateDensityAdjustPropInfo(PropDict props, Action<bool> callback)
-        {
-            ResourceProxy.UpdateDensityAdjustProfile(props, result =>
-            {
-                switch (result)
-                {
-                    case ResourceResult.OK:
-                        // After a successful save the factory is told the new name so that the
-                        // resource list can select it.
-                        Factory.SetFactoryProps(null, Name);
-                        Logger.Debug("DensityAdjustProp edit succeeded from {0}", Name);
-                        callback(true);
-                        break;
-                    case ResourceResult.RscExist:
-                        AsyncMessage.ShowWarningMessage((s, e) =>
-                        {
-                            if (e.result == AsyncMessageResult.Yes)
-                            {
-                                // The same dictionary is reused, so the forced retry carries
-                                // exactly the same data with only bForce changed.
-                                props.Set(BFORCE, true);
-                                this.UpdateDensityAdjustPropInfo(props, (flg) =>
-                                {
-                                    callback(flg);
-                                });
-                            }
-                            else
-                            {
-                                callback(false);
-                            }
-                        }, 12, "densityAdjust_sameName_notify");
-                        break;
-                    case ResourceResult.RscUsing:
-                        AsyncMessage.ShowWarningMessage((s, e) =>
-                        {
-                            if (e.result == AsyncMessageResult.Yes)
-                            {
-                                props.Set(BFORCE, true);
-                                this.UpdateDensityAdjustPropInfo(props, (flg) =>
-                                {
-                                    callback(flg);
-                                });
-                            }
-                            else
-                            {
-                                callback(false);
-                            }
-                        }, 12, "file_rename_using", _oldName);
-                        break;
-                    case ResourceResult.RscLocked:
-                        Logger.Error("DensityAdjustProp edit failed by Other from {0}", _oldName);
-                        AsyncMessage.ShowErrorMessage((sender1, e1) => { callback(false); }, "file_rename_locked", _oldName);
-                        break;
-                    case ResourceResult.RscMaxEntry:
-                        Logger.Error("DensityAdjustProp edit failed by Other from {0}", Name);
-                        AsyncMessage.ShowErrorMessage((hh, t) =>
-                        {
-                            callback(false);
-                        }, "jobRes_ResourceList_MaxEntry_Add_Error", Name);
-                        break;
-                    case ResourceResult.RscModifyNG:
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        AsyncMessage.ShowErrorMessage((ee, ww) =>
-                        {
-                            // For the conflict and disk-full replies, the callback runs only when
-                            // the dialog returns OK.
-                            if (ww.result == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        }, "jobRes_ResourceList_Modify_NG_Edit_Error", Name);
-                        break;
-                    case ResourceResult.DiskFull:
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        AsyncMessage.ShowErrorMessage((ee, ww) =>
-                        {
-                            if (ww.result == AsyncMessageResult.OK)
-                            {
-                                callback(false);
-                            }
-                        }, "jobRes_ResourceList_DiskFull_Add_Error", Name);
-                        break;
-                    // Here the error dialog has no close handler, and the callback runs at once
-                    // without waiting for the user.
-                    case ResourceResult.Error:
-                        if (PageKind == ShowPageKind.EDIT)
-                        {
-                            AsyncMessage.ShowErrorMessage(null, "file_edit_error");
-                        }
-                        else
-                        {
-                            AsyncMessage.ShowErrorMessage(null, "file_new_error");
-                        }
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        callback(false);
-                        break;
-                        
-                    default:
-                        {
-                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
-                        if (PageKind == ShowPageKind.EDIT)
-                        {
-                            AsyncMessage.ShowErrorMessage((sender, e) => { callback(false); }, "file_edit_error");
-                        }
-                        else
-                        {
-                            AsyncMessage.ShowErrorMessage((sender, e) => { callback(false); }, "file_new_error");
-                        }
-                        break;
-                        }
-                }
-            });
-        }
-        /// <summary>
-        /// Writes the point pairs as In0/Out0, In1/Out1 and so on, in the order of
-        /// ControlPointCollection. Two control points give four entries.
-        /// </summary>
-        private void CreatePointData(PropDict PointData, DensityAdjustPropItemModel Collection)
-        {
-            for (int i = 0; i < Collection.ControlPointCollection.Count; i++)
-            {
-                PointData.Add("In" + i.ToString(), Collection.ControlPointCollection[i].InValue);
-                PointData.Add("Out" + i.ToString(), Collection.ControlPointCollection[i].OutValue);
-            }
-        }
-        #endregion
         /// <summary>
         /// File name disable string
         /// </summary>
         private const string DISABLETEXT = "\\/:*?\"<>|";
 
+        #endregion
 
+        #region fields
         /// <summary>
         /// Default profile name for a new profile; in EDIT mode the constructor overwrites it with
         /// the passed name, and InitDensityAdjustmentInformation copies it into the base dictionary
@@ -934,6 +136,34 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
         /// a new Name.
         /// </summary>
         private string oldName = string.Empty;
+
+        /// <summary>
+        /// Default comment copied into the base dictionary; it is always empty here, so a new
+        /// profile starts without a comment.
+        /// </summary>
+        private string _comment = string.Empty;
+
+        /// <summary>
+        /// Cache behind Collection; once built, the same instance is kept, and Load clears and
+        /// refills it instead of replacing it, so views bound to it see the change.
+        /// </summary>
+        private ObservableCollection<DensityAdjustPropItemModel> _colorCollection;
+
+        /// <summary>
+        /// Profile picked in the resource list; only set in EDIT mode, so it stays null for NEW and
+        /// is only dereferenced on EDIT paths.
+        /// </summary>
+        private ColorResourceListItemModel _selectedItem;
+        #endregion
+
+        #region Property    
+
+
+        /// <summary>
+        /// Leaves PageKind at zero, which is neither NEW nor EDIT, so Load takes the new-profile
+        /// path, Apply sends an empty origin name and reads Collection in edit order.
+        /// </summary>
+        public DensityAdjustPropModel()  { }
 
         /// <summary>
         ///  Initializes a new instance of the <see cref="DensityAdjustPropModel"/> class
@@ -961,5 +191,806 @@ namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Models
             // The factory receives the saved name after a successful save.
             this.Factory = _factory;
         }
+        /// <summary>
+        /// Gets or sets Name
+        /// </summary>
+        public string Name
+        {
+            get
+            {
+                // Stored under "ProfileName", the key InitDensityAdjustmentInformation sets, not
+                // under the NAME constant used for server dictionaries.
+                return base.Get<string>("ProfileName");
+            }
+            set
+            {
+                base.Set<string>("ProfileName", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets Comment
+        /// </summary>
+        public string Comment
+        {
+            get
+            {
+                return base.Get<String>(COMMENT);
+            }
+            set
+            {
+                base.Set<String>(COMMENT, value);
+            }
+        }
+
+        // Ver4.0 (Color-Balance) add ---------->
+        /// <summary>
+        /// Gets or sets IsShowAllColorCurves
+        /// </summary>
+        public bool IsShowAllColorCurves
+        {
+            get
+            {
+                return base.Get<bool>("IsShowAllColorCurves");
+            }
+            set
+            {
+                base.Set<bool>("IsShowAllColorCurves", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets DensityAdjustPropertyInformation
+        /// </summary>
+        public PropArray DensityAdjustPropertyInformation
+        {
+            get
+            {
+                // Array of one dictionary per colour, each with EditColor, PointCollection and
+                // ColorPoint entries; Collection builds its item models from it, so Load must have
+                // set it before Collection is first read.
+                return base.Get<PropArray>("DensityAdjustPropertyInformation");
+            }
+            set
+            {
+                base.Set<PropArray>("DensityAdjustPropertyInformation", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets SelectedColorValue
+        /// </summary>
+        public string SelectedColorValue
+        {
+            get
+            {
+                // The selected colour as a string; the default set on load is "1".
+                return base.Get<string>("SelectedColorValue");
+            }
+            set
+            {
+                base.Set<string>("SelectedColorValue", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets IsExceptionalBlackChecked
+        /// </summary>
+        public bool IsExceptionalBlackChecked
+        {
+            get
+            {
+                return base.Get<bool>("BlackExceptionalCheck");
+            }
+            set
+            {
+                base.Set<bool>("BlackExceptionalCheck", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets IsExceptionalMagentaChecked
+        /// </summary>
+        public bool IsExceptionalMagentaChecked
+        {
+            get
+            {
+                return base.Get<bool>("MagentaExceptionalCheck");
+            }
+            set
+            {
+                base.Set<bool>("MagentaExceptionalCheck", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets IsExceptionalCyanChecked
+        /// </summary>
+        public bool IsExceptionalCyanChecked
+        {
+            get
+            {
+                return base.Get<bool>("CyanExceptionalCheck");
+            }
+            set
+            {
+                base.Set<bool>("CyanExceptionalCheck", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets IsExceptionalYellowChecked
+        /// </summary>
+        public bool IsExceptionalYellowChecked
+        {
+            get
+            {
+                return base.Get<bool>("YellowExceptionalCheck");
+            }
+            set
+            {
+                base.Set<bool>("YellowExceptionalCheck", value);
+            }
+        }
+        /// <summary>
+        /// Gets or sets IsExceptionalRGBChecked
+        /// </summary>
+        public bool IsExceptionalRGBChecked
+        {
+            get
+            {
+                // Stands for all three of R, G and B: Load sets it only when RExceptional,
+                // GExceptional and BExceptional are all true, and Apply sends it as the single
+                // TwoColorExceptional flag.
+                return base.Get<bool>("IsExceptionalRGBChecked");
+            }
+            set
+            {
+                base.Set<bool>("IsExceptionalRGBChecked", value);
+            }
+        }
+
+        /// <summary>
+        /// Gets or sets Collection
+        /// </summary>
+        public ObservableCollection<DensityAdjustPropItemModel> Collection
+        {
+            get
+            {
+                // Returns the cached collection, so later changes to
+                // DensityAdjustPropertyInformation are not picked up by this getter; Load
+                // refreshes the cache itself.
+                if (_colorCollection != null)
+                {
+                    return _colorCollection;
+                }
+
+                _colorCollection = new ObservableCollection<DensityAdjustPropItemModel>();
+               
+                // The cast to object[] needs the array that Load puts into the base dictionary, so
+                // this getter depends on Load having run.
+                PropArray DensityAdjustArray = this.DensityAdjustPropertyInformation;
+                var result = from x in (object[])DensityAdjustArray.item
+                             select new DensityAdjustPropItemModel((PropDict)x);
+                this._colorCollection.Clear();
+
+                foreach (var rec in result)
+                {
+                    // Each item's ColorPoint array of In/Out dictionaries becomes its own editable
+                    // control-point list.
+                    rec.ControlPointCollection = CoverToObservableCollection(rec.ColorPoint);
+                    this._colorCollection.Add(rec);
+                }
+
+                return _colorCollection;
+            }
+            set
+            {
+                this._colorCollection = value;
+            }
+        }
+
+        /// <summary>
+        /// Set by the constructor; Load, UpdateDensityAdjustProp and the result handler all branch
+        /// on it.
+        /// </summary>
+        public ShowPageKind PageKind { get; set; }
+
+        public ColorResourceListItemModel SelectedItem 
+        {
+            get
+            {
+                return this._selectedItem;
+            }
+            set 
+            {
+                this._selectedItem = value;
+            }
+        }
+
+        public DensityAdjustPropFactory Factory { get; set; }
+
+        // Ver4.0 (Color-Balance) add ----------<
+
+        public uint EditType
+        {
+            // Set to 1 on load; it is kept in the base dictionary only and is not among the values
+            // UpdateDensityAdjustProp sends.
+            get { return base.Get<uint>(EDIT_TYPE); }
+            set { base.Set<uint>(EDIT_TYPE, value); }
+        }
+        #endregion
+
+        #region Private method
+        /// <summary>
+        /// Cover PropArray To ObservableCollection
+        /// </summary>
+        /// <param name="array"></param>
+        /// <returns></returns>
+        private ObservableCollectionWithSort<ControlPointItem> CoverToObservableCollection(PropArray array)
+        {
+            // Builds a new list on every call, so each colour gets its own control-point
+            // collection; an empty array gives an empty list.
+            ObservableCollectionWithSort<ControlPointItem> itemList = new ObservableCollectionWithSort<ControlPointItem>();
+            var query = from x in (object[])array.item
+                        select new ControlPointItem((PropDict)x);
+            itemList.Clear();
+            foreach (var rec in query)
+            {
+                rec.InValue=rec.InValue;
+                rec.OutValue = rec.OutValue;
+
+                itemList.Add(rec);
+            }
+            return itemList;
+        }
+
+        /// <summary>
+        /// Load
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void Load(Action<bool> completed)
+        {
+            // Runs first in both modes: it installs the default dictionary that every property
+            // getter reads, and the EDIT callback then overwrites parts of it.
+            InitDensityAdjustmentInformation();
+
+            if (PageKind == ShowPageKind.EDIT)
+            {
+                var _param = new PrintService.PropDict();
+                _param.Add(NAME, SelectedItem.Name);
+                // Remembered for the locked and in-use messages shown on save.
+                oldName = SelectedItem.Name;
+
+                // Completes asynchronously; every branch of the callback calls completed exactly
+                // once.
+                ResourceProxy.GetDensityAdjustProfile(_param, (PrintService.ResourceResult result, PrintService.PropDict dict) =>
+                {
+                    if (PrintService.ResourceResult.SUCCESS == result)
+                    {
+                        // A successful call that returns no data still ends the load with false,
+                        // without logging.
+                        if (dict.item != null)
+                        {
+                            PropDict cf = new PropDict();
+                            PropDict m = new PropDict();
+                            PropDict yf = new PropDict();
+                            PropDict k = new PropDict();
+                            PropDict o = new PropDict();
+                            PropDict v = new PropDict();
+                            PropDict g = new PropDict();
+
+                            // Local array with the same name as the property; it is filled
+                            // completely and only then assigned to the property.
+                            PropArray DensityAdjustPropertyInformation = new PropArray();
+
+                            // The server returns the C, M, Y and K curves as dictionaries of
+                            // X0/Y0, X1/Y1, ... pairs.
+                            cf = dict.Get<PropDict>(DensityAdjustPropModel.CPOINTDATA);
+                            m = dict.Get<PropDict>(DensityAdjustPropModel.MPOINTDATA);
+                            yf = dict.Get<PropDict>(DensityAdjustPropModel.YPOINTDATA);
+                            k = dict.Get<PropDict>(DensityAdjustPropModel.KPOINTDATA);
+                            // Orange and violet get the identity line from (0,0) to (100,100) in
+                            // the same X/Y form, since they are not read from the server
+                            // dictionary.
+                            o.Add(DensityAdjustPropModel.XFIRST, 0.0);
+                            o.Add(DensityAdjustPropModel.YFIRST, 0.0);
+                            o.Add(DensityAdjustPropModel.XEND, 100.0);
+                            o.Add(DensityAdjustPropModel.YEND, 100.0);
+                            v.Add(DensityAdjustPropModel.XFIRST, 0.0);
+                            v.Add(DensityAdjustPropModel.YFIRST, 0.0);
+                            v.Add(DensityAdjustPropModel.XEND, 100.0);
+                            v.Add(DensityAdjustPropModel.YEND, 100.0);
+                            g.Add(DensityAdjustPropModel.XFIRST, 0.0);
+                            g.Add(DensityAdjustPropModel.YFIRST, 0.0);
+                            g.Add(DensityAdjustPropModel.XEND, 100.0);
+                            g.Add(DensityAdjustPropModel.YEND, 100.0);
+
+                            // Append order fixes the Collection indexes: 0 cyan, 1 magenta, 2
+                            // yellow, 3 black, 4 orange, 5 violet; UpdateDensityAdjustProp reads
+                            // indexes 0 to 3 in this order when editing. The third argument only
+                            // becomes the EditColor text.
+                            GetPointData(cf, DensityAdjustPropertyInformation, 1);
+                            GetPointData(m, DensityAdjustPropertyInformation, 2);
+                            GetPointData(yf, DensityAdjustPropertyInformation, 3);
+                            GetPointData(k, DensityAdjustPropertyInformation, 0);
+                            GetPointData(o, DensityAdjustPropertyInformation, 4);
+                            GetPointData(v, DensityAdjustPropertyInformation, 5);
+
+                            // Replacing the array in the base dictionary does not reset the
+                            // Collection cache, hence the explicit clear-and-refill below.
+                            this.DensityAdjustPropertyInformation = DensityAdjustPropertyInformation;
+
+                            var result1 = from x in (object[])DensityAdjustPropertyInformation.item
+                                          select new DensityAdjustPropItemModel((PropDict)x);
+
+                            // If Collection was not built yet, the getter first builds it from the
+                            // array just set; Clear then empties it before the same items are
+                            // added again.
+                            Collection.Clear();
+                            foreach (var rec in result1)
+                            {
+                                rec.ControlPointCollection = CoverToObservableCollection(rec.ColorPoint);
+                                Collection.Add(rec);
+                            }
+
+                            // Overwrite the default name and comment with the stored ones, then
+                            // copy the per-colour exceptional flags.
+                            Name = dict.Get<string>(DensityAdjustPropModel.NAME);
+                            Comment = dict.Get<string>(DensityAdjustPropModel.COMMENT);
+                            IsExceptionalCyanChecked = dict.Get<Boolean>(DensityAdjustPropModel.CEXCEPTIONAL);
+                            IsExceptionalMagentaChecked = dict.Get<Boolean>(DensityAdjustPropModel.MEXCEPTIONAL);
+                            IsExceptionalYellowChecked = dict.Get<Boolean>(DensityAdjustPropModel.YEXCEPTIONAL);
+                            IsExceptionalBlackChecked = dict.Get<Boolean>(DensityAdjustPropModel.KEXCEPTIONAL);
+                            bool isE = dict.Get<bool>("RExceptional");
+                            bool isF = dict.Get<bool>("GExceptional");
+                            bool isH = dict.Get<bool>("BExceptional");
+                            // RGB counts as exceptional only when all three flags are true; for
+                            // example R true, G true, B false gives false.
+                            if(isE && isF!=false && isH!=false)
+                            {
+                                IsExceptionalRGBChecked=true;
+                            }
+                            else
+                            {
+                                IsExceptionalRGBChecked=false;
+                            }
+                            // Curves, name, comment and flags are all set before true is reported,
+                            // so the caller sees a fully loaded model.
+                            completed(true);
+                        }
+                        else
+                        {
+                            completed(false);
+                        }
+                    }
+                    else
+                    {
+                        // Any non-success result is logged and ends the load with false.
+                        Logger.Error("UserTrcProfile edit failed.");
+
+                        completed(false);
+                    }
+                });
+            }
+            else
+            {
+               // New profile: there is nothing to fetch, and the defaults just installed are the
+               // starting state.
+               completed(true);
+            }
+        }
+
+        /// <summary>
+        /// Init Property Information
+        /// </summary>
+        private void InitDensityAdjustmentInformation() 
+        {
+            //ProfileName; Name of ProfileName
+            //Comment; The comment attached to the TRC Profile
+            //IsShowAllColorCurves; Is all color curve displayed in TRC curve Preview area
+            //SelectedColorValue; The color value of the selected color in TRC curve Preview area
+            //BlackExceptionalCheck; Is Black button checked as an exceptional color       
+            //BlackExceptionalValue; The value of Black as an exceptional color
+            //CyanExceptionalCheck; Is Cyan button checked as an exceptional color
+            //CyanExceptionalValue; The value of Cyan as an exceptional color
+            //MagentaExceptionalCheck;Is Magenta button checked as an exceptional color
+            //MagentaExceptionalValue; The value of Magenta as an exceptional color
+            //YellowExceptionalCheck; Is Yellow button checked as an exceptional color
+            //YellowExceptionalValue; The value of Yellow as an exceptional color
+            //OrangeExceptionalCheck; Is Orange button checked as an exceptional color
+            //OrangeExceptionalValue; The value of Orange as an exceptional color
+            //GreenExceptionalCheck; Is Green button checked as an exceptional color
+            //GreenExceptionalValue; The value of Green as an exceptional color
+            //VioletExceptionalCheck; Is Violet button checked as an exceptional color
+            //VioletExceptionalValue; The value of Violet as an exceptional color
+            //    "DensityAdjustPropertyInformation": Property information list of TRC curve
+            //        * "EditColor": Editing color name
+            //        * "PointCollection": Control point collection information list of editing colors
+            //                             * "InValue": Input value X
+            //                             * "OutValue": Outptu value Y
+            //    "IsExceptionalRGBChecked": Is RGB checked as an exceptional color
+
+            PrintService.PropDict propertyInfomation = new PropDict();
+
+            // These keys must match the ones the properties pass to base.Get/Set, or a property
+            // would read a value that was never put into the dictionary.
+            propertyInfomation.Add("ProfileName", name);
+            propertyInfomation.Add(DensityAdjustPropModel.COMMENT, _comment);
+
+            propertyInfomation.Add("IsShowAllColorCurves", false);
+            // Added as object, so the stored value is the string "1", matching
+            // SelectedColorValue's string type.
+            propertyInfomation.Add<object>("SelectedColorValue", 1.ToString());
+            propertyInfomation.Add("BlackExceptionalCheck", false);
+            propertyInfomation.Add("BlackExceptionalValue", 0.0);
+            propertyInfomation.Add("CyanExceptionalCheck", false);
+            propertyInfomation.Add("CyanExceptionalValue", 0.0);
+            propertyInfomation.Add("MagentaExceptionalCheck", false);
+            propertyInfomation.Add("MagentaExceptionalValue", 0.0);
+            propertyInfomation.Add("YellowExceptionalCheck", false);
+            propertyInfomation.Add("YellowExceptionalValue", 0.0);
+            propertyInfomation.Add("OrangeExceptionalCheck", false);
+            propertyInfomation.Add("OrangeExceptionalValue", 0.0);
+            propertyInfomation.Add("GreenExceptionalCheck", false);
+            propertyInfomation.Add("GreenExceptionalValue", 0.0);
+            propertyInfomation.Add("VioletExceptionalCheck", false);
+            propertyInfomation.Add("VioletExceptionalValue", 0.0);
+            // The u suffix makes the value a uint, matching the Get<uint> in EditType.
+            propertyInfomation.Add(EDIT_TYPE, 1u);
+            // TRC curve property information list
+            PrintService.PropArray densityAdjustPropertyInformation = new PropArray();
+
+            // One default curve per enum member, in the order Enum.GetValues returns them
+            // (ascending by underlying value); for a new profile that order decides the Collection
+            // indexes that UpdateDensityAdjustProp reads.
+            foreach (CommonInfoEnum.COMM_COLOR_TYPE DensityAdjustColorEnum in Enum.GetValues(typeof(CommonInfoEnum.COMM_COLOR_TYPE)))
+            {
+                // Property information
+                int value = (int)DensityAdjustColorEnum;
+                String enumName = Enum.GetName(typeof(CommonInfoEnum.COMM_COLOR_TYPE), value).ToString();
+                // Skips the INVALID_COLOR member by comparing names.
+                if (enumName != CommonInfoEnum.COMM_COLOR_TYPE.INVALID_COLOR.ToString())
+                {
+                    PrintService.PropDict densityAdjustPropertyDict = new PropDict();
+                    //  Editing color name
+                    densityAdjustPropertyDict.Add("EditColor", value.ToString());
+                    //  Control point collection information list of editing colors
+                    densityAdjustPropertyDict.Add<object>(DensityAdjustPropModel.POINTCOLLECTION, null);
+
+                    // Two points give an identity curve: input 0 maps to output 0 and input 100
+                    // maps to output 100.
+                    PrintService.PropArray colorPointCollection = new PropArray();
+
+                    // First control point
+                    PrintService.PropDict colorPointDict1 = new PropDict();
+                    colorPointDict1.Add(DensityAdjustPropModel.INVALUE, 0.0);
+                    colorPointDict1.Add(DensityAdjustPropModel.OUTVALUE, 0.0);
+                    colorPointCollection.Add(colorPointDict1);
+
+                    // Second control point
+                    PrintService.PropDict colorPointDict2 = new PropDict();
+                    colorPointDict2.Add(DensityAdjustPropModel.INVALUE, 100.0);
+                    colorPointDict2.Add(DensityAdjustPropModel.OUTVALUE, 100.0);
+                    colorPointCollection.Add(colorPointDict2);
+
+                    // The points are stored under ColorPoint, while PointCollection stays null.
+                    densityAdjustPropertyDict.Add(DensityAdjustPropModel.COLORPOINT, colorPointCollection);
+
+                    densityAdjustPropertyInformation.Add(densityAdjustPropertyDict);
+                }
+            }
+
+            // TRC curve property information list
+            propertyInfomation.Add("DensityAdjustPropertyInformation", densityAdjustPropertyInformation);
+
+            propertyInfomation.Add("IsExceptionalRGBChecked", false);
+
+            // Hands the finished dictionary to the base class; the property getters above read the
+            // keys set here.
+            base.SetOriginalDict(propertyInfomation);
+        }
+
+        /// <summary>
+        /// GetPointData
+        /// </summary>
+        /// <param name="pointData"></param>
+        /// <param name="colorAry"></param>
+        /// <param name="colorIndex"></param>
+        private void GetPointData(PrintService.PropDict pointData, PrintService.PropArray colorAry, int colorIndex)
+        {
+            //Temp property dictionary
+            PrintService.PropDict tmpDict = new PropDict();
+
+            //  Editing color name
+            tmpDict.Add(DensityAdjustPropModel.EDITCOLOR, colorIndex.ToString());
+            //  Control point collection information list of editing colors
+            tmpDict.Add<object>(DensityAdjustPropModel.POINTCOLLECTION, null);
+
+            //Temp property Array
+            PrintService.PropArray collectionAry = new PropArray();
+            //Temp property Dictionary
+            PrintService.PropDict items = new PropDict();
+
+            // Each point uses two entries, so the count is half the dictionary size rounded down:
+            // the four-entry identity dictionary gives 2 points, (X0,Y0) = (0,0) and (X1,Y1) =
+            // (100,100). Keys are read by index, so they must run without gaps from 0.
+            int pointCount = pointData.Length / 2;
+            for (int i = 0;i<pointCount; i++)
+            {
+                // A new dictionary per point, so each array element is a separate object.
+                items = new PropDict();
+                double XValue = pointData.Get<double>("X" + i.ToString());
+                double YValue = pointData.Get<double>("Y" + i.ToString());
+                items.Add(DensityAdjustPropModel.INVALUE, XValue);
+                items.Add(DensityAdjustPropModel.OUTVALUE, YValue);
+                collectionAry.Add(items);
+            }
+
+            tmpDict.Add(DensityAdjustPropModel.COLORPOINT, collectionAry);
+            // Appends, so the caller's call order sets each colour's position in the array.
+            colorAry.Add(tmpDict);
+        }
+
+        /// <summary>
+        /// Apply
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void Apply(Action<bool> completed)
+        {
+            // Only an exactly empty name is rejected; the warning offers only OK, and the apply
+            // reports false without contacting the server.
+            if (String.Empty.Equals(this.Name))
+            {
+                AsyncMessage.ShowWarningMessage(null, (int)AsyncMessageButton.OK_ONLY, "Profile_edit_none_error");
+                completed(false);
+                return;
+            }
+
+            // The wrapper only forwards the save result to the caller's completed.
+            Action<bool> _completed = null;
+
+            if (null == _completed)
+            {
+                _completed = delegate(bool updateRet)
+                {
+                    completed(updateRet);
+                };
+            }            
+
+            UpdateDensityAdjustProp(_completed);
+        }
+
+        
+        /// <summary>
+        /// Update a Density(Memory Color) Profile
+        /// </summary>
+        /// <param name="callback">callback method</param>
+        private void UpdateDensityAdjustProp(Action<bool> callback)
+        {
+            PrintService.PropDict props = new PrintService.PropDict();
+            props.Add(DensityAdjustPropModel.NAME, this.Name);
+            props.Add(DensityAdjustPropModel.COMMENT, this.Comment);
+            // The origin name is the name the profile was selected under in EDIT, and empty in
+            // NEW.
+            if (PageKind == ShowPageKind.EDIT)
+            {
+                props.Add(DensityAdjustPropModel.ORIGINNAME, SelectedItem.Name);
+            }
+            else
+            {
+                props.Add(DensityAdjustPropModel.ORIGINNAME, String.Empty);
+            }
+            // The first attempt is never forced; bForce and isExist only become true after the
+            // user confirms an overwrite in the result handler.
+            props.Add(DensityAdjustPropModel.BFORCE, false);
+            // Timestamp in the current culture's default date and time format.
+            props.Add(DensityAdjustPropModel.UPDATED, DateTime.Now.ToString());
+            props.Add("isExist", false);
+            PrintService.PropDict cf = new PrintService.PropDict();
+            PrintService.PropDict m = new PrintService.PropDict();
+            PrintService.PropDict y = new PrintService.PropDict();
+            PrintService.PropDict k = new PrintService.PropDict();
+
+            // Each colour's Collection index depends on the mode: for a new profile it follows the
+            // enum order from InitDensityAdjustmentInformation, read here as K, C, M, Y; for an
+            // edited profile it follows Load's append order C, M, Y, K. Changing either order
+            // means changing these indexes too.
+            if (PageKind == ShowPageKind.NEW)
+            {
+                CreatePointData(k, Collection[0]);
+                CreatePointData(cf, Collection[1]);
+                CreatePointData(m, Collection[2]);
+                CreatePointData(y, Collection[3]);
+            }
+            else
+            {
+                CreatePointData(cf, Collection[0]);
+                CreatePointData(m, Collection[1]);
+                CreatePointData(y, Collection[2]);
+                CreatePointData(k, Collection[3]);
+            }
+
+            // Each curve is sent as In0/Out0, In1/Out1, ... pairs built by CreatePointData.
+            props.Add(DensityAdjustPropModel.CPOINTDATA, cf);
+            props.Add(DensityAdjustPropModel.MPOINTDATA, m);
+            props.Add(DensityAdjustPropModel.YPOINTDATA, y);
+            props.Add(DensityAdjustPropModel.KPOINTDATA, k);
+
+            props.Add(DensityAdjustPropModel.CEXCEPTIONAL, this.IsExceptionalCyanChecked);
+            props.Add(DensityAdjustPropModel.MEXCEPTIONAL, this.IsExceptionalMagentaChecked);
+            props.Add(DensityAdjustPropModel.YEXCEPTIONAL, this.IsExceptionalYellowChecked);
+            props.Add(DensityAdjustPropModel.KEXCEPTIONAL, this.IsExceptionalBlackChecked);
+            // The single RGB flag is sent under TwoColorExceptional.
+            props.Add(DensityAdjustPropModel.TWOCOLOREXCEPTIONAL,this.IsExceptionalRGBChecked);
+            UpdateDensityAdjustPropInfo(props, (updateRet) => 
+            {
+                callback(updateRet);
+            });
+        }
+
+        /// <summary>
+        /// Update a Density(Memory Color) Profile
+        /// </summary>
+        /// <param name="props">Property information dictionary</param>
+        /// <param name="callback">callback</param>
+        public void UpdateDensityAdjustPropInfo(PrintService.PropDict props, Action<bool> callback)
+        {                       
+            // Called again from the overwrite prompts with the same props dictionary, so flags set
+            // for one retry stay set on the next; on every path the callback runs at most once.
+            ResourceProxy.UpdateDensityAdjustProfile(props, result =>
+            {
+                switch (result)
+                {
+                    // Time out
+                    case PrintService.ResourceResult.TIMEOUT:
+                        // Timeout: the error message names the profile, and false is reported only
+                        // when the user answers OK.
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                                          {
+                                                              if (e.result == AsyncMessageResult.OK)
+                                                              {
+                                                                  callback(false);
+                                                              }
+                                                          },
+                                                      "jobRes_ResourceList_Modify_NG_Edit_Error",
+                                                      Name);
+                        break;
+                    // OTHER
+                    case PrintService.ResourceResult.OTHER:
+                        // Edit mode
+                        if (PageKind == ShowPageKind.EDIT)
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "file_edit_error");
+                        }
+                        // New mode
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(null, "file_new_error");
+                        }
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        callback(false);
+                        break;
+                    // SUCCESS
+                    case PrintService.ResourceResult.SUCCESS:
+                        // On success the factory gets the saved name before the caller hears true.
+                        Factory.SetFactoryProps(null, this.Name);
+                        Logger.Debug("DensityAdjustProp edit succeeded from {0}", Name);
+                        callback(true);
+                        break;
+                    // Disk Full
+                    case PrintService.ResourceResult.DISKFULL:
+                        // Disk full: as with a timeout, false is reported only when the message is
+                        // closed with OK.
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                                          {
+                                                              if (e.result == AsyncMessageResult.OK)
+                                                              {
+                                                                  callback(false);
+                                                              }
+                                                          },
+                                                      "jobRes_ResourceList_DiskFull_Add_Error",
+                                                      this.Name);
+                        break;
+                    // Max Entry
+                    case PrintService.ResourceResult.MAXENTRY:
+                        Logger.Error("DensityAdjustProp edit failed by Other from {0}", Name);
+                        // Max entries: the delegate ignores the button, so false is reported
+                        // whenever the message closes.
+                        AsyncMessage.ShowErrorMessage(delegate { callback(false); },
+                                                      "jobRes_ResourceList_MaxEntry_Add_Error",
+                                                      this.Name);
+                        break;
+
+                    // Same name exists
+                    case PrintService.ResourceResult.SAMENAMEEXISTS:
+                        // Same name: YES sets isExist and bForce and sends the same props again;
+                        // NO reports false.
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.YES)
+                            {
+                                props.Set<bool>("isExist", true);
+                                props.Set<bool>(BFORCE, true);
+                                // The retry's result, including any further prompt, flows to the
+                                // original callback.
+                                UpdateDensityAdjustPropInfo(props, (updateRet) =>
+                                {
+                                    callback(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback(false);
+                            }
+                        }, (int)AsyncMessageButton.YES_NO, "densityAdjust_sameName_notify");
+                        break;
+                    // Resource Locked
+                    case PrintService.ResourceResult.LOCKED:
+                        // Locked messages use oldName, the name recorded in Load; for a new
+                        // profile it stays empty.
+                        Logger.Error("DensityAdjustProp edit failed by Other from {0}", oldName);
+                        AsyncMessage.ShowErrorMessage(delegate { callback(false); },
+                                                      "file_rename_locked",
+                                                      oldName);
+                        break;
+                    // Resource Using
+                    case PrintService.ResourceResult.USING:
+                        AsyncMessage.ShowWarningMessage((sender, e) =>
+                        {
+                            if (e.result == AsyncMessageResult.YES)
+                            {
+                                // In use: YES sets only bForce before resending; isExist keeps
+                                // whatever value it already had.
+                                props.Set<bool>(BFORCE, true);
+                                UpdateDensityAdjustPropInfo(props, (updateRet) =>
+                                {
+                                    callback(updateRet);
+                                });
+                            }
+                            else
+                            {
+                                callback(false);
+                            }
+                        }, (int)AsyncMessageButton.YES_NO, "file_rename_using", oldName);
+                        break;
+                    // Any other result is logged and reports false after the mode-specific error
+                    // message closes.
+                    default:
+                        Logger.Error("OutputProfile edit failed by Other from {0}", Name);
+                        // Edit mode
+                        if (PageKind == ShowPageKind.EDIT)
+                        {
+                            AsyncMessage.ShowErrorMessage(delegate { callback(false); }, "file_edit_error");
+                        }
+                        // New mode
+                        else
+                        {
+                            AsyncMessage.ShowErrorMessage(delegate { callback(false); }, "file_new_error");
+                        }
+                        break;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Create PointData
+        /// </summary>
+        /// <param name="PointData">PointData</param>
+        /// <param name="Collection">DensityAdjustPropItemModel</param>
+        private void CreatePointData(PrintService.PropDict PointData, DensityAdjustPropItemModel Collection)
+        {
+            // Writes one In/Out pair per control point in list order; with the default two points
+            // this gives In0 = 0, Out0 = 0, In1 = 100, Out1 = 100. An empty list writes nothing.
+            for (int i = 0; i < Collection.ControlPointCollection.Count; i++)
+            {
+                PointData.Add("In" + i.ToString(), Collection.ControlPointCollection[i].InValue);
+                PointData.Add("Out" + i.ToString(), Collection.ControlPointCollection[i].OutValue);
+            }
+        }
+
+        #endregion
     }
 }

@@ -1,17 +1,21 @@
+/*
+ * Code-behind for a user control whose markup holds just an empty LayoutRoot grid, so construction
+ * only runs InitializeComponent.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.DensityAdjust.Views
 {
-    /// <summary>
-    /// View Density Adjust Properties dialog.
-    /// </summary>
     public partial class DensityAdjustPropView
     {
-        /// <summary>
-        /// Initializes a new instance of the DensityAdjustPropView class.
-        /// </summary>
         public DensityAdjustPropView()
         {
-            // The view has no code-behind logic; its layout comes entirely from the XAML.
-            this.InitializeComponent();
+            InitializeComponent();
         }
     }
 }

@@ -1,81 +1,92 @@
-#region Using
+/*
+ * Edits spot colour tint curves as lists of control points, one list per colour channel, on top of
+ * a TintCurveModel. At construction the model's channel items are indexed by colour type. The
+ * selected colour then decides which channel's point list becomes PointData, the live list that
+ * the curve and the point grid show. Each read of PointData compares it with a private snapshot; a
+ * difference marks the model as changed and, while the exceptional colour is selected, copies the
+ * points into every other channel. Nested add, edit and delete commands take this view model as
+ * their parameter, check the selection and the 32-point limit, and change PointData directly.
+ */
 using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Linq;
-using System.Windows;
-using System.Windows.Input;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Collections.Generic;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
 using TalviTec.PPSP.Framework;
 using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.ResourceManager.Cms.SpotColor.Models;
+using System.Windows;
 using TalviTec.PPSP.Services;
-#endregion Using
+using System.Windows.Input;
+using System.Linq;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Framework.Views;
+using System.Collections;
+using TalviTec.PPSP.Framework.ViewModels.Media;
+using TalviTec.PPSP.Framework.Views.Media;
+using Telerik.Windows.Controls;
+using TalviTec.PPSP.Foundation;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
 {
+    /// <summary>
+    /// Most properties pass straight through to the model; the live point list, its snapshot and
+    /// the colour dictionary are the only state held here.
+    /// </summary>
     public class TintCurveVM : PropsDialogViewModel<TintCurveModel>
     {
-        #region Field
+        /// <summary>
+        /// The same model is handed to the base constructor; Name, Comment, the value ranges, the
+        /// selected colour and the changed flag are all read from and written to it.
+        /// </summary>
+        private TintCurveModel model;
+
+        #region Variable
+        /// <summary>
+        /// Channel items keyed by colour type, filled once by GetPointData. SetPointDataInformation
+        /// looks up a key here, so a selectable colour missing from the model's collection throws
+        /// KeyNotFoundException.
+        /// </summary>
+        private Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, TintCurveItemModel> pointItem;
         private ObservableCollection<TintCurveItemModel> inOutData = new ObservableCollection<TintCurveItemModel>();
+        /// <summary>
+        /// Live point list shown as the curve. After a colour is chosen it is that channel's own
+        /// ControlPointCollection, not a copy, so adds, deletes and out-value edits change the
+        /// model directly.
+        /// </summary>
+        private ObservableCollectionWithSort<ControlPointItem> pointData = new ObservableCollectionWithSort<ControlPointItem>();
+        /// <summary>
+        /// Colour value shown before the latest change of SelectedColorValue; SetInOutData skips
+        /// the channel with this value, so that channel keeps its own points.
+        /// </summary>
+        private string strBeforeColorValue = string.Empty;
+
+        private double addInValue;
+        private double addOutValue;
+        private int _pointSelectedIndex = -1;
         private const double EXCEPTIONAL_COLOR_VALUE_MIN_IN = 0;
         private const double EXCEPTIONAL_COLOR_VALUE_MIN_OUT = 0;
+        /// <summary>
+        /// Upper bound on points per channel, checked by AddPointCommandImpl before it adds a
+        /// point.
+        /// </summary>
         private const int POINTDATA_ITEMS_COUNT_MAX = 32;
-        private TintCurveModel model;
-        private Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, TintCurveItemModel> pointItem;
-        private ObservableCollectionWithSort<ControlPointItem> pointData = new ObservableCollectionWithSort<ControlPointItem>();
-        private string strBeforeColorValue = string.Empty;
-        #endregion Field
-
-        #region private field
-        /// <summary>
-        /// Add Point のIn値
-        /// </summary>
-        private double addInValue;
-        /// <summary>
-        /// Add Point のOut値
-        /// </summary>
-        private double addOutValue;
-        /// <summary>
-        /// Add Point 用のコマンド(Button連携)
-        /// </summary>
         private AddPointCommandImpl addPointCmd;
-        /// <summary>
-        /// Edit Point 用のコマンド(Button連携)
-        /// </summary>
         private EditCommandImpl editPointCmd;
-        /// <summary>
-        /// point表の選択アイテム
-        /// </summary>
-        protected ControlPointItem selectedItem;
-        /// <summary>
-        /// Delete Point 用のコマンド
-        /// </summary>
+        protected ItemModel selectedItem;
         private DeleteCommandImpl deletePointCmd;
         /// <summary>
-        /// Sortを実行しようとしているコレクション
+        /// Snapshot of the In/Out values of pointData, rebuilt by CopyPointData; the PointData
+        /// getter compares the live list against it to notice edits. It stays null until the
+        /// PointData setter first runs.
         /// </summary>
         private ObservableCollection<ControlPointItem> collection;
         /// <summary>
-        /// _pointSelectedIndex
-        /// </summary>
-        private int _pointSelectedIndex = -1;
-
-        /// <summary>
-        /// Exceptional color values
+        /// Upper limit written to a point's MaxOutValue when that point is selected.
         /// </summary>
         private double _exceptionalValueOutMax;
 
         /// <summary>
-        /// Exceptional color values
-        /// </summary>
-        private double _exceptionalValueInMax;
-        #endregion private field
-
-        #region Property
-        /// <summary>
-        /// Gets or sets ExceptionalValueOutMax
+        /// Output value editing max value of exceptional color.
         /// </summary>
         public double ExceptionalValueOutMax
         {
@@ -83,7 +94,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
             {
                 return this._exceptionalValueOutMax;
             }
-
             set
             {
                 this._exceptionalValueOutMax = value;
@@ -92,15 +102,20 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
         }
 
         /// <summary>
-        /// Gets ExceptionalValueOutMin
+        /// Output value editing min value of exceptional color.
         /// </summary>
         public double ExceptionalValueOutMin
         {
-            get { return EXCEPTIONAL_COLOR_VALUE_MIN_OUT; }
+            get
+            {
+                return EXCEPTIONAL_COLOR_VALUE_MIN_OUT;
+            }
         }
 
+        private double _exceptionalValueInMax;
+
         /// <summary>
-        /// Gets or sets ExceptionalValueInMax
+        /// Input value editing max value of exceptional color.
         /// </summary>
         public double ExceptionalValueInMax
         {
@@ -108,7 +123,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
             {
                 return this._exceptionalValueInMax;
             }
-
             set
             {
                 this._exceptionalValueInMax = value;
@@ -117,253 +131,222 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
         }
 
         /// <summary>
-        /// Gets ExceptionalValueInMin
+        /// Input value editing min value of exceptional color.
         /// </summary>
         public double ExceptionalValueInMin
         {
-            get { return EXCEPTIONAL_COLOR_VALUE_MIN_IN; }
+            get
+            {
+                return EXCEPTIONAL_COLOR_VALUE_MIN_IN;
+            }
         }
 
-        /// <summary>
-        /// Gets or sets PointData
-        /// </summary>
+        #endregion Variable
+
+        #region Property
         public ObservableCollectionWithSort<ControlPointItem> PointData
         {
             get
             {
-                // The getter doubles as change detection: when the live points differ from the
-                // snapshot in collection, the snapshot is refreshed and the model is flagged as
-                // changed, so every read after an edit can mark the curve dirty.
+                // Any difference in count or in an exact In/Out pair counts as a change. For
+                // example, editing a point's OutValue from 40 to 45 keeps the count the same, but
+                // no snapshot point matches 45, so this branch runs.
                 if (!ComparePointData(collection, pointData))
                 {
+                    // The snapshot is refreshed before SetInOutData because that method reads
+                    // PointData again; the second read then finds no difference, which stops the
+                    // getter from recursing.
                     CopyPointData(ref collection, pointData);
                     PointDataChangedFlag = true;
-                    // Cyan is the source curve; while it is shown, any detected change is copied
-                    // to the other colours' point lists.
-                    if (((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString().Equals(model.SelectedColorValue.ToString()))
+                    
+                    // Copy the points to the other colors while the exceptional color is edited.
+                    if (((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color).ToString().Equals(model.SelectedColorValue.ToString()))
                     {
                         SetInOutData();
                     }
                 }
-
                 return pointData;
             }
-
             set
             {
+                // Assigning a channel's list makes it the live list and resets the snapshot to
+                // match it, so switching colours does not by itself set PointDataChangedFlag.
                 pointData = value;
-                this.OnPropertyChanged("PointData");
-
-                // The snapshot is retaken on every assignment so that switching colours alone
-                // never sets PointDataChangedFlag.
+                OnPropertyChanged("PointData");
                 CopyPointData(ref collection, pointData);
             }
-        }
+        }        
 
         public ObservableCollection<TintCurveItemModel> InOutData
         {
             get
             {
-                return this.inOutData;
+                return inOutData;
             }
-
             set
             {
-                this.model.Collection = value;
+                // Only model.Collection is replaced; the inOutData field and the pointItem
+                // dictionary keep the collection read in the constructor.
+                model.Collection = value;
             }
         }
 
-
- 
         /// <summary>
-        /// Gets IsShowAllAndSelectedColorVisibility
+        /// IsShowAllColorCurves and SelectedColorValue combobox controll of visible
         /// </summary>
         public Visibility IsShowAllAndSelectedColorVisibility
         {
             get
             {
-                return this.model.IsShowAllAndSelectedColorVisibility;
+                return model.IsShowAllAndSelectedColorVisibility;
             }
         }
 
-        /// <summary>
-        /// Gets or sets Name
-        /// </summary>
         public string Name
         {
             get
             {
-                return this.model.Name;
+                return model.Name;
             }
-
             set
             {
-                this.model.Name = value;
+                model.Name = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets Comment
-        /// </summary>
         public string Comment
         {
             get
             {
-                return this.model.Comment;
+                return model.Comment;
             }
-
             set
             {
-                this.model.Comment = value;
+                model.Comment = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets IsShowAllColorCurves
-        /// </summary>
         public bool IsShowAllColorCurves
         {
             get
             {
-                return this.model.IsShowAllColorCurves;
+                return model.IsShowAllColorCurves;
             }
-
             set
             {
-                this.model.IsShowAllColorCurves = value;
+                model.IsShowAllColorCurves = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets InValueMax
-        /// </summary>
         public double InValueMax
         {
             get
             {
-                return this.model.InValueMax;
+                return model.InValueMax;
             }
-
             set
             {
-                this.model.InValueMax = value;
+                model.InValueMax = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets InValueMin
-        /// </summary>
         public double InValueMin
         {
             get
             {
-                return this.model.InValueMin;
+                return model.InValueMin;
             }
-
             set
             {
-                this.model.InValueMin = value;
+                model.InValueMin = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets OutValueMax
-        /// </summary>
         public double OutValueMax
         {
             get
             {
-                return this.model.OutValueMax;
+                return model.OutValueMax;
             }
-
             set
             {
-                this.model.OutValueMax = value;
+                model.OutValueMax = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets OutValueMin
-        /// </summary>
         public double OutValueMin
         {
             get
             {
-                return this.model.OutValueMin;
+                return model.OutValueMin;
             }
-
             set
             {
-                this.model.OutValueMin = value;
+                model.OutValueMin = value;
             }
         }
 
-        /// <summary>
-        /// Gets or sets SelectedColorValue
-        /// </summary>
         public string SelectedColorValue
         {
             get
             {
-                return this.model.SelectedColorValue;
+                return model.SelectedColorValue;
             }
-
             set
             {
-                // The previous colour is recorded before the switch; SetInOutData skips the item
-                // whose EditColor equals this value.
-                strBeforeColorValue = this.model.SelectedColorValue.ToString();
-                this.model.SelectedColorValue = value;
+                // The old value is captured before the model changes. If the new colour is the
+                // exceptional one, SetInOutData then leaves the previously shown channel
+                // untouched.
+                strBeforeColorValue = model.SelectedColorValue.ToString();
+                model.SelectedColorValue = value;
                 this.OnPropertyChanged("SelectedColorValue");
                 this.OnPropertyChanged("IsShowAllColorCurvesEnable");
-                // Reloads PointData for the newly selected colour; this runs after the model is
-                // updated because it reads SelectedColorValue back.
-                SetPointDataInformation(SelectedColorValue.ToString());    
+                // Loads the new channel's points, or, for the exceptional colour, copies the
+                // current points to the other channels; a non-numeric value makes Convert.ToInt32
+                // throw.
+                SetPointDataInformation(SelectedColorValue.ToString());
             }
         }
 
-        /// <summary>
-        ///  Gets the value indicating whether the IsShowAllColorCurves checkbox is Enabled.
-        /// </summary>
         public bool IsShowAllColorCurvesEnable
         {
             get
             {
                 bool result = false;
-                int intReult;
-                // A value that does not parse as an integer leaves the checkbox disabled.
-                if (int.TryParse(this.SelectedColorValue, out intReult))
+                // Non-numeric values and the exceptional colour both leave the show-all-curves
+                // option disabled.
+                if (int.TryParse(SelectedColorValue, out int selected))
                 {
-                    // The apply-to-all checkbox is enabled for every colour except cyan.
-                    result = (intReult == (int)CommonInfoEnum.COMM_COLOR_TYPE.C) ? false : true;
+                    result = (selected != (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color);
                 }
-
                 return result;
             }
         }
 
-        /// <summary>
-        /// Add Point のIn値
-        /// </summary>
         public double AddInValue
         {
-            get { return this.addInValue; }
-            set { this.addInValue = value; }
+            get
+            {
+                return this.addInValue;
+            }
+            set
+            {
+                this.addInValue = value;
+            }
         }
 
-        /// <summary>
-        /// Add Point のOut値
-        /// </summary>
         public double AddOutValue
         {
-            get { return this.addOutValue; }
-            set { this.addOutValue = value; }
+            get
+            {
+                return this.addOutValue;
+            }
+            set
+            {
+                this.addOutValue = value;
+            }
         }
 
-
-        /// <summary>
-        /// Add Point 用のコマンド(Button連携)
-        /// </summary>
         public AddPointCommandImpl AddPointCommand
         {
             get
@@ -372,9 +355,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
             }
         }
 
-        /// <summary>
-        /// Edit Point 用のコマンド(Button連携)
-        /// </summary>
         public EditCommandImpl EditCommand
         {
             get
@@ -383,111 +363,73 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
             }
         }
 
-        /// <summary>
-        /// point表の選択アイテム
-        /// </summary>
-        public ControlPointItem SelectedItem
+        public ItemModel SelectedItem
         {
             get
             {
                 return this.selectedItem;
             }
-
             set
             {
-                // A null selection is ignored, so clearing the grid selection keeps the last item
-                // selected here.
+                // Null and reselection of the same item are ignored, so clearing the grid
+                // selection keeps the last item; a PointSelectedIndex of -1 is what tells the
+                // commands that nothing is selected.
                 if (value != null && this.selectedItem != value)
                 {
                     this.selectedItem = value;
-
-                    // Limits the item's In value by its position in PointData, so it must run
-                    // after the item is in the list and sorted.
-                    this.selectedItem.SetMaxMinInValue(this.PointData.IndexOf(value), this.PointData);
-
-                    this.selectedItem.SetMaxMinOutValue(EXCEPTIONAL_COLOR_VALUE_MIN_OUT, this._exceptionalValueOutMax);
-
-                    this.SetCommandsSelectable();
-
+                    // The point's output limits are then set to 0 and the current
+                    // ExceptionalValueOutMax. A later change of that maximum does not reach a
+                    // point that is already selected, and an item that is not a ControlPointItem
+                    // throws InvalidCastException.
                     this.OnPropertyChanged("SelectedItem");
+                    ((ControlPointItem)this.selectedItem).MinOutValue = EXCEPTIONAL_COLOR_VALUE_MIN_OUT;
+                    ((ControlPointItem)this.selectedItem).MaxOutValue = this._exceptionalValueOutMax;
+                    this.SetCommandsSelectable();
                 }
             }
         }
 
-        /// <summary>
-        /// point表の選択アイテム
-        /// </summary>
         public int PointSelectedIndex
         {
             get
             {
                 return this._pointSelectedIndex;
             }
-
             set
             {
                 this._pointSelectedIndex = value;
-                this.OnPropertyChanged("PointSelectedIndex");
                 this.SetCommandsSelectable();
+
+                // Raising PointData makes bindings read the getter, which compares the list with
+                // the snapshot and, for the exceptional colour, copies the points to the other
+                // channels.
                 if (value == -1)
                 {
-                    // When the selection is cleared, PointData is re-raised so the bound view
-                    // rereads it and the getter's change check runs.
+                    // Refresh the curve.
                     this.OnPropertyChanged("PointData");
                 }
             }
         }
-
-        /// <summary>
-        /// 選択されたIN値
-        /// </summary>
-        public double InValue
-        {
-            get
-            {
-                return (this.SelectedItem != null) ? this.SelectedItem.InValue : EXCEPTIONAL_COLOR_VALUE_MIN_IN;
-            }
-
-            set
-            {
-                if (this.SelectedItem != null)
-                {
-                    this.SelectedItem.InValue = value;
-
-                    // Bounds are recomputed after the In value changes, using PointSelectedIndex
-                    // rather than the item's actual position.
-                    this.selectedItem.SetMaxMinInValue(this.PointSelectedIndex, this.PointData);
-
-                    this.OnPropertyChanged("InValue");
-                    this.OnPropertyChanged("PointData");
-                }
-            }
-        }
-
-        /// <summary>
-        /// 選択されたOUT値
-        /// </summary>
+        
         public double OutValue
         {
             get
             {
-                return (this.SelectedItem != null) ? this.SelectedItem.OutValue : EXCEPTIONAL_COLOR_VALUE_MIN_OUT;
+                // Reads through SelectedItem, so a point must have been selected first.
+                return ((ControlPointItem)this.SelectedItem).OutValue;
             }
-
             set
             {
-                if (this.SelectedItem != null)
-                {
-                    this.SelectedItem.OutValue = value;
-                    this.OnPropertyChanged("OutValue");
-                    this.OnPropertyChanged("PointData");
-                }
+                ((ControlPointItem)this.SelectedItem).OutValue = value;
+                // The PointData notification after the write is what lets the getter notice the
+                // new value, set the changed flag and propagate the points.
+                this.OnPropertyChanged("OutValue");
+
+                // update curve
+                this.OnPropertyChanged("PointData");
             }
         }
 
-        /// <summary>
-        /// Delete Point 用のコマンド
-        /// </summary>
         public DeleteCommandImpl DeleteCommand
         {
             get
@@ -496,260 +438,216 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
             }
         }
 
-        /// <summary>
-        /// PointDataChangedFlag
-        /// </summary>
         public bool PointDataChangedFlag
         {
             get
             {
-                return this.model.PointDataChangedFlag;
+                return model.PointDataChangedFlag;
             }
-
             set
             {
-                this.model.PointDataChangedFlag = value;
-            }
-        }
-
-        /// <summary>
-        /// Get Each Color PointData
-        /// </summary>
-        public Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, TintCurveItemModel> ColorItems
-        {
-            get
-            {
-                return pointItem;
+                model.PointDataChangedFlag = value;
             }
         }
         #endregion Property
 
+        #region Accessor
+        #endregion Accessor
+
         #region Constructor
-        /// <summary>
-        /// Initializes a new instance of the <see cref="TintCurveVM" /> class.
-        /// </summary>
-        /// <param name="model">model</param>
-        public TintCurveVM(TintCurveModel model)
-            : base(model)
+        public TintCurveVM(TintCurveModel model) : base(model)
         {
             this.model = model;
+            // inOutData is the model's own collection, so copies made by SetInOutData land in the
+            // model. GetPointData must run before SetPointDataInformation, which looks up the
+            // dictionary that GetPointData builds.
             this.inOutData = this.model.Collection;
-            // The colour map must be built before SetPointDataInformation, which indexes it by
-            // colour.
-            GetPointData();            
-            // Starts from the selected colour's own points so that the snapshot exists before
-            // SetPointDataInformation runs and that colour's list is the one kept as the source.
-            strBeforeColorValue = SelectedColorValue.ToString();
-            this.PointData = pointItem[(CommonInfoEnum.COMM_COLOR_TYPE)Convert.ToInt32(SelectedColorValue)].ControlPointCollection;
-            SetPointDataInformation(SelectedColorValue.ToString());
+
+            // get data by color
+            GetPointData();
+            // The snapshot starts as a copy of the current list so that the PointData getter
+            // always has something to compare with.
+            CopyPointData(ref collection, pointData);
+            // sets point data by selectedcolorvalue; with the exceptional colour there is no
+            // previous list yet, so no channel is overwritten.
+            if (!((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color).ToString().Equals(SelectedColorValue.ToString()))
+            {
+                SetPointDataInformation(SelectedColorValue.ToString());
+            }
+            
+            // Delete and edit commands are built in checking mode here, so their lazy getters
+            // never create the unchecked variants; these fields must exist before
+            // SetCommandsSelectable runs.
             this.addPointCmd = new AddPointCommandImpl();
-            // Delete and Edit are created in their checking mode, so they require a TintCurveVM
-            // with a selected point; Add is always enabled.
             this.deletePointCmd = new DeleteCommandImpl(true);
             this.editPointCmd = new EditCommandImpl(true);
         }
         #endregion Constructor
 
         #region Method
-
-        #region public method
         /// <summary>
-        ///  Get ViewModel of Each Color In View.
+        /// get point data
+        /// points dictionary is keyed by color type
         /// </summary>
         private void GetPointData()
         {
+            // The dictionary is rebuilt from scratch. An EditColor that is not an unsigned number
+            // makes UInt32.Parse throw, and two items with the same colour make Add throw
+            // ArgumentException.
             pointItem = new Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, TintCurveItemModel>();
-            foreach (TintCurveItemModel ch in this.InOutData)
-            { 
-                // EditColor must parse as an unsigned integer, otherwise uint.Parse throws; values
-                // that are not enum members are skipped. A duplicate colour makes Add throw.
-                if (Enum.IsDefined(typeof(CommonInfoEnum.COMM_COLOR_TYPE), uint.Parse(ch.EditColor)))
+
+            foreach (TintCurveItemModel item in InOutData)
+            {
+                // only defined color types
+                if (Enum.IsDefined(typeof(CommonInfoEnum.COMM_COLOR_TYPE), UInt32.Parse(item.EditColor)))
                 {
-                    pointItem.Add((CommonInfoEnum.COMM_COLOR_TYPE)Enum.Parse(typeof(CommonInfoEnum.COMM_COLOR_TYPE), ch.EditColor, true), ch);    
+                    // Enum.Parse accepts the numeric string, so EditColor is matched by value, not
+                    // by name.
+                    pointItem.Add((CommonInfoEnum.COMM_COLOR_TYPE)Enum.Parse(typeof(CommonInfoEnum.COMM_COLOR_TYPE), item.EditColor, true), item);
                 }
             }
         }
 
         /// <summary>
-        ///  Set ViewModel For PointData according to the current tab.
+        /// set points data by color(key) for the colors below the exceptional color;
+        /// otherwise copy the current points to the other colors.
         /// </summary>
-        /// <param name="intSelectedColor">current tab.</param>
         private void SetPointDataInformation(string intSelectedColor)
         {
-                // Each listed colour must already be in pointItem, or the indexer throws
-                // KeyNotFoundException; cyan and unlisted values fall to the default branch, which
-                // does not replace PointData.
-                switch (Convert.ToInt32(intSelectedColor))
-                {
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.M:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.M].ControlPointCollection;
-                        break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.Y:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.Y].ControlPointCollection;
-                        break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.K:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.K].ControlPointCollection;
-                        break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.RED:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.RED].ControlPointCollection;
-                        break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.GREEN:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.GREEN].ControlPointCollection;
-                        break;
-                    case (int)CommonInfoEnum.COMM_COLOR_TYPE.B_INPUT_OUTPUT:
-                        this.PointData = pointItem[CommonInfoEnum.COMM_COLOR_TYPE.B_INPUT_OUTPUT].ControlPointCollection;
-                        break;          
-                    default:
-                        this.SetInOutData();
-                        break;
-                }
+            // Only colours from 0 up to, but not including, the exceptional colour have their own
+            // list; the exceptional colour, anything above it and negative values take the else
+            // branch.
+            int selectedColor = Convert.ToInt32(intSelectedColor);
+            if (selectedColor >= 0 && selectedColor < (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color)
+            {
+                // The PointData setter makes this channel's list live and resets the snapshot.
+                PointData = pointItem[(CommonInfoEnum.COMM_COLOR_TYPE)selectedColor].ControlPointCollection;
+            }
+            else
+            {
+                // PointData still holds the previous channel's list here, so that channel's points
+                // are copied to all the others.
+                SetInOutData();
+            }
         }
 
-        /// <summary>
-        /// Setting the command was enabled / disabled.
-        /// </summary>
         private void SetCommandsSelectable()
         {
-            // 追加ボタン
+            // Raises CanExecuteChanged on all three commands so that buttons re-query their state
+            // after a selection change; each field must be non-null.
             this.addPointCmd.RaiseCanExecuteChanged();
-
-            // 削除ボタン
             this.deletePointCmd.RaiseCanExecuteChanged();
-
-            // 編集ボタン
             this.editPointCmd.RaiseCanExecuteChanged();
         }
-        #endregion public method
 
-        #region private method
         /// <summary>
-        /// ポイントデータに指定した値の入力値の存在チェック
+        /// check whether or contains
         /// </summary>
-        /// <returns>チェック結果</returns>
         private bool Contains(ObservableCollection<ControlPointItem> Collection, ControlPointItem Item)
         {
-            // Points match on an exact In value, so 10.0 and 10.04 count as different points; Add
-            // rounds In to one decimal before checking.
-            var list = from item in Collection
-                       where item.InValue - Item.InValue == 0                      
-                       select item;
-            if (list.ToList().Count > 0)
+            // Two points clash only when their InValue is exactly equal; OutValue is not compared.
+            var query = Collection.Where(item => (item.InValue - Item.InValue == 0));
+            if (query.ToList().Count > 0)
             {
                 return true;
             }
-
             return false;
         }
 
         /// <summary>
-        /// Compare ObservableCollection
+        /// For improving performance, primary comparison.(the list count is differrent then intermediate)
+        /// compares the Collection and specified Point.
         /// </summary>
+        /// <returns></returns>
         public bool ComparePointData(ObservableCollection<ControlPointItem> Collection, ObservableCollection<ControlPointItem> Point)
         {
-            // Point counts must match first; after that, each point in Point must have an exactly
-            // equal In/Out pair in Collection. Duplicate pairs are not counted, so the test is not
-            // a strict multiset comparison.
+            // check the count
             if (Collection.Count != Point.Count)
             {
+                // Different counts end the check at once, without scanning the points.
                 return false;
             }
 
-            IEnumerable<ControlPointItem> distinctPeople;
-            foreach (var item in Point)
+            foreach (ControlPointItem item in Point)
             {
-                distinctPeople = from nitem in Collection
-                                 where item.OutValue - nitem.OutValue == 0 && item.InValue - nitem.InValue == 0
-                                 select item;
-                if (distinctPeople.ToList().Count == 0)
+                // Each point needs an exact In and Out match somewhere in Collection. Matches are
+                // not paired one-to-one, so with equal counts this is a containment check, not a
+                // pairwise comparison.
+                IEnumerable<ControlPointItem> query = from nitem in Collection where (item.OutValue - nitem.OutValue == 0 && item.InValue - nitem.InValue == 0) select item;
+
+                if (query.ToList().Count == 0)
                 {
                     return false;
                 }
             }
-
             return true;
         }
 
         /// <summary>
-        /// Copy ObservableCollection
+        /// copies the point data into the comparison collection
         /// </summary>
         private void CopyPointData(ref ObservableCollection<ControlPointItem> Collection, ObservableCollection<ControlPointItem> Point)
         {
-            ControlPointItem newControlPointItem = null;
+            ControlPointItem conPoint = null;
+            // Both arguments are ignored: the collection field is always rebuilt from the
+            // pointData field. Fresh items are used so that later in-place edits to the live
+            // points do not also change the snapshot.
+            collection = new ObservableCollection<ControlPointItem>();
 
-            // Deep copies pointData into a new list of fresh items so later edits to the live
-            // items do not also change the snapshot.
-            this.collection = new ObservableCollection<ControlPointItem>();
-            foreach (var item in this.pointData)
+            foreach (ControlPointItem item in pointData)
             {
-                newControlPointItem = new ControlPointItem(new PrintService.PropDict());
-                newControlPointItem.InValue = item.InValue;
-                newControlPointItem.OutValue = item.OutValue;
-                this.collection.Add(newControlPointItem);
+                conPoint = new ControlPointItem(new PrintService.PropDict());
+                conPoint.InValue = item.InValue;
+                conPoint.OutValue = item.OutValue;
+                
+                collection.Add(conPoint);
             }
         }
 
         /// <summary>
-        /// Copy ObservableCollection
+        /// copies the current point data to the other colors
         /// </summary>
         private void SetInOutData()
         {
-            // Replaces every other colour's points with copies of the current PointData; the
-            // copies are independent items, so later edits to one curve do not carry over.
-            ControlPointItem newControlPointItem = null;
-            foreach (var item in this.InOutData)
-            { 
+            foreach (TintCurveItemModel item in InOutData)
+            {
+                // Every channel except the one shown before the exceptional colour is overwritten.
+                // That channel's list is the live PointData, so clearing it would also empty the
+                // source being copied.
                 if (!item.EditColor.Equals(strBeforeColorValue))
                 {
+                    // Other channels get new items with copied values, so later edits to the live
+                    // points reach them only through another call to SetInOutData.
                     item.ControlPointCollection.Clear();
-                    foreach (var citem in this.PointData)
+                    foreach (ControlPointItem point in PointData)
                     {
-                        newControlPointItem = new ControlPointItem(new PrintService.PropDict());
-                        newControlPointItem.InValue = citem.InValue;
-                        newControlPointItem.OutValue = citem.OutValue;
-                        item.ControlPointCollection.Add(newControlPointItem);    
+                        ControlPointItem conPoint = new ControlPointItem(new PrintService.PropDict());
+                        conPoint.InValue = point.InValue;
+                        conPoint.OutValue = point.OutValue;
+                        item.ControlPointCollection.Add(conPoint);
                     }
                 }
             }
         }
-        #endregion private method
         #endregion Method
 
-        #region internal Class
+        #region Command
         /// <summary>
-        /// Edit Point 用のコマンド
+        /// edit command impliment.
         /// </summary>
         public class EditCommandImpl : ICommand
         {
-            /// <summary>
-            /// 編集用かどうか
-            /// </summary>
             private bool isEdit;
 
-            /// <summary>
-            /// Initializes a new instance of the <see cref="EditCommandImpl" /> class.
-            /// </summary>
-            public EditCommandImpl()
-                : this(false)
+            public EditCommandImpl() : this(false)
             {
             }
 
-            /// <summary>
-            /// Initializes a new instance of the <see cref="EditCommandImpl" /> class.
-            /// </summary>
-            /// <param name="forEdit">編集用かどうか</param>
             public EditCommandImpl(bool forEdit)
             {
                 this.isEdit = forEdit;
             }
 
-            /// <summary>
-            /// CanExecuteChanged
-            /// </summary>
-            public event EventHandler CanExecuteChanged;
-
-            /// <summary>
-            /// Raise CanExecuteChanged
-            /// </summary>
             public void RaiseCanExecuteChanged()
             {
                 EventHandler handler = this.CanExecuteChanged;
@@ -759,69 +657,57 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 }
             }
 
-            /// <summary>
-            /// CanExecute
-            /// </summary>
-            /// <param name="parameter">TintCurveVM</param>
-            /// <returns>実行可否</returns>
+            #region ICommand members
             public bool CanExecute(object parameter)
             {
-                bool result = true;
+                bool canExec = true;
+                // Instances built with false always allow execution.
                 if (this.isEdit)
                 {
                     if (parameter == null)
                     {
-                        result = false;
+                        canExec = false;
                     }
                     else
                     {
                         TintCurveVM vm = (TintCurveVM)parameter;
+                        // A negative index means no row is selected, even if SelectedItem still
+                        // holds the last point.
                         if (vm.PointSelectedIndex < 0)
                         {
                             return false;
                         }
 
-                        ObservableCollection<ControlPointItem> points = vm.PointData;
-                        ControlPointItem item = vm.SelectedItem;
+                        ObservableCollection<ControlPointItem> collection = vm.PointData;
+                        ControlPointItem item = (ControlPointItem)vm.SelectedItem;
+
                         if (item == null)
                         {
-                            result = false;
+                            canExec = false;
                         }
                     }
                 }
-
-                return result;
+                return canExec;
             }
 
-            /// <summary>
-            /// Execute
-            /// </summary>
-            /// <param name="parameter">TintCurveVM</param>
+            public event EventHandler CanExecuteChanged;
+
             public void Execute(object parameter)
             {
+                // No use.
             }
+            #endregion
         }
 
         /// <summary>
-        /// Add Point 用のコマンド
+        /// add pointing command impliment.
         /// </summary>
         public class AddPointCommandImpl : ICommand
         {
-            /// <summary>
-            /// Initializes a new instance of the <see cref="AddPointCommandImpl" /> class.
-            /// </summary>
             public AddPointCommandImpl()
             {
+
             }
-
-            /// <summary>
-            /// CanExecuteChanged
-            /// </summary>
-            public event EventHandler CanExecuteChanged;
-
-            /// <summary>
-            /// Raise CanExecuteChanged
-            /// </summary>
             public void RaiseCanExecuteChanged()
             {
                 EventHandler handler = this.CanExecuteChanged;
@@ -831,97 +717,93 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 }
             }
 
-            /// <summary>
-            /// CanExecute
-            /// </summary>
-            /// <param name="parameter">TintCurveVM</param>
-            /// <returns>実行可否</returns>
+            #region ICommand members
             public bool CanExecute(object parameter)
             {
+                // Adding is always enabled; Execute checks for duplicates and the limit and
+                // reports errors instead.
                 return true;
             }
 
+            public event EventHandler CanExecuteChanged;
+
             /// <summary>
-            /// Execute
+            /// add pointing exec.
+            /// replace point view "add" button
             /// </summary>
-            /// <param name="parameter">TintCurveVM</param>
             public void Execute(object parameter)
             {
                 TintCurveVM vm = (TintCurveVM)parameter;
-                ObservableCollection<ControlPointItem> points = vm.PointData;
-                ControlPointItem newItem = new ControlPointItem(new PrintService.PropDict());
-                // In is rounded to one decimal place before the duplicate check, e.g. 25.46
-                // becomes 25.5, so it matches an existing 25.5; Out is stored as given.
-                newItem.InValue = Math.Round(vm.AddInValue, 1);
-                newItem.OutValue = vm.AddOutValue;
+                ObservableCollection<ControlPointItem> collection = vm.PointData;
+                ControlPointItem item = new ControlPointItem(new PrintService.PropDict());
+                // InValue is rounded to one decimal before the duplicate check, so 12.34 is stored
+                // as 12.3 and is rejected if a point at 12.3 already exists; OutValue is kept as
+                // entered.
+                item.InValue = Math.Round(vm.AddInValue, 1);
+                item.OutValue = vm.AddOutValue;
 
-                // 同じ入力値のポイントが存在する
-                if (vm.Contains(vm.PointData, newItem))
+                // Nothing happens when the error message closes; the add simply stops.
+                if (vm.Contains(vm.PointData, item))
                 {
                     AsyncMessage.ShowErrorMessage(
-                        new AsyncMessageViewBase.NotifyEventHandler((sender, e) => { }),
+                        delegate(object sender, AsyncMessageNotifyEventArgs e)
+                        {
+                            AsyncMessageResult result = e.result;
+                        },
                         "userTrc_prop_same_point",
-                        new object[] { ApplicationStrings.user_adjustment_curve_title });
+                        ApplicationStrings.user_adjustment_curve_title);
+
                     return;
                 }
 
-                // ポイント数が上限に達している
+                // The limit is checked after the duplicate check, so a duplicate entered at 32
+                // points reports the duplicate message.
                 if (vm.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                 {
                     AsyncMessage.ShowErrorMessage(
-                        new AsyncMessageViewBase.NotifyEventHandler((sender, e) => { }),
+                        delegate(object sender, AsyncMessageNotifyEventArgs e)
+                        {
+                            AsyncMessageResult result = e.result;
+                        },
                         "userTrc_prop_add_point",
-                        new object[] { ApplicationStrings.user_adjustment_curve_title });
+                        ApplicationStrings.user_adjustment_curve_title);
+
                     return;
                 }
 
-                vm.PointData.Add(newItem);
-                // Sorted before selection so SetMaxMinInValue sees the new point's final index and
-                // its neighbours.
+                // Sorting after the add moves the new point to its ordered position; selecting it
+                // sets its output limits and refreshes the command states.
+                vm.PointData.Add(item);
                 vm.PointData.Sort();
-                vm.SelectedItem = newItem;
-                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString().Equals(vm.SelectedColorValue.ToString()))
+                vm.SelectedItem = item;
+
+                // Copy the points to the other colors while the exceptional color is edited.
+                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color).ToString().Equals(vm.SelectedColorValue.ToString()))
                 {
+                    // Channels are synced on add only while the exceptional colour is selected;
+                    // for other colours the new point stays in that channel's list alone.
                     vm.SetInOutData();
                 }
             }
+            #endregion
         }
 
         /// <summary>
-        /// Delete Point 用のコマンド
+        /// delete pointing command impliment.
         /// </summary>
         public class DeleteCommandImpl : ICommand
         {
-            /// <summary>
-            /// 削除用かどうか
-            /// </summary>
             private bool isDelete;
 
-            /// <summary>
-            /// Initializes a new instance of the <see cref="DeleteCommandImpl" /> class.
-            /// </summary>
-            public DeleteCommandImpl()
-                : this(false)
+            public DeleteCommandImpl() : this(false)
             {
             }
 
-            /// <summary>
-            /// Initializes a new instance of the <see cref="DeleteCommandImpl" /> class.
-            /// </summary>
-            /// <param name="forDelete">削除用かどうか</param>
             public DeleteCommandImpl(bool forDelete)
             {
                 this.isDelete = forDelete;
             }
 
-            /// <summary>
-            /// CanExecuteChanged
-            /// </summary>
-            public event EventHandler CanExecuteChanged;
-
-            /// <summary>
-            /// Raise CanExecuteChanged
-            /// </summary>
             public void RaiseCanExecuteChanged()
             {
                 EventHandler handler = this.CanExecuteChanged;
@@ -931,19 +813,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                 }
             }
 
-            /// <summary>
-            /// CanExecute
-            /// </summary>
-            /// <param name="parameter">TintCurveVM</param>
-            /// <returns>実行可否</returns>
+            #region ICommand members
+
             public bool CanExecute(object parameter)
             {
-                bool result = true;
+                bool canExec = true;
+                // As with the edit command, only instances built with true check the selection.
                 if (this.isDelete)
                 {
                     if (parameter == null)
                     {
-                        result = false;
+                        canExec = false;
                     }
                     else
                     {
@@ -952,39 +832,56 @@ namespace TalviTec.PPSP.ResourceManager.Cms.SpotColor.ViewModels
                         {
                             return false;
                         }
+                        ObservableCollection<ControlPointItem> collection = vm.PointData;
+                        ControlPointItem item = (ControlPointItem)vm.SelectedItem;
 
-                        ObservableCollection<ControlPointItem> points = vm.PointData;
-                        ControlPointItem item = vm.SelectedItem;
+                        // The first and last points can never be deleted, so the curve keeps its
+                        // end points; with only two points nothing can be deleted.
                         if (item == null)
                         {
-                            result = false;
+                            canExec = false;
                         }
-                        else if (points.IndexOf(item) == 0 || points.IndexOf(item) == points.Count - 1)
+                        else if (collection.IndexOf(item) == 0 || collection.IndexOf(item) == collection.Count - 1)
                         {
-                            // 先頭と末尾のポイントは削除不可
-                            result = false;
+                            canExec = false;
                         }
                     }
                 }
-
-                return result;
+                return canExec;
             }
 
-            /// <summary>
-            /// Execute
-            /// </summary>
-            /// <param name="parameter">TintCurveVM</param>
+            public event EventHandler CanExecuteChanged;
+
             public void Execute(object parameter)
             {
+                // Execute does not re-check CanExecute; it relies on the button state.
                 TintCurveVM vm = (TintCurveVM)parameter;
-                ControlPointItem item = vm.SelectedItem;
+                ControlPointItem item = (ControlPointItem)vm.SelectedItem;
                 vm.PointData.Remove(item);
-                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.C).ToString().Equals(vm.SelectedColorValue.ToString()))
+
+                // Copy the points to the other colors while the exceptional color is edited.
+                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_Exceptional_Color).ToString().Equals(vm.SelectedColorValue.ToString()))
                 {
                     vm.SetInOutData();
                 }
             }
+            #endregion
         }
-        #endregion internal Class
+        #endregion Command
+
+        #region Property
+        /// <summary>
+        /// point data dictionary to tintcurveitemmodel
+        /// </summary>
+        public Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, TintCurveItemModel> ColorItems
+        {
+            get
+            {
+                // Exposes the dictionary built at construction; the lists inside it are the
+                // model's own, not copies.
+                return this.pointItem;
+            }
+        }
+        #endregion
     }
 }

@@ -1,268 +1,224 @@
-/*
- * Backs the dialog that creates or edits a user tone-response curve. It seeds four default curves,
- * loads a stored profile's per-colour point lists through ResourceProxy, and sends the edited
- * points back. Load runs InitUserTrcInformation first, so the defaults and the base model's
- * original values always exist; in edit mode it then replaces them with the server's C, M, Y and K
- * points. Apply checks the name, UpdateUserTrcProfile packs the curves into one PropDict, and
- * UpdateUserTrcProfileInfo sends it again with force flags when the user confirms a name clash or
- * in-use warning. When a raster image viewer model is attached, PointData changes and the modeless
- * methods move register-point data between the two models.
- */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+using System.Collections.ObjectModel;
+using System.Windows;
+
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Queue.Models;
+using TalviTec.PPSP.Framework.ResourceSet;
+using TalviTec.PPSP.ResourceManager.Cms.Models;
+using TalviTec.PPSP.Foundation;
+using PrintService = TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+using TalviTec.PPSP.Portability.Helper;
+using System.Windows.Media;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Cms;
+
 namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
 {
-    using TalviTec.PPSP.Framework.Models;
-    using TalviTec.PPSP.Foundation;
-    using TalviTec.PPSP.PrintService;
     using System;
     using System.Collections.Generic;
-    using System.Collections.ObjectModel;
     using System.Linq;
-    using Foundation.Resources.Messages;
-    using Services;
     using System.Windows;
+    using System.Windows.Input;
+    using System.Windows.Media;
     using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.Framework.Queue.Models;
+    using TalviTec.PPSP.Framework.ResourceSet;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Foundation.Resources.Messages;
+    using TalviTec.PPSP.Portability.Helper;
     using TalviTec.PPSP.ResourceManager.Cms.Models;
-    using TalviTec.PPSP.ResourceManager.Cms;
+    using PrintService = TalviTec.PPSP.PrintService;
     using COMM_COLOR_TYPE = TalviTec.PPSP.Services.CommonInfoEnum.COMM_COLOR_TYPE;
 
     /// <summary>
-    /// UserTrcの属性ダイアログModel
+    /// UserTRCプロパティモデルクラス
     /// </summary>
     public class UserTrcPropModel : PropsDialogModel
     {
-        #region "Const value"
+        #region keyword
+        //UserTRCプロパティディクショナリ(依頼時)
+        private const string NAME = "Name";                         // 名前
+        private const string BFORCE = "bForce";                     // 強制的に保存するかどうか
+        private const string COMMENT = "Comment";                   // コメント
+        private const string PROFILENAME = "ProfileName";           // テンプレート名称
+        private const string USERTRCPROPCOMMENT = "UserTrcPropComment"; // コメント
+        private const string ISSHOWALLCOLORCURVES = "IsShowAllColorCurves";     // すべての色の曲線を表示する
+        private const string INVALUEMIN = "InValueMin";               // 入力最小値
+        private const string INVALUEMAX = "InValueMax";               // 入力最大値
+        private const string OUTVALUEMIN = "OutValueMin";             // 出力最小値
+        private const string OUTVALUEMAX = "OutValueMax";             // 出力最大値
+        private const string USERTRCPROPPROPERTYINFORMATION = "UserTrcPropPropertyInformation"; // プロパティ情報
+        private const string SELECTEDCOLORVALUE = "SelectedColorValue"; // 色調整
+        private const string EDITCOLOR = "EditColor";               //編集色
+        private const string POINTCOLLECTION = "PointCollection";   //ポイントコレクション
+        private const string INVALUE = "InValue";                   //調整前コレクション
+        private const string OUTVALUE = "OutValue";                 //調整後コレクション
+        private const string COLORPOINT = "ColorPoint";             //コントロールポイントコレクション
+        private const string ORIGINNAME = "OriginName";             //オリジナルの名前を保持する
+        private const string CPOINTDATA = "CPointData";             //C用調整点
+        private const string MPOINTDATA = "MPointData";             //M用調整点
+        private const string YPOINTDATA = "YPointData";             //Y用調整点
+        private const string KPOINTDATA = "KPointData";             //K用調整点
+        private const string OPOINTDATA = "OPointData";             //O用調整点
+        private const string VPOINTDATA = "VPointData";             //V用調整点
+        private const string XFIRST = "X0";                         //始点x
+        private const string YFIRST = "Y0";                         //始点y
+        private const string XEND = "X1";                           //終点x
+        private const string YEND = "Y1";                           //終点y
+        private const string XKEY = "X";                            //調整前後値key
+        private const string YKEY = "Y";                            //調整前後値key
+        private const string UPDATED = "Updated";                   //Update can't use key word so use "Updated" .
+        private const string EDITTYPE = "EditType";                 //EditType
+
+        #endregion
+
+            //OkOrCancel ボタンチェック用のフラグ
+        public bool CloseFlag = false;
+
+        //このUserTrcProp画面がモードレスかどうか
+        private bool _isModeless = false;
+
+        //RasterImageView
+        public RasterImageViewerModel _rivModel;
 
         /// <summary>
-        /// These keys serve two stores: the PropDict messages exchanged with ResourceProxy (Name,
-        /// Comment, OriginName, bForce, Updated and the per-colour point keys) and the base model's
-        /// Get/Set store (ProfileName, UserTrcPropComment and the range keys). One value can have a
-        /// different key in each store: the profile name travels as Name but is held locally as
-        /// ProfileName.
+        /// Name old value
         /// </summary>
-        private const string NAME = "Name";
+        public string _oldName = string.Empty;
 
         /// <summary>
-        /// Sent as false on the first save. UpdateUserTrcProfileInfo sets it to true before sending
-        /// the request again, after the user confirms a name clash or in-use warning.
+        /// Comment old value
         /// </summary>
-        private const string BFORCE = "bForce";
+        private string _oldComment = string.Empty;
 
         /// <summary>
-        /// Only Load sets this, to true, when the server answers ResourceNotFound for the profile
-        /// being edited. This class never resets it, so callers can read it after a failed load.
+        /// Name old value for display
         /// </summary>
+        private string _displayName = string.Empty;
+
+        /// <summary>
+        /// Comment old value for display
+        /// </summary>
+        private string _displayComment = string.Empty;
+
+        /// <summary>
+        /// カラー調整情報
+        /// </summary>
+        private ObservableCollection<ControlPointItem> _colorAdjustmentData;
+
+        /// <summary>
+        /// ポイント情報
+        /// </summary>
+        private ObservableCollectionWithSort<ControlPointItem> _pointData;
+
+        /// <summary>
+        /// ポイント情報の選択してあるアイテム
+        /// </summary>
+        private ControlPointItem _selectedItem = null;
+
+        /// <summary>
+        /// ターゲット資材が存在するかどうか
+        /// </summary>
+        public bool IsRscSetNotExistFlg = false;
+
+        /// <summary>
+        /// ターゲット資材が存在するかどうか
+        /// </summary>
+        private bool _isRscNotExistFlg = false;
         public bool IsRscNotExistFlg
         {
             get { return _isRscNotExistFlg; }
             set { _isRscNotExistFlg = value; }
         }
 
-        private const string COMMENT = "Comment";
-
-        private const string PROFILENAME = "ProfileName";
-
-        private const string USERTRCPROPCOMMENT = "UserTrcPropComment";
-
-        private const string ISSHOWALLCOLORCURVES = "IsShowAllColorCurves";
-
-        private const string INVALUEMIN = "InValueMin";
-
-        private const string INVALUEMAX = "InValueMax";
-
-        private const string OUTVALUEMIN = "OutValueMin";
-
-        private const string OUTVALUEMAX = "OutValueMax";
-
-        private const string USERTRCPROPPROPERTYINFORMATION = "UserTrcPropPropertyInformation";
-
-        private const string SELECTEDCOLORVALUE = "SelectedColorValue";
-
-        private const string EDITCOLOR = "EditColor";
-
-        private const string POINTCOLLECTION = "PointCollection";
-
-        private const string INVALUE = "InValue";
-
-        private const string OUTVALUE = "OutValue";
-
-        private const string COLORPOINT = "ColorPoint";
-
-        private const string ORIGINNAME = "OriginName";
-
-        private const string CPOINTDATA = "CPointData";
-
-        private const string MPOINTDATA = "MPointData";
-
-        private const string YPOINTDATA = "YPointData";
-
-        private const string KPOINTDATA = "KPointData";
-
-        private const string OPOINTDATA = "OPointData";
-
-        private const string VPOINTDATA = "VPointData";
-
+        public bool IsJobProp = false;
         /// <summary>
-        /// GetPointData reads the i-th point of a colour from X plus i and Y plus i, for example
-        /// X0/Y0, then X1/Y1.
+        /// JobPropの時のResourceSet
         /// </summary>
-        private const string XFIRST = "X0";
+        public string JobPropResourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
 
-        private const string YFIRST = "Y0";
-
-        private const string XEND = "X1";
-
-        private const string YEND = "Y1";
-
-        private const string XKEY = "X";
-
-        private const string YKEY = "Y";
-
-        private const string UPDATED = "Updated";
-
-        private const string EDITTYPE = "EditType";
+        //UserTrcPropertyList
+        private PrintService.PropArray _userTrcPropPropertyInformation = new PrintService.PropArray();
 
         /// <summary>
-        /// These are the characters Windows does not allow in file names.
+        /// 選択中の資材セット名
+        /// ResourceSetInfo.Current.RscSetList.SelectedResourceSetでは、資材一覧画面起動後の切り替えで対応できない
         /// </summary>
-        private const string DISABLETEXT = "\\/:*?\"<>|";
-
-        #endregion
+        private string selectResourceSet = ResourceSetInfo.Current.RscSetList.SelectedResourceSet;
 
         /// <summary>
-        /// Profile Name
-        /// </summary>
-        private string _name;
-
-        /// <summary>
-        /// When status change modeless ,close dialog flag
-        /// </summary>
-        public bool CloseFlag = false;
-
-        /// <summary>
-        /// Holds the profile name as last loaded by Load. It is sent as OriginName when saving from
-        /// the raster image viewer and is shown in the in-use and locked messages. Load writes this
-        /// field directly, so no OldName change notification is raised then.
-        /// </summary>
-        public String _oldName = string.Empty;
-
-        /// <summary>
-        /// Whether the dialog is modeless
-        /// </summary>
-        private bool _isModeless;
-
-        /// <summary>
-        /// Current Modeless display data
-        /// </summary>
-        public RasterImageViewerModel _rivModel;
-
-        /// <summary>
-        /// 定义要显示的ControlPointItem对象
-        /// </summary>
-        private ObservableCollection<ControlPointItem> _colorAdjustmentData;
-
-        /// <summary>
-        /// Point data
-        /// </summary>
-        private ObservableCollectionWithSort<ControlPointItem> _pointData;
-
-        /// <summary>
-        /// Selected Item
-        /// </summary>
-        private TalviTec.PPSP.Framework.Models.ItemModel _selectedItem;
-
-        /// <summary>
-        /// 用户自定义Trc的PropertyInformation的根属性
-        /// </summary>
-        private TalviTec.PPSP.PrintService.PropArray _userTrcPropPropertyInformation = new TalviTec.PPSP.PrintService.PropArray();
-
-        /// <summary>
-        /// add or edit flag
-        /// </summary>
-        private bool _isRscNotExistFlg = false;
-
-        /// <summary>
-        /// edit selected item
+        /// UserTrcProfileListのユーザーが選択したItem
         /// </summary>
         private ColorResourceListItemModel _colorResourceSelectedItem;
 
         /// <summary>
-        /// User Trc Prop Model 
+        /// Modelコンストラクタ
         /// </summary>
         public UserTrcPropModel()
         {
         }
 
         /// <summary>
-        ///  Initializes a new instance of the UserTrcPropModel
+        /// Modelコンストラクタ
         /// </summary>
-        /// <param name="showPageKind">showPageKind</param>
         public UserTrcPropModel(ShowPageKind showPageKind, PageFrom pageFrom, string name, ColorResourceListItemModel selectedItem, UserTrcPropFactory factory, object rivModel, bool isModeless = false)
         {
-            // The selected item and name are kept only in EDIT mode. In NEW mode both stay unset,
-            // and Load never asks the server for a profile.
             FromPage = pageFrom;
-            PageKind = showPageKind;
-            if (PageKind == ShowPageKind.EDIT)
+            this.PageKind = showPageKind;
+            // The name and list selection are kept only when editing; a new profile takes its
+            // default name in Load.
+            if (this.PageKind == ShowPageKind.EDIT)
             {
-                ColorResourceSelectedItem = selectedItem;
-                this._name = name;
+                this.ColorResourceSelectedItem = selectedItem;
+                this.Name = name;
             }
-
             this.Factory = factory;
-            // The viewer model is optional. When one is given, it gets a link back to this model
-            // so it can reach the dialog's curve data.
-            this._rivModel = rivModel as RasterImageViewerModel;
+            // A viewer model of any other type becomes null here, while the check below still
+            // tests the original argument.
+            _rivModel = rivModel as RasterImageViewerModel;
             if (rivModel != null)
             {
-                this._rivModel.UserTrcPropModel = this;
+                _rivModel.UserTrcPropModel = this;
             }
-
-            // Stored in the field rather than through IsModeless, so the viewer's own IsModeless
-            // is not touched during construction.
             _isModeless = isModeless;
+
         }
 
-        /// <summary>
-        /// FACTORY
-        /// </summary>
         public UserTrcPropFactory Factory { get; set; }
 
         /// <summary>
-        /// Profile name
+        /// 名前
         /// </summary>
         public string Name
         {
-            get
-            {
-                // Held in the base Get/Set store under ProfileName. InitUserTrcInformation seeds
-                // it with the current dated string as the default name for a new curve.
-                return this.Get<string>(PROFILENAME);
-            }
-
-            set
-            {
+            get { return this.Get<string>(PROFILENAME);}
+            set{
                 this.Set<string>(PROFILENAME, value);
             }
         }
-
         /// <summary>
-        /// COMMENT
+        /// コメント
         /// </summary>
         public string Comment
         {
-            get
-            {
-                // Held locally under UserTrcPropComment, but sent to and read from the server
-                // under Comment.
-                return this.Get<string>(USERTRCPROPCOMMENT);
-            }
-
+            get { return this.Get<string>(USERTRCPROPCOMMENT); }
             set
             {
                 this.Set<string>(USERTRCPROPCOMMENT, value);
             }
         }
 
+
+        /// <summary>
+        /// 変更前のテンプレート名称
+        /// </summary>
         public string OldName
         {
             get { return _oldName; }
@@ -274,15 +230,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// TRUE：Show all color curves
+        /// すべての色の曲線を表示するかどうか
         /// </summary>
         public bool IsShowAllColorCurves
         {
-            get
-            {
-                return this.Get<bool>(ISSHOWALLCOLORCURVES);
-            }
-
+            get { return this.Get<bool>(ISSHOWALLCOLORCURVES); }
             set
             {
                 this.Set<bool>(ISSHOWALLCOLORCURVES, value);
@@ -290,17 +242,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// Input value:MIN
+        /// 入力最小値
         /// </summary>
         public double InValueMin
         {
-            get
-            {
-                // The input and output ranges are seeded to 0 through 100 by
-                // InitUserTrcInformation, which matches the endpoints of the default curves.
-                return this.Get<double>(INVALUEMIN);
-            }
-
+            get { return this.Get<double>(INVALUEMIN); }
             set
             {
                 this.Set<double>(INVALUEMIN, value);
@@ -308,15 +254,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// Input value:MAX
+        /// 入力最大値
         /// </summary>
         public double InValueMax
         {
-            get
-            {
-                return this.Get<double>(INVALUEMAX);
-            }
-
+            get { return this.Get<double>(INVALUEMAX); }
             set
             {
                 this.Set<double>(INVALUEMAX, value);
@@ -324,15 +266,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// Output value:MIN
+        /// 出力最小値
         /// </summary>
         public double OutValueMin
         {
-            get
-            {
-                return this.Get<double>(OUTVALUEMIN);
-            }
-
+            get { return this.Get<double>(OUTVALUEMIN); }
             set
             {
                 this.Set<double>(OUTVALUEMIN, value);
@@ -340,15 +278,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// Output value:MAX
+        /// 出力最大値
         /// </summary>
         public double OutValueMax
         {
-            get
-            {
-                return this.Get<double>(OUTVALUEMAX);
-            }
-
+            get { return this.Get<double>(OUTVALUEMAX); }
             set
             {
                 this.Set<double>(OUTVALUEMAX, value);
@@ -356,34 +290,23 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// 用户自定义Trc的PropertyInformation的根属性
+        /// 色調整情報
         /// </summary>
-        public TalviTec.PPSP.PrintService.PropArray UserTrcPropPropertyInformation
+        public PrintService.PropArray UserTrcPropPropertyInformation
         {
-            get
-            {
-                // Holds one PropDict per colour, each with EditColor, a PointCollection slot and a
-                // ColorPoint array of InValue/OutValue points. Load and ReLoad replace it;
-                // Collection, SetRegisterPoint and the lazy Collection build read it.
-                return this._userTrcPropPropertyInformation;
-            }
-
+            get { return _userTrcPropPropertyInformation; }
             set
             {
-                this._userTrcPropPropertyInformation = value;
+                _userTrcPropPropertyInformation = value;
             }
         }
 
         /// <summary>
-        /// DEFAULT：1
+        /// 色調整情報
         /// </summary>
         public string SelectedColorValue
         {
-            get
-            {
-                return this.Get<string>(SELECTEDCOLORVALUE);
-            }
-
+            get { return this.Get<string>(SELECTEDCOLORVALUE); }
             set
             {
                 this.Set<string>(SELECTEDCOLORVALUE, value);
@@ -391,77 +314,70 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// Gets or sets edit selected item
+        /// UserTrcProfileListのユーザーが選択したItem
+        /// 新規登録時にはNull
         /// </summary>
         public ColorResourceListItemModel ColorResourceSelectedItem
         {
             get { return _colorResourceSelectedItem; }
-            set { _colorResourceSelectedItem = value; }
+            set
+            {
+                _colorResourceSelectedItem = value;
+            }
         }
 
-        // ローカル変数にCMの色情報を保存しておく
+        /// <summary>
+        /// UserTrcProp情報
+        /// </summary>
         private ObservableCollection<UserTrcPropItemModel> _colorCollection;
 
-        /// <summary>
-        /// 用户自定义Trc的Model
-        /// </summary>
         public ObservableCollection<UserTrcPropItemModel> Collection
         {
             get
             {
-                // Built lazily on first read from UserTrcPropPropertyInformation and then cached.
-                // Later replacement of that PropArray does not reach this collection until it is
-                // refilled, which is why Load, ReLoad and InitUserTrcInformation clear and refill
-                // it in place.
-                if (this._colorCollection != null)
+                if (_colorCollection != null)
                 {
-                    return this._colorCollection;
+                    return _colorCollection;
                 }
-
-                this._colorCollection = new ObservableCollection<UserTrcPropItemModel>();
-                PropArray array = this.UserTrcPropPropertyInformation;
-
-                IEnumerable<UserTrcPropItemModel> collection = from PropDict parameter in array.item select new UserTrcPropItemModel(parameter);
-                this._colorCollection.Clear();
-                foreach (UserTrcPropItemModel currentCollection in collection)
+                else
                 {
-                    // Turns each colour's raw ColorPoint array into editable ControlPointItem
-                    // objects. UpdateUserTrcProfile later reads these back through
-                    // ControlPointCollection.
-                    currentCollection.ControlPointCollection = this.CoverToObservableCollection(currentCollection.ColorPoint);
-                    this._colorCollection.Add(currentCollection);
-                }
+                    _colorCollection = new ObservableCollection<UserTrcPropItemModel>();
 
-                return this._colorCollection;
+                    // On first access the collection is built from the current property array;
+                    // after that, the cached instance is returned until it is replaced.
+                    PrintService.PropArray array = this.UserTrcPropPropertyInformation;
+                    IEnumerable<UserTrcPropItemModel> models = array.item.Cast<object>().Select(x => new UserTrcPropItemModel((PrintService.PropDict)x));
+                    _colorCollection.Clear();
+                    foreach (UserTrcPropItemModel model in models)
+                    {
+                        //取得点を配置ポイント情報に登録する
+                        model.ControlPointCollection = CoverToObservableCollection(model.ColorPoint);
+                        _colorCollection.Add(model);
+                    }
+                    return _colorCollection;
+                }
             }
-
             set
             {
-                this._colorCollection = value;
+                _colorCollection = value;
                 this.OnPropertyChanged("Collection");
             }
         }
 
         /// <summary>
-        /// Gets or sets page from
+        /// どこから呼び出されたかを判別するフラグ
         /// </summary>
-        public PageFrom FromPage
-        {
-            get;
-            set;
-        }
+        public PageFrom FromPage { get; set; }
 
         /// <summary>
-        /// Gets or sets page kind
+        /// 新規登録かどうか
         /// </summary>
-        public ShowPageKind PageKind
-        {
-            get;
-            set;
-        }
+        public ShowPageKind PageKind { get; set; }
+
+        private bool _isRIVChanged = false;
 
         /// <summary>
-        /// Gets or sets a page is activated
+        /// モードレス？
         /// </summary>
         public bool IsModeless
         {
@@ -469,161 +385,134 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
             {
                 return _isModeless;
             }
-
             set
             {
                 _isModeless = value;
-                // Copies the mode into the attached viewer so both agree. UpdateUserTrcProfileInfo
-                // sets this to false after a successful save, which also clears the viewer's
-                // modeless state.
                 if (_rivModel != null)
                 {
                     _rivModel.IsModeless = value;
                 }
-
                 this.OnPropertyChanged("IsModeless");
             }
         }
 
         /// <summary>
-        /// Gets or sets color adjustmentment 
+        /// カラー調整情報
         /// </summary>
         public ObservableCollection<ControlPointItem> ColorAdjustmentData
         {
-            get
-            {
-                return this._colorAdjustmentData;
-            }
-
+            get { return this._colorAdjustmentData; }
             set
             {
                 this._colorAdjustmentData = value;
                 this.OnPropertyChanged("ColorAdjustmentData");
             }
         }
-
         /// <summary>
-        /// Gets or sets point data
+        /// ポイント情報
         /// </summary>
-        public TalviTec.PPSP.Framework.ObservableCollectionWithSort<ControlPointItem> PointData
+        public ObservableCollectionWithSort<ControlPointItem> PointData
         {
-            get
-            {
-                return this._pointData;
-            }
-
+            get { return this._pointData; }
             set
             {
                 this._pointData = value;
                 this.OnPropertyChanged("PointData");
-                //Update riv data
+                //モードレスの時のみ
+                //ポイントツリーが表示されているものしたUserAdjustmentを登録する
                 if (_rivModel != null)
                 {
-                    // A new point list refreshes the viewer's register points only when a viewer
-                    // is attached and the dialog is modeless.
                     if (IsModeless)
                     {
-                        var pointNumList = new List<ColorAdjustmentItemModel>();
+                        List<ColorAdjustmentItemModel> cadl = new List<ColorAdjustmentItemModel>();
                         if (_rivModel.SelectedColorAdjustmentItems != null)
                         {
-                            pointNumList = _rivModel.SelectedColorAdjustmentItems.Cast<ColorAdjustmentItemModel>().ToList();
+                            // Without a selection the list stays empty, so the count check below
+                            // falls through to 0.
+                            cadl = _rivModel.SelectedColorAdjustmentItems.Cast<ColorAdjustmentItemModel>().ToList() as List<ColorAdjustmentItemModel>;
                         }
-
-                        // A point number is passed on only when exactly one adjustment item is
-                        // selected in the viewer and its point-number tree is visible. For
-                        // example, one selected item with PointNum 3 gives
-                        // SetUserTrcPropWithModeless(3). No selection, two selections or a hidden
-                        // tree all give 0, meaning no point is selected.
-                        if (pointNumList.Count == 1)
+                        if (cadl.Count == 1)
                         {
-                            pointNumList.ForEach(tl =>
-                            {
-                                if (tl.PointNumTreeVisibility == Visibility.Visible)
-                                {
-                                    this.SetUserTrcPropWithModeless(tl.PointNum);
-                                }
-                                else
-                                {
-                                    this.SetUserTrcPropWithModeless(0);
-                                }
-                            });
+                            cadl.ForEach(tl =>
+                                        {
+                                            if (tl.PointNumTreeVisibility == Visibility.Visible)
+                                            {
+                                                SetUserTrcPropWithModeless(tl.PointNum);
+                                            }
+                                            else
+                                            {
+                                                SetUserTrcPropWithModeless(0);
+                                            }
+                                        });
                         }
                         else
                         {
-                            this.SetUserTrcPropWithModeless(0);
+                            SetUserTrcPropWithModeless(0);
                         }
                     }
                 }
             }
         }
-
         /// <summary>
-        /// Selected item
+        /// ポイント情報の選択してあるアイテム
         /// </summary>
-        public ItemModel SelectedItem
+        public ControlPointItem SelectedItem
         {
-            get
-            {
-                return this._selectedItem;
-            }
-
+            get { return this._selectedItem; }
             set
             {
-                // A null assignment keeps the previous selection but still raises the change
-                // notification, so bindings re-read the unchanged value.
+                // A null value is ignored, so the last selection is kept, but the change is still
+                // announced so the bound view can refresh.
                 if (value != null)
                 {
                     this._selectedItem = value;
                 }
-
                 this.OnPropertyChanged("SelectedItem");
             }
         }
 
         /// <summary>
-        /// Gets or sets edit type
+        /// Editのタイプをしめす
         /// </summary>
         public uint EditType
         {
             get
             {
-                // A value of zero makes SetUserTrcPropWithModeless clear the adjustment list
-                // instead of building register points. InitUserTrcInformation records 1 as the
-                // starting value.
-                return Get<uint>(EDITTYPE);
+                return this.Get<uint>(EDITTYPE);
             }
             set
             {
-                Set<uint>(EDITTYPE, value);
+                this.Set<uint>(EDITTYPE, value);
             }
         }
 
         /// <summary>
-        /// 将服务器传来的ColorSeparation的PropArray转换为ObservableCollection
+        /// _rivModelの変更の有無をしめす
         /// </summary>
-        /// <param name="array">服务器传来的Prop数组</param>
-        /// <returns>ObservableCollection类型的值</returns>
-        public TalviTec.PPSP.Framework.ObservableCollectionWithSort<ControlPointItem> CoverToObservableCollection(TalviTec.PPSP.PrintService.PropArray array)
+        public bool IsRIVChanged
         {
-            // 查询对象
-            var pointData = new TalviTec.PPSP.Framework.ObservableCollectionWithSort<ControlPointItem>();
-
-            // Maps each PropDict in the array to a ControlPointItem, keeping the array's order.
-            // The returned collection is always new, so each colour item gets its own point list.
-            IEnumerable<ControlPointItem> collection = from PropDict parameter
-                                                       in array.item
-                                                       select new ControlPointItem(parameter);
-            pointData.Clear();
-            foreach (ControlPointItem currentCollection in collection)
+            get { return this._isRIVChanged; }
+            set { this._isRIVChanged = value; }
+        }
+        /// <summary>
+        /// ポイント情報の配列
+        /// </summary>
+        /// <param name="array">PropArray</param>
+        /// <returns>ObservableCollectionWithSort<ControlPointItem></returns>
+        public ObservableCollectionWithSort<ControlPointItem> CoverToObservableCollection(PrintService.PropArray array)
+        {
+            ObservableCollectionWithSort<ControlPointItem> observableCollection = new ObservableCollectionWithSort<ControlPointItem> ();
+            IEnumerable<ControlPointItem> models = array.item.Cast<object>().Select(x => new ControlPointItem((PrintService.PropDict)x));
+            observableCollection.Clear();
+            foreach (ControlPointItem model in models)
             {
-                pointData.Add(currentCollection);
+                observableCollection.Add(model);
             }
-
-            return pointData;
+            return observableCollection;
         }
 
         /// <summary>
-        /// GET/SET
+        /// RasterImageViewerModel
         /// </summary>
         public RasterImageViewerModel RivModel
         {
@@ -632,822 +521,832 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models
         }
 
         /// <summary>
-        /// Load Profile
-        /// </summary>
-        /// <param name="completed">Set completed action</param>
-        public override void Load(System.Action<bool> completed)
+        /// ResourceRelatedListコール時に使用する処理
+        /// </summary>      
+        public override void Load(Action<bool> completed)
         {
-            // Init UI Data
-            this.InitUserTrcInformation();
-            // Edit Action
-            if (PageKind == ShowPageKind.EDIT)
+            //Default Dictionary
+            InitUserTrcInformation();
+
+            if (IsJobProp)
             {
-                // Ajax Request Data
-                PropDict dict = new PropDict();
-                // The defaults from InitUserTrcInformation are already in place here, so a failed
-                // request still leaves four identity curves. The profile is looked up by the list
-                // item's name when one was given, otherwise by the name passed to the constructor.
-                if (ColorResourceSelectedItem != null)
+                selectResourceSet = JobPropResourceSet;
+            }
+
+            // Only an edit fetches the stored profile; a new profile keeps the defaults set just
+            // above and reports success.
+            if (this.PageKind == ShowPageKind.EDIT)
+            {
+                PrintService.PropDict propDict = new PrintService.PropDict();
+                // In the job-property case the resource set was switched above, so the lookup
+                // searches that set rather than the one selected in the list.
+                propDict.Add("RsName", selectResourceSet);
+                if (this.ColorResourceSelectedItem != null)
                 {
-                    dict.Add(NAME, this.ColorResourceSelectedItem.Name);
+                    propDict.Add(NAME, ColorResourceSelectedItem.Name);
                 }
                 else
                 {
-                    dict.Add(NAME, this._name);
+                    propDict.Add(NAME, this.Name);
                 }
-
-                // The request is asynchronous, so completed is invoked from this callback. It
-                // receives true only when the server succeeds and returns a dictionary with items.
-                ResourceProxy.GetUserTrcProfile(dict, (ResourceResult result, PropDict resultDict) =>
+                ResourceProxy.GetUserTrcProfile(propDict, (result, dict) =>
                 {
-                    // Get Data Success
-                    if (ResourceResult.Success == result)
+                    switch (result)
                     {
-                        if (resultDict.item != null)
-                        {
-                            PropDict cDict = new PropDict();
-                            PropDict mDict = new PropDict();
-                            PropDict yDict = new PropDict();
-                            PropDict kDict = new PropDict();
-                            PropDict vDict = new PropDict();
-                            PropDict oDict = new PropDict();
-
-                            // Each colour's points arrive as a flat dictionary of X/Y keys. They
-                            // are rebuilt in the fixed order C, M, Y, K and tagged with edit
-                            // colours 1, 2, 3 and 0. In edit mode, Collection index 0 is therefore
-                            // cyan and index 3 is black, which is the order UpdateUserTrcProfile
-                            // expects for EDIT.
-                            cDict = resultDict.Get<PropDict>(CPOINTDATA);
-                            mDict = resultDict.Get<PropDict>(MPOINTDATA);
-                            yDict = resultDict.Get<PropDict>(YPOINTDATA);
-                            kDict = resultDict.Get<PropDict>(KPOINTDATA);
-
-                            vDict.Add(XFIRST, 0d);
-                            vDict.Add(YFIRST, 0d);
-                            vDict.Add(XEND, 100d);
-                            vDict.Add(YEND, 100d);
-
-                            oDict.Add(XFIRST, 0d);
-                            oDict.Add(YFIRST, 0d);
-                            oDict.Add(XEND, 100d);
-                            oDict.Add(YEND, 100d);
-
-                            PropArray colorAry = new PropArray();
-
-                            // for c
-                            GetPointData(cDict, colorAry, 1);
-
-                            // for m
-                            GetPointData(mDict, colorAry, 2);
-
-                            // for y
-                            GetPointData(yDict, colorAry, 3);
-
-                            // for k
-                            GetPointData(kDict, colorAry, 0);
-
-                            // Replaces the default curves, so later reads in SetRegisterPoint and
-                            // ReLoad-free paths see the loaded points.
-                            this.UserTrcPropPropertyInformation = colorAry;
-
-                            IEnumerable<UserTrcPropItemModel> collection = from PropDict parameter in colorAry.item select new UserTrcPropItemModel(parameter);
-                            // The cached collection is refilled in place rather than replaced.
-                            // Bindings already attached to it see the change through collection
-                            // notifications, without a Collection property change.
-                            this.Collection.Clear();
-                            foreach (UserTrcPropItemModel currentCollection in collection)
+                        case PrintService.ResourceResult.OK:
+                            // A successful call with no items is reported as a failed load, and no
+                            // field of the model is changed.
+                            if (dict.item == null)
                             {
-                                currentCollection.ControlPointCollection = this.CoverToObservableCollection(currentCollection.ColorPoint);
-                                this.Collection.Add(currentCollection);
+                                completed(false);
+                                break;
+                            }
+                            PrintService.PropDict cpointData = new PrintService.PropDict();
+                            PrintService.PropDict mpointData = new PrintService.PropDict();
+                            PrintService.PropDict ypointData = new PrintService.PropDict();
+                            PrintService.PropDict kpointData = new PrintService.PropDict();
+                            cpointData = dict.Get<PrintService.PropDict>(CPOINTDATA);
+                            mpointData = dict.Get<PrintService.PropDict>(MPOINTDATA);
+                            ypointData = dict.Get<PrintService.PropDict>(YPOINTDATA);
+                            kpointData = dict.Get<PrintService.PropDict>(KPOINTDATA);
+                            // These two dictionaries are filled with a 0–100 range but are not
+                            // passed on anywhere below.
+                            PrintService.PropDict max = new PrintService.PropDict();
+                            max.Add(XFIRST, 0.0);
+                            max.Add(YFIRST, 0.0);
+                            max.Add(XEND, 100.0);
+                            max.Add(YEND, 100.0);
+                            PrintService.PropDict min = new PrintService.PropDict();
+                            min.Add(XFIRST, 0.0);
+                            min.Add(YFIRST, 0.0);
+                            min.Add(XEND, 100.0);
+                            min.Add(YEND, 100.0);
+
+                            PrintService.PropArray colorAry = new PrintService.PropArray();
+
+                            // The indices 1, 2, 3 and 0 are written into EditColor in this order,
+                            // so the collection lists the C, M, Y and K curves in that order.
+                            this.GetPointData(cpointData, colorAry, 1);
+                            this.GetPointData(mpointData, colorAry, 2);
+                            this.GetPointData(ypointData, colorAry, 3);
+                            this.GetPointData(kpointData, colorAry, 0);
+
+                            // The property array is replaced before the collection is rebuilt so
+                            // that later reads in SetRegisterPoint see the loaded curves rather
+                            // than the defaults.
+                            UserTrcPropPropertyInformation = colorAry;
+
+                            IEnumerable<UserTrcPropItemModel> models = colorAry.item.Cast<object>().Select(x => new UserTrcPropItemModel((PrintService.PropDict)x));
+
+                            this.Collection.Clear();
+                            foreach (UserTrcPropItemModel model in models)
+                            {
+                                //取得点を配置ポイント情報に登録する
+                                model.ControlPointCollection = CoverToObservableCollection(model.ColorPoint);
+                                this.Collection.Add(model);
                             }
 
-                            // Edit Profile Name Value
-                            this.Name = resultDict.Get<string>(NAME);
-                            // The displayed name and the remembered original come from the same
-                            // server value. If the user renames the curve, OldName still
-                            // identifies the stored profile.
-                            _oldName = resultDict.Get<string>(NAME);
-                            this.Comment = resultDict.Get<string>(COMMENT);
-
+                            TemplateItemModel templateItemModel = new TemplateItemModel();
+                            // The shown name and comment come from the locale-aware lookup, while
+                            // the raw server values are kept apart so that an unchanged name is
+                            // saved under its stored form.
+                            Name = templateItemModel.GetCurrentLocaleName(dict, dict.Get<string>(NAME));
+                            Comment = templateItemModel.GetCurrentLocaleComment(dict, dict.Get<string>(COMMENT));
+                            this._oldName = dict.Get<string>(NAME);
+                            this._oldComment = dict.Get<string>(COMMENT);
+                            //Set Name and Comment on UI for display
+                            this._displayName = Name;
+                            this._displayComment = Comment;
                             completed.Invoke(true);
-                        }
-                        else
-                        {
+                            break;
+                        case PrintService.ResourceResult.RscNotExist:
+                            IsRscNotExistFlg = true;
+                            Logger.Error("UserTrcProfile RscNotExist.");
                             completed.Invoke(false);
-                        }
-                    }
-                    else if (ResourceResult.ResourceNotFound == result)
-                    {
-                        // Marks the profile as missing, so a caller can tell a deleted resource
-                        // apart from other load failures, which only log.
-                        IsRscNotExistFlg = true;
-                        Logger.Error("UserTrcProfile edit failed.");
-                        completed.Invoke(false);
-                    }
-                    else
-                    {
-                        Logger.Error("UserTrcProfile edit failed.");
-                        completed.Invoke(false);
+                            break;
+                        case PrintService.ResourceResult.RscSetNotExist:
+                            IsRscSetNotExistFlg = true;
+                            Logger.Error("UserTrcProfile RscSetNotExist.");
+                            completed.Invoke(false);
+                            break;
+                        default:
+                            Logger.Error("UserTrcProfile edit failed.");
+                            completed.Invoke(false);
+                            break;
                     }
                 });
             }
             else
             {
-                // New Case
+
                 completed.Invoke(true);
             }
         }
 
         /// <summary>
-        /// GetPointData
+        /// 調整点の取得
         /// </summary>
-        /// <param name="pointData">pointData</param>
-        /// <param name="colorAry">PropArray</param>
-        /// <param name="colorIndex">colorKind</param>
-        private void GetPointData(PropDict pointData, PropArray colorAry, int colorIndex)
+        /// <param name="pointData"></param>
+        /// <param name="colorAry"></param>
+        /// <param name="colorIndex"></param>
+        private void GetPointData(PrintService.PropDict pointData, PrintService.PropArray colorAry, int colorIndex)
         {
-            // Builds one colour entry shaped like the defaults from InitUserTrcInformation: the
-            // edit colour as a string, an empty PointCollection slot, and a ColorPoint array of
-            // InValue/OutValue pairs.
-            PropDict colorDict = new PropDict();
-            colorDict.Add(EDITCOLOR, colorIndex.ToString());
-            colorDict.Add<object>(POINTCOLLECTION, null);
-            PropArray arryCollection = new PropArray();
-            PropDict item = new PropDict();
-            // Each point uses two keys, so the point count is half the dictionary length,
-            // truncated. For example, a Length of 7 gives 3.5, which is cast to 3, so the loop
-            // reads X0 to X2 and Y0 to Y2. The keys are assumed to be numbered from 0 upward.
-            double len = (double)pointData.Length / 2;
-            int lenNum = (int)len;
-            for (int i = 0; i < lenNum; i++)
+            //Userde_tra1はINとOUTのセットで取得（プロパティ仕様（入力系）では逆だが取得系では経緯不明ながらこのようになっている）
+            //cの色情報を作って、その中に調整点の配列を作成する
+            PrintService.PropDict cData = new PrintService.PropDict();
+            // The colour is stored as the text of its index, and SetRegisterPoint matches it
+            // against SelectedColorValue as a string.
+            cData.Add(EDITCOLOR, colorIndex.ToString());//番号により色を取得
+            // The point-collection entry is added empty; the points themselves go under the
+            // ColorPoint key below.
+            cData.Add<object>(POINTCOLLECTION, null); //要素数
+            PrintService.PropArray points = new PrintService.PropArray();
+            PrintService.PropDict p = new PrintService.PropDict();
+            // The dictionary holds one X key and one Y key per point, so half its entry count is
+            // the point count; six entries give three points, read from X0/Y0 to X2/Y2.
+            int sum = pointData.Length / 2;
+            // Points are added in key order, so the curve keeps the order the server stored them
+            // in.
+            for (int num = 0; num < sum; num++)
             {
-                item = new PropDict();
-                double inValue = pointData.Get<double>(XKEY + i.ToString());
-                double outValue = pointData.Get<double>(YKEY + i.ToString());
-                item.Add(INVALUE, inValue);
-                item.Add(OUTVALUE, outValue);
-                arryCollection.Add(item);
+                p = new PrintService.PropDict();
+                double inValue = pointData.Get<double>(XKEY + num.ToString());
+                double outValue = pointData.Get<double>(YKEY + num.ToString());
+                p.Add(INVALUE, inValue);
+                p.Add(OUTVALUE, outValue);
+                points.Add(p);
             }
+            cData.Add(COLORPOINT, points);
 
-            colorDict.Add(COLORPOINT, arryCollection);
-            colorAry.Add(colorDict);
+            colorAry.Add(cData);
         }
 
         /// <summary>
-        /// Dialog Apply Event Handler
+        /// アプライ処理
         /// </summary>
-        /// <param name="completed">completed</param>
         public override void Apply(Action<bool> completed)
         {
-            // Profile Name Verification
+            // An empty name is rejected with a warning before the name check runs; a null name is
+            // not caught here.
             if (string.Empty.Equals(this.Name))
             {
-                // Only an exactly empty name is stopped here. The warning is shown, and completed
-                // gets false without any server call.
-                AsyncMessage.ShowWarningMessage(
-                    null,
-                    1,
-                    "outputProfile_edit_none_error");
-                completed.Invoke(false);
+                AsyncMessage.ShowWarningMessage(null, (int)ASyncMessageButtons.OK, "outputProfile_edit_none_error");
+                completed(false);
                 return;
             }
 
-            // Update UserTrcProfile
-            this.UpdateUserTrcProfile(
-                (bool updateRet) =>
-                {
-                    // The save is asynchronous, so the dialog's completed result arrives only
-                    // after the server answers and after any retry the user confirms.
-                    completed.Invoke(updateRet);
-                });
-        }
-
-        #region UserTrcProfile Editing
-
-        /// <summary>
-        /// Update User TRC Profile Info
-        /// </summary>
-        /// <param name="callback">callback action</param>
-        private void UpdateUserTrcProfile(Action<bool> callback)
-        {
-            // Ajax Request Parameters
-            // Root dictionary
-            PropDict userTrcInfoProps = new PropDict();
-            // Packs the request: name and comment, the original name the server should update, a
-            // timestamp and flags, then one point dictionary per colour.
-            userTrcInfoProps.Add(NAME, this.Name);
-            userTrcInfoProps.Add(COMMENT, this.Comment);
-
-            // OriginName tells the server which stored profile is being replaced. For a new curve
-            // it is empty. For an edit opened from the raster image viewer, it is the name loaded
-            // by Load. Otherwise it is the list item's name, or the current name when no list item
-            // was given.
-            if (PageKind == ShowPageKind.EDIT)
+            // 名称重複、禁則文字チェック
+            CmsCommonUtils.IsValid(this.Name, (result_data) =>
             {
-                if (FromPage != PageFrom.RASTERIMAGEVIEW)
+                if (!result_data)
                 {
-                    if (ColorResourceSelectedItem != null)
-                    {
-                        userTrcInfoProps.Add(ORIGINNAME, this.ColorResourceSelectedItem.Name);
-                    }
-                    else
-                    {
-                        userTrcInfoProps.Add(ORIGINNAME, this.Name);
-                    }
+                    completed (false);
                 }
                 else
                 {
-                    userTrcInfoProps.Add(ORIGINNAME, this.OldName);
+                    this.UpdateUserTrcProfile(completed);
                 }
+            }, this.Comment);
+        }
+
+        /// <summary>
+        /// UserTRCプロパティ
+        /// </summary>
+        private void UpdateUserTrcProfile(Action<bool> callback)
+        {
+            PrintService.PropDict props = new PrintService.PropDict();
+
+            // If the text still equals what was shown after loading, the raw stored name is sent
+            // back rather than its localised form. For a new profile the shown name stays empty,
+            // so the typed name is sent unless it is empty too.
+            if (this._displayName.Equals(this.Name))
+            {
+                props.Set<string>(NAME, this._oldName);
             }
             else
             {
-                userTrcInfoProps.Add(ORIGINNAME, string.Empty);
+                props.Set<string>(NAME, this.Name);
             }
-
-            // Uses the current culture's default DateTime text, so the format follows the
-            // machine's regional settings.
-            userTrcInfoProps.Add(UPDATED, DateTime.Now.ToString());
-            // Both force flags start as false so the server can report a clash or an in-use
-            // resource. UpdateUserTrcProfileInfo sets them on a confirmed retry.
-            userTrcInfoProps.Add(BFORCE, false);
-            userTrcInfoProps.Add("isExist", false);
-
-            PropDict kDict = new PropDict();
-            PropDict cDict = new PropDict();
-            PropDict mDict = new PropDict();
-            PropDict yDict = new PropDict();
-            // The Collection order differs by mode. A new curve keeps the order
-            // InitUserTrcInformation built, which this branch reads as K, C, M, Y. An edited curve
-            // has the C, M, Y, K order set by Load. Both branches need at least four items, or the
-            // indexer throws ArgumentOutOfRangeException.
-            if ((int)PageKind == (int)ShowPageKind.NEW)
+            // The comment follows the same rule as the name.
+            if (this._displayComment.Equals(this.Comment))
             {
-                CreatePointData(kDict, Collection[0]);
-                CreatePointData(cDict, Collection[1]);
-                CreatePointData(mDict, Collection[2]);
-                CreatePointData(yDict, Collection[3]);
+                props.Set<string>(COMMENT, this._oldComment);
             }
             else
             {
-                CreatePointData(cDict, Collection[0]);
-                CreatePointData(mDict, Collection[1]);
-                CreatePointData(yDict, Collection[2]);
-                CreatePointData(kDict, Collection[3]);
+                props.Set<string>(COMMENT, this.Comment);
             }
-
-            // Each colour goes under its own key, whatever its position in Collection.
-            userTrcInfoProps.Add(CPOINTDATA, cDict);
-            userTrcInfoProps.Add(MPOINTDATA, mDict);
-            userTrcInfoProps.Add(YPOINTDATA, yDict);
-            userTrcInfoProps.Add(KPOINTDATA, kDict);
-
-            // UserTRC登録を行う。
-            UpdateUserTrcProfileInfo(userTrcInfoProps, (bool updateRet) =>
+            props.Add("RsName", selectResourceSet);
+            string str;
+            if (this.PageKind == ShowPageKind.EDIT)
             {
-                callback.Invoke(updateRet);
-            });
-        }
-
-        /// <summary>
-        /// Update User TRC Profile
-        /// </summary>
-        /// <param name="props">Profile property</param>
-        /// <param name="callback">callback action</param>
-        public void UpdateUserTrcProfileInfo(TalviTec.PPSP.PrintService.PropDict props, Action<bool> callback)
-        {
-            // Update User Information
-            ResourceProxy.UpdateUserTrcProfile(props, (ResourceResult result) =>
-            {
-                // Branches without a message call callback directly. Message branches call it from
-                // the message handler. A confirmed retry passes its result on through the callback
-                // of the nested call.
-                switch (result)
+                //JobPropertyから呼ばれた場合は選択してあるスロット名で検索をしなければならない
+                if (PageFrom.RASTERIMAGEVIEW == FromPage || PageFrom.JOBPROPERTY == FromPage)
                 {
-                    // Update Succeeded
-                    case ResourceResult.Success:
-                        // On success, CloseFlag tells the dialog it may close, and the viewer is
-                        // told the change came from this dialog. Setting IsModeless to false also
-                        // clears the viewer's modeless state through the property setter.
-                        this.CloseFlag = true;
-                        if (RivModel != null)
-                        {
-                            RivModel.IsFromlUserTrcProp = true;
-                        }
-
-
-                        IsModeless = false;
-                        // The factory receives the name that was just saved, not OldName.
-                        this.Factory.SetFactoryProps(null, this.Name);
-                        Logger.Debug("UserTrcProfile edit succeeded from {0}", this.Name);
-                        callback.Invoke(true);
-                        break;
-
-                    // Profile Name Conflict
-                    case ResourceResult.Existed:
-                        // A name clash is settled only with the user's consent. OK sets isExist
-                        // and bForce on the same props and sends it again, so the retry
-                        // overwrites; Cancel ends with false. The retry can itself hit another
-                        // case, such as InUse, and prompt again.
-                        AsyncMessage.ShowWarningMessage(
-                            (object sender, AsyncMessageNotifyEventArgs e) =>
-                            {
-                                if (e.result == AsyncMessageResult.OK)
-                                {
-                                    props.Set<bool>("isExist", true);
-                                    props.Set<bool>(BFORCE, true);
-                                    this.UpdateUserTrcProfileInfo(
-                                        props, 
-                                        (bool updateRet) =>
-                                        {
-                                            callback.Invoke(updateRet);
-                                        });
-                                }
-                                else
-                                {
-                                    callback.Invoke(false);
-                                }
-                            },
-                            (int)ASYNC_MSG_BOX_TYPE.OKCANCEL,
-                            "userTrc_sameName_notify");
-                        break;
-
-                    // Resource In Use
-                    case ResourceResult.InUse:
-                        // Only bForce is set here, not isExist. Flags set by an earlier clash
-                        // confirmation stay in place, because the same props dictionary is reused
-                        // for every retry.
-                        AsyncMessage.ShowWarningMessage(
-                            (object sender, AsyncMessageNotifyEventArgs e) =>
-                            {
-                                if (e.result == AsyncMessageResult.OK)
-                                {
-                                    props.Set<bool>(BFORCE, true);
-                                    this.UpdateUserTrcProfileInfo(
-                                        props,
-                                        (bool updateRet) =>
-                                        {
-                                            callback.Invoke(updateRet);
-                                        });
-                                }
-                                else
-                                {
-                                    callback.Invoke(false);
-                                }
-                            },
-                            (int)ASYNC_MSG_BOX_TYPE.OKCANCEL,
-                            "file_rename_using",
-                            OldName);
-                        break;
-
-                    // Resource Is Locked
-                    case ResourceResult.LockedByOther:
-                        // No retry is offered for a resource locked by another user. The error
-                        // names OldName, the profile that was being replaced.
-                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.OldName);
-                        AsyncMessage.ShowErrorMessage(
-                            null,
-                            "file_rename_locked",
-                            OldName);
-                        callback.Invoke(false);
-                        break;
-
-                    // MaxEntry Error
-                    case ResourceResult.MaxEntry:
-                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
-                        // The callback runs only when this message closes with OK. Any other
-                        // message result leaves it uninvoked.
-                        AsyncMessage.ShowErrorMessage(
-                            (object sender, AsyncMessageNotifyEventArgs e) =>
-                            {
-                                switch (e.result)
-                                {
-                                    case AsyncMessageResult.OK:
-                                        callback.Invoke(false);
-                                        break;
-                                }
-                            },
-                            "jobRes_ResourceList_MaxEntry_Add_Error",
-                            this.Name);
-                        break;
-
-                    // Unknown Error
-                    case ResourceResult.Error:
-                        // The message text depends on whether a curve was being edited or created.
-                        // The default branch does the same for any result not listed.
-                        if (PageKind == ShowPageKind.EDIT)
-                        {
-                            AsyncMessage.ShowErrorMessage(
-                                null,
-                                "file_edit_error");
-                        }
-                        else
-                        {
-                            AsyncMessage.ShowErrorMessage(
-                                null,
-                                "file_new_error");
-                        }
-
-                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
-                        callback.Invoke(false);
-                        break;
-
-                    // Memory Error
-                    case ResourceResult.DiskFull:
-                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
-                        // As with MaxEntry, the false result is reported only once the message
-                        // closes with OK.
-                        AsyncMessage.ShowErrorMessage(
-                            (object sender, AsyncMessageNotifyEventArgs e) =>
-                            {
-                                switch (e.result)
-                                {
-                                    case AsyncMessageResult.OK:
-                                        callback.Invoke(false);
-                                        break;
-                                }
-                            },
-                            "jobRes_ResourceList_Modify_NG_Edit_Error",
-                            this.Name);
-                        break;
-
-                    // Disk Full Error
-                    case ResourceResult.Full:
-                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
-                        // Same handling as the two cases above: log, show the error with the
-                        // current name, and report false only on OK.
-                        AsyncMessage.ShowErrorMessage(
-                            (object sender, AsyncMessageNotifyEventArgs e) =>
-                            {
-                                switch (e.result)
-                                {
-                                    case AsyncMessageResult.OK:
-                                        callback.Invoke(false);
-                                        break;
-                                }
-                            },
-                            "jobRes_ResourceList_DiskFull_Add_Error",
-                            this.Name);
-                        break;
-
-                    // Other System Error
-                    default:
-                        if (PageKind == ShowPageKind.EDIT)
-                        {
-                            AsyncMessage.ShowErrorMessage(
-                                null,
-                                "file_edit_error");
-                        }
-                        else
-                        {
-                            AsyncMessage.ShowErrorMessage(
-                                null,
-                                "file_new_error");
-                        }
-
-                        Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
-                        callback.Invoke(false);
-                        break;
+                    props.Add(ORIGINNAME, this.OldName);
                 }
-            });
-        }
-
-        /// <summary>
-        /// CreatePointData
-        /// </summary>
-        /// <param name="PointData">PointData</param>
-        /// <param name="Collection">Collection</param>
-        private void CreatePointData(PropDict PointData, UserTrcPropItemModel Collection)
-        {
-            // Writes the points as In0/Out0, In1/Out1 and so on, in the collection's current
-            // order. For example, the two points (0,0) and (100,100) give In0=0, Out0=0, In1=100,
-            // Out1=100.
-            for (int i = 0; i < Collection.ControlPointCollection.Count; i++)
-            {
-                PointData.Add("In" + i, Collection.ControlPointCollection[i].InValue);
-                PointData.Add("Out" + i, Collection.ControlPointCollection[i].OutValue);
-            }
-        }
-
-        #endregion
-
-        #region Init And Reset
-
-        /// <summary>
-        /// For failed and cancel 
-        /// </summary>
-        public void ReLoad()
-        {
-            // Ajax Request Data
-            ResourceProxy.GetUserTrcPropertyList(
-                _name,
-                (ServiceResult result, PropDict dict) =>
+                else if (this.ColorResourceSelectedItem != null)
                 {
-                    // Restores the dialog from the server, looked up by _name. On any other result
-                    // nothing changes and nothing is reported, since this method takes no
-                    // callback.
-                    if (ServiceResult.Success == result)
+                    props.Add(ORIGINNAME, this.ColorResourceSelectedItem.Name);
+                }
+                else
+                {
+                    // With no selection and no calling page that holds an old name, the current
+                    // name is used to find the stored profile.
+                    props.Add(ORIGINNAME, this.Name);
+                }
+                str = this.OldName;
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_EDIT, new string[] { str });
+
+            }
+            else
+            {
+                // An empty original name marks the request as a new registration.
+                props.Add(ORIGINNAME, string.Empty);
+                ConsoleLogGenerator.Current.AddLog(ConsoleLogType.OPERATION_CLRRSC_USERTRC_NEW, new string[] { this.Name });
+            }
+            props.Add(UPDATED, DateTime.Now.ToString());
+            // The first try never forces; the overwrite flag is set only after the user answers
+            // Yes in one of the warnings below.
+            props.Add(BFORCE, false);
+
+            PrintService.PropDict cpointData = new PrintService.PropDict();
+            PrintService.PropDict mpointData = new PrintService.PropDict();
+            PrintService.PropDict ypointData = new PrintService.PropDict();
+            PrintService.PropDict kpointData = new PrintService.PropDict();
+            // The collection always holds four curves, from InitUserTrcInformation or from Load,
+            // so indices 0 to 3 are always present here.
+            if (this.PageKind == ShowPageKind.NEW)
+            {
+                this.CreatePointData(cpointData, Collection[0]);
+                this.CreatePointData(mpointData, Collection[1]);
+                this.CreatePointData(ypointData, Collection[2]);
+                this.CreatePointData(kpointData, Collection[3]);
+            }
+            else
+            {
+                this.CreatePointData(mpointData, Collection[0]);
+                this.CreatePointData(ypointData, Collection[1]);
+                this.CreatePointData(kpointData, Collection[2]);
+                this.CreatePointData(cpointData, Collection[3]);
+            }
+
+            props.Add(CPOINTDATA, mpointData);
+            props.Add(MPOINTDATA, ypointData);
+            props.Add(YPOINTDATA, kpointData);
+            props.Add(KPOINTDATA, cpointData);
+            this.UpdateUserTrcProfileInfo(props, (updateRet) => {
+                    callback(updateRet);
+                });
+    }
+
+        /// <summary>
+        /// UserTRCプロパティ情報作成
+        /// </summary>
+        /// <param name="props">プロパティ情報</param>
+        /// <param name="callback">callback</param>
+        public void UpdateUserTrcProfileInfo(PrintService.PropDict props, Action<bool> callback)
+        {
+            ResourceProxy.UpdateUserTrcProfile(
+                props,
+                (result) =>
+                {
+                    switch (result)
                     {
-                        // Record Or dict
-                        base.SetOriginalDict(dict);
-
-                        // Get All Getting Info
-                        foreach (var prop in dict.item)
-                        {
-                            // Only known keys are copied, each cast to the type its property
-                            // expects. A value of another type throws InvalidCastException inside
-                            // the callback. Unknown keys are ignored.
-                            switch (prop.key)
+                        case PrintService.ResourceResult.OK:
+                            //Save後にUserTrcPropを閉じるフラグ
+                            this.CloseFlag = true;
+                            if (this.RivModel != null)
                             {
-                                case PROFILENAME:
-                                    this.Name = (string)prop.val;
-                                    break;
-                                case USERTRCPROPCOMMENT:
-                                    this.Comment = (string)prop.val;
-                                    break;
-                                case ISSHOWALLCOLORCURVES:
-                                    this.IsShowAllColorCurves = (bool)prop.val;
-                                    break;
-                                case INVALUEMIN:
-                                    this.InValueMin = (double)prop.val;
-                                    break;
-                                case INVALUEMAX:
-                                    this.InValueMax = (double)prop.val;
-                                    break;
-                                case OUTVALUEMIN:
-                                    this.OutValueMin = (double)prop.val;
-                                    break;
-
-                                case USERTRCPROPPROPERTYINFORMATION:
-                                    this.UserTrcPropPropertyInformation = (PropArray)prop.val;
-                                    break;
-
-                                case SELECTEDCOLORVALUE:
-                                    this.SelectedColorValue = (string)prop.val;
-                                    break;
-
-                                default:
-                                    break;
+                                this.RivModel.IsFromlUserTrcProp = true;
                             }
-                        }
+                            //登録前ならばモードレスを外す
+                            if (this.PageKind == ShowPageKind.EDIT)
+                            {
+                                IsModeless = false;
+                            }
+                            //ファクトリー用に自身のNameをセットしておく
+                            this.Factory.SetFactoryProps(null, this.Name);
+                            Logger.Debug("UserTrcProfile edit succeeded from {0}", this.Name);
+                            callback(true);
+                            break;
 
-                        // The point collection is then rebuilt from whatever
-                        // UserTrcPropPropertyInformation now holds. If the reply had no such key,
-                        // the earlier array is kept.
-                        PropArray array = this.UserTrcPropPropertyInformation;
-                        IEnumerable<UserTrcPropItemModel> collection = from PropDict parameter in array.item select new UserTrcPropItemModel(parameter);
-                        this.Collection.Clear();
+                        case PrintService.ResourceResult.RscExist:
+                            AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                {
+                                    if (e.result == AsyncMessageResult.Yes)
+                                    {
+                                        // Retry Force update
+                                        props.Set<bool>(BFORCE, true);
+                                        this.UpdateUserTrcProfileInfo(props, (updateRet) =>
+                                        {
+                                            callback(updateRet);
+                                        });
+                                    }
+                                    else
+                                    {
+                                        callback(false);
+                                    }
+                                },
+                                (int)ASyncMessageButtons.YesNo, "userTrc_sameName_notify");
+                            break;
 
-                        foreach (UserTrcPropItemModel currentCollection in collection)
-                        {
-                            currentCollection.ControlPointCollection = this.CoverToObservableCollection(currentCollection.ColorPoint);
-                            this.Collection.Add(currentCollection);
-                        }
+                        case PrintService.ResourceResult.RscUsing:
+                            AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                {
+                                    if (e.result == AsyncMessageResult.Yes)
+                                    {
+                                        // Retry Force update
+                                        props.Set<bool>(BFORCE, true);
+                                        this.UpdateUserTrcProfileInfo(props, (updateRet) =>
+                                        {
+                                            callback(updateRet);
+                                        });
+                                    }
+                                    else
+                                    {
+                                        callback(false);
+                                    }
+                                },
+                                (int)ASyncMessageButtons.YesNo, "file_rename_using", OldName);
+                            break;
+
+                        case PrintService.ResourceResult.RscMaybeUsing:
+                            AsyncMessage.ShowWarningMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                {
+                                    if (e.result == AsyncMessageResult.Yes)
+                                    {
+                                        // Retry Force update
+                                        props.Set<bool>(BFORCE, true);
+                                        this.UpdateUserTrcProfileInfo(props, (updateRet) =>
+                                        {
+                                            callback(updateRet);
+                                        });
+                                    }
+                                    else
+                                    {
+                                        callback(false);
+                                    }
+                                },
+                                (int)ASyncMessageButtons.YesNo, "userTrc_maybeusing_rename", OldName);
+                            break;
+
+                        case PrintService.ResourceResult.RscLocked:
+                            Logger.Error("UserTrcProfile edit failed by Other from {0}", this.OldName);
+                            AsyncMessage.ShowErrorMessage(null, "file_rename_locked", OldName);
+                            callback(false);
+                            break;
+
+                        case PrintService.ResourceResult.RscMaxEntry:
+                            Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                            // The callback runs only when the user closes the message with OK; any
+                            // other result leaves the caller waiting.
+                            AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                {
+                                    if (e.result == AsyncMessageResult.OK)
+                                    {
+                                        callback(false);
+                                    }
+                                },
+                                "jobRes_ResourceList_MaxEntry_Add_Error", this.Name);
+                            break;
+
+                        case PrintService.ResourceResult.Error:
+                            if (PageKind == ShowPageKind.EDIT)
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "file_edit_error");
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "file_new_error");
+                            }
+                            Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                            callback(false);
+                            break;
+
+                        case PrintService.ResourceResult.RscModifyNG:
+                            Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                            AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                {
+                                    if (e.result == AsyncMessageResult.OK)
+                                    {
+                                        callback(false);
+                                    }
+                                },
+                            "jobRes_ResourceList_Modify_NG_Edit_Error", this.Name);
+                            break;
+
+                        case PrintService.ResourceResult.DiskFull:
+                            Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                            AsyncMessage.ShowErrorMessage(delegate(object sender, AsyncMessageNotifyEventArgs e)
+                                {
+                                    if (e.result == AsyncMessageResult.OK)
+                                    {
+                                        callback(false);
+                                    }
+                                },
+                            "jobRes_ResourceList_DiskFull_Add_Error", this.Name);
+                            break;
+
+                        default:
+                            if (PageKind == ShowPageKind.EDIT)
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "file_edit_error");
+                            }
+                            else
+                            {
+                                AsyncMessage.ShowErrorMessage(null, "file_new_error");
+                            }
+                            Logger.Error("UserTrcProfile edit failed by Other from {0}", this.Name);
+                            callback(false);
+                            break;
                     }
                 });
         }
 
         /// <summary>
-        /// The Method is used to initialize the property window
+        /// ポイント情報作成
+        /// </summary>
+        /// <param name="point">PointItem</param>
+        /// <param name="pointdata">Collection</param>
+        private void CreatePointData(PrintService.PropDict point, UserTrcPropItemModel pointdata)
+        {
+            // The keys written are In0/Out0, In1/Out1 and so on, one pair per control point in
+            // collection order; an empty collection adds no keys.
+            for (int i = 0; i < pointdata.ControlPointCollection.Count; i++)
+            {
+                point.Add("In" + (i).ToString(), pointdata.ControlPointCollection[i].InValue);
+                point.Add("Out" + (i).ToString(), pointdata.ControlPointCollection[i].OutValue);
+            }
+        }
+
+        /// <summary>
+        /// UprTrcPropの情報を取得する
+        /// </summary>
+        public void ReLoad()
+        {
+            // Only the keys listed in the switch are copied in; any other key, OutValueMax among
+            // them, keeps its old value.
+            ResourceProxy.GetUserTrcPropertyList(this.Name, (result, dict) =>
+            {
+            if (result == PrintService.ServiceResult.OK)
+            {
+            this.SetOriginalDict(dict);
+            foreach (PrintService.PropKeyValue p in dict.item)
+            {
+            switch (p.key)
+            {
+            case PROFILENAME:                                  // 名前
+            Name = (string)p.val;
+            break;
+            case USERTRCPROPCOMMENT:                                  // コメント
+            Comment = (string)p.val;
+            break;
+            case ISSHOWALLCOLORCURVES:                                  // すべての色の曲線を表示する
+            IsShowAllColorCurves = (bool)p.val;
+            break;
+            case INVALUEMIN:                                  // 入力最小値
+            InValueMin = (double)p.val;
+            break;
+            case INVALUEMAX:                                  // 入力最大値
+            InValueMax = (double)p.val;
+            break;
+            case OUTVALUEMIN:                                  // 出力最小値
+            OutValueMin = (double)p.val;
+            break;
+            case USERTRCPROPPROPERTYINFORMATION:                                  // プロパティ情報
+            UserTrcPropPropertyInformation = (PrintService.PropArray)p.val;
+            break;
+            case SELECTEDCOLORVALUE:                                  // 色調整
+            SelectedColorValue = (string)p.val;
+            break;
+            default:
+            break;
+            }
+            }
+
+            PrintService.PropArray array = this.UserTrcPropPropertyInformation;
+
+            IEnumerable<UserTrcPropItemModel> models = array.item.Cast<object>().Select(x => new UserTrcPropItemModel((PrintService.PropDict)x));
+
+            // After the properties are copied in, the curves are rebuilt from the new array so the
+            // collection matches it.
+            this.Collection.Clear();
+
+            foreach (UserTrcPropItemModel model in models)
+            {
+            //取得点を配置ポイント情報に登録する
+            model.ControlPointCollection = CoverToObservableCollection(model.ColorPoint);
+            this.Collection.Add(model);
+            }}});
+        }
+
+        /// <summary>
+        /// UserTrcPropertyListを取得できない際に、初期値を入力する
         /// </summary>
         private void InitUserTrcInformation()
         {
-            #region Data Handling
+            PrintService.PropDict mainProps = new PrintService.PropDict();
+            // A new profile gets a default name built from the current date, in the form the
+            // locale preference gives it.
+            mainProps.Add(PROFILENAME, InternationalPreference.Current.getCurrentDatedString());
+            mainProps.Add(USERTRCPROPCOMMENT, string.Empty);
 
-            // Get current dated string
-            string dateString = InternationalPreference.Current.getCurrentDatedString();
-
-            // Init Root Props
-            PropDict userTrcInfoProps = new PropDict();
-            // By default a new curve is named with the current dated string and has an empty
-            // comment.
-            userTrcInfoProps.Add(PROFILENAME, dateString);
-            userTrcInfoProps.Add(USERTRCPROPCOMMENT, string.Empty);
-
-            // _userTrcPropPropertyInformation 初始化
-            PropArray userTrcPropPropertyInformation = new PropArray();
-
-            // Every colour type except VALUE gets a curve, in the ascending value order
-            // Enum.GetValues returns. The numeric value, as a string, becomes the item's
-            // EditColor, which SetRegisterPoint compares with SelectedColorValue.
-            foreach (COMM_COLOR_TYPE enumString in Enum.GetValues(typeof(COMM_COLOR_TYPE)))
+            PrintService.PropArray tmpArray = new PrintService.PropArray();
+            // Every colour type except the 100P type gets a straight line from (0,0) to (100,100),
+            // so the curve starts with no adjustment.
+            foreach (COMM_COLOR_TYPE type in Enum.GetValues(typeof(COMM_COLOR_TYPE)))
             {
-                int keyValue = (int)enumString;
-                if (Enum.GetName(typeof(COMM_COLOR_TYPE), keyValue).ToString() != COMM_COLOR_TYPE.VALUE.ToString())
+                int colorIndex = (int)type;
+                if (Enum.GetName(typeof(COMM_COLOR_TYPE),colorIndex).ToString() != "COMM_COLOR_TYPE_100P")
                 {
-                    PropDict item = new PropDict();
-                    item.Add(EDITCOLOR, keyValue.ToString());
-                    item.Add<object>(POINTCOLLECTION, null);
-                    PropArray itemPointCollection = new PropArray();
-                    PropDict subitem = new PropDict();
-                    // The two points (0,0) and (100,100) make the starting curve the identity:
-                    // output equals input across the 0 to 100 range.
-                    subitem.Add(INVALUE, 0d);
-                    subitem.Add(OUTVALUE, 0d);
-                    itemPointCollection.Add(subitem);
-                    subitem = new PropDict();
-                    subitem.Add(INVALUE, 100d);
-                    subitem.Add(OUTVALUE, 100d);
-                    itemPointCollection.Add(subitem);
+                    PrintService.PropDict cData = new PrintService.PropDict();
+                    cData.Add(EDITCOLOR, colorIndex.ToString());//番号により色を取得
+                    cData.Add<object>(POINTCOLLECTION, null); //要素数
+                    PrintService.PropArray points = new PrintService.PropArray();
+                    PrintService.PropDict p = new PrintService.PropDict();
+                    p.Add(INVALUE, (double)0);
+                    p.Add(OUTVALUE, (double)0);
+                    points.Add(p);
+                    p = new PrintService.PropDict();
+                    p.Add(INVALUE, (double)100);
+                    p.Add(OUTVALUE, (double)100);
+                    points.Add(p);
+                    cData.Add(COLORPOINT, points);
 
-                    item.Add(COLORPOINT, itemPointCollection);
-                    userTrcPropPropertyInformation.Add(item);
+                    tmpArray.Add(cData);
                 }
             }
+            // The backing field is set directly, so the setter is skipped and nothing else sees a
+            // change at this point.
+            _userTrcPropPropertyInformation = tmpArray;
 
+            IEnumerable<UserTrcPropItemModel> models = tmpArray.item.Cast<object>().Select(x => new UserTrcPropItemModel((PrintService.PropDict)x));
 
-            // UserTRC用の初期値を登録する
-            this._userTrcPropPropertyInformation = userTrcPropPropertyInformation;
-
-            #endregion Data Handling
-
-            #region Controller handling
-
-            // The field was set just above, so if this is Collection's first read, its lazy build
-            // already uses these defaults. Clear then discards that copy, and the loop adds fresh
-            // items.
-            IEnumerable<UserTrcPropItemModel> collection = from PropDict parameter in userTrcPropPropertyInformation.item select new UserTrcPropItemModel(parameter);
+            // Reading Collection here may build it from the array just assigned. It is then
+            // cleared and filled again, so it ends up with one entry per curve and no duplicates.
             this.Collection.Clear();
-            foreach (UserTrcPropItemModel model in collection)
+
+            foreach (UserTrcPropItemModel model in models)
             {
-                model.ControlPointCollection = this.CoverToObservableCollection(model.ColorPoint);
+                //取得点を配置ポイント情報に登録する
+                model.ControlPointCollection = CoverToObservableCollection(model.ColorPoint);
                 this.Collection.Add(model);
             }
 
-            // set value of the prop controls
-            userTrcInfoProps.Add(ISSHOWALLCOLORCURVES, false);
-            // SelectedColorValue starts at 1 and EditType at 1, so SetUserTrcPropWithModeless
-            // builds register points from the start. SelectedColorValue must stay a numeric
-            // string, because SetRegisterPoint parses it with int.Parse.
-            userTrcInfoProps.Add(INVALUEMIN, 0d);
-            userTrcInfoProps.Add(INVALUEMAX, 100d);
-            userTrcInfoProps.Add(OUTVALUEMIN, 0d);
-            userTrcInfoProps.Add(OUTVALUEMAX, 100d);
-            userTrcInfoProps.Add<object>(SELECTEDCOLORVALUE, 1.ToString());
-            userTrcInfoProps.Add(EDITTYPE, 1u);
+            mainProps.Add(ISSHOWALLCOLORCURVES, false);
+            mainProps.Add(INVALUEMIN, (double)0);
+            mainProps.Add(INVALUEMAX, (double)100);
+            mainProps.Add(OUTVALUEMIN, (double)0);
+            mainProps.Add(OUTVALUEMAX, (double)100);
+            // The first curve is selected by default. The value is stored as text because
+            // SetRegisterPoint parses it back into a colour type.
+            mainProps.Add<object>(SELECTEDCOLORVALUE, 1.ToString());
+            // An edit type of 1 turns on point registration in modeless mode; a value of 0 makes
+            // the modeless handlers clear the adjustment data instead.
+            mainProps.Add(EDITTYPE, (uint)1);
 
-            // Record Or dict
-            base.SetOriginalDict(userTrcInfoProps);
-
-            #endregion
+            this.SetOriginalDict(mainProps);
         }
-        #endregion
 
         /// <summary>
-        /// SetUserTrcPropWithModeless
+        /// モードレスかどうかで再登録の仕方が違う
         /// </summary>
-        /// <param name="selectedNo">select points's number</param>
+        /// <param name="selectedNo"></param>
         public void SetUserTrcPropWithModeless(int selectedNo = 0)
         {
-            // A non-zero EditType shows the register points for the selected colour. Zero replaces
-            // ColorAdjustmentData with an empty list, so the table shows nothing. A selectedNo of
-            // 0 means no point is highlighted.
-            if (EditType != 0u)
+            if (IsModeless)
             {
-                SetRegisterPoint(selectedNo);
+                // With an edit type of 0 the adjustment data is replaced by an empty list instead
+                // of registering points.
+                if (EditType != 0)
+                {
+                    SetRegisterPoint(selectedNo);
+                }
+                else
+                {
+                    var retrn = new ObservableCollection<ControlPointItem>();
+                    ColorAdjustmentData = retrn;
+                }
+            }
+        }
+
+        /// <summary>
+        /// モードレスかどうかで再登録の仕方が違う
+        /// </summary>
+        /// <param name="selectedNo"></param>
+        public void SetUserTrcPropWithModelessDeleteDataUse(int selectedNo = 0)
+        {
+            if (IsModeless)
+            {
+                if (EditType != 0)
+                {
+                    SetRegisterPoint(selectedNo);
+                    // Points are registered first, and only then are the tree numbers for the
+                    // deleted selection cleared.
+                    DeleteSelectedNoInPointData(selectedNo);
+                }
+                else
+                {
+                    var retrn = new ObservableCollection<ControlPointItem>();
+                    ColorAdjustmentData = retrn;
+                }
+            }
+        }
+
+        /// <summary>
+        /// モードレスポイント削除時に呼ばれる
+        /// セットした値のデータを削除して更新する
+        /// </summary>
+        /// <param name="selectedNo"></param>
+        private void DeleteSelectedNoInPointData(int selectedNo)
+        {
+            ObservableCollectionWithSort<ControlPointItem> tempPointData = new ObservableCollectionWithSort<ControlPointItem>();
+            PointData.ToList<ControlPointItem>().ForEach(pd =>
+            {
+                //削除されたことのないNoデータを削除する
+                if (pd.SelectedNo.Equals(selectedNo) && !pd.No.Equals(string.Empty))
+                {
+                    pd.No = string.Empty;
+                    int index = PointData.IndexOf(pd);
+                    PointData[index] = pd;
+                }
+
+                tempPointData.Add(pd);
+            });
+            // The whole collection is reassigned so that the PointData setter runs, announces the
+            // change and syncs the viewer in modeless mode.
+            PointData = tempPointData;
+        }
+
+        /// <summary>
+        /// 選択してあるアイテムを再登録する（モードレスの時）
+        /// </summary>
+        /// <param name="selectedNo"></param>
+        private void SetRegisterPoint(int selectedNo)
+        {
+            ObservableCollection<ControlPointItem> tempData = new ObservableCollection<ControlPointItem>();
+            ColorAdjustmentData = new ObservableCollection<ControlPointItem>();
+
+            // Only the viewer adjustments whose attribute is among the current edit kinds count as
+            // registered points.
+            List<ColorAdjustmentItemModel> viewRegisterPointList = _rivModel.AllColorAdjustmentData.Where(erpl => _rivModel.EditKind.Contains(erpl.Attribute)).ToList();
+
+            if (viewRegisterPointList.Count != 0)
+            {
+                //モードレスの時のみ呼ばれる
+                //ポイント編集時に再データ反映
+
+                List<ColorAdjustmentItemModel> tempList = new List<ColorAdjustmentItemModel>();
+                viewRegisterPointList.ForEach(erpl =>
+                {
+                    // SelectedColorValue must hold the text of a whole number, because int.Parse
+                    // throws on anything else. The number is turned into a colour type name to
+                    // compare with each adjustment.
+                    List<ColorAdjustmentItemModel> tempAddDataList = _rivModel.AllColorAdjustmentData.Where(colorAdjustment => (colorAdjustment.PointColorKindName == ((COMM_COLOR_TYPE)int.Parse(SelectedColorValue)).ToString()
+                                                                                                                            && erpl.PointNum == colorAdjustment.PointNum
+                                                                                                                            && colorAdjustment.UserTrcName == _rivModel.UserAdjustmentCurveName)).ToList();
+                    tempAddDataList.ForEach(tl =>
+                    {
+                        tempList.Add(tl);
+                    });
+                });
+
+                PrintService.PropArray array = this.UserTrcPropPropertyInformation;
+                IEnumerable<UserTrcPropItemModel> models_ = array.item.Cast<object>().Select(x => new UserTrcPropItemModel((PrintService.PropDict)x));
+
+                foreach (UserTrcPropItemModel model in models_)
+                {
+                    if (model.EditColor.Equals(SelectedColorValue))
+                    {
+                        //データ取得
+                        //取得点を配置ポイント情報に登録する
+                        model.ControlPointCollection = CoverToObservableCollection(model.ColorPoint);
+                        //ポイントツリー上の点の情報を取得して登録している
+                        tempList.ForEach(rp =>
+                        {
+                            ControlPointItem addPintData = new ControlPointItem(new PrintService.PropDict());
+                            addPintData.InValue = rp.UnappliedValue;
+                            addPintData.OutValue = rp.AppliedValue;
+                            addPintData.No = rp.PointNum.ToString();
+                            addPintData.SelectedNo = selectedNo;
+                            tempData.Add(addPintData);
+                            //制御ポイントあらすじデータへ登録する
+                            PointData.ToList<ControlPointItem>().ForEach(pd =>
+                            {
+                                //ポイントツリーCollectionの値に処理を行っている
+                                if (addPintData.InValue == pd.InValue)
+                                {
+                                    pd.No = addPintData.No;
+                                    int index = PointData.IndexOf(pd);
+                                    // Writing the same item back into its slot raises a replace
+                                    // notification, so the bound list redraws the new number.
+                                    PointData[index] = pd;
+                                }
+                            });
+                        });
+                        ColorAdjustmentData = tempData;
+                    }
+                }
+
             }
             else
             {
-                ObservableCollection<ControlPointItem> tempData = new ObservableCollection<ControlPointItem>();
-                ColorAdjustmentData = tempData;
-                return;
-            }
-        }
-       
-        /// <summary>
-        /// SetRegisterPoint
-        /// </summary>
-        /// <param name="selectedNo">select points's number</param>
-        private void SetRegisterPoint(int selectedNo) 
-        {
-            {
-                // Clears the bound list first so the view drops old rows, builds the new rows in a
-                // separate collection, then assigns them in one step. Requires _rivModel to be
-                // set.
-                ColorAdjustmentData = new ObservableCollection<ControlPointItem>();
-                ObservableCollection<ControlPointItem> tempData = new ObservableCollection<ControlPointItem>();
-
-                // Keeps only viewer adjustment entries whose Attribute is one of the viewer's
-                // current edit kinds. If none remain, ColorAdjustmentData stays empty.
-                List<ColorAdjustmentItemModel> allColorAdjData = _rivModel.AllColorAdjustmentData.Where((ColorAdjustmentItemModel erpl) =>
+                PrintService.PropArray array = this.UserTrcPropPropertyInformation;
+                IEnumerable<UserTrcPropItemModel> models_ = array.item.Cast<object>().Select(x => new UserTrcPropItemModel((PrintService.PropDict)x));
+                foreach (UserTrcPropItemModel model in models_)
                 {
-                    return _rivModel.EditKind.Contains(erpl.Attribute);
-                }).ToList();
-                
-                if (allColorAdjData.Count != 0)
-                {
-                    List<ColorAdjustmentItemModel> viewRegisterPointList = new List<ColorAdjustmentItemModel>();
-                    allColorAdjData.ForEach(erpl =>
+                    if (model.EditColor.Equals(SelectedColorValue))
                     {
-                        
-                        // For each kept entry, gathers every viewer entry with the same point
-                        // number, the colour named by SelectedColorValue, and the viewer's current
-                        // curve name. For example, "1" selects entries whose PointColorKindName is
-                        // the enum name for value 1. An entry that matches several kept entries
-                        // with the same point number is added once for each.
-                        var colorAdjustmentDataList = _rivModel.AllColorAdjustmentData.Where(colorAdjustment => colorAdjustment.PointColorKindName == ((COMM_COLOR_TYPE)int.Parse(SelectedColorValue)).ToString() && erpl.PointNum == colorAdjustment.PointNum && colorAdjustment.UserTrcName == _rivModel.UserAdjustmentCurveName).ToList();
-                        colorAdjustmentDataList.ForEach(tl =>
+                        //制御ポイントあらすじデータへ登録する
+                        List<ControlPointItem> pdList = PointData.ToList<ControlPointItem>();
+                        pdList.ForEach(pd =>
                         {
-                            viewRegisterPointList.Add(tl);
-                        });
-                    });
-                    PropArray itemCollection = UserTrcPropPropertyInformation;
-                    IEnumerable<UserTrcPropItemModel> collection = from PropDict parameter in itemCollection.item select new UserTrcPropItemModel(parameter);
-
-                    foreach (UserTrcPropItemModel item in collection)
-                    {
-                        // Only the colour entry whose EditColor string equals SelectedColorValue
-                        // produces rows. Each row shows the unapplied value as input and the
-                        // applied value as output, numbered by its point.
-                        if (item.EditColor.Equals(SelectedColorValue))
-                        {
-                            item.ControlPointCollection = this.CoverToObservableCollection(item.ColorPoint);
-                            viewRegisterPointList.ForEach(rp => 
+                            //ポイントツリーCollectionの値に処理を行っている
+                            if (!string.IsNullOrEmpty(pd.No))
                             {
-                                ControlPointItem model = new ControlPointItem(new PropDict());
-                                model.InValue = rp.UnappliedValue;
-                                model.OutValue = rp.AppliedValue;
-                                model.No = rp.PointNum.ToString();
-                                model.SelectedNo = selectedNo;
-                                tempData.Add(model);
-                                // When a point is selected, every PointData entry whose InValue
-                                // exactly equals a row's input is relabelled with the selected
-                                // number. This is exact double equality, so values that differ by
-                                // rounding are not matched.
-                                if (selectedNo != 0)
-                                {
-                                    PointData.ToList().ForEach(pd =>
-                                    {
-                                        if (model.InValue == pd.InValue)
-                                        {
-                                            pd.No = selectedNo.ToString();
-                                        }
-                                    });
-                                }
-                            });
-                            ColorAdjustmentData = tempData;
-                        }
+                                pd.No = string.Empty;
+                                int index = PointData.IndexOf(pd);
+                                PointData[index] = pd;
+                            }
+                        });
+                        //このケースはないと思うがPointDataが無かったときは_RIVのAdjustmentも消してしまう
+                        ColorAdjustmentData = null;
                     }
                 }
             }
         }
 
-        /// <summary>
-        /// NEW creates a curve and EDIT replaces a stored one. The mode decides whether Load
-        /// queries the server, how OriginName is filled, and how Collection indices map to colours.
-        /// </summary>
-        public enum ShowPageKind
-        {
-            NEW,
-            EDIT
-        }
-
-        /// <summary>
-        /// GetMiniFinisherDataWithModelless
-        /// </summary>
+        //ミニフィニッシャーの情報取得
         public void GetMiniFinisherDataWithModelless()
         {
-            // Does nothing when no viewer is attached.
-            if (this._rivModel == null)
+            if (_rivModel == null)
             {
                 return;
             }
+            //Cursor変更
+            MouseHelper.OverrideCursor = Cursors.Wait;
 
-            // Refreshes the viewer's image from one anchor, chosen by the viewer's state. The
-            // photo-and-text anchor is used when that option is checked, the text anchor when the
-            // edit kinds include text, and the image anchor otherwise.
-            if (this._rivModel.IsUserAdjustmentPhotoAndTextChecked)
-            {
-                this._rivModel.GetImageFromAnchor();
-            }
-            else if (this._rivModel.EditKind.Contains(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text))
-            {
-                this._rivModel.GetImageFromTextAnchor();
-            }
-            else
-            {
-                this._rivModel.GetImageFromImgAnchor();
-            }
+            // The image is fetched before the registered points are updated, so the values used in
+            // the loop come from the new image.
+            RIVGetImage();
 
-            // For each registered point, finds the viewer's adjustment entries for that point
-            // under the current curve name whose attribute is photo, text or empty. If any exist,
-            // both the edit data and the register data are updated from the first match. Points
-            // without a match are left as they are.
             foreach (int key in _rivModel._registerPointDict.Keys)
             {
-                List<ColorAdjustmentItemModel> tempList = new List<ColorAdjustmentItemModel>();
-
-                ObservableCollection<ColorAdjustmentItemModel> mainRivColorAdjData = this._rivModel.ColorAdjustmentData;
-                tempList = mainRivColorAdjData.Where(cad => cad.PointNum == key && cad.UserTrcName.Equals(this._rivModel.UserAdjustmentCurveName) && (cad.Attribute.Equals(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Photo) || cad.Attribute.Equals(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text) || string.IsNullOrEmpty(cad.Attribute))).ToList();
-
-                if (tempList.Count > 0)
+                List<ColorAdjustmentItemModel> cadmList = new List<ColorAdjustmentItemModel>();
+                // Only photo, text or unmarked adjustments that belong to the current user curve
+                // are used for each registered point, and only the first match is applied.
+                cadmList = _rivModel.ColorAdjustmentData.Where(cad => cad.PointNum == key
+                                                                    && cad.UserTrcName.Equals(_rivModel.UserAdjustmentCurveName)
+                                                                    && (cad.Attribute.Equals(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Photo)
+                                                                        || cad.Attribute.Equals(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text)
+                                                                        || String.IsNullOrEmpty(cad.Attribute))
+                                                                        ).ToList();
+                if (cadmList.Count > 0)
                 {
-                    _rivModel.UpdateEditPointDataForAllPoint(key, _rivModel._registerPointDict[key], tempList[0], true);
-                    _rivModel.UpdateRegisterPointData(key, _rivModel._registerPointDict[key], tempList[0]);
+                    _rivModel.UpdateEditPointDataForAllPoint(key, _rivModel._registerPointDict[key], cadmList[0], true);
+
+                    _rivModel.UpdateRegisterPointData(key, _rivModel._registerPointDict[key], cadmList[0]);
                 }
             }
 
-            return;
+            //Cursor変更を戻す
+            if (MouseHelper.OverrideCursor == Cursors.Wait)
+            {
+                MouseHelper.OverrideCursor = null;
+            }
         }
+
+        public void RIVGetImage()
+        {
+            // Anchor choice: photo plus text takes priority, then text only, and the image anchor
+            // is used otherwise.
+            if (_rivModel.IsUserAdjustmentPhotoAndTextChecked)
+            {
+                _rivModel.GetImageFromAnchor();
+            }
+            else if (_rivModel.EditKind.Contains(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text))
+            {
+                _rivModel.GetImageFromTextAnchor();
+            }
+            else
+            {
+                _rivModel.GetImageFromImgAnchor();
+            }
+            // The flag records that the viewer image was fetched again.
+            this.IsRIVChanged = true;
+        }
+
+        /// <summary>
+        /// These are the characters Windows does not allow in file names.
+        /// </summary>
+        private const string DISABLETEXT = "\\/:*?\"<>|";
+
+
+        /// <summary>
+        /// Profile Name
+        /// </summary>
+        private string _name;
+
     }
 }

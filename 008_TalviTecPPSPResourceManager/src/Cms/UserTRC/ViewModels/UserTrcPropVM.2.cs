@@ -1,174 +1,276 @@
-using System;
-using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.ComponentModel;
-using System.Diagnostics.CodeAnalysis;
-using System.Linq;
-using System.Windows.Input;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.Framework.ViewModels;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.Portability.Helper;
-using TalviTec.PPSP.ResourceManager.Cms.Models;
-using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
-using TalviTec.PPSP.Services;
-
+/*
+ * Edits tone-curve control points for a set of colours and keeps the shared model, a private
+ * snapshot and a raster-image preview in step. At construction and on ReLoad, GetPointData indexes
+ * the model's per-colour items by colour type. SetPointDataInformation then either binds PointData
+ * to one colour's point list or, in combined mode, copies the current points into every colour
+ * through SetInOutData. Every read of PointData compares the live points with the snapshot; on a
+ * difference it refreshes the snapshot, marks the data changed and spreads the points in combined
+ * mode, so bindings and command checks drive that spread. The nested Add, Delete and Edit commands
+ * take this view model as their parameter and change PointData through it.
+ */
 namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
 {
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.ComponentModel;
+    using System.Linq;
+    using System.Windows.Input;
+    using TalviTec.PPSP.Common.TypeExtensions;
+    using TalviTec.PPSP.Foundation;
+    using TalviTec.PPSP.Foundation.Attrs;
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.Framework.Models;
+    using TalviTec.PPSP.Framework.ViewModels;
+    using TalviTec.PPSP.Framework.Views;
+    using TalviTec.PPSP.Foundation.Resources.Messages;
+    using TalviTec.PPSP.ResourceManager.Cms.Models;
+    using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Models;
+    using TalviTec.PPSP.ResourceManager.Cms.UserTRC.Views;
+    using TalviTec.PPSP.Services;
+    
+    /// <summary>
+    /// Works on the same UserTrcPropModel instance that is handed to the base class. The field
+    /// below keeps a typed reference to it, and base.Model is used where the base type is needed.
+    /// </summary>
     public class UserTrcPropVM : PropsDialogViewModel<UserTrcPropModel>
     {
-        #region [field]
-        private const double EXCEPTIONAL_COLOR_VALUE_MIN_IN = 0.0;
-        private const double EXCEPTIONAL_COLOR_VALUE_MIN_OUT = 0.0f;
-        private const int POINTDATA_ITEMS_COUNT_MAX = 32;
+        #region Private fields
 
-        
-        private string strBeforeColorValue = string.Empty;
-        
-
-        private UserTrcPropModel model;
-        private ObservableCollection<UserTrcPropItemModel> inOutData;       // Collection
-        private Dictionary<Services.CommonInfoEnum.COMM_COLOR_TYPE, UserTrcPropItemModel> pointItem;
-        private double addInValue;       // new input value
-        private double addOutValue;      // new output value
-        private AddPointCommandImpl addPointCmd;
-        private DeleteCommandImpl deletePointCmd;
-        private EditCommandImpl editPointCmd;
-        private int _pointSelectedIndex = -1;
-        private bool blnPointDataChangedFlag;
-        private ObservableCollection<ControlPointItem> collection = null;
-        private double _exceptionalValueOutMax = EXCEPTIONAL_COLOR_VALUE_MIN_OUT;
         /// <summary>
-        /// This starts at the output minimum constant, 0, the same as the input minimum constant.
+        /// Assigned first in the constructor, because almost every property getter and setter reads
+        /// through it.
         /// </summary>
-        private double _exceptionalValueInMax = EXCEPTIONAL_COLOR_VALUE_MIN_OUT;
-        private bool _isMouseEditPoint = false;
+        private UserTrcPropModel model;
+        /// <summary>
+        /// Fixed lower bound returned by ExceptionalValueInMin.
+        /// </summary>
+        private const double EXCEPTIONAL_COLOR_VALUE_MIN_IN = 0.0;
+        /// <summary>
+        /// Fixed lower bound returned by ExceptionalValueOutMin. A newly selected point gets the
+        /// literal 0 as its MinOutValue instead of this constant.
+        /// </summary>
+        private const double EXCEPTIONAL_COLOR_VALUE_MIN_OUT = 0.0;
+        
+        /// <summary>
+        /// the max number of points data
+        /// </summary>
+        private const int POINTDATA_ITEMS_COUNT_MAX = 32;
+        
+        /// <summary>
+        /// inOutData
+        /// </summary>
+        private ObservableCollection<UserTrcPropItemModel> inOutData;
+        
+        /// <summary>
+        /// pointItem
+        /// </summary>
+        private Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, UserTrcPropItemModel> pointItem;
+        
+        /// <summary>
+        /// addInValue
+        /// </summary>
+        private double addInValue;
+        
+        /// <summary>
+        /// addOutValue
+        /// </summary>
+        private double addOutValue;
+        
+        /// <summary>
+        /// AddPoint Command
+        /// </summary>
+        private AddPointCommandImpl addPointCmd;
+        
+        /// <summary>
+        /// Delete Command
+        /// </summary>
+        private DeleteCommandImpl deletePointCmd;
+        
+        /// <summary>
+        /// Edit Command
+        /// </summary>
+        private EditCommandImpl editPointCmd;
+        
+        /// <summary>
+        /// Points data changed flag
+        /// </summary>
+        private bool blnPointDataChangedFlag = false;
+        
+        /// <summary>
+        /// collection
+        /// </summary>
+        private ObservableCollection<ControlPointItem> collection;
+
+        /// <summary>
+        /// color value before the change
+        /// </summary>
+        private string strBeforeColorValue = string.Empty;
         #endregion
 
-        #region properties
+        #region Properties
+
+        /// <summary>
+        /// _exceptionalValueOutMax
+        /// </summary>
+        private double _exceptionalValueOutMax;
+
+        /// <summary>
+        ///  ExceptionalValueMax
+        /// </summary>
         public double ExceptionalValueOutMax
         {
             get
             {
-                return _exceptionalValueOutMax;
+                return this._exceptionalValueOutMax;
             }
             set
             {
-                _exceptionalValueOutMax = value;
-                this.OnPropertyChanged("ExceptionalValueOutMax");
+                // The selected point's MaxOutValue is read from this backing field in the
+                // SelectedItem setter. A new maximum therefore reaches only points selected after
+                // the change.
+                this._exceptionalValueOutMax = value;
+                OnPropertyChanged("ExceptionalValueOutMax");
             }
         }
 
-        public double ExceptionalValueOutMin { get { return EXCEPTIONAL_COLOR_VALUE_MIN_OUT; } }
+        /// <summary>
+        /// ExceptionalValueOutMin
+        /// </summary>
+        public double ExceptionalValueOutMin
+        {
+            get
+            {
+                return EXCEPTIONAL_COLOR_VALUE_MIN_OUT;
+            }
+        }
 
+        /// <summary>
+        /// _exceptionalValueInMax
+        /// </summary>
+        private double _exceptionalValueInMax;
+
+        /// <summary>
+        /// ExceptionalValueMax
+        /// </summary>
         public double ExceptionalValueInMax
         {
             get
             {
-                return _exceptionalValueInMax;
+                return this._exceptionalValueInMax;
             }
             set
             {
-                _exceptionalValueInMax = value;
-                this.OnPropertyChanged("ExceptionalValueInMax");
+                this._exceptionalValueInMax = value;
+                OnPropertyChanged("ExceptionalValueInMax");
             }
         }
 
-        public double ExceptionalValueInMin { get { return EXCEPTIONAL_COLOR_VALUE_MIN_IN; } }
+        /// <summary>
+        /// ExceptionalValueInMin
+        /// </summary>
+        public double ExceptionalValueInMin
+        {
+            get
+            {
+                return EXCEPTIONAL_COLOR_VALUE_MIN_IN;
+            }
+        }
 
         /// <summary>
-        /// Gets or sets the PointData.
+        /// PointData
         /// </summary>
         public ObservableCollectionWithSort<ControlPointItem> PointData
         {
             get
             {
-                // Reading PointData also synchronises: SetPointDataValue compares the model's
-                // points with the last snapshot and, only when they differ, propagates them and
-                // refreshes the preview. Any binding that reads this property can trigger that
-                // work.
-                this.SetPointDataValue();
-                return model.PointData;
+                // Reading has side effects. The check is order-insensitive and compares counts
+                // plus exact InValue/OutValue matches. When a point was added, removed or edited
+                // since the last snapshot, SetPointDataValue runs before the list is returned. It
+                // refreshes the snapshot, so the next read compares equal.
+                if (!ComparePointData(this.collection, this.model.PointData))
+                {
+                    SetPointDataValue();
+                }
+
+                return this.model.PointData;
             }
+
             set
             {
-                model.PointData = value;
-                // Taking a fresh In/Out snapshot here means the next read of PointData compares
-                // equal and does not trigger another refresh for the collection just assigned.
-                this.CopyPointData(ref collection, model.PointData);
+                // Replacing the list also refreshes the snapshot, so the next read does not count
+                // the swap as an edit. No change notification is raised here.
+                this.model.PointData = value;
+                CopyPointData(ref this.collection, this.model.PointData);
             }
         }
 
         /// <summary>
-        /// Gets or sets the InOutData.
+        /// Gets or sets InOutData
         /// </summary>
         public ObservableCollection<UserTrcPropItemModel> InOutData
         {
             get
             {
-                return inOutData;
+                return this.inOutData;
             }
+
             set
             {
-                model.Collection = value;
+                // Writes only to the model. The getter keeps returning the field captured at
+                // construction, so this setter does not change what InOutData returns.
+                this.model.Collection = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets the Name.
+        /// Object Name
         /// </summary>
         public string Name
         {
-            get
-            {
-                return model.Name;
-            }
+            get { return model.Name; }
             set
             {
                 model.Name = value;
-                this.OnPropertyChanged("Name");
+                OnPropertyChanged("Name");
             }
         }
 
         /// <summary>
-        /// Gets or sets the OldName.
+        /// Old Object Name
         /// </summary>
         public string OldName
         {
-            get
-            {
-                return model.OldName;
-            }
+            get { return model.OldName; }
             set
             {
-                model.OldName = value;
-                this.OnPropertyChanged("OldName");
+                model.OldName = value; OnPropertyChanged("OldName");
             }
         }
 
         /// <summary>
-        /// Gets or sets the Comment.
+        /// Object Comment
         /// </summary>
         public string Comment
         {
-            get
-            {
-                return model.Comment;
-            }
+            get { return model.Comment; }
             set
             {
                 model.Comment = value;
-                this.OnPropertyChanged("Comment");
+                OnPropertyChanged("Comment");
             }
         }
 
+        /// <summary>
+        /// whether show all color curecs.
+        /// </summary>
         public bool IsShowAllColorCurves
         {
             get
             {
                 return model.IsShowAllColorCurves;
             }
+
             set
             {
                 model.IsShowAllColorCurves = value;
@@ -176,67 +278,43 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
         }
 
         /// <summary>
-        /// Gets or sets the InValueMax.
+        /// InValue Max
         /// </summary>
         public double InValueMax
         {
-            get
-            {
-                 return model.InValueMax;
-            }
-            set
-            {
-                model.InValueMax = value;
-            }
+            get { return model.InValueMax; }
+            set { model.InValueMax = value; }
         }
 
         /// <summary>
-        /// Gets or sets the InValueMin.
+        /// InValue Min
         /// </summary>
         public double InValueMin
         {
-            get
-            {
-                return model.InValueMin;
-            }
-            set
-            {
-                model.InValueMin = value;
-            }
+            get { return model.InValueMin; }
+            set { model.InValueMin = value; }
         }
 
         /// <summary>
-        /// Gets or sets the OutValueMax.
+        /// OutValue Max
         /// </summary>
         public double OutValueMax
         {
-            get
-            {
-                return model.OutValueMax;
-            }
-            set
-            {
-                model.OutValueMax = value;
-            }
+            get { return model.OutValueMax; }
+            set { model.OutValueMax = value; }
         }
 
         /// <summary>
-        /// Gets or sets the OutValueMin.
+        /// OutValue Min
         /// </summary>
         public double OutValueMin
         {
-            get
-            {
-                return model.OutValueMin;
-            }
-            set
-            {
-                model.OutValueMin = value;
-            }
+            get { return model.OutValueMin; }
+            set { model.OutValueMin = value; }
         }
 
         /// <summary>
-        /// Gets or sets the SelectedColorValue.
+        /// SelectedColorValue
         /// </summary>
         public string SelectedColorValue
         {
@@ -244,49 +322,52 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
             {
                 return model.SelectedColorValue;
             }
+
             set
             {
-                // The previous colour is saved before the new one is assigned. SetInOutData relies
-                // on it to decide which colour's collection keeps the full point details.
-                strBeforeColorValue = model.SelectedColorValue.ToString();
+                // The previous colour must be captured before the model changes. SetInOutData
+                // relies on it to find the colour whose list becomes the new PointData instance.
+                this.strBeforeColorValue = model.SelectedColorValue.ToString();
                 model.SelectedColorValue = value;
-                this.OnPropertyChanged("SelectedColorValue");
-                this.OnPropertyChanged("IsShowAllColorCurvesEnable");
-                this.OnPropertyChanged("SplineColorType");
-
-                // The modeless viewer is updated before the point set is switched to the newly
-                // selected colour.
+                OnPropertyChanged("SelectedColorValue");
+                // Both of these values derive from SelectedColorValue through SplineColorType, so
+                // the view has to re-read them after every colour change.
+                OnPropertyChanged("IsShowAllColorCurvesEnable");
+                OnPropertyChanged("SplineColorType");
                 if (model._rivModel != null)
                 {
-                    model.SetUserTrcPropWithModeless(0);
+                    this.model.SetUserTrcPropWithModeless(0);
                 }
 
-                // A colour with no entry in the lookup throws here, because
-                // SetPointDataInformation indexes the dictionary directly.
-                this.SetPointDataInformation(this.SelectedColorValue.ToString());
+                // For one of the six listed colours, PointData becomes that colour's own point
+                // list, so later edits change it in place. Any other value goes to SetInOutData,
+                // which copies the current points into every colour's list.
+                SetPointDataInformation(this.SelectedColorValue.ToString());
             }
         }
 
         /// <summary>
-        /// Gets without Y correction
+        /// whether is show all color curecs enable.
         /// </summary>
         public bool IsShowAllColorCurvesEnable
         {
             get
             {
-                bool result = false;
-                int colorValue;
-                // A non-numeric or "6" spline type disables the show-all-curves option.
-                if (Int32.TryParse(this.SplineColorType, out colorValue))
+                bool isEnable = false;
+                int index;
+                // Enabled only when SplineColorType parses as an integer other than 6. For
+                // example, "3" gives true, while "6" or a non-numeric string gives false.
+                if (int.TryParse(this.SplineColorType, out index))
                 {
-                    result = (colorValue != 6);
+                    isEnable = index != 6;
                 }
-                return result;
+
+                return isEnable;
             }
         }
 
         /// <summary>
-        /// Gets or sets the AddInValue.
+        /// back the addInValue property.
         /// </summary>
         public double AddInValue
         {
@@ -294,14 +375,17 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
             {
                 return addInValue;
             }
+
             set
             {
+                // No change notification is raised. The view writes the value and the add command
+                // reads it when it runs.
                 addInValue = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets the AddOutValue.
+        /// back the addOutValue property.
         /// </summary>
         public double AddOutValue
         {
@@ -309,6 +393,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
             {
                 return addOutValue;
             }
+
             set
             {
                 addOutValue = value;
@@ -316,839 +401,1000 @@ namespace TalviTec.PPSP.ResourceManager.Cms.UserTRC.ViewModels
         }
 
         /// <summary>
-        /// Gets the AddPointCommand.
+        /// back the AddPointCommand property.
         /// </summary>
         public AddPointCommandImpl AddPointCommand
         {
-            // These fallbacks use the parameterless constructors, whose CanExecute always returns
-            // true. The constructor normally creates the checking instances first.
-            get { return this.addPointCmd ??= new AddPointCommandImpl(); }
+            get
+            {
+                // The constructor already creates this command, so this branch only runs if the
+                // field is null at the time of the read.
+                if (addPointCmd == null)
+                {
+                    addPointCmd = new AddPointCommandImpl();
+                }
+
+                return addPointCmd;
+            }
         }
 
         /// <summary>
-        /// Gets or sets current model selected item
+        /// SelectedItem
         /// </summary>
-        public ControlPointItem SelectedItem
+        public ItemModel SelectedItem
         {
-            // when selected item change,set Max,Min value
             get
             {
                 return model.SelectedItem;
             }
+
             set
             {
-                // Null and re-selecting the same item are ignored, so the limits are recomputed
-                // only when the selection actually changes.
-                if (value != null && model.SelectedItem != value)
+                // Null and re-selecting the current item are both ignored. The cast below throws
+                // if the model holds an ItemModel that is not a ControlPointItem.
+                if ((value != null) && (model.SelectedItem != value))
                 {
+                    // Each time a point becomes selected, its editable output range is reset to 0
+                    // through ExceptionalValueOutMax.
                     model.SelectedItem = value;
-                    // The input range depends on the item's position, so it must be recomputed
-                    // after any reorder. The output range is always 0 to ExceptionalValueOutMax.
-                    this.SelectedItem.SetMaxMinInValue(this.PointData.IndexOf(value), this.PointData);
-                    this.SelectedItem.SetMaxMinOutValue(EXCEPTIONAL_COLOR_VALUE_MIN_OUT, this._exceptionalValueOutMax);
+                    ((ControlPointItem)model.SelectedItem).MinOutValue = 0;
+                    ((ControlPointItem)model.SelectedItem).MaxOutValue = this._exceptionalValueOutMax;
+                    // The new selection changes what Delete and Edit report from CanExecute, so
+                    // all three commands are asked to re-query.
                     SetCommandsSelectable();
                 }
             }
         }
-
+        
         /// <summary>
-        /// Gets or sets the PointSelectedIndex.
+        /// -1 means no row is selected. Delete and Edit both return false from CanExecute while
+        /// this value is negative.
+        /// </summary>
+        private int _pointSelectedIndex = -1;
+        /// <summary>
+        /// Selected index
         /// </summary>
         public int PointSelectedIndex
         {
-            get
-            {
-                return this._pointSelectedIndex;
-            }
+            get { return _pointSelectedIndex; }
             set
             {
                 _pointSelectedIndex = value;
-                OnPropertyChanged("PointSelectedIndex");
                 SetCommandsSelectable();
-                // Clearing the selection re-reads PointData so that pending edits are
-                // synchronised.
                 if (value == -1)
                 {
+                    // Clearing the selection makes bindings re-read PointData. That read runs the
+                    // snapshot comparison and so pushes any pending edit through.
                     OnPropertyChanged("PointData");
                 }
             }
         }
 
         /// <summary>
-        /// Gets the DeletePointCommand.
+        /// back the deletePoint property.
         /// </summary>
         public DeleteCommandImpl DeleteCommand
         {
-            get { return this.deletePointCmd ??= new DeleteCommandImpl(); }
+            get
+            {
+                // The constructor stores an instance built with true, which checks the selection.
+                // Only a null field here would fall back to the parameterless constructor, whose
+                // CanExecute always returns true.
+                if (this.deletePointCmd == null)
+                {
+                    this.deletePointCmd = new DeleteCommandImpl();
+                }
+
+                return this.deletePointCmd;
+            }
         }
 
         /// <summary>
-        /// Gets the EditPointCommand.
+        /// back the EditCommand property.
         /// </summary>
         public EditCommandImpl EditCommand
         {
-            get { return this.editPointCmd ??= new EditCommandImpl(); }
-        }
-
-        public bool PointDataChangedFlag
-        {
             get
             {
-                return blnPointDataChangedFlag;
-            }
-            set
-            {
-                blnPointDataChangedFlag = value;
+                if (this.editPointCmd == null)
+                {
+                    // Same pattern as DeleteCommand: the constructor already stores the
+                    // selection-checking instance, and a lazily created one would skip those
+                    // checks.
+                    this.editPointCmd = new EditCommandImpl();
+                }
+
+                return this.editPointCmd;
             }
         }
 
         /// <summary>
-        /// Gets or sets the ColorItems
+        /// Gets or sets PointDataChangedFlag
         /// </summary>
-        public Dictionary<Services.CommonInfoEnum.COMM_COLOR_TYPE, UserTrcPropItemModel> ColorItems
+        public bool PointDataChangedFlag
+        {
+            get { return this.blnPointDataChangedFlag; }
+            set { this.blnPointDataChangedFlag = value; }
+        }
+
+        /// <summary>
+        /// Gets pointItem
+        /// </summary>
+        public Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, UserTrcPropItemModel> ColorItems
         {
             get { return this.pointItem; }
         }
 
-
-        [DependentProperty("PageKind")]
+        /// <summary>
+        /// Gets whether name is read only.
+        /// </summary>
         [DependentProperty("FromPage")]
+        [DependentProperty("PageKind")]
         public bool IsNameReadOnly
         {
             get
             {
-                // Opening from the raster viewer or job properties in edit mode makes the name
-                // read-only.
-                return (model.FromPage == PageFrom.RASTERIMAGEVIEW || model.FromPage == PageFrom.JOBPROPERTY) && model.PageKind == ShowPageKind.EDIT;
+                // True only for a dialog opened from the raster image view in edit mode. The
+                // DependentProperty attributes name the model properties this value reads.
+                return
+                    model.FromPage == PageFrom.RASTERIMAGEVIEW
+                    && model.PageKind == UserTrcPropModel.ShowPageKind.EDIT;
             }
         }
 
-        [DependentProperty("PageKind")]
+        /// <summary>
+        /// Gets or sets whether command group is read only.
+        /// </summary>
         [DependentProperty("FromPage")]
+        [DependentProperty("PageKind")]
         public bool IsCommandReadOnly
         {
             get
             {
-                return (model.FromPage == PageFrom.RASTERIMAGEVIEW || model.FromPage == PageFrom.JOBPROPERTY) && model.PageKind == ShowPageKind.EDIT;
+                // Uses the same condition as IsNameReadOnly, so the name field and the command
+                // group always lock and unlock together.
+                return
+                    model.FromPage == PageFrom.RASTERIMAGEVIEW
+                    && model.PageKind == UserTrcPropModel.ShowPageKind.EDIT;
             }
         }
 
+        /// <summary>
+        /// Exceptional color value .
+        /// </summary>
         public ObservableCollection<ControlPointItem> ColorAdjustmentData
+        {
+            get { return this.model.ColorAdjustmentData; }
+            set { this.model.ColorAdjustmentData = value; }
+        }
+
+        /// <summary>
+        /// Modeless page flag
+        /// </summary>
+        public bool IsModeless
         {
             get
             {
-                return model.ColorAdjustmentData;
+                return this.model.IsModeless;
             }
+
             set
             {
-                model.ColorAdjustmentData = value;
+                this.model.IsModeless = value;
             }
         }
 
-        public bool IsModeless { get { return model.IsModeless; } set { model.IsModeless = value; } }
-
-        public RasterImageViewerModel RivModel { get { return model.RivModel; } set { model.RivModel = value; } }
-        public bool IsEachColorEnabled { get { return model.EditType == 1; } }
-
-        [TalviTec.PPSP.Foundation.Attrs.DefaultValue(false)]
-        public bool EditTypeNoAlert { get; set; } = false;
         /// <summary>
-        /// Gets or sets EditType
+        /// model of RIV to set user defined TRC.
+        /// </summary>
+        public RasterImageViewerModel RivModel
+        {
+            get
+            {
+                return this.model.RivModel;
+            }
+
+            set
+            {
+                this.model.RivModel = value;
+            }
+        }                     
+        
+        /// <summary>
+        /// Each color is enabled or not according to the edit type.
+        /// </summary>
+        public bool IsEachColorEnabled
+        {
+            get
+            {
+                // Compares the raw model value with 1. SplineColorType instead compares against
+                // the EACH enum member.
+                return model.EditType == 1;
+            }
+        }
+
+        /// <summary>
+        /// Provides user TRC setting information
+        /// </summary>
+        [Foundation.Attrs.DefaultValue(false)]
+        public bool EditTypeNoAlert { get; set; }
+        /// <summary>
+        /// back the EditType property.
         /// </summary>
         [DependentProperty("FromPage")]
         public string EditType
         {
-            get
-            {
-                return model.EditType.ToString();
-            }
+            get { return model.EditType.ToString(); }
             set
             {
+                // A null value is ignored. uint.Parse throws on any non-numeric string.
                 if (value != null)
                 {
-                    // Switching to edit type 0 asks for confirmation unless the user earlier chose
-                    // to apply the same answer every time. Any non-zero value is applied at once.
-                    // A non-numeric value throws in uint.Parse.
+                    // Only switching to 0 asks for confirmation, and only while the user has not
+                    // chosen to apply the same answer from now on.
                     if (!this.EditTypeNoAlert && uint.Parse(value) == 0)
                     {
-                        AsyncMessageViewBase.NotifyEventHandler Callback = null;
-                        if (Callback == null)
-                        {
-                            // The callback runs after the dialog closes, so the change is applied
-                            // later than the property set. "Same way" is remembered only for a
-                            // Yes answer.
-                            Callback = (sender, ret) =>
+                        // The message is asynchronous, so the setter returns at once and
+                        // model.EditType stays unchanged until the callback runs.
+                        AsyncMessage.ShowWarningMessageWithCustomOption((AsyncMessageViewBase.NotifyEventHandler)
+                            ((sender, ret) =>
                             {
-                                this.EditTypeNoAlert = ret.sameway && ret.result == AsyncMessageResult.Yes;
-                                if (ret.result == AsyncMessageResult.Yes)
+                                // The "same way" choice is stored only for a YES answer, so later
+                                // switches to 0 then skip the prompt and go straight to SetEditType.
+                                this.EditTypeNoAlert = ret.sameway && ret.result == AsyncMessageResult.YES;
+                                if (ret.result == AsyncMessageResult.YES)
                                 {
-                                    // The wait cursor is cleared only if it is still the one set
-                                    // here, so a cursor set meanwhile by other code is left in
-                                    // place.
-                                    MouseHelper.OverrideCursor = System.Windows.Input.Cursors.Wait;
                                     this.SetEditType(value);
-                                    if (PageFrom.RASTERIMAGEVIEW == model.FromPage || PageFrom.JOBPROPERTY == model.FromPage)
+                                    if (model.FromPage == PageFrom.RASTERIMAGEVIEW)
                                     {
+                                        // For a dialog opened from the raster image view, the
+                                        // points are also re-synchronised right away, without
+                                        // waiting for the next PointData read.
                                         this.SetPointDataValue();
-                                    }
-                                    if (MouseHelper.OverrideCursor == System.Windows.Input.Cursors.Wait)
-                                    {
-                                        MouseHelper.OverrideCursor = null;
                                     }
                                 }
                                 else
                                 {
-                                    // On refusal the model is reset to edit type 1 without a
-                                    // property-change notification, so bound controls rely on
-                                    // their own state to show the old value.
-                                    model.EditType = 1;
+                                    // Any answer other than YES re-applies the current model
+                                    // value. This re-runs the notifications and the point reload
+                                    // for the old edit type.
+                                    this.SetEditType(model.EditType.ToString());
                                 }
-                            };
-                        }
-                        AsyncMessage.ShowWarningMessageWithCustomOption(Callback, "userTrc_editType_confirm", "asyncMsg_sameProcess_warn");
+                            }), "userTrc_editType_confirm", "asyncMsg_sameProcess_warn");
                     }
                     else
                     {
                         this.SetEditType(value);
+
+
                     }
                 }
-            }
+       }
         }
-
+        
         private void SetEditType(string value)
         {
+            // Throws FormatException on a non-numeric string, before anything else has changed.
             model.EditType = uint.Parse(value);
-            this.OnPropertyChanged("IsEachColorEnabled");
-            this.OnPropertyChanged("IsShowAllColorCurvesEnable");
-            this.OnPropertyChanged("SplineColorType");
-            // This records the colour whose collection SetInOutData will keep in full detail after
-            // the mode change.
-            strBeforeColorValue = model.SelectedColorValue.ToString(); 
+            OnPropertyChanged("IsEachColorEnabled");
+            OnPropertyChanged("IsShowAllColorCurvesEnable");
+            OnPropertyChanged("SplineColorType");
+            // Captures the current colour before the reloads below, because the first reload goes
+            // through SetInOutData, which reads this field.
+            this.strBeforeColorValue = model.SelectedColorValue.ToString();
             if (model._rivModel != null)
             {
-                model.SetUserTrcPropWithModeless(0);
+                this.model.SetUserTrcPropWithModeless(0);
             }
-            // In edit type 0 the shared curve is shown as colour "6", which falls through to
-            // SetInOutData. The other edit type restores the previously selected colour and gives
-            // that colour a fresh copy of its points.
-            if ("0".Equals(this.EditType))
+
+            // The black value has no case in SetPointDataInformation, so it falls to SetInOutData.
+            // The current points are copied into every colour, and the previously selected colour
+            // gets a fresh list that becomes PointData.
+            this.SetPointDataInformation(((uint)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BLACK).ToString());
+            // With edit type 0 the combined curve stays loaded. For any other type the previous
+            // colour is loaded again. For example, going from 0 to 1 with colour CC selected
+            // copies the shared curve into all colours, then binds PointData to CC's list.
+            if (this.EditType != 0u.ToString())
             {
-                this.SetPointDataInformation("6");
-            }
-            else
-            {
-                this.SetPointDataInformation(strBeforeColorValue);
-                UpdateInOutData(this.SelectedColorValue);
+                this.SetPointDataInformation(this.strBeforeColorValue);
             }
         }
-
-        private void UpdateInOutData(string intSelectedColor)
-        {
-            // Only the first collection whose EditColor matches is replaced. If none matches,
-            // nothing changes.
-            foreach (UserTrcPropItemModel inOutCollection in this.InOutData)
-            {
-                if (inOutCollection.EditColor.Equals(intSelectedColor))
-                {
-                    ObservableCollectionWithSort<ControlPointItem> tempPointData = new ObservableCollectionWithSort<ControlPointItem>();
-                    foreach (ControlPointItem pointData in this.PointData)
-                    {
-                        ControlPointItem tmpPointData = new ControlPointItem(new TalviTec.PPSP.PrintService.PropDict());
-                        tmpPointData.InValue = pointData.InValue;
-                        tmpPointData.MaxInValue = pointData.MaxInValue;
-                        tmpPointData.MinInValue = pointData.MinInValue;
-                        tmpPointData.OutValue = pointData.OutValue;
-                        tmpPointData.MaxOutValue = pointData.MaxOutValue;
-                        tmpPointData.MinOutValue = pointData.MinOutValue;
-                        tmpPointData.No = pointData.No;
-                        tmpPointData.SelectedNo = pointData.SelectedNo;
-                        tempPointData.Add(tmpPointData);
-                    }
-                    this.PointData = tempPointData;
-                    inOutCollection.ControlPointCollection = this.PointData;
-                    return;
-                }
-            }
-        }
-
+        
         /// <summary>
-        /// Gets SplineColorType
+        /// Get>/ Set> SplineColorType
         /// </summary>
         public string SplineColorType
         {
-            // Every edit type other than "1" reports "6", whatever colour is selected.
             get
             {
-                if (this.EditType == "1")
+                // The black colour string returned below marks combined mode. SetPointDataValue
+                // and the add and delete commands compare against it; they use an int cast, which
+                // gives the same digits as this uint cast for non-negative values.
+                if (this.EditType == ((uint)CommonInfoEnum.COMM_EDIT_TYPE.COMM_EDIT_TYPE_EACH).ToString())
                 {
                     return this.model.SelectedColorValue;
                 }
-                return "6";
+                                
+                return ((uint)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BLACK).ToString();
             }
         }
 
         /// <summary>
-        /// Gets or sets the selected line's input value.
-        /// </summary>
-        public double InValue
-        {
-            get
-            {
-                return this.SelectedItem == null ? 0 : this.SelectedItem.InValue;
-            }
-            set
-            {
-                if (SelectedItem != null)
-                {
-                    this.SelectedItem.InValue = value;
-                    // The limits are derived from PointSelectedIndex, not from the item's position
-                    // in PointData, so both must refer to the same point.
-                    this.SelectedItem.SetMaxMinInValue(this.PointSelectedIndex, this.PointData);
-                    this.OnPropertyChanged("InValue");
-                    // Raising PointData makes bindings read the getter again, which pushes the
-                    // edited point to the other colours and the preview.
-                    this.OnPropertyChanged("PointData");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets the selected line's output value.
+        /// Get>/ Set> OutValue
         /// </summary>
         public double OutValue
         {
-            get
-            {
-                return this.SelectedItem == null ? 0 : this.SelectedItem.OutValue;
-            }
+            // Throws when nothing is selected, because the selected item is cast and dereferenced
+            // without a null check.
+            get { return ((ControlPointItem)model.SelectedItem).OutValue; }
             set
             {
-                if (this.SelectedItem != null)
-                {
-                    this.SelectedItem.OutValue = value;
-                    this.OnPropertyChanged("OutValue");
-                    this.OnPropertyChanged("PointData");
-                }
-            }
-        }
-
-        /// <summary>
-        /// Gets or sets IsMouseEditPoint
-        /// </summary>
-        public bool IsMouseEditPoint
-        {
-            get { return this._isMouseEditPoint; }
-            set { _isMouseEditPoint = value; OnPropertyChanged("IsMouseEditPoint"); }
-        }
-
-        public bool IsRIVChanged
-        {
-            get
-            {
-                return model.IsRIVChanged;
-            }
-            set
-            {
-                model.IsRIVChanged = value;
+                ((ControlPointItem)this.SelectedItem).OutValue = value;
+                this.OnPropertyChanged("OutValue");
+                // Raising PointData makes bindings re-read it. The changed OutValue no longer
+                // matches the snapshot, so that read propagates the edit.
+                this.OnPropertyChanged("PointData");
             }
         }
         #endregion
-        #region constructors
+
+        #region Constructors and Destructor
         /// <summary>
-        /// user trc's Constructor
+        /// The constructor
         /// </summary>
-        /// <param name="model">UserTrcProp Data</param>
+        /// <param name="model">model of UserTrcPropVM</param>
         public UserTrcPropVM(UserTrcPropModel model)
             : base(model)
         {
+            // The order of these steps matters. GetPointData needs inOutData, and
+            // SetPointDataInformation indexes the dictionary that GetPointData builds.
             this.model = model;
-
             this.inOutData = this.model.Collection;
             this.GetPointData();
             this.SetPointDataInformation(this.SelectedColorValue.ToString());
 
-            addPointCmd = new AddPointCommandImpl();
-            deletePointCmd = new DeleteCommandImpl(true);
-            editPointCmd = new EditCommandImpl(true);
-            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += DependentPropertyChanged;
-
+            this.addPointCmd = new AddPointCommandImpl();
+            // The true flag turns on the selection checks in CanExecute for Delete and Edit. Add
+            // has no such check.
+            this.deletePointCmd = new DeleteCommandImpl(true);
+            this.editPointCmd = new EditCommandImpl(true);
+            // Change notifications from the helper are re-raised under the same property name on
+            // this view model.
+            DependentPropertyAttribute.Initialize(this, model).PropertyChanged += this.DependentPropertyChanged;
         }
+        #endregion
 
+        #region Private Methods
+        
         /// <summary>
-        /// set point data from collection
+        /// Get the input and output values
         /// </summary>
         private void GetPointData()
         {
-            pointItem = new Dictionary<Services.CommonInfoEnum.COMM_COLOR_TYPE, UserTrcPropItemModel>();
-
-            foreach (UserTrcPropItemModel model in this.InOutData)
+            // A new dictionary is built on each call, so items dropped from the model disappear
+            // from the lookup.
+            this.pointItem = new Dictionary<CommonInfoEnum.COMM_COLOR_TYPE, UserTrcPropItemModel>();
+            foreach (UserTrcPropItemModel item in InOutData)
             {
-                // EditColor values that are not defined in the enum are skipped. A non-numeric
-                // value throws, and two entries with the same colour throw from Dictionary.Add.
-                if (Enum.IsDefined(typeof(Services.CommonInfoEnum.COMM_COLOR_TYPE), uint.Parse(model.EditColor)))
+                // uint.Parse throws on a non-numeric EditColor. Numbers that are not colour types
+                // are skipped silently, and two items with the same colour make Dictionary.Add
+                // throw.
+                if (Enum.IsDefined(typeof(CommonInfoEnum.COMM_COLOR_TYPE), uint.Parse(item.EditColor)))
                 {
-                    pointItem.Add((Services.CommonInfoEnum.COMM_COLOR_TYPE)Enum.Parse(typeof(Services.CommonInfoEnum.COMM_COLOR_TYPE), model.EditColor, true), model);
+                    this.pointItem.Add((CommonInfoEnum.COMM_COLOR_TYPE)Enum.Parse(
+                        typeof(CommonInfoEnum.COMM_COLOR_TYPE),
+                        item.EditColor,
+                        true),
+                        item);
                 }
             }
         }
 
         /// <summary>
-        /// set point data Information
+        ///  Set input and output data according the selected color
         /// </summary>
-        /// <param name="intSelectedColor">value</param>
+        /// <param name="intSelectedColor">selected Color</param>
         private void SetPointDataInformation(string intSelectedColor)
         {
-            // A non-numeric value throws in Convert.ToInt32. Values other than the six listed
-            // colours take the shared-curve path.
+            // Convert.ToInt32 throws on a non-numeric string. If an item for the selected colour
+            // was not loaded by GetPointData, the dictionary lookup throws KeyNotFoundException.
             switch (Convert.ToInt32(intSelectedColor))
             {
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.K:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.K].ControlPointCollection;
+                case (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_CC:
+                    this.PointData = this.pointItem[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_CC].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.C:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.C].ControlPointCollection;
+                case (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_MC:
+                    this.PointData = this.pointItem[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_MC].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.M:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.M].ControlPointCollection;
+                case (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_YC:
+                    this.PointData = this.pointItem[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_YC].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.Y:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.Y].ControlPointCollection;
+                case (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_RC:
+                    this.PointData = this.pointItem[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_RC].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.RED:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.RED].ControlPointCollection;
+                case (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_GC:
+                    this.PointData = this.pointItem[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_GC].ControlPointCollection;
                     break;
-                case (int)Services.CommonInfoEnum.COMM_COLOR_TYPE.GREEN:
-                    this.PointData = pointItem[Services.CommonInfoEnum.COMM_COLOR_TYPE.GREEN].ControlPointCollection;
+                case (int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BC:
+                    this.PointData = this.pointItem[CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BC].ControlPointCollection;
                     break;
                 default:
-                    SetInOutData();
+                    // Every value without its own case is treated as the combined curve.
+                    this.SetInOutData();
                     break;
             }
         }
 
         /// <summary>
-        /// Command selectable setting
+        /// Set commands selectable flag
         /// </summary>
         private void SetCommandsSelectable()
         {
+            // Raising all three events asks WPF to re-run CanExecute for each command, which uses
+            // the current selection index and item.
             this.addPointCmd.RaiseCanExecuteChanged();
-
             this.deletePointCmd.RaiseCanExecuteChanged();
-
             this.editPointCmd.RaiseCanExecuteChanged();
         }
-        #endregion        
-        #region public methods
-        /// <summary>
-        /// set current model PointData Value
-        /// </summary>
-        [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic", Justification = "Reviewed. Suppression is OK here.")]
-        [SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", Justification="Reviewed. Suppression is OK here.")]
-        public void SetPointDataValue()
-        {
-            {
-                // when value is same,do not refresh model
-                if (ComparePointData(collection, model.PointData))
-                {
-                    return;
-                }
 
-                // The snapshot is refreshed before anything is propagated, so that re-entrant
-                // reads of PointData from SetInOutData see no difference and return early.
-                CopyPointData(ref collection, model.PointData);
-                blnPointDataChangedFlag = true;
-                // In the shared-curve mode (SplineColorType "6"), every colour's collection is
-                // rewritten from the current points.
-                if ("6".Equals(this.SplineColorType))
-                {
-                    this.SetInOutData();
-                }
-                // While a point is being dragged with the mouse, the preview data is not rebuilt
-                // on every change.
-                if (!IsMouseEditPoint)
-                {
-                    this.Model.GetMiniFinisherDataWithModelless();
-                }
+        /// <summary>
+        /// Set PointData property
+        /// </summary>
+        private void SetPointDataValue()
+        {
+            // The snapshot is refreshed first. SetInOutData then reads PointData again, and that
+            // read must compare equal, or it would re-enter this method.
+            CopyPointData(ref this.collection, this.model.PointData);
+            this.blnPointDataChangedFlag = true;
+            if (((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BLACK).ToString().Equals(this.SplineColorType))
+            {
+                // Only in combined mode are the edited points copied to every colour. In
+                // per-colour mode the edit stays in that colour's own list.
+                this.SetInOutData();
             }
+
+            // Runs after every detected change, in both modes.
+            this.Model.GetMiniFinisherDataWithModelless();
         }
 
-
+        /// <summary>
+        /// Compared the input and output values if contain the special item
+        /// </summary>
+        /// <param name="Collection">the compare Collection</param>
+        /// <param name="Item">the compare item</param>
+        /// <returns>whether contain the special item</returns>
         private bool Contains(ObservableCollection<ControlPointItem> Collection, ControlPointItem Item)
         {
-            System.Collections.Generic.IEnumerable<ControlPointItem> result =
-                from item in Collection
-                where item.InValue - Item.InValue == 0
-                select item;
-
-            if (result.ToList<ControlPointItem>().Count > 0)
+            // Two points count as the same when their InValue is exactly equal; OutValue is
+            // ignored. For example, with a point at 50.0, adding 49.96 rounds to 50.0 and is
+            // rejected.
+            var query = from item in Collection
+                        where item.InValue - Item.InValue == 0
+                        select item;
+            if (query.ToList().Count > 0)
             {
                 return true;
             }
-            else
-            {
-                return false;
-            }
+
+            return false;
         }
 
         /// <summary>
-        /// judge host model point data value and current model Point Data value is same
+        /// Compare two ControlPointItem Collection
         /// </summary>
-        /// <returns>is same or not</returns>
-        [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic", Justification = "Reviewed. Suppression is OK here.")]
+        /// <param name="Collection">one ControlPointItem Collection</param>
+        /// <param name="Point">one ControlPointItem Collection</param>
+        /// <returns>the result of compare</returns>
         public bool ComparePointData(ObservableCollection<ControlPointItem> Collection, ObservableCollection<ControlPointItem> Point)
         {
-            // Collections of different length are never equal, so two empty collections compare
-            // equal and skip any refresh.
+            // Lists with different counts are unequal, which catches adds and removals at once.
             if (Collection.Count != Point.Count)
             {
                 return false;
             }
-            foreach (ControlPointItem item in Point)
-            {
-                System.Collections.Generic.IEnumerable<ControlPointItem> result =
-                    from nitem in Collection
-                    where (item.OutValue - nitem.OutValue == 0 && item.InValue - nitem.InValue == 0)
-                    select item;
 
-                if (result.ToList<ControlPointItem>().Count == 0)
+            // Each point in Point needs an exact InValue and OutValue match somewhere in
+            // Collection, in any order. Multiplicity is not checked, so {(10,20),(10,20)} matches
+            // {(10,20),(30,40)}.
+            foreach (var item in Point)
+            {
+                var query = from nitem in Collection
+                            where item.OutValue - nitem.OutValue == 0 &&
+                                  item.InValue - nitem.InValue == 0
+                            select item;
+                if (query.ToList().Count == 0)
                 {
                     return false;
                 }
             }
+
             return true;
         }
 
         /// <summary>
-        /// copy value host model to current model
+        /// Copy the ControlPoint Collection
         /// </summary>
-        [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic", Justification = "Reviewed. Suppression is OK here.")]
+        /// <param name="Collection">Destination ControlPoint Collection</param>
+        /// <param name="Point">Source ControlPoint Collection</param>
         private void CopyPointData(ref ObservableCollection<ControlPointItem> Collection, ObservableCollection<ControlPointItem> Point)
         {
             ControlPointItem item = null;
-            // The ref parameter is replaced with a new collection rather than cleared, so any
-            // earlier snapshot reference stays untouched. Only InValue and OutValue are copied;
-            // limits and numbering are not.
-            Collection = new ObservableCollection<ControlPointItem>();
-            foreach (ControlPointItem pointItem in Point)
+            // The ref argument is never written; the field this.collection is rebuilt directly.
+            // Both callers pass that same field, so the result is the same.
+            this.collection = new ObservableCollection<ControlPointItem>();
+            foreach (var value in Point)
             {
-                item = new ControlPointItem(new TalviTec.PPSP.PrintService.PropDict());
-                item.InValue = pointItem.InValue;
-                item.OutValue = pointItem.OutValue;
-                Collection.Add(item);
+                // New items hold only InValue and OutValue. Later edits to the source points
+                // therefore leave the snapshot unchanged until the next copy.
+                item = new ControlPointItem(new PPSP.PrintService.PropDict());
+                item.InValue = value.InValue;
+                item.OutValue = value.OutValue;
+                this.collection.Add(item);
             }
         }
-            
+
         /// <summary>
-        /// when user set inout values
+        /// Set input and output information
         /// </summary>
-        [SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", Justification = "Reviewed. Suppression is OK here.")]
         private void SetInOutData()
         {
-            foreach (UserTrcPropItemModel inOutCollection in this.InOutData)
+            foreach (UserTrcPropItemModel item in InOutData)
             {
-                // strBeforeColorValue chooses which colour receives the full copy, including
-                // limits, No and SelectedNo. That copy also becomes the live PointData. All other
-                // colours get an In/Out-only copy appended to their existing collection after it
-                // is cleared.
-                if (!inOutCollection.EditColor.Equals(strBeforeColorValue))
+                // Every colour except the one recorded in strBeforeColorValue gets its existing
+                // list cleared and refilled with value copies of PointData. The lists stay the
+                // same instances, so anything bound to them sees the change in place.
+                if (!item.EditColor.Equals(this.strBeforeColorValue))
                 {
-                    inOutCollection.ControlPointCollection.Clear();
-                    foreach (ControlPointItem pointData in this.PointData)
+                    item.ControlPointCollection.Clear();
+                    foreach (ControlPointItem value in PointData)
                     {
-                        ControlPointItem tmpPointData = new ControlPointItem(new TalviTec.PPSP.PrintService.PropDict());
-                        tmpPointData.InValue = pointData.InValue;
-                        tmpPointData.OutValue = pointData.OutValue;
-                        inOutCollection.ControlPointCollection.Add(tmpPointData);
+                        ControlPointItem cp = new ControlPointItem(new PPSP.PrintService.PropDict());
+                        cp.InValue = value.InValue;
+                        cp.OutValue = value.OutValue;
+                        item.ControlPointCollection.Add(cp);
                     }
                 }
                 else
                 {
+                    // The previous colour gets a brand-new list that also keeps the range, No and
+                    // SelectedNo fields. That list becomes both PointData and the item's
+                    // collection, so the view then edits this colour's list directly.
                     ObservableCollectionWithSort<ControlPointItem> tempPointData = new ObservableCollectionWithSort<ControlPointItem>();
-                    foreach (ControlPointItem pointData in this.PointData)
+                    foreach (ControlPointItem value in PointData)
                     {
-                        ControlPointItem tmpPointData = new ControlPointItem(new TalviTec.PPSP.PrintService.PropDict());
-                        tmpPointData.InValue = pointData.InValue;
-                        tmpPointData.MaxInValue = pointData.MaxInValue;
-                        tmpPointData.MinInValue = pointData.MinInValue;
-                        tmpPointData.OutValue = pointData.OutValue;
-                        tmpPointData.MaxOutValue = pointData.MaxOutValue;
-                        tmpPointData.MinOutValue = pointData.MinOutValue;
-                        tmpPointData.No = pointData.No;
-                        tmpPointData.SelectedNo = pointData.SelectedNo;
-                        tempPointData.Add(tmpPointData);
+                        ControlPointItem cp = new ControlPointItem(new PPSP.PrintService.PropDict());
+                        cp.InValue = value.InValue;
+                        cp.OutValue = value.OutValue;
+                        cp.MaxOutValue = value.MaxOutValue;
+                        cp.MinOutValue = value.MinOutValue;
+                        cp.No = value.No;
+                        cp.SelectedNo = value.SelectedNo;
+                        tempPointData.Add(cp);
                     }
-                    // Assigning through the property takes a new snapshot, so the copy just made
-                    // is treated as the current state.
+                    // The PointData setter also refreshes the snapshot, so the getter read on the
+                    // next line compares equal and does not re-enter SetPointDataValue.
                     this.PointData = tempPointData;
-                    inOutCollection.ControlPointCollection = this.PointData;
+                    item.ControlPointCollection = this.PointData;
                 }
             }
-            // The preview image is requested only when a raster viewer model is attached and no
-            // mouse drag is in progress.
-            if (!IsMouseEditPoint)
+
+            // The preview is refreshed only when a raster image view model is attached. Exactly
+            // one of the three image reloads is chosen.
+            if (base.Model._rivModel != null)
             {
-                if (model._rivModel != null)
-                    model.RIVGetImage();
+                if (base.Model._rivModel.IsUserAdjustmentPhotoAndTextChecked)
+                {
+                    base.Model._rivModel.GetImageFromAnchor();
+                }
+                else 
+                {
+                    // Chooses between the text-anchor and image-anchor reloads by checking whether
+                    // EditKind contains the pixel-information text resource.
+                    if (base.Model._rivModel.EditKind.Contains(ApplicationStrings.RasterImageViewer_Color_PixlInformation_Text))
+                    {
+                        base.Model._rivModel.GetImageFromTextAnchor();
+                    }
+                    else
+                    {
+                        base.Model._rivModel.GetImageFromImgAnchor();
+                    }                    
+                }
             }
+
         }
 
+        /// <summary>
+        /// Close UserTrcProp Page
+        /// </summary>
+        /// <param name="sender">object message</param>
+        /// <param name="e">key message</param>
         public void UserTrcPropClose(object sender, EventArgs e)
         {
-            // In edit mode the viewer leaves modeless state first, when a viewer is attached.
-            if (model.PageKind == ShowPageKind.EDIT)
-            {
-                if (this.RivModel != null)
-                {
-                    this.RivModel.IsModeless = false;
-                }
-                this.IsModeless = false;
-            }
-            // When CloseFlag is not set, closing is treated as cancel: the stored values are
-            // reloaded and the factory receives "Cancel".
+            // When CloseFlag is not set, the closing is handled as a cancel. The points are
+            // rebuilt from the model before the preview is refreshed below.
             if (!model.CloseFlag)
             {
-                this.ReLoad();
-                if (this.RivModel != null)
-                {
-                    // The preview is regenerated only if the viewer reported a change while the
-                    // dialog was open.
-                    if (IsRIVChanged)
-                    {
-                        MouseHelper.OverrideCursor = System.Windows.Input.Cursors.Wait;
-                        this.RivModel.IsFromlUserTrcProp = true;
-                        this.RivModel.GetMiniFinisherData();
-                        MouseHelper.OverrideCursor = null;
-                    }
-                }
-                model.Factory.SetFactoryProps("Cancel", null);
+                ReLoad();
             }
 
+            if (RivModel != null)
+            {
+                // The viewer is switched out of modeless mode before GetMiniFinisherData is called
+                // on it.
+                this.RivModel.IsFromlUserTrcProp = true;
+                this.RivModel.IsModeless = false;
+                this.RivModel.GetMiniFinisherData();
+            }
+
+            this.IsModeless = false;
+            if (!model.CloseFlag)
+            {
+                // The factory receives the "Cancel" result only on the same no-CloseFlag path that
+                // reloaded the data above.
+                model.Factory.SetFactoryProps("Cancel", null);
+            }
         }
 
+        /// <summary>
+        /// DependentProperty of model was changed
+        /// </summary>
         private void DependentPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            OnPropertyChanged(e.PropertyName);
+            // Re-raises the name unchanged. This is how the DependentProperty-tagged properties
+            // above notify when the model's FromPage or PageKind changes.
+            this.OnPropertyChanged(e.PropertyName);
         }
 
+        /// <summary>
+        /// Reload InData and OutData
+        /// </summary>
         public void ReLoad()
         {
-            // This rebuilds the lookup and the shown points from the model, discarding in-dialog
-            // edits held in other collections.
+            // Only the model is written here. GetPointData then rebuilds the colour lookup from
+            // the inOutData field captured at construction.
             this.InOutData = this.model.Collection;
             this.GetPointData();
+            // Re-binds PointData for the current colour, or re-spreads the combined curve, just as
+            // the constructor does.
             this.SetPointDataInformation(this.SelectedColorValue.ToString());
         }
 
-        /// <summary>
-        /// Cancels the edit.
-        /// </summary>
         public override void Cancel(Action<bool> completed)
         {
-            // Cancel completes immediately. The restore work happens in UserTrcPropClose.
-            completed(true);
+            // Reports completion right away. The data reload for a cancel happens in
+            // UserTrcPropClose, not here.
+            completed.Invoke(true);
         }
+
         #endregion
+        
+        #region commands
 
-        #region public class
-
+        /// <summary>
+        /// Internal class to implement a command for AddPoint
+        /// </summary>
         public class AddPointCommandImpl : ICommand
         {
+            #region public method
+            /// <summary>
+            /// Notifies clients that command state has changed. The UI uses this to re-evaluate CanExecute().
+            /// </summary>
             public void RaiseCanExecuteChanged()
             {
-                // The handler is copied to a local first, so an unsubscribe between the check and
-                // the call cannot make it null.
-                var tmp = CanExecuteChanged;
-                if (tmp != null)
+                // The handler is copied to a local first, so a handler removed between the null
+                // check and the call cannot cause a NullReferenceException.
+                EventHandler eh = CanExecuteChanged;
+                if (eh != null)
                 {
-                    tmp(this, EventArgs.Empty);
+                    eh(this, EventArgs.Empty);
                 }
             }
 
+            /// <summary>
+            /// Returns a value indicating whether the command can be executed in its current state.
+            /// </summary>
+            /// <param name="parameter">Data used by the command</param>
+            /// <returns>Whether can be execute</returns>
             public bool CanExecute(object parameter)
             {
+                // Adding is always allowed. The duplicate and maximum-count checks happen in
+                // Execute and show an error there.
                 return true;
-            }
+            }          
 
+            /// <summary>
+            /// Raises when CanExecute has changed its value.
+            /// </summary>
             public event EventHandler CanExecuteChanged;
+            #endregion
 
-            [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "Reviewed. Suppression is OK here.")]
-            [SuppressMessage("Microsoft.Globalization", "CA1303:Do not pass literals as localized parameters", Justification="Reviewed. Suppression is OK here.")]
-            [SuppressMessage("Microsoft.Globalization", "CA2204:Literals should be spelled correctly", MessageId = "5#", Justification = "Reviewed. Suppression is OK here.")]
+            #region Interface implementation
+
+            /// <summary>
+            /// Executes the command.
+            /// </summary>
+            /// <param name="parameter">Action for the command</param>
             public void Execute(object parameter)
             {
-                UserTrcPropVM options = (UserTrcPropVM)parameter;
-                ControlPointItem controllPointData = new ControlPointItem(new TalviTec.PPSP.PrintService.PropDict());
-                // The input value is rounded to one decimal before the duplicate check, for
-                // example 12.34 becomes 12.3. It therefore collides with an existing 12.3 point.
-                controllPointData.InValue = Math.Round(options.AddInValue, 1);
-                controllPointData.OutValue = options.AddOutValue;
-
-                // A point counts as a duplicate when its input value is exactly equal to that of
-                // an existing point. Output values are not compared.
-                if (options.Contains(options.PointData, controllPointData))
+                // The command parameter must be the view model itself; any other object makes the
+                // cast throw.
+                var tempModel = (UserTrcPropVM)parameter;
+                ControlPointItem temp = new ControlPointItem(new PPSP.PrintService.PropDict());
+                // InValue is rounded to one decimal with Math.Round's default to-even rule. For
+                // example, 12.345 gives 12.3 and 12.25 gives 12.2, while OutValue is kept as
+                // entered.
+                temp.InValue = Math.Round(tempModel.AddInValue, 1);
+                temp.OutValue = tempModel.AddOutValue;
+                // The duplicate-input check comes before the count check. A repeated input
+                // therefore shows the same-point error even when the list is full.
+                if (tempModel.Contains(tempModel.PointData, temp))
                 {
-                    AsyncMessageViewBase.NotifyEventHandler callback = (sender, e) => { var m = e.result; };
-                    AsyncMessage.ShowErrorMessage(callback, "userTrc_prop_same_point", new object[] { TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.user_adjustment_curve_title });
+                    AsyncMessage.ShowErrorMessage((sender, e) =>
+                    {
+                        switch (e.result)
+                        {
+                            case AsyncMessageResult.YES:
+                                break;
+
+                            default:
+                                break;
+                        }
+                    },
+                    "userTrc_prop_same_point", ApplicationStrings.user_adjustment_curve_title);
                 }
                 else
                 {
-                    // At most 32 control points are allowed per curve. The point is rejected when
-                    // the count reaches that limit.
-                    if (options.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
+                    // At 32 points or more no point is added.
+                    if (tempModel.PointData.Count >= POINTDATA_ITEMS_COUNT_MAX)
                     {
-                        AsyncMessageViewBase.NotifyEventHandler callback = (sender, e) => { var m = e.result; };
-                        AsyncMessage.ShowErrorMessage(callback, "userTrc_prop_add_point", new object[] { TalviTec.PPSP.Foundation.Resources.Messages.ApplicationStrings.user_adjustment_curve_title });
+                        AsyncMessage.ShowErrorMessage((sender, e) =>
+                        {
+                            switch (e.result)
+                            {
+                                case AsyncMessageResult.YES:
+                                    break;
+
+                                default:
+                                    break;
+                            }
+                        },
+                        "userTrc_prop_add_point", ApplicationStrings.user_adjustment_curve_title);
                     }
                     else
                     {
-                        options.PointData.Add(controllPointData);
-                        // Sorting must happen before selection, because the selection setter
-                        // derives the allowed input range from the point's index among its
-                        // neighbours.
-                        options.PointData.Sort();
-                        options.SelectedItem = controllPointData;
-                        if ("6".Equals(options.SplineColorType))
+                        tempModel.PointData.Add(temp);
+                        // This read of PointData already differs from the snapshot after the Add.
+                        // The getter's comparison therefore runs SetPointDataValue before Sort.
+                        tempModel.PointData.Sort();
+                        // Selecting the new point gives it the current output range and makes the
+                        // commands re-query CanExecute.
+                        tempModel.SelectedItem = temp;
+
+                        if ((((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BLACK).ToString()).Equals(tempModel.SplineColorType))
                         {
-                            options.SetInOutData();
+                            // In combined mode the new point is copied into every colour's list.
+                            tempModel.SetInOutData();
                         }
-                        // The preview is refreshed after every successful add, whatever the edit
-                        // type.
-                        options.Model.GetMiniFinisherDataWithModelless();
                     }
                 }
             }
+            #endregion
         }
-
+        
+        /// <summary>
+        /// Internal class to implement a command for Delete
+        /// </summary>
         public class DeleteCommandImpl : ICommand
         {
+            /// <summary> 
+            /// flag for delete 
+            /// </summary> 
             private bool isDelete;
 
+            /// <summary>
+            /// Default constructor 
+            /// </summary>              
             public DeleteCommandImpl()
                 : this(false)
-            {
+            {                
             }
 
+            /// <summary>
+            /// Custom constructor
+            /// </summary>             
+            /// <param name="forDelete">flag for Delete</param>
             public DeleteCommandImpl(bool forDelete)
             {
-                isDelete = forDelete;
+                this.isDelete = forDelete;
             }
 
+            #region public method
+            /// <summary>
+            /// Notifies clients that command state has changed. The UI uses this to re-evaluate CanExecute().
+            /// </summary>
             public void RaiseCanExecuteChanged()
             {
-                var tmp = CanExecuteChanged;
-                if (tmp != null)
+                EventHandler eh = this.CanExecuteChanged;
+                if (eh != null)
                 {
-                    tmp(this, EventArgs.Empty);
+                    eh(this, EventArgs.Empty);
                 }
             }
 
+            /// <summary>
+            /// Returns a value indicating whether the command can be executed in its current state.
+            /// </summary>
+            /// <param name="parameter">Data used by the command</param>
+            /// <returns>Whether can be execute</returns>
             public bool CanExecute(object parameter)
             {
-                bool flag = true;
+                bool blnInitSelectable = true;
 
+                // Without the flag the command can always execute. The view model's own instance
+                // is built with true.
                 if (isDelete)
                 {
+
                     if (parameter == null)
                     {
-                        flag = false;
+                        blnInitSelectable = false;
                     }
                     else
                     {
-                        UserTrcPropVM options = (UserTrcPropVM)parameter;
-
-                        // A negative selected index disables the command even when SelectedItem is
-                        // still set.
-                        if (options.PointSelectedIndex < 0)
+                        
+                        var temPointModel = (UserTrcPropVM)parameter;
+                        // A negative index means no row is selected.
+                        if (temPointModel.PointSelectedIndex < 0)
+                        {
                             return false;
+                        }
 
-                        var pointdata = options.PointData;
-                        var selitem = options.SelectedItem;
+                        // Reading PointData here runs the getter's snapshot comparison, so a
+                        // CanExecute query can itself push pending edits.
+                        ObservableCollection<ControlPointItem> temPointData = temPointModel.PointData;
+                        ControlPointItem temSelectItem = (ControlPointItem)temPointModel.SelectedItem;
+                        if (temSelectItem == null)
+                        {
+                            blnInitSelectable = false;
+                            return blnInitSelectable;
+                        }
 
-                        if (selitem == null)
-                            flag = false;
-                        else if (pointdata.IndexOf(selitem) == 0 || pointdata.IndexOf(selitem) == pointdata.Count - 1)
-                            flag = false;
+                        // The first and last points are the curve's end points and cannot be
+                        // deleted. For example, with four points, index 0 or 3 returns false and
+                        // index 1 or 2 returns true.
+                        if ((temPointData.IndexOf(temSelectItem) == 0)
+                            || (temPointData.IndexOf(temSelectItem) == (temPointData.Count - 1)))
+                        {
+                            blnInitSelectable = false;
+                        }
                     }
                 }
 
-                return flag;
+                return blnInitSelectable;
             }
 
+            /// <summary>
+            /// Raises when CanExecute has changed its value.
+            /// </summary>
             public event EventHandler CanExecuteChanged;
+            #endregion
+            #region Interface implementation
 
-            [SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "Reviewed. Suppression is OK here.")]
+            /// <summary>
+            /// Executes the command.
+            /// </summary>
+            /// <param name="parameter">Action for the command</param>
             public void Execute(object parameter)
             {
-                UserTrcPropVM options = (UserTrcPropVM)parameter;
-                ControlPointItem controllpointDataitem = options.SelectedItem;
-                // In shared mode the removal is copied to every colour. Otherwise only the current
-                // colour's collection changes.
-                options.PointData.Remove(controllpointDataitem);
-
-                if ("6".Equals(options.SplineColorType))
+                var tempModel = (UserTrcPropVM)parameter;
+                ControlPointItem tempSelectItem = (ControlPointItem)tempModel.SelectedItem;
+                // Remove does nothing when the item is not in the list. SelectedItem is not
+                // cleared after removal.
+                tempModel.PointData.Remove(tempSelectItem);
+                if (((int)CommonInfoEnum.COMM_COLOR_TYPE.COMM_COLOR_TYPE_BLACK).ToString().Equals(tempModel.SplineColorType))
                 {
-                    options.SetInOutData();
+                    // In combined mode the remaining points are copied into every colour's list.
+                    tempModel.SetInOutData();
                 }
             }
-
+            #endregion
         }
 
+        /// <summary>
+        /// Internal class to implement a command for Edit
+        /// </summary>
         public class EditCommandImpl : ICommand
         {
+            /// <summary> 
+            /// flag for edit 
+            /// </summary> 
             private bool isEdit;
 
+            /// <summary>
+            /// Default constructor 
+            /// </summary>              
             public EditCommandImpl()
                 : this(false)
             {
             }
 
+            /// <summary>
+            /// Custom constructor
+            /// </summary>             
+            /// <param name="forEdit">flag for Edit</param>
             public EditCommandImpl(bool forEdit)
             {
-                isEdit = forEdit;
+                this.isEdit = forEdit;
             }
 
+            
+            #region public method
+            /// <summary>
+            /// Notifies clients that command state has changed. The UI uses this to re-evaluate CanExecute().
+            /// </summary>
             public void RaiseCanExecuteChanged()
             {
-                var tmp = CanExecuteChanged;
-                if (tmp != null)
+                EventHandler eh = this.CanExecuteChanged;
+                if (eh != null)
                 {
-                    tmp(this, EventArgs.Empty);
+                    eh(this, EventArgs.Empty);
                 }
             }
 
+            /// <summary>
+            /// Returns a value indicating whether the command can be executed in its current state.
+            /// </summary>
+            /// <param name="parameter">Data used by the command</param>
+            /// <returns>Whether can be execute</returns>
             public bool CanExecute(object parameter)
             {
-                bool flag = true;
+                bool blnInitSelectable = true;
+
+                // As with Delete, the checks run only for instances built with true.
                 if (isEdit)
                 {
                     if (parameter == null)
                     {
-                        flag = false;
+                        blnInitSelectable = false;
                     }
                     else
                     {
-                        UserTrcPropVM options = (UserTrcPropVM)parameter;
-                        // Editing needs both a non-negative selected index and a selected item.
-                        // End points are allowed, unlike for deletion.
-                        if (options.PointSelectedIndex < 0)
+                        var temPointModel = (UserTrcPropVM)parameter;
+                        // Edit needs a selected row and a non-null selected item, but unlike
+                        // Delete it allows the first and last points.
+                        if (temPointModel.PointSelectedIndex < 0)
+                        {
                             return false;
+                        }
 
-                        ObservableCollection<ControlPointItem> pointdata = options.PointData;
-                        ControlPointItem selitem = options.SelectedItem;
-                        if (selitem == null)
-                            flag = false;
+                        ObservableCollection<ControlPointItem> temPointData = temPointModel.PointData;
+                        ControlPointItem temSelectItem = (ControlPointItem)temPointModel.SelectedItem;
+                        if (temSelectItem == null)
+                        {
+                            blnInitSelectable = false;
+                        }
+
                     }
                 }
 
-                return flag;
+                return blnInitSelectable;
             }
 
+            /// <summary>
+            /// Raises when CanExecute has changed its value.
+            /// </summary>
             public event EventHandler CanExecuteChanged;
+            #endregion
+            #region Interface implementation
 
+            /// <summary>
+            /// Executes the command.
+            /// </summary>
+            /// <param name="parameter">Action for the command</param>
             public void Execute(object parameter)
             {
-
             }
+            #endregion
         }
         #endregion
     }

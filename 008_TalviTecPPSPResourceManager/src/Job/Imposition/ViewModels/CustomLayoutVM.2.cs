@@ -1,248 +1,233 @@
+/*
+ * Drives the custom page-layout preview by exposing the sheet list and current sheet, the
+ * available preview modes and the chosen mode, and paper preview on both faces. The constructor
+ * builds front and back paper preview models and a face display configuration. It registers these,
+ * together with the model's binding observer, in the shared ViewModelContainer. It also creates a
+ * SheetDisplayStateManager that the sheet list and mode changes share. Choosing a preview mode
+ * forwards it to both the state manager and the display configuration. A change of binding method
+ * turns paper preview off, clears the paper name and rebuilds the mode list, and a switch to
+ * simplex returns to the first mode.
+ */
 using System;
+using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Interactivity;
+
 using TalviTec.PPSP.Framework.ViewModels;
 using TalviTec.PPSP.ResourceManager.Job.Models;
-using System.Collections.Generic;
 
-namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
-{
-    /// <summary>
-    /// View model for the custom layout dialog; wires the front and back paper previews, the face
-    /// display configuration and the sheet list to the model and keeps preview mode in step with
-    /// duplex and binding changes.
-    /// </summary>
-    public class CustomLayoutVM : DefaultDialogViewModel<CustomLayoutModel>
-    {
+namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels {
+    public class CustomLayoutVM : DefaultDialogViewModel<CustomLayoutModel> {
+        
+        #region Member
+
         private readonly SheetListVM _sheetListVM;
         private PreviewModeItem _previewMode;
-        private Boolean _isPaperPreview;
-        private String _paperPreviewResourceName;
+        private bool _isPaperPreview;
+        private string _paperPreviewResourceName;
+        #endregion
 
-        public CustomLayoutVM(CustomLayoutModel model) : base(model)
-        {
-            // The container is initialized before the registrations below, so they land in a
-            // freshly initialized container.
+
+        #region Constructor
+
+        public CustomLayoutVM(CustomLayoutModel model)
+            : base(model) {
+            // The container is initialized before the registrations below. Those use
+            // FaceDisplayConfiguration.Name, the face enum names and the fixed key
+            // "BindingMethodObserver", so other views can find these objects by the same strings.
             ViewModelContainer.Current.Initialize();
 
-            PaperPreviewFront = new PaperPreviewVM(Model.PaperPreview, CustomLayoutEnum.FACE_TYPE.FRONT);
-            PaperPreviewBack = new PaperPreviewVM(Model.PaperPreview, CustomLayoutEnum.FACE_TYPE.BACK);
-            
+            // Both faces wrap the same model.PaperPreview and differ only in the face type passed
+            // in.
+            PaperPreviewFront = new PaperPreviewVM(model.PaperPreview, CustomLayoutEnum.FACE_TYPE.FRONT);
+            PaperPreviewBack = new PaperPreviewVM(model.PaperPreview, CustomLayoutEnum.FACE_TYPE.BACK);
+
             DisplayConfig = new FaceDisplayConfiguration();
-            // The display starts on the front face; later binding changes reapply the current
-            // display mode instead.
-            DisplayConfig.UpdateBindingMethod(Model.BindingObserver.BindingMethod, CustomLayoutEnum.DISPLAY_SHEET_FACE.FRONT);
+            DisplayConfig.UpdateBindingMethod(model.BindingObserver.BindingMethod);
+
             ViewModelContainer.Current.Registor(FaceDisplayConfiguration.Name, DisplayConfig);
             ViewModelContainer.Current.Registor(CustomLayoutEnum.FACE_TYPE.FRONT.ToString(), PaperPreviewFront);
             ViewModelContainer.Current.Registor(CustomLayoutEnum.FACE_TYPE.BACK.ToString(), PaperPreviewBack);
-            ViewModelContainer.Current.Registor("BindingMethodObserver", Model.BindingObserver);
-            
-            // The state manager must exist before the sheet list, which is given it, and before
-            // InitPreviewModeCollection, whose PreviewMode setter notifies it.
+            ViewModelContainer.Current.Registor("BindingMethodObserver", model.BindingObserver);
+
+            // Order matters here. The state manager must exist before SheetListVM takes it, and
+            // before InitPreviewModeCollection, whose PreviewMode assignment calls
+            // ChangeDisplayMode and so uses StateManager and DisplayConfig.
             StateManager = new SheetDisplayStateManager();
-            _sheetListVM = new SheetListVM(Model.SheetList, StateManager);
+            _sheetListVM = new SheetListVM(model.SheetList, StateManager);
 
             InitPreviewModeCollection();
-            // Event handlers are attached only after SheetList is built, since they subscribe to
-            // its events.
+            // Subscriptions follow the sheet list creation because they attach to SheetList's
+            // events.
             SetupEventHandler();
 
-            PaperPreviewCommand = new DelegateCommand(() => Model.ShowPaperSelectionDialog(UpdateSelectedPaper), 
-                () => IsPaperPreview);
-            Model.PropertyChanged += (s, e) =>
-                                         {
-                                             // A null property name means every property changed,
-                                             // so the binding method is reapplied in that case
-                                             // too.
-                                             if (e.PropertyName == null || e.PropertyName == "BindingMethod")
-                                             {
-                                                 DisplayConfig.UpdateBindingMethod(Model.BindingObserver.BindingMethod, StateManager.DisplayMode);
-                                             }
-                                             // Model changes are re-raised under the same name so
-                                             // bindings to this view model refresh.
-                                             this.OnPropertyChanged(e.PropertyName);
-                                         };
-            
+            // Created last. IsPaperPreview's setter calls this command's OnCanExecuteChanged, so
+            // that property must not be set before this line. The command is enabled only while
+            // paper preview is on, and it passes UpdateSelectedPaper as the selection callback.
+            PaperPreviewCommand = new DelegateCommand(
+                        () => { Model.ShowPaperSelectionDialog(this.UpdateSelectedPaper); },
+                        () => { return this.IsPaperPreview; });
         }
+        #endregion
 
-        private void SetupEventHandler()
-        {
+        #region Event Handler
+
+        private void SetupEventHandler() {
             Model.OnDuplexChanged += UpdatePreviewMode;
-            // Sheet list events are relayed as changes of CurrentSheet and SheetList, whose
-            // getters read through to the sheet list.
-            this.SheetList.CurrentSheetStateChanged += (s, e) => this.OnPropertyChanged("CurrentSheet");
-            SheetList.SheetCollectionStateChanged += (s, e) =>
-                                  {
-                                      this.OnPropertyChanged("SheetList");
-                                      this.OnPropertyChanged("CurrentSheet");
-                                  };
+            SheetList.CurrentSheetStateChanged += (s,e) => { this.OnPropertyChanged("CurrentSheet"); };
+            // A collection change also raises CurrentSheet, because the current sheet is read
+            // through the list and its bindings must refresh with it.
+            SheetList.SheetCollectionStateChanged += (s,e) => { 
+                this.OnPropertyChanged("SheetList");
+                this.OnPropertyChanged("CurrentSheet"); 
+            };
+
             Model.BindingObserver.OnBindingMethodChanged += OnBindingMethodChanged;
         }
 
-        private void UpdatePreviewMode(Object sender, EventArgs e)
-        {
+        /// <summary>
+        /// Always refreshes IsEnableDisplaySheetFace, but resets the mode only for simplex. For
+        /// example, a duplex preview left on the second mode returns to the first mode when
+        /// switched to simplex.
+        /// </summary>
+        private void UpdatePreviewMode(object sender, EventArgs e) {
             this.OnPropertyChanged("IsEnableDisplaySheetFace");
-            // Simplex has only one face to show, so the preview falls back to the first mode.
-            if (Model.Duplex.Is(CustomLayoutEnum.DUPLEX_PRINT.SIMPLEX))
-            {
+            if (Model.Duplex.Is(CustomLayoutEnum.DUPLEX_PRINT.SIMPLEX)) {
                 PreviewMode = PreviewModeCollection.First();
             }
         }
 
-        private void OnBindingMethodChanged(Object sender, BindingMethodChangedEventArgs e)
-        {
+        private void OnBindingMethodChanged(object sender, BindingMethodChangedEventArgs e) {
+            // Steps run in order: notify BindingMethod, hide paper preview on both faces, and
+            // clear the paper name. Next the mode list is rebuilt, which also resets PreviewMode
+            // to the first entry and updates the display config for that mode. Only then is the
+            // new binding method passed to the display config.
             this.OnPropertyChanged("BindingMethod");
-            this.OnPropertyChanged("IsEnableDisplaySheetFace");
-            this.OnPropertyChanged("IsCategoryOfCustom");
-            
-            // A binding change turns off the paper preview and clears the chosen paper.
+
+            // Paper Previewはリセット
             IsPaperPreview = false;
             PaperPreviewResourceName = "";
-            
             InitPreviewModeCollection();
-            // The face configuration restarts on the front face after the preview mode collection
-            // has been reset.
-            DisplayConfig.UpdateBindingMethod(BindingMethod, CustomLayoutEnum.DISPLAY_SHEET_FACE.FRONT);
-
+            DisplayConfig.UpdateBindingMethod(BindingMethod);
         }
-             
 
-        public SheetListVM SheetList
-        {
+        #endregion
+
+        #region SheetList, CurrentSheet
+
+        public SheetListVM SheetList {
             get { return _sheetListVM; }
         }
 
-        public SheetVM CurrentSheet
-        {
+        public SheetVM CurrentSheet {
             get { return _sheetListVM.CurrentSheet; }
         }
+        #endregion
+
+        #region SheetDisplayStateManager
+
         private SheetDisplayStateManager StateManager { get; set; }
+
+        #endregion
+
+        #region BindingMethod
+
         private FaceDisplayConfiguration DisplayConfig { get; set; }
 
-        public BookBindingEnum.Method BindingMethod
-        {
+        public BookBindingEnum.Method BindingMethod {
             get { return Model.BindingObserver.BindingMethod; }
         }
+
+        #endregion
+
+
+        #region SheetPreviewModeCollection
+
         /// <summary>
-        /// Creates the mode list only once, then always selects its first mode and raises the
-        /// change for the list.
+        /// A new list replaces the old one each time. The PreviewModeCollection notification is
+        /// therefore needed for bindings to see it, and PreviewMode is reset to the new first entry
+        /// rather than keeping an item from the old list.
         /// </summary>
-        private void InitPreviewModeCollection()
-        {
-            if(PreviewModeCollection == null)
-            {
-                this.PreviewModeCollection = new PreviewModeListModel();
+        private void InitPreviewModeCollection() {
+            PreviewModeCollection = new PreviewModeListModel();
+            if (BindingMethod.Is(BookBindingEnum.Method.Default)) {
+                // 標準製本は「糸掛け製本」を除いた2種類のプレビューモードを提供
+                PreviewModeCollection.Remove(PreviewModeCollection.Last());
             }
 
-            this.PreviewMode = this.PreviewModeCollection.First();
-            this.OnPropertyChanged("PreviewModeCollection");
+            PreviewMode = PreviewModeCollection.First();
+
+            OnPropertyChanged("PreviewModeCollection");
         }
 
-        public PreviewModeListModel PreviewModeCollection
-        {
-            get;
-            private set;
-        }
+        public PreviewModeListModel PreviewModeCollection { get; private set; }
 
-        public PreviewModeItem PreviewMode
-        {
+        public PreviewModeItem PreviewMode {
             get { return _previewMode; }
-            set
-            {
-                // Null is ignored so the current mode stays; a list clearing its selection cannot
-                // leave the display without a mode.
-                if (value == null)
-                {
-                    return;
-                }
-                this._previewMode = value;
+            set {
+                // Null is ignored and the current mode is kept.
+                if (value == null) return;
+                _previewMode = value;
                 ChangeDisplayMode(_previewMode.Mode);
-                this.OnPropertyChanged("PreviewMode");
-             }
+                OnPropertyChanged("PreviewMode");
+            }
         }
-
-        private void ChangeDisplayMode(CustomLayoutEnum.DISPLAY_SHEET_FACE mode)
-        {
-            // Uses the stored field, which the setter assigns before calling, so it equals the
-            // mode argument.
+        
+        private void ChangeDisplayMode(CustomLayoutEnum.DISPLAY_SHEET_FACE mode) {
+            // When reached from the PreviewMode setter, both calls receive the same mode, because
+            // _previewMode was assigned just before.
             StateManager.NotifyDisplayModeChanged(_previewMode.Mode);
             DisplayConfig.Update(mode);
         }
+        
 
-        public Boolean IsEnableDisplaySheetFace
-        {
-            get
-            {
-                // A back face exists to show only for duplex printing or booklet-category binding.
-                return Model.Duplex.Is(CustomLayoutEnum.DUPLEX_PRINT.DUPLEX)
-                       || BindingMethod.CategoryOf(BookBindingEnum.Category.Booklet);
-            }
+		
+        /// <summary>
+        /// True only for duplex printing; any other setting disables choosing a sheet face.
+        /// </summary>
+        public bool IsEnableDisplaySheetFace {
+            get { return Model.Duplex.Is(CustomLayoutEnum.DUPLEX_PRINT.DUPLEX); }
         }
+
+        #endregion
+
+
+        #region Paper Preview
 
         private PaperPreviewVM PaperPreviewFront { get; set; }
         private PaperPreviewVM PaperPreviewBack { get; set; }
 
-        public Boolean IsPaperPreview
-        {
-            get { return _isPaperPreview; }
-            set
-            {
+        public bool IsPaperPreview {
+            get {
+                return _isPaperPreview;
+            }
+            set {
+                // The visibility of both faces follows this flag together, and the command's
+                // enabled state is re-evaluated because its CanExecute reads this flag.
                 _isPaperPreview = value;
                 PaperPreviewFront.IsVisible = value;
                 PaperPreviewBack.IsVisible = value;
-                // The paper preview command can run only while the paper preview is on, so its
-                // availability is refreshed here.
                 PaperPreviewCommand.OnCanExecuteChanged();
-                this.OnPropertyChanged("IsPaperPreview");
-            }
-        }
-
-        public Boolean IsCategoryOfCustom
-        {
-            get
-            {
-                return BindingMethod.Is(BookBindingEnum.Method.Custom)
-                       || BindingMethod.Is(BookBindingEnum.Method.Default);
+                OnPropertyChanged("IsPaperPreview");
             }
         }
 
         public DelegateCommand PaperPreviewCommand { get; private set; }
-        private void UpdateSelectedPaper(Boolean selected, String paperName)
-        {
-            // A cancelled paper selection keeps the previous paper name.
-            if (!selected)
-            {
-                return;
-            }
+        
+        private void UpdateSelectedPaper(bool selected, string paperName) {
+            // A cancelled selection leaves the previous paper name in place.
+            if (!selected) return;
             PaperPreviewResourceName = paperName;
         }
 
-        public String PaperPreviewResourceName
-        {
+        public string PaperPreviewResourceName {
             get { return _paperPreviewResourceName; }
-            set
-            {
+            set {
+                // There is no equality check, so every assignment raises PropertyChanged,
+                // including the reset to an empty string on a binding change.
                 _paperPreviewResourceName = value;
-                this.OnPropertyChanged("PaperPreviewResourceName");
+                OnPropertyChanged("PaperPreviewResourceName");
             }
         }
-
-        public void SetupPhysicalPagePreview(System.Collections.ObjectModel.ObservableCollection<Imposition.Preview.Models.PhysicalPagePreviewModel> pages)
-        {
-            SheetList.SetupPhysicalPagePreview(pages);
-            // The printable area is set from the first page's size with origin at 0,0; with no
-            // pages it is left unchanged. For example, a 2480 by 3508 first page gives ClipWidth
-            // 2480 and ClipHeight 3508.
-            if (pages.Count > 0)
-            {
-                var printableArea = new PrintService.PropDict();
-                printableArea.Add<Int32>("ClipX", 0);
-                printableArea.Add<Int32>("ClipY", 0);
-                printableArea.Add<Int32>("ClipHeight", pages[0].Height);
-                printableArea.Add<Int32>("ClipWidth", pages[0].Width);
-                Model.SetPrintableArea( printableArea );
-            }
-        }
+        #endregion
     }
-
 }

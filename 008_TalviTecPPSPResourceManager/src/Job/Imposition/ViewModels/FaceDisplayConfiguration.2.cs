@@ -1,31 +1,27 @@
+/*
+ * Decides which sheet faces (front, back or both) are shown and where each panel sits in a
+ * two-column grid. Panels can be visible only under the Custom binding method; for any other
+ * method both stay hidden whatever face is requested. Callers set the method with
+ * UpdateBindingMethod and choose faces with Update. Every change goes out through
+ * DisplayPanelConfiguration.NotifyChange.
+ */
 using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
 {
-    /// <summary>
-    /// Controls which sheet faces the preview shows and the grid columns they take. It starts as
-    /// Custom with only the front visible.
-    /// </summary>
     public class FaceDisplayConfiguration : NotificationObject
     {
+        /// <summary>
+        /// Starts as Custom with only the front visible; Column and ColumnSpan stay 0 until Update
+        /// runs.
+        /// </summary>
         public FaceDisplayConfiguration()
         {
-            BindingMethod = BookBindingEnum.Method.Custom;
-
-            Front = new DisplayPanelConfiguration
-            {
-                Visible = true
-            };
-
-            Back = new DisplayPanelConfiguration
-            {
-                Visible = false
-            };
+            this.BindingMethod = BookBindingEnum.Method.Custom;
+            this.Front = new DisplayPanelConfiguration() { Visible = true };
+            this.Back = new DisplayPanelConfiguration() { Visible = false };
         }
 
-        /// <summary>
-        /// A fixed key for this configuration, the same for every instance.
-        /// </summary>
         public static string Name
         {
             get { return "DisplayConfig"; }
@@ -36,62 +32,6 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
         public DisplayPanelConfiguration Front { get; private set; }
 
         public DisplayPanelConfiguration Back { get; private set; }
-
-        /// <summary>
-        /// Default hides both panels and ignores face. Any other method lays the panels out for
-        /// face.
-        /// </summary>
-        public void UpdateBindingMethod(BookBindingEnum.Method bindingMethod,
-                                 CustomLayoutEnum.DISPLAY_SHEET_FACE face = CustomLayoutEnum.DISPLAY_SHEET_FACE.FRONT)
-        {
-            BindingMethod = bindingMethod;
-
-            if (!bindingMethod.Is(BookBindingEnum.Method.Default))
-            {
-                Update(face);
-            }
-            else
-            {
-                Front.Visible = false;
-                Front.NotifyChange();
-                
-                Back.Visible = false;
-                Back.NotifyChange();
-            }
-        }
-
-        /// <summary>
-        /// FRONT or BACK gives the chosen panel both columns and hides the other; BOTH puts the
-        /// front in column 0 and the back in column 1. Any other value changes nothing.
-        /// </summary>
-        public void Update(CustomLayoutEnum.DISPLAY_SHEET_FACE face)
-        {
-            switch (face)
-            {
-                case CustomLayoutEnum.DISPLAY_SHEET_FACE.FRONT:
-                    UpdatePanel(Front, 0, 2, true);
-                    UpdatePanel(Back, 0, 2, false);
-                    break;
-                case CustomLayoutEnum.DISPLAY_SHEET_FACE.BACK:
-                    UpdatePanel(Front, 0, 2, false);
-                    UpdatePanel(Back, 0, 2, true);
-                    break;
-                case CustomLayoutEnum.DISPLAY_SHEET_FACE.BOTH:
-                    UpdatePanel(Front, 0, 1, true);
-                    UpdatePanel(Back, 1, 1, true);
-                    break;
-            }
-        }
-
-        private void UpdatePanel(DisplayPanelConfiguration panel, int column, int columnSpan, bool visible)
-        {
-            panel.Column = column;
-            panel.ColumnSpan = columnSpan;
-            // While the method is Default, panels are always hidden whatever the requested face.
-            panel.Visible = BindingMethod.Is(BookBindingEnum.Method.Default) ? false : visible;
-            
-            panel.NotifyChange();
-        }
 
         
         public void UpdateBindingMethod(BookBindingEnum.Method bindingMethod)
@@ -110,6 +50,37 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels
                 this.Back.Visible = false;
                 this.Back.NotifyChange();
             }
+        }
+
+        public void Update(CustomLayoutEnum.DISPLAY_SHEET_FACE face)
+        {
+            // A single face takes column 0 and spans both columns. BOTH puts the front in column 0
+            // and the back in column 1, one column each. Any other value changes nothing.
+            switch (face)
+            {
+                case CustomLayoutEnum.DISPLAY_SHEET_FACE.FRONT:
+                    this.UpdatePanel(this.Front, 0, 2, true);
+                    this.UpdatePanel(this.Back, 0, 2, false);
+                    break;
+                case CustomLayoutEnum.DISPLAY_SHEET_FACE.BACK:
+                    this.UpdatePanel(this.Front, 0, 2, false);
+                    this.UpdatePanel(this.Back, 0, 2, true);
+                    break;
+                case CustomLayoutEnum.DISPLAY_SHEET_FACE.BOTH:
+                    this.UpdatePanel(this.Front, 0, 1, true);
+                    this.UpdatePanel(this.Back, 1, 1, true);
+                    break;
+            }
+        }
+
+        private void UpdatePanel(DisplayPanelConfiguration panel, int column, int columnSpan, bool visible)
+        {
+            panel.Column = column;
+            panel.ColumnSpan = columnSpan;
+            // The requested visibility applies only under Custom; otherwise the panel is forced
+            // hidden.
+            panel.Visible = this.BindingMethod.Is(BookBindingEnum.Method.Custom) ? visible : false;
+            panel.NotifyChange();
         }
     }
 }

@@ -1,32 +1,31 @@
-/*
- * Switches the imposition editor's active settings page when a tab is chosen.
- */
-using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+using System.Windows;
+using System.Windows.Controls;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    using TalviTec.PPSP.Controls;
-
-    public partial class BeltTabMenuTouchView : UserControl
+    public partial class BeltTabMenuTouchView : TalviTec.PPSP.Controls.UserControl
     {
         public BeltTabMenuTouchView()
         {
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The tab index is cast straight to SETTINGS, so tab order must match that enum's order.
+        /// </summary>
         private void TabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            ImpositionEditorViewModel _vm =
-                 this.DataContext as ImpositionEditorViewModel;
-
-            if (_vm != null)
+            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
+            if (vm != null)
             {
-                // The tab index is cast straight to CommonImpositionEnum.SETTINGS, so the tab
-                // order must match that enum's order. ChangeView runs only after ActiveSetting has
-                // been updated.
-                int idx= (sender as TabControl).SelectedIndex;
-                _vm.ActiveSetting = (CommonImpositionEnum.SETTINGS)idx;
-               _vm.ChangeView();
+                int index = (sender as TalviTec.PPSP.Controls.TabControl).SelectedIndex;
+                vm.ActiveSetting = (CommonImpositionEnum.SETTINGS)index;
+                // ActiveSetting must be set first, since ChangeView switches to the active
+                // setting.
+                vm.ChangeView();
             }
         }
     }

@@ -1,22 +1,26 @@
+/*
+ * Code-behind for the page item offset editing control, whose markup holds a single grid named
+ * EditOffset.
+ */
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-  /// <summary>
-  /// 続きページのオフセット編集画面ビュー
-  /// </summary>
-  public partial class EditPageItemOffsetView : TalviTec.PPSP.Controls.UserControl
-  {
     /// <summary>
-    /// Only loads the offset editing grid.
+    /// EditPageItemOffsetView.2.xaml 
     /// </summary>
-    public EditPageItemOffsetView()
+    public partial class EditPageItemOffsetView : TalviTec.PPSP.Controls.UserControl
     {
-      this.InitializeComponent();
+        /// <summary>
+        /// Basic constructor
+        /// </summary>
+        public EditPageItemOffsetView()
+        {
+            // Loads the markup; the EditOffset field is connected only once this has run.
+            InitializeComponent();
+        }
     }
-  }
 }

@@ -1,7 +1,14 @@
+/*
+ * Registers the three finished-size property units with an ImpositionEditorViewModel each time one
+ * becomes the DataContext. Outside WPF it assigns ImpositionEditorViewModel.Current as the
+ * DataContext itself.
+ */
 using System.Windows;
-using TalviTec.PPSP.Portability;
+using System.Windows.Controls;
+using System.Windows.Media.Animation;
+
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using Application = TalviTec.PPSP.Portability.Application;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
@@ -10,30 +17,26 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         public FinishedSheetSizeView()
         {
             InitializeComponent();
+
+            // Subscribed before the assignment below, so that assignment also registers the units.
             this.DataContextChanged += new DependencyPropertyChangedEventHandler(ViewDataContextChanged);
-            // Outside WPF the DataContext is set manually
-            if (!Application.IsWpf)
+            if (TalviTec.PPSP.Portability.Application.IsWpf == false && ImpositionEditorViewModel.Current != null)
             {
-                if (ImpositionEditorViewModel.Current != null) { this.DataContext = ImpositionEditorViewModel.Current; }
+                this.DataContext = ImpositionEditorViewModel.Current;
             }
         }
 
-        /// <summary>
-        /// Registers the finished-size units with the view model whenever it becomes the
-        /// DataContext.
-        /// </summary>
-        private void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
-            if (vm != null)
+            ImpositionEditorViewModel viewModel = this.DataContext as ImpositionEditorViewModel;
+            if (viewModel != null && !viewModel.PropertyUnitList.Contains(this.finishFixedForm))
             {
-                // The three units are added again on every DataContext change to an
-                // ImpositionEditorViewModel.
-                vm.AddPropertyUnit(this.finishFixedForm);
-                vm.AddPropertyUnit(this.trimCustomWidth);
-                vm.AddPropertyUnit(this.trimCustomHeight);
+                // Each change to another ImpositionEditorViewModel adds the units to that model's
+                // list, unless the list already holds them.
+                viewModel.PropertyUnitList.Add(this.finishFixedForm);
+                viewModel.PropertyUnitList.Add(this.trimCustomWidth);
+                viewModel.PropertyUnitList.Add(this.trimCustomHeight);
             }
-
         }
     }
 }

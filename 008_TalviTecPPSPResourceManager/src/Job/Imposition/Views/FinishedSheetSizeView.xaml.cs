@@ -1,14 +1,7 @@
-/*
- * Registers the three finished-size property units with an ImpositionEditorViewModel each time one
- * becomes the DataContext. Outside WPF it assigns ImpositionEditorViewModel.Current as the
- * DataContext itself.
- */
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-
-using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+using Application = TalviTec.PPSP.Portability.Application;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
@@ -17,26 +10,30 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
         public FinishedSheetSizeView()
         {
             InitializeComponent();
-
-            // Subscribed before the assignment below, so that assignment also registers the units.
             this.DataContextChanged += new DependencyPropertyChangedEventHandler(ViewDataContextChanged);
-            if (TalviTec.PPSP.Portability.Application.IsWpf == false && ImpositionEditorViewModel.Current != null)
+            // Outside WPF the DataContext is set manually
+            if (!Application.IsWpf)
             {
-                this.DataContext = ImpositionEditorViewModel.Current;
+                if (ImpositionEditorViewModel.Current != null) { this.DataContext = ImpositionEditorViewModel.Current; }
             }
         }
 
-        void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        /// <summary>
+        /// Registers the finished-size units with the view model whenever it becomes the
+        /// DataContext.
+        /// </summary>
+        private void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            ImpositionEditorViewModel viewModel = this.DataContext as ImpositionEditorViewModel;
-            if (viewModel != null && !viewModel.PropertyUnitList.Contains(this.finishFixedForm))
+            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
+            if (vm != null)
             {
-                // Each change to another ImpositionEditorViewModel adds the units to that model's
-                // list, unless the list already holds them.
-                viewModel.PropertyUnitList.Add(this.finishFixedForm);
-                viewModel.PropertyUnitList.Add(this.trimCustomWidth);
-                viewModel.PropertyUnitList.Add(this.trimCustomHeight);
+                // The three units are added again on every DataContext change to an
+                // ImpositionEditorViewModel.
+                vm.AddPropertyUnit(this.finishFixedForm);
+                vm.AddPropertyUnit(this.trimCustomWidth);
+                vm.AddPropertyUnit(this.trimCustomHeight);
             }
+
         }
     }
 }

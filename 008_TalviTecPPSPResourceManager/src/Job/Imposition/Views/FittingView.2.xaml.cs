@@ -1,40 +1,41 @@
+/*
+ * The constructor subscribes to DataContextChanged and, outside WPF, adopts the current imposition
+ * editor view model as DataContext. Whenever the DataContext becomes an ImpositionEditorViewModel,
+ * the two property units declared in markup are added to its PropertyUnitList.
+ */
 using System.Windows;
 using System.Windows.Controls;
+
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-  public partial class FittingView : TalviTec.PPSP.Controls.UserControl
-  {
-    public FittingView()
+    public partial class FittingView : Controls.UserControl
     {
-      InitializeComponent();
-      this.DataContextChanged += ViewDataContextChanged;
-
-      // Outside WPF no DataContext is inherited, so the editor's current view model is attached
-      // directly; this also fires ViewDataContextChanged.
-      if (!TalviTec.PPSP.Portability.Application.IsWpf)
-      {
-        if (TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels.ImpositionEditorViewModel.Current != null)
+        public FittingView()
         {
-          this.DataContext = TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels.ImpositionEditorViewModel.Current;
-        }
-      }
-    }
+            InitializeComponent();
 
-    /// <summary>
-    /// Registers both property units with the editor each time a new editor view model becomes the
-    /// context.
-    /// </summary>
-    void ViewDataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
-    {
-      ImpositionEditorViewModel editorVM = this.DataContext as ImpositionEditorViewModel;
-      if (editorVM != null)
-      {
-        editorVM.AddPropertyUnit(this.trimFitting);
-        editorVM.AddPropertyUnit(this.trimCustomMagSize);
-      }
+            // Subscribed before the assignment below, so that assignment also runs the handler.
+            DataContextChanged += new DependencyPropertyChangedEventHandler(ViewDataContextChanged);
+
+            //Imposition toolbar用処理(for Fx future works)
+            if (!Portability.Application.IsWpf && ImpositionEditorViewModel.Current != null)
+            {
+                DataContext = ImpositionEditorViewModel.Current;
+            }
+        }
+
+        private void ViewDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            var vm = DataContext as ImpositionEditorViewModel;
+            if (vm != null && !vm.PropertyUnitList.Contains(this.trimScaleToFit))
+            {
+                // Both units are added once per list; nothing here removes them.
+                vm.PropertyUnitList.Add(this.trimScaleToFit);
+                vm.PropertyUnitList.Add(this.trimFittng);
+            }
+        }
     }
-  }
 }

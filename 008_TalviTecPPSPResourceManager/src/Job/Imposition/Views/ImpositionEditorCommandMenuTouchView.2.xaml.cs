@@ -1,17 +1,19 @@
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Models;
+/*
+ * Code-behind for a touch command menu control whose layout is defined entirely in markup, which
+ * the constructor loads.
+ */
+using System.Windows;
+using System.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class ImpositionEditorCommandMenuTouchView : TalviTec.PPSP.Controls.UserControl
+	public partial class ImpositionEditorCommandMenuTouchView : TalviTec.PPSP.Controls.UserControl
     {
-        public ImpositionEditorCommandMenuTouchView()
-        {
-            // This loads a layout holding only an empty LayoutRoot grid.
-            InitializeComponent();
-        }
+		public ImpositionEditorCommandMenuTouchView()
+		{
+			// Required to initialize variables
+			this.InitializeComponent();
+		}
+	}
 
-    }
 }

@@ -1,22 +1,26 @@
+/*
+ * Header view of the imposition editor, whose name text box is filtered as the user types: a
+ * ByteInputFilter set up with ProhibitWinDefaultChars is attached to the text-changed event of
+ * RscName.
+ */
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Portability;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class ImpositionEditorHeaderView : UserControl
+    public partial class ImpositionEditorHeaderView : TalviTec.PPSP.Controls.UserControl
     {
         public ImpositionEditorHeaderView()
         {
             InitializeComponent();
-
-            // 入力制限を追加
-            ByteInputFilter filter = new ByteInputFilter();
-            filter.ProhibitWinDefaultChars();
-            filter.AddTextChangedEventHander(RscName);
+            // Must come after InitializeComponent, because RscName is only created there.
+            ByteInputFilter rscNameFilter = new ByteInputFilter();
+            rscNameFilter.ProhibitWinDefaultChars();
+            rscNameFilter.AddTextChangedEventHander(RscName);
         }
     }
 }

@@ -1,14 +1,15 @@
-/*
- * Carries the dragged item and its new sheet offset to OnItemDropped subscribers.
- */
 using System.Windows;
 using System.Windows.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
+    /// <summary>
+    /// Payload of OnItemDropped: the dragged ListBoxItem and its computed sheet offset.
+    /// </summary>
     public class LayoutItemDroppedEventArgs
     {
-        public Point MovedPoint { set; get; }
+        public Point MovedPoint { get; set; }
+
         public ListBoxItem Item { get; set; }
     }
 }

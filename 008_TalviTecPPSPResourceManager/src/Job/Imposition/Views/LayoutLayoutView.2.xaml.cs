@@ -1,51 +1,51 @@
-using System.Windows;
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Portability;
+/*
+ * Registers the layout page's property units with the ImpositionEditorViewModel whenever it
+ * becomes the DataContext: four units of its own and seven from the embedded repeat view.
+ */
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using Application = TalviTec.PPSP.Portability.Application;
+using TalviTec.PPSP.Portability;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class LayoutLayoutView : UserControl
+    public partial class LayoutLayoutView : TalviTec.PPSP.Controls.UserControl
     {
         public LayoutLayoutView()
         {
             InitializeComponent();
-            // The handler registers the view's property units with the view model; it is hooked up
-            // before the manual DataContext assignment below so that assignment also triggers
-            // registration.
-            DataContextChanged += new DependencyPropertyChangedEventHandler(LayoutLayoutView_DataContextChanged);
-            // Outside WPF the DataContext is set manually
-            if (!Application.IsWpf)
+            // The handler is hooked before the DataContext is set below, so the assignment made
+            // outside WPF, which uses the current editor view model, also triggers registration.
+            this.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(LayoutLayoutView_DataContextChanged);
+            if (!Application.IsWpf && ImpositionEditorViewModel.Current != null)
             {
-                if (ImpositionEditorViewModel.Current != null) { this.DataContext = ImpositionEditorViewModel.Current; }
+                this.DataContext = ImpositionEditorViewModel.Current;
             }
         }
 
-        private void LayoutLayoutView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        void LayoutLayoutView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
-            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
-            if (vm != null)
+            var viewmodel = this.DataContext as ImpositionEditorViewModel;
+            if (viewmodel != null)
             {
-                // Every time a new ImpositionEditorViewModel becomes the DataContext, all units
-                // are added to it again.
-                vm.AddPropertyUnit(this.propBindOrientation);
-                vm.AddPropertyUnit(this.propDuplex);
-                vm.AddPropertyUnit(this.propEvenRotate);
-                vm.AddPropertyUnit(this.propBindTemplate);
-                vm.AddPropertyUnit(this.propFlipBackCover);
-
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatAuto);
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatX);
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatY);
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatAllowRotate);
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatLayoutEvenly);
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatMarginWidth);
-                vm.AddPropertyUnit(this.repeatView.layoutRepeatMarginLength);
-                // The repeat X and Y units are also kept as dedicated references, in addition to
-                // being in the general unit list.
-                vm.RepeatLandscape_PropertyUnit = this.repeatView.layoutRepeatX;
-                vm.RepeatPortrait_PropertyUnit = this.repeatView.layoutRepeatY;
+                // Units are appended to PropertyUnitList in this order, unless an earlier
+                // DataContext change already added them.
+                if (!viewmodel.PropertyUnitList.Contains(this.propBindOrientation))
+                {
+                    viewmodel.PropertyUnitList.Add(this.propBindOrientation);
+                    viewmodel.PropertyUnitList.Add(this.propDuplex);
+                    viewmodel.PropertyUnitList.Add(this.propEvenRotate);
+                    viewmodel.PropertyUnitList.Add(this.propBindTemplate);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatAuto);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatX);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatY);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatAllowRotate);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatLayoutEvenly);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatMarginWidth);
+                    viewmodel.PropertyUnitList.Add(this.repeatView.layoutRepeatMarginLength);
+                }
+                // The X and Y repeat units, already in the list, are also handed to the view model
+                // as its landscape and portrait units.
+                viewmodel.RepeatLandscape_PropertyUnit = this.repeatView.layoutRepeatX;
+                viewmodel.RepeatPortrait_PropertyUnit = this.repeatView.layoutRepeatY;
             }
         }
     }

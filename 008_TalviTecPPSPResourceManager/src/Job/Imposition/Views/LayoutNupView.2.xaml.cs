@@ -1,36 +1,39 @@
+/*
+ * N-up layout panel that registers its page order unit with the imposition editor view model.
+ * Whenever DataContext becomes an ImpositionEditorViewModel, nupPageOrder is added to that model's
+ * PropertyUnitList. Outside WPF the constructor assigns the current editor model itself, which
+ * triggers the same registration.
+ */
 using System.Windows;
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.Framework.Models;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
+using System.Windows.Controls;
+using System.Security.Permissions;
+
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Resources;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class LayoutNupView : UserControl
+    public partial class LayoutNupView : TalviTec.PPSP.Controls.UserControl
     {
         public LayoutNupView()
         {
-            this.InitializeComponent();
-            this.DataContextChanged += LayoutLayoutView_DataContextChanged;
+            InitializeComponent();
+            // The handler is attached before DataContext is assigned below, so that assignment
+            // already registers the unit.
+            DataContextChanged += new DependencyPropertyChangedEventHandler(LayoutLayoutView_DataContextChanged);
 
-            // Outside WPF the data context is taken from the shared editor view model, which
-            // triggers the registration below.
-            if(Portability.Application.IsWpf == false 
-                && ImpositionEditorViewModel.Current != null)
-            {
-                this.DataContext = ImpositionEditorViewModel.Current;
-            }
+            if (!Portability.Application.IsWpf && ImpositionEditorViewModel.Current != null)
+                DataContext = ImpositionEditorViewModel.Current;
+
+
         }
-
-        /// <summary>
-        /// Registers the page-order unit whenever an editor view model becomes the data context.
-        /// </summary>
-        private void LayoutLayoutView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
-        {            
-            var viewModel = DataContext as ImpositionEditorViewModel;
-            if(viewModel != null)
+        void LayoutLayoutView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            ImpositionEditorViewModel vm = DataContext as ImpositionEditorViewModel;
+            if (vm != null && !vm.PropertyUnitList.Contains(this.nupPageOrder))
             {
-                viewModel.AddPropertyUnit(nupPageOrder);
+                // A change to an editor model adds the unit only when no earlier change did.
+                vm.PropertyUnitList.Add(this.nupPageOrder);
             }
         }
     }

@@ -1,19 +1,20 @@
-/*
- * Layout settings panel for imposition editing. Construction only loads the XAML, which has an
- * empty root grid, and wires no data or events.
- */
-using System.Windows;
 using System.Windows.Controls;
-
-using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+using System.Windows;
+using TalviTec.PPSP.Framework.Views;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
     public partial class LayoutSettingView : TalviTec.PPSP.Controls.UserControl
     {
-            public LayoutSettingView()
-            {
-                InitializeComponent();
-            }
+        /// <summary>
+        /// Has no logic beyond loading the XAML.
+        /// </summary>
+        public LayoutSettingView()
+        {
+            InitializeComponent();
+        }
     }
 }

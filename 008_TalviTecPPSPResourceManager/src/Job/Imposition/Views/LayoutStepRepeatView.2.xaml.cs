@@ -1,9 +1,10 @@
-using System.Windows;
+/*
+ * Registers the layoutRepeatFlipHalf property unit with the ImpositionEditorViewModel whenever
+ * that view model becomes the DataContext.
+ */
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 using TalviTec.PPSP.Portability;
-
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
@@ -11,27 +12,22 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
     {
         public LayoutStepRepeatView()
         {
-            this.InitializeComponent();
-            
-            // The property unit is registered with the editor view model each time a new editor
-            // context is attached.
-            this.DataContextChanged += new DependencyPropertyChangedEventHandler(this.LayoutLayoutView_DataContextChanged);
-
-            // Outside WPF the data context is not inherited here, so it is set from the current
-            // editor, and setting it raises the handler above.
-            if (!TalviTec.PPSP.Portability.Application.IsWpf && ImpositionEditorViewModel.Current != null)
+            InitializeComponent();
+            // The handler is subscribed before the DataContext is assigned below, so outside WPF
+            // that assignment also registers the unit. Each later change to an editor view model
+            // adds the unit again.
+            this.DataContextChanged += new System.Windows.DependencyPropertyChangedEventHandler(LayoutLayoutView_DataContextChanged);
+            if (!Application.IsWpf && ImpositionEditorViewModel.Current != null)
             {
                 this.DataContext = ImpositionEditorViewModel.Current;
             }
-
         }
-        private void LayoutLayoutView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        void LayoutLayoutView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
-            ImpositionEditorViewModel orgViewModel = this.DataContext as ImpositionEditorViewModel;
-            // A data context of any other type, or null, registers nothing.
-            if (orgViewModel != null)
+            var viewmodel = this.DataContext as ImpositionEditorViewModel;
+            if (viewmodel != null && !viewmodel.PropertyUnitList.Contains(this.layoutRepeatFlipHalf))
             {
-                orgViewModel.AddPropertyUnit(this.layoutRepeatFlipHalf);
+                viewmodel.PropertyUnitList.Add(this.layoutRepeatFlipHalf);
             }
         }
     }

@@ -1,40 +1,40 @@
-using TalviTec.PPSP.Controls;
+/*
+ * Hosts the relative-page property unit and registers it with the imposition editor view model it
+ * is bound to. The DataContextChanged handler is attached before the non-WPF branch assigns
+ * ImpositionEditorViewModel.Current, so that assignment also registers the unit. Each later change
+ * to another editor view model adds the unit to that model's PropertyUnitList.
+ */
+using System.Windows.Controls;
 using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.Portability.Helper;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-using System.Windows;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class NumOfRelativePageSettingView
+    public partial class NumOfRelativePageSettingView : TalviTec.PPSP.Controls.UserControl
     {
         public NumOfRelativePageSettingView()
         {
-            InitializeComponent();
-            // Handler is attached first so the Current assignment below triggers registration of
-            // NumOfRelativePage.
-            DataContextChanged += new DependencyPropertyChangedEventHandler(NumOfRelativePageSettingView_DataContextChanged);
+           this.InitializeComponent();
 
-            // 単独ウィンドウのDesign 見開き単位設定ダイアログ対応
-            // ResourceManager画面のDesign 見開き単位設定ダイアログは、OnContextFocusChangedで初期化する
-            if (!Portability.Application.IsWpf && ImpositionEditorViewModel.Current != null)
+            this.DataContextChanged += new global::System.Windows.DependencyPropertyChangedEventHandler(NumOfRelativePageSettingView_DataContextChanged);
+
+            if(Application.IsWpf == false)
             {
-                // Used only when not hosted in WPF and an editor is current; otherwise DataContext
-                // stays unset here.
-                this.DataContext = ImpositionEditorViewModel.Current;
+                 if (ImpositionEditorViewModel.Current != null)
+                 {
+                    DataContext = ImpositionEditorViewModel.Current;
+                 }
             }
         }
 
-        /// <summary>
-        /// Only an ImpositionEditorViewModel DataContext registers the unit; any other type is
-        /// ignored.
-        /// </summary>
-        void NumOfRelativePageSettingView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        private void NumOfRelativePageSettingView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
-            ImpositionEditorViewModel editor = this.DataContext as ImpositionEditorViewModel;
-            if (editor != null)
+            var model = DataContext as ImpositionEditorViewModel;
+            if (model != null && !model.PropertyUnitList.Contains(NumOfRelativePage))
             {
-                // PropertyManagerに登録
-                editor.AddPropertyUnit(NumOfRelativePage);
+                model.PropertyUnitList.Add(NumOfRelativePage);
             }
         }
     }

@@ -1,48 +1,41 @@
-/*
- * Registers the view's othersLayoutOrientation property unit with the imposition editor view model
- * that becomes its data context.
- */
-using System.Windows.Controls;
 using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
-
+using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    /// <summary>
-    /// Interaction logic for OtherSettingView.xaml
-    /// </summary>
-    public partial class OtherSettingView : TalviTec.PPSP.Controls.UserControl
+    public partial class OtherSettingView
     {
-		
         public OtherSettingView()
         {
             InitializeComponent();
-            // Subscribed before the context is assigned below, so that assignment also runs the
-            // handler.
-            DataContextChanged += OtherSettingView_DataContextChanged;
-			
-			// Outside WPF the context is taken from ImpositionEditorViewModel.Current when one
-			// exists.
-			if (!TalviTec.PPSP.Portability.Application.IsWpf && null != ImpositionEditorViewModel.Current)
+            // Subscribed before the DataContext assignment below so that assignment also registers
+            // the unit.
+            DataContextChanged += new DependencyPropertyChangedEventHandler(OtherSettingView_DataContextChanged);
+
+            // 単独ウィンドウのDesign Column行数設定ダイアログ対応
+            // ResourceManager画面のDesign Column行数設定ダイアログは、OnContextFocusChangedで初期化する
+            if (!Portability.Application.IsWpf && ImpositionEditorViewModel.Current != null)
             {
-                this.DataContext = ImpositionEditorViewModel.Current; 
-                   
-            }
-            
-        }
-       
-        void OtherSettingView_DataContextChanged(object sender, System.Windows.DependencyPropertyChangedEventArgs e)
-        {
-            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
-            if (vm != null && !vm.PropertyUnitList.Contains(othersLayoutOrientation))
-            {
-                
-                // Runs on every change to an ImpositionEditorViewModel context, and adds the unit
-                // only when the list does not already hold it.
-                vm.PropertyUnitList.Add(othersLayoutOrientation);
+                // Outside WPF hosting the DataContext comes from the current editor; in WPF it is
+                // set elsewhere.
+                this.DataContext = ImpositionEditorViewModel.Current;
             }
         }
 
-	}
+        /// <summary>
+        /// Runs on every DataContext change, so the same unit may be registered more than once with
+        /// one editor.
+        /// </summary>
+        private void OtherSettingView_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        {
+            ImpositionEditorViewModel editor = this.DataContext as ImpositionEditorViewModel;
+            if (editor != null)
+            {
+                // PropertyManagerに登録
+                editor.AddPropertyUnit(othersLayoutOrientation);
+            }
+        }
+    }
 }

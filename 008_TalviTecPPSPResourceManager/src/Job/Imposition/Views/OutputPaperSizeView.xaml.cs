@@ -1,44 +1,37 @@
-/*
- * Registers three property editors, for paper size type, custom width and custom height, with the
- * imposition editor view model whenever the data context becomes such a model. Outside WPF, the
- * constructor assigns the shared current editor model as the data context, which triggers that
- * registration.
- */
-using System.Windows;
-using System.Windows.Controls;
+using TalviTec.PPSP.Controls;
 using TalviTec.PPSP.Portability;
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
+using System.Windows;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class OutputPaperSizeView
+    public partial class OutputPaperSizeView : UserControl
     {
         public OutputPaperSizeView()
         {
             InitializeComponent();
 
-            this.DataContextChanged += ContentDataContextChanged;
-
-            if (!TalviTec.PPSP.Portability.Application.IsWpf)
+            this.DataContextChanged += new DependencyPropertyChangedEventHandler(ContentDataContextChanged);
+            // Outside WPF the editor's current view model is set directly instead of being
+            // inherited.
+            if (!Portability.Application.IsWpf && ImpositionEditorViewModel.Current != null)
             {
-                if (ImpositionEditorViewModel.Current != null)
-                {
-                    this.DataContext = ImpositionEditorViewModel.Current;
-                }
+                this.DataContext = ImpositionEditorViewModel.Current;
             }
         }
 
+        /// <summary>
+        /// Registers the three property units each time a fitting data context arrives, so the view
+        /// model can reach them.
+        /// </summary>
         private void ContentDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            var model = this.DataContext as ImpositionEditorViewModel;
-
-            if (model != null && !model.PropertyUnitList.Contains(this.paperSizeType))
+            ImpositionEditorViewModel vm = this.DataContext as ImpositionEditorViewModel;
+            if (vm != null) 
             {
-                // The units are added in the order of the grid rows: size type, then width, then
-                // height.
-                model.PropertyUnitList.Add(this.paperSizeType);
-                model.PropertyUnitList.Add(this.customWidth);
-                model.PropertyUnitList.Add(this.customHeight);
+                vm.AddPropertyUnit(paperSizeType);
+                vm.AddPropertyUnit(customWidth);
+                vm.AddPropertyUnit(customHeight);
             }
         }
     }

@@ -1,20 +1,26 @@
-using System.Windows.Controls;
-using System.Windows;
-using TalviTec.PPSP.Framework.Views;
-using TalviTec.PPSP.PrintService;
-using TalviTec.PPSP.Framework;
-using TalviTec.PPSP.Controls;
-
+/*
+ * Code-behind for the paper format panel of the imposition editor. The constructor only loads the
+ * XAML, whose LayoutRoot grid is empty.
+ */
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Ink;
+    using System.Windows.Media.Animation;
+    using TalviTec.PPSP.Controls;
+
+    /// <summary>
+    /// __View メタファイルを提供します。
+    /// </summary>
     public partial class PaperFormatSettingView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// Has no logic beyond loading the XAML.
+        /// __View メタファイルの新しいインスタンスを初期化します。
         /// </summary>
         public PaperFormatSettingView()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
     }
 }

@@ -1,15 +1,8 @@
-/*
- * Code-behind for a view whose layout is an empty grid; the constructor only loads the markup.
- */
-using System.Diagnostics.CodeAnalysis;
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
+using TalviTec.PPSP.Controls;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class PlacementSettingView
+    public partial class PlacementSettingView : UserControl
     {
         public PlacementSettingView()
         {

@@ -1,25 +1,23 @@
-/*
- * Registers the sheetDirection property editor with the imposition editor view model whenever the
- * data context becomes such a model. Outside WPF, the constructor assigns the shared current
- * editor model as the data context itself. That assignment fires the change handler, which
- * registers the editor.
- */
 using System.Windows;
 using System.Windows.Controls;
-using TalviTec.PPSP.Portability;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+
 using TalviTec.PPSP.ResourceManager.Job.Imposition.ViewModels;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class PreviewOrientationView
+    public partial class PreviewOrientationView : TalviTec.PPSP.Controls.UserControl
     {
+        /// <summary>
+        /// Outside WPF the view binds itself to the current editor view model, provided one exists;
+        /// under WPF it waits for a DataContext to be given.
+        /// </summary>
         public PreviewOrientationView()
         {
             InitializeComponent();
 
-            // The handler is attached before DataContext is set below, so that assignment already
-            // triggers the registration.
-            this.DataContextChanged += ContentDataContextChanged;
+            this.DataContextChanged += new DependencyPropertyChangedEventHandler(ContentDataContextChanged);
 
             if (!TalviTec.PPSP.Portability.Application.IsWpf)
             {
@@ -30,13 +28,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
             }
         }
 
-        private void ContentDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
+        void ContentDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            var model = this.DataContext as ImpositionEditorViewModel;
-
-            if (model != null && !model.PropertyUnitList.Contains(this.sheetDirection))
+            // Registers the orientation unit each time the DataContext becomes an editor view
+            // model, so a second change registers it again.
+            ImpositionEditorViewModel viewModel = this.DataContext as ImpositionEditorViewModel;
+            if (viewModel != null)
             {
-                model.PropertyUnitList.Add(this.sheetDirection);
+                viewModel.AddPropertyUnit(this.sheetDirection);
             }
         }
     }

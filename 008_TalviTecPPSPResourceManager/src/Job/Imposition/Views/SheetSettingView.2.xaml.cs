@@ -1,17 +1,18 @@
+/*
+ * Code-behind for the sheet setting control; its constructor only loads the layout defined in
+ * markup.
+ */
+using System.Windows;
+using System.Windows.Controls;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    /// <summary>
-    /// ユーザーシート設定 ビュー
-    /// </summary>
-    public partial class SheetSettingView
+	public partial class SheetSettingView : TalviTec.PPSP.Controls.UserControl
     {
-        /// <summary>
-        /// ユーザーシート設定 ビューを初期化します。
-        /// </summary>
-        public SheetSettingView()
-        {
-            // Loads the XAML-defined layout; this view adds no code-behind logic.
-            this.InitializeComponent();
-        }
+				public SheetSettingView()
+		{
+			// Required to initialize variables
+			this.InitializeComponent();
+		}              
     }
 }

@@ -1,16 +1,25 @@
-/*
- * Code-behind for the sheet settings view; it only loads its XAML layout.
- */
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    using System.Windows;
-    using System.Windows.Controls;
+    using TalviTec.PPSP.Controls;
+    using TalviTec.PPSP.PrintService;
 
-    public partial class SheetSheetView : TalviTec.PPSP.Controls.UserControl
+    using TalviTec.PPSP.Framework.Controls;
+    using TalviTec.PPSP.Framework.Printer;
+    using TalviTec.PPSP.Framework.ResourceSet;
+
+    using System.Windows;
+    using System.Resources;
+    using TalviTec.PPSP.Services;
+    using TalviTec.PPSP.Portability;
+
+    using TalviTec.PPSP.Framework;
+    using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
+
+    public partial class SheetSheetView : UserControl
     {
         public SheetSheetView()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
     }
 }

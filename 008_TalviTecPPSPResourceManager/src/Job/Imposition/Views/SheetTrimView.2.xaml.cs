@@ -1,16 +1,26 @@
-using TalviTec.PPSP.Controls;
-using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
-
+/*
+ * Code-behind for the sheet trim panel of the imposition editor. The constructor only loads its
+ * XAML, an empty LayoutRoot grid.
+ */
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    public partial class SheetTrimView : UserControl
+    using TalviTec.PPSP.Controls;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Ink;
+    using System.Windows.Media.Animation;
+
+    /// <summary>
+    /// __View メタファイルを提供します。
+    /// </summary>
+    public partial class SheetTrimView : TalviTec.PPSP.Controls.UserControl
     {
         /// <summary>
-        /// Code-behind only; the view is built entirely from its XAML.
+        /// __View メタファイルの新しいインスタンスを初期化します。
         /// </summary>
         public SheetTrimView()
         {
-            InitializeComponent();
+            this.InitializeComponent();
         }
     }
 }

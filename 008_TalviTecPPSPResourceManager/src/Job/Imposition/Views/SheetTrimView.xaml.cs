@@ -1,26 +1,16 @@
-/*
- * Code-behind for the sheet trim panel of the imposition editor. The constructor only loads its
- * XAML, an empty LayoutRoot grid.
- */
+using TalviTec.PPSP.Controls;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Models;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Views
 {
-    using TalviTec.PPSP.Controls;
-    using System.Windows;
-    using System.Windows.Controls;
-    using System.Windows.Ink;
-    using System.Windows.Media.Animation;
-
-    /// <summary>
-    /// __View メタファイルを提供します。
-    /// </summary>
-    public partial class SheetTrimView : TalviTec.PPSP.Controls.UserControl
+    public partial class SheetTrimView : UserControl
     {
         /// <summary>
-        /// __View メタファイルの新しいインスタンスを初期化します。
+        /// Code-behind only; the view is built entirely from its XAML.
         /// </summary>
         public SheetTrimView()
         {
-            this.InitializeComponent();
+            InitializeComponent();
         }
     }
 }

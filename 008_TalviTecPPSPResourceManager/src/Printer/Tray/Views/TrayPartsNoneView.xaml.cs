@@ -1,18 +1,19 @@
-/*
- * Code-behind for a user control whose markup is empty; the constructor only loads that markup
- * through InitializeComponent.
- */
-using System.Windows.Controls;
-
 namespace TalviTec.PPSP.ResourceManager.Printer.Tray.Views
 {
+    using System.Windows.Controls;
+
     /// <summary>
-    /// TrayParts 着脱不可のトレイのパーツを表す画像
+    /// Interaction logic for TrayPartsNoneView.2.xaml
     /// </summary>
     public partial class TrayPartsNoneView : UserControl
     {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TrayPartsNoneView"/> class.
+        /// </summary>
         public TrayPartsNoneView()
         {
+            // This loads the markup from TrayPartsNoneView.2.xaml. That markup declares no child
+            // elements, so the view renders as an empty control.
             InitializeComponent();
         }
     }

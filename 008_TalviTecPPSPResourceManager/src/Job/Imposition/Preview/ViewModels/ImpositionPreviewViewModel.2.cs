@@ -1,45 +1,84 @@
+/*
+ * Backs the imposition preview: it holds the preview sheets and the selected index, and exposes
+ * commands to change a sheet's paper, insert a blank sheet or delete one, plus a rotate command.
+ * Paper changes and blank-sheet inserts open an edit dialog built by
+ * ImpositionEditSpecialPageFactory. A blank-sheet delete goes through
+ * ImpositionEditSpecialPageModel directly. Every completed edit pushes the special-page dictionary
+ * it got from that factory or model onto a bounded undo stack and raises
+ * ChangePaperChangedEventHandler or BlankSheetChangedEventHandler. Undo and Redo move dictionaries
+ * between the two stacks and write them back through the model. Every server call finishes in a
+ * callback, so events fire only after the remote step is done.
+ */
+using System.Collections.ObjectModel;
+using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.ViewModels;
+using TalviTec.PPSP.Portability;
+using TalviTec.PPSP.PrintService;
+using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
+using System.Windows;
+using System;
+using System.Windows.Input;
+using System.Linq;
+using TalviTec.PPSP.Foundation.Resources.Messages;
+
 namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
 {
-    using TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.Models;
-    using TalviTec.PPSP.Foundation.Resources.Messages;
-    using TalviTec.PPSP.Framework;
-    using System;
-    using System.Collections.Generic;
-    using System.Collections.ObjectModel;
-    using System.Linq;
-    using System.Windows;
-    using System.Windows.Input;
-    using TalviTec.PPSP.Framework.ViewModels;
-
-    public class ImpositionPreviewViewModel : ViewModelBase
+    public class ImpositionPreviewViewModel : ViewModelBase, IUndorable
     {
-        private int _selectedPreviewIndex = -1;
-        private ObservableCollection<PhysicalPagePreviewModel> _selectedItems = new ObservableCollection<PhysicalPagePreviewModel>();        // Items Sizeパーセント
         /// <summary>
-        /// Rows are checked in order, and the first range that holds the zoom percent gives the
-        /// thumbnail detail value. Zoom below 50 or above 300 matches no row, and then no
-        /// high-detail request is made.
+        /// Event data whose Setting flag says whether special pages are still in effect after an
+        /// edit; the two subclasses only tell paper changes apart from blank-sheet changes.
         /// </summary>
-        private double _itemSizeParcent = 100;        private readonly List<ResolutionInfoItem> _resolutionInfoList = new List<ResolutionInfoItem>
-            {
-                new ResolutionInfoItem(280, 300, 100),
-                new ResolutionInfoItem(260, 279, 90),
-                new ResolutionInfoItem(240, 259, 80),
-                new ResolutionInfoItem(220, 239, 70),
-                new ResolutionInfoItem(200, 219, 60),
-                new ResolutionInfoItem(180, 199, 50),
-                new ResolutionInfoItem(160, 179, 40),
-                new ResolutionInfoItem(140, 159, 30),
-                new ResolutionInfoItem(50, 139, 20)
-            };
-        public const double PageNumberHeight = 20;
-        public const double EdgeHeight = 10;
-        private const int MinResolution = 20;
-        protected uint _jobId = 0;
-        protected Boolean _templateMode = false;
+        public class SpecialPageSettingsChangedEventArgs : EventArgs
+        {
+            public bool Setting { get; set; }
 
-        public ObservableCollection<PhysicalPagePreviewModel> Pages { get; protected set; }
-        public int SelectedPreviewIndex
+            public SpecialPageSettingsChangedEventArgs(bool setting = false)
+            {
+                this.Setting = setting;
+            }
+        }
+        public class ChangePaperChangedEventArgs : SpecialPageSettingsChangedEventArgs
+        {
+            public ChangePaperChangedEventArgs(bool setting = false)
+                : base(setting)
+            {
+
+            }
+        }
+
+        public class BlankSheetChangedEventArgs : SpecialPageSettingsChangedEventArgs
+        {
+            public BlankSheetChangedEventArgs(bool setting = false)
+                : base(setting)
+            {
+
+            }
+        }
+
+        //Job ID
+        private uint _jobId;
+
+        // Public Event to declare Print/Stack change in the SpecialPageSettingViewModel
+        public event EventHandler<ChangePaperChangedEventArgs> ChangePaperChangedEventHandler;
+        /// <summary>
+        /// Raised after blank-sheet inserts, deletes and their undo or redo; a delete sets Setting
+        /// to whether any special page is left for the job.
+        /// </summary>
+        public event EventHandler<BlankSheetChangedEventArgs> BlankSheetChangedEventHandler;
+
+        /// <summary>
+        /// The same collection instance the caller passed in, so pages added or removed by the
+        /// owner show up here directly.
+        /// </summary>
+        public ObservableCollection<PhysicalPagePreviewModel> Pages { get; private set; }
+
+        /// <summary>
+        /// 選択されているPreviewのインデックス
+
+        /// </summary>
+        public int SelectedPreviewIndex 
         {
             get
             {
@@ -47,538 +86,686 @@ namespace TalviTec.PPSP.ResourceManager.Job.Imposition.Preview.ViewModels
             }
             set
             {
+                // The change is announced even when the value is the same, which lets the view
+                // refresh command states on every selection.
                 _selectedPreviewIndex = value;
                 OnPropertyChanged("SelectedPreviewIndex");
             }
         }
-        public ObservableCollection<PhysicalPagePreviewModel> SelectedItems
+
+        /// <summary>
+        /// -1 means no sheet is selected; every CanExecute check rejects it and any index past the
+        /// end of Pages.
+        /// </summary>
+        int _selectedPreviewIndex = -1;
+
+        /// <summary>
+        /// Both history stacks are created with a limit of 5; the undo stack holds states saved
+        /// before an edit and the redo stack holds states captured just before an undo.
+        /// </summary>
+        private StackWithLimit<PropDict> UndoStack = new StackWithLimit<PropDict>(5);
+        private StackWithLimit<PropDict> RedoStack = new StackWithLimit<PropDict>(5);
+
+        public ImpositionPreviewViewModel(ObservableCollection<PhysicalPagePreviewModel> models)
         {
-            get
-            {
-                return _selectedItems;
-            }
-            set
-            {
-                _selectedItems = value;
-                OnPropertyChanged("SelectedItems");
-            }
+            this.Pages = models;
         }
-        public int SelectedPreviewListCount
+
+        public ImpositionPreviewViewModel(uint jobid, ObservableCollection<PhysicalPagePreviewModel> models)
         {
-            get
-            {
-                return (SelectedItems != null) ? SelectedItems.Count : 0;
-            }
+            this._jobId = jobid;
+            this.Pages = models;
         }
 
         /// <summary>
-        /// This constructor is for template mode, with no job id. In template mode the context menu
-        /// and the rotate control are collapsed.
-        /// </summary>
-        public ImpositionPreviewViewModel(ObservableCollection<PhysicalPagePreviewModel> models)
-        {
-            Pages = models;
-            _templateMode = true;
-        }
-        /// <summary>
-        /// フレーム表示制御
+        /// Write-only: setting it copies the value to every logical item of every page now in
+        /// Pages, so pages added later keep their own border visibility.
         /// </summary>
         public Visibility LogicalPageFrameVisibility
         {
-            // Write-only. Applies to every logical item of the sheets present at the time of the
-            // set; sheets added later are not affected.
             set
             {
-                foreach (PhysicalPagePreviewModel page in Pages)
+                foreach (PhysicalPagePreviewModel phymodel in this.Pages)
                 {
-                    foreach (LogicalItemPreviewModel li in page.LogicalItems)
+                    foreach (LogicalItemPreviewModel logmodel in phymodel.LogicalItems)
                     {
-                        li.PageBorderVisibility = value;
+                        logmodel.PageBorderVisibility = value;
                     }
                 }
             }
         }
 
-        public Visibility ContextMenuVisiblity
+        public Visibility ContextMenuVisiblity { get; set; }
+
+        #region CommandChangePaper
+
+        private ICommand _ChangePaperCommand;
+        public ICommand ChangePaperCommand
         {
             get
             {
-                return (_templateMode == true) ? Visibility.Collapsed : Visibility.Visible;
-            }
-            set
-            {
-            }
-        }
-
-        public ImpositionPreviewViewModel(UInt32 jobid, ObservableCollection<PhysicalPagePreviewModel> models)
-        {
-            _jobId = jobid;
-            Pages = models;
-            _templateMode = false;
-        }
-        protected List<int> SelectedSheetNumbers(IEnumerable<PhysicalPagePreviewModel> items)
-        {
-            List<int> sheetNumbers = new List<int>();
-            foreach (PhysicalPagePreviewModel pdl in items)
-            {
-                sheetNumbers.Add(pdl.PageNumber);
-            }
-            return sheetNumbers;
-        }
-
-        protected Dictionary<int, PhysicalPagePreviewModel> SelectedItemInfo()
-        {
-            var result = new Dictionary<int, PhysicalPagePreviewModel>();
-            SelectedItems.ToList().ForEach(x =>
-            {
-                // The key is the 1-based position of the selected sheet among the non-blank
-                // sheets. A blank or unlisted sheet gets index -1, so its key is 0. Two such items
-                // share key 0, and Dictionary.Add then throws on the duplicate.
-                int pageNumber = Pages.Where(y => !y.IsBlankSheet).ToList().IndexOf(x) + 1;
-                result.Add(pageNumber, x);
-            });
-            return result;
-        }
-
-        protected List<int> SelectedPhysicalPageNumbers(IEnumerable<PhysicalPagePreviewModel> items)
-        {
-            List<int> sheetNumbers = new List<int>();
-            foreach (PhysicalPagePreviewModel pdl in items)
-            {
-                if (IsDuplex)
+                if (_ChangePaperCommand == null)
                 {
-                    if (pdl.Side == PhysicalPageSide.FRONT)
-                    {
-                        // In duplex, each sheet holds two physical pages, so sheet n maps to page
-                        // 2n-1 on the front and 2n on the back. For example, sheet 3 gives 5 and
-                        // 6.
-                        sheetNumbers.Add(pdl.PageNumber * 2 - 1);
-                    }
-                    else
-                    {
-                        sheetNumbers.Add(pdl.PageNumber * 2);
-                    }
+                    // Built once and cached, so the view binds the same command instance each
+                    // time.
+                    _ChangePaperCommand = new ActiveDelegateCommand<ImpositionPreviewViewModel>(this, this.ChangePaperCommandExecute, this.ChangePaperCommandCanExecute);
                 }
-                else
-                {
-                    sheetNumbers.Add(pdl.PageNumber);
-                }
-            }
-            return sheetNumbers;
-        }
 
-        protected List<string> SelectedPhysicalPageRanges(IEnumerable<PhysicalPagePreviewModel> items)
-        {
-            List<string> sheetNumbers = new List<string>();
-            foreach (PhysicalPagePreviewModel pdl in items)
-            {
-                string str;
-                if (IsDuplex)
-                {
-                    var startPage = pdl.PageNumber * 2 - 1;
-                    var endPage = startPage + 1;
-                    // The range is capped by the number of non-blank sheets. If the second page of
-                    // the pair falls past that count, only the start page is given, so the last
-                    // odd sheet gives "5" instead of "5-6".
-                    int physicalPageCount = Pages.Where(m => !m.IsBlankSheet).Count();
-                    if (endPage <= physicalPageCount)
-                    {
-                        str = startPage + "-" + endPage;
-                    }
-                    else
-                    {
-                        str = "" + startPage;
-                    }
-                }
-                else
-                {
-                    str = "" + pdl.PageNumber;
-                }
-                sheetNumbers.Add(str);
+                return _ChangePaperCommand;
             }
-            return sheetNumbers;
         }
 
         /// <summary>
-        /// A single DUPLEX sheet makes the whole job count as duplex for page numbering. This is
-        /// re-scanned on every read.
+        /// Only reached through the command, whose CanExecute has already ensured a valid,
+        /// non-blank selection.
         /// </summary>
-        protected bool IsDuplex
+        private void ChangePaperCommandExecute(object parameter)
+        {
+            if (this.Pages[SelectedPreviewIndex] == null)
+            {
+                return;
+            }
+
+            // 既存の特殊紙を取得し、値か無い場合は新規作成
+            // リモートからの値を取得したプロパティ辞書を引数で渡すのみ
+            ImpositionEditSpecialPageFactory factory = new ImpositionEditSpecialPageFactory(ImpositionEditSpecialPageModel.ImpositionSpecialPageType.ExceptionPage,
+                                                                                            this._jobId,
+                                                                                            this.SelectedSheetNo,
+                                                                                            this.IsDuplex,
+                                                                                            this.SelectedPhysicalPageRange);
+            // A result of null or false means the dialog was closed without applying, so no undo
+            // state is saved and no event is raised.
+            factory.ShowDialog((b) =>
+            {
+                if (factory.DialogView.DialogResult != null)
+                {
+                    if (factory.DialogView.DialogResult.Value == true)
+                    {
+                        // The undo state is saved before the event so that listeners that refresh
+                        // the undo button already see a non-empty stack.
+                        this.SaveState(factory.GetOriginalDict());
+                        ChangePaperChangedEventHandler(this, new ChangePaperChangedEventArgs(true));
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// Paper can only be changed on a real sheet, not on an inserted blank one.
+        /// </summary>
+        private bool ChangePaperCommandCanExecute(object parameter)
+        {
+            if (SelectedPreviewIndex >= 0 
+             && SelectedPreviewIndex < this.Pages.Count
+             && !this.Pages[SelectedPreviewIndex].IsBlankSheet)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+
+        /// <summary>
+        /// The sheet number of the selected preview, which is the PageNumber of that entry.
+        /// </summary>
+        private int SelectedSheetNo
         {
             get
             {
-                foreach (var page in Pages)
+                return this.Pages[this.SelectedPreviewIndex].PageNumber;
+            }
+        }
+
+
+
+        private int SelectedPhysicalPageNo
+        {
+            get
+            {
+                // Duplex sheets count two physical pages each. For example, front of sheet 3 gives
+                // 5, back of sheet 3 gives 6, and sheet 3 in simplex gives 3.
+                int ret = 1;
+                if (this.IsDuplex)
                 {
-                    if (page.Printing == PhysicalPagePrinting.DUPLEX)
+                    if (this.Pages[this.SelectedPreviewIndex].Side == PhysicalPageSide.PHYSICAL_PAGE_FRONT)
                     {
-                        return true;
+                        ret = this.Pages[this.SelectedPreviewIndex].PageNumber * 2 - 1;
+                    }
+                    else
+                    {
+                        ret = this.Pages[this.SelectedPreviewIndex].PageNumber * 2;
                     }
                 }
+                else
+                {
+                    ret = this.Pages[this.SelectedPreviewIndex].PageNumber;
+                }
+
+                return ret;
+            }
+        }
+
+
+        /// <summary>
+        /// Physical page range text handed to the special-page dialog or model for the selected
+        /// sheet.
+        /// </summary>
+        private string SelectedPhysicalPageRange
+        {
+            get
+            {
+                string ret = null;
+                if (this.IsDuplex)
+                {
+                    // For duplex sheet 3 this gives 5 and 6.
+                    int sPageNum = this.Pages[this.SelectedPreviewIndex].PageNumber*2-1;
+                    int ePageNum = sPageNum + 1;
+                    // The end page is checked against the number of non-blank preview entries.
+                    // With 5 such entries, sheet 3 gives "5" alone; with 6 or more it gives "5-6".
+                    int PageCount = Pages.Where(m => (m.IsBlankSheet == false)).Count();
+                    if (ePageNum <= PageCount)
+                    {
+                        ret = sPageNum + "-" + ePageNum;
+                    }
+                    else
+                    {
+                        ret = sPageNum.ToString();
+                    }
+                }
+                else
+                {
+                    ret = this.Pages[this.SelectedPreviewIndex].PageNumber.ToString();
+                }
+                return ret;
+            }
+        }
+        #endregion
+
+        #region CommandInsertBlankSheet
+
+        private ICommand _InsertBlankSheetCommand;
+        public ICommand InsertBlankSheetCommand
+        {
+            get
+            {
+                if (_InsertBlankSheetCommand == null)
+                {
+                    _InsertBlankSheetCommand = new ActiveDelegateCommand<ImpositionPreviewViewModel>(this, this.InsertBlankSheetCommandExecute, this.InsertBlankSheetCommandCanExecute);
+                }
+
+                return _InsertBlankSheetCommand;
+            }
+        }
+
+        /// <summary>
+        /// Same flow as the paper change, but the dialog is opened as an InsertSheet special page
+        /// for the selected sheet.
+        /// </summary>
+        private void InsertBlankSheetCommandExecute(object parameter)
+        {
+            if (this.Pages[SelectedPreviewIndex] == null)
+            {
+                return;
+            }
+
+            // 既存の特殊紙を取得し、値か無い場合は新規作成 
+            // リモートからの値を取得したプロパティ辞書を引数で渡すのみ
+            ImpositionEditSpecialPageFactory factory = new ImpositionEditSpecialPageFactory(ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet,
+                                                                                            this._jobId, 
+                                                                                            this.SelectedSheetNo, 
+                                                                                            this.IsDuplex, 
+                                                                                            this.SelectedPhysicalPageRange);
+            factory.ShowDialog((b) =>
+            {
+                if (factory.DialogView.DialogResult != null)
+                {
+                    if (factory.DialogView.DialogResult.Value == true)
+                    {
+                        // The saved dictionary lets Undo remove the inserted sheet or sheets
+                        // later.
+                        this.SaveState(factory.GetOriginalDict());
+                        BlankSheetChangedEventHandler(this, new BlankSheetChangedEventArgs(true));
+                    }
+                }
+            });
+        }
+
+        /// <summary>
+        /// Blank sheets are inserted relative to a real sheet, so a blank selection is refused.
+        /// </summary>
+        private bool InsertBlankSheetCommandCanExecute(object parameter)
+        {
+            if (SelectedPreviewIndex >= 0 
+             && SelectedPreviewIndex < this.Pages.Count
+             && !this.Pages[SelectedPreviewIndex].IsBlankSheet)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        #endregion
+
+        #region CommandDeleteBlankSheet
+
+        private ICommand _DeleteBlankSheetCommand;
+        public ICommand DeleteBlankSheetCommand
+        {
+            get
+            {
+                if (_DeleteBlankSheetCommand == null)
+                {
+                    _DeleteBlankSheetCommand = new ActiveDelegateCommand<ImpositionPreviewViewModel>(this, this.DeleteBlankSheetCommandExecute, this.DeleteBlankSheetCommandCanExecute);
+                }
+
+                return _DeleteBlankSheetCommand;
+            }
+        }
+
+        /// <summary>
+        /// Deleting runs without a dialog: it loads the special-page entry for the selected blank
+        /// sheet, deletes it, records undo state and then asks the server whether any special pages
+        /// are left.
+        /// </summary>
+        private void DeleteBlankSheetCommandExecute(object parameter)
+        {
+            if (this.Pages[SelectedPreviewIndex] == null)
+            {
+                return;
+            }
+
+            // InsertSheet is the type that inserted blank sheets were created with, so this
+            // addresses the entry behind the selected blank sheet.
+            ImpositionEditSpecialPageModel model = new ImpositionEditSpecialPageModel(ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet,
+                                                                                      this._jobId,
+                                                                                      this.SelectedSheetNo,
+                                                                                      this.IsDuplex,
+                                                                                      this.SelectedPhysicalPageRange);
+            // The three calls nest so that delete waits for load and the list query waits for
+            // delete; run in parallel, the query could see the sheet that is being removed.
+            model.Load((result) => 
+            {
+                model.DeleteImpositionSpecialPages((b) =>
+                {
+                    if (b != true)
+                    {
+                        return;
+                    }
+                    // The dictionary read at Load time describes the sheet before deletion, so
+                    // Undo can create it again.
+                    this.SaveState(model.GetOriginalDict());
+                    ImpositionEditSpecialPageModel.GetImpositionSpecialPageList(this._jobId, (ret, props) =>
+                    {
+                        // If the list query fails, Setting stays false.
+                        var e = new BlankSheetChangedEventArgs(false);
+                        if (ret == true)
+                        {
+                            // Setting is true only while at least one special page remains in the
+                            // job's list.
+                            e.Setting = (props.Get<PropArray>("SpecialPageList").Length == 0) ? false : true;
+                        }
+                        this.BlankSheetChangedEventHandler(this, e);
+                    });
+                });
+            });
+        }
+
+        /// <summary>
+        /// The opposite of insert: only a selected blank sheet can be deleted.
+        /// </summary>
+        private bool DeleteBlankSheetCommandCanExecute(object parameter)
+        {
+            if (SelectedPreviewIndex >= 0 
+             && SelectedPreviewIndex < this.Pages.Count
+             && this.Pages[SelectedPreviewIndex].IsBlankSheet)
+            {
+                return true;
+            }
+
+            return false;
+        }
+        #endregion
+
+        /// <summary>
+        /// 両面設定ですか？
+        /// </summary>
+        private bool IsDuplex
+        {
+            get
+            {
+                // The job counts as duplex as soon as any one page prints duplex.
+                foreach (var model in this.Pages)
+                {
+                    if (model.Printing == PhysicalPagePrinting.DUPLEX)
+                        return true;
+                }
+
                 return false;
             }
         }
 
-        /// <summary>
-        /// Itemsで使用するサイズパーセント
-        /// </summary>
+        private double _itemSizeParcent;
+
         public double ItemSizeParcent
         {
-            get
-            {
-                return _itemSizeParcent;
-            }
+            get { return this._itemSizeParcent; }
             set
             {
-                _itemSizeParcent = value;
-                OnPropertyChanged("ItemSizeParcent");
-                OnPropertyChanged("ItemSizeParcentText");
-                UpdatePreviewSize();
+                this._itemSizeParcent = value;
+                this.OnPropertyChanged("ItemSizeParcent");
             }
         }
+        #region IUndorable Members
 
-        public string ItemSizeParcentText
-        {
-            get
-            {
-                return string.Format("{0}%", (int)_itemSizeParcent);
-            }
-        }
-        public double PreviewWidth
-        {
-            get;
-            set;
-        }
-        public double PreviewHeight
-        {
-            get;
-            set;
-        }
-        public double ItemHeight
-        {
-            get;
-            set;
-        }
-        public double ItemWidth
-        {
-            get;
-            set;
-        }
-
-        public void UpdatePreviewSize()
-        {
-            int maxwidth = 0;
-            int maxheight = 0;
-
-            foreach (var page in Pages)
-            {
-                int angle = page.Angle;
-                // Only one turn is removed, so 450 becomes 90, but 720 stays 720 and counts as
-                // unrotated.
-                if (angle >= 360)
-                {
-                    angle -= 360;
-                }
-                int width;
-                int height;
-                // Blank sheets keep their unrotated size even when their angle is 90 or 270.
-                if (!page.IsBlankSheet)
-                {
-                    width = (angle == 90 || angle == 270) ? page.Height : page.Width;
-                    height = (angle == 90 || angle == 270) ? page.Width : page.Height;
-                }
-                else
-                {
-                    width = page.Width;
-                    height = page.Height;
-                }
-                if (maxwidth < width)
-                {
-                    maxwidth = width;
-                }
-                if (maxheight < height)
-                {
-                    maxheight = height;
-                }
-            }
-            // The largest sheet size is converted to points and shown at one fifth. The conversion
-            // returns text rounded to 2 decimals, which is parsed back with the current culture.
-            double h = (double.Parse(InternationalPreference.Current.ConvertCepToPt(maxheight, 2)) / 5);
-            double w = (double.Parse(InternationalPreference.Current.ConvertCepToPt(maxwidth, 2)) / 5);
-
-            double wZoom = _itemSizeParcent / 100;
-            double defaultMargin = 0;
-            w = w + defaultMargin;
-
-            double newWidth = w * wZoom;
-            // The width is rounded down to a multiple of 4. For example, 123.7 becomes 120 and 8
-            // stays 8.
-            PreviewWidth = newWidth - (newWidth % 4);
-            // PreviewHeight keeps the aspect ratio of the largest sheet: maxheight scaled by the
-            // same factor that took maxwidth to newWidth. With no pages, or with a largest width
-            // of zero, maxwidth is 0 and the height is 0.
-            PreviewHeight = (maxwidth == 0) ? 0 : (int)((double)maxheight * (newWidth / maxwidth));
-
-            // With the view turned a quarter turn, the cell swaps axes. The preview width drives
-            // the cell height and the preview height drives the cell width. The label allowance is
-            // 40 when page sizes are shown and PageNumberHeight otherwise.
-            if (CustomAngle == 90 || CustomAngle == 270)
-            {
-                ItemHeight = PreviewWidth + (AppSettings.Current.ImpositionShowPageSize ? 40 : PageNumberHeight);
-                ItemWidth = PreviewHeight + EdgeHeight;
-            }
-            else
-            {
-                ItemHeight = PreviewHeight + EdgeHeight + (AppSettings.Current.ImpositionShowPageSize ? 40 : PageNumberHeight);
-                ItemWidth = PreviewWidth;
-            }
-
-            // Only sheets that allow size changes receive the shared maximum. Other sheets keep
-            // their own limits.
-            foreach (var page in Pages)
-            {
-                if (page.SizeChangeEnable)
-                {
-                    page.MaxWidth = maxwidth;
-                    page.MaxHeight = maxheight;
-                }
-            }
-            OnPropertyChanged("PreviewWidth");
-            OnPropertyChanged("PreviewHeight");
-            OnPropertyChanged("ItemHeight");
-            OnPropertyChanged("ItemWidth");
-        }
-
-        public event EventHandler RotateAngleHandler;
+        //
+        // Undo/Redo Services
+        //
 
         /// <summary>
-        /// Angleが見えるか
+        ///  Undo可能？
+        /// </summary>
+        /// <returns></returns>
+        public bool CanUndo()
+        {
+            // The null checks guard the interface calls; the stacks are set when the object is
+            // built and never replaced.
+            return this.UndoStack != null && this.UndoStack.Count != 0;
+        }
+
+        /// <summary>
+        /// Redo可能？
+        /// </summary>
+        /// <returns></returns>
+        public bool CanRedo()
+        {
+            return this.RedoStack != null && this.RedoStack.Count != 0;
+        }
+
+        /// <summary>
+        /// Undo実行部
+        /// </summary>
+        public void Undo()
+        {
+            if (!this.CanUndo())
+            {
+                return;
+            }
+
+            // The popped dictionary is the state to restore; a new model is loaded from it to read
+            // what the server holds now.
+            var applyData = this.UndoStack.Pop();
+            var model = new ImpositionEditSpecialPageModel(applyData);
+            // The current state is pushed to the redo stack before ApplyUndoRedoData changes the
+            // server, so Redo can return to it.
+            model.Load((result) =>
+            {
+                // 元の特殊紙情報はRedo用としてスタックにつむ
+                RedoStack.Push(model.GetOriginalDict());
+                if (this.RedoStackStateChanged != null)
+                {
+                    this.RedoStackStateChanged(this, new StackStateChangedEventArgs()
+                    {
+                        Execute = Redo
+                    });
+                }
+
+                // preData is the state just loaded, which ApplyUndoRedoData uses to count how many
+                // sheets to delete.
+                ApplyUndoRedoData(applyData, model.GetOriginalDict());
+            });
+
+        }
+
+        /// <summary>
+        /// Redo実行部
+        /// </summary>
+        public void Redo()
+        {
+            if (!this.CanRedo())
+            {
+                return;
+            }
+
+            // Mirror of Undo: it restores the popped redo state and keeps the current one on the
+            // undo stack.
+            var applyData = this.RedoStack.Pop();
+            var model = new ImpositionEditSpecialPageModel(applyData);
+            model.Load((result) =>
+            {
+                // 元の特殊紙情報はUndo用としてスタックにつむ
+                this.UndoStack.Push(model.GetOriginalDict());
+                if (this.UndoStackStateChanged != null)
+                {
+                    this.UndoStackStateChanged(this, new StackStateChangedEventArgs()
+                    {
+                        Execute = Undo
+                    });
+                }
+
+                // As in Undo, the apply step runs only after the current state has been captured
+                // and pushed.
+                this.ApplyUndoRedoData(applyData, model.GetOriginalDict());
+            });
+        }
+
+        /// <summary>
+        /// Redo/Undo情報適用部
+        /// </summary>
+        /// <param name="applyData">変更したいデータ</param>
+        /// <param name="preData">保存している元データ</param>
+        public void ApplyUndoRedoData(PropDict applyData, PropDict preData)
+        {
+            // AlreadyExist tells restoring settings on an entry that still exists apart from
+            // removing sheets that the undone or redone edit created.
+            var model = new ImpositionEditSpecialPageModel(applyData);
+
+            // 既に登録されている場合
+            if (model.AlreadyExist)
+            {
+                // 登録されているオブジェクトに変更内容を反映する
+                var applyDataModify = model.GetModifyDict();
+                // The "Force" key is added to the modify dictionary so that
+                // SetImpositionSpecialPages is told to apply it as a forced write.
+                applyDataModify.Add("Force", true);
+                model.SetImpositionSpecialPages(applyDataModify, (b) =>
+                {
+
+                    // The event type follows the entry's kind so that only the matching settings
+                    // view refreshes.
+                    if (model.SpecialPageType == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet)
+                    {
+                        this.BlankSheetChangedEventHandler(this, new BlankSheetChangedEventArgs(true));
+                    }
+                    else
+                    {
+                        this.ChangePaperChangedEventHandler(this, new ChangePaperChangedEventArgs(true));
+                    }
+                });
+            }
+            // 新規作成された場合
+            else  
+            {
+                // 何段階のRedoが行われたかを算出し、それに従って登録された特殊紙を削除する
+                int deleteNum = preData.Get<int>("NumberOfSheet") - applyData.Get<int>("NumberOfSheet") + 1;
+                // InsertPageでは何度でも1枚単位の挿入ができるので、1枚削除が正
+                if (model.SpecialPageType == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.ExceptionPage)
+                {
+                    // A paper change creates one entry, so exactly one is removed whatever the
+                    // sheet counts are. For insert sheets the count is pre NumberOfSheet minus
+                    // apply NumberOfSheet plus 1, so 3 and 1 give 3 deletes and 1 and 1 give 1.
+                    deleteNum = 1;
+                }
+
+                // 削除実施
+                if (deleteNum > 0)
+                {
+                    // Nothing is deleted when the count is zero or negative, and no change event
+                    // is raised in that case.
+                    DeleteImpositionSpecialPagesForUndoRedo(model, deleteNum, 0);
+                }
+            }
+        }
+
+        ///  Undo/Redo制御用　登録更新削除実行部
+        private void DeleteImpositionSpecialPagesForUndoRedo(ImpositionEditSpecialPageModel model, int deleteNum, int deleteIndex)
+        {
+            // Deletes one entry per call and chains to the next call from the completion callback,
+            // so deletes run one after another. With deleteNum 3 it runs for indexes 0, 1 and 2.
+            model.DeleteImpositionSpecialPages((b) =>
+            {
+                // The change event is raised once, after the last delete finishes, and not after
+                // each one.
+                if (deleteIndex == deleteNum - 1)
+                {
+                    if (model.SpecialPageType == ImpositionEditSpecialPageModel.ImpositionSpecialPageType.InsertSheet)
+                    {
+                        this.BlankSheetChangedEventHandler(this, new BlankSheetChangedEventArgs(true));
+                    }
+                    else
+                    {
+                        this.ChangePaperChangedEventHandler(this, new ChangePaperChangedEventArgs(true));
+                    }
+                }
+                else
+                {   // 複数登録されていた場合は、全て削除し終えるまでループさせる
+                    // The recursion moves forward on each callback, and because each call waits
+                    // for the previous delete, the stack does not grow during one synchronous run.
+                    DeleteImpositionSpecialPagesForUndoRedo(model, deleteNum, deleteIndex + 1);
+                }
+            });
+        }
+
+        // Undo/Redoスタックを削除する
+        public void DeleteUndoRedo()
+        {
+            // Clears both histories at once, for example when the edits no longer refer to the
+            // current job state.
+            UndoStack.Clear();
+            RedoStack.Clear();
+        }
+
+        /// <summary>
+        /// 状態保存部
+        /// </summary>
+        /// <param name="dict"></param>
+        public void SaveState(PropDict dict)
+        {
+            //  新しい状態保存が行われたのでRedoKeyは消去
+            RedoStack.Clear();
+
+            // 現在のモードでのUndo情報を取得しておく
+            UndoStack.Push(dict);
+            // LatestChange marks this as a new edit, as opposed to the notifications Undo and Redo
+            // raise when they move states between stacks.
+            if (UndoStackStateChanged != null)
+            {
+                UndoStackStateChanged(this, new StackStateChangedEventArgs()
+                {
+                    LatestChange = true,
+                    Execute = Undo
+                });
+            }
+        }
+
+        /// <summary>
+        /// UndoStackイベント通知
+        /// </summary>
+        public event EventHandler UndoStackStateChanged;
+
+        /// <summary>
+        /// RedoStackイベント通知
+        /// </summary>
+        public event EventHandler RedoStackStateChanged;
+
+        #endregion
+
+        #region ImpositionPreviewRotate
+
+        /// <summary>
+        /// 回転Evenntが追加された場合は回転ボタンが補償できることを念頭に置く
+        /// </summary>
+        public event EventHandler RotateAngleHandler;
+        /// <summary>
+        /// Always reports Visible and ignores writes, so bindings cannot hide the rotate button.
         /// </summary>
         public Visibility VisibilityRotateAngle
         {
-            set
-            {
-            }
-
             get
             {
-                return _templateMode ? Visibility.Collapsed : Visibility.Visible;
+                // 現在の状態にかかわりなく常にButtonの表示は変更しない
+                return Visibility.Visible;
+            }
+            set
+            {
+                // 変更しないを念頭に置くこと
+                return;
             }
         }
-        /// <summary>
-        /// ページ回転ボタン
-        /// </summary>
-        private ICommand _RotatePagesCommand = null;
 
+        private ICommand _RotatePagesCommand;
         public ICommand RotatePagesCommand
         {
             get
             {
-                // The command is built once on first read and reused after that.
                 if (_RotatePagesCommand == null)
-                    _RotatePagesCommand = new ActiveDelegateCommand<ImpositionPreviewViewModel>(
-                        this, _ =>
+                {
+                    // 回転の為Preview画面内のPreviewがすべて回転する
+                    _RotatePagesCommand = new ActiveDelegateCommand<ImpositionPreviewViewModel>(this, _ =>
+                    {
+                        // The setter wraps at 360, so repeated presses cycle through 0, 90, 180,
+                        // 270 and back to 0.
+                        this.CustomAngle += 90;
+                        // Every page gets the same absolute angle, not an increment, so all
+                        // previews stay aligned.
+                        foreach (PhysicalPagePreviewModel model in this.Pages)
                         {
-                            // 回転角度を右へ90度回転させる
-                            this.CustomAngle += 90;
+                            model.CustomAngle = this.CustomAngle;
+                        }
+                        if (this.RotateAngleHandler != null)
+                        {
+                            RotateAngleHandler(this, EventArgs.Empty);
+                        }
+                        // Raising a change for Pages makes bindings reread the collection after
+                        // the angles changed.
+                        this.OnPropertyChanged("Pages");
+                    });
+                }
 
-                            if (RotateAngleHandler != null)
-                            {
-                                RotateAngleHandler(this, EventArgs.Empty);
-                            }
-
-                            // The handler runs before the size is recomputed, so listeners see the
-                            // new angle but still the old PreviewWidth and PreviewHeight.
-                            this.OnPropertyChanged("Pages");
-                            this.OnPropertyChanged("CustomAngle");
-                            this.OnPropertyChanged("CustomAngleText");
-
-                            UpdatePreviewSize();
-                        });
                 return _RotatePagesCommand;
             }
         }
 
         private int _customAngle;
-
         public int CustomAngle
         {
-            get
-            {
-                return _customAngle;
-            }
+            get { return _customAngle; }
             set
             {
                 _customAngle = value;
-                // Any value of 360 or more resets to 0 rather than wrapping. Adding 90 therefore
-                // cycles 0, 90, 180, 270, 0. Setting 450 directly also gives 0.
+                // Only 360 or more wraps, and it wraps to 0 rather than subtracting 360, so values
+                // such as 450 become 0 and negative values pass through as they are.
                 if (_customAngle >= 360)
                 {
                     _customAngle = 0;
                 }
-                OnPropertyChanged("CustomAngle");
-                OnPropertyChanged("CustomAngleText");
+                this.OnPropertyChanged("CustomAngle");
+                this.OnPropertyChanged("CustomAngleText");
             }
         }
-        public string CustomAngleText
+
+
+        public String CustomAngleText
         {
+            // Inserts the current angle into the localized label format; the setter ignores writes
+            // so that two-way bindings cannot fail.
+            get { return string.Format(ApplicationStrings.Imposition_CustomAngle_lbl, _customAngle); }
             set
             {
-                //readonly
-            }
-            get
-            {
-                return String.Format(ApplicationStrings.Imposition_CustomAngle_lbl, _customAngle);
-            }
-        }
-
-        public void ClearAllLogicalImage()
-        {
-            Pages.ToList().ForEach(p =>
-            {
-                p.LogicalItems.ToList().ForEach(l =>
-                {
-                    if (l.ItemType == LogicalItemTypes.PARTS_TYPE_LOGICAL_PAGE
-                        || l.ItemType == LogicalItemTypes.PARTS_TYPE_FORM
-                        || l.ItemType == LogicalItemTypes.PARTS_TYPE_PHYSICAL_FORM
-                        || l.ItemType == LogicalItemTypes.PARTS_TYPE_WATER_MARK
-                        || l.ItemType == LogicalItemTypes.PARTS_TYPE_PHYSICAL_WATER_MARK)
-                    {
-                        // Only page, form and watermark images are dropped. Other item types keep
-                        // their images.
-                        l.Image = null;
-                    }
-                });
-            });
-        }
-        #region
-        //現在の解像度情報
-        // 解像度設定情報
-        public class ResolutionInfoItem
-        {
-            public ResolutionInfoItem(int min ,int max ,int value)
-            {
-                Min = min;
-                Max = max;
-                Value = value;
-            }
-
-            public int Min { get; private set; }    // 解像度(Min)
-            public int Max { get; private set; }    // 解像度(Max)
-            public int Value { get; private set; }  // 解像度数値
-
-            public bool Contain(int val)
-            {
-                return (Min <= val && val <= Max);
-            }
-        }
-
-        /// <summary>
-        /// Returns null when zoom lies outside 50 to 300. The ranges are inclusive, so 139 gives 20
-        /// and 140 gives 30.
-        /// </summary>
-        public ResolutionInfoItem FindResolution(int zoom)
-        {
-            return _resolutionInfoList.FirstOrDefault(x => x.Contain(zoom));
-        }
-
-        //Previews用デリゲート
-        //外でデリゲートしてセットする
-        public Action<List<PhysicalPagePreviewModel>, int, int ,int > RequestToHighResolutionThumbnail;
-
-        /// <summary>
-        /// 高解像度Thumbnail画像更新を実行する場合はtrue
-        /// </summary>
-        public bool NeedUpdateHighResolution
-        {
-            get
-            {
-                return !(FindResolution((int)_itemSizeParcent) == null);
-            }
-        }
-
-        /// <summary>
-        /// 表示されている範囲のリソースサムネイル更新を実行する
-        /// </summary>
-        /// <param name="startPageIndex">表示先頭にあるプレビューページのインデックス</param>
-        /// <param name="endPageIndex">表示されている最終ページのインデックス</param>
-        /// <param name="startDisplayIndex">表示の先頭位置からの補正インデックス</param>
-        public void UpdateToHighResolutionThumbnail(int startPageIndex , int endPageIndex , int startDisplayIndex)
-        {
-            ResolutionInfoItem res = _resolutionInfoList.FirstOrDefault(x => x.Contain((int)_itemSizeParcent));
-            if (res == null)
                 return;
-
-            List<PhysicalPagePreviewModel> vissiblePages = new List<PhysicalPagePreviewModel>();
-            // Indices outside Pages are skipped, so the visible range may be passed unclamped.
-            for (var index = startPageIndex; index <= endPageIndex; index++)
-            {
-                if (index > -1 && index < Pages.Count)
-                {
-                    vissiblePages.Add(Pages[index]);
-                }
-            }
-            if (vissiblePages.Count == 0) return;
-
-            // The offset is clamped into the visible list. For example, with 3 visible pages, 7
-            // becomes 2 and -1 becomes 0.
-            if (startDisplayIndex < 0)
-            {
-                startDisplayIndex = 0;
-            }
-            if (startDisplayIndex >= vissiblePages.Count)
-            {
-                startDisplayIndex = vissiblePages.Count - 1;
-            }
-
-            int maxWidthResolution = res.Value;
-            int maxHeightResolution = res.Value;
-
-            // ページ内で最大のロジカルページのLogicalItems内の個数を求める
-            int maxLogicalImageCount = 0;
-            vissiblePages.ToList().ForEach(p =>
-            {
-                var count = p.LogicalItems.Count(l => 
-                    l.ItemType == LogicalItemTypes.PARTS_TYPE_LOGICAL_PAGE);
-                if (maxLogicalImageCount < count)
-                {
-                    maxLogicalImageCount = count;
-                }
-            });
-
-            // ロジカルページが多い場合は、表示解像度を落としてパフォーマンス向上させる
-            // MinResolution=20 の制限がある
-            maxWidthResolution -= (maxLogicalImageCount / 4) * 10;
-            maxWidthResolution = (maxWidthResolution < MinResolution) ? MinResolution : maxWidthResolution;
-
-            // Nothing happens unless the delegate has been set from outside.
-            if (RequestToHighResolutionThumbnail != null)
-            {
-                RequestToHighResolutionThumbnail(vissiblePages , startDisplayIndex , maxWidthResolution , maxHeightResolution);
             }
         }
         #endregion
-
-        /// <summary>
-        /// ポートレートレイアウトが変更されたときに、ページの表示サイズを切り替える処理を実行する
-        /// </summary>
-        public void UpdateImpositionShowPageSizes()
-        {
-            // Sizes are recomputed before each sheet updates its own page-size display, so sheets
-            // read the new maximum.
-            UpdatePreviewSize();
-            foreach (var p in Pages)
-            {
-                p.UpdateImpositionShowPageSize();
-            }
-            // UI更新を強制的に実行をリクエストする
-            var oldPagesObject = Pages;
-            // Setting Pages to null and back makes bindings reload the collection, which is the
-            // same object. A single notification with an unchanged reference would not refresh the
-            // list.
-            Pages = null;
-            OnPropertyChanged("Pages");
-            Pages = oldPagesObject;
-            OnPropertyChanged("Pages");
-        }
     }
 }

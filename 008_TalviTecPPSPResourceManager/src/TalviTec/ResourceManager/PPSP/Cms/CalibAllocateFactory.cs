@@ -1,40 +1,50 @@
-/*
- * Opens the calibration allocation dialog. Its model and view model are built synchronously and
- * the view is created at once, with no load step and so no failure path.
- */
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Windows;
+
+using TalviTec.PPSP.Foundation;
 using TalviTec.PPSP.Framework;
+using TalviTec.PPSP.Framework.Models;
+using TalviTec.PPSP.Framework.Printer;
+using TalviTec.PPSP.Framework.Views;
 using TalviTec.PPSP.ResourceManager.Cms.Models;
 using TalviTec.PPSP.ResourceManager.Cms.ViewModels;
 using TalviTec.PPSP.ResourceManager.Cms.Views;
+using TalviTec.PPSP.Foundation.Resources.Messages;
 
-namespace TalviTec.ResourceManager.PPSP.Cms {
-	/// <summary>
-	/// Factory class of CalibAllocateModel, CalibAllocateView, and CalibAllocateVM.
-	/// </summary>
-	public class CalibAllocateFactory : DialogFactory<CalibAllocateModel, CalibAllocateVM,
-		CalibAllocateView> {
+namespace TalviTec.ResourceManager.PPSP.Cms
+{
+    /// <summary>
+    /// Factory for Calibration allocate.
+    /// </summary>
+    public class CalibAllocateFactory : DialogFactory<CalibAllocateModel, CalibAllocateVM, CalibAllocateView>
+    {
+        /// <summary>
+        ///  Constructor for CalibAllocateFactory.
+        /// </summary>
+        public CalibAllocateFactory()
+        {
+            // No size or buttons are set, so the base class defaults apply.
+            this.Title = ApplicationStrings.calibAllocate_title;
+        }
 
-		/// <summary>
-		/// Create new factory object.
-		/// </summary>
-		public CalibAllocateFactory() {
-			Title = ApplicationStrings.calibAllocate_title;
-		}
+        /// <summary>
+        ///  Show dialog initializes the dialog to be created.
+        /// </summary>
+        public override void ShowDialog()
+        {
+            // start opening (if we alrealdy opening, process is done)
+            if (this.StartOpening())
+            {
+                // A repeated open while one is in progress is ignored.
+                return;
+            }
 
-		/// <summary>
-		/// Shows a dialog.
-		/// </summary>
-		public override void ShowDialog() {
-			if (StartOpening()) {
-				// if already opened, do nothing.
-				return;
-			}
+            // Load処理は行わない 
 
-			// A fresh model is made on every opening.
-			var model = new CalibAllocateModel();
-			var vm = new CalibAllocateVM(model);
-			CreateDialogView(vm);
-		}
-	}
+            // create the ViewModel object
+            CalibAllocateVM viewModel = new CalibAllocateVM( new CalibAllocateModel());
+
+            // create the dialog View
+            this.CreateDialogView(viewModel, null, false);
+        }
+    }
 }
