@@ -1,28 +1,24 @@
-#region Using
+/*
+ * A note resource copy view with nothing of its own: all layout and behavior come from
+ * JobResCopyCommonView through its parameterless base constructor.
+ */
 using System.Windows;
 using System.Windows.Controls;
-
-using TalviTec.PPSP.Framework.Job;
-using TalviTec.PPSP.Framework.Views;
-
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
 using TalviTec.PPSP.ResourceManager.Job.ViewModels;
-using TalviTec.PPSP.ResourceManager.Job.Models;
-#endregion Using
+using TalviTec.PPSP.Framework.Command;
+using TalviTec.PPSP.Controls.Commands;
+using TalviTec.PPSP.Portability.Helper;
 
 namespace TalviTec.PPSP.ResourceManager.Job.Views
 {
-    /// <summary>
-    /// 注記複製用画面(ダイアログ)
-    /// </summary>
     public class NoteCopyView : JobResCopyCommonView
     {
-        /// <summary>
-        /// All behaviour comes from JobResCopyCommonView; this type gives the annotation copy
-        /// dialog its own class.
-        /// </summary>
         public NoteCopyView()
-            : base()
         {
         }
+
+
     }
 }
