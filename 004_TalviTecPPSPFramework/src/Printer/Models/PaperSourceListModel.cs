@@ -1,161 +1,131 @@
-/*
- * Item models for printer panels. A paper source entry shows its tray type's localized text. A
- * consumable entry (toner, drum or wiper count) is read from a property dictionary and derives its
- * colour, label, status icon and tooltip from its Type, Status and Level values. The consumable
- * values live in the base class's dictionary under the keys Type, Status and Level, so every
- * getter reads the current data.
- */
 using System;
-using TalviTec.PPSP.Foundation;
-using TalviTec.PPSP.Foundation.Localizability;
-using TalviTec.PPSP.Foundation.Resources;
-using TalviTec.PPSP.Foundation.Resources.Messages;
+using System.Linq;
+
 using TalviTec.PPSP.Framework.Models;
 using TalviTec.PPSP.PrintService;
 using TalviTec.PPSP.Services;
-using static TalviTec.PPSP.Services.CommonInfoEnum;
-using static TalviTec.PPSP.Services.UPRTStructuresEnum;
-using System.Windows.Media;
-using System.Windows.Media.Imaging;
-using System.Windows;
+using TalviTec.PPSP.Foundation;
 
 namespace TalviTec.PPSP.Framework.Printer.Models
 {
-    public class PaperSourceItemModel : IPaperSource
+    /// <summary>
+    /// PaperSourceインターフェイスのリストモデル
+    /// プリンタコントローラから給紙トレイを取得して、TrayItemへ格納する
+    /// </summary>
+    public class PaperSourceListModel : ListModel<IPaperSource>
     {
-        public PaperSourceItemModel(COMM_TRAY trayType)
+        #region Constructor and properties
+
+        private bool _isInitialized = false;
+
+        public uint IotId
         {
-            SourceType = trayType;
+            get;
+            private set;
         }
 
-        public string DisplayName
+        /// <summary>
+        /// Subscribes to this device's feeder notices, so the list also refreshes whenever the
+        /// feeder information changes after the first load.
+        /// </summary>
+        public PaperSourceListModel(uint iotId)
         {
-            get { return SourceType.GetString(); }
+            this.IotId = iotId;
+            CommonFeederInfoList cfList = CommonFeederInfoList.GetInstance(iotId, false);
+            cfList.FeederChanged += PaperSourceListModel_FeederChanged;
         }
 
-        public string ShortDisplayName
+        /// <summary>
+        /// Merges the feeder entries into the list, matching on SourceType: an existing item is
+        /// refreshed in place, a new type is appended, and items are never removed here.
+        /// </summary>
+        private void _UpdateItems()
         {
-            // Returns the same text as DisplayName; the tray has no shorter form here.
-            get { return SourceType.GetString(); }
-        }
+           
+            var cfList = CommonFeederInfoList.GetInstance(IotId, false);
+            DeviceInfo device = DeviceInfo.FindDeviceById(IotId);
 
-        public COMM_TRAY SourceType { get; private set; }
-
-        public override string ToString()
-        {
-            // Lets controls that show an item without a template display the tray name.
-            return this.DisplayName;
-        }
-    }
-
-    public class WasteBottleAndDrumInfoItemModel : OtherConsumerableItemModel
-    {
-        public WasteBottleAndDrumInfoItemModel(PropDict dict) : base(dict)
-        {
-        }
-
-        public UPD_CS Type
-        {
-            // Stored as uint and cast through int to the enum; the setter applies the same casts
-            // in reverse.
-            get { return (UPD_CS)(int)Get<uint>("Type"); }
-            set { Set<uint>("Type", (uint)(int)value); }
-        }
-
-        public override string TypeText
-        {
-            get
+            foreach (PropDict propDict in cfList)
             {
-                // The wiper count has no remaining percentage, so only its name is shown. Other
-                // types add a second line; for example, a Level of 40 fills the percentage format
-                // with 40.
-                if (Type == UPD_CS.UPD_CS_WIPER_CNT)
+                // weight range not supported case
+                if (device.IsMediaWeightRangeSupported == false)
                 {
-                    return this.Type.GetString();
+                    // For a device without weight range support, each entry's Weight is forced to
+                    // CONTROLLED before the tray item is built from it.
+                    propDict.Set<CommonInfoEnum.COMM_MEDIA_WEIGHT>("Weight", CommonInfoEnum.COMM_MEDIA_WEIGHT.CONTROLLED);
                 }
-                else
+
+
+                var newItem = new FeederTrayItemModel(propDict, device.EngineType);
+                // Entries that the derived filter hides are skipped before matching, so they are
+                // neither added nor refreshed.
+                if (!IsVisibleItem(newItem))
+                    continue;
+                
+                var oldItem = this.Where((x) => x.SourceType == newItem.SourceType).FirstOrDefault();
+                
+                if (oldItem != null)
                 {
-                    return this.Type.GetString() + "\n" + String.Format(ApplicationStrings.consumerable_remain_percentage, Level);
+                    // 同じタイプを持つTrayItemが既に存在する場合はRefreshする
+                    ((FeederTrayItemModel)oldItem).Refresh(propDict);
+                }else{
+                    // 存在しない場合は末尾に追加する
+                    this.Add(newItem);
                 }
             }
         }
 
-        public Brush ForegroundColor
+        private void PaperSourceListModel_FeederChanged(object sender, EventArgs e)
         {
-            get
+           
+            _UpdateItems();
+            // EditItemModelList runs once, on the first update that leaves at least one item,
+            // whether that comes from a notice or from LoadAsync.
+            if (_isInitialized == false && this.Count > 0)
             {
-                // Toner and drum of the same colour share one brush. Any other type, the wiper
-                // count included, logs an error and returns null.
-                switch (Type)
-                {
-                    case UPD_CS.UPD_CS_TONER_C:
-                    case UPD_CS.UPD_CS_DRUM_OUT_C:
-                        return Application.Current.Resources["InkUsageCyanForegroundBrush"] as Brush;
-                    case UPD_CS.UPD_CS_TONER_M:
-                    case UPD_CS.UPD_CS_DRUM_OUT_M:
-                        return Application.Current.Resources["InkUsageMagentaForegroundBrush"] as Brush;
-                    case UPD_CS.UPD_CS_TONER_Y:
-                    case UPD_CS.UPD_CS_DRUM_OUT_Y:
-                        return Application.Current.Resources["InkUsageYellowForegroundBrush"] as Brush;
-                    case UPD_CS.UPD_CS_TONER_K:
-                    case UPD_CS.UPD_CS_DRUM_OUT_K:
-                        return Application.Current.Resources["InkUsageBlackForegroundBrush"] as Brush;
-                    case UPD_CS.UPD_CS_TONER_S1:
-                    case UPD_CS.UPD_CS_DRUM_OUT_S1:
-                        return Application.Current.Resources["InkUsageSpot1ForegroundBrush"] as Brush;
-                    case UPD_CS.UPD_CS_TONER_S2:
-                    case UPD_CS.UPD_CS_DRUM_OUT_S2:
-                        return Application.Current.Resources["InkUsageSpot2ForegroundBrush"] as Brush;
-                    default:
-                        Logger.Error("unknown consume type: {0}", Type);
-                        return null;
-                }
+                _isInitialized = true;
+                EditItemModelList();                
+            }
+
+          
+        }
+
+        /// <summary>
+        /// プリンタコントローラの給紙トレイ情報を読み込む
+        /// </summary>
+        /// <param name="completed"></param>
+        public override void LoadAsync(Action<bool> completed)
+        {
+            // Runs synchronously, so the completed callback fires after the merge and before the
+            // one-time edit.
+            _UpdateItems();
+            if (completed != null)
+            {
+                completed(true);
+            }
+            if (_isInitialized == false && this.Count > 0)
+            {
+                _isInitialized = true;
+                EditItemModelList();                
             }
         }
 
-        public UPD_CONS_STS Status
+        /// <summary>
+        /// 指定した給紙トレイを表示する必要があるか
+        /// </summary>
+        /// <param name="trayItem"></param>
+        /// <returns></returns>
+        public virtual bool IsVisibleItem(FeederTrayItemModel trayItem)
         {
-            get { return (UPD_CONS_STS)(int)Get<uint>("Status"); }
-            set { Set<uint>("Status", (uint)(int)value); }
-
+            return true;
         }
-
-        public string StatusText
+        /// <summary>
+        /// 給紙トレイの編集
+        /// </summary>
+        public virtual void EditItemModelList()
         {
-            get { return Status.GetString(); }
+            
         }
-
-        public uint Level
-        {
-            get { return Get<uint>("Level"); }
-            set { Set<uint>("Level", value); }
-        }
-
-        public override BitmapImage StatusIcon
-        {
-            get
-            {
-                // Ready shows the ready icon, and nearly, maintenance and disposal show a warning.
-                // Every other status, unknown values included, shows the error icon.
-                switch (Status)
-                {
-                    case UPD_CONS_STS.READY:
-                        return Application.Current.Resources["Icon_Ready_32"] as BitmapImage;
-                    case UPD_CONS_STS.UPD_CONS_STS_NEARLY:
-                    case UPD_CONS_STS.UPD_CONS_STS_MAINTENANCE:
-                    case UPD_CONS_STS.UPD_CONS_STS_DISPOSAL:
-                        return Application.Current.Resources["Icon_Warning_32"] as BitmapImage;
-                    default:
-                        return Application.Current.Resources["Icon_Error_32"] as BitmapImage;
-                }
-            }
-        }
-
-        public override string ToolTipText
-        {
-            // Wraps TypeText, so the tooltip includes the percentage line for every type except
-            // the wiper count.
-            get { return String.Format(ApplicationStrings.otherList_tooltip, TypeText); }
-        }
+        #endregion
     }
 }
