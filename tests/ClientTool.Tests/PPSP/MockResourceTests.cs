@@ -75,6 +75,19 @@ namespace ClientTool.Tests.PPSP
             Assert.True(Listed(List(2, "JOB_RECSET1"), "MockResourceTests_Copy"));
         }
 
+        // Deleting an LCDS resource set (18) leaves the imposition presets of the sets alone.
+        [Fact]
+        public void LcdsSetDeleteKeepsImpositionList()
+        {
+            var job = new JobServiceMock();
+            job.GetJobResourceSetList(999, (l, ok) => { });
+            job.JobResourceSetDelete(18, "SYSTEM_DEFAULT", false, r => { });
+
+            PropArray list = null;
+            job.GetJobResourceList(2, "SYSTEM_DEFAULT", (l, ok, detail) => list = l);
+            Assert.True(list.Length > 0);
+        }
+
         // The imposition preview reads the job's special-page list from the answer.
         [Fact]
         public void SpecialPageListIsAnswered()

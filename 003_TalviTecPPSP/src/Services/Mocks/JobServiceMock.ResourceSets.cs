@@ -686,9 +686,7 @@ namespace TalviTec.PPSP.Services.Mocks
               if(select.Equals(stDataDict.item[0].val))
               {
                 TalviTec.PPSP.PrintService.PropArray tempData2 = new TalviTec.PPSP.PrintService.PropArray();
-                // The slot cleared here is in RecListAry_Imposition, at the index of the matching
-                // entry in the LCDS array.
-                RecListAry_Imposition[i] = tempData2;
+                RecListAry_Lcds[i] = tempData2;
               }
               else
               {
