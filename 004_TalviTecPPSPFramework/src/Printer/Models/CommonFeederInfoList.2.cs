@@ -130,10 +130,10 @@ namespace TalviTec.PPSP.Framework.Printer.Models
                 foreach (PropDict feeder in array.item)
                 {
                     // On devices without media weight range support, each feeder's Weight entry is
-                    // overwritten with NOT_INITIAL before the feeder is added.
+                    // overwritten with WITHOUT_WEIGHT before the feeder is added.
                     if (deviceInfo.IsMediaWeightRangeSupported == false)
                     {
-                        feeder.Set<CommonInfoEnum.COMM_MEDIA_WEIGHT>("Weight", CommonInfoEnum.COMM_MEDIA_WEIGHT.NOT_INITIAL);
+                        feeder.Set<CommonInfoEnum.COMM_MEDIA_WEIGHT>("Weight", CommonInfoEnum.COMM_MEDIA_WEIGHT.WITHOUT_WEIGHT);
                     }
 
                     base.Add(feeder);
