@@ -169,7 +169,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
 				validator.ValidateMandatory(StockName, "JobProps_PaperTray_Stock_NoSelected");
 			}
 
-			if (validator.ShowResult() == ValidationResult.Fail)
+			if (validator.ShowResult() == ValidationResult.Error)
 			{
 				completed(false);
 			}
