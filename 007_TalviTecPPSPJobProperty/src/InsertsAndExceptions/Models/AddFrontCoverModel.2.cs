@@ -183,7 +183,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
             if (TrayUI.Equals(25) && String.IsNullOrEmpty(StockName))
                 validator.ValidateMandatory(StockName, "JobProps_PaperTray_Stock_NoSelected");
 
-            if (validator.ShowResult() == ValidationResult.Fail)
+            if (validator.ShowResult() == ValidationResult.Error)
             {
                 completed(false);
                 return;

@@ -116,7 +116,7 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 }
             }
 
-            if (propertyValidator.ShowResult() == ValidationResult.Failed)
+            if (propertyValidator.ShowResult() == ValidationResult.Error)
             {
                 completed(false);
                 return;
