@@ -31,6 +31,8 @@ namespace ClientTool.Tests.JobProperty
         [InlineData("x")]
         [InlineData("-x")]
         [InlineData("3-x")]
+        [InlineData("x-")]
+        [InlineData("x-9")]
         public void EqualEndsAndNonNumbersGiveNoRange(string text)
         {
             Assert.Null(Item(SpecialPageTypeEnum.TYPE_EXCEPTIONS, 0).CreatePageRangeItem(text));

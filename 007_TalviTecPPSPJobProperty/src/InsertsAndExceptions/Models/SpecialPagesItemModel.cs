@@ -419,20 +419,20 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     try
                     {
                         pItem.Max = EXCEPTION_MAX_PAGERANGE;
+                        pItem.Min = Int32.Parse(str.Substring(0, index));
                     }
                     catch
                     {
                         return null;
                     }
-                    pItem.Min = Int32.Parse(str.Substring(0, index));
                 }
                 else
                 {
                     // "3-9" gives Min 3 and Max 9. Only the first hyphen splits, so the whole text
                     // after it must parse as one number.
-                    pItem.Min = Int32.Parse(str.Substring(0, index));
                     try
                     {
+                        pItem.Min = Int32.Parse(str.Substring(0, index));
                         pItem.Max = Int32.Parse(str.Substring(index + 1));
                     }
                     catch
