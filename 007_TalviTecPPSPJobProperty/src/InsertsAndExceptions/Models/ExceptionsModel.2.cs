@@ -604,18 +604,18 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                     try
                     {
                         item.Max = SpecialPagesItemModel.EXCEPTION_MAX_PAGERANGE;
+                        item.Min = int.Parse(str.Substring(0, index));
                     }
                     catch
                     {
                         return null;
                     }
-                    item.Min = int.Parse(str.Substring(0, index));
                 }
                 else
                 {
-                    item.Min = int.Parse(str.Substring(0, index));
                     try
                     {
+                        item.Min = int.Parse(str.Substring(0, index));
                         item.Max = int.Parse(str.Substring(index + 1));
                     }
                     catch

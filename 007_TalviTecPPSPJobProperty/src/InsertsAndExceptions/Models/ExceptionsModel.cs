@@ -360,14 +360,12 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
             {
                 if (dashIndex == (str.Length - 1))
                 {
-                    try { item.Max = SpecialPagesItemModel.EXCEPTION_MAX_PAGERANGE; }
+                    try { item.Max = SpecialPagesItemModel.EXCEPTION_MAX_PAGERANGE; item.Min = int.Parse(str.Substring(0, dashIndex)); }
                     catch { return null; }
-                    item.Min = int.Parse(str.Substring(0, dashIndex));
                 }
                 else
                 {
-                    item.Min = int.Parse(str.Substring(0, dashIndex));
-                    try { item.Max = int.Parse(str.Substring(dashIndex + 1)); }
+                    try { item.Min = int.Parse(str.Substring(0, dashIndex)); item.Max = int.Parse(str.Substring(dashIndex + 1)); }
                     catch { return null; }
                     if ((item.Max - item.Min) == 0)
                     {
