@@ -138,11 +138,12 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// Width of the sheet being trimmed: the custom width for a custom size, else the item's.
+        /// Width of the sheet being trimmed: the custom width for a custom size or when no size is
+        /// selected, else the item's.
         /// </summary>
         public uint CurrentPaperSizeWidth
         {
-            get { return IsCustomPaperSizeEnabled ? (uint)ChgPrintPaperSizeWidth : _selectedPaperSizeItem.nPaperSizeWidth; }
+            get { return (IsCustomPaperSizeEnabled || _selectedPaperSizeItem == null) ? (uint)ChgPrintPaperSizeWidth : _selectedPaperSizeItem.nPaperSizeWidth; }
         }
 
         /// <summary>
@@ -150,7 +151,7 @@ namespace TalviTec.PPSP.JobProperty.Models
         /// </summary>
         public uint CurrentPaperSizeHeight
         {
-            get { return IsCustomPaperSizeEnabled ? (uint)ChgPrintPaperSizeLength : _selectedPaperSizeItem.nPaperSizeHeight; }
+            get { return (IsCustomPaperSizeEnabled || _selectedPaperSizeItem == null) ? (uint)ChgPrintPaperSizeLength : _selectedPaperSizeItem.nPaperSizeHeight; }
         }
 
         public string ColorMode { get { return Get<string>("ColorMode"); } }

@@ -53,17 +53,17 @@ namespace TalviTec.PPSP.JobProperty.Models
         }
 
         /// <summary>
-        /// Gives the paper height that crease positions are mirrored against. For a custom size it
-        /// is the custom print length; otherwise it is the height of the selected standard paper
-        /// size.
+        /// Gives the paper height that crease positions are mirrored against. For a custom size, or
+        /// when no size is selected, it is the custom print length; otherwise it is the height of
+        /// the selected standard paper size.
         /// </summary>
         public uint CurrentPaperSizeHeight
         {
             get
             {
-                // The flag starts false, so a null SelectedPaperSizeItem is handled as a standard
-                // size, not a custom one.
-                bool CustomSizeChkFlg = false;
+                // The flag starts true, so a null SelectedPaperSizeItem is handled as a custom
+                // size and the custom print length is used.
+                bool CustomSizeChkFlg = true;
                 if (SelectedPaperSizeItem != null) 
                 {
                     // A custom size is detected only by comparing the selected item's name with
@@ -73,8 +73,8 @@ namespace TalviTec.PPSP.JobProperty.Models
                     CustomSizeChkFlg = (this.SelectedPaperSizeItem.PaperSizeName == EnumUtility.GetString(COMM_MEDIA_SIZE.CUSTOM));
                 }
 
-                // When the size is not custom, SelectedPaperSizeItem is read directly. Callers
-                // therefore need a paper size item selected before asking for the height.
+                // When the size is not custom, SelectedPaperSizeItem is read directly; it is not
+                // null here.
                 if (CustomSizeChkFlg != true) 
                 {
                     return this.SelectedPaperSizeItem.nPaperSizeHeight;
