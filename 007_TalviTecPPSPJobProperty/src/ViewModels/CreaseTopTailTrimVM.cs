@@ -82,7 +82,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             set
             {
                 // A null selection is ignored and the previous item is kept. The preview size
-                // getters read SelectedPaperSizeItem without a null check.
+                // getters take the custom size while no item is selected.
                 if (value != null)
                     Model.SelectedPaperSizeItem = value;
             }
@@ -603,7 +603,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
             {
                 // The preview draws the sheet turned. Its horizontal extent is the paper's length
                 // or height, and its vertical extent, below, is the paper's width.
-                if (Model.SelectedPaperSizeItem.PaperSizeValue == CUSTOM_MEDIA_SIZE)
+                if (Model.SelectedPaperSizeItem == null || Model.SelectedPaperSizeItem.PaperSizeValue == CUSTOM_MEDIA_SIZE)
                 {
                     return Model.ChgPrintPaperSizeLength;
                 }
@@ -624,7 +624,7 @@ namespace TalviTec.PPSP.JobProperty.ViewModels
         {
             get
             {
-                if (Model.SelectedPaperSizeItem.PaperSizeValue == CUSTOM_MEDIA_SIZE)
+                if (Model.SelectedPaperSizeItem == null || Model.SelectedPaperSizeItem.PaperSizeValue == CUSTOM_MEDIA_SIZE)
                 {
                     return Model.ChgPrintPaperSizeWidth;
                 }
