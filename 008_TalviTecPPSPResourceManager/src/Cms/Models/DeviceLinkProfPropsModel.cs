@@ -1089,11 +1089,11 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             if (dict.Contains("PCFTonerLimit"))
             {
                 objs = from x in (dict.Get<PropArray>("PCFTonerLimit")).item select x;
-            }
-            // Each limit is appended as a UInt32 in the order received.
-            foreach (UInt32 str in objs)
-            {
-                PrinterConfigFileTonerLimits.Add(str);
+                // Each limit is appended as a UInt32 in the order received.
+                foreach (UInt32 str in objs)
+                {
+                    PrinterConfigFileTonerLimits.Add(str);
+                }
             }
             if (!IsFromProfile)
             {
