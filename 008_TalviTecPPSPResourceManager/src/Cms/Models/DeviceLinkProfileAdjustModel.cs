@@ -2423,12 +2423,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
 				sendDict,
 				(res) =>
 					{
-						// 親画面のモデルの値を更新する
-						this.UpdateParentProperty();
-
 						// 保存成功時にはDeviceLinkProfileAdjustDialogの再読み込みを行う
 						if (res)
 						{
+							// 親画面のモデルの値を更新する
+							this.UpdateParentProperty();
+
 							// The factory's model is reloaded only after a successful save. IsInit
 							// is cleared after that reload, whatever the reload reported, and the
 							// save result is passed on.
