@@ -139,10 +139,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                     AsyncMessage.ShowWarningMessage(notify, (int)ASyncMessageButtons.YesNo,
                        "deviceLinkProf_New_override",
                        ProfileName);
-                    // Reports false as soon as the question is shown, before the answer; on Yes
-                    // the notify handler calls completed again with the update result, so callers
-                    // can receive two results.
-                    completed(false);
+                    // completed is called once, by the notify handler, after the answer.
 
                 }
                 else
