@@ -187,11 +187,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                              if (e.result == AsyncMessageResult.Yes)
                              {
                                  // The second request repeats the same props with both flags true
-                                 // to force the overwrite, and reports through ResourceResult
-                                 // rather than CmsResResult.
-                                 ResourceProxy.UpdateOutputProfile(true, true, ProfileName, props, secondresult =>
+                                 // to force the overwrite.
+                                 ResourceProxy.UpdateDeviceLinkProfile(null, true, true, ProfileName, props, secondresult =>
                                  {
-                                     if (secondresult == ResourceResult.OK)
+                                     if (secondresult == CmsResResult.OK)
                                      {
                                          // The factory is given the new name so the caller can
                                          // find or select the renamed profile.
@@ -201,14 +200,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                                          Logger.Debug("OutputProfile edit succeeded from {0}", result);
                                          completed(true);
                                      }
-                                     else if (secondresult == ResourceResult.RscLocked)
+                                     else if (secondresult == CmsResResult.RscLocked)
                                      {
                                          //RscModifyNGのエラー表示
                                          Logger.Error("OutputProfile edit failed by RscModifyNG from {0}", result);
                                          AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_Modify_NG_Edit_Error", ProfileName);
                                          completed(false);
                                      }
-                                     else if (secondresult == ResourceResult.DiskFull)
+                                     else if (secondresult == CmsResResult.DiskFull)
                                      {
                                          Logger.Error("OutputProfile edit failed by DiskFull from {0}", result);
                                          AsyncMessage.ShowErrorMessage(null, "jobRes_ResourceList_DiskFull_Add_Error", ProfileName);
