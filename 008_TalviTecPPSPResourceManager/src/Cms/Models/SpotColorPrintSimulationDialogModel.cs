@@ -339,21 +339,24 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             // Runs once the registered spot colour list has been fetched.
             this.GetCmsSpotGetAllListData((callback) =>
             {
-                // On success the first registered colour becomes both the original and the current
-                // colour, OutType is set to SpotColor and SpotName is set to that colour; this
-                // needs at least one registered colour, or index 0 throws.
+                // On success the first registered colour, if any, becomes both the original and the
+                // current colour, OutType is set to SpotColor and SpotName is set to that colour;
+                // with no registered colour these keep their starting values.
                 if (callback)
                 {
-                    //元スポットカラーのCMYK値
-                    this._originalColorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
-                    //元スポットカラー変換名
-                    this.OriginalColorName = this._spotColorOriginCollection[0].Name;
-                    //設定ダイアログ初期値のスポットカラー（リストの一番目）
-                    this._colorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
-                    //0:CMYK / 1:Grayscale / 2:Spot
-                    this.OutType = ((Int32)ColorType.Spot).ToString();
-                    //CMYK出力の場合、変換する予定のスポットカラー
-                    this.SpotName = this._spotColorOriginCollection[0].Name;
+                    if (this._spotColorOriginCollection.Count > 0)
+                    {
+                        //元スポットカラーのCMYK値
+                        this._originalColorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
+                        //元スポットカラー変換名
+                        this.OriginalColorName = this._spotColorOriginCollection[0].Name;
+                        //設定ダイアログ初期値のスポットカラー（リストの一番目）
+                        this._colorCMYKList = this._spotColorOriginCollection[0].SpotColorCMYK.Replace(RIGHT_BRACKET, string.Empty).Replace(LEFT_BRACKET, string.Empty).Split(COMMA).ToList();
+                        //0:CMYK / 1:Grayscale / 2:Spot
+                        this.OutType = ((Int32)ColorType.Spot).ToString();
+                        //CMYK出力の場合、変換する予定のスポットカラー
+                        this.SpotName = this._spotColorOriginCollection[0].Name;
+                    }
 
                     //カラー変換から遷移してきた場合
                     if (this._originalList.Count != 0)
