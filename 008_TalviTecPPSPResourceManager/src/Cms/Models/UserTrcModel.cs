@@ -120,7 +120,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
             }
             else
             {
-                if (this.UserTrcFactory.PageFrom == WHERE_FROM_ENUM.DEVICELINKPROFILE)
+                if (this.StartFrom == WHERE_FROM_ENUM.DEVICELINKPROFILE)
                 {
                     if (callerback == null)
                     {
