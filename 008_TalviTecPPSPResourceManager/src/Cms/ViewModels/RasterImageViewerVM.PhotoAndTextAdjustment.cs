@@ -115,14 +115,14 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
         // add for progress bar.
         private void UpdatePointInfoForPhotoCheckedAsync()
         {
-            // The three flags are passed unchanged to the async loader. The callback must end the
-            // progress display on success, but the error path returns without calling
-            // CancelRIVProgressFactory.
+            // The three flags are passed unchanged to the async loader. The callback ends the
+            // progress display on success and on the error path alike.
             base.Model.GetMiniFinisherDataAsync((sender, e) => 
             {
                 if (!base.Model.MiniFinisherAsyncResult)
                 {
                     // errors!
+                    base.Model.CancelRIVProgressFactory();
                     return;
                 }
                 bool bContinue = false;
