@@ -244,7 +244,6 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                 {
                     this.RIVPageCursor = Cursors.Arrow;
                     this.SetPageButtonCommand();
-                    completed(false);
                 }
                 else
                 {
@@ -273,8 +272,12 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                        _model.rivProgressFactory.AutoClose = true;
                        ((Window)_model.rivProgressFactory.DialogView).Close();
                        _model.rivProgressFactory.AutoClose = false;
-                       completed(true);
+                       completed(resultGetPreview);
                    });
+                }
+                else
+                {
+                    completed(resultGetPreview);
                 }
 
             });
