@@ -884,7 +884,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         {
                             // Strips the extension for the messages below; e.g. "Patch.cpf"
                             // becomes "Patch". Because list itself is changed, the overwrite retry
-                            // sends the name without the extension.
+                            // puts the entered name back first.
                             nPos = list.Get<string>("JobRecListName").LastIndexOf(".");
                             if (nPos > 0)
                             {
@@ -951,6 +951,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 }
                                             });
 
+                                            list.Set<string>("JobRecListName", _colorpatchNewItem.JobRecListName);
                                             ConsoleLogGenerator.Current.AddLog(ConsoleLogType.JOBRESOURCE_FILE_IMPORT_START, list.Get<string>("JobRecListName"));
                                     
                                             // The overwrite retry resends the whole list with the

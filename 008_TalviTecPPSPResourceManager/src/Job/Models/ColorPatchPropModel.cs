@@ -1118,9 +1118,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             // リソースリスト名.jpgに見える問題の対応
                             // エラーの場合は拡張子を削除
                             nPos = list.Get<string>("JobRecListName").LastIndexOf(".");
-                            // Same last-dot trimming as in Apply, but applied to list itself. The
-                            // failure messages and a forced retry therefore use the shortened
-                            // name; for example, Patch.jpg is sent again as Patch.
+                            // Same last-dot trimming as in Apply, but applied to list itself, so
+                            // the failure messages show the shortened name; for example, Patch.jpg
+                            // is shown as Patch. A forced retry puts the entered name back first.
                             if (nPos > 0)
                             {
                                 list.Set("JobRecListName", list.Get<string>("JobRecListName").Substring(0, nPos));
@@ -1213,9 +1213,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     }
                                                 });
 
-                                                // Forced retry with the same, possibly trimmed,
-                                                // list; only the force flag differs from the first
+                                                // Forced retry with the same list and the entered
+                                                // name; only the force flag differs from the first
                                                 // call.
+                                                list.Set("JobRecListName", JobRecListNameProp);
                                                 ServiceLocator.Job.SetJobResourceList(type, _colorpatchModel.JobRecSetSelect.JobRecSetName, list, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>
                                                 {
                                                     bRet = force_result.Get<bool>("bResult");
