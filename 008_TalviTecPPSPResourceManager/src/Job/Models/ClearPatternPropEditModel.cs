@@ -351,12 +351,13 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 								case (-16):
 									// The first SetJobResourceList call passed false for the force
 									// flag. If the user confirms this warning, the same list is
-									// sent again with true.
+									// sent again with true, under the entered name.
 									AsyncMessage.ShowWarningMessage(((sender, e) =>
 									{
 										if (e.result == AsyncMessageResult.OK)
 										{
 											//リソース一覧に強制登録
+											list.Set("JobRecListName", JobRecListNameProp);
 											ServiceLocator.Job.SetJobResourceList(type, 
 											_model.JobRecSetSelect.JobRecSetName, list, true, SystemConfiguration.Current.ClientUniqueID,
 											(force_result) =>
@@ -499,7 +500,8 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 						if (bRet == false)
 						{
 							// Same dot trimming as in registration. Because list and list_dist are
-							// the same object, setting through list trims list_dist too.
+							// the same object, setting through list trims list_dist too, so a
+							// forced retry puts the entered name back first.
 							nPos = list_dist.Get<string>("JobRecListName").LastIndexOf(".");
 							if (nPos > 0)
 							{
@@ -521,6 +523,7 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 										if (e.result == AsyncMessageResult.OK)
 										{
 											//リソース一覧に強制上書き
+											list.Set("JobRecListName", JobRecListNameProp);
 											ServiceLocator.Job.EditJobResourceList(type,
 											_model.JobRecSetSelect.JobRecSetName, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID,
 											(force_result) =>
@@ -564,6 +567,7 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 										if (e.result == AsyncMessageResult.OK)
 										{
 											//リソース一覧に強制上書き
+											list.Set("JobRecListName", JobRecListNameProp);
 											ServiceLocator.Job.EditJobResourceList(type,
 											_model.JobRecSetSelect.JobRecSetName, list_src, list_dist, true, SystemConfiguration.Current.ClientUniqueID,
 											(force_result) =>
