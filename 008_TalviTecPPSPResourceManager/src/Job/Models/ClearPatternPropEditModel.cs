@@ -216,6 +216,9 @@ ClearPatternListSrc = _clearModel.ClearPatternList;
 			// Always called here, but it creates a new item and sets _IsNew only when item is
 			// null. Otherwise it just takes the item's thumbnail.
 			ClearPatternItemInit();
+			//テンプレート初期化
+			foreach (TemplateItemModel items in QueueInfo.Current.Templates)
+				_TemplateAll.Add(items.Name);
 			SetOriginalDict(_clearModel.ChangeListItem(_clearItem));
 			_modifiedDict = new PropDict();
 		}
