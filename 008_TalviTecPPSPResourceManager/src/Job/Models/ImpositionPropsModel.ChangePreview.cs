@@ -4602,6 +4602,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                             }
 
                         }
+                        // What follows (marks cleared, the blank or recomputed sheet) is side 2's.
+                        break;
                     }
                     SetPageMark(nSide, 0, 0);
 
