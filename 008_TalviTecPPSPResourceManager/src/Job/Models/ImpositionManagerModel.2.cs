@@ -462,7 +462,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                  this._impItem.sBlankSpace_UpDown = "-" + InternationalPreference.Current.ConvertCepToUi((int)(nCreepTotalOffsetY - nTotalWhtV) / 2, 2);
+                  this._impItem.sBlankSpace_UpDown = "-" + InternationalPreference.Current.ConvertCepToUi((int)(nTotalWhtV - nCreepTotalOffsetY) / 2, 2);
                 }
 
                 //sBlankSpace_RightLeft	余白移動(左右)	 XdcCreepTotalOffsetX を参照
@@ -472,7 +472,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 }
                 else
                 {
-                  this._impItem.sBlankSpace_RightLeft = "-" + InternationalPreference.Current.ConvertCepToUi((int)(nCreepTotalOffsetX - nTotalWhtH) / 2, 2);
+                  this._impItem.sBlankSpace_RightLeft = "-" + InternationalPreference.Current.ConvertCepToUi((int)(nTotalWhtH - nCreepTotalOffsetX) / 2, 2);
                 }
 
                 //nBookBind	製本方式	bookBinding		

@@ -458,7 +458,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 _impItem.sBlankSpace_UpDown = 
                                     
 
-                                    "-" + InternationalPreference.Current.ConvertCepToUi(((int)(ActVerticalBlankSpace - VerticalBlankSpace)) / 2, 2);
+                                    "-" + InternationalPreference.Current.ConvertCepToUi(((int)(VerticalBlankSpace - ActVerticalBlankSpace)) / 2, 2);
                             }
 
                             if (ActHorizontalBlankSpace >= HorizontalBlankSpace)
@@ -470,7 +470,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 _impItem.sBlankSpace_RightLeft =
                                     
 
-                                    "-" + InternationalPreference.Current.ConvertCepToUi(((int)(ActHorizontalBlankSpace - HorizontalBlankSpace)) / 2, 2);
+                                    "-" + InternationalPreference.Current.ConvertCepToUi(((int)(HorizontalBlankSpace - ActHorizontalBlankSpace)) / 2, 2);
                             }
                             // int.Parse throws if the service sends a non-numeric string for these
                             // fields; uint values are cast to int and enum values stored as their
