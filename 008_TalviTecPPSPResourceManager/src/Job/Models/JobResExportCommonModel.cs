@@ -31,7 +31,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         #region Variables
         /// <summary>
         /// Used as an index into ChangeSufix and as a key for JobResExpLogType, so it must be a
-        /// valid index into the first and, when Apply runs, a key present in the second.
+        /// valid index into the first; a type missing from the second is exported without a log.
         /// </summary>
         public int _type;                       //resource type  //NOTE: e.g. ImpRsc = 2, WmkRsc = 6, FormRsc = 9
 
@@ -58,9 +58,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         private bool _bOverwriteAll, _bNoOverwriteAll;
 
         /// <summary>
-        /// Console log category per resource type. Apply looks up _type here, so a type missing
-        /// from this table, such as NrmRsc or CptRsc, throws KeyNotFoundException before any export
-        /// starts.
+        /// Console log category per resource type. Apply looks up _type here; a type missing from
+        /// this table, such as NrmRsc or CptRsc, has no log code, so no log entry is written.
         /// </summary>
         private Dictionary<int, ConsoleLogType> JobResExpLogType = new Dictionary<int, ConsoleLogType>
         {
@@ -208,7 +207,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     str = string.Format(MessageStrings.Resource_ConsoleLog_Operate_RscNames, (str), (nSize - 5));
                 }
-                ConsoleLogGenerator.Current.AddLog(JobResExpLogType[_type], str);
+                ConsoleLogType logType;
+                if (JobResExpLogType.TryGetValue(_type, out logType))
+                {
+                    ConsoleLogGenerator.Current.AddLog(logType, str);
+                }
 
                 // Client mode downloads each file and writes it locally. Server mode asks the
                 // server to write into its own folder.
