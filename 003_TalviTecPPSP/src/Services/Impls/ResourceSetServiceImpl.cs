@@ -119,8 +119,10 @@ namespace TalviTec.PPSP.Services.Impls
                             return;
                         }
                         var setResult = new PrintService.PropDict();
-                        // This callback has no success flag, so a final failure looks like an
-                        // empty PropDict. The caller cannot tell it apart from an empty reply.
+                        // This callback has no success flag, so a final failure is reported in
+                        // the reply's own keys: bResult false and nDetail 52 (Error).
+                        setResult.Add("bResult", false);
+                        setResult.Add("nDetail", 52);
                         result(setResult);
                         return;
                     }
@@ -167,7 +169,10 @@ namespace TalviTec.PPSP.Services.Impls
                             return;
                         }
                         var setResult = new PrintService.PropDict();
-                        // A final failure yields an empty PropDict with no error indication.
+                        // A final failure yields bResult false and nDetail 52 (Error), as a
+                        // refusal would.
+                        setResult.Add("bResult", false);
+                        setResult.Add("nDetail", 52);
                         result(setResult);
                         return;
                     }
@@ -212,7 +217,10 @@ namespace TalviTec.PPSP.Services.Impls
                             return;
                         }
                         var setResult = new PrintService.PropDict();
-                        // A final failure yields an empty PropDict with no error indication.
+                        // A final failure yields bResult false and nDetail 52 (Error), as a
+                        // refusal would.
+                        setResult.Add("bResult", false);
+                        setResult.Add("nDetail", 52);
                         result(setResult);
                         return;
                     }
@@ -258,7 +266,11 @@ namespace TalviTec.PPSP.Services.Impls
                             return;
                         }
                         var setResult = new PrintService.PropDict();
-                        // A final failure yields an empty PropDict with no error indication.
+                        // A final failure yields bResult false and nDetail 52 (Error), with no
+                        // ticket, as a refusal would.
+                        setResult.Add("bResult", false);
+                        setResult.Add("nDetail", 52);
+                        setResult.Add("TicketId", 0u);
                         result(setResult);
                         return;
                     }
@@ -305,8 +317,8 @@ namespace TalviTec.PPSP.Services.Impls
                             return;
                         }
                         var setResult = new PrintService.PropDict();
-                        // Only this method reports failure explicitly. The caller gets
-                        // ServiceResult.Error alongside an empty PropDict.
+                        // This callback has a status, so the caller gets ServiceResult.Error
+                        // alongside an empty PropDict.
                         callback(setResult, PrintService.ServiceResult.Error);
                         return;
                     }
