@@ -911,15 +911,15 @@ namespace TalviTec.PPSP.Framework
                         var chartType = dict.Get<uint>("ChartType");
                         // For the EyeOneIO2 tool, the two i1Pro chart types are remapped to their
                         // calibration enum values so the switch below yields the 12, 9 names. The
-                        // comparison uses enum names as strings, so the raw server number must
-                        // format to the same name as the enum member.
-                        if (COLOR_CEP_CALIB_MESCHART.I1PRO_TYPE_100.ToString().Equals(chartType.ToString())
-                            && CEP_MEASURETOOL.I1IO2.ToString().Equals(mesureTool.ToString()))
+                        // comparison uses the enum members' numbers as strings, as the server
+                        // sends numbers.
+                        if (((uint)COLOR_CEP_CALIB_MESCHART.I1PRO_TYPE_100).ToString().Equals(chartType.ToString())
+                            && ((uint)CEP_MEASURETOOL.I1IO2).ToString().Equals(mesureTool.ToString()))
                         {
                             chartType = (uint)CEP_CHART_CALIGRATEION.I1PRO_TYPE_100;
                         }
-                        if (COLOR_CEP_CALIB_MESCHART.I1PRO_TYPE_288.ToString().Equals(chartType.ToString())
-                            && CEP_MEASURETOOL.I1IO2.ToString().Equals(mesureTool.ToString()))
+                        if (((uint)COLOR_CEP_CALIB_MESCHART.I1PRO_TYPE_288).ToString().Equals(chartType.ToString())
+                            && ((uint)CEP_MEASURETOOL.I1IO2).ToString().Equals(mesureTool.ToString()))
                         {
                             chartType = (uint)CEP_CHART_CALIGRATEION.I1PRO_TYPE_288;
                         }
