@@ -56,10 +56,10 @@ namespace TalviTec.PPSP.JobProperty.ViewModels.Commands
                 {
                     _viewModel.CmykImageProfileName = listStr[0];
                     // The first entry is the profile name and the second its type label. "ICC"
-                    // stores the RGB type value and anything else stores CMYK.
+                    // stores the ICC type value and anything else stores CMYK.
                     if (CMYK_PROFILE_TYPE_ICC.Equals(listStr[1]))
                     {
-                        _viewModel.CmykImageProfileType = ((uint)CommonInfoEnum.COMM_PRFILE_TYPE.RGB).ToString();
+                        _viewModel.CmykImageProfileType = ((uint)CommonInfoEnum.COMM_PRFILE_TYPE.ICC).ToString();
                     }
                     else
                     {
