@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using Xunit;
@@ -28,6 +30,18 @@ namespace ClientTool.Tests.Controls
             Assert.Equal(new[] { "x", "w" }, list.Select(e => (string)e.Attribute("KeyName")));
             Assert.Equal("2", (string)list[0].Attribute("A"));
             Assert.Equal("0", (string)list[0].Attribute("C"));
+        }
+
+        // A package item is mapped only when its package is flagged; one missing from the flags
+        // (Reset passes none) is skipped, and the items after it still load.
+        [Fact]
+        public void PackageItemsFollowTheirFlags()
+        {
+            var dict = new ItemsSettingsDictionary("N", "M", "T");
+            var doc = XDocument.Parse("<Items Key='K'><Item Type='T' Name='PPSP.A'><ViewAs>a</ViewAs><ViewType>System.Int32</ViewType></Item><Item Type='T' Name='Pkg.B'><ViewAs>b</ViewAs><ViewType>System.String</ViewType></Item></Items>");
+            typeof(ItemsSettingsDictionary).GetMethod("LoadFromDocument2", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(dict, new object[] { typeof(string).Assembly, doc, new Dictionary<string, bool> { { "B", true } } });
+            Assert.Equal(typeof(string), dict.GetViewItemType("K", "b"));
         }
     }
 }

@@ -221,17 +221,17 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                         bool bExist = false;
                         string viewPkgName = ItemsSettingCommon.FindAttribute(element, "Name");
                         // For "X.Y", a first part other than "PPSP" looks up flag "Y"; names
-                        // starting with "PPSP" use the "PPSP.Core" flag. The dictionary must hold
-                        // that key or the lookup throws.
+                        // starting with "PPSP" use the "PPSP.Core" flag. A package missing from
+                        // the dictionary (Reset passes an empty one) counts as not flagged.
                         string[] name = viewPkgName.Split('.');
 
                         if (name[0] != "PPSP")
                         {
-                            bExist = dictItemSettingFile[name[1]];
+                            dictItemSettingFile.TryGetValue(name[1], out bExist);
                         }
                         else
                         {
-                            bExist = dictItemSettingFile["PPSP.Core"];
+                            dictItemSettingFile.TryGetValue("PPSP.Core", out bExist);
                         }
 
                         if ( bExist == true)
