@@ -84,5 +84,12 @@ namespace ClientTool.Tests.Controls
             Assert.False(ObjectExproler.SetProperty(calc, "Missing", 1));
             Assert.Null(ObjectExproler.GetProperty(calc, "Missing"));
         }
+
+        // An enum member named in text converts to that member, not to the enum's first one.
+        [Fact]
+        public void ConvertToEnumByName()
+        {
+            Assert.Equal(DayOfWeek.Friday, ObjectExproler.ConvertToEnum(typeof(DayOfWeek), "Friday"));
+        }
     }
 }

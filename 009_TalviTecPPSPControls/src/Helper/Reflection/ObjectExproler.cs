@@ -621,7 +621,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
         public static object ConvertToEnum(Type type, string value)
         {
             FieldInfo fieldInfo = type.GetField(value);
-            return Activator.CreateInstance(fieldInfo.FieldType);
+            return fieldInfo.GetValue(null);
         }
     }
 }
