@@ -233,7 +233,9 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                 bool haveVersionFile = false;
                 try
                 {
-                    using (ZipPackage fileZip = ZipPackage.OpenFile(filePath, FileAccess.Read))
+                    // The package is disposed where the upload chain ends, not at the end of this
+                    // block, because the uploads read its entries after Apply has returned.
+                    ZipPackage fileZip = ZipPackage.OpenFile(filePath, FileAccess.Read);
                     {
                         // An archive that is empty or cannot be opened is reported as an import
                         // error before any upload is made.
@@ -241,6 +243,10 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         {
                             Logger.Error("Zip Open Error : {0} ", filePath);
                             AsyncMessage.ShowErrorMessageString(null, MessageStrings.resourceset_importerror);
+                            if (fileZip != null)
+                            {
+                                fileZip.Dispose();
+                            }
                             completed(false);
                             return;
                         }
@@ -279,6 +285,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         {
                             Logger.Error("GetRestoreFiles : No Traget File");
                             AsyncMessage.ShowErrorMessageString(null, MessageStrings.resourceset_importerror);
+                            fileZip.Dispose();
                             completed(false);
                             return;
                         }
@@ -289,7 +296,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
 
                         // When the archive holds the version file, it is uploaded first, and only
                         // after it succeeds is the first restore file sent. If that upload fails,
-                        // nothing follows and completed is not called.
+                        // the package is disposed, nothing follows and completed is not called.
                         if (haveVersionFile) //portable check
                         {
                             for (int i = 0; i < fileZip.ZipPackageEntries.Count; i++)
@@ -308,6 +315,10 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                         if (upResult == ServiceResult.OK)
                                         {
                                             UploadRestoreFile(completed, fileZip);
+                                        }
+                                        else
+                                        {
+                                            fileZip.Dispose();
                                         }
                                     }, fileZip.ZipPackageEntries[i].UncompressedSize);
                                 }
@@ -403,9 +414,11 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                             try
                             {
                                 // The local archive is opened again for each later file, because
-                                // the package used in Apply is disposed when its using block ends.
-                                // A missing file here cancels the server-side restore.
-                                using (ZipPackage zipPackage = ZipPackage.OpenFile(SelectedFolder.FullName + "/" + SelectedFile.Name, FileAccess.Read))
+                                // the package used in Apply is disposed when its first upload ends.
+                                // This one is disposed when its own upload ends, as the upload reads
+                                // the entry after this method has returned. A missing file here
+                                // cancels the server-side restore.
+                                ZipPackage zipPackage = ZipPackage.OpenFile(SelectedFolder.FullName + "/" + SelectedFile.Name, FileAccess.Read);
                                 {
                                     if (zipPackage != null)
                                     {
@@ -426,6 +439,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                                     (upResult) =>
                                                     {
                                                         zipFileStream.Dispose();
+                                                        zipPackage.Dispose();
 
                                                         if (upResult == ServiceResult.OK)
                                                         {
@@ -706,7 +720,8 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
         }
         /// <summary>
         /// This uploads only the first file in sorted order and then starts the restore. Each later
-        /// file is sent from WaitRestoreProgress after the server reports progress.
+        /// file is sent from WaitRestoreProgress after the server reports progress. The package is
+        /// disposed when this upload ends.
         /// </summary>
         private void UploadRestoreFile(Action<bool> completed, ZipPackage zipPackage)
         {
@@ -724,6 +739,7 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                         (upResult) =>
                         {
                             stream.Dispose();
+                            zipPackage.Dispose();
                             if (upResult == ServiceResult.OK)
                             {
                                 // StartRestore is called with no archive path, because the files
