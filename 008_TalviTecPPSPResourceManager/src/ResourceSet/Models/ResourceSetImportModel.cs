@@ -296,7 +296,8 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
 
                         // When the archive holds the version file, it is uploaded first, and only
                         // after it succeeds is the first restore file sent. If that upload fails,
-                        // the package is disposed, nothing follows and completed is not called.
+                        // the import error is shown and completed(false) ends the import, as when
+                        // the first restore file's upload fails.
                         if (haveVersionFile) //portable check
                         {
                             for (int i = 0; i < fileZip.ZipPackageEntries.Count; i++)
@@ -319,6 +320,8 @@ namespace TalviTec.PPSP.ResourceManager.ResourceSet.Models
                                         else
                                         {
                                             fileZip.Dispose();
+                                            AsyncMessage.ShowErrorMessageString(null, MessageStrings.resourceset_importerror);
+                                            completed(false);
                                         }
                                     }, fileZip.ZipPackageEntries[i].UncompressedSize);
                                 }
