@@ -148,7 +148,8 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// <summary>
         /// This walks the build members one at a time. The next member is started only from the
         /// SetJobProps callback, so the property writes never overlap. completeCallback runs once,
-        /// after the enumerator is used up or when a change option cannot be read.
+        /// after the enumerator is used up or when a change option cannot be read; a member's
+        /// write that was not OK is then reported instead of OK.
         /// </summary>
         public void SaveBuildJobPropsStart(IEnumerator<ushort> enumerator, Action<JobPropServiceResult> completeCallback, int listCount)
         {
@@ -194,9 +195,10 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
                           0, 
                           (setJobPropsResult) => 
                           {
-                              // The result of SetJobProps is ignored here, so a failed member does
-                              // not stop the remaining members from being saved.
-                              SaveBuildJobPropsStart(enumerator, completeCallback, listCount);
+                              // A failed member does not stop the remaining members from being
+                              // saved, but its result is reported in place of the final OK.
+                              SaveBuildJobPropsStart(enumerator, setJobPropsResult == JobPropServiceResult.OK ? completeCallback
+                                  : (result) => completeCallback(result == JobPropServiceResult.OK ? setJobPropsResult : result), listCount);
                           }
                         );
                     }
