@@ -56,6 +56,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// edit and delete methods, and read by Apply to decide what to send.
         /// </summary>
         ClearPatternListModel _ClearPatternList;
+        /// <summary>
+        /// The server entries that Apply pairs by position with the saved entries of the local
+        /// list. Null until a saved entry is deleted locally; from then on a copy of jobRecList
+        /// without the deleted entries' partners.
+        /// </summary>
+        List<ClearPatternItemModel> _orgList;
         ResThumbImageViewModel _ClearPattern_ThumbNail;
         /// <summary>
         /// The list length kept as text. Each local add, edit or delete rewrites it from
@@ -169,8 +175,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         /// <summary>
         /// Walks ClearPatternList once. Entries whose id text holds an asterisk are added with
-        /// SetJobResourceList. Saved entries whose name differs from the model's jobRecList entry
-        /// at the same position go to EditJobResourceList with old and new dictionaries. Replies
+        /// SetJobResourceList. Saved entries whose name differs from their server entry, the
+        /// model's jobRecList entry at the same position among the saved entries not deleted
+        /// locally, go to EditJobResourceList with old and new dictionaries. Replies
         /// arrive through callbacks, so completed may be invoked from callbacks and message
         /// handlers as well as at the end of the method.
         /// </summary>
@@ -183,9 +190,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             int nRet = 0;
             int type = (int)JobResourceType.CptRsc;
 
-            // i advances only for entries without the asterisk, so it indexes jobRecList among
+            // i advances only for entries without the asterisk, so it indexes orgList among
             // saved entries. This relies on saved entries keeping jobRecList's order. For example,
-            // the list [A, *new, B] compares A with jobRecList[0] and B with jobRecList[1].
+            // the list [A, *new, B] compares A with jobRecList[0] and B with jobRecList[1]; a
+            // saved entry deleted locally has taken its partner out of _orgList.
+            var orgList = _orgList ?? _clearModel.jobRecList.ToList();
             int i = 0;
             foreach (var eItem in ClearPatternList)
             {
@@ -322,7 +331,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 {
                     // Only a name change counts as an edit. An entry whose comment alone changed
                     // is not sent.
-                    if (_clearModel.jobRecList[i].JobRecListName != eItem.JobRecListName)
+                    if (orgList[i].JobRecListName != eItem.JobRecListName)
                     {
                         _clearItem = new ClearPatternItemModel(new PropDict());
                         _clearItem.JobRecListName = eItem.JobRecListName;
@@ -333,13 +342,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         // list_dist is the new state, built from the edited entry.
                         PropDict list_dist = _clearModel.ChangeListItem(_clearItem);
 
-                        // list_org rebuilds the prior state from the model's jobRecList entry at
-                        // index i, giving the edit call its before and after dictionaries.
+                        // list_org rebuilds the prior state from the server entry at index i of
+                        // orgList, giving the edit call its before and after dictionaries.
                         ClearPatternItemModel list_org = new ClearPatternItemModel(new PropDict());
-                        list_org.JobRecListName = _clearModel.jobRecList[i].JobRecListName;
-                        list_org.JobRecListComment = _clearModel.jobRecList[i].JobRecListComment;
-                        list_org.JobRecListDateTimeValue = _clearModel.jobRecList[i].JobRecListDateTimeValue;
-                        list_org.ClearPatternInfo = _clearModel.jobRecList[i].ClearPatternInfo;
+                        list_org.JobRecListName = orgList[i].JobRecListName;
+                        list_org.JobRecListComment = orgList[i].JobRecListComment;
+                        list_org.JobRecListDateTimeValue = orgList[i].JobRecListDateTimeValue;
+                        list_org.ClearPatternInfo = orgList[i].ClearPatternInfo;
                         PropDict list_org_dict = _clearModel.ChangeListItem(list_org);
 
                         // The first attempt never forces. Unlike the add path, this callback calls
@@ -917,6 +926,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public void DeleteClearPatternList(ClearPatternItemModel del_item)
         {
+            // A saved entry takes its server partner out of the pairing that Apply walks, so the
+            // entries after it are still compared with their own server entries.
+            int saved = ClearPatternList.Where(x => !x.JobRecListIdStr.Contains("*")).ToList().IndexOf(del_item);
+            if (saved >= 0)
+            {
+                _orgList = _orgList ?? _clearModel.jobRecList.ToList();
+                _orgList.RemoveAt(saved);
+            }
 
             ClearPatternList.Remove(del_item);
             ClearPatternList.Refresh();
