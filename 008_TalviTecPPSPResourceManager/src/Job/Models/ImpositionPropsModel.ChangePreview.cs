@@ -3905,7 +3905,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             case 1:
                                             {
-                                                PageView_1x2(nSide);
+                                                PageView_2x1(nSide);
                                                 break;
                                             }
 
@@ -4024,7 +4024,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             case 1:
                                             {
-                                                PageView_1x3(nSide);
+                                                PageView_3x1(nSide);
                                                 break;
                                             }
 
@@ -4123,7 +4123,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             case 1:
                                             {
-                                                PageView_1x4(nSide);
+                                                PageView_4x1(nSide);
                                                 break;
                                             }
 
@@ -4203,7 +4203,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                         {
                                             case 1:
                                             {
-                                                PageView_1x5(nSide);
+                                                PageView_5x1(nSide);
                                                 break;
                                             }
 
