@@ -44,14 +44,14 @@ namespace TalviTec.PPSP.ResourceManager.Job.LCDS
             if (this.StartOpening())
                 return;
 
-            // The item and manager model passed to the constructor are not given to the sample
-            // model or view model here.
+            // The item is given to the view model, as the non-touch factory does; the manager model
+            // passed to the constructor is not used here.
             var model = new LCDSSampleModel();
             model.Load(result =>
             {
                 if (result == true)
                 {
-                    var viewmodel = new LCDSSampleVM(model);
+                    var viewmodel = new LCDSSampleVM(model, this.item);
                     this.CreateDialogView(viewmodel);
                 }
                 else
