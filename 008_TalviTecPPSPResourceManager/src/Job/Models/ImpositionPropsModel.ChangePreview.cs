@@ -4424,7 +4424,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     dpreviewJobInfoLeft = 28.00;
                                                     dpreviewJobInfoTop = 60.00;
                                                 }
-                                                PageView_4x3(nSide);
+                                                PageView_3x4(nSide);
                                                 break;
                                             }
 
@@ -4451,7 +4451,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     dpreviewJobInfoLeft = 2.00;
                                                     dpreviewJobInfoTop = 43.00;
                                                 }
-                                                PageView_5x3(nSide);
+                                                PageView_3x5(nSide);
                                                 break;
                                             }
                                         }
@@ -4530,7 +4530,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                     dpreviewJobInfoLeft = 2.00;
                                                     dpreviewJobInfoTop = 43.00;
                                                 }
-                                                PageView_5x4(nSide);
+                                                PageView_4x5(nSide);
                                                 break;
                                             }
                                         }
@@ -4571,19 +4571,19 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                             case 2:
                                             {
-                                                PageView_2x5(nSide);
+                                                PageView_5x2(nSide);
                                                 break;
                                             }
 
                                             case 3:
                                             {
-                                                PageView_3x5(nSide);
+                                                PageView_5x3(nSide);
                                                 break;
                                             }
 
                                             case 4:
                                             {
-                                                PageView_4x5(nSide);
+                                                PageView_5x4(nSide);
                                                 break;
                                             }
 
