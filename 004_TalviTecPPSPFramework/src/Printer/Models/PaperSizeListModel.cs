@@ -42,8 +42,22 @@ namespace TalviTec.PPSP.Framework.Printer.Models
             _removeParingSize = bRemoveParingSize;
 
             // Subscribing before the first build means later changes to the shared list rebuild
-            // this one too.
-            CommonPaperSizeList.GetInstance(iotId).PaperSizeChanged += PaperSizeListModel_PaperSizeChanged;
+            // this one too. The handler holds this model weakly, so the shared list does not keep
+            // every discarded model alive and rebuilding.
+            var weak = new WeakReference(this);
+            var list = CommonPaperSizeList.GetInstance(iotId);
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                var target = weak.Target as PaperSizeListModel;
+                if (target == null)
+                {
+                    list.PaperSizeChanged -= handler;
+                    return;
+                }
+                target.PaperSizeListModel_PaperSizeChanged(sender, e);
+            };
+            list.PaperSizeChanged += handler;
 
             _UpdateItems();
         }

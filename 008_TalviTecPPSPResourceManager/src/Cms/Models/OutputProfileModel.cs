@@ -90,7 +90,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         public OutputProfileModel(OutputProfileFactory Factory)
         {
             this._factory = Factory;
-            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+            SubscribeResourceSetChanged(this);
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         {
             this._factory = Factory;
             this.IsLocalDataMode = isLocalDataMode;
-            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+            SubscribeResourceSetChanged(this);
         }
 
         /// <summary>
@@ -110,8 +110,28 @@ namespace TalviTec.PPSP.ResourceManager.Cms.Models
         /// </summary>
         public OutputProfileModel()
         {
-            ResourceSetInfo.Current.RscSetList.ResourceSetChanged += new EventHandler(RscSetList_ResourceSetChanged);
+            SubscribeResourceSetChanged(this);
             
+        }
+
+        // The handler holds the model weakly, as DeviceLinkProfileModel's does, so the shared
+        // resource-set list does not keep every closed dialog's model alive and reloading.
+        private static void SubscribeResourceSetChanged(OutputProfileModel model)
+        {
+            var weak = new WeakReference(model);
+            var list = ResourceSetInfo.Current.RscSetList;
+            EventHandler handler = null;
+            handler = (sender, e) =>
+            {
+                var target = weak.Target as OutputProfileModel;
+                if (target == null)
+                {
+                    list.ResourceSetChanged -= handler;
+                    return;
+                }
+                target.RscSetList_ResourceSetChanged(sender, e);
+            };
+            list.ResourceSetChanged += handler;
         }
         #endregion
 
