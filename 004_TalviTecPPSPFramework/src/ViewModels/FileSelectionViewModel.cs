@@ -709,13 +709,14 @@ namespace TalviTec.PPSP.Framework.ViewModels
                 bool drvDR = folder.Get<bool>("h_device_removable");
 
                 // With restricted server access, XCP and XGP engines show remote, removable,
-                // removable-media and removable-device drives. Other engines show only removable
-                // ones.
+                // removable-media and removable-device drives. Other engines, and a device whose
+                // info is not loaded yet, show only removable ones.
                 if ((!AllowServerFullAccess) && (this.SourceType == FileSelectionSourceType.Server))
                 {
                     //切り屑ポキャが見えるように、変更
-                    if ((DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XCP) ||
-                        (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XGP))
+                    if ((DeviceInfo.Items != null) &&
+                        ((DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XCP) ||
+                        (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XGP)))
                     {
                         if ((drvType == (uint)UPRTStructuresEnum.DRVTYPE.DRIVE_REMOTE) || //Hドライブ
                              (drvType == (uint)UPRTStructuresEnum.DRVTYPE.DRIVE_REMOVABLE) || //Cドライブ
@@ -790,11 +791,11 @@ namespace TalviTec.PPSP.Framework.ViewModels
         {
             if (this.SourceType == FileSelectionSourceType.Server)
             {
-                // Only XCP and XGP engines get the fixed accessible folders. This reads
-                // DeviceInfo.Items[0] without a null check, so device info must be loaded for the
-                // restricted server view.
-                if ((DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XCP) ||
-                    (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XGP))
+                // Only XCP and XGP engines get the fixed accessible folders; while device info is
+                // not loaded, none are added.
+                if ((DeviceInfo.Items != null) &&
+                    ((DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XCP) ||
+                    (DeviceInfo.Items[0].EngineType == UPRTStructuresEnum.UPD_ENGINE.UPD_ENGINE_XGP)))
                 {
                     foreach (var AccessibleFolder in this.CutPaperPrinterAccessibleFolder)
                     {
