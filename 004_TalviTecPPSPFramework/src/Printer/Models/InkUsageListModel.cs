@@ -65,12 +65,16 @@ namespace TalviTec.PPSP.Framework.Printer.Models
         public override void LoadAsync(Action<bool> completed)
         {
             // Only a Success result reaches UpdateList. On any other result the list is left as is
-            // and completed is not called.
+            // and completed is called with false.
             ServiceLocator.Printer.GetInkUsageInfoList(this.IotId, (array, result) =>
             {
                 if (result == PrintService.ServiceResult.OK)
                 {
                     UpdateList(completed, array);
+                }
+                else if (completed != null)
+                {
+                    completed(false);
                 }
             });
         }
