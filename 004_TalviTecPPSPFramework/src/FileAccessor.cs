@@ -152,7 +152,7 @@ namespace TalviTec.PPSP.Framework
                             foreach (var innerValue in values[i].Split(DELEMETER_PAIRS))
                             {
                                 //組み合わせに解釈
-                                var pair = innerValue.Split(DELEMETER_PAIR);
+                                var pair = innerValue.Split(new[] { DELEMETER_PAIR }, 3);
                                 if (pair.Length == 3)
                                 {
                                     var type1 = Type.GetType(pair[0]);
@@ -231,7 +231,7 @@ namespace TalviTec.PPSP.Framework
                     //一つの文字列を（タイプ式文字列）に分割
                     foreach (var innerValue in data.Split(DELEMETER_PAIRS))
                     {
-                        var pair = innerValue.Split(DELEMETER_PAIR);
+                        var pair = innerValue.Split(new[] { DELEMETER_PAIR }, 3);
                         if (pair.Length == 3)
                         {
                             //まずは型式に変換

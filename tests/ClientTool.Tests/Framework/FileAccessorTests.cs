@@ -77,5 +77,37 @@ namespace ClientTool.Tests.Framework
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
         }
+
+        // A question mark in a string value, in the dictionary and in a nested array's row, is
+        // kept: the value is the rest of the entry after the type and the key.
+        [Fact]
+        public void SavedStringWithQuestionMarkLoadsBack()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N");
+            FileAccessor.Initialize(name);
+            try
+            {
+                var row = new PropDict();
+                row.Add<string>("Comment", "Duplex?");
+                row.Add<uint>("Id", 3u);
+                var rows = new PropArray();
+                rows.Add(row);
+                var dict = new PropDict();
+                dict.Add<string>("Title", "Ready?");
+                dict.Add<PropArray>("Trays", rows);
+                Assert.Equal(0, FileAccessor.Save(ResourceType.Platform, dict));
+
+                object obj;
+                FileAccessor.Load(ResourceType.Platform, out obj);
+                var loaded = (PropDict)obj;
+                Assert.Equal("Ready?", loaded.Get<string>("Title"));
+                Assert.Equal("Duplex?", ((PropDict)loaded.Get<PropArray>("Trays").item[0]).Get<string>("Comment"));
+            }
+            finally
+            {
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrtSrv", "DriverResource", name);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
     }
 }
