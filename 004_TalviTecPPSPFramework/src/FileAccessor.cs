@@ -229,7 +229,7 @@ namespace TalviTec.PPSP.Framework
                 {
                     //次のセパレータで一つ
                     //一つの文字列を（タイプ式文字列）に分割
-                    foreach (var innerValue in data.Split(DELEMETER_PAIRS))
+                    foreach (var innerValue in data.TrimEnd('\r', '\n').Split(DELEMETER_PAIRS))
                     {
                         var pair = innerValue.Split(new[] { DELEMETER_PAIR }, 3);
                         if (pair.Length == 3)

@@ -109,5 +109,29 @@ namespace ClientTool.Tests.Framework
                 if (Directory.Exists(dir)) Directory.Delete(dir, true);
             }
         }
+
+        // The line end that the save writes after the last entry is not part of its value.
+        [Fact]
+        public void SavedStringLastInDictionaryLoadsBack()
+        {
+            string name = "test-" + Guid.NewGuid().ToString("N");
+            FileAccessor.Initialize(name);
+            try
+            {
+                var dict = new PropDict();
+                dict.Add<int>("Count", 2);
+                dict.Add<string>("Name", "A4");
+                Assert.Equal(0, FileAccessor.Save(ResourceType.Platform, dict));
+
+                object obj;
+                FileAccessor.Load(ResourceType.Platform, out obj);
+                Assert.Equal("A4", ((PropDict)obj).Get<string>("Name"));
+            }
+            finally
+            {
+                string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PrtSrv", "DriverResource", name);
+                if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
+        }
     }
 }
