@@ -162,8 +162,8 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
         }
 
         /// <summary>
-        /// Scans existing inserts: one with the same page and position is an overwrite target;
-        /// otherwise a before/after clash on the same page stops the apply.
+        /// Scans existing inserts: one with the same page and position is an overwrite target for a
+        /// new entry; otherwise a before/after clash on the same page stops the apply.
         /// </summary>
         private void Expansion(SpecialPagesItemModel Item, Action<bool> completed)
         {
@@ -243,15 +243,16 @@ namespace TalviTec.PPSP.JobProperty.InsertsAndExceptions.Models
                 return;
             }
 
-            // In edit mode the item is put back at its original index; if no match was found, the
-            // list is left unchanged.
+            // In edit mode the item is put back at the original item's index; if that item is no
+            // longer in the list, the list is left unchanged and completion reports false.
+            orgIndex = this.baseModel.SpecialPageItems.IndexOf(this.origItem);
             if (orgIndex > -1)
             {
                 this.baseModel.RemoveSpecialPageAt(orgIndex);
                 this.baseModel.InsertSpecialPage(orgIndex, Item);
             }
 
-            completed(true);
+            completed(orgIndex > -1);
         }
 
         public struct InsertsConflictInfo
