@@ -753,9 +753,29 @@ namespace TalviTec.PPSP.JobProperty.Controls
         /// <returns></returns>
         public PropertyItemUnit CopySelf()
         {
-            // Shallow copy. The copy shares the same icon, label and grid instances and the same
-            // PropertyChanged subscribers as the original.
-            return (PropertyItemUnit)MemberwiseClone();
+            // A new unit with this unit's settings and its summary as it is now. Content, the effect
+            // icons and the PropertyChanged subscribers stay with this unit, as an element lives in
+            // one tree only.
+            var copy = new PropertyItemUnit
+            {
+                KeyName = KeyName,
+                Title = Title,
+                IsEnabled = IsEnabled,
+                PreIconType = PreIconType,
+                PreIcon = PreIcon,
+                IsPreIconEnabled = IsPreIconEnabled,
+                EffectIconsSelectedValue = EffectIconsSelectedValue,
+                Category = Category,
+                ItemClassType = ItemClassType,
+                ItemModel = ItemModel,
+                Changed = Changed,
+                IsNotDefault = IsNotDefault,
+                Overwrite = Overwrite
+            };
+            copy._displayName = _displayName;
+            copy._displayContent = _displayContent;
+            copy._summary = Summary;
+            return copy;
         }
     }
 }
