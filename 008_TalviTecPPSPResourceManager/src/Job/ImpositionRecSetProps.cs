@@ -2,9 +2,9 @@
  * Drives the dialogs for one imposition resource set entry and its manager model. ShowNew,
  * ShowEdit and ShowCopy first write an operation code to the manager model, then build a dialog
  * lazily and show it with a title. ShowDelete asks for confirmation and deletes through the
- * manager model. The add and copy builders share one dialogView field, so whichever is built first
- * is reused by every later Show call on the same instance. When that dialog closes, focus and
- * imposition list refresh events are dispatched.
+ * manager model. The add and copy builders share one dialogView field, built by whichever runs
+ * first; each sets its own view and view model as the dialog's content before it is shown. When
+ * that dialog closes, focus and imposition list refresh events are dispatched.
  */
 using System;
 using TalviTec.PPSP.Framework.Views;
@@ -62,16 +62,17 @@ namespace TalviTec.PPSP.ResourceManager.Job
 
         private void Init()
         {
-            // Does nothing once dialogView exists, whichever of Init or InitCopy created it.
-            if (dialogView == null)
+            // The add view and its view model are built once; the dialog is shared with InitCopy,
+            // so its content is set again on every call.
+            if (view == null)
             {
                 model = new ImpositionRecSetPropModel(_item, _impModel);
                 vm = new ImpositionRecSetPropVM(model);
                 view = new ImpositionRecSetAddView();
-
+            }
+            if (dialogView == null)
+            {
                 dialogView = new DialogView(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.OK);
-                dialogView.DialogContent = view;
-                dialogView.DataContext = vm;
                 dialogView.Height = DIALOG_EDIT_HEIGHT;
                 dialogView.Width = DIALOG_EDIT_WIDTH;
 
@@ -79,24 +80,28 @@ namespace TalviTec.PPSP.ResourceManager.Job
                 // one subscription.
                 dialogView.Closed += new EventHandler(addDialog_Closed);
             }
+            dialogView.DialogContent = view;
+            dialogView.DataContext = vm;
         }
 
         private void InitCopy()
         {
-            if (dialogView == null)
+            if (viewCopy == null)
             {
                 modelCopy = new ImpositionRecSetPropModel(_item, _impModel);
                 vmCopy = new ImpositionRecSetPropVM(modelCopy);
                 viewCopy = new ImpositionRecSetCopyView();
-
+            }
+            if (dialogView == null)
+            {
                 dialogView = new DialogView(DialogViewButtons.Close | DialogViewButtons.Help | DialogViewButtons.OK);
-                dialogView.DialogContent = viewCopy;
-                dialogView.DataContext = vmCopy;
                 dialogView.Height = DIALOG_COPY_HEIGHT;
                 dialogView.Width = DIALOG_COPY_WIDTH;
 
                 dialogView.Closed += new EventHandler(addDialog_Closed);
             }
+            dialogView.DialogContent = viewCopy;
+            dialogView.DataContext = vmCopy;
         }
 
         public void ShowNew()
