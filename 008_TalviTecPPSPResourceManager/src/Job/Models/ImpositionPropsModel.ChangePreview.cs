@@ -808,13 +808,26 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             {
                                                 //面付けタグ情報 未回転の場合
                                                 //面付けタグ情報x:1,y:4の場合
-                                                strPreview_Sheet = _sheet_land[3];
-                                                dpreviewSheetLeft = 0.00;
-                                                dpreviewSheetTop = 0.00;
-                                                dpreviewColorPatchLeft = 28.00;
-                                                dpreviewColorPatchTop = 36.00;
-                                                dpreviewJobInfoLeft = 28.00;
-                                                dpreviewJobInfoTop = 60.00;
+                                                if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
+                                                {
+                                                    strPreview_Sheet = _sheet_port[3];
+                                                    dpreviewSheetLeft = 7.00;
+                                                    dpreviewSheetTop = 0.00;
+                                                    dpreviewColorPatchLeft = 36.00;
+                                                    dpreviewColorPatchTop = 28.00;
+                                                    dpreviewJobInfoLeft = 36.00;
+                                                    dpreviewJobInfoTop = 52.00;
+                                                }
+                                                else
+                                                {
+                                                    strPreview_Sheet = _sheet_land[3];
+                                                    dpreviewSheetLeft = 0.00;
+                                                    dpreviewSheetTop = 0.00;
+                                                    dpreviewColorPatchLeft = 28.00;
+                                                    dpreviewColorPatchTop = 36.00;
+                                                    dpreviewJobInfoLeft = 28.00;
+                                                    dpreviewJobInfoTop = 60.00;
+                                                }
 
                                                 PageView_1x4(nSide);
                                             }
