@@ -4476,23 +4476,23 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                     {
                                         if (Get<COMM_SHEET_DIRECTION>("SheetDirection") == COMM_SHEET_DIRECTION.PORTRAIT)
                                         {
-                                            strPreview_Sheet = _sheet_port[1];
-                                            dpreviewSheetLeft = 56.50;
-                                            dpreviewSheetTop = 54.00;
-                                            dpreviewColorPatchLeft = 77.00;
-                                            dpreviewColorPatchTop = 71.00;
-                                            dpreviewJobInfoLeft = 77.00;
-                                            dpreviewJobInfoTop = 96.00;
+                                            strPreview_Sheet = _sheet_port[3];
+                                            dpreviewSheetLeft = 7.00;
+                                            dpreviewSheetTop = 0.00;
+                                            dpreviewColorPatchLeft = 36.00;
+                                            dpreviewColorPatchTop = 28.00;
+                                            dpreviewJobInfoLeft = 36.00;
+                                            dpreviewJobInfoTop = 52.00;
                                         }
                                         else
                                         {
-                                            strPreview_Sheet = _sheet_land[1];
-                                            dpreviewSheetLeft = 54.00;
-                                            dpreviewSheetTop = 56.50;
-                                            dpreviewColorPatchLeft = 70.00;
-                                            dpreviewColorPatchTop = 77.00;
-                                            dpreviewJobInfoLeft = 70.00;
-                                            dpreviewJobInfoTop = 102.00;
+                                            strPreview_Sheet = _sheet_land[3];
+                                            dpreviewSheetLeft = 0.00;
+                                            dpreviewSheetTop = 0.00;
+                                            dpreviewColorPatchLeft = 28.00;
+                                            dpreviewColorPatchTop = 36.00;
+                                            dpreviewJobInfoLeft = 28.00;
+                                            dpreviewJobInfoTop = 60.00;
                                         }
                                         switch (layoutRepeatY)
                                         {
