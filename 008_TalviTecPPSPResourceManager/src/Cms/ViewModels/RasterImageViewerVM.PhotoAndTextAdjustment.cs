@@ -85,9 +85,9 @@ namespace TalviTec.PPSP.ResourceManager.Cms.ViewModels
                                 }
                                 else
                                 {
-                                    // On "no", only the model flag is restored, with no property
-                                    // notification raised. Any view bound to this property keeps
-                                    // the value the user just set until it refreshes.
+                                    // On "no", the model flag is restored; the model raises the
+                                    // change under this property's name and the base view model
+                                    // raises it here, so a bound view shows the flag checked again.
                                     _model.IsUserAdjustmentPhotoAndTextChecked = true;
                                     IsUserAdjustmentTextEnable = false;
                                     // for command button can execute judgment
