@@ -73,7 +73,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.ViewModels
                 {
                     // ストレージにデータが格納されているかを確認する
                     // ※格納されていない場合は、処理しない ⇒ デフォルト値の表示となる
-                    if (FileAccessor.Exists(ResourceType.CustomNote))
+                    if (FileAccessor.Exists(ResourceType.ColorPatch))
                     {
                         _colorpatchModel.GetLocalResourceList((result) =>
                         {
