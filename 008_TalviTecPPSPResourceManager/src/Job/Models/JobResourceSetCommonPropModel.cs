@@ -1189,8 +1189,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     downloadUri += result.Get<string>("DownloadUri");
                     string strFile = result.Get<string>("BackupFile");
 
-                    // Only a Client source downloads the file here; the Server and default
-                    // branches take no further step on the client.
+                    // Only a Client source downloads the file here; for the Server and other
+                    // sources the server has written the file itself, so only the progress
+                    // window is closed.
                     switch (this.FolderSelection.SourceType)
                     {
                         case TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Client:
@@ -1312,8 +1313,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                             break;
                         case TalviTec.PPSP.Framework.Models.FileSelection.FileSelectionSourceType.Server:
-                            break;
                         default:
+                            this._progView.Dispatcher.BeginInvoke(new Action(() =>
+                            {
+                                this._progView.DialogResult = true;
+                                this._progView.Close();
+                            }));
                             break;
                     }
                 }
