@@ -136,7 +136,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
         /// <summary>
         /// The thumbnail view model takes the type and set name current at creation; the selection
-        /// setter calls this only while no thumbnail exists yet.
+        /// setter calls this for each selected form, so it reads the set now selected.
         /// </summary>
         public void SetThumbNailModel()
         {
@@ -482,8 +482,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         {
             // A null assignment leaves an empty placeholder and turns off Edit, Delete, Copy and
             // Save while New and Load keep their state; a real item is remembered for reselection,
-            // gets the shared thumbnail and turns all buttons on except Copy, which this setter
-            // always turns off.
+            // gets a new thumbnail of the selected set and turns all buttons on except Copy, which
+            // this setter always turns off.
             get
             {
                 return _formItem;
@@ -511,10 +511,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     // JobResourceListRefresh reselects by this item's name after a reload.
                     orgSelItem = _formItem;
                   
-                    if (Form_ThumbNail == null)
-                    {
-                        SetThumbNailModel();
-                    }
+                    SetThumbNailModel();
                     // JobRecListName now reads from the item just assigned, so the thumbnail
                     // follows the new selection.
                     Form_ThumbNail.ResName = this.JobRecListName;

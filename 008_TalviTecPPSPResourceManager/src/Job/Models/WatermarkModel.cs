@@ -4,8 +4,8 @@
  * deletions and the chosen watermark on to the job service or a WatermarkFactory. Both
  * constructors register the same three event handlers. The set refresh reloads RecsetListModel and
  * reselects the set by name, and the list refresh reloads waterListModel and moves the cursor to a
- * named item. Selection goes through JobRscListSelect, which also records orgSelItem, points the
- * shared thumbnail at the item and toggles the button flags.
+ * named item. Selection goes through JobRscListSelect, which also records orgSelItem, points a
+ * new thumbnail of the selected set at the item and toggles the button flags.
  */
 using System;
 using System.Collections.Generic;
@@ -128,9 +128,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// </summary>
         public void SetThumbNailModel()
         {
-            // Captures the current JobRecSetName when created. The selection setter creates this
-            // model only when it is missing and afterwards changes just ResName and IsSecurityJob,
-            // so later changes of set name do not reach it.
+            // Captures the current JobRecSetName when created. The selection setter creates a new
+            // one for each selected item, so the thumbnails are read from the set now selected.
             Watermark_ThumbNail = new ResThumbImageViewModel(JobRecType, JobRecSetName, 1);
         }
         #endregion
@@ -527,16 +526,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     orgSelItem = _waterItem;
 
                     //サムネイル
-                    if (Watermark_ThumbNail == null)
-                    {
-                        SetThumbNailModel();
-                    }
+                    SetThumbNailModel();
                     // JobRecListName reads from _waterItem, which already holds the new item, so
                     // ResName becomes the new watermark's name.
                     Watermark_ThumbNail.ResName = JobRecListName;
-                    // One thumbnail model is shared by every selected item. Switching the
-                    // selection re-points that model, so each item's WatermarkThumbNailBitMapImage
-                    // is the same object.
+                    // Each selected item gets the thumbnail model made for it just above.
                     _waterItem.WatermarkThumbNailBitMapImage = Watermark_ThumbNail;
                     Watermark_ThumbNail.IsSecurityJob = _waterItem.WatermarkSecurityPrint;  //2015-07-23追加
 
