@@ -2,9 +2,9 @@
  * Backs the properties dialog for one PDF preflight check profile in the resource set currently
  * selected in _pdfModel. The constructor either adopts an existing item or builds a new one with
  * default option values. The view reads those values through read-only properties, and only the
- * profile name can be edited. Apply first runs DataCheck, which rejects an empty name or a name
- * already in the set, then flattens the edited item and the source item into PropDicts and sends
- * both to the job service as one edit. A server-side failure shows an error message and, once the
+ * profile name can be edited. Apply first runs DataCheck, which rejects an empty name or the name
+ * of another profile in the set, then flattens the edited item and the source item into PropDicts
+ * and sends both to the job service as one edit. A server-side failure shows an error message and, once the
  * operator confirms, sets the model's selected list back to the source item.
  */
 using System.Linq;
@@ -336,100 +336,104 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Uses the same kind value that DataCheck passes when it lists the set, so the edit
             // and the duplicate check address the same resource kind.
             int nPropKind = 0x00000008;
-            int nRet = DataCheck();
-            // A nonzero code is shown to the operator; viewMessage returns false for every code,
-            // so any failed check skips the service call.
-            if (nRet != 0)
+            // DataCheck answers through its callback once the set's list has come back, so the
+            // edit is sent, or the check's message shown, only after the duplicate check.
+            DataCheck(nRet =>
             {
-                bRet = viewMessage(nRet);
-            }
-            if (bRet)
-            {
-                // Both items are flattened by the same method, so the service receives the before
-                // and after values under matching keys.
-                PropDict list_dist = ChangeListItem(_pdfItem);
-                PropDict list_src = ChangeListItem(_pdfItem_src);
-                // The callback reads bResult for success and nDetail for the reason; on success it
-                // reports completion at once.
-                ServiceLocator.Job.EditJobResourceList(nPropKind, _pdfModel.JobRecSetSelect.JobRecSetName,
-                            list_src, list_dist, false, SystemConfiguration.Current.ClientUniqueID, (result) =>
+                // A nonzero code is shown to the operator; viewMessage returns false for every code,
+                // so any failed check skips the service call.
+                if (nRet != 0)
                 {
-                    bRet = result.Get<bool>("bResult");
-                    nRet = result.Get<int>("nDetail");
-                    if (!bRet)
+                    bRet = viewMessage(nRet);
+                }
+                if (bRet)
+                {
+                    // Both items are flattened by the same method, so the service receives the before
+                    // and after values under matching keys.
+                    PropDict list_dist = ChangeListItem(_pdfItem);
+                    PropDict list_src = ChangeListItem(_pdfItem_src);
+                    // The callback reads bResult for success and nDetail for the reason; on success it
+                    // reports completion at once.
+                    ServiceLocator.Job.EditJobResourceList(nPropKind, _pdfModel.JobRecSetSelect.JobRecSetName,
+                                list_src, list_dist, false, SystemConfiguration.Current.ClientUniqueID, (result) =>
                     {
-                        // nDetail chooses the message: -15, -19 and -29 each have their own
-                        // message key, and any other value gets the general edit error. All four
-                        // cases revert the same way once OK is pressed.
-                        switch (nRet)
+                        bRet = result.Get<bool>("bResult");
+                        nRet = result.Get<int>("nDetail");
+                        if (!bRet)
                         {
-                            case -15:
-                                // -15 is the only case whose message takes both the set name and
-                                // the source profile name; the other cases name only the edited
-                                // profile.
-                                AsyncMessage.ShowErrorMessage((async_force, e_force) =>
-                                {
-                                    // Only an OK answer sets the selection back to the source item
-                                    // and reports completion; any other answer leaves both
-                                    // unchanged.
-                                    if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                            // nDetail chooses the message: -15, -19 and -29 each have their own
+                            // message key, and any other value gets the general edit error. All four
+                            // cases revert the same way once OK is pressed.
+                            switch (nRet)
+                            {
+                                case -15:
+                                    // -15 is the only case whose message takes both the set name and
+                                    // the source profile name; the other cases name only the edited
+                                    // profile.
+                                    AsyncMessage.ShowErrorMessage((async_force, e_force) =>
                                     {
-                                        bRet = true;
-                                        _pdfModel.JobRscListSelect = _pdfItem_src;
-                                        completed.Invoke(bRet);
-                                    }
+                                        // Only an OK answer sets the selection back to the source item
+                                        // and reports completion; any other answer leaves both
+                                        // unchanged.
+                                        if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                        {
+                                            bRet = true;
+                                            _pdfModel.JobRscListSelect = _pdfItem_src;
+                                            completed.Invoke(bRet);
+                                        }
 
-                                }, "jobRes_ResourceList_Recset_NotExist_Edit_Error",
-                                    _pdfModel.JobRecSetSelect.JobRecSetName, list_src.Get<string>("JobRecListName"));
-                                break;
-                            case -19:
-                                AsyncMessage.ShowErrorMessage((async_force, e_force) =>
-                                {
-                                    if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                    }, "jobRes_ResourceList_Recset_NotExist_Edit_Error",
+                                        _pdfModel.JobRecSetSelect.JobRecSetName, list_src.Get<string>("JobRecListName"));
+                                    break;
+                                case -19:
+                                    AsyncMessage.ShowErrorMessage((async_force, e_force) =>
                                     {
-                                        bRet = true;
-                                        _pdfModel.JobRscListSelect = _pdfItem_src;
-                                        completed.Invoke(bRet);
-                                    }
+                                        if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                        {
+                                            bRet = true;
+                                            _pdfModel.JobRscListSelect = _pdfItem_src;
+                                            completed.Invoke(bRet);
+                                        }
 
-                                }, "jobRes_ResourceList_Modify_NG_Edit_Error", list_dist.Get<string>("JobRecListName"));
-                                break;
-                            case -29:
-                                AsyncMessage.ShowErrorMessage((async_force, e_force) =>
-                                {
-                                    if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                    }, "jobRes_ResourceList_Modify_NG_Edit_Error", list_dist.Get<string>("JobRecListName"));
+                                    break;
+                                case -29:
+                                    AsyncMessage.ShowErrorMessage((async_force, e_force) =>
                                     {
-                                        bRet = true;
-                                        _pdfModel.JobRscListSelect = _pdfItem_src;
-                                        completed.Invoke(bRet);
-                                    }
+                                        if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                        {
+                                            bRet = true;
+                                            _pdfModel.JobRscListSelect = _pdfItem_src;
+                                            completed.Invoke(bRet);
+                                        }
 
-                                }, "jobRes_ResourceList_RscUsing_Edit_Error", list_dist.Get<string>("JobRecListName"));
-                                break;
-                            default:
-                                AsyncMessage.ShowErrorMessage((async_force, e_force) =>
-                                {
-                                    if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                    }, "jobRes_ResourceList_RscUsing_Edit_Error", list_dist.Get<string>("JobRecListName"));
+                                    break;
+                                default:
+                                    AsyncMessage.ShowErrorMessage((async_force, e_force) =>
                                     {
-                                        bRet = true;
-                                        _pdfModel.JobRscListSelect = _pdfItem_src;
-                                        completed.Invoke(bRet);
-                                    }
+                                        if (e_force.result == TalviTec.PPSP.Framework.AsyncMessageResult.OK)
+                                        {
+                                            bRet = true;
+                                            _pdfModel.JobRscListSelect = _pdfItem_src;
+                                            completed.Invoke(bRet);
+                                        }
 
-                                }, "jobRes_ResourceList_Edit_Error", list_dist.Get<string>("JobRecListName"));
-                                break;
+                                    }, "jobRes_ResourceList_Edit_Error", list_dist.Get<string>("JobRecListName"));
+                                    break;
+                            }
                         }
-                    }
-                    else
-                    {
-                        completed(true);
-                    }
-                });
-            }
-            else
-            {
-                completed(false);
-            }
+                        else
+                        {
+                            completed(true);
+                        }
+                    });
+                }
+                else
+                {
+                    completed(false);
+                }
+            });
         }
         
         /// <summary>
@@ -493,10 +497,11 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         
 
         /// <summary>
-        /// Codes: 0 means no problem was found, 7081 means the name is empty and 7080 means the
-        /// name matches one in the set. viewMessage knows only these two nonzero codes.
+        /// Codes, given to checkDone: 0 means no problem was found, 7081 means the name is empty
+        /// and 7080 means the name matches another profile in the set than the one edited.
+        /// viewMessage knows only these two nonzero codes.
         /// </summary>
-        int DataCheck()
+        void DataCheck(System.Action<int> checkDone)
         {
             int nRet = 0;
             // The same kind value that Apply uses for the edit.
@@ -510,11 +515,12 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                 if (_pdfItem.JobRecListName == "")
                 {
                     nRet = 7081;
-                    return nRet;
+                    checkDone(nRet);
+                    return;
                 }
                  
                 // Lists every profile of this kind in the selected set and compares each name with
-                // the entered one.
+                // the entered one; the profile's own name before the edit is no duplicate.
                 ServiceLocator.Job.GetJobResourceList(nPropKind, recSetName, (result, bRes) =>
                 {
                         var pdfProf_array = result;
@@ -531,17 +537,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // Equals is ordinal and case-sensitive: with an existing "Std",
                                 // the name "std" passes, while "Std" gives 7080 and stops the
                                 // scan.
-                                if (item.JobRecListName.Equals(_pdfItem.JobRecListName))
+                                if (item.JobRecListName.Equals(_pdfItem.JobRecListName)
+                                    && !item.JobRecListName.Equals(_pdfItem_src.JobRecListName))
                                 {
                                     nRet = 7080;
                                     break;
                                 }
                             }
                         }
+                        checkDone(nRet);
                 });
+                return;
             }
             
-            return nRet;
+            checkDone(nRet);
         }
 
         /// <summary>
