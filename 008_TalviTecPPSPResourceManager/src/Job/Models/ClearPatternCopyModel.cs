@@ -2,10 +2,10 @@
  * Copies a stored clearing pattern from the selected resource set to a destination set under a new
  * name, checking the name first and asking before an overwrite. The single-item constructor keeps
  * the chosen item, and the multi-item one builds a list of selected names for display; both take
- * the destination set from the parent model. Apply runs DataCheck, may prompt through viewMessage,
- * and then calls the copy service. It maps the returned detail code to a message, offers a forced
- * retry for -16 and refreshes the parent list on success. Source names always come from the parent
- * model's current selection.
+ * the destination set from the parent model. Several items are copied under generated names; for
+ * one, Apply runs DataCheck, may prompt through viewMessage, and then calls the copy service. It
+ * maps the returned detail code to a message, offers a forced retry for -16 and refreshes the
+ * parent list on success. Source names always come from the parent model's current selection.
  */
 using System;
 using System.Collections;
@@ -98,9 +98,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             {
                 if (i < 5)
                 {
-                    // Each selected item is cast to ImpositionListItemModel to read its name; an
-                    // item of any other type makes the cast throw.
-                    ImpositionListItemModel listItem = (ImpositionListItemModel)_clearModel.JobRscListSelectedItems[i];
+                    ClearPatternItemModel listItem = (ClearPatternItemModel)_clearModel.JobRscListSelectedItems[i];
                     this.MultiCopyJobRecListName_Src += listItem.JobRecListName + "\n";
                 }
                 else
@@ -131,6 +129,32 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
             // Resource type passed to the copy service; DataCheck passes the same value when
             // listing the set.
             int nType = 7;
+
+            // Several patterns take no entered name: each is copied under the first copy name
+            // that the destination set does not hold yet, as the other copy dialogs do.
+            if (_clearItems != null)
+            {
+                List<string> nameSet = new List<string>();
+                foreach (ClearPatternItemModel item in _clearModel.JobRscListSelectedItems)
+                {
+                    nameSet.Add(item.JobRecListName);
+                }
+                string multiDistSetName = this._CopyJobRecSetSelect.JobRecSetName;
+                ServiceLocator.Job.GetJobResourceList(nType, multiDistSetName, (result, bRes) =>
+                {
+                    if (bRes != true)
+                    {
+                        completed(false);
+                        return;
+                    }
+                    List<string> existingNames = result.Length == 0 ? new List<string>()
+                        : ((object[])result.item).Select(x => new ClearPatternItemModel((PropDict)x).JobRecListName).ToList();
+                    CopyJobResource(nType, this.CopyJobRecSetName_Src, nameSet, multiDistSetName,
+                        nameSet.Select(name => MakeCopyName(name, existingNames)).ToList(), false);
+                    completed(true);
+                });
+                return;
+            }
 
             // A non-zero check result (7080 for a duplicate, 7081 for an empty name) goes to
             // viewMessage, which returns true only when the user agrees to overwrite; otherwise no
