@@ -178,14 +178,29 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         /// SetJobResourceList. Saved entries whose name differs from their server entry, the
         /// model's jobRecList entry at the same position among the saved entries not deleted
         /// locally, go to EditJobResourceList with old and new dictionaries. Replies
-        /// arrive through callbacks, so completed may be invoked from callbacks and message
-        /// handlers as well as at the end of the method.
+        /// arrive through callbacks and message handlers, and the caller is told once, after the
+        /// last of them.
         /// </summary>
         public override void Apply(Action<bool> completed)
         {
 
+            // Each entry sent ends once through completed, from its callback or message handler,
+            // and the walk ends once when it has sent them all. The caller hears only the last
+            // of these ends, with false if any of them was false.
+            int nWait = 1;
+            bool bAll = true;
+            Action<bool> reportAll = completed;
+            completed = result =>
+            {
+                bAll = bAll && result;
+                if (--nWait == 0)
+                {
+                    reportAll(bAll);
+                }
+            };
+
             // Shared by every callback below. Each server reply and each Ok handler overwrites
-            // them, so the value the final completed call sees depends on what has already run.
+            // them, so each reads the values just set by its own reply or handler.
             bool bRet = true;
             int nRet = 0;
             int type = (int)JobResourceType.CptRsc;
@@ -212,6 +227,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     _clearItem.ClearPatternInfo = eItem.ClearPatternInfo;
                      
                      PropDict list = _clearModel.ChangeListItem(_clearItem);
+                     nWait++;
 
                      // The target is the model's JobRecSetSelect, not the JobRecSetName copied at
                      // construction. The false argument is the flag that the forced edit path
@@ -320,11 +336,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                              eItem.JobRecListIdStr = eItem.JobRecListId.ToString();
                              _clearModel.orgSelItem = _clearItem;
                              _clearModel.JobResourceListRefresh();
+                             completed(bRet);
                          }
-                         // Runs for both outcomes. On a refusal completed gets false here before
-                         // the user answers the message, and the message handler then calls it
-                         // again with true.
-                         completed(bRet);
                      }  );
                 }
                 else
@@ -351,9 +364,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                         list_org.ClearPatternInfo = orgList[i].ClearPatternInfo;
                         PropDict list_org_dict = _clearModel.ChangeListItem(list_org);
 
-                        // The first attempt never forces. Unlike the add path, this callback calls
-                        // completed on neither success nor refusal; only the forced retry below
-                        // and its handlers do.
+                        // The first attempt never forces. Its success ends the entry here; a
+                        // refusal ends it in the message handlers or the forced retry below.
+                        nWait++;
                         ServiceLocator.Job.EditJobResourceList(type, _clearModel.JobRecSetSelect.JobRecSetName, list_org_dict, list_dist, false, SystemConfiguration.Current.ClientUniqueID, result =>
                         {
                             bRet = result.Get<bool>("bResult");
@@ -365,8 +378,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
 
                                     // The force-update code asks for confirmation through a
                                     // warning. On Ok the edit is sent again with the force flag
-                                    // true; any other answer ends this branch without another
-                                    // call.
+                                    // true; any other answer ends the entry with false.
                                     case (int)SettingCommonModel.JOB_RESOURCE_ERROR.RSC_EXIST:
                                         AsyncMessage.ShowWarningMessage((sender, e) =>
                                         {
@@ -380,8 +392,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                 ServiceLocator.Job.EditJobResourceList(type, _clearModel.JobRecSetName, _originalDict, list_dist, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>
                                                 {
                                                     // The forced reply overwrites the shared bRet and
-                                                    // nRet, and those values decide the completed call
-                                                    // after the switch.
+                                                    // nRet; success ends the entry here, a refusal in
+                                                    // the message handlers.
                                                     bRet = force_result.Get<bool>("bResult");
                                                     nRet = force_result.Get<int>("nDetail");
                                                     if (!bRet)
@@ -460,9 +472,8 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                 }, "jobRes_ResourceList_Modify_NG_Edit_Error", list_dist.Get<string>("JobRecListName"));
                                                                 break;
 
-                                                            // This fallback restores the selection on Ok but
-                                                            // calls nothing itself. The completed call after the
-                                                            // switch has already reported false.
+                                                            // This fallback, too, restores the selection on Ok
+                                                            // and ends the entry with true.
                                                             default:
                                                                 AsyncMessage.ShowErrorMessage((sender_force, e_force) =>
                                                                 {
@@ -471,6 +482,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                                     {
                                                                         bRet = true;
                                                                         _clearModel.JobRscListSelect = _clearOldItem;
+                                                                        completed(bRet);
                                                                     }
                                                                 }, "jobRes_ResourceList_Edit_Error", list_dist.Get<string>("JobRecListName"));
                                                                 break;
@@ -482,19 +494,20 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                                         // Forced success refreshes the model's list but,
                                                         // unlike first-try success, doesn't set orgSelItem.
                                                         _clearModel.JobResourceListRefresh();
+                                                        completed(bRet);
                                                     }
-                                                    // Reached for both outcomes, so a refused forced
-                                                    // edit reports false here before its message is
-                                                    // answered.
-                                                    completed(bRet);
                                                 });
                                                  
+                                            }
+                                            else
+                                            {
+                                                completed(false);
                                             }
                                         }, "jobRes_ResourceList_Already", list_dist.Get<string>("JobRecListName"));
                                         break;
 
-                                    // A name clash restores the selection on Ok but leaves bRet
-                                    // false and makes no further call.
+                                    // A name clash restores the selection on Ok and ends the
+                                    // entry with false.
                                     case (int)SettingCommonModel.JOB_RESOURCE_ERROR.FILE_EXIST:
                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                         {
@@ -502,12 +515,13 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             if (result_message == AsyncMessageResult.OK)
                                             {
                                                 _clearModel.JobRscListSelect = _clearOldItem;
+                                                completed(false);
                                             }
                                         }, "jobRes_clear_pattern_name_already", list_dist.Get<string>("JobRecListName"));
                                         break;
 
-                                    // On Ok this sets the shared bRet to true and restores the
-                                    // selection; no completed call follows in this branch.
+                                    // On Ok this sets the shared bRet to true, restores the
+                                    // selection and ends the entry with true.
                                     default:
                                         AsyncMessage.ShowErrorMessage((sender, e) =>
                                         {
@@ -516,6 +530,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             {
                                                 bRet = true;
                                                 _clearModel.JobRscListSelect = _clearOldItem;
+                                                completed(bRet);
                                             }
                                         }, "jobRes_ResourceList_Edit_Error", list_dist.Get<string>("JobRecListName"));
                                         break;
@@ -528,6 +543,7 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                 // orgSelItem before the model's list refresh.
                                 _clearModel.orgSelItem = _clearItem;
                                 _clearModel.JobResourceListRefresh();
+                                completed(bRet);
                             }
                         });
                     }
@@ -535,9 +551,9 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                     i++;
                 }
             }
-            // Runs once the loop has issued every request. When nothing needed sending, or no
-            // reply has changed bRet yet, it reports true.
-            completed(bRet);
+            // The walk's own end, once the loop has issued every request. When nothing needed
+            // sending, it tells the caller true at once.
+            completed(true);
         }
         /// <summary>
         /// Passes straight to the model, so outside callers get the same dictionary shape Apply
