@@ -385,11 +385,10 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
                                             var result_message = e.result;
                                             if (result_message == AsyncMessageResult.OK)
                                             {
-                                                // The retry passes the same new dictionary, with
-                                                // _originalDict as the old state, the model's
-                                                // JobRecSetName as target and true as the force
-                                                // flag.
-                                                ServiceLocator.Job.EditJobResourceList(type, _clearModel.JobRecSetName, _originalDict, list_dist, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>
+                                                // The retry passes the same old and new
+                                                // dictionaries, the model's JobRecSetName as
+                                                // target and true as the force flag.
+                                                ServiceLocator.Job.EditJobResourceList(type, _clearModel.JobRecSetName, list_org_dict, list_dist, true, SystemConfiguration.Current.ClientUniqueID, (force_result) =>
                                                 {
                                                     // The forced reply overwrites the shared bRet and
                                                     // nRet; success ends the entry here, a refusal in
