@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
+using System.Text;
 using System.Xml.Linq;
 using TalviTec.PPSP.Controls.Helper.DependencyInjection;
 using Xunit;
@@ -42,6 +45,51 @@ namespace ClientTool.Tests.Controls
             typeof(ItemsSettingsDictionary).GetMethod("LoadFromDocument2", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(dict, new object[] { typeof(string).Assembly, doc, new Dictionary<string, bool> { { "B", true } } });
             Assert.Equal(typeof(string), dict.GetViewItemType("K", "b"));
+        }
+
+        // A package assembly "TalviTec.PPSP.<name>" saved to a temporary folder, carrying the
+        // package settings of namespace "N" and the view type "<name>.View".
+        static string SavePackage(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var assemblyName = new AssemblyName("TalviTec.PPSP." + name);
+            var builder = AppDomain.CurrentDomain.DefineDynamicAssembly(assemblyName, AssemblyBuilderAccess.Save, dir);
+            var module = builder.DefineDynamicModule(assemblyName.Name, assemblyName.Name + ".dll");
+            module.DefineType(name + ".View", TypeAttributes.Public).CreateType();
+            string xml = "<Items Key='K'><Item Type='T' Name='Pkg." + name + "'><ViewAs>" + name + "</ViewAs><ViewType>" + name + ".View</ViewType></Item></Items>";
+            module.DefineManifestResource(Path.Combine("N", "PackageItemSettings.xml"), new MemoryStream(Encoding.UTF8.GetBytes(xml)), ResourceAttributes.Public);
+            builder.Save(assemblyName.Name + ".dll");
+            return Path.Combine(dir, assemblyName.Name + ".dll");
+        }
+
+        static readonly string[] Packages = { SavePackage("P1"), SavePackage("P2") };
+
+        // Stands for the probing that finds a package assembly by its name beside the program.
+        static Assembly ResolvePackage(object sender, ResolveEventArgs e)
+        {
+            string path = Packages.FirstOrDefault(p => Path.GetFileNameWithoutExtension(p) == new AssemblyName(e.Name).Name);
+            return path == null ? null : Assembly.LoadFrom(path);
+        }
+
+        // In package mode each flagged package is loaded by its assembly name, and its view types
+        // come from its own settings document.
+        [Fact]
+        public void PackageModeReadsEachPackage()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += ResolvePackage;
+            try
+            {
+                var dict = new ItemsSettingsDictionary("N", "M", "T");
+                var flags = new Dictionary<string, bool> { { "P1", true }, { "P2", true } };
+                dict.ReadItemsSettings(true, ref flags);
+                Assert.Equal("P1.View", dict.GetViewItemType("K", "P1").FullName);
+                Assert.Equal("P2.View", dict.GetViewItemType("K", "P2").FullName);
+            }
+            finally
+            {
+                AppDomain.CurrentDomain.AssemblyResolve -= ResolvePackage;
+            }
         }
     }
 }

@@ -139,14 +139,14 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                         Assembly assembly;
 
                         // "PPSP.Core" means this class's own assembly; any other key X loads
-                        // "TalviTec.PPSP.X.dll".
+                        // the assembly "TalviTec.PPSP.X" (file TalviTec.PPSP.X.dll).
                         if (element.Key == "PPSP.Core")
                         {
                             assembly = this.GetType().Assembly;
                         }
                         else
                         {
-                            string dllname = "TalviTec.PPSP." + element.Key + ".dll";
+                            string dllname = "TalviTec.PPSP." + element.Key;
                             assembly = Assembly.Load(dllname);
                         }
 
@@ -370,10 +370,11 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
 
         internal virtual XDocument FindSettingDocumentFromDLLPackage(Assembly assembly)
         {
-            // The assembly argument is not used; the lookup goes by the namespace-based resource
-            // name alone.
+            // The package's own document comes first; without one, the lookup goes by the
+            // namespace-based resource name alone.
             string xmlFilename = Path.Combine(this.classNamespaceName, "PackageItemSettings.xml");
-            return ItemsSettingsFileLoader.CreateXmlDocument(xmlFilename);
+            using (var stream = assembly.GetManifestResourceStream(xmlFilename))
+                return stream != null ? XDocument.Load(stream) : ItemsSettingsFileLoader.CreateXmlDocument(xmlFilename);
         }
     }
 }
