@@ -91,5 +91,16 @@ namespace ClientTool.Tests.Controls
                 AppDomain.CurrentDomain.AssemblyResolve -= ResolvePackage;
             }
         }
+
+        // The package settings found among the loaded assemblies are paired with the assembly that
+        // carries them, where their view types are looked up.
+        [Fact]
+        public void PackageSettingsPairedWithTheirAssembly()
+        {
+            Assembly.LoadFrom(Packages[0]);
+            var dict = new ItemsSettingsDictionary("N", "M", "T");
+            var found = (KeyValuePair<Assembly, XDocument>?)typeof(ItemsSettingsDictionary).GetMethod("FindSettingDocumentFromPackages", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dict, null);
+            Assert.NotNull(found.Value.Key.GetType(found.Value.Value.Root.Element("Item").Element("ViewType").Value));
+        }
     }
 }

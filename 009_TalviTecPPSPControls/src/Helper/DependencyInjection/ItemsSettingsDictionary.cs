@@ -354,12 +354,15 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
         internal virtual KeyValuePair<Assembly, XDocument>? FindSettingDocumentFromPackages()
         {
             var assemblies = TalviTec.PPSP.Portability.Helper.AssemblyHelper.GetAssemblies();
-            // The lambda ignores its assembly argument, so every pair holds the same document and
-            // the first assembly is always the one returned.
+            // Each assembly is paired with the document it carries, so the first assembly that
+            // carries one is returned with it and its view types are looked up there.
             var payload = assemblies.Select(assembly =>
             {
                 string xmlFilename = Path.Combine(this.classNamespaceName, "PackageItemSettings.xml");
-                XDocument doc = ItemsSettingsFileLoader.CreateXmlDocument(xmlFilename);
+                XDocument doc = null;
+                if (!assembly.IsDynamic)
+                    using (var stream = assembly.GetManifestResourceStream(xmlFilename))
+                        doc = stream != null ? XDocument.Load(stream) : null;
                 return new KeyValuePair<Assembly, XDocument>(assembly, doc);
             }).Where(pair => pair.Value != null)
             .FirstOrDefault();
