@@ -213,7 +213,7 @@ namespace TalviTec.PPSP.Controls.Helper.Reflection
                     object createClass = CreateObject(value as string);
                     if ((createClass != null) && (propertyInfo.PropertyType == createClass.GetType()))
                     {
-                        propertyInfo.SetValue(control, value, null);
+                        propertyInfo.SetValue(control, createClass, null);
                         return true;
                     }
                 }
