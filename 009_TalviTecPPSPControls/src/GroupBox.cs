@@ -109,8 +109,8 @@ namespace TalviTec.PPSP.Controls
 
             double contentTopMargin;
             FrameworkElement fe;
-            // Title must be a string or a Control; null or any other type throws ArgumentException
-            // at the end of initialisation.
+            // Without a Title no title is shown; a Title other than a string or a Control throws
+            // ArgumentException at the end of initialisation.
             if (this.Title is string)
             {
                 TextBlock tb = new TextBlock();
@@ -124,6 +124,8 @@ namespace TalviTec.PPSP.Controls
                 contentTopMargin = ctrl.FontSize;
                 fe = ctrl;
             }
+            else if (this.Title == null)
+            { return; }
             else
             { throw new ArgumentException(); }
             // Half the title font size, e.g. 12 gives 6; the result is computed but not applied to
