@@ -52,14 +52,17 @@ namespace TalviTec.PPSP.Controls
         {
             base.OnAttached();
 
-            // ContextMenu has to be assigned before the behaviour is attached, because its Opening
-            // event is hooked here without a null check.
+            // The menu's Opening event is hooked only if ContextMenu is already assigned at attach;
+            // a menu assigned later is still set on Loaded and opened on right click.
             if (this.AssociatedObject != null)
             {
                 this.AssociatedObject.Loaded += new RoutedEventHandler(AssociatedObject_Loaded);
                 this.AssociatedObject.MouseRightButtonUp += new MouseButtonEventHandler(AssociatedObject_MouseRightButtonUp);
                 this.AssociatedObject.LostFocus += new RoutedEventHandler(AssociatedObject_LostFocus);
-                this.ContextMenu.Opening += new Telerik.Windows.RadRoutedEventHandler(ContextMenu_Opening);
+                if (this.ContextMenu != null)
+                {
+                    this.ContextMenu.Opening += new Telerik.Windows.RadRoutedEventHandler(ContextMenu_Opening);
+                }
 
                 // RestoreSelectionColor is read once, at attach. The brush and opacity are
                 // captured only if it is true then.
