@@ -236,32 +236,62 @@ namespace TalviTec.PPSP.PrintService {
         
         getStockCalibInfoResponse EndgetStockCalibInfo(System.IAsyncResult result);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetTrayInfoLi" +
+            "st", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetTrayInfoLi" +
+            "stResponse")]
         PropArray GetTrayInfoList(out ServiceResult status, uint type);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetTrayInfoLi" +
+            "st", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetTrayInfoLi" +
+            "stResponse", AsyncPattern=true)]
         System.IAsyncResult BeginGetTrayInfoList(uint type, System.AsyncCallback callback, object asyncState);
 
         PropArray EndGetTrayInfoList(out ServiceResult status, System.IAsyncResult result);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetTrayInfoLi" +
+            "st", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetTrayInfoLi" +
+            "stResponse")]
         PropDict SetTrayInfoList(uint type, PropArray list, PropDict stock);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetTrayInfoLi" +
+            "st", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetTrayInfoLi" +
+            "stResponse", AsyncPattern=true)]
         System.IAsyncResult BeginSetTrayInfoList(uint type, PropArray list, PropDict stock, System.AsyncCallback callback, object asyncState);
 
         PropDict EndSetTrayInfoList(System.IAsyncResult result);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/ReleaseTrayIn" +
+            "fo", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/ReleaseTrayIn" +
+            "foResponse")]
         PropDict ReleaseTrayInfo(uint type, uint tray);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/ReleaseTrayIn" +
+            "fo", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/ReleaseTrayIn" +
+            "foResponse", AsyncPattern=true)]
         System.IAsyncResult BeginReleaseTrayInfo(uint type, uint tray, System.AsyncCallback callback, object asyncState);
 
         PropDict EndReleaseTrayInfo(System.IAsyncResult result);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetCalibratio" +
+            "nList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetCalibratio" +
+            "nListResponse")]
         PropArray GetCalibrationList(out ServiceResult status, uint type);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetCalibratio" +
+            "nList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/GetCalibratio" +
+            "nListResponse", AsyncPattern=true)]
         System.IAsyncResult BeginGetCalibrationList(uint type, System.AsyncCallback callback, object asyncState);
 
         PropArray EndGetCalibrationList(out ServiceResult status, System.IAsyncResult result);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetStkResourc" +
+            "eList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetStkResourc" +
+            "eListResponse")]
         PropDict SetStkResourceList(uint type, PropDict list);
 
+        [System.ServiceModel.OperationContractAttribute(Action="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetStkResourc" +
+            "eList", ReplyAction="http://talvitec.co.jp/2008/03/PrintServiceMFD/PrintServicePortType/SetStkResourc" +
+            "eListResponse", AsyncPattern=true)]
         System.IAsyncResult BeginSetStkResourceList(uint type, PropDict list, System.AsyncCallback callback, object asyncState);
 
         PropDict EndSetStkResourceList(System.IAsyncResult result);
