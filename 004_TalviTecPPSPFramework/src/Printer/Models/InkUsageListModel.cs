@@ -150,19 +150,19 @@ namespace TalviTec.PPSP.Framework.Printer.Models
         {
             if (e.args.Get<uint>("IotId") == this.IotId)
             {
+                // StatusChanged fires once the rows are rebuilt, so in the reload branch only when
+                // the server has answered.
+                Action<bool> notify = loaded => { if (StatusChanged!=null) { StatusChanged(this, EventArgs.Empty); } };
                 if (e.args.Contains("Inks"))
                 {
                     // An event carrying "Inks" rebuilds the list directly. Any other event for
                     // this printer triggers a full reload.
-                    UpdateList(null, e.args.Get<PropArray>("Inks"));
+                    UpdateList(notify, e.args.Get<PropArray>("Inks"));
                 }
                 else
                 {
-                    LoadAsync(null);
+                    LoadAsync(notify);
                 }
-
-                // In the reload branch this fires before the new list has arrived.
-                if (StatusChanged!=null) { StatusChanged(this, EventArgs.Empty); }
             }
         }
     }
