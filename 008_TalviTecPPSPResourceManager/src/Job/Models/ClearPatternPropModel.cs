@@ -898,16 +898,16 @@ namespace TalviTec.PPSP.ResourceManager.Job.Models
         }
 
         /// <summary>
-        /// Changes the selected entry in place, copying only the keys present in distDict; the
+        /// Changes edit_item's entry in place, copying only the keys present in distDict; the
         /// other fields keep their values. The method returns true on every path that completes.
         /// </summary>
         public bool EditClearPattern(PropDict distDict, PropDict orgDict, ClearPatternItemModel edit_item)
         {
             bool bSuccess = true;
 
-            // The index comes from the current selection, so that selection must be an entry of
-            // the list; a -1 here would make the indexer fail.
-            int i = ClearPatternList.IndexOf(_clearItem);
+            // The index comes from edit_item, not from the selection, which may have been deleted
+            // or replaced by Apply; edit_item must be an entry of the list.
+            int i = ClearPatternList.IndexOf(edit_item);
 
             if (distDict.Contains("JobRecListName"))
             {
