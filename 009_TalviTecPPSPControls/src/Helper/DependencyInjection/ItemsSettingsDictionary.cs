@@ -324,7 +324,7 @@ namespace TalviTec.PPSP.Controls.Helper.DependencyInjection
                     // 1つ見つかったらもうループを終わる
                     break;
                 }
-                catch (NotSupportedException) // #3156862
+                catch (Exception ex) when (ex is NotSupportedException || ex is MemberAccessException || ex is TargetInvocationException) // #3156862
                 {
                     Logger.Error("Load Failed: {0}", type.Name);
                     continue;
